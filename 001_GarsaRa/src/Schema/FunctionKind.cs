@@ -1,0 +1,11 @@
+namespace GarsaRa.Schema;
+
+/// <summary>
+/// Kinds of user-defined function the schema model distinguishes between.
+/// </summary>
+public enum FunctionKind
+{
+    Scalar,
+    InlineTableValued,
+    MultiStatementTableValued
+}

@@ -1,0 +1,23 @@
+namespace lanroVio
+{
+    /// <summary>
+    /// Shortcut actions; Unspecified is zero, so a default value means none.
+    /// </summary>
+    public enum Accelerators
+    {
+        Unspecified = 0,
+        Help,
+        Exit,
+        Insert,
+        Edit,
+        Save,
+        Cancel,
+        Delete,
+        Print,
+        Refresh,
+        Filter,
+        Search,
+        InsertDict,
+        SpecialFunct
+    }
+}

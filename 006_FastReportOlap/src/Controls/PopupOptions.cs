@@ -1,0 +1,25 @@
+namespace FastReport.Olap.Controls
+{
+  /// <summary>
+  /// Popup container options.
+  /// </summary>
+  public enum PopupOptions
+  {
+    /// <summary>
+    /// No options are included.
+    /// </summary>
+    None = 0,
+    /// <summary>
+    /// Show footer.
+    /// </summary>
+    ShowFooter = 1,
+    /// <summary>
+    /// Allow popup resize.
+    /// </summary>
+    AllowResize = 2,
+    /// <summary>
+    /// Has context menu.
+    /// </summary>
+    HasContextMenu = 4
+  }
+}

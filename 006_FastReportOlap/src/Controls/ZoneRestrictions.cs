@@ -1,0 +1,29 @@
+using System;
+
+namespace FastReport.Olap.Controls
+{
+
+  /// <summary>
+  /// Defines possible popup window adjusting.
+  /// </summary>
+  [Flags]
+  public enum ZoneRestrictions
+  {
+    /// <summary>
+    /// Measure items cannot be moved.
+    /// </summary>
+    DontMoveItems = 0x0001,
+    /// <summary>
+    /// Context menus are not shown.
+    /// </summary>
+    DontShowPopupMenu = 0x0002,
+    /// <summary>
+    /// Measure properties cannot be edited.
+    /// </summary>
+    DontEditItemProperties = 0x0004,
+    /// <summary>
+    /// The down-arrow button will not be displayed.
+    /// </summary>
+    DontShowDropDown = 0x0008
+  }
+}

@@ -1,0 +1,30 @@
+namespace FastReport.Olap.Slice
+{
+  /// <summary>
+  /// The same value tree as its base, created from the slice field of the axis field.
+  /// </summary>
+  public class AxisFieldDataProvider : SliceFieldDataProvider
+  {
+      AxisField axisField;
+
+      public AxisFieldDataProvider(AxisField axisField, bool showAllValues = false) : base(axisField.SliceField, showAllValues)
+      {
+      this.axisField = axisField;
+      }
+
+      public AxisField AxisField
+      {
+        get { return axisField; }
+        set
+        {
+          if (axisField != value)
+          {
+            axisField = value;
+            // The tree is rebuilt, but the base Field still holds the slice field taken in the
+            // constructor.
+            UpdateTree();
+          }
+        }
+      }
+  }
+}

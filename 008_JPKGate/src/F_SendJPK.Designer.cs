@@ -1,0 +1,238 @@
+namespace JPKGate
+{
+    partial class F_SendJPK
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SendJPK));
+            this.panBramkaTestowa = new System.Windows.Forms.Panel();
+            this.chbBramkaTestowa = new System.Windows.Forms.CheckBox();
+            this.gbInfoOPliku = new System.Windows.Forms.GroupBox();
+            this.tbOkres = new System.Windows.Forms.TextBox();
+            this.lblNIP = new System.Windows.Forms.Label();
+            this.tbKodFormularza = new System.Windows.Forms.TextBox();
+            this.lblKodFormularza = new System.Windows.Forms.Label();
+            this.gbAplikacjaDoPodpisu = new System.Windows.Forms.GroupBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.lblWybranaAplikacja = new System.Windows.Forms.Label();
+            this.lblAplikacjaDoPodpisu = new System.Windows.Forms.Label();
+            this.lblInfo = new System.Windows.Forms.Label();
+            this.btnExit = new System.Windows.Forms.Button();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.browseDialog = new System.Windows.Forms.FolderBrowserDialog();
+            this.panBramkaTestowa.SuspendLayout();
+            this.gbInfoOPliku.SuspendLayout();
+            this.gbAplikacjaDoPodpisu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panBramkaTestowa
+            // 
+            this.panBramkaTestowa.BackColor = System.Drawing.Color.Aquamarine;
+            this.panBramkaTestowa.Controls.Add(this.chbBramkaTestowa);
+            this.panBramkaTestowa.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panBramkaTestowa.Location = new System.Drawing.Point(0, 0);
+            this.panBramkaTestowa.Name = "panBramkaTestowa";
+            this.panBramkaTestowa.Size = new System.Drawing.Size(698, 39);
+            this.panBramkaTestowa.TabIndex = 8;
+            // 
+            // chbBramkaTestowa
+            // 
+            this.chbBramkaTestowa.AutoSize = true;
+            this.chbBramkaTestowa.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.chbBramkaTestowa.Location = new System.Drawing.Point(14, 9);
+            this.chbBramkaTestowa.Name = "chbBramkaTestowa";
+            this.chbBramkaTestowa.Size = new System.Drawing.Size(381, 19);
+            this.chbBramkaTestowa.TabIndex = 7;
+            this.chbBramkaTestowa.Text = "Korzystaj z bramki testowej (nie rodzi żadnych skutków)";
+            this.chbBramkaTestowa.UseVisualStyleBackColor = true;
+            // 
+            // gbInfoOPliku
+            // 
+            this.gbInfoOPliku.Controls.Add(this.tbOkres);
+            this.gbInfoOPliku.Controls.Add(this.lblNIP);
+            this.gbInfoOPliku.Controls.Add(this.tbKodFormularza);
+            this.gbInfoOPliku.Controls.Add(this.lblKodFormularza);
+            this.gbInfoOPliku.Location = new System.Drawing.Point(14, 45);
+            this.gbInfoOPliku.Name = "gbInfoOPliku";
+            this.gbInfoOPliku.Size = new System.Drawing.Size(664, 55);
+            this.gbInfoOPliku.TabIndex = 9;
+            this.gbInfoOPliku.TabStop = false;
+            this.gbInfoOPliku.Text = "Informacja o pliku JPK";
+            // 
+            // tbOkres
+            // 
+            this.tbOkres.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.tbOkres.Location = new System.Drawing.Point(374, 20);
+            this.tbOkres.Name = "tbOkres";
+            this.tbOkres.ReadOnly = true;
+            this.tbOkres.Size = new System.Drawing.Size(228, 21);
+            this.tbOkres.TabIndex = 5;
+            // 
+            // lblNIP
+            // 
+            this.lblNIP.AutoSize = true;
+            this.lblNIP.Location = new System.Drawing.Point(329, 23);
+            this.lblNIP.Name = "lblNIP";
+            this.lblNIP.Size = new System.Drawing.Size(39, 15);
+            this.lblNIP.TabIndex = 4;
+            this.lblNIP.Text = "Okres";
+            // 
+            // tbKodFormularza
+            // 
+            this.tbKodFormularza.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.tbKodFormularza.Location = new System.Drawing.Point(118, 20);
+            this.tbKodFormularza.Name = "tbKodFormularza";
+            this.tbKodFormularza.ReadOnly = true;
+            this.tbKodFormularza.Size = new System.Drawing.Size(93, 21);
+            this.tbKodFormularza.TabIndex = 1;
+            // 
+            // lblKodFormularza
+            // 
+            this.lblKodFormularza.AutoSize = true;
+            this.lblKodFormularza.Location = new System.Drawing.Point(54, 23);
+            this.lblKodFormularza.Name = "lblKodFormularza";
+            this.lblKodFormularza.Size = new System.Drawing.Size(58, 15);
+            this.lblKodFormularza.TabIndex = 0;
+            this.lblKodFormularza.Text = "Typ pliku:";
+            // 
+            // gbAplikacjaDoPodpisu
+            // 
+            this.gbAplikacjaDoPodpisu.Controls.Add(this.label1);
+            this.gbAplikacjaDoPodpisu.Controls.Add(this.lblWybranaAplikacja);
+            this.gbAplikacjaDoPodpisu.Controls.Add(this.lblAplikacjaDoPodpisu);
+            this.gbAplikacjaDoPodpisu.Controls.Add(this.lblInfo);
+            this.gbAplikacjaDoPodpisu.Location = new System.Drawing.Point(14, 106);
+            this.gbAplikacjaDoPodpisu.Name = "gbAplikacjaDoPodpisu";
+            this.gbAplikacjaDoPodpisu.Size = new System.Drawing.Size(664, 164);
+            this.gbAplikacjaDoPodpisu.TabIndex = 10;
+            this.gbAplikacjaDoPodpisu.TabStop = false;
+            this.gbAplikacjaDoPodpisu.Text = "Aplikacja do podpisu kwalifikowanego";
+            // 
+            // label1
+            // 
+            this.label1.ForeColor = System.Drawing.Color.Red;
+            this.label1.Location = new System.Drawing.Point(6, 113);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(651, 53);
+            this.label1.TabIndex = 5;
+            this.label1.Text = resources.GetString("label1.Text");
+            // 
+            // lblWybranaAplikacja
+            // 
+            this.lblWybranaAplikacja.AutoSize = true;
+            this.lblWybranaAplikacja.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblWybranaAplikacja.ForeColor = System.Drawing.Color.Maroon;
+            this.lblWybranaAplikacja.Location = new System.Drawing.Point(235, 88);
+            this.lblWybranaAplikacja.Name = "lblWybranaAplikacja";
+            this.lblWybranaAplikacja.Size = new System.Drawing.Size(45, 15);
+            this.lblWybranaAplikacja.TabIndex = 4;
+            this.lblWybranaAplikacja.Text = "(brak)";
+            // 
+            // lblAplikacjaDoPodpisu
+            // 
+            this.lblAplikacjaDoPodpisu.AutoSize = true;
+            this.lblAplikacjaDoPodpisu.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblAplikacjaDoPodpisu.Location = new System.Drawing.Point(84, 88);
+            this.lblAplikacjaDoPodpisu.Name = "lblAplikacjaDoPodpisu";
+            this.lblAplikacjaDoPodpisu.Size = new System.Drawing.Size(144, 15);
+            this.lblAplikacjaDoPodpisu.TabIndex = 3;
+            this.lblAplikacjaDoPodpisu.Text = "Aplikacja do podpisu:";
+            // 
+            // lblInfo
+            // 
+            this.lblInfo.Location = new System.Drawing.Point(7, 26);
+            this.lblInfo.Name = "lblInfo";
+            this.lblInfo.Size = new System.Drawing.Size(651, 53);
+            this.lblInfo.TabIndex = 1;
+            this.lblInfo.Text = resources.GetString("lblInfo.Text");
+            // 
+            // btnExit
+            // 
+            this.btnExit.CausesValidation = false;
+            this.btnExit.Image = ((System.Drawing.Image)(resources.GetObject("btnExit.Image")));
+            this.btnExit.Location = new System.Drawing.Point(557, 381);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(121, 23);
+            this.btnExit.TabIndex = 16;
+            this.btnExit.Text = "&Zakończ";
+            this.btnExit.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // lblStatus
+            // 
+            this.lblStatus.BackColor = System.Drawing.Color.MistyRose;
+            this.lblStatus.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblStatus.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblStatus.Location = new System.Drawing.Point(14, 308);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(664, 37);
+            this.lblStatus.TabIndex = 17;
+            this.lblStatus.Text = "...";
+            this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // F_SendJPK
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(698, 410);
+            this.ControlBox = false;
+            this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.btnExit);
+            this.Controls.Add(this.gbAplikacjaDoPodpisu);
+            this.Controls.Add(this.gbInfoOPliku);
+            this.Controls.Add(this.panBramkaTestowa);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "F_SendJPK";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Obsługa wysyłania plików JPK";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_SendJPK_FormClosed);
+            this.Load += new System.EventHandler(this.F_SendJPK_Load);
+            this.Shown += new System.EventHandler(this.F_SendJPK_Shown);
+            this.panBramkaTestowa.ResumeLayout(false);
+            this.panBramkaTestowa.PerformLayout();
+            this.gbInfoOPliku.ResumeLayout(false);
+            this.gbInfoOPliku.PerformLayout();
+            this.gbAplikacjaDoPodpisu.ResumeLayout(false);
+            this.gbAplikacjaDoPodpisu.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panBramkaTestowa;
+        private System.Windows.Forms.CheckBox chbBramkaTestowa;
+        private System.Windows.Forms.GroupBox gbInfoOPliku;
+        private System.Windows.Forms.TextBox tbOkres;
+        private System.Windows.Forms.Label lblNIP;
+        private System.Windows.Forms.TextBox tbKodFormularza;
+        private System.Windows.Forms.Label lblKodFormularza;
+        private System.Windows.Forms.GroupBox gbAplikacjaDoPodpisu;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblWybranaAplikacja;
+        private System.Windows.Forms.Label lblAplikacjaDoPodpisu;
+        private System.Windows.Forms.Label lblInfo;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.FolderBrowserDialog browseDialog;
+    }
+}

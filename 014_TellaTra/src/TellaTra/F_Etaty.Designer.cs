@@ -1,0 +1,360 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TellaTra
+{
+    partial class F_Etaty
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_Etaty));
+            this.dgMain = new System.Windows.Forms.DataGridView();
+            this.dgcSymbol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcWymiar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.bindingNavi = new System.Windows.Forms.BindingNavigator(this.components);
+            this.bindingNavigatorCount = new System.Windows.Forms.ToolStripLabel();
+            this.bindingNaviMoveFirst = new System.Windows.Forms.ToolStripButton();
+            this.sep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviMovePrevious = new System.Windows.Forms.ToolStripButton();
+            this.bindingNaviPosition = new System.Windows.Forms.ToolStripTextBox();
+            this.sep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviMoveNext = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
+            this.sep3 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.sep4 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnFilter = new System.Windows.Forms.ToolStripButton();
+            this.btnExportToCSV = new System.Windows.Forms.ToolStripButton();
+            this.sep5 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnChoose = new System.Windows.Forms.ToolStripButton();
+            this.btnExit = new System.Windows.Forms.ToolStripButton();
+            this.sep6 = new System.Windows.Forms.ToolStripSeparator();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).BeginInit();
+            this.bindingNavi.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dgMain
+            // 
+            this.dgMain.AllowUserToAddRows = false;
+            this.dgMain.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.dgMain.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgcSymbol,
+            this.dgcNazwa,
+            this.dgcWymiar});
+            this.dgMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgMain.Location = new System.Drawing.Point(0, 25);
+            this.dgMain.Name = "dgMain";
+            this.dgMain.ReadOnly = true;
+            this.dgMain.Size = new System.Drawing.Size(933, 494);
+            this.dgMain.TabIndex = 14;
+            this.dgMain.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgMain_CellDoubleClick);
+            // 
+            // dgcSymbol
+            // 
+            this.dgcSymbol.DataPropertyName = "Symbol";
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dgcSymbol.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgcSymbol.FillWeight = 80F;
+            this.dgcSymbol.HeaderText = "Symbol (kod)";
+            this.dgcSymbol.Name = "dgcSymbol";
+            this.dgcSymbol.ReadOnly = true;
+            this.dgcSymbol.Width = 80;
+            // 
+            // dgcNazwa
+            // 
+            this.dgcNazwa.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwa.DataPropertyName = "Nazwa";
+            this.dgcNazwa.HeaderText = "Nazwa";
+            this.dgcNazwa.Name = "dgcNazwa";
+            this.dgcNazwa.ReadOnly = true;
+            // 
+            // dgcWymiar
+            // 
+            this.dgcWymiar.DataPropertyName = "Wymiar";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dgcWymiar.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgcWymiar.HeaderText = "Wymiar";
+            this.dgcWymiar.MinimumWidth = 80;
+            this.dgcWymiar.Name = "dgcWymiar";
+            this.dgcWymiar.ReadOnly = true;
+            this.dgcWymiar.Width = 80;
+            // 
+            // bindingNavi
+            // 
+            this.bindingNavi.AddNewItem = null;
+            this.bindingNavi.CountItem = this.bindingNavigatorCount;
+            this.bindingNavi.CountItemFormat = "z {0}";
+            this.bindingNavi.DeleteItem = null;
+            this.bindingNavi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bindingNaviMoveFirst,
+            this.sep1,
+            this.bindingNaviMovePrevious,
+            this.bindingNaviPosition,
+            this.bindingNavigatorCount,
+            this.sep2,
+            this.bindingNaviMoveNext,
+            this.bindingNavigatorMoveLastItem,
+            this.sep3,
+            this.btnAdd,
+            this.btnEdit,
+            this.btnDelete,
+            this.sep4,
+            this.btnFilter,
+            this.btnExportToCSV,
+            this.sep5,
+            this.btnChoose,
+            this.btnExit,
+            this.sep6});
+            this.bindingNavi.Location = new System.Drawing.Point(0, 0);
+            this.bindingNavi.MoveFirstItem = this.bindingNaviMoveFirst;
+            this.bindingNavi.MoveLastItem = this.bindingNavigatorMoveLastItem;
+            this.bindingNavi.MoveNextItem = this.bindingNaviMoveNext;
+            this.bindingNavi.MovePreviousItem = this.bindingNaviMovePrevious;
+            this.bindingNavi.Name = "bindingNavi";
+            this.bindingNavi.PositionItem = this.bindingNaviPosition;
+            this.bindingNavi.Size = new System.Drawing.Size(933, 25);
+            this.bindingNavi.TabIndex = 13;
+            this.bindingNavi.Text = "Nawigacja";
+            // 
+            // bindingNavigatorCount
+            // 
+            this.bindingNavigatorCount.Name = "bindingNavigatorCount";
+            this.bindingNavigatorCount.Size = new System.Drawing.Size(29, 22);
+            this.bindingNavigatorCount.Text = "z {0}";
+            this.bindingNavigatorCount.ToolTipText = "Całkowita liczba rekordów";
+            // 
+            // bindingNaviMoveFirst
+            // 
+            this.bindingNaviMoveFirst.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveFirst.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveFirst.Image")));
+            this.bindingNaviMoveFirst.Name = "bindingNaviMoveFirst";
+            this.bindingNaviMoveFirst.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveFirst.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveFirst.Text = "Pierwszy rekord";
+            // 
+            // sep1
+            // 
+            this.sep1.Name = "sep1";
+            this.sep1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviMovePrevious
+            // 
+            this.bindingNaviMovePrevious.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMovePrevious.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMovePrevious.Image")));
+            this.bindingNaviMovePrevious.Name = "bindingNaviMovePrevious";
+            this.bindingNaviMovePrevious.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMovePrevious.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMovePrevious.Text = "Poprzedni rekord";
+            // 
+            // bindingNaviPosition
+            // 
+            this.bindingNaviPosition.AccessibleName = "Position";
+            this.bindingNaviPosition.AutoSize = false;
+            this.bindingNaviPosition.Name = "bindingNaviPosition";
+            this.bindingNaviPosition.Size = new System.Drawing.Size(89, 23);
+            this.bindingNaviPosition.Text = "0";
+            this.bindingNaviPosition.ToolTipText = "Bieżąca pozycja";
+            // 
+            // sep2
+            // 
+            this.sep2.Name = "sep2";
+            this.sep2.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviMoveNext
+            // 
+            this.bindingNaviMoveNext.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveNext.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveNext.Image")));
+            this.bindingNaviMoveNext.Name = "bindingNaviMoveNext";
+            this.bindingNaviMoveNext.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveNext.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveNext.Text = "Następny rekord";
+            this.bindingNaviMoveNext.ToolTipText = "Następny rekord";
+            // 
+            // bindingNavigatorMoveLastItem
+            // 
+            this.bindingNavigatorMoveLastItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveLastItem.Image = ((System.Drawing.Image)(resources.GetObject("bindingNavigatorMoveLastItem.Image")));
+            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.RightToLeftAutoMirrorImage = true;
+            this.bindingNavigatorMoveLastItem.Size = new System.Drawing.Size(23, 22);
+            this.bindingNavigatorMoveLastItem.Text = "Ostatni rekord";
+            // 
+            // sep3
+            // 
+            this.sep3.Name = "sep3";
+            this.sep3.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnAdd.Image = ((System.Drawing.Image)(resources.GetObject("btnAdd.Image")));
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.RightToLeftAutoMirrorImage = true;
+            this.btnAdd.Size = new System.Drawing.Size(23, 22);
+            this.btnAdd.Text = "Dodaj nowy";
+            this.btnAdd.ToolTipText = "Dodaj nowy";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnEdit.Image = ((System.Drawing.Image)(resources.GetObject("btnEdit.Image")));
+            this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(23, 22);
+            this.btnEdit.Text = "Edycja pozycji";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnDelete.Image = ((System.Drawing.Image)(resources.GetObject("btnDelete.Image")));
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.RightToLeftAutoMirrorImage = true;
+            this.btnDelete.Size = new System.Drawing.Size(23, 22);
+            this.btnDelete.Text = "Usuń";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // sep4
+            // 
+            this.sep4.Name = "sep4";
+            this.sep4.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnFilter
+            // 
+            this.btnFilter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnFilter.Image = ((System.Drawing.Image)(resources.GetObject("btnFilter.Image")));
+            this.btnFilter.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnFilter.Name = "btnFilter";
+            this.btnFilter.Size = new System.Drawing.Size(23, 22);
+            this.btnFilter.Text = "Filtruj dane";
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            // 
+            // btnExportToCSV
+            // 
+            this.btnExportToCSV.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExportToCSV.Image = ((System.Drawing.Image)(resources.GetObject("btnExportToCSV.Image")));
+            this.btnExportToCSV.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExportToCSV.Name = "btnExportToCSV";
+            this.btnExportToCSV.Size = new System.Drawing.Size(23, 22);
+            this.btnExportToCSV.Text = "Eksportuj dane do CSV";
+            this.btnExportToCSV.Click += new System.EventHandler(this.btnExportToCSV_Click);
+            // 
+            // sep5
+            // 
+            this.sep5.Name = "sep5";
+            this.sep5.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnChoose
+            // 
+            this.btnChoose.Image = ((System.Drawing.Image)(resources.GetObject("btnChoose.Image")));
+            this.btnChoose.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnChoose.Name = "btnChoose";
+            this.btnChoose.Size = new System.Drawing.Size(69, 22);
+            this.btnChoose.Text = "Wybierz";
+            this.btnChoose.ToolTipText = "Klawisz, Enter lub podwójne kliknięcie wybiera magazyn";
+            this.btnChoose.Click += new System.EventHandler(this.btnChoose_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExit.Image = ((System.Drawing.Image)(resources.GetObject("btnExit.Image")));
+            this.btnExit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(23, 22);
+            this.btnExit.Text = "Zamknij okno";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // sep6
+            // 
+            this.sep6.Name = "sep6";
+            this.sep6.Size = new System.Drawing.Size(6, 25);
+            // 
+            // F_Etaty
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(933, 519);
+            this.Controls.Add(this.dgMain);
+            this.Controls.Add(this.bindingNavi);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "F_Etaty";
+            this.Text = "Słownik etatów";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_Etaty_FormClosed);
+            this.Load += new System.EventHandler(this.F_Etaty_Load);
+            this.Shown += new System.EventHandler(this.F_Etaty_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_Etaty_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).EndInit();
+            this.bindingNavi.ResumeLayout(false);
+            this.bindingNavi.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+
+        private DataGridView dgMain;
+        private BindingNavigator bindingNavi;
+        private ToolStripLabel bindingNavigatorCount;
+        private ToolStripButton bindingNaviMoveFirst;
+        private ToolStripSeparator sep1;
+        private ToolStripButton bindingNaviMovePrevious;
+        private ToolStripTextBox bindingNaviPosition;
+        private ToolStripSeparator sep2;
+        private ToolStripButton bindingNaviMoveNext;
+        private ToolStripButton bindingNavigatorMoveLastItem;
+        private ToolStripSeparator sep3;
+        private ToolStripButton btnAdd;
+        private ToolStripButton btnEdit;
+        private ToolStripButton btnDelete;
+        private ToolStripSeparator sep4;
+        private ToolStripButton btnFilter;
+        private ToolStripButton btnExportToCSV;
+        private ToolStripSeparator sep5;
+        private ToolStripButton btnChoose;
+        private ToolStripButton btnExit;
+        private ToolStripSeparator sep6;
+        private DataGridViewTextBoxColumn dgcSymbol;
+        private DataGridViewTextBoxColumn dgcNazwa;
+        private DataGridViewTextBoxColumn dgcWymiar;
+    }
+}

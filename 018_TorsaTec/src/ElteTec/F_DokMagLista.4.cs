@@ -1,0 +1,29 @@
+using Microsoft.Data.SqlClient;
+using FastCube.Core;
+using FastCube.Winforms.Controls;
+using FastReport;
+using GenerycznaListaDokumentow;
+using ObjectListView;
+using TalnoNor;
+using TalnoNor.Colors;
+using TalnoNor.Forms;
+using ElteTec.Forms_Add_Edit;
+using ElteTec.Forms_RejZakZU;
+using KSeF.Client.Api.Models.Invoices.Metadata;
+using KSeF.Client.Core.Models.Invoices;
+
+namespace ElteTec
+{
+    public partial class F_DokMagLista : Form
+    {
+        /// <summary>
+        /// Kinds of document cloning; niedotyczy is the first member, so a default-initialised
+        /// value of this enum means no cloning applies.
+        /// </summary>
+        private enum typKlonowania { niedotyczy, mm, korektarozchodu, korektaprzychodu, klient, bufor, rejestrZakupu }
+        /// <summary>
+        /// Kinds of printout the list can produce.
+        /// </summary>
+        private enum typWydruku { dokument, specyfikacjaIlosciowa, cennik }
+    }
+}

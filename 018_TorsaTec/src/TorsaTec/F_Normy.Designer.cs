@@ -1,0 +1,334 @@
+namespace TorsaTec
+{
+    partial class F_Normy
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_Normy));
+            this.bindingNavi = new System.Windows.Forms.BindingNavigator(this.components);
+            this.bindingNavigatorCount = new System.Windows.Forms.ToolStripLabel();
+            this.bnsSep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviPosition = new System.Windows.Forms.ToolStripTextBox();
+            this.bnsSep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.bnsSep3 = new System.Windows.Forms.ToolStripSeparator();
+            this.bnsSep4 = new System.Windows.Forms.ToolStripSeparator();
+            this.bnsSep5 = new System.Windows.Forms.ToolStripSeparator();
+            this.dgMain = new System.Windows.Forms.DataGridView();
+            this.bindingNaviMoveFirst = new System.Windows.Forms.ToolStripButton();
+            this.bindingNaviMovePrevious = new System.Windows.Forms.ToolStripButton();
+            this.bindingNaviMoveNext = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
+            this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.btnFilter = new System.Windows.Forms.ToolStripButton();
+            this.btnExportToCSV = new System.Windows.Forms.ToolStripButton();
+            this.btnExit = new System.Windows.Forms.ToolStripButton();
+            this.dgcSymbol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwaDluga = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnChoose = new System.Windows.Forms.ToolStripButton();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).BeginInit();
+            this.bindingNavi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // bindingNavi
+            // 
+            this.bindingNavi.AddNewItem = null;
+            this.bindingNavi.CountItem = this.bindingNavigatorCount;
+            this.bindingNavi.CountItemFormat = "z {0}";
+            this.bindingNavi.DeleteItem = null;
+            this.bindingNavi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bindingNaviMoveFirst,
+            this.bnsSep1,
+            this.bindingNaviMovePrevious,
+            this.bindingNaviPosition,
+            this.bindingNavigatorCount,
+            this.bnsSep2,
+            this.bindingNaviMoveNext,
+            this.bindingNavigatorMoveLastItem,
+            this.bnsSep3,
+            this.btnAdd,
+            this.toolStripButton1,
+            this.btnDelete,
+            this.bnsSep4,
+            this.btnFilter,
+            this.btnExportToCSV,
+            this.bnsSep5,
+            this.btnChoose,
+            this.btnExit});
+            this.bindingNavi.Location = new System.Drawing.Point(0, 0);
+            this.bindingNavi.MoveFirstItem = this.bindingNaviMoveFirst;
+            this.bindingNavi.MoveLastItem = this.bindingNavigatorMoveLastItem;
+            this.bindingNavi.MoveNextItem = this.bindingNaviMoveNext;
+            this.bindingNavi.MovePreviousItem = this.bindingNaviMovePrevious;
+            this.bindingNavi.Name = "bindingNavi";
+            this.bindingNavi.PositionItem = this.bindingNaviPosition;
+            this.bindingNavi.Size = new System.Drawing.Size(728, 25);
+            this.bindingNavi.TabIndex = 2;
+            this.bindingNavi.Text = "Nawigacja";
+            // 
+            // bindingNavigatorCount
+            // 
+            this.bindingNavigatorCount.Name = "bindingNavigatorCount";
+            this.bindingNavigatorCount.Size = new System.Drawing.Size(29, 22);
+            this.bindingNavigatorCount.Text = "z {0}";
+            this.bindingNavigatorCount.ToolTipText = "Całkowita liczba rekordów";
+            // 
+            // bnsSep1
+            // 
+            this.bnsSep1.Name = "bnsSep1";
+            this.bnsSep1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviPosition
+            // 
+            this.bindingNaviPosition.AccessibleName = "Position";
+            this.bindingNaviPosition.AutoSize = false;
+            this.bindingNaviPosition.Name = "bindingNaviPosition";
+            this.bindingNaviPosition.Size = new System.Drawing.Size(75, 23);
+            this.bindingNaviPosition.Text = "0";
+            this.bindingNaviPosition.ToolTipText = "Bieżąca pozycja";
+            // 
+            // bnsSep2
+            // 
+            this.bnsSep2.Name = "bnsSep2";
+            this.bnsSep2.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bnsSep3
+            // 
+            this.bnsSep3.Name = "bnsSep3";
+            this.bnsSep3.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bnsSep4
+            // 
+            this.bnsSep4.Name = "bnsSep4";
+            this.bnsSep4.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bnsSep5
+            // 
+            this.bnsSep5.Name = "bnsSep5";
+            this.bnsSep5.Size = new System.Drawing.Size(6, 25);
+            // 
+            // dgMain
+            // 
+            this.dgMain.AllowUserToAddRows = false;
+            this.dgMain.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.dgMain.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgcSymbol,
+            this.dgcNazwa,
+            this.dgcNazwaDluga});
+            this.dgMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgMain.Location = new System.Drawing.Point(0, 25);
+            this.dgMain.Name = "dgMain";
+            this.dgMain.ReadOnly = true;
+            this.dgMain.Size = new System.Drawing.Size(728, 473);
+            this.dgMain.TabIndex = 2;
+            // 
+            // bindingNaviMoveFirst
+            // 
+            this.bindingNaviMoveFirst.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveFirst.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveFirst.Image")));
+            this.bindingNaviMoveFirst.Name = "bindingNaviMoveFirst";
+            this.bindingNaviMoveFirst.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveFirst.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveFirst.Text = "Pierwszy rekord";
+            // 
+            // bindingNaviMovePrevious
+            // 
+            this.bindingNaviMovePrevious.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMovePrevious.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMovePrevious.Image")));
+            this.bindingNaviMovePrevious.Name = "bindingNaviMovePrevious";
+            this.bindingNaviMovePrevious.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMovePrevious.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMovePrevious.Text = "Poprzedni rekord";
+            // 
+            // bindingNaviMoveNext
+            // 
+            this.bindingNaviMoveNext.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveNext.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveNext.Image")));
+            this.bindingNaviMoveNext.Name = "bindingNaviMoveNext";
+            this.bindingNaviMoveNext.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveNext.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveNext.Text = "Następny rekord";
+            this.bindingNaviMoveNext.ToolTipText = "Następny rekord";
+            // 
+            // bindingNavigatorMoveLastItem
+            // 
+            this.bindingNavigatorMoveLastItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveLastItem.Image = ((System.Drawing.Image)(resources.GetObject("bindingNavigatorMoveLastItem.Image")));
+            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.RightToLeftAutoMirrorImage = true;
+            this.bindingNavigatorMoveLastItem.Size = new System.Drawing.Size(23, 22);
+            this.bindingNavigatorMoveLastItem.Text = "Ostatni rekord";
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnAdd.Image = ((System.Drawing.Image)(resources.GetObject("btnAdd.Image")));
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.RightToLeftAutoMirrorImage = true;
+            this.btnAdd.Size = new System.Drawing.Size(23, 22);
+            this.btnAdd.Text = "Dodaj nowy";
+            this.btnAdd.ToolTipText = "Dodaj nowy";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // toolStripButton1
+            // 
+            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
+            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton1.Name = "toolStripButton1";
+            this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
+            this.toolStripButton1.Text = "Edycja pozycji";
+            this.toolStripButton1.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnDelete.Image = ((System.Drawing.Image)(resources.GetObject("btnDelete.Image")));
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.RightToLeftAutoMirrorImage = true;
+            this.btnDelete.Size = new System.Drawing.Size(23, 22);
+            this.btnDelete.Text = "Usuń";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnFilter
+            // 
+            this.btnFilter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnFilter.Image = ((System.Drawing.Image)(resources.GetObject("btnFilter.Image")));
+            this.btnFilter.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnFilter.Name = "btnFilter";
+            this.btnFilter.Size = new System.Drawing.Size(23, 22);
+            this.btnFilter.Text = "Filtruj dane";
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            // 
+            // btnExportToCSV
+            // 
+            this.btnExportToCSV.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExportToCSV.Image = ((System.Drawing.Image)(resources.GetObject("btnExportToCSV.Image")));
+            this.btnExportToCSV.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExportToCSV.Name = "btnExportToCSV";
+            this.btnExportToCSV.Size = new System.Drawing.Size(23, 22);
+            this.btnExportToCSV.Text = "Eksportuj dane do CSV";
+            this.btnExportToCSV.Click += new System.EventHandler(this.btnExportToCSV_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExit.Image = ((System.Drawing.Image)(resources.GetObject("btnExit.Image")));
+            this.btnExit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(23, 22);
+            this.btnExit.Text = "Zamknij okno";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // dgcSymbol
+            // 
+            this.dgcSymbol.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcSymbol.DataPropertyName = "Symbol";
+            this.dgcSymbol.FillWeight = 120F;
+            this.dgcSymbol.HeaderText = "Symbol";
+            this.dgcSymbol.MinimumWidth = 120;
+            this.dgcSymbol.Name = "dgcSymbol";
+            this.dgcSymbol.ReadOnly = true;
+            // 
+            // dgcNazwa
+            // 
+            this.dgcNazwa.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwa.DataPropertyName = "Nazwa";
+            this.dgcNazwa.FillWeight = 150F;
+            this.dgcNazwa.HeaderText = "Nazwa";
+            this.dgcNazwa.MinimumWidth = 150;
+            this.dgcNazwa.Name = "dgcNazwa";
+            this.dgcNazwa.ReadOnly = true;
+            // 
+            // dgcNazwaDluga
+            // 
+            this.dgcNazwaDluga.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwaDluga.DataPropertyName = "NazwaDluga";
+            this.dgcNazwaDluga.FillWeight = 200F;
+            this.dgcNazwaDluga.HeaderText = "Nazwa pełna";
+            this.dgcNazwaDluga.MinimumWidth = 220;
+            this.dgcNazwaDluga.Name = "dgcNazwaDluga";
+            this.dgcNazwaDluga.ReadOnly = true;
+            // 
+            // btnChoose
+            // 
+            this.btnChoose.Image = ((System.Drawing.Image)(resources.GetObject("btnChoose.Image")));
+            this.btnChoose.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnChoose.Name = "btnChoose";
+            this.btnChoose.Size = new System.Drawing.Size(69, 22);
+            this.btnChoose.Text = "Wybierz";
+            this.btnChoose.ToolTipText = "Klawisz, Enter lub podwójne kliknięcie wybiera magazyn";
+            this.btnChoose.Click += new System.EventHandler(this.btnChoose_Click);
+            // 
+            // F_Normy
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(728, 498);
+            this.Controls.Add(this.dgMain);
+            this.Controls.Add(this.bindingNavi);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "F_Normy";
+            this.Text = "Normy";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_Normy_FormClosed);
+            this.Load += new System.EventHandler(this.F_Normy_Load);
+            this.Shown += new System.EventHandler(this.F_Normy_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_Normy_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).EndInit();
+            this.bindingNavi.ResumeLayout(false);
+            this.bindingNavi.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.BindingNavigator bindingNavi;
+        private System.Windows.Forms.ToolStripLabel bindingNavigatorCount;
+        private System.Windows.Forms.ToolStripButton bindingNaviMoveFirst;
+        private System.Windows.Forms.ToolStripSeparator bnsSep1;
+        private System.Windows.Forms.ToolStripButton bindingNaviMovePrevious;
+        private System.Windows.Forms.ToolStripTextBox bindingNaviPosition;
+        private System.Windows.Forms.ToolStripSeparator bnsSep2;
+        private System.Windows.Forms.ToolStripButton bindingNaviMoveNext;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
+        private System.Windows.Forms.ToolStripSeparator bnsSep3;
+        private System.Windows.Forms.ToolStripButton btnAdd;
+        private System.Windows.Forms.ToolStripButton btnDelete;
+        private System.Windows.Forms.ToolStripSeparator bnsSep4;
+        private System.Windows.Forms.ToolStripButton btnExit;
+        private System.Windows.Forms.ToolStripSeparator bnsSep5;
+        private System.Windows.Forms.DataGridView dgMain;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton btnFilter;
+        private System.Windows.Forms.ToolStripButton btnExportToCSV;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcSymbol;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwaDluga;
+        private System.Windows.Forms.ToolStripButton btnChoose;
+    }
+}

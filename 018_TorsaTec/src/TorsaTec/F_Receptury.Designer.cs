@@ -1,0 +1,766 @@
+namespace TorsaTec
+{
+    partial class F_Receptury
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_Receptury));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.bindingNavi = new System.Windows.Forms.BindingNavigator(this.components);
+            this.bindingNavigatorCount = new System.Windows.Forms.ToolStripLabel();
+            this.bindingNaviMoveFirst = new System.Windows.Forms.ToolStripButton();
+            this.sep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviMovePrevious = new System.Windows.Forms.ToolStripButton();
+            this.bindingNaviPosition = new System.Windows.Forms.ToolStripTextBox();
+            this.sep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviMoveNext = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
+            this.sep3 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.btnClone = new System.Windows.Forms.ToolStripButton();
+            this.sep4 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnPrint = new System.Windows.Forms.ToolStripButton();
+            this.btnFilter = new System.Windows.Forms.ToolStripButton();
+            this.btnExportToCSV = new System.Windows.Forms.ToolStripButton();
+            this.btnMozliwosciProd = new System.Windows.Forms.ToolStripButton();
+            this.sep5 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnExit = new System.Windows.Forms.ToolStripButton();
+            this.sep6 = new System.Windows.Forms.ToolStripSeparator();
+            this.lblPokazZamowienia = new System.Windows.Forms.ToolStripLabel();
+            this.cbAktywne = new System.Windows.Forms.ToolStripComboBox();
+            this.btnRefresh = new System.Windows.Forms.ToolStripButton();
+            this.splitCont = new System.Windows.Forms.SplitContainer();
+            this.dgMain = new System.Windows.Forms.DataGridView();
+            this.dgcUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcWK = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcKartMag_Nazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcIndeks = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwaRec = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwaInd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcJM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDataZalozenia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDataSkreslenia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcOpis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgDetail = new System.Windows.Forms.DataGridView();
+            this.dgcDet_UID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_Lp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_WK = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.decDet_Indeks = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_Nazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_Ilosc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_JM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcdProcentIlosc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_Wydajnosc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDet_IloscWyd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panInfo = new System.Windows.Forms.Panel();
+            this.lblNazwaRec = new System.Windows.Forms.Label();
+            this.lblSzczegolyReceptury = new System.Windows.Forms.Label();
+            this.panTopInfo = new System.Windows.Forms.Panel();
+            this.lblWindowsInfo = new System.Windows.Forms.Label();
+            this.btnSearch = new System.Windows.Forms.ToolStripButton();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).BeginInit();
+            this.bindingNavi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitCont)).BeginInit();
+            this.splitCont.Panel1.SuspendLayout();
+            this.splitCont.Panel2.SuspendLayout();
+            this.splitCont.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgDetail)).BeginInit();
+            this.panInfo.SuspendLayout();
+            this.panTopInfo.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // bindingNavi
+            // 
+            this.bindingNavi.AddNewItem = null;
+            this.bindingNavi.CountItem = this.bindingNavigatorCount;
+            this.bindingNavi.CountItemFormat = "z {0}";
+            this.bindingNavi.DeleteItem = null;
+            this.bindingNavi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bindingNaviMoveFirst,
+            this.sep1,
+            this.bindingNaviMovePrevious,
+            this.bindingNaviPosition,
+            this.bindingNavigatorCount,
+            this.sep2,
+            this.bindingNaviMoveNext,
+            this.bindingNavigatorMoveLastItem,
+            this.sep3,
+            this.btnAdd,
+            this.btnEdit,
+            this.btnDelete,
+            this.btnClone,
+            this.sep4,
+            this.btnFilter,
+            this.btnSearch,
+            this.btnPrint,
+            this.btnExportToCSV,
+            this.btnMozliwosciProd,
+            this.sep5,
+            this.btnExit,
+            this.sep6,
+            this.lblPokazZamowienia,
+            this.cbAktywne,
+            this.btnRefresh});
+            this.bindingNavi.Location = new System.Drawing.Point(0, 32);
+            this.bindingNavi.MoveFirstItem = this.bindingNaviMoveFirst;
+            this.bindingNavi.MoveLastItem = this.bindingNavigatorMoveLastItem;
+            this.bindingNavi.MoveNextItem = this.bindingNaviMoveNext;
+            this.bindingNavi.MovePreviousItem = this.bindingNaviMovePrevious;
+            this.bindingNavi.Name = "bindingNavi";
+            this.bindingNavi.PositionItem = this.bindingNaviPosition;
+            this.bindingNavi.Size = new System.Drawing.Size(874, 25);
+            this.bindingNavi.TabIndex = 3;
+            this.bindingNavi.Text = "Nawigacja";
+            // 
+            // bindingNavigatorCount
+            // 
+            this.bindingNavigatorCount.Name = "bindingNavigatorCount";
+            this.bindingNavigatorCount.Size = new System.Drawing.Size(29, 22);
+            this.bindingNavigatorCount.Text = "z {0}";
+            this.bindingNavigatorCount.ToolTipText = "Całkowita liczba rekordów";
+            // 
+            // bindingNaviMoveFirst
+            // 
+            this.bindingNaviMoveFirst.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveFirst.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveFirst.Image")));
+            this.bindingNaviMoveFirst.Name = "bindingNaviMoveFirst";
+            this.bindingNaviMoveFirst.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveFirst.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveFirst.Text = "Pierwszy rekord";
+            // 
+            // sep1
+            // 
+            this.sep1.Name = "sep1";
+            this.sep1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviMovePrevious
+            // 
+            this.bindingNaviMovePrevious.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMovePrevious.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMovePrevious.Image")));
+            this.bindingNaviMovePrevious.Name = "bindingNaviMovePrevious";
+            this.bindingNaviMovePrevious.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMovePrevious.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMovePrevious.Text = "Poprzedni rekord";
+            // 
+            // bindingNaviPosition
+            // 
+            this.bindingNaviPosition.AccessibleName = "Position";
+            this.bindingNaviPosition.AutoSize = false;
+            this.bindingNaviPosition.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.bindingNaviPosition.Name = "bindingNaviPosition";
+            this.bindingNaviPosition.Size = new System.Drawing.Size(58, 23);
+            this.bindingNaviPosition.Text = "0";
+            this.bindingNaviPosition.ToolTipText = "Bieżąca pozycja";
+            // 
+            // sep2
+            // 
+            this.sep2.Name = "sep2";
+            this.sep2.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviMoveNext
+            // 
+            this.bindingNaviMoveNext.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveNext.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveNext.Image")));
+            this.bindingNaviMoveNext.Name = "bindingNaviMoveNext";
+            this.bindingNaviMoveNext.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveNext.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveNext.Text = "Następny rekord";
+            this.bindingNaviMoveNext.ToolTipText = "Następny rekord";
+            // 
+            // bindingNavigatorMoveLastItem
+            // 
+            this.bindingNavigatorMoveLastItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveLastItem.Image = ((System.Drawing.Image)(resources.GetObject("bindingNavigatorMoveLastItem.Image")));
+            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.RightToLeftAutoMirrorImage = true;
+            this.bindingNavigatorMoveLastItem.Size = new System.Drawing.Size(23, 22);
+            this.bindingNavigatorMoveLastItem.Text = "Ostatni rekord";
+            // 
+            // sep3
+            // 
+            this.sep3.Name = "sep3";
+            this.sep3.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnAdd.Image = ((System.Drawing.Image)(resources.GetObject("btnAdd.Image")));
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.RightToLeftAutoMirrorImage = true;
+            this.btnAdd.Size = new System.Drawing.Size(23, 22);
+            this.btnAdd.Text = "Dodaj nowy";
+            this.btnAdd.ToolTipText = "Dodaj nowy";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnEdit.Image = ((System.Drawing.Image)(resources.GetObject("btnEdit.Image")));
+            this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(23, 22);
+            this.btnEdit.Text = "Edycja pozycji";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnDelete.Image = ((System.Drawing.Image)(resources.GetObject("btnDelete.Image")));
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.RightToLeftAutoMirrorImage = true;
+            this.btnDelete.Size = new System.Drawing.Size(23, 22);
+            this.btnDelete.Text = "Usuń";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnClone
+            // 
+            this.btnClone.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnClone.Image = ((System.Drawing.Image)(resources.GetObject("btnClone.Image")));
+            this.btnClone.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnClone.Name = "btnClone";
+            this.btnClone.Size = new System.Drawing.Size(23, 22);
+            this.btnClone.Text = "Klonuje dane receptury";
+            this.btnClone.Click += new System.EventHandler(this.btnClone_Click);
+            // 
+            // sep4
+            // 
+            this.sep4.Name = "sep4";
+            this.sep4.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnPrint.Image = ((System.Drawing.Image)(resources.GetObject("btnPrint.Image")));
+            this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(23, 22);
+            this.btnPrint.Text = "Wydruk receptury";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // btnFilter
+            // 
+            this.btnFilter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnFilter.Image = ((System.Drawing.Image)(resources.GetObject("btnFilter.Image")));
+            this.btnFilter.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnFilter.Name = "btnFilter";
+            this.btnFilter.Size = new System.Drawing.Size(23, 22);
+            this.btnFilter.Text = "Filtruj dane";
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            // 
+            // btnExportToCSV
+            // 
+            this.btnExportToCSV.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExportToCSV.Image = ((System.Drawing.Image)(resources.GetObject("btnExportToCSV.Image")));
+            this.btnExportToCSV.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExportToCSV.Name = "btnExportToCSV";
+            this.btnExportToCSV.Size = new System.Drawing.Size(23, 22);
+            this.btnExportToCSV.Text = "Eksportuj dane do CSV";
+            this.btnExportToCSV.Click += new System.EventHandler(this.btnExportToCSV_Click);
+            // 
+            // btnMozliwosciProd
+            // 
+            this.btnMozliwosciProd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnMozliwosciProd.Image = ((System.Drawing.Image)(resources.GetObject("btnMozliwosciProd.Image")));
+            this.btnMozliwosciProd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnMozliwosciProd.Name = "btnMozliwosciProd";
+            this.btnMozliwosciProd.Size = new System.Drawing.Size(23, 22);
+            this.btnMozliwosciProd.Text = "Możliwości produkcyjne wyrobu";
+            this.btnMozliwosciProd.Click += new System.EventHandler(this.btnMozliwosciProd_Click);
+            // 
+            // sep5
+            // 
+            this.sep5.Name = "sep5";
+            this.sep5.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnExit
+            // 
+            this.btnExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExit.Image = ((System.Drawing.Image)(resources.GetObject("btnExit.Image")));
+            this.btnExit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(23, 22);
+            this.btnExit.Text = "Zamknij okno";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // sep6
+            // 
+            this.sep6.Name = "sep6";
+            this.sep6.Size = new System.Drawing.Size(6, 25);
+            // 
+            // lblPokazZamowienia
+            // 
+            this.lblPokazZamowienia.Name = "lblPokazZamowienia";
+            this.lblPokazZamowienia.Size = new System.Drawing.Size(56, 22);
+            this.lblPokazZamowienia.Text = "Aktywne:";
+            // 
+            // cbAktywne
+            // 
+            this.cbAktywne.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbAktywne.Items.AddRange(new object[] {
+            "Tak",
+            "Nie",
+            "Wszystkie"});
+            this.cbAktywne.Name = "cbAktywne";
+            this.cbAktywne.Size = new System.Drawing.Size(85, 25);
+            this.cbAktywne.SelectedIndexChanged += new System.EventHandler(this.cbAktywne_SelectedIndexChanged);
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.btnRefresh.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnRefresh.Image = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Image")));
+            this.btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(23, 22);
+            this.btnRefresh.Text = "Odśwież";
+            this.btnRefresh.ToolTipText = "F6 - Odśwież";
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            // 
+            // splitCont
+            // 
+            this.splitCont.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitCont.Location = new System.Drawing.Point(0, 57);
+            this.splitCont.Name = "splitCont";
+            this.splitCont.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
+            // splitCont.Panel1
+            // 
+            this.splitCont.Panel1.Controls.Add(this.dgMain);
+            // 
+            // splitCont.Panel2
+            // 
+            this.splitCont.Panel2.Controls.Add(this.dgDetail);
+            this.splitCont.Panel2.Controls.Add(this.panInfo);
+            this.splitCont.Size = new System.Drawing.Size(874, 310);
+            this.splitCont.SplitterDistance = 155;
+            this.splitCont.SplitterWidth = 5;
+            this.splitCont.TabIndex = 5;
+            // 
+            // dgMain
+            // 
+            this.dgMain.AllowUserToAddRows = false;
+            this.dgMain.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.dgMain.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgcUID,
+            this.dgcWK,
+            this.dgcKartMag_Nazwa,
+            this.dgcIndeks,
+            this.dgcNazwaRec,
+            this.dgcNazwaInd,
+            this.dgcJM,
+            this.dgcDataZalozenia,
+            this.dgcDataSkreslenia,
+            this.dgcOpis});
+            this.dgMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgMain.Location = new System.Drawing.Point(0, 0);
+            this.dgMain.Name = "dgMain";
+            this.dgMain.ReadOnly = true;
+            this.dgMain.Size = new System.Drawing.Size(874, 155);
+            this.dgMain.TabIndex = 5;
+            this.dgMain.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgMain_CellDoubleClick);
+            this.dgMain.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgMain_RowPostPaint);
+            // 
+            // dgcUID
+            // 
+            this.dgcUID.DataPropertyName = "UID";
+            this.dgcUID.HeaderText = "UID";
+            this.dgcUID.Name = "dgcUID";
+            this.dgcUID.ReadOnly = true;
+            this.dgcUID.Visible = false;
+            // 
+            // dgcWK
+            // 
+            this.dgcWK.DataPropertyName = "WK";
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dgcWK.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgcWK.FillWeight = 40F;
+            this.dgcWK.HeaderText = "WK";
+            this.dgcWK.Name = "dgcWK";
+            this.dgcWK.ReadOnly = true;
+            this.dgcWK.Width = 40;
+            // 
+            // dgcKartMag_Nazwa
+            // 
+            this.dgcKartMag_Nazwa.DataPropertyName = "KartMag_Nazwa";
+            this.dgcKartMag_Nazwa.HeaderText = "WK (Nazwa)";
+            this.dgcKartMag_Nazwa.MinimumWidth = 100;
+            this.dgcKartMag_Nazwa.Name = "dgcKartMag_Nazwa";
+            this.dgcKartMag_Nazwa.ReadOnly = true;
+            // 
+            // dgcIndeks
+            // 
+            this.dgcIndeks.DataPropertyName = "Indeks";
+            this.dgcIndeks.HeaderText = "Indeks";
+            this.dgcIndeks.MinimumWidth = 140;
+            this.dgcIndeks.Name = "dgcIndeks";
+            this.dgcIndeks.ReadOnly = true;
+            this.dgcIndeks.Width = 140;
+            // 
+            // dgcNazwaRec
+            // 
+            this.dgcNazwaRec.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwaRec.DataPropertyName = "Nazwa";
+            this.dgcNazwaRec.FillWeight = 120F;
+            this.dgcNazwaRec.HeaderText = "Nazwa receptury";
+            this.dgcNazwaRec.MinimumWidth = 150;
+            this.dgcNazwaRec.Name = "dgcNazwaRec";
+            this.dgcNazwaRec.ReadOnly = true;
+            // 
+            // dgcNazwaInd
+            // 
+            this.dgcNazwaInd.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwaInd.DataPropertyName = "NazwaIndeksu";
+            this.dgcNazwaInd.FillWeight = 120F;
+            this.dgcNazwaInd.HeaderText = "Nazwa indeksu";
+            this.dgcNazwaInd.MinimumWidth = 150;
+            this.dgcNazwaInd.Name = "dgcNazwaInd";
+            this.dgcNazwaInd.ReadOnly = true;
+            // 
+            // dgcJM
+            // 
+            this.dgcJM.DataPropertyName = "JM";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dgcJM.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgcJM.FillWeight = 60F;
+            this.dgcJM.HeaderText = "JM";
+            this.dgcJM.Name = "dgcJM";
+            this.dgcJM.ReadOnly = true;
+            this.dgcJM.Width = 60;
+            // 
+            // dgcDataZalozenia
+            // 
+            this.dgcDataZalozenia.DataPropertyName = "DataZalozenia";
+            dataGridViewCellStyle4.Format = "d";
+            dataGridViewCellStyle4.NullValue = null;
+            this.dgcDataZalozenia.DefaultCellStyle = dataGridViewCellStyle4;
+            this.dgcDataZalozenia.FillWeight = 90F;
+            this.dgcDataZalozenia.HeaderText = "Założono";
+            this.dgcDataZalozenia.Name = "dgcDataZalozenia";
+            this.dgcDataZalozenia.ReadOnly = true;
+            this.dgcDataZalozenia.Width = 90;
+            // 
+            // dgcDataSkreslenia
+            // 
+            this.dgcDataSkreslenia.DataPropertyName = "DataSkreslenia";
+            dataGridViewCellStyle5.Format = "d";
+            this.dgcDataSkreslenia.DefaultCellStyle = dataGridViewCellStyle5;
+            this.dgcDataSkreslenia.HeaderText = "Skreślono";
+            this.dgcDataSkreslenia.Name = "dgcDataSkreslenia";
+            this.dgcDataSkreslenia.ReadOnly = true;
+            this.dgcDataSkreslenia.Width = 90;
+            // 
+            // dgcOpis
+            // 
+            this.dgcOpis.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcOpis.HeaderText = "Opis";
+            this.dgcOpis.Name = "dgcOpis";
+            this.dgcOpis.ReadOnly = true;
+            // 
+            // dgDetail
+            // 
+            this.dgDetail.AllowUserToAddRows = false;
+            this.dgDetail.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle6.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.dgDetail.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle6;
+            this.dgDetail.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgDetail.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgcDet_UID,
+            this.dgcDet_Lp,
+            this.dgcDet_WK,
+            this.decDet_Indeks,
+            this.dgcDet_Nazwa,
+            this.dgcDet_Ilosc,
+            this.dgcDet_JM,
+            this.dgcdProcentIlosc,
+            this.dgcDet_Wydajnosc,
+            this.dgcDet_IloscWyd});
+            this.dgDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgDetail.Location = new System.Drawing.Point(0, 27);
+            this.dgDetail.Name = "dgDetail";
+            this.dgDetail.ReadOnly = true;
+            this.dgDetail.Size = new System.Drawing.Size(874, 123);
+            this.dgDetail.TabIndex = 7;
+            // 
+            // dgcDet_UID
+            // 
+            this.dgcDet_UID.DataPropertyName = "UID";
+            this.dgcDet_UID.HeaderText = "UID";
+            this.dgcDet_UID.Name = "dgcDet_UID";
+            this.dgcDet_UID.ReadOnly = true;
+            this.dgcDet_UID.Visible = false;
+            this.dgcDet_UID.Width = 80;
+            // 
+            // dgcDet_Lp
+            // 
+            this.dgcDet_Lp.DataPropertyName = "Lp";
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dgcDet_Lp.DefaultCellStyle = dataGridViewCellStyle7;
+            this.dgcDet_Lp.FillWeight = 50F;
+            this.dgcDet_Lp.HeaderText = "Lp.";
+            this.dgcDet_Lp.Name = "dgcDet_Lp";
+            this.dgcDet_Lp.ReadOnly = true;
+            this.dgcDet_Lp.Width = 50;
+            // 
+            // dgcDet_WK
+            // 
+            this.dgcDet_WK.DataPropertyName = "WK";
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dgcDet_WK.DefaultCellStyle = dataGridViewCellStyle8;
+            this.dgcDet_WK.FillWeight = 40F;
+            this.dgcDet_WK.HeaderText = "WK";
+            this.dgcDet_WK.Name = "dgcDet_WK";
+            this.dgcDet_WK.ReadOnly = true;
+            this.dgcDet_WK.Width = 40;
+            // 
+            // decDet_Indeks
+            // 
+            this.decDet_Indeks.DataPropertyName = "Indeks";
+            this.decDet_Indeks.FillWeight = 120F;
+            this.decDet_Indeks.HeaderText = "Indeks";
+            this.decDet_Indeks.Name = "decDet_Indeks";
+            this.decDet_Indeks.ReadOnly = true;
+            this.decDet_Indeks.Width = 120;
+            // 
+            // dgcDet_Nazwa
+            // 
+            this.dgcDet_Nazwa.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcDet_Nazwa.DataPropertyName = "Nazwa";
+            this.dgcDet_Nazwa.FillWeight = 120F;
+            this.dgcDet_Nazwa.HeaderText = "Nazwa";
+            this.dgcDet_Nazwa.Name = "dgcDet_Nazwa";
+            this.dgcDet_Nazwa.ReadOnly = true;
+            // 
+            // dgcDet_Ilosc
+            // 
+            this.dgcDet_Ilosc.DataPropertyName = "Ilosc";
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle9.Format = "N3";
+            this.dgcDet_Ilosc.DefaultCellStyle = dataGridViewCellStyle9;
+            this.dgcDet_Ilosc.HeaderText = "Ilość";
+            this.dgcDet_Ilosc.Name = "dgcDet_Ilosc";
+            this.dgcDet_Ilosc.ReadOnly = true;
+            // 
+            // dgcDet_JM
+            // 
+            this.dgcDet_JM.DataPropertyName = "JM";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dgcDet_JM.DefaultCellStyle = dataGridViewCellStyle10;
+            this.dgcDet_JM.FillWeight = 50F;
+            this.dgcDet_JM.HeaderText = "JM";
+            this.dgcDet_JM.Name = "dgcDet_JM";
+            this.dgcDet_JM.ReadOnly = true;
+            this.dgcDet_JM.Width = 50;
+            // 
+            // dgcdProcentIlosc
+            // 
+            this.dgcdProcentIlosc.DataPropertyName = "IloscUdzial";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle11.Format = "N2";
+            this.dgcdProcentIlosc.DefaultCellStyle = dataGridViewCellStyle11;
+            this.dgcdProcentIlosc.HeaderText = "% ilość";
+            this.dgcdProcentIlosc.Name = "dgcdProcentIlosc";
+            this.dgcdProcentIlosc.ReadOnly = true;
+            this.dgcdProcentIlosc.Width = 60;
+            // 
+            // dgcDet_Wydajnosc
+            // 
+            this.dgcDet_Wydajnosc.DataPropertyName = "Wydajnosc";
+            dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dgcDet_Wydajnosc.DefaultCellStyle = dataGridViewCellStyle12;
+            this.dgcDet_Wydajnosc.HeaderText = "% Wydajność";
+            this.dgcDet_Wydajnosc.Name = "dgcDet_Wydajnosc";
+            this.dgcDet_Wydajnosc.ReadOnly = true;
+            // 
+            // dgcDet_IloscWyd
+            // 
+            this.dgcDet_IloscWyd.DataPropertyName = "IloscWyd";
+            dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle13.Format = "N3";
+            this.dgcDet_IloscWyd.DefaultCellStyle = dataGridViewCellStyle13;
+            this.dgcDet_IloscWyd.HeaderText = "Ilość skor. o wyd.";
+            this.dgcDet_IloscWyd.Name = "dgcDet_IloscWyd";
+            this.dgcDet_IloscWyd.ReadOnly = true;
+            // 
+            // panInfo
+            // 
+            this.panInfo.BackColor = System.Drawing.Color.PapayaWhip;
+            this.panInfo.Controls.Add(this.lblNazwaRec);
+            this.panInfo.Controls.Add(this.lblSzczegolyReceptury);
+            this.panInfo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panInfo.Location = new System.Drawing.Point(0, 0);
+            this.panInfo.Name = "panInfo";
+            this.panInfo.Size = new System.Drawing.Size(874, 27);
+            this.panInfo.TabIndex = 6;
+            // 
+            // lblNazwaRec
+            // 
+            this.lblNazwaRec.AutoSize = true;
+            this.lblNazwaRec.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblNazwaRec.Location = new System.Drawing.Point(168, 6);
+            this.lblNazwaRec.Name = "lblNazwaRec";
+            this.lblNazwaRec.Size = new System.Drawing.Size(11, 15);
+            this.lblNazwaRec.TabIndex = 1;
+            this.lblNazwaRec.Text = ".";
+            // 
+            // lblSzczegolyReceptury
+            // 
+            this.lblSzczegolyReceptury.AutoSize = true;
+            this.lblSzczegolyReceptury.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblSzczegolyReceptury.Location = new System.Drawing.Point(11, 6);
+            this.lblSzczegolyReceptury.Name = "lblSzczegolyReceptury";
+            this.lblSzczegolyReceptury.Size = new System.Drawing.Size(134, 15);
+            this.lblSzczegolyReceptury.TabIndex = 0;
+            this.lblSzczegolyReceptury.Text = "Szczegóły receptury";
+            // 
+            // panTopInfo
+            // 
+            this.panTopInfo.BackColor = System.Drawing.Color.LemonChiffon;
+            this.panTopInfo.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panTopInfo.Controls.Add(this.lblWindowsInfo);
+            this.panTopInfo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panTopInfo.Location = new System.Drawing.Point(0, 0);
+            this.panTopInfo.Name = "panTopInfo";
+            this.panTopInfo.Size = new System.Drawing.Size(874, 32);
+            this.panTopInfo.TabIndex = 9;
+            // 
+            // lblWindowsInfo
+            // 
+            this.lblWindowsInfo.AutoSize = true;
+            this.lblWindowsInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblWindowsInfo.ForeColor = System.Drawing.Color.Navy;
+            this.lblWindowsInfo.Location = new System.Drawing.Point(3, 5);
+            this.lblWindowsInfo.Name = "lblWindowsInfo";
+            this.lblWindowsInfo.Size = new System.Drawing.Size(159, 20);
+            this.lblWindowsInfo.TabIndex = 15;
+            this.lblWindowsInfo.Text = "Kartoteka receptur";
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnSearch.Image")));
+            this.btnSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(23, 22);
+            this.btnSearch.Text = "Wyszukaj w szczegółach";
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // F_Receptury
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(874, 367);
+            this.Controls.Add(this.splitCont);
+            this.Controls.Add(this.bindingNavi);
+            this.Controls.Add(this.panTopInfo);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "F_Receptury";
+            this.Text = "Kartoteka receptur";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_Receptury_FormClosed);
+            this.Load += new System.EventHandler(this.F_Receptury_Load);
+            this.Shown += new System.EventHandler(this.F_Receptury_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_Receptury_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).EndInit();
+            this.bindingNavi.ResumeLayout(false);
+            this.bindingNavi.PerformLayout();
+            this.splitCont.Panel1.ResumeLayout(false);
+            this.splitCont.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitCont)).EndInit();
+            this.splitCont.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgDetail)).EndInit();
+            this.panInfo.ResumeLayout(false);
+            this.panInfo.PerformLayout();
+            this.panTopInfo.ResumeLayout(false);
+            this.panTopInfo.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.BindingNavigator bindingNavi;
+        private System.Windows.Forms.ToolStripLabel bindingNavigatorCount;
+        private System.Windows.Forms.ToolStripButton bindingNaviMoveFirst;
+        private System.Windows.Forms.ToolStripSeparator sep1;
+        private System.Windows.Forms.ToolStripButton bindingNaviMovePrevious;
+        private System.Windows.Forms.ToolStripTextBox bindingNaviPosition;
+        private System.Windows.Forms.ToolStripSeparator sep2;
+        private System.Windows.Forms.ToolStripButton bindingNaviMoveNext;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
+        private System.Windows.Forms.ToolStripSeparator sep3;
+        private System.Windows.Forms.ToolStripButton btnAdd;
+        private System.Windows.Forms.ToolStripButton btnEdit;
+        private System.Windows.Forms.ToolStripButton btnDelete;
+        private System.Windows.Forms.ToolStripSeparator sep4;
+        private System.Windows.Forms.ToolStripButton btnFilter;
+        private System.Windows.Forms.ToolStripButton btnExportToCSV;
+        private System.Windows.Forms.ToolStripSeparator sep5;
+        private System.Windows.Forms.ToolStripButton btnExit;
+        private System.Windows.Forms.ToolStripSeparator sep6;
+        private System.Windows.Forms.ToolStripLabel lblPokazZamowienia;
+        private System.Windows.Forms.ToolStripComboBox cbAktywne;
+        private System.Windows.Forms.ToolStripButton btnPrint;
+        private System.Windows.Forms.ToolStripButton btnMozliwosciProd;
+        private System.Windows.Forms.SplitContainer splitCont;
+        private System.Windows.Forms.DataGridView dgMain;
+        private System.Windows.Forms.Panel panInfo;
+        private System.Windows.Forms.Label lblNazwaRec;
+        private System.Windows.Forms.Label lblSzczegolyReceptury;
+        private System.Windows.Forms.DataGridView dgDetail;
+        private System.Windows.Forms.ToolStripButton btnClone;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcUID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcWK;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcKartMag_Nazwa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcIndeks;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwaRec;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwaInd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcJM;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDataZalozenia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDataSkreslenia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcOpis;
+        private System.Windows.Forms.ToolStripButton btnRefresh;
+        private System.Windows.Forms.Panel panTopInfo;
+        private System.Windows.Forms.Label lblWindowsInfo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_UID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_Lp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_WK;
+        private System.Windows.Forms.DataGridViewTextBoxColumn decDet_Indeks;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_Nazwa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_Ilosc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_JM;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcdProcentIlosc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_Wydajnosc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDet_IloscWyd;
+        private System.Windows.Forms.ToolStripButton btnSearch;
+    }
+}
