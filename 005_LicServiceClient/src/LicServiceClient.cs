@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Threading;
@@ -17,11 +18,11 @@ public class LicServiceClient : ILicenceService
 
     /// <summary>
     /// One static client is shared by every instance, so connections are reused rather than opened
-    /// per call.
+    /// per call. The appSettings key "LicServiceUri", when set, takes the place of BaseUri.
     /// </summary>
     private static readonly HttpClient HttpClient = new HttpClient
     {
-        BaseAddress = new Uri(BaseUri)
+        BaseAddress = new Uri(ConfigurationManager.AppSettings["LicServiceUri"] ?? BaseUri)
     };
 
     public async Task<string> GetActivationStatus(GetActivationStatusRequest request, CancellationToken cancellationToken = default)

@@ -38,11 +38,11 @@ namespace GUSLib
 
             // MTOM encoding over HTTPS with no client credentials; access control relies on the
             // session id sent in the header, not on transport credentials.
+            var address = ServiceSettings.Address("GUSLIB_BIR_URL", "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc");
             var GUSBinding = new WSHttpBinding();
             GUSBinding.MessageEncoding = WSMessageEncoding.Mtom;
-            GUSBinding.Security.Mode = SecurityMode.Transport;
+            GUSBinding.Security.Mode = ServiceSettings.IsHttps(address) ? SecurityMode.Transport : SecurityMode.None;
             GUSBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
-            var address = new EndpointAddress("https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc");
             GUSService = new GUSWebService.UslugaBIRzewnPublClient(GUSBinding, address);
         }
 

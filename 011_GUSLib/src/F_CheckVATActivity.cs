@@ -39,9 +39,8 @@ namespace GUSLib
       {
         Name = "BasicHttpBinding_WeryfikacjaVAT"
       };
-      wsBinding.Security.Mode = BasicHttpSecurityMode.Transport;
-
-      var endpointAddress = new EndpointAddress(@"https://sprawdz-status-vat.mf.gov.pl");
+      var endpointAddress = ServiceSettings.Address("GUSLIB_MFVAT_URL", @"https://sprawdz-status-vat.mf.gov.pl");
+      wsBinding.Security.Mode = ServiceSettings.BasicMode(endpointAddress);
 
       WeryfikacjaVATsvc = new WeryfikacjaVATClient(wsBinding, endpointAddress);
       _closeAfter = closeAfter;

@@ -6,7 +6,7 @@ namespace GarsaRa.Conversion;
 /// Outcome of classifying one column change; the flag properties below are all derived from
 /// Strategy, so only Strategy needs setting to drive them.
 /// </summary>
-public sealed class ColumnTypeChangePlan
+public sealed partial class ColumnTypeChangePlan
 {
     public ColumnChangeStrategy Strategy { get; init; } = ColumnChangeStrategy.None;
     public MigrationRisk Risk { get; init; } = MigrationRisk.Safe;

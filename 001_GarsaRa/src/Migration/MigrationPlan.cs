@@ -17,7 +17,7 @@ public sealed class MigrationPlan
     /// Only enabled steps count, so disabling a risky step removes it from this list.
     /// </summary>
     public IEnumerable<MigrationStep> DestructiveChanges =>
-        Steps.Where(x => x is { IsEnabled: true, Risk: MigrationRisk.DataLoss or MigrationRisk.RequiresCleanup });
+        Steps.Where(x => x is { IsEnabled: true, Risk: MigrationRisk.Destructive or MigrationRisk.PotentialDataLoss });
 
     public bool HasDestructiveChanges => DestructiveChanges.Any();
 

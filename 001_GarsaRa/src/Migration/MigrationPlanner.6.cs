@@ -10,7 +10,7 @@ public sealed partial class MigrationPlanner
         // target index with that name would block creating the source constraint, so matching is
         // by table and name without regard to case.
         var sourceKeyConstraintNames = sourceSchema.Constraints
-            .Where(x => x.Kind is ConstraintKind.PrimaryKey or ConstraintKind.UniqueConstraint)
+            .Where(x => x.Kind is ConstraintKind.PrimaryKey or ConstraintKind.Unique)
             .Select(GetConstraintNameKey)
             .ToHashSet(StringComparer.OrdinalIgnoreCase);
 
@@ -56,7 +56,7 @@ public sealed partial class MigrationPlanner
             .ToHashSet(StringComparer.OrdinalIgnoreCase);
 
         var constraintsToDrop = targetSchema.Constraints
-            .Where(x => x.Kind is ConstraintKind.PrimaryKey or ConstraintKind.UniqueConstraint)
+            .Where(x => x.Kind is ConstraintKind.PrimaryKey or ConstraintKind.Unique)
             .OrderBy(x => x.Table, StringComparer.OrdinalIgnoreCase)
             .ThenByDescending(x => GetConstraintDropOrder(x.Kind))
             .ThenBy(x => x.Name, StringComparer.OrdinalIgnoreCase);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GarsaRa.Schema;
 using GarsaRa.Service;
+using P88_PRD_RU;
 
 namespace GarsaRa.Migration
 {

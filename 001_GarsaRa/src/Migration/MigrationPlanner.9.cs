@@ -1,6 +1,4 @@
 using GarsaRa.Conversion;
-using GarsaRa.Model;
-using GarsaRa.SafeSql;
 using GarsaRa.Schema;
 
 namespace GarsaRa.Migration;

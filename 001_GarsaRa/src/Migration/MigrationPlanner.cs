@@ -16,21 +16,21 @@ namespace GarsaRa.Migration;
 public sealed partial class MigrationPlanner
 {
  private readonly HashSet<string> _disabledChangeTrackingTables = new(StringComparer.OrdinalIgnoreCase);
- private bool _changeTrackingValid;
+ private bool _changeTrackingValid = true;
  private DatabaseSchema sourceSchema;
  private DatabaseSchema targetSchema;
  private Action<string> progressReporter;
- private readonly MigrationPlan _plan;
- private readonly HashSet<string> _rebuiltTables;
- private readonly HashSet<string> _droppedViewNames;
- private readonly HashSet<string> _droppedFunctionNames;
- private readonly HashSet<string> _droppedTriggerNames;
- private readonly HashSet<string> _droppedConstraintKeys;
- private readonly HashSet<string> _droppedForeignKeyKeys;
- private readonly HashSet<string> _droppedIndexKeys;
- private readonly HashSet<string> _changedConstraintNameKeys;
- private readonly HashSet<string> _changedForeignKeyNameKeys;
- private readonly HashSet<string> _changedIndexNameKeys;
+ private readonly MigrationPlan _plan = new();
+ private readonly HashSet<string> _rebuiltTables = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _droppedViewNames = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _droppedFunctionNames = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _droppedTriggerNames = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _droppedConstraintKeys = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _droppedForeignKeyKeys = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _droppedIndexKeys = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _changedConstraintNameKeys = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _changedForeignKeyNameKeys = new(StringComparer.OrdinalIgnoreCase);
+ private readonly HashSet<string> _changedIndexNameKeys = new(StringComparer.OrdinalIgnoreCase);
  private int _order;
 
  /// <summary>

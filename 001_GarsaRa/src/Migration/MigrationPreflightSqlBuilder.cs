@@ -11,24 +11,21 @@ public static partial class MigrationPreflightSqlBuilder
     /// Matches only a lone DROP TABLE of a bracketed, optionally schema-qualified name, so "DROP
     /// TABLE [dbo].[X];" yields "[dbo].[X]".
     /// </summary>
-    [GeneratedRegex(@"^\s*DROP\s+TABLE\s+(?<table>(?:\[[^\]]+\]\.)?\[[^\]]+\])\s*;?\s*$",
-                    RegexOptions.IgnoreCase | RegexOptions.Singleline)]
-    private static partial Regex DropTableRegex();
+    private static readonly Regex DropTableRegex = new(@"^\s*DROP\s+TABLE\s+(?<table>(?:\[[^\]]+\]\.)?\[[^\]]+\])\s*;?\s*$",
+                    RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
     /// <summary>
     /// Recognizes a count wrapped around a grouped duplicate search and captures its select list,
     /// source and grouping for reuse.
     /// </summary>
-    [GeneratedRegex(@"SELECT\s+COUNT_BIG\(\*\)\s+FROM\s*\(\s*SELECT\s+(?<columns>[\s\S]+?)\s+FROM\s+(?<from>[\s\S]+?)\s+GROUP\s+BY\s+(?<groupBy>[\s\S]+?)\s+HAVING\s+COUNT_BIG\(\*\)\s*>\s*1\s*\)\s*(?:AS\s+)?\w+",
-                    RegexOptions.IgnoreCase | RegexOptions.Singleline)]
-    private static partial Regex DuplicateCheckRegex();
+    private static readonly Regex DuplicateCheckRegex = new(@"SELECT\s+COUNT_BIG\(\*\)\s+FROM\s*\(\s*SELECT\s+(?<columns>[\s\S]+?)\s+FROM\s+(?<from>[\s\S]+?)\s+GROUP\s+BY\s+(?<groupBy>[\s\S]+?)\s+HAVING\s+COUNT_BIG\(\*\)\s*>\s*1\s*\)\s*(?:AS\s+)?\w+",
+                    RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
     /// <summary>
     /// Catches any remaining plain row count; everything after FROM is kept verbatim.
     /// </summary>
-    [GeneratedRegex(@"^\s*SELECT\s+COUNT(?:_BIG)?\(\*\)\s+FROM\s+(?<rest>[\s\S]+)$",
-                    RegexOptions.IgnoreCase | RegexOptions.Singleline)]
-    private static partial Regex CountQueryRegex();
+    private static readonly Regex CountQueryRegex = new(@"^\s*SELECT\s+COUNT(?:_BIG)?\(\*\)\s+FROM\s+(?<rest>[\s\S]+)$",
+                    RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
     /// <summary>
     /// Returns an empty string for no issues; otherwise a summary block comment followed by one
@@ -92,7 +89,7 @@ public static partial class MigrationPreflightSqlBuilder
     {
         result = string.Empty;
 
-        var match = DropTableRegex().Match(sql);
+        var match = DropTableRegex.Match(sql);
 
         if (!match.Success)
             return false;
@@ -114,7 +111,7 @@ public static partial class MigrationPreflightSqlBuilder
             !sql.Contains("HAVING COUNT_BIG(*) > 1", StringComparison.OrdinalIgnoreCase))
             return false;
 
-        var match = DuplicateCheckRegex().Match(sql);
+        var match = DuplicateCheckRegex.Match(sql);
 
         if (!match.Success)
             return false;
@@ -142,7 +139,7 @@ public static partial class MigrationPreflightSqlBuilder
     {
         result = string.Empty;
 
-        var match = CountQueryRegex().Match(sql);
+        var match = CountQueryRegex.Match(sql);
 
         if (!match.Success)
             return false;

@@ -4,6 +4,7 @@ using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Serialization;
+using BrotliStream = BrotliSharpLib.BrotliStream;
 
 namespace GarsaRa.Schema;
 
@@ -29,8 +30,18 @@ public class DatabaseSchemaMeta {
 		set => Version = Version.Parse(value);
 	}
 
-	[XmlAttribute]
+	[XmlIgnore]
 	public required DateTimeOffset CreatedAt { get; set; }
+
+	/// <summary>
+	/// XmlSerializer on .NET Framework has no DateTimeOffset form, so it is written round-trip ("o").
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	[XmlAttribute("CreatedAt")]
+	public string CreatedAtText {
+		get => CreatedAt.ToString("o");
+		set => CreatedAt = DateTimeOffset.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+	}
 
 	[XmlArrayItem("App")]
 	public required List<AppInfo> Apps { get; set; }
@@ -97,7 +108,7 @@ internal static class BrotliXmlStore {
 		// Disposal runs in reverse order, so the XmlWriter flushes into Brotli before it writes
 		// its final block and the file closes.
 		using var fs = File.Create(path);
-		using var br = new BrotliStream(fs, CompressionLevel.Optimal);
+		using var br = new BrotliStream(fs, CompressionMode.Compress);
 		using var xw = XmlWriter.Create(br, xmlSettings);
 
 		serializer.Serialize(xw, obj, null);
@@ -113,6 +124,6 @@ internal static class BrotliXmlStore {
 
 		using var fs = File.OpenRead(path);
 		using var br = new BrotliStream(fs, CompressionMode.Decompress);
-		return serializer.Deserialize(br);
+		return (T)serializer.Deserialize(br);
 	}
 }

@@ -20,6 +20,8 @@ namespace FastReport.Olap.Controls
     /// <summary>
     /// A separator is drawn above the item.
     /// </summary>
-    StartGroup = 0x0004
+    StartGroup = 0x0004,
+    BeginGroup = StartGroup,
+    CheckedSubItems = 0x0008
   }
 }

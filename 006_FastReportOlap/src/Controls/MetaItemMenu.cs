@@ -5,15 +5,6 @@ using System.Linq;
 namespace FastReport.Olap.Controls
 {
     /// <summary>
-    /// Represents the options of the <see cref="T:FastReport.Olap.Controls.MetaItem" />
-    /// </summary>
-    public enum ItemOption
-    {
-        None = 0,
-        HasDropDown = 1        
-    }
-    
-    /// <summary>
     /// Represents the item of the menu to create the <see cref="T:FastReport.Olap.Controls.Toolbar" /> hierarchy.
     /// </summary>
     public class MetaItem

@@ -20,17 +20,6 @@ namespace FastReport.Olap.Controls
   #region SliceGridMetaItem
 
   /// <summary>
-  /// Lets the toolbar handle a plain toolbar button the same way it handles a DotNetBar button: it
-  /// can take the button's meta item and refresh the button after a click.
-  /// </summary>
-  internal interface IMetaContainer
-  {
-    MetaItem GetMeta();
-    void UpdateState();
-  }
-
-
-  /// <summary>
   /// This is the Save drop-down. The first two sub-items are at index 0 and 1, and DoSave relies on
   /// those indexes: 0 saves the cube and 1 saves the schema. Export and cloud entries are added
   /// after them, and they carry a Type in Data so that DoChildClick can tell them apart.

@@ -24,6 +24,15 @@ namespace FastReport.Olap.Controls
     /// <summary>
     /// The down-arrow button will not be displayed.
     /// </summary>
-    DontShowDropDown = 0x0008
+    DontShowDropDown = 0x0008,
+    DontModifyFields = 0x0010,
+    DontAllowHighlightChange = 0x0020,
+    DontExpandFlag = 0x0040,
+    DontAllowEditOptions = 0x0080,
+    DontShowFieldList = 0x0100,
+    ImmutableLayout = 0x0200,
+    ImmutableAxisType = 0x0400,
+    ImmutableDimensionsProperties = 0x0800,
+    ImmutableMeasuresProperties = 0x1000
   }
 }

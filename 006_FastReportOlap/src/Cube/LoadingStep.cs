@@ -10,6 +10,7 @@ namespace FastReport.Olap.Cube
     /// The cube is empty.
     /// </summary>
     Empty,
+    None = Empty,
     /// <summary>
     /// Only the cube fields and their properties have been loaded.
     /// </summary>

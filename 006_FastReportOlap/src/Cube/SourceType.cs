@@ -25,6 +25,7 @@ namespace FastReport.Olap.Cube
     /// <summary>
     /// Data source is defined manually.
     /// </summary>
-    Manual
+    Manual,
+    DTDataSet
   }
 }

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using FastReport.Olap.Utils;
 using FastReport.Olap.Types;
 
+using Range = FastReport.Olap.Types.Range;
+
 namespace FastReport.Olap.Forms
 {
   /// <summary>

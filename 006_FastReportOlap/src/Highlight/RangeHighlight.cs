@@ -3,6 +3,8 @@ using FastReport.Olap.Types;
 using FastReport.Olap.Utils;
 using System;
 
+using Range = FastReport.Olap.Types.Range;
+
 namespace FastReport.Olap.Highlight
 {
     /// <summary>

@@ -5,6 +5,8 @@ using FastReport.Olap.Types;
 using FastReport.Olap.Utils;
 using FastReport.Olap.Format;
 
+using CheckState = FastReport.Olap.Types.CheckState;
+
 namespace FastReport.Olap.Slice
 {
 	/// <summary>

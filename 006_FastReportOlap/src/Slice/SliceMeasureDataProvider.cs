@@ -3,6 +3,8 @@ using System.ComponentModel;
 
 using FastReport.Olap.Types;
 
+using CheckState = FastReport.Olap.Types.CheckState;
+
 namespace FastReport.Olap.Slice
 {
    /// <summary>

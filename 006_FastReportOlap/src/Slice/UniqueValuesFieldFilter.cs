@@ -3,6 +3,8 @@ using FastReport.Olap.Utils;
 using FastReport.Olap.Cube;
 
 
+using CheckState = FastReport.Olap.Types.CheckState;
+
 namespace FastReport.Olap.Slice
 {
     /// <summary>

@@ -3,6 +3,8 @@ using System;
 using FastReport.Olap.Types;
 using FastReport.Olap.Utils;
 
+using CheckState = FastReport.Olap.Types.CheckState;
+
 namespace FastReport.Olap.Slice
 {
   /// <summary>

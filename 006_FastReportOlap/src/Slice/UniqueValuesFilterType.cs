@@ -13,6 +13,7 @@ namespace FastReport.Olap.Slice
     /// <summary>
     /// Filter as single value of data field.
     /// </summary>
-    Single			
+    Single,
+    Each
   }
 }

@@ -27,7 +27,9 @@ namespace FastReport.Olap.Types
     Median,
     WeightedMean,
     MeasuresBasedCalculation,
-    DetailBasedCalculation
+    DetailBasedCalculation,
+    Script,
+    ScriptDet
 #pragma warning restore 1591
   }
 }

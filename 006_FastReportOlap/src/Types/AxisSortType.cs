@@ -17,6 +17,14 @@ namespace FastReport.Olap.Types
     /// <summary>
     /// Sort by selected axis.
     /// </summary>
-    BySelected
+    BySelected,
+    /// <summary>
+    /// Sort by a measure's values at the level's intersection (flag).
+    /// </summary>
+    ByMeasureLI = 0x4,
+    /// <summary>
+    /// Sort by a measure's values at the base level (flag).
+    /// </summary>
+    ByMeasureBS = 0x8
   }
 }

@@ -10,6 +10,7 @@ namespace FastReport.Olap.Types
     /// No changes.
     /// </summary>
     None,
+    Empty = None,
     /// <summary>
     /// The cube object is modified.
     /// </summary>

@@ -38,6 +38,7 @@ namespace FastReport.Olap.Types
 	public enum DateTimePart
 	{
 		Empty = 0,
+		None = Empty,
 		Date = 0x1,
 		Time = 0x2,
 		Year = 0x4,

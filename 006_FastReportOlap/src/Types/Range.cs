@@ -4,44 +4,6 @@ using FastReport.Olap.Utils;
 namespace FastReport.Olap.Types
 {
   /// <summary>
-  /// Cell compare objects.
-  /// </summary>
-  public enum RangeCompareObject
-  {
-    Value,
-    Text,
-    Date,
-    Null,
-    NotNull
-  }
-
-  /// <summary>
-  /// Condition for value comparison.
-  /// </summary>
-  public enum RangeValueCondition
-  {
-    Between,
-    Beyond,
-    Equal,
-    NotEqual,
-    Greater,
-    Less,
-    GreaterOrEqual,
-    LessOrEqual
-  }
-
-  /// <summary>
-  /// Condition for text comparison.
-  /// </summary>
-  public enum RangeTextCondition
-  {
-    Contains,
-    NotContains,
-    StartsWith,
-    EndsWith
-  }
-
-  /// <summary>
   /// Represents a single range. Value and Date ranges are considered to be numeric - range items must be convertable to double.
   /// </summary>
   public class Range

@@ -31,5 +31,18 @@ namespace FastReport.Olap.Types
         {
             writer.WriteTimeSpan(value.Value);
         }
+
+        /// <summary>
+        /// The data set interface has no time-span getter: the value is read through its text form.
+        /// </summary>
+        internal override TimeSpanValue LoadValueFromDataSet(IBaseDataSet dataSet, int fieldIndex)
+        {
+            return new TimeSpanValue(TimeSpan.Parse(dataSet.GetString(fieldIndex), System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        internal override Variant GetVariantValue(IBaseDataSet dataSet, int fieldIndex)
+        {
+            return LoadValueFromDataSet(dataSet, fieldIndex).Value;
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace GUSLib.weryfikacjaVAT
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.mf.gov.pl/uslugiBiznesowe/uslugiDomenowe/AP/WeryfikacjaVAT/2018/03/01" +
             "", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.mf.gov.pl/uslugiBiznesowe/uslugiDomenowe/AP/WeryfikacjaVAT/2018/03/01")]
         public string NIP;
         
         public SprawdzNIPZapytanie() {
@@ -34,6 +35,7 @@ namespace GUSLib.weryfikacjaVAT
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.mf.gov.pl/uslugiBiznesowe/uslugiDomenowe/AP/WeryfikacjaVAT/2018/03/01" +
             "", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.mf.gov.pl/uslugiBiznesowe/uslugiDomenowe/AP/WeryfikacjaVAT/2018/03/01")]
         public TWynikWeryfikacjiVAT WynikOperacji;
         
         public SprawdzNIPOdpowiedz() {

@@ -10,22 +10,6 @@ namespace FastReport.Olap.Code.Editor
 {
 
   /// <summary>
-  /// Represents method types
-  /// </summary>
-  public enum CalculationType
-  {
-    /// <summary>
-    /// Method type is an expression
-    /// </summary>
-    Expression,
-
-    /// <summary>
-    /// Method type is script method
-    /// </summary>
-    ScriptMethod
-  }
-
-  /// <summary>
   /// Represents an editor for methods of calculated fields
   /// </summary>
   [ToolboxItem(false)]

@@ -1,0 +1,29 @@
+namespace TorsaTec
+{
+    /// <summary>
+    /// Rachunki bankowe jednostki (fksBankiWlasne).
+    /// </summary>
+    public class F_JK_Banki : F_Slownik
+    {
+        public F_JK_Banki()
+        {
+            Text = "Rachunki bankowe jednostki";
+            Stale["JK"] = Convert.ToInt16(lanroVio.CommonInfo.CurrentIDContext ?? -1);
+        }
+
+        protected override string Tabela => "fksBankiWlasne";
+
+        protected override string Sortowanie => "Nazwa";
+
+        protected override Pole[] Pola => new Pole[]
+        {
+            new("ID", "ID", typeof(int), 50, klucz: true),
+            new("Nazwa", "Bank", szerokosc: 200, maxDlugosc: 100, wymagane: true),
+            new("Konto", "Numer rachunku", szerokosc: 220, maxDlugosc: 50, wymagane: true),
+            new("SWIFT", "SWIFT", szerokosc: 90, maxDlugosc: 20),
+            new("Domyslny", "Domyślny", typeof(bool), 60),
+            new("Uzytkownik", "", ukryte: true),
+            new("Aktualizacja", "", typeof(DateTime), ukryte: true),
+        };
+    }
+}

@@ -1,0 +1,456 @@
+// Stand-in for Microsoft.Data.SqlClient: SqlCommand, SqlParameter and its collection, SqlDataReader, SqlException.
+// Every command text goes through TSqlRewriter before Npgsql runs it; a stored procedure is called as a PostgreSQL
+// function (SELECT * FROM name(arg => @arg, ...)), its output parameters and return value read from the first row.
+using System.Collections;
+using System.Data;
+using System.Data.Common;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace Microsoft.Data.SqlClient
+{
+    public sealed class SqlCommand : DbCommand, ICloneable
+    {
+        private SqlConnection _connection;
+        private SqlTransaction _transaction;
+        private int _timeout = 30;
+        private readonly SqlParameterCollection _parameters = new SqlParameterCollection();
+
+        public SqlCommand() { }
+        public SqlCommand(string cmdText) { CommandText = cmdText; }
+        public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; _connection = connection; }
+        public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction) : this(cmdText, connection) { _transaction = transaction; }
+
+        public override string CommandText { get; set; } = "";
+        public override int CommandTimeout
+        {
+            get => _timeout;
+            set { if (value < 0) throw new ArgumentException("Invalid CommandTimeout value " + value + "; the value must be >= 0."); _timeout = value; }
+        }
+        public override CommandType CommandType { get; set; } = CommandType.Text;
+        public override bool DesignTimeVisible { get; set; } = true;
+        public override UpdateRowSource UpdatedRowSource { get; set; } = UpdateRowSource.Both;
+        public new SqlConnection Connection { get => _connection; set => _connection = value; }
+        protected override DbConnection DbConnection { get => _connection; set => _connection = (SqlConnection)value; }
+        public new SqlTransaction Transaction { get => _transaction; set => _transaction = value; }
+        protected override DbTransaction DbTransaction { get => _transaction; set => _transaction = (SqlTransaction)value; }
+        public new SqlParameterCollection Parameters => _parameters;
+        protected override DbParameterCollection DbParameterCollection => _parameters;
+
+        public new SqlParameter CreateParameter() => new SqlParameter();
+        protected override DbParameter CreateDbParameter() => CreateParameter();
+        public override void Cancel() { }
+        public override void Prepare() { }
+
+        public object Clone()
+        {
+            var c = new SqlCommand(CommandText, _connection, _transaction) { CommandType = CommandType, CommandTimeout = _timeout, UpdatedRowSource = UpdatedRowSource };
+            foreach (SqlParameter p in _parameters) c.Parameters.Add((SqlParameter)p.Clone());
+            return c;
+        }
+
+        private bool IsProcedure => CommandType == CommandType.StoredProcedure;
+
+        private NpgsqlCommand Build()
+        {
+            if (_connection == null) throw new InvalidOperationException("ExecuteReader: Connection property has not been initialized.");
+            if (_connection.State != ConnectionState.Open) throw new InvalidOperationException("ExecuteReader requires an open and available Connection. The connection's current state is closed.");
+            var cmd = new NpgsqlCommand { Connection = _connection.Inner, Transaction = _transaction?.Inner, CommandTimeout = _timeout };
+            cmd.CommandText = IsProcedure ? TSqlRewriter.ProcedureCall(CommandText, _parameters) : TSqlRewriter.Rewrite(CommandText);
+            foreach (SqlParameter p in _parameters)
+                if (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) cmd.Parameters.Add(p.ToNpgsql());
+            return cmd;
+        }
+
+        private T Run<T>(Func<T> work)
+        {
+            try { return work(); }
+            catch (PostgresException ex) { throw SqlException.From(ex); }
+            catch (NpgsqlException ex) { throw SqlException.From(ex); }
+        }
+
+        public override int ExecuteNonQuery() => Run(() =>
+        {
+            using (var cmd = Build())
+            {
+                if (!IsProcedure && !HasOutput()) return cmd.ExecuteNonQuery();
+                using (var r = cmd.ExecuteReader()) { ReadOutputs(r); return r.RecordsAffected; }
+            }
+        });
+
+        public override object ExecuteScalar() => Run(() =>
+        {
+            using (var cmd = Build())
+            using (var r = cmd.ExecuteReader())
+            {
+                while (r.FieldCount == 0 && r.NextResult()) { }
+                object first = null;
+                if (r.FieldCount > 0 && r.Read())
+                {
+                    first = r.GetValue(0);
+                    ReadOutputs(r, true);
+                }
+                return first;
+            }
+        });
+
+        public new SqlDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
+        public new SqlDataReader ExecuteReader(CommandBehavior behavior) => Run(() =>
+        {
+            var cmd = Build();
+            return new SqlDataReader(cmd.ExecuteReader(behavior), cmd);
+        });
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
+
+        private bool HasOutput()
+        {
+            foreach (SqlParameter p in _parameters) if (p.Direction != ParameterDirection.Input) return true;
+            return false;
+        }
+
+        /// <summary>Output parameters take the columns of the same name in the first row; the return value takes a column
+        /// "return_value", else the first column of a one-column result, else 0.</summary>
+        private void ReadOutputs(NpgsqlDataReader r, bool positioned = false)
+        {
+            if (!HasOutput()) return;
+            while (!positioned && r.FieldCount == 0 && r.NextResult()) { }
+            bool row = positioned || (r.FieldCount > 0 && r.Read());
+            foreach (SqlParameter p in _parameters)
+            {
+                if (p.Direction == ParameterDirection.Input) continue;
+                string name = p.ParameterName.TrimStart('@');
+                if (p.Direction == ParameterDirection.ReturnValue) name = "return_value";
+                int i = -1;
+                if (row) for (int k = 0; k < r.FieldCount; k++) if (string.Equals(r.GetName(k), name, StringComparison.OrdinalIgnoreCase)) i = k;
+                if (i >= 0) p.Value = r.GetValue(i);
+                else if (p.Direction == ParameterDirection.ReturnValue) p.Value = row && r.FieldCount == 1 ? r.GetValue(0) : 0;
+            }
+        }
+    }
+
+    public sealed class SqlParameter : DbParameter, ICloneable
+    {
+        private SqlDbType _type = SqlDbType.NVarChar;
+        private bool _typeSet;
+        private object _value;
+
+        public SqlParameter() { }
+        public SqlParameter(string parameterName, object value) { ParameterName = parameterName; _value = value; }
+        public SqlParameter(string parameterName, SqlDbType dbType) { ParameterName = parameterName; SqlDbType = dbType; }
+        public SqlParameter(string parameterName, SqlDbType dbType, int size) : this(parameterName, dbType) { Size = size; }
+        public SqlParameter(string parameterName, SqlDbType dbType, int size, string sourceColumn) : this(parameterName, dbType, size) { SourceColumn = sourceColumn; }
+        public SqlParameter(string parameterName, SqlDbType dbType, int size, ParameterDirection direction, bool isNullable,
+            byte precision, byte scale, string sourceColumn, DataRowVersion sourceVersion, object value)
+            : this(parameterName, dbType, size, sourceColumn)
+        {
+            Direction = direction; IsNullable = isNullable; Precision = precision; Scale = scale; SourceVersion = sourceVersion; _value = value;
+        }
+        public SqlParameter(string parameterName, SqlDbType dbType, int size, ParameterDirection direction, byte precision, byte scale,
+            string sourceColumn, DataRowVersion sourceVersion, bool sourceColumnNullMapping, object value,
+            string xmlSchemaCollectionDatabase, string xmlSchemaCollectionOwningSchema, string xmlSchemaCollectionName)
+            : this(parameterName, dbType, size, direction, false, precision, scale, sourceColumn, sourceVersion, value)
+        {
+            SourceColumnNullMapping = sourceColumnNullMapping;
+        }
+
+        public override string ParameterName { get; set; } = "";
+        public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
+        public override bool IsNullable { get; set; }
+        public override int Size { get; set; }
+        public override string SourceColumn { get; set; } = "";
+        public override bool SourceColumnNullMapping { get; set; }
+        public override DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
+        public override byte Precision { get; set; }
+        public override byte Scale { get; set; }
+        public string TypeName { get; set; } = "";
+        public override object Value { get => _value; set => _value = value; }
+        public object SqlValue { get => _value; set => _value = value; }
+
+        public SqlDbType SqlDbType
+        {
+            get => _typeSet ? _type : Infer(_value);
+            set { _type = value; _typeSet = true; }
+        }
+
+        public override DbType DbType
+        {
+            get => ToDbType(SqlDbType);
+            set => SqlDbType = FromDbType(value);
+        }
+
+        public override void ResetDbType() { _typeSet = false; }
+
+        public object Clone() => MemberwiseClone();
+        public override string ToString() => ParameterName;
+
+        private static SqlDbType Infer(object v)
+        {
+            switch (v)
+            {
+                case int _: return SqlDbType.Int;
+                case short _: return SqlDbType.SmallInt;
+                case byte _: return SqlDbType.TinyInt;
+                case long _: return SqlDbType.BigInt;
+                case bool _: return SqlDbType.Bit;
+                case decimal _: return SqlDbType.Decimal;
+                case double _: return SqlDbType.Float;
+                case float _: return SqlDbType.Real;
+                case DateTime _: return SqlDbType.DateTime;
+                case Guid _: return SqlDbType.UniqueIdentifier;
+                case byte[] _: return SqlDbType.VarBinary;
+                default: return SqlDbType.NVarChar;
+            }
+        }
+
+        private static DbType ToDbType(SqlDbType t)
+        {
+            switch (t)
+            {
+                case SqlDbType.BigInt: return DbType.Int64;
+                case SqlDbType.Int: return DbType.Int32;
+                case SqlDbType.SmallInt: return DbType.Int16;
+                case SqlDbType.TinyInt: return DbType.Byte;
+                case SqlDbType.Bit: return DbType.Boolean;
+                case SqlDbType.Decimal: return DbType.Decimal;
+                case SqlDbType.Money: case SqlDbType.SmallMoney: return DbType.Currency;
+                case SqlDbType.Float: return DbType.Double;
+                case SqlDbType.Real: return DbType.Single;
+                case SqlDbType.Date: return DbType.Date;
+                case SqlDbType.DateTime: case SqlDbType.SmallDateTime: return DbType.DateTime;
+                case SqlDbType.DateTime2: return DbType.DateTime2;
+                case SqlDbType.UniqueIdentifier: return DbType.Guid;
+                case SqlDbType.Binary: case SqlDbType.VarBinary: case SqlDbType.Image: return DbType.Binary;
+                case SqlDbType.Char: return DbType.AnsiStringFixedLength;
+                case SqlDbType.NChar: return DbType.StringFixedLength;
+                case SqlDbType.VarChar: case SqlDbType.Text: return DbType.AnsiString;
+                default: return DbType.String;
+            }
+        }
+
+        private static SqlDbType FromDbType(DbType t)
+        {
+            switch (t)
+            {
+                case DbType.Int64: case DbType.UInt32: return SqlDbType.BigInt;
+                case DbType.Int32: case DbType.UInt16: return SqlDbType.Int;
+                case DbType.Int16: case DbType.SByte: return SqlDbType.SmallInt;
+                case DbType.Byte: return SqlDbType.TinyInt;
+                case DbType.Boolean: return SqlDbType.Bit;
+                case DbType.Decimal: case DbType.VarNumeric: case DbType.UInt64: return SqlDbType.Decimal;
+                case DbType.Currency: return SqlDbType.Money;
+                case DbType.Double: return SqlDbType.Float;
+                case DbType.Single: return SqlDbType.Real;
+                case DbType.Date: return SqlDbType.Date;
+                case DbType.DateTime: return SqlDbType.DateTime;
+                case DbType.DateTime2: return SqlDbType.DateTime2;
+                case DbType.Guid: return SqlDbType.UniqueIdentifier;
+                case DbType.Binary: return SqlDbType.VarBinary;
+                case DbType.AnsiString: return SqlDbType.VarChar;
+                case DbType.AnsiStringFixedLength: return SqlDbType.Char;
+                case DbType.StringFixedLength: return SqlDbType.NChar;
+                default: return SqlDbType.NVarChar;
+            }
+        }
+
+        /// <summary>The Npgsql parameter: SQL Server's types on PostgreSQL's, the value converted the way SQL Server converts it.</summary>
+        internal NpgsqlParameter ToNpgsql()
+        {
+            var p = new NpgsqlParameter { ParameterName = ParameterName, Direction = Direction };
+            object v = _value ?? DBNull.Value;
+            SqlDbType t = SqlDbType;
+            switch (t)
+            {
+                case SqlDbType.BigInt: p.NpgsqlDbType = NpgsqlDbType.Bigint; v = Convert(v, typeof(long)); break;
+                case SqlDbType.Int: p.NpgsqlDbType = NpgsqlDbType.Integer; v = Convert(v, typeof(int)); break;
+                case SqlDbType.SmallInt: case SqlDbType.TinyInt: p.NpgsqlDbType = NpgsqlDbType.Smallint; v = Convert(v, typeof(short)); break;
+                case SqlDbType.Bit: p.NpgsqlDbType = NpgsqlDbType.Boolean; v = Convert(v, typeof(bool)); break;
+                case SqlDbType.Decimal: case SqlDbType.Money: case SqlDbType.SmallMoney: p.NpgsqlDbType = NpgsqlDbType.Numeric; v = Convert(v, typeof(decimal)); break;
+                case SqlDbType.Float: p.NpgsqlDbType = NpgsqlDbType.Double; v = Convert(v, typeof(double)); break;
+                case SqlDbType.Real: p.NpgsqlDbType = NpgsqlDbType.Real; v = Convert(v, typeof(float)); break;
+                case SqlDbType.Date: p.NpgsqlDbType = NpgsqlDbType.Date; v = Convert(v, typeof(DateTime)); break;
+                case SqlDbType.DateTime: case SqlDbType.DateTime2: case SqlDbType.SmallDateTime:
+                    p.NpgsqlDbType = NpgsqlDbType.Timestamp; v = Convert(v, typeof(DateTime));
+                    if (v is DateTime d && d.Kind != DateTimeKind.Unspecified) v = DateTime.SpecifyKind(d, DateTimeKind.Unspecified);
+                    break;
+                case SqlDbType.UniqueIdentifier: p.NpgsqlDbType = NpgsqlDbType.Uuid; if (v is string s) v = s.Length == 0 ? (object)DBNull.Value : new Guid(s); break;
+                case SqlDbType.Binary: case SqlDbType.VarBinary: case SqlDbType.Image: p.NpgsqlDbType = NpgsqlDbType.Bytea; break;
+                default:
+                    // Text goes as PostgreSQL's "unknown", so the server converts it to the type it meets, as SQL Server does.
+                    p.NpgsqlDbType = NpgsqlDbType.Unknown;
+                    if (v != DBNull.Value && !(v is string)) v = System.Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+            }
+            p.Value = v;
+            return p;
+        }
+
+        private static object Convert(object v, Type to)
+        {
+            if (v == DBNull.Value || v.GetType() == to) return v;
+            if (v is string s && s.Trim().Length == 0 && to != typeof(bool)) return DBNull.Value;
+            if (v is string b && to == typeof(bool) && (b == "0" || b == "1")) return b == "1";
+            return System.Convert.ChangeType(v is Enum ? System.Convert.ToInt64(v) : v, to, System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+    public sealed class SqlParameterCollection : DbParameterCollection
+    {
+        private readonly List<SqlParameter> _items = new List<SqlParameter>();
+
+        public override int Count => _items.Count;
+        public override object SyncRoot => ((ICollection)_items).SyncRoot;
+        public new SqlParameter this[int index] { get => _items[index]; set => _items[index] = value; }
+        public new SqlParameter this[string parameterName]
+        {
+            get { int i = IndexOf(parameterName); if (i < 0) throw new IndexOutOfRangeException("An SqlParameter with ParameterName '" + parameterName + "' is not contained by this SqlParameterCollection."); return _items[i]; }
+            set => _items[IndexOf(parameterName)] = value;
+        }
+
+        public SqlParameter Add(SqlParameter value) { _items.Add(value); return value; }
+        public override int Add(object value) { _items.Add((SqlParameter)value); return _items.Count - 1; }
+        public SqlParameter Add(string parameterName, SqlDbType sqlDbType) => Add(new SqlParameter(parameterName, sqlDbType));
+        public SqlParameter Add(string parameterName, SqlDbType sqlDbType, int size) => Add(new SqlParameter(parameterName, sqlDbType, size));
+        public SqlParameter Add(string parameterName, SqlDbType sqlDbType, int size, string sourceColumn) => Add(new SqlParameter(parameterName, sqlDbType, size, sourceColumn));
+        public SqlParameter AddWithValue(string parameterName, object value) => Add(new SqlParameter(parameterName, value));
+        public void AddRange(SqlParameter[] values) { foreach (var p in values) Add(p); }
+        public override void AddRange(Array values) { foreach (SqlParameter p in values) Add(p); }
+        public override void Clear() => _items.Clear();
+        public override bool Contains(object value) => _items.Contains(value as SqlParameter);
+        public override bool Contains(string value) => IndexOf(value) >= 0;
+        public override void CopyTo(Array array, int index) => ((ICollection)_items).CopyTo(array, index);
+        public override IEnumerator GetEnumerator() => _items.GetEnumerator();
+        public override int IndexOf(object value) => _items.IndexOf(value as SqlParameter);
+        public override int IndexOf(string parameterName)
+        {
+            string n = (parameterName ?? "").TrimStart('@');
+            return _items.FindIndex(p => string.Equals(p.ParameterName.TrimStart('@'), n, StringComparison.OrdinalIgnoreCase));
+        }
+        public override void Insert(int index, object value) => _items.Insert(index, (SqlParameter)value);
+        public override void Remove(object value) => _items.Remove((SqlParameter)value);
+        public override void RemoveAt(int index) => _items.RemoveAt(index);
+        public override void RemoveAt(string parameterName) => _items.RemoveAt(IndexOf(parameterName));
+        protected override DbParameter GetParameter(int index) => _items[index];
+        protected override DbParameter GetParameter(string parameterName) => this[parameterName];
+        protected override void SetParameter(int index, DbParameter value) => _items[index] = (SqlParameter)value;
+        protected override void SetParameter(string parameterName, DbParameter value) => _items[IndexOf(parameterName)] = (SqlParameter)value;
+    }
+
+    public sealed class SqlDataReader : DbDataReader
+    {
+        private readonly NpgsqlDataReader _r;
+        private readonly NpgsqlCommand _cmd;
+
+        internal SqlDataReader(NpgsqlDataReader reader, NpgsqlCommand cmd) { _r = reader; _cmd = cmd; }
+
+        private T Run<T>(Func<T> f)
+        {
+            try { return f(); }
+            catch (PostgresException ex) { throw SqlException.From(ex); }
+        }
+
+        public override int Depth => _r.Depth;
+        public override int FieldCount => _r.FieldCount;
+        public override bool HasRows => _r.HasRows;
+        public override bool IsClosed => _r.IsClosed;
+        public override int RecordsAffected => _r.RecordsAffected;
+        public override object this[int ordinal] => _r.GetValue(ordinal);
+        public override object this[string name] => _r.GetValue(_r.GetOrdinal(name));
+        public override bool Read() => Run(() => _r.Read());
+        public override bool NextResult() => Run(() => _r.NextResult());
+        public override void Close() { _r.Close(); _cmd.Dispose(); }
+        public override DataTable GetSchemaTable() => _r.GetSchemaTable();
+        public override bool GetBoolean(int i) => _r.GetBoolean(i);
+        public override byte GetByte(int i) => System.Convert.ToByte(_r.GetValue(i));
+        public override long GetBytes(int i, long fieldOffset, byte[] buffer, int bufferOffset, int length) => _r.GetBytes(i, fieldOffset, buffer, bufferOffset, length);
+        public override char GetChar(int i) => _r.GetChar(i);
+        public override long GetChars(int i, long fieldOffset, char[] buffer, int bufferOffset, int length) => _r.GetChars(i, fieldOffset, buffer, bufferOffset, length);
+        public override string GetDataTypeName(int i) => _r.GetDataTypeName(i);
+        public override DateTime GetDateTime(int i) => _r.GetDateTime(i);
+        public override decimal GetDecimal(int i) => _r.GetDecimal(i);
+        public override double GetDouble(int i) => _r.GetDouble(i);
+        public override Type GetFieldType(int i) => _r.GetFieldType(i);
+        public override float GetFloat(int i) => _r.GetFloat(i);
+        public override Guid GetGuid(int i) => _r.GetGuid(i);
+        public override short GetInt16(int i) => System.Convert.ToInt16(_r.GetValue(i));
+        public override int GetInt32(int i) => System.Convert.ToInt32(_r.GetValue(i));
+        public override long GetInt64(int i) => System.Convert.ToInt64(_r.GetValue(i));
+        public override string GetName(int i) => _r.GetName(i);
+        public override int GetOrdinal(string name) => _r.GetOrdinal(name);
+        public override string GetString(int i) => _r.GetString(i);
+        public override object GetValue(int i) => _r.GetValue(i);
+        public override int GetValues(object[] values) => _r.GetValues(values);
+        public override bool IsDBNull(int i) => _r.IsDBNull(i);
+        public override IEnumerator GetEnumerator() => new DbEnumerator(this, false);
+        protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
+    }
+
+    public sealed class SqlError
+    {
+        internal SqlError(int number, byte @class, string message, string procedure, int lineNumber, string server)
+        {
+            Number = number; Class = @class; Message = message; Procedure = procedure; LineNumber = lineNumber; Server = server;
+        }
+        public int Number { get; }
+        public byte Class { get; }
+        public byte State => 1;
+        public string Message { get; }
+        public string Procedure { get; }
+        public int LineNumber { get; }
+        public string Server { get; }
+        public string Source => "Core Microsoft SqlClient Data Provider";
+        public override string ToString() => "Microsoft.Data.SqlClient.SqlError: " + Message;
+    }
+
+    public sealed class SqlErrorCollection : ICollection
+    {
+        private readonly List<SqlError> _errors = new List<SqlError>();
+        internal SqlErrorCollection(SqlError e) { _errors.Add(e); }
+        public SqlError this[int index] => _errors[index];
+        public int Count => _errors.Count;
+        public bool IsSynchronized => false;
+        public object SyncRoot => this;
+        public void CopyTo(Array array, int index) => ((ICollection)_errors).CopyTo(array, index);
+        public void CopyTo(SqlError[] array, int index) => _errors.CopyTo(array, index);
+        public IEnumerator GetEnumerator() => _errors.GetEnumerator();
+    }
+
+    /// <summary>A PostgreSQL error as SqlClient reports it: the SQLSTATE mapped to SQL Server's error number where the two match.</summary>
+    public sealed class SqlException : DbException
+    {
+        private SqlException(string message, SqlErrorCollection errors, Exception inner) : base(message, inner) { Errors = errors; }
+
+        public SqlErrorCollection Errors { get; }
+        public int Number => Errors[0].Number;
+        public byte Class => Errors[0].Class;
+        public byte State => Errors[0].State;
+        public int LineNumber => Errors[0].LineNumber;
+        public string Procedure => Errors[0].Procedure;
+        public string Server => Errors[0].Server;
+        public override string Source => Errors[0].Source;
+        public Guid ClientConnectionId => Guid.Empty;
+
+        private static readonly Dictionary<string, int> Numbers = new Dictionary<string, int>
+        {
+            ["23505"] = 2627, ["23503"] = 547, ["23514"] = 547, ["23502"] = 515, ["42P01"] = 208, ["42703"] = 207,
+            ["42883"] = 2812, ["42601"] = 102, ["40P01"] = 1205, ["57014"] = -2, ["28P01"] = 18456, ["28000"] = 18456,
+            ["3D000"] = 4060, ["22001"] = 8152, ["22012"] = 8134, ["22P02"] = 245, ["22007"] = 241, ["22003"] = 8115,
+            ["42501"] = 229, ["P0001"] = 50000, ["42P07"] = 2714, ["42710"] = 2714,
+        };
+
+        internal static SqlException From(Exception ex)
+        {
+            string server = "";
+            if (ex is PostgresException pg)
+            {
+                int number = Numbers.TryGetValue(pg.SqlState, out int n) ? n : 50000;
+                string message = pg.MessageText + (string.IsNullOrEmpty(pg.Detail) ? "" : " " + pg.Detail);
+                byte cls = (byte)(pg.SqlState.StartsWith("08") || pg.SqlState.StartsWith("57") ? 20 : 16);
+                return new SqlException(message, new SqlErrorCollection(new SqlError(number, cls, message, pg.Routine ?? "", pg.Line == null ? 0 : int.TryParse(pg.Line, out int l) ? l : 0, server)), ex);
+            }
+            bool timeout = ex is NpgsqlException && ex.InnerException is TimeoutException;
+            string msg = timeout ? "Execution Timeout Expired. " + ex.Message
+                : "A network-related or instance-specific error occurred while establishing a connection to SQL Server. " + ex.Message;
+            return new SqlException(msg, new SqlErrorCollection(new SqlError(timeout ? -2 : 53, 20, msg, "", 0, server)), ex);
+        }
+    }
+}

@@ -1,0 +1,475 @@
+// Stand-in for SQL Server's dialect: the one place where the T-SQL that the suite sends is rewritten for PostgreSQL.
+// Names: [bracketed] and "quoted" names become lower-case quoted names, bare names are left to PostgreSQL, which folds them
+// to lower case; so every table, column and database name is lower case on the server. dbo. is dropped; sys. stays (the
+// setup creates a schema sys with the catalog views). Built-in functions that PostgreSQL lacks (GETDATE, DATEADD, LEN, ...)
+// are created by stubs/db/standin.sql; what can't be a function is rewritten here. $$-quoted bodies pass unchanged.
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Microsoft.Data.SqlClient
+{
+    public static class TSqlRewriter
+    {
+        private enum K { Space, Word, Quoted, Str, Num, Var, Sym }
+
+        private sealed class T
+        {
+            public K Kind; public string Text;
+            public T(K kind, string text) { Kind = kind; Text = text; }
+            public bool Is(string word) => (Kind == K.Word || Kind == K.Sym) && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
+            public override string ToString() => Text;
+        }
+
+        private static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["nvarchar"] = "varchar", ["varchar"] = "varchar", ["nchar"] = "char", ["ntext"] = "text", ["text"] = "text",
+            ["datetime"] = "timestamp", ["datetime2"] = "timestamp", ["smalldatetime"] = "timestamp", ["datetimeoffset"] = "timestamptz",
+            ["bit"] = "boolean", ["tinyint"] = "smallint", ["money"] = "numeric(19,4)", ["smallmoney"] = "numeric(10,4)",
+            ["float"] = "double precision", ["uniqueidentifier"] = "uuid", ["varbinary"] = "bytea", ["binary"] = "bytea",
+            ["image"] = "bytea", ["sql_variant"] = "text", ["sysname"] = "varchar(128)", ["rowversion"] = "bytea", ["timestamp"] = "bytea",
+        };
+
+        private static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "NOLOCK", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "READUNCOMMITTED", "TABLOCK", "TABLOCKX", "PAGLOCK", "XLOCK", "NOWAIT" };
+
+        private static readonly HashSet<string> StatementStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "SELECT", "INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "CREATE", "DROP", "ALTER", "DECLARE", "SET", "IF", "TRUNCATE", "BEGIN", "COMMIT", "ROLLBACK" };
+
+        /// <summary>A stored procedure call: the procedure as a PostgreSQL function, its input parameters as named arguments.</summary>
+        public static string ProcedureCall(string name, SqlParameterCollection parameters)
+        {
+            var args = new List<string>();
+            foreach (SqlParameter p in parameters)
+                if (p.Direction == System.Data.ParameterDirection.Input || p.Direction == System.Data.ParameterDirection.InputOutput)
+                    args.Add(p.ParameterName.TrimStart('@').ToLowerInvariant() + " => @" + p.ParameterName.TrimStart('@'));
+            return "SELECT * FROM " + Rewrite(name) + "(" + string.Join(", ", args) + ")";
+        }
+
+        public static string Rewrite(string sql)
+        {
+            if (string.IsNullOrEmpty(sql)) return sql;
+            var t = Tokenize(sql);
+            Simple(t);
+            Convert(t);
+            TypeContexts(t);
+            Split(t);
+            Exec(t);
+            Aliases(t);
+            Top(t);
+            Output(t);
+            Apply(t);
+            Concat(t);
+            var sb = new StringBuilder();
+            foreach (var x in t) sb.Append(x.Text);
+            return sb.ToString();
+        }
+
+        private static List<T> Tokenize(string s)
+        {
+            var list = new List<T>();
+            int i = 0, n = s.Length;
+            while (i < n)
+            {
+                char c = s[i]; int st = i;
+                if (char.IsWhiteSpace(c)) { while (i < n && char.IsWhiteSpace(s[i])) i++; list.Add(new T(K.Space, s.Substring(st, i - st))); }
+                else if (c == '-' && i + 1 < n && s[i + 1] == '-') { while (i < n && s[i] != '\n') i++; list.Add(new T(K.Space, s.Substring(st, i - st))); }
+                else if (c == '/' && i + 1 < n && s[i + 1] == '*') { int e = s.IndexOf("*/", i + 2, StringComparison.Ordinal); i = e < 0 ? n : e + 2; list.Add(new T(K.Space, s.Substring(st, i - st))); }
+                else if (c == '$' && i + 1 < n && s[i + 1] == '$') { int e = s.IndexOf("$$", i + 2, StringComparison.Ordinal); i = e < 0 ? n : e + 2; list.Add(new T(K.Str, s.Substring(st, i - st))); }
+                else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\''))
+                {
+                    if (c != '\'') i++;
+                    int from = i; i++;
+                    while (i < n) { if (s[i] == '\'') { if (i + 1 < n && s[i + 1] == '\'') i += 2; else break; } else i++; }
+                    i = Math.Min(n, i + 1);
+                    list.Add(new T(K.Str, s.Substring(from, i - from)));
+                }
+                else if (c == '[') { int e = s.IndexOf(']', i); while (e >= 0 && e + 1 < n && s[e + 1] == ']') e = s.IndexOf(']', e + 2); i = e < 0 ? n : e + 1; list.Add(Name(s.Substring(st + 1, i - st - 2).Replace("]]", "]"))); }
+                else if (c == '"') { int e = s.IndexOf('"', i + 1); i = e < 0 ? n : e + 1; list.Add(Name(s.Substring(st + 1, i - st - 2))); }
+                else if (c == '#' && i + 1 < n && (char.IsLetter(s[i + 1]) || s[i + 1] == '#' || s[i + 1] == '_')) { i++; while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#')) i++; list.Add(Name(s.Substring(st, i - st))); }
+                else if (c == '@') { i++; while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++; list.Add(new T(K.Var, s.Substring(st, i - st))); }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1]))) { while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++; list.Add(new T(K.Num, s.Substring(st, i - st))); }
+                else if (char.IsLetter(c) || c == '_') { while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '$')) i++; list.Add(new T(K.Word, s.Substring(st, i - st))); }
+                else
+                {
+                    string two = i + 1 < n ? s.Substring(i, 2) : "";
+                    if (two == "<>" || two == "!=" || two == "<=" || two == ">=" || two == "::" || two == "||" || two == "=>" || two == "+=" || two == "-=") { i += 2; list.Add(new T(K.Sym, two)); }
+                    else { i++; list.Add(new T(K.Sym, c.ToString())); }
+                }
+            }
+            return list;
+        }
+
+        private static T Name(string name) => new T(K.Quoted, "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"");
+
+        private static int Next(List<T> t, int i) { for (i++; i < t.Count; i++) if (t[i].Kind != K.Space) return i; return -1; }
+        private static int Prev(List<T> t, int i) { for (i--; i >= 0; i--) if (t[i].Kind != K.Space) return i; return -1; }
+        private static bool IsAt(List<T> t, int i, string word) => i >= 0 && i < t.Count && t[i].Is(word);
+
+        private static int Close(List<T> t, int open)
+        {
+            int d = 0;
+            for (int i = open; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) d++;
+                else if (t[i].Is(")") && --d == 0) return i;
+            }
+            return t.Count - 1;
+        }
+
+        private static void Set(List<T> t, int i, K kind, string text) { t[i].Kind = kind; t[i].Text = text; }
+        private static void Drop(List<T> t, int from, int to) { for (int i = from; i <= to && i < t.Count; i++) Set(t, i, K.Space, i == from ? " " : ""); }
+
+        /// <summary>One-for-one replacements: names, dbo., hints, ISNULL, identity, date parts, session settings.</summary>
+        private static void Simple(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                var x = t[i];
+                int nx = Next(t, i);
+                if ((x.Is("dbo") || x.Text == "\"dbo\"") && IsAt(t, nx, ".")) { Set(t, i, K.Space, ""); Set(t, nx, K.Space, ""); }
+                else if (x.Is("ISNULL") && IsAt(t, nx, "(")) x.Text = "COALESCE";
+                else if (x.Is("SCOPE_IDENTITY") && IsAt(t, nx, "(")) { int c = Close(t, nx); Drop(t, nx, c); x.Text = "lastval()"; }
+                else if (x.Kind == K.Var && (x.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "lastval()");
+                else if (x.Kind == K.Var && (x.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "0");
+                else if (x.Kind == K.Var && (x.Text.Equals("@@VERSION", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "version()");
+                else if (x.Kind == K.Var && (x.Text.Equals("@@SERVERNAME", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "host_name()");
+                else if ((x.Is("DATEADD") || x.Is("DATEDIFF") || x.Is("DATEPART") || x.Is("DATENAME")) && IsAt(t, nx, "("))
+                {
+                    int a = Next(t, nx);
+                    if (a >= 0 && t[a].Kind == K.Word) Set(t, a, K.Str, "'" + t[a].Text.ToLowerInvariant() + "'");
+                }
+                else if (x.Is("WITH") && IsAt(t, nx, "(") && Hints.Contains(t[Next(t, nx)].Text)) Drop(t, i, Close(t, nx));
+                else if (x.Is("(") && nx >= 0 && Hints.Contains(t[nx].Text) && IsAt(t, Next(t, nx), ")")) Drop(t, i, Next(t, nx));
+                else if (x.Is("SET") && nx >= 0 && t[nx].Kind == K.Word && Regex.IsMatch(t[nx].Text, "^(NOCOUNT|ANSI_NULLS|ANSI_PADDING|ANSI_WARNINGS|QUOTED_IDENTIFIER|ARITHABORT|XACT_ABORT|DATEFORMAT|LANGUAGE|DEADLOCK_PRIORITY|IDENTITY_INSERT)$", RegexOptions.IgnoreCase))
+                {
+                    int e = Next(t, nx);
+                    if (t[nx].Is("IDENTITY_INSERT")) e = Next(t, Next(t, e));
+                    while (e >= 0 && Next(t, e) >= 0 && t[Next(t, e)].Is(".")) e = Next(t, Next(t, e));
+                    Drop(t, i, e < 0 ? t.Count - 1 : e);
+                    int semi = Next(t, i);
+                    if (IsAt(t, semi, ";")) Set(t, semi, K.Space, "");
+                }
+                else if (x.Is("GO") && (Prev(t, i) < 0 || t[i - 1].Text.Contains("\n")) && (nx < 0 || t[i + 1].Text.Contains("\n"))) Set(t, i, K.Sym, ";");
+                else if (x.Is("CLUSTERED") || x.Is("NONCLUSTERED")) Set(t, i, K.Space, "");
+                else if ((x.Is("ON") || x.Is("TEXTIMAGE_ON")) && nx >= 0 && t[nx].Text == "\"primary\"") Drop(t, i, nx);
+                else if (x.Is("CREATE") && IsAt(t, nx, "TABLE") && Next(t, nx) >= 0 && t[Next(t, nx)].Text.StartsWith("\"#")) x.Text = "CREATE TEMP";
+                else if (x.Is("INTO") && nx >= 0 && t[nx].Text.StartsWith("\"#") && Prev(t, i) >= 0 && !t[Prev(t, i)].Is("INSERT")) x.Text = "INTO TEMP";
+                else if (x.Is("IDENTITY") && !IsAt(t, Prev(t, i), "SET"))
+                {
+                    if (IsAt(t, nx, "("))
+                    {
+                        int c = Close(t, nx), a = Next(t, nx), comma = Next(t, a), b = Next(t, comma);
+                        x.Text = "GENERATED BY DEFAULT AS IDENTITY (START WITH " + t[a].Text + " INCREMENT BY " + t[b].Text + ")";
+                        Drop(t, nx, c);
+                    }
+                    else x.Text = "GENERATED BY DEFAULT AS IDENTITY";
+                }
+            }
+        }
+
+        /// <summary>CONVERT(type, expr[, style]) as CAST(expr AS type), dates with a style through to_char.</summary>
+        private static void Convert(List<T> t)
+        {
+            for (int i = t.Count - 1; i >= 0; i--)
+            {
+                if (!t[i].Is("CONVERT") && !t[i].Is("TRY_CONVERT")) continue;
+                int open = Next(t, i);
+                if (!IsAt(t, open, "(")) continue;
+                int close = Close(t, open);
+                var args = Args(t, open, close);
+                if (args.Count < 2) continue;
+                string type = Text(t, args[0].Item1, args[0].Item2);
+                string expr = Text(t, args[1].Item1, args[1].Item2);
+                string style = args.Count > 2 ? Text(t, args[2].Item1, args[2].Item2).Trim() : "";
+                string fmt = DateFormat(style);
+                bool toText = Regex.IsMatch(type.Trim(), "^n?(var)?char", RegexOptions.IgnoreCase);
+                string result = fmt != null && toText ? "CAST(to_char(" + expr + ", '" + fmt + "') AS " + type + ")"
+                    : fmt != null ? "to_timestamp(" + expr + ", '" + fmt + "')::" + type
+                    : "CAST(" + expr + " AS " + type + ")";
+                Set(t, i, K.Word, Rewrite(result));
+                Drop(t, open, close);
+                t[open].Text = "";
+            }
+        }
+
+        private static string DateFormat(string style)
+        {
+            switch (style)
+            {
+                case "120": case "20": return "YYYY-MM-DD HH24:MI:SS";
+                case "121": case "21": case "126": return "YYYY-MM-DD HH24:MI:SS.MS";
+                case "23": return "YYYY-MM-DD";
+                case "102": return "YYYY.MM.DD";
+                case "103": return "DD/MM/YYYY";
+                case "104": return "DD.MM.YYYY";
+                case "105": return "DD-MM-YYYY";
+                case "108": case "8": return "HH24:MI:SS";
+                case "112": return "YYYYMMDD";
+                case "111": return "YYYY/MM/DD";
+                default: return null;
+            }
+        }
+
+        private static List<Tuple<int, int>> Args(List<T> t, int open, int close)
+        {
+            var r = new List<Tuple<int, int>>();
+            int d = 0, from = open + 1;
+            for (int i = open + 1; i < close; i++)
+            {
+                if (t[i].Is("(")) d++;
+                else if (t[i].Is(")")) d--;
+                else if (d == 0 && t[i].Is(",")) { r.Add(Tuple.Create(from, i - 1)); from = i + 1; }
+            }
+            r.Add(Tuple.Create(from, close - 1));
+            return r;
+        }
+
+        private static string Text(List<T> t, int from, int to)
+        {
+            var sb = new StringBuilder();
+            for (int i = from; i <= to; i++) sb.Append(t[i].Text);
+            return sb.ToString();
+        }
+
+        /// <summary>SQL Server's type names where a type stands: CAST(.. AS type), CREATE TABLE and ALTER TABLE columns.</summary>
+        private static void TypeContexts(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if ((t[i].Is("CAST") || t[i].Is("TRY_CAST")) && IsAt(t, Next(t, i), "("))
+                {
+                    int open = Next(t, i), close = Close(t, open), d = 0, asAt = -1;
+                    for (int k = open + 1; k < close; k++) { if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--; else if (d == 0 && t[k].Is("AS")) asAt = k; }
+                    if (t[i].Is("TRY_CAST")) t[i].Text = "CAST";
+                    if (asAt > 0) MapType(t, Next(t, asAt));
+                }
+                else if (t[i].Is("TABLE") && IsAt(t, Prev(t, i), "CREATE") || t[i].Is("TEMP") && IsAt(t, Next(t, i), "TABLE"))
+                {
+                    int open = i;
+                    while (open < t.Count && !t[open].Is("(")) open++;
+                    if (open >= t.Count) continue;
+                    foreach (var a in Args(t, open, Close(t, open)))
+                    {
+                        int first = t[a.Item1].Kind == K.Space ? Next(t, a.Item1) : a.Item1;
+                        if (first < 0 || Regex.IsMatch(t[first].Text, "^(CONSTRAINT|PRIMARY|UNIQUE|FOREIGN|CHECK|INDEX)$", RegexOptions.IgnoreCase)) continue;
+                        MapType(t, Next(t, first));
+                    }
+                }
+                else if ((t[i].Is("ADD") || t[i].Is("COLUMN") && IsAt(t, Prev(t, i), "ALTER")) && Next(t, i) >= 0)
+                {
+                    int col = Next(t, i);
+                    if (t[col].Kind == K.Word && Regex.IsMatch(t[col].Text, "^(CONSTRAINT|PRIMARY|UNIQUE|FOREIGN|CHECK|DEFAULT)$", RegexOptions.IgnoreCase)) continue;
+                    if (t[i].Is("COLUMN")) { MapType(t, Next(t, col)); t[i].Text = "COLUMN"; Set(t, col, t[col].Kind, t[col].Text + " TYPE"); }
+                    else MapType(t, Next(t, col));
+                }
+            }
+        }
+
+        private static void MapType(List<T> t, int i)
+        {
+            if (i < 0 || t[i].Kind != K.Word && t[i].Kind != K.Quoted) return;
+            string name = t[i].Text.Trim('"');
+            if (!Types.TryGetValue(name, out string pg)) return;
+            int open = Next(t, i);
+            bool sized = IsAt(t, open, "(");
+            bool max = sized && IsAt(t, Next(t, open), "MAX");
+            bool keepSize = sized && !max && (pg == "varchar" || pg == "char");
+            if (sized && !keepSize) Drop(t, open, Close(t, open));
+            Set(t, i, K.Word, max ? "text" : pg);
+        }
+
+        /// <summary>T-SQL runs statements one after another without a semicolon; PostgreSQL needs it.</summary>
+        private static void Split(List<T> t)
+        {
+            int d = 0, start = -1;
+            bool values = false;
+            for (int i = 0; i < t.Count; i++)
+            {
+                var x = t[i];
+                if (x.Kind == K.Space) continue;
+                if (x.Is("(")) { d++; continue; }
+                if (x.Is(")")) { d--; continue; }
+                if (d != 0) continue;
+                if (x.Is(";")) { start = -1; continue; }
+                if (start < 0) { start = i; values = false; continue; }
+                if (x.Is("VALUES")) values = true;
+                if (x.Kind != K.Word || !StatementStarts.Contains(x.Text)) continue;
+                var head = t[start];
+                int p = Prev(t, i);
+                bool after = p >= 0 && (t[p].Is(")") || t[p].Kind != K.Word && t[p].Kind != K.Sym || t[p].Kind == K.Word && !Regex.IsMatch(t[p].Text, "^(UNION|ALL|EXCEPT|INTERSECT|AS|INTO|THEN|ELSE|BEGIN|END|FOR|ON|IF|EXISTS|DELETE|UPDATE|INSERT|TRIGGER)$", RegexOptions.IgnoreCase));
+                bool split = x.Is("SELECT") ? after && ((head.Is("INSERT") && values) || head.Is("UPDATE") || head.Is("DELETE") || head.Is("SELECT") || head.Is("SET") || head.Is("EXEC") || head.Is("EXECUTE") || head.Is("CREATE") || head.Is("DROP") || head.Is("ALTER"))
+                    : x.Is("SET") ? after && !head.Is("UPDATE") && !head.Is("ALTER")
+                    : x.Is("UPDATE") || x.Is("DELETE") ? after && !head.Is("CREATE") && !t[p].Is("ON")
+                    : after && !head.Is("CREATE") && !(head.Is("ALTER") && x.Is("ALTER"));
+                if (split) { t.Insert(p + 1, new T(K.Sym, ";")); i++; start = i; values = false; }
+            }
+        }
+
+        /// <summary>EXEC name args as SELECT * FROM name(args), @name = value arguments as name => value; OUTPUT ones are left out.</summary>
+        private static void Exec(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("EXEC") && !t[i].Is("EXECUTE")) continue;
+                int name = Next(t, i);
+                if (name < 0 || IsAt(t, name, "(") || t[name].Kind == K.Str || t[name].Kind == K.Var) continue;
+                int end = name;
+                while (IsAt(t, Next(t, end), ".")) end = Next(t, Next(t, end));
+                var args = new List<string>();
+                var arg = new StringBuilder();
+                bool output = false;
+                int k = end + 1, d = 0;
+                for (; k < t.Count; k++)
+                {
+                    if (t[k].Is("(")) d++;
+                    else if (t[k].Is(")")) { if (d == 0) break; d--; }
+                    else if (d == 0 && t[k].Is(";")) break;
+                    if (d == 0 && t[k].Is(","))
+                    {
+                        if (!output) args.Add(arg.ToString().Trim());
+                        arg.Clear(); output = false; continue;
+                    }
+                    if (d == 0 && t[k].Kind == K.Var && arg.ToString().Trim().Length == 0 && IsAt(t, Next(t, k), "="))
+                    {
+                        arg.Append(t[k].Text.Substring(1).ToLowerInvariant() + " => ");
+                        k = Next(t, k);
+                    }
+                    else if (d == 0 && (t[k].Is("OUTPUT") || t[k].Is("OUT"))) output = true;
+                    else arg.Append(t[k].Text);
+                }
+                if (!output && arg.ToString().Trim().Length > 0) args.Add(arg.ToString().Trim());
+                string call = "SELECT * FROM " + Text(t, name, end) + "(" + string.Join(", ", args) + ") ";
+                Drop(t, name, k - 1);
+                Set(t, i, K.Word, call);
+                i = k - 1;
+            }
+        }
+
+        /// <summary>SELECT alias = expr as SELECT expr AS alias.</summary>
+        private static void Aliases(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("SELECT")) continue;
+                int k = Next(t, i);
+                if (IsAt(t, k, "DISTINCT")) k = Next(t, k);
+                if (IsAt(t, k, "TOP")) { k = Next(t, k); k = IsAt(t, k, "(") ? Next(t, Close(t, k)) : Next(t, k); }
+                int d = 0, itemStart = k;
+                for (; k >= 0 && k < t.Count; k++)
+                {
+                    var x = t[k];
+                    if (x.Is("(")) { d++; continue; }
+                    if (x.Is(")")) { if (d-- == 0) break; continue; }
+                    if (d > 0 || x.Kind == K.Space) continue;
+                    bool endOfList = x.Is("FROM") || x.Is("INTO") || x.Is("WHERE") || x.Is("UNION") || x.Is("ORDER") || x.Is("GROUP") || x.Is(";");
+                    if (x.Is(",") || endOfList)
+                    {
+                        AliasItem(t, itemStart, Prev(t, k));
+                        if (endOfList) break;
+                        itemStart = Next(t, k);
+                    }
+                    if (k == t.Count - 1) AliasItem(t, itemStart, k);
+                }
+            }
+        }
+
+        private static void AliasItem(List<T> t, int from, int to)
+        {
+            if (from < 0 || to < from) return;
+            int eq = Next(t, from);
+            if (!(t[from].Kind == K.Word || t[from].Kind == K.Quoted || t[from].Kind == K.Str) || !IsAt(t, eq, "=") || eq > to) return;
+            string alias = t[from].Kind == K.Str ? "\"" + t[from].Text.Trim('\'').ToLowerInvariant() + "\"" : t[from].Text;
+            Set(t, from, K.Space, ""); Set(t, eq, K.Space, "");
+            t[to].Text += " AS " + alias;
+        }
+
+        /// <summary>SELECT TOP n ... as SELECT ... LIMIT n, at the end of the statement or subquery.</summary>
+        private static void Top(List<T> t)
+        {
+            for (int i = t.Count - 1; i >= 0; i--)
+            {
+                if (!t[i].Is("TOP")) continue;
+                int p = Prev(t, i);
+                if (IsAt(t, p, "DISTINCT")) p = Prev(t, p);
+                if (!IsAt(t, p, "SELECT")) continue;
+                int n = Next(t, i), nEnd = n;
+                if (IsAt(t, n, "(")) nEnd = Close(t, n);
+                string count = Text(t, n, nEnd);
+                int after = Next(t, nEnd);
+                bool percent = IsAt(t, after, "PERCENT");
+                if (percent) nEnd = after;
+                if (IsAt(t, Next(t, nEnd), "WITH") && IsAt(t, Next(t, Next(t, nEnd)), "TIES")) nEnd = Next(t, Next(t, nEnd));
+                Drop(t, i, nEnd);
+                if (percent) continue;
+                int d = 0, k = nEnd + 1;
+                for (; k < t.Count; k++)
+                {
+                    if (t[k].Is("(")) d++;
+                    else if (t[k].Is(")")) { if (d-- == 0) break; }
+                    else if (d == 0 && t[k].Is(";")) break;
+                }
+                if (k < t.Count) t.Insert(k, new T(K.Word, " LIMIT " + count + " "));
+                else t.Add(new T(K.Word, " LIMIT " + count));
+            }
+        }
+
+        /// <summary>OUTPUT INSERTED.x / DELETED.x as RETURNING x at the end of the statement.</summary>
+        private static void Output(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("OUTPUT")) continue;
+                int n = Next(t, i);
+                if (n < 0 || !(t[n].Is("INSERTED") || t[n].Is("DELETED")) || !IsAt(t, Next(t, n), ".")) continue;
+                int k = n, d = 0;
+                var cols = new StringBuilder();
+                for (; k < t.Count; k++)
+                {
+                    if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                    if (d == 0 && Regex.IsMatch(t[k].Text, "^(VALUES|SELECT|FROM|WHERE|DEFAULT|OUTPUT|;)$", RegexOptions.IgnoreCase)) break;
+                    if ((t[k].Is("INSERTED") || t[k].Is("DELETED")) && IsAt(t, Next(t, k), ".")) { k = Next(t, k); continue; }
+                    cols.Append(t[k].Text);
+                }
+                Drop(t, i, k - 1);
+                while (k < t.Count && t[k].Is("OUTPUT")) { Set(t, k, K.Space, " "); k++; }
+                for (d = 0; k < t.Count; k++)
+                {
+                    if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                    else if (d == 0 && t[k].Is(";")) break;
+                }
+                t.Insert(k, new T(K.Word, " RETURNING " + cols.ToString().Trim() + " "));
+            }
+        }
+
+        /// <summary>CROSS APPLY as CROSS JOIN LATERAL, OUTER APPLY as LEFT JOIN LATERAL ... ON true.</summary>
+        private static void Apply(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("APPLY")) continue;
+                int p = Prev(t, i);
+                bool outer = IsAt(t, p, "OUTER");
+                if (!outer && !IsAt(t, p, "CROSS")) continue;
+                Set(t, p, K.Word, outer ? "LEFT JOIN" : "CROSS JOIN");
+                t[i].Text = "LATERAL";
+                int open = i;
+                while (open < t.Count && !t[open].Is("(")) open++;
+                if (open >= t.Count || !outer) continue;
+                int alias = Next(t, Close(t, open));
+                if (IsAt(t, alias, "AS")) alias = Next(t, alias);
+                if (alias >= 0) t[alias].Text += " ON true";
+            }
+        }
+
+        /// <summary>+ beside a string literal joins strings: ||. Elsewhere the setup's text + text operator does it.</summary>
+        private static void Concat(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("+")) continue;
+                int p = Prev(t, i), n = Next(t, i);
+                if (p >= 0 && t[p].Kind == K.Str || n >= 0 && t[n].Kind == K.Str) t[i].Text = "||";
+            }
+        }
+    }
+}

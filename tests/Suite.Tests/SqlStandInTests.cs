@@ -1,0 +1,142 @@
+using System.Data;
+using System.Diagnostics;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace Suite.Tests
+{
+    /// <summary>The SQL Server stand-in (stubs/Microsoft.Data.SqlClient on PostgreSQL) running T-SQL taken from the parts
+    /// against db/000_core.sql and db/seed.sql. Each test writes inside a transaction that it rolls back.</summary>
+    public class SqlStandInTests
+    {
+        private static readonly Lazy<string> Database = new Lazy<string>(() =>
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Suite.sln"))) dir = Path.GetDirectoryName(dir);
+            using (var p = Process.Start(new ProcessStartInfo("bash", "stubs/db/setup.sh") { WorkingDirectory = dir, UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new InvalidOperationException("stubs/db/setup.sh failed: " + p.ExitCode);
+            }
+            return "Data Source=localhost;Initial Catalog=suite;User ID=suite;Password=suite";
+        });
+
+        private static SqlConnection Open()
+        {
+            var c = new SqlConnection(Database.Value);
+            c.Open();
+            return c;
+        }
+
+        private static object Scalar(SqlConnection c, SqlTransaction t, string sql) => new SqlCommand(sql, c, t).ExecuteScalar();
+
+        [Fact]
+        public void TopWithOrderByCastAndStringConcatenationReadTheSeedVersion()
+        {
+            using var c = Open();
+            Assert.Equal("1.0.0", Scalar(c, null, "select TOP 1 CAST(NrGlowny AS VARCHAR)+'.'+CAST(NrPodrzedny_1 AS VARCHAR)+'.'+CAST(NrPodrzedny_2 AS VARCHAR) AS VersionNumber from toolSysVersion WHERE DEL=0 ORDER BY ID DESC"));
+            Assert.Equal(0, Convert.ToInt32(Scalar(c, null, string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk  WHERE JK={0}", 1))));
+            Assert.Equal("20260101", Scalar(c, null, string.Format("SELECT DaOd=Convert(Varchar(8),DataOd,112) FROM tblOkresySpraw WHERE Symbol='{0}'", "202601")));
+            Assert.Equal("202601", Scalar(c, null, string.Format("SELECT Symbol FROM fksOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", new DateTime(2026, 1, 15))));
+        }
+
+        [Fact]
+        public void ParameterisedInsertReturnsScopeIdentityAndRollbackRemovesTheRow()
+        {
+            using var c = Open();
+            object id;
+            using (var t = c.BeginTransaction())
+            {
+                var ins = new SqlCommand("insert into toolSysVars (JK, DefaultValue, NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_ValueI, VAR_Description, Property, Updated)\r\n" +
+                    "VALUES (@JK, @DefaultValue, @NazwaMod, @VAR_Group, @VAR_Name, @VAR_ValueT, @VAR_ValueI, @VAR_Description, @Property, GETDATE()) SELECT SCOPE_IDENTITY()", c, t);
+                ins.Parameters.Add("@JK", SqlDbType.Int).Value = 1;
+                ins.Parameters.AddWithValue("@DefaultValue", DBNull.Value);
+                ins.Parameters.AddWithValue("@NazwaMod", "SYRORIX");
+                ins.Parameters.Add("@VAR_Group", SqlDbType.NVarChar, 50).Value = "WAL";
+                ins.Parameters.Add("@VAR_Name", SqlDbType.NVarChar, 100).Value = "PL";
+                ins.Parameters.Add("@VAR_ValueT", SqlDbType.NVarChar).Value = "PLN";
+                ins.Parameters.Add("@VAR_ValueI", SqlDbType.Int).Value = "7";
+                ins.Parameters.AddWithValue("@VAR_Description", "waluta");
+                ins.Parameters.AddWithValue("@Property", "");
+                id = ins.ExecuteScalar();
+                Assert.True(Convert.ToInt32(id) > 0);
+                Assert.Equal("PLN", Scalar(c, t, "SELECT VAR_ValueT FROM toolSysVars WHERE VAR_Group = 'WAL' AND VAR_Name = 'PL'"));
+                t.Rollback();
+            }
+            Assert.Null(Scalar(c, null, "SELECT VAR_ValueT FROM toolSysVars WHERE ID = " + id));
+        }
+
+        [Fact]
+        public void TableValuedFunctionAndProceduresAreCalledAsTheyAreInTheParts()
+        {
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            new SqlCommand(@"CREATE FUNCTION fn_klienci_test(idplatnika int, na_dzien timestamp) RETURNS TABLE (id int, dzien timestamp) LANGUAGE sql AS $$ SELECT idplatnika, na_dzien $$;
+                CREATE FUNCTION fk_okres_test(okres text) RETURNS TABLE (symbol varchar, dataod timestamp) LANGUAGE sql AS $$ SELECT Symbol, DataOd FROM fksOkresySpraw WHERE Symbol = okres $$;
+                CREATE FUNCTION sp_zmiana_test(idx int, cena numeric, OUT wynik numeric) LANGUAGE sql AS $$ SELECT idx * cena $$;", c, t).ExecuteNonQuery();
+
+            var dt = new DataTable();
+            new SqlDataAdapter(new SqlCommand(string.Format("SELECT KL.* FROM dbo.Fn_Klienci_Test({0}, '{1:yyyyMMdd}') KL", 5, new DateTime(2026, 1, 15)), c, t)).Fill(dt);
+            Assert.Equal(5, dt.Rows[0]["ID"]);
+            Assert.Equal(new DateTime(2026, 1, 15), dt.Rows[0]["Dzien"]);
+
+            using (var r = new SqlCommand(string.Format("EXEC fk_Okres_Test '{0}'", "202601"), c, t).ExecuteReader())
+            {
+                Assert.True(r.Read());
+                Assert.Equal(new DateTime(2026, 1, 1), r["DataOd"]);
+            }
+
+            var sp = new SqlCommand("[sp_Zmiana_Test]", c, t) { CommandType = CommandType.StoredProcedure };
+            sp.Parameters.Add("@Idx", SqlDbType.Int).Value = 3;
+            sp.Parameters.Add("@Cena", SqlDbType.Money).Value = 2.5m;
+            var wynik = sp.Parameters.Add("@Wynik", SqlDbType.Money);
+            wynik.Direction = ParameterDirection.Output;
+            sp.ExecuteNonQuery();
+            Assert.Equal(7.5m, wynik.Value);
+            t.Rollback();
+        }
+
+        [Fact]
+        public void AdapterFillsAndCommandBuilderWritesTheChangesBack()
+        {
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            var select = new SqlCommand("select * from toolSysplugins WHERE NazwaMod=@NazwaMod ORDER BY PlugInReg, PlugInDescr", c, t);
+            select.Parameters.AddWithValue("@NazwaMod", "SYRORIX");
+            var da = new SqlDataAdapter(select);
+            var cb = new SqlCommandBuilder(da);
+            var dt = new DataTable();
+            da.Fill(dt);
+            Assert.Equal(0, dt.Rows.Count);
+
+            dt.Rows.Add(null, "SYRORIX", "Plugin.dll", "Opis", "PlugIn_TransmisjeWB", DateTime.Now, "admin");
+            da.Update(dt);
+            Assert.Equal("Plugin.dll", Scalar(c, t, "select PlugInName from toolSysPlugIns WHERE (NazwaMod='SYRORIX') AND (PlugInReg='PlugIn_TransmisjeWB') ORDER BY PlugInDescr"));
+
+            dt.Clear();
+            da.Fill(dt);
+            dt.Rows[0]["PlugInDescr"] = "Nowy opis";
+            da.Update(dt);
+            Assert.Equal("Nowy opis", Scalar(c, t, "select TOP 1 PlugInDescr from toolSysPlugIns WHERE NazwaMod='SYRORIX'"));
+
+            dt.Rows[0].Delete();
+            da.Update(dt);
+            Assert.Equal(0L, Convert.ToInt64(Scalar(c, t, "SELECT COUNT(*) FROM toolSysPlugIns WHERE NazwaMod='SYRORIX'")));
+            t.Rollback();
+        }
+
+        [Fact]
+        public void ServerErrorsComeBackAsSqlExceptionWithNumberAndMessage()
+        {
+            using var c = Open();
+            var missing = Assert.Throws<SqlException>(() => Scalar(c, null, "SELECT * FROM toolSysBrak"));
+            Assert.Equal(208, missing.Number);
+            Assert.Contains("toolsysbrak", missing.Message);
+
+            using var t = c.BeginTransaction();
+            var dup = Assert.Throws<SqlException>(() => Scalar(c, t, "INSERT INTO fksJednKalk (JK, Nazwa) VALUES (1, N'Druga')"));
+            Assert.Equal(2627, dup.Number);
+            t.Rollback();
+        }
+    }
+}
