@@ -19,7 +19,9 @@ CREATE TABLE toolSysLicencja (
     TypLic nvarchar(10) NULL,
     DataLic datetime NULL,
     NumerWersji nvarchar(20) NULL,
-    IDAktywacji nvarchar(255) NULL
+    IDAktywacji nvarchar(255) NULL,
+    DataWyst datetime NULL,
+    LiczbaLic int NULL
 )
 GO
 -- Machines a module's licence runs on.
@@ -59,6 +61,19 @@ CREATE TABLE toolSysVars (
     VAR_ValueI int NULL,
     VAR_Description nvarchar(255) NULL,
     Property nvarchar(50) NULL,
+    Updated datetime NULL DEFAULT (getdate())
+)
+GO
+-- A login's own variables (FormSettingStore.GetUsersVars*/SetUsersVars*).
+CREATE TABLE toolSysUsersVars (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JK int NULL,
+    NazwaMod nvarchar(50) NOT NULL DEFAULT (''),
+    LoginUzytk nvarchar(50) NOT NULL,
+    VAR_Group nvarchar(50) NOT NULL,
+    VAR_Name nvarchar(100) NOT NULL,
+    VAR_ValueT nvarchar(4000) NULL,
+    VAR_ValueI int NULL,
     Updated datetime NULL DEFAULT (getdate())
 )
 GO

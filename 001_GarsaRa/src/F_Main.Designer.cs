@@ -71,7 +71,7 @@ namespace GarsaRa
             // 
             // panel2
             // 
-            panel2.AutoSize = true;
+            panel2.AutoSize = false;
             panel2.Controls.Add(btnPrev);
             panel2.Controls.Add(btnNext);
             panel2.Controls.Add(btnExit);

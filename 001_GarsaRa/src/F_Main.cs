@@ -185,11 +185,11 @@ namespace GarsaRa
             btnNext.Click += btnExit_Click;
         }
 
-        [LibraryImport("user32.dll", SetLastError = true)]
-        private static partial nint GetSystemMenu(nint hWnd, [MarshalAs(UnmanagedType.Bool)] bool bRevert);
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern nint GetSystemMenu(nint hWnd, [MarshalAs(UnmanagedType.Bool)] bool bRevert);
 
-        [LibraryImport("user32.dll", EntryPoint = "InsertMenuW", StringMarshalling = StringMarshalling.Utf16, SetLastError = true)]
-        private static partial void InsertMenu(nint hMenu, int uPosition, int uFlags, nuint uIdNewItem, string lpNewItem);
+        [DllImport("user32.dll", EntryPoint = "InsertMenuW", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern void InsertMenu(nint hMenu, int uPosition, int uFlags, nuint uIdNewItem, string lpNewItem);
 
         //---------------------------------------------------------------------
         protected override void OnHandleCreated(EventArgs e)
@@ -198,13 +198,28 @@ namespace GarsaRa
 
             if (!_skrypciarzMode) return;
 
+            // Outside Windows there is no user32 system menu: the same three entries sit in a context
+            // menu (right click on the form or its button bar) and reach WndProc as the same WM_SYSCOMMAND.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                var menu = new ContextMenuStrip();
+                foreach (var (id, text) in new[] { (IDM_MODYFIKATOR, "GarsaRa"), (IDM_SKRYPCIARZ, "P88-Skrypciarz"), (IDM_TEMPLATE_INFO, "Informacje o Template.p88db") })
+                    menu.Items.Add(text, null, (_, _) =>
+                    {
+                        var m = Message.Create(Handle, WM_SYSCOMMAND, (nint)id, IntPtr.Zero);
+                        WndProc(ref m);
+                    });
+                ContextMenuStrip = panel2.ContextMenuStrip = menu;
+                return;
+            }
+
             // Add entries to the system menu so the user can switch between the
             // two wizards or open the Template.p88db info form without restarting.
             // The entries are inserted before the close command.
             nint systemMenu = GetSystemMenu(Handle, false);
             // A zero handle means the system menu could not be fetched, so the Win32 error is
             // raised instead of inserting items into nothing.
-            if (systemMenu == 0) throw new Win32Exception(Marshal.GetLastPInvokeError());
+            if (systemMenu == 0) throw new Win32Exception(Marshal.GetLastWin32Error());
             // With MF_BYCOMMAND (zero) combined into the flags, SC_CLOSE is read as a command ID
             // rather than a position, so each item lands just before Close.
             InsertMenu(systemMenu, SC_CLOSE, MF_STRING, IDM_MODYFIKATOR, "GarsaRa");

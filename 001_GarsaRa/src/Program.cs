@@ -13,8 +13,6 @@ public interface IFinalStep : IStep
     /// Called instead of advancing; F_Main does not push any further step after it.
     /// </summary>
     void Run();
-    // The final step always allows advancing (the user wants to run the chosen action).
-    bool IStep.CanGoNext() => true;
 }
 
 static class Program

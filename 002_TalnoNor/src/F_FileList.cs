@@ -3,6 +3,7 @@ using lanroVio;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -53,7 +54,7 @@ public class F_FileList : Form
                 // A subfolder module lives at <name>\<name>.dll, so the name is doubled into a
                 // relative path; e.g. "RENRONEXX" becomes "RENRONEXX\RENRONEXX" before ".dll" is
                 // appended.
-                fileName += "\\" + fileName;
+                fileName = Path.Combine(fileName, fileName);
             }
 
             return Path.Combine(_plugInPath, fileName + ".dll");
@@ -99,7 +100,8 @@ public class F_FileList : Form
     private void btnPobierz_Click(object sender, EventArgs e)
     {
         var ping = new Ping();
-        var address = "8.8.8.8";
+        // The host pinged before the download list opens: the setting PluginServicePingHost, else 8.8.8.8.
+        var address = ConfigurationManager.AppSettings["PluginServicePingHost"] ?? "8.8.8.8";
         byte[] buffer = new byte[32];
         var timeout = 1000;
         var options = new PingOptions();

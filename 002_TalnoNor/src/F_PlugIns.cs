@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Runtime.Loader;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using System.IO;
@@ -39,6 +38,11 @@ namespace TalnoNor
             lanroVio.CommonInfo.ConnectionString = connString;
             lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain, true);
         }
+        /// <summary>
+        /// The program's own start (Program.Main): the files folder, module, login and connection
+        /// are taken from CommonInfo, as the programs that open this form hand them in.
+        /// </summary>
+        public F_PlugIns() : this(CommonInfo.GetFilesRoot(), CommonInfo.ModuleName, CommonInfo.LoginName, CommonInfo.ConnectionString) { }
         #endregion konstruktor
         #region procedury obslugi danych
         // LADOWANIE DANYCH
@@ -139,7 +143,7 @@ namespace TalnoNor
             string plugInDescr = string.Empty, regPlace = string.Empty;
             // Libraries are offered from <appPath>\Wtyczki\<module name>. CreateDirectory does
             // nothing if the folder already exists.
-            string pluginPath = Path.Combine(_appPath, @"Wtyczki\" + CommonInfo.ModuleName);
+            string pluginPath = Path.Combine(_appPath, "Wtyczki", CommonInfo.ModuleName);
             try
             {
                 Directory.CreateDirectory(pluginPath);

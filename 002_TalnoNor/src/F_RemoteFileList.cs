@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.Net.Http.Json;
@@ -10,7 +11,8 @@ public class F_RemoteFileList : Form
 {
     private static readonly HttpClient HttpClient = new()
     {
-        BaseAddress = new Uri("https://wtyczki.example/")
+        // The setting PluginServiceUri, when set, takes the place of the service's address.
+        BaseAddress = new Uri(ConfigurationManager.AppSettings["PluginServiceUri"] ?? "https://wtyczki.example/")
     };
 
     private readonly string _plugInPath;

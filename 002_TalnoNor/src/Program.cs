@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using lanroVio;
 
@@ -17,9 +18,24 @@ namespace TalnoNor
             CommonInfo.Run(() => new F_PlugIns(@"C:\Temp\PluginManager\RENRONEX-FK", "RENRONEX-FK", "TEST", connString));
 
 #else
-               CommonInfo.Run(()=>new F_PlugIns());
+               CommonInfo.Run(()=>{ LogIn(); return new F_PlugIns(); });
 #endif
 
+        }
+
+        /// <summary>
+        /// Alone, nothing hands the form its login and connection: the user logs in (F_Login) as in the
+        /// programs that open F_PlugIns, and the module is the one the setting ModuleName names.
+        /// A cancelled login ends the program.
+        /// </summary>
+        static void LogIn()
+        {
+            using var f = new F_Login();
+            if (f.ShowDialog() != DialogResult.OK) Environment.Exit(0);
+            CommonInfo.LoginName = f.LoginName;
+            CommonInfo.UserName = f.UserName;
+            CommonInfo.ConnectionString = f.ConnString;
+            CommonInfo.ModuleName = ConfigurationManager.AppSettings["ModuleName"] ?? string.Empty;
         }
 
     }

@@ -36,8 +36,9 @@ namespace GUSLib
         {
             InitializeComponent();
 
-            // MTOM encoding over HTTPS with no client credentials; access control relies on the
-            // session id sent in the header, not on transport credentials.
+            // MTOM encoding over HTTPS (plain HTTP when the setting gives an http:// address) with
+            // no client credentials; access control relies on the session id sent in the header,
+            // not on transport credentials.
             var address = ServiceSettings.Address("GUSLIB_BIR_URL", "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc");
             var GUSBinding = new WSHttpBinding();
             GUSBinding.MessageEncoding = WSMessageEncoding.Mtom;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using lanroVio;
-using sybeVo;
 using Microsoft.Win32;
 using System.Net.Mail;
 using LicService.Client;

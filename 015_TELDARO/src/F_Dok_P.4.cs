@@ -1,4 +1,3 @@
-using PosLib;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -6,7 +5,6 @@ using gnCommonControls;
 using FastReport;
 using FastReport.Export.Pdf;
 using FastReport.Utils;
-using gregGUIControls;
 using lanroVio;
 
 

@@ -275,15 +275,15 @@ namespace TELDARO
             if (Flag)
             {
                 bs.DataSource = dt;
-                _ = dtpDataWystawienia.DataBindings.Add(new Binding("Value", bs, "DataDokumentu", true, DataSourceUpdateMode.OnPropertyChanged));
-                _ = dtpDataRozchodu.DataBindings.Add(new Binding("Value", bs, "DataOperacji", true, DataSourceUpdateMode.OnPropertyChanged));
-                _ = tbNrDok.DataBindings.Add(new Binding("Text", bs, "NumerDokumentu", true, DataSourceUpdateMode.OnPropertyChanged));
+                dtpDataWystawienia.DataBindings.Add(new Binding("Value", bs, "DataDokumentu", true, DataSourceUpdateMode.OnPropertyChanged));
+                dtpDataRozchodu.DataBindings.Add(new Binding("Value", bs, "DataOperacji", true, DataSourceUpdateMode.OnPropertyChanged));
+                tbNrDok.DataBindings.Add(new Binding("Text", bs, "NumerDokumentu", true, DataSourceUpdateMode.OnPropertyChanged));
                 tbNrDok.MaxLength = dt.Columns["NumerDokumentu"].MaxLength;
-                _ = tbOpis.DataBindings.Add(new Binding("Text", bs, "Opis", true, DataSourceUpdateMode.OnPropertyChanged));
+                tbOpis.DataBindings.Add(new Binding("Text", bs, "Opis", true, DataSourceUpdateMode.OnPropertyChanged));
                 tbOpis.MaxLength = dt.Columns["Opis"].MaxLength;
-                _ = cbSR.DataBindings.Add(new Binding("SelectedValue", bs, "SR", true, DataSourceUpdateMode.OnPropertyChanged));
-                _ = tbUzytkownik.DataBindings.Add(new Binding("Text", bs, "Uzytkownik"));
-                _ = tbAktualizacja.DataBindings.Add(new Binding("Text", bs, "Aktualizacja"));
+                cbSR.DataBindings.Add(new Binding("SelectedValue", bs, "SR", true, DataSourceUpdateMode.OnPropertyChanged));
+                tbUzytkownik.DataBindings.Add(new Binding("Text", bs, "Uzytkownik"));
+                tbAktualizacja.DataBindings.Add(new Binding("Text", bs, "Aktualizacja"));
 
                 // A new document gets its key on the client, so the procedure receives a ready UID
                 // and the printout can find the saved document by that same key.

@@ -762,7 +762,7 @@ namespace TELDARO
         private void tbNrKolejny_Leave(object sender, EventArgs e)
         {
 
-            NazwaStw();
+            SprawdzSTW();
 
         }
 
@@ -772,7 +772,7 @@ namespace TELDARO
             // control has no focus does not trigger another lookup.
             if (cbRodzaj.Focused)
             {
-                NazwaStw();
+                SprawdzSTW();
             }
         }
 
@@ -994,7 +994,7 @@ namespace TELDARO
             if (CommonInfo.LoginHasAppsRights("T", true, false) || _Przegl)
                 btnSave.Enabled = false;
 
-            NazwaStw();
+            SprawdzSTW();
         }
 
         private void F_Dok_Roz1_FormClosing(object sender, FormClosingEventArgs e)

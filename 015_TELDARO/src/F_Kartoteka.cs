@@ -10,7 +10,6 @@ using System.ComponentModel;
 using FRPrintingForm;
 using TorsaTec;
 using gnCommonControls;
-using gnCommonExportToCVS;
 using sellaVex;
 
 namespace TELDARO

@@ -3,8 +3,6 @@ namespace TELDARO
     using System;
     using System.Data;
     using System.Windows.Forms;
-    using gnCommon;
-    using gnCommon.DPM;
     using FastReport;
     using Microsoft.Data.SqlClient;
     using lanroVio;

@@ -9,9 +9,7 @@ using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Security.Principal;
 
-using TELDARO.Raporty;
 using gnCommonControls;
-using TELDARO.Common;
 
 namespace TELDARO
 {

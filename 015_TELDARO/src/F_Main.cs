@@ -8,9 +8,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
 using Microsoft.Win32;
-using LanraRix;
 using System.IO;
-using Microsoft.Identity.Client;
 
 namespace TELDARO;
 
@@ -990,7 +988,7 @@ public partial class F_Main : Form
         f = CommonInfo.FindFormOpen("F_Dok_Roz");
         if (f is null)
         {
-        f = new F_Dok_Roz(Guid.Empty, Guid.Empty, fulldisposal: true, false);
+        f = new F_Dok_Roz(Guid.Empty, Guid.Empty, tak: true, false);
         f.MdiParent = this;
         f.Show();
         }
@@ -1003,7 +1001,7 @@ public partial class F_Main : Form
         f = CommonInfo.FindFormOpen("F_Dok_Roz1");
         if (f is null)
         {
-        f = new F_Dok_Roz1(Guid.Empty, Guid.Empty, 'C', readOnly: true, false);
+        f = new F_Dok_Roz1(Guid.Empty, Guid.Empty, 'C', tak: true, false);
         f.MdiParent = this;
         f.Show();
         }
@@ -1018,7 +1016,7 @@ public partial class F_Main : Form
         f = CommonInfo.FindFormOpen("F_Dok_Roz1");
         if (f is null)
         {
-        f = new F_Dok_Roz1(Guid.Empty, Guid.Empty, 'M', readOnly: true, false);
+        f = new F_Dok_Roz1(Guid.Empty, Guid.Empty, 'M', tak: true, false);
         f.MdiParent = this;
         f.Show();
         }
@@ -1031,7 +1029,7 @@ public partial class F_Main : Form
         f = CommonInfo.FindFormOpen("F_Dok_Roz1");
         if (f is null)
         {
-        f = new F_Dok_Roz1(Guid.Empty, Guid.Empty, 'K', readOnly: true, false);
+        f = new F_Dok_Roz1(Guid.Empty, Guid.Empty, 'K', tak: true, false);
         f.MdiParent = this;
         f.Show();
         }
@@ -1070,7 +1068,7 @@ public partial class F_Main : Form
         f = CommonInfo.FindFormOpen("F_Dok_Dzi");
         if (f is null)
         {
-        f = new F_Dok_Dzi(Guid.Empty, Guid.Empty, readOnly: true);
+        f = new F_Dok_Dzi(Guid.Empty, Guid.Empty, tak: true);
         f.MdiParent = this;
         f.Show();
         }
@@ -1083,7 +1081,7 @@ public partial class F_Main : Form
         f = CommonInfo.FindFormOpen("F_Dok_Stawki");
         if (f is null)
         {
-        f = new F_Dok_Stawki(Guid.Empty, Guid.Empty, readOnly: true);
+        f = new F_Dok_Stawki(Guid.Empty, Guid.Empty, tak: true);
         f.MdiParent = this;
         f.Show();
         }

@@ -1,4 +1,3 @@
-using FastReport.Data;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using gnCommonControls;
 using lanroVio;
-using gReportTools;
 using FastReport;
 
 namespace TELDARO

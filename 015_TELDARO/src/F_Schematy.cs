@@ -43,7 +43,7 @@ namespace TELDARO
         {
             // A true result from this rights check blocks the action. F_Schematy_Shown disables
             // the matching buttons on the same condition.
-            if (CommonInfo.LoginHasAppsRights("T", asDoc: true))
+            if (CommonInfo.LoginHasAppsRights("T", true))
             {
                 return;
             }
@@ -77,7 +77,7 @@ namespace TELDARO
         }
         void DeleteIt()
         {
-            if (CommonInfo.LoginHasAppsRights("T", asDoc: true))
+            if (CommonInfo.LoginHasAppsRights("T", true))
             {
                 return;
             }
@@ -306,7 +306,7 @@ namespace TELDARO
 
         private void F_Schematy_Shown(object sender, EventArgs e)
         {
-            if (CommonInfo.LoginHasAppsRights("T", asDoc: true))
+            if (CommonInfo.LoginHasAppsRights("T", true))
             {
                 btnAdd.Enabled = false;
                 btnDelete.Enabled = false;
@@ -431,7 +431,7 @@ namespace TELDARO
 
         private void cmsOpcje_Przyp_Click(object sender, EventArgs e)
         {
-            if (CommonInfo.LoginHasAppsRights("T", asDoc: true))
+            if (CommonInfo.LoginHasAppsRights("T", true))
             {
                 return;
             }
@@ -471,7 +471,7 @@ namespace TELDARO
 
         private void cmsOpcje_kopia_Click(object sender, EventArgs e)
         {
-            if (CommonInfo.LoginHasAppsRights("T", asDoc: true))
+            if (CommonInfo.LoginHasAppsRights("T", true))
             {
                 return;
             }

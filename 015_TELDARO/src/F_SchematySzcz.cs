@@ -341,7 +341,7 @@ namespace TELDARO
             if (frmPrint != null)
                 frmPrint.Close();
 
-            FRPrintingForm.F_PrintFR frmDrukFR = new FRPrintingForm.F_PrintFR();
+            FRPrintingForm.F_PrintFR frmDrukFR = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.stw_SchematyKs);
             frmDrukFR.ReportFriendlyName = "stw_SchematyKs";
             frmDrukFR.MdiParent = this.MdiParent;
             frmDrukFR.Show();
@@ -388,7 +388,7 @@ namespace TELDARO
         private void btnExportToCSV_Click(object sender, EventArgs e)
         //---------------------------------------------------------------------------
         {
-            CommonInfo.ExtractDatagridToCSV(dgMain, null, blHeader: false, blDateChar: true, blcsv: false, blSkipHidden: false);
+            CommonInfo.ExtractDatagridToCSV(dgMain, null, false, true, false, false);
         }
 
         //---------------------------------------------------------------------------

@@ -50,7 +50,7 @@ namespace TELDARO
 
             try
             {
-                int Kod = CommonInfo.CurrentIDContext;
+                int Kod = Convert.ToInt32(CommonInfo.CurrentIDContext);
                 // The second UNION ALL branch must list its columns in the same order and with
                 // compatible types as the first. Column names come from the first branch, so
                 // 'Zmiana miejsca' lands in TypOperacjiNazwa and DataUz lands in DataOperacji.

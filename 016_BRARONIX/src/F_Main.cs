@@ -693,11 +693,11 @@ namespace BRARONIX
                 return;
             }
 
-            F_Uzytkownicy fUzytk = CommonInfo.FindFormOpen<F_Uzytkownicy>();
+            TorsaTec.F_Uzytkownicy fUzytk = CommonInfo.FindFormOpen<TorsaTec.F_Uzytkownicy>();
 
             if (fUzytk is null)
             {
-                fUzytk = new F_Uzytkownicy(true);
+                fUzytk = new TorsaTec.F_Uzytkownicy(true);
                 fUzytk.MdiParent = this;
                 fUzytk.Show();
             }

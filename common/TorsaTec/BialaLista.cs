@@ -8,27 +8,27 @@ namespace GUSLib
     /// Zapytania do wykazu podatników VAT (biała lista): status VAT podmiotu i przypisanie rachunku do NIP-u
     /// na dany dzień. Adres serwisu: ustawienie "WhiteListUri" w appSettings pliku .config programu.
     /// </summary>
-    internal static class BialaLista
+    public static class BialaLista
     {
         private static readonly HttpClient Http = new() { Timeout = TimeSpan.FromSeconds(30) };
 
         public static string AdresSerwisu { get; set; } = ConfigurationManager.AppSettings["WhiteListUri"] ?? "https://wl-api.mf.gov.pl";
 
-        [DataContract] internal class Odpowiedz<T> { [DataMember(Name = "result")] public T Result; }
-        [DataContract] internal class Blad { [DataMember(Name = "code")] public string Code; [DataMember(Name = "message")] public string Message; }
-        [DataContract] internal class WynikSzukania
+        [DataContract] public class Odpowiedz<T> { [DataMember(Name = "result")] public T Result; }
+        [DataContract] public class Blad { [DataMember(Name = "code")] public string Code; [DataMember(Name = "message")] public string Message; }
+        [DataContract] public class WynikSzukania
         {
             [DataMember(Name = "subject")] public Podmiot Subject;
             [DataMember(Name = "requestId")] public string RequestId;
         }
-        [DataContract] internal class Podmiot
+        [DataContract] public class Podmiot
         {
             [DataMember(Name = "name")] public string Name;
             [DataMember(Name = "nip")] public string Nip;
             [DataMember(Name = "statusVat")] public string StatusVat;
             [DataMember(Name = "accountNumbers")] public string[] AccountNumbers;
         }
-        [DataContract] internal class WynikRachunku
+        [DataContract] public class WynikRachunku
         {
             [DataMember(Name = "accountAssigned")] public string AccountAssigned;
             [DataMember(Name = "requestId")] public string RequestId;

@@ -133,7 +133,7 @@ namespace GUSLib
         private System.Windows.Forms.Label lblNIP;
         internal System.Windows.Forms.TextBox tbNIP;
         internal System.Windows.Forms.Label lblKonto;
-        internal System.Windows.Forms.TextBox tbKonto;
+        public System.Windows.Forms.TextBox tbKonto;
         private System.Windows.Forms.Label lblData;
         internal System.Windows.Forms.DateTimePicker dtpData;
         internal System.Windows.Forms.TextBox tbInfo;

@@ -24,7 +24,7 @@ namespace GUSLib
         protected virtual (int, string) Zapytaj(string nip, DateTime dzien) => (-1, string.Empty);
 
         /// <summary>Sprawdza dane z okna; true, gdy wykaz odpowiedział</summary>
-        internal bool Sprawdz()
+        public bool Sprawdz()
         {
             Wynik = string.Empty;
             var nip = BialaLista.TylkoCyfry(tbNIP.Text);

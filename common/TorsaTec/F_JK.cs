@@ -14,6 +14,6 @@ namespace TorsaTec
 
         protected override Pole[] Pola => F_JK_Add.PolaJK;
 
-        internal override F_Slownik_Add OknoEdycji(object klucz) => new F_JK_Add(klucz == null ? (short)-1 : Convert.ToInt16(klucz));
+        public override F_Slownik_Add OknoEdycji(object klucz) => new F_JK_Add(klucz == null ? (short)-1 : Convert.ToInt16(klucz));
     }
 }

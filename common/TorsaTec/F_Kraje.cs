@@ -16,6 +16,6 @@ namespace TorsaTec
 
         protected override Pole[] Pola => F_Kraje_Add.PolaKraju;
 
-        internal override F_Slownik_Add OknoEdycji(object klucz) => new F_Kraje_Add(Convert.ToString(klucz));
+        public override F_Slownik_Add OknoEdycji(object klucz) => new F_Kraje_Add(Convert.ToString(klucz));
     }
 }

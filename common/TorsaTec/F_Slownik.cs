@@ -11,7 +11,7 @@ namespace TorsaTec
     /// </summary>
     public partial class F_Slownik : Form
     {
-        internal BindingSource bs = new();
+        public BindingSource bs = new();
         protected DataTable dt = new();
 
         /// <summary>Nazwa tabeli słownika</summary>
@@ -106,7 +106,7 @@ namespace TorsaTec
         public object CurWartosc(string kolumna) => bs.Current is DataRowView row ? row[kolumna] : null;
 
         /// <summary>Okno edycji wiersza o podanym kluczu (null - nowy wiersz)</summary>
-        internal virtual F_Slownik_Add OknoEdycji(object klucz) => new F_Slownik_Add(Tabela, Pola, klucz, Stale) { Text = Text };
+        public virtual F_Slownik_Add OknoEdycji(object klucz) => new F_Slownik_Add(Tabela, Pola, klucz, Stale) { Text = Text };
 
         /// <summary>Edycja wiersza w oknie; zwraca klucz zapisanego wiersza albo null po anulowaniu</summary>
         private object Edytuj(object klucz)
@@ -115,7 +115,7 @@ namespace TorsaTec
             return f.ShowDialog(this) == DialogResult.OK ? f.CurrKlucz : null;
         }
 
-        internal void AddEdit(bool addNew)
+        private void AddEdit(bool addNew)
         {
             if (!addNew && CurKlucz == null)
                 return;
@@ -124,7 +124,7 @@ namespace TorsaTec
                 LoadData(klucz);
         }
 
-        internal void DeleteIt(bool pytaj = true)
+        public void DeleteIt(bool pytaj = true)
         {
             if (CurKlucz == null || pytaj && !sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
                 return;

@@ -37,7 +37,7 @@ namespace TorsaTec
         public object CurrKlucz => _klucz;
 
         /// <summary>Kontrolka edycji kolumny</summary>
-        internal Control this[string kolumna] => _kontrolki[kolumna];
+        public Control this[string kolumna] => _kontrolki[kolumna];
 
         private void UtworzPola()
         {
@@ -102,7 +102,7 @@ namespace TorsaTec
         /// <summary>
         /// Sprawdzenie i zapis wiersza; false, gdy dane są błędne lub zapis się nie udał.
         /// </summary>
-        internal bool Zapisz()
+        public bool Zapisz()
         {
             errorProv.Clear();
             bool ok = true;

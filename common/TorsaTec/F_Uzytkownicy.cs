@@ -19,9 +19,9 @@ namespace TorsaTec
         };
 
         private readonly bool _biezacyModul;
-        internal BindingSource bsLoginy = new();
-        internal BindingSource bsModuly = new();
-        internal BindingSource bsJednostki = new();
+        private BindingSource bsLoginy = new();
+        public BindingSource bsModuly = new();
+        private BindingSource bsJednostki = new();
 
         /// <param name="biezacyModul">true - tylko moduł bieżącego programu, false - wszystkie moduły z licencji</param>
         public F_Uzytkownicy(bool biezacyModul)
@@ -109,7 +109,7 @@ namespace TorsaTec
         }
 
         /// <summary>Zapisuje dostęp i prawa bieżącego loginu do modułów oraz do jednostek bieżącego modułu</summary>
-        internal void Zapisz()
+        public void Zapisz()
         {
             if (IDLog < 0) return;
             Validate();
@@ -130,7 +130,7 @@ namespace TorsaTec
         }
 
         /// <summary>Okno dodawania (idLog -1) lub edycji loginu</summary>
-        internal F_Slownik_Add OknoLoginu(int idLog) => new("toolSysUzytkownicy", PolaLoginu, idLog < 1 ? null : (object)idLog) { Text = "Login" };
+        public F_Slownik_Add OknoLoginu(int idLog) => new("toolSysUzytkownicy", PolaLoginu, idLog < 1 ? null : (object)idLog) { Text = "Login" };
 
         private void AddEdit(bool addNew)
         {
@@ -140,7 +140,7 @@ namespace TorsaTec
                 LoadData(Convert.ToInt32(f.CurrKlucz));
         }
 
-        internal void DeleteIt(bool pytaj = true)
+        public void DeleteIt(bool pytaj = true)
         {
             if (IDLog < 0 || pytaj && !sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć ten login wraz z jego prawami?", "Uwaga!!!"))
                 return;

@@ -10,7 +10,7 @@ namespace TorsaTec
     /// </summary>
     public partial class F_Wybor : Form
     {
-        internal BindingSource bs = new();
+        public BindingSource bs = new();
         protected DataTable dt = new();
 
         public F_Wybor()

@@ -186,9 +186,9 @@ public static partial class CommonInfo
         MsgBox.Show(sb.ToString().TrimEnd(), "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
-    /// <summary>The database's identity: its service broker GUID, as text.</summary>
-    public static string GetDatabaseSID()
-        => Convert.ToString(ReturnSingleValueFromSQL("SELECT service_broker_guid FROM sys.databases WHERE name = DB_NAME()"), CultureInfo.InvariantCulture) ?? string.Empty;
+    /// <summary>The database's identity: its service broker GUID; Guid.Empty when it can't be read.</summary>
+    public static Guid GetDatabaseSID()
+        => ReturnSingleValueFromSQL("SELECT service_broker_guid FROM sys.databases WHERE name = DB_NAME()") is object v && Guid.TryParse(v.ToString(), out Guid g) ? g : Guid.Empty;
 
     #endregion
 
@@ -203,10 +203,10 @@ public static partial class CommonInfo
 
     /// <summary>
     /// With readOnlyCheck true: whether the login may NOT change what the right covers (read only
-    /// or none). With false: whether it has the right at all. Admin and service logins hold every
-    /// right in full. showMessage tells the user when the answer stops them.
+    /// or none). With false (and in the one-argument form): whether it has the right at all. Admin and
+    /// service logins hold every right in full. showMessage tells the user when the answer stops them.
     /// </summary>
-    public static bool LoginHasAppsRights(string right, bool readOnlyCheck = true, bool showMessage = false)
+    public static bool LoginHasAppsRights(string right, bool readOnlyCheck = false, bool showMessage = false)
     {
         TypesOfRights level = RightLevel(right);
         bool result = readOnlyCheck ? level != TypesOfRights.Full : level != TypesOfRights.None;
@@ -480,6 +480,10 @@ public static partial class CommonInfo
         WriteDatagridToCSV(dg, dlg.FileName, separator, removebr, includeHeaders, bom, includeHiddenColumns);
         return dlg.FileName;
     }
+
+    /// <summary>The same export under the parameter names that 010's F_WalutyKonta gives, slot for slot.</summary>
+    public static string ExtractDatagridToCSV(DataGridView dg, object caption, bool ExportAllRows, bool ExportCaption, bool UseDelimiterInfo, bool VisibleColumns)
+        => ExtractDatagridToCSV(dg, caption as string, ExportAllRows, ExportCaption, UseDelimiterInfo, VisibleColumns);
 
     /// <summary>Writes the grid's rows (shown columns, in display order) to a CSV file.</summary>
     public static void WriteDatagridToCSV(DataGridView dg, string path, string separator = null, bool removebr = false, bool includeHeaders = true, bool bom = false, bool includeHiddenColumns = false)

@@ -34,6 +34,9 @@ public class ConnectionString
             PersistSecurityInfo = true
         }.ToString();
 
+    /// <summary>A new (not opened) connection on the entry, to another database when one is named.</summary>
+    public SqlConnection ToConnection(string initialCatalog = null) => new(ToConnectionString(initialCatalog));
+
     public override string ToString() => Name;
 
     // The suite's own reversible encoding of a stored password (not a protection, only so that the

@@ -35,6 +35,10 @@ public class Licence
     /// <summary>D demo, T for a term, U perpetual with updates until LicData.</summary>
     public string LicTyp { get; private set; } = string.Empty;
     public DateTime LicData { get; private set; }
+
+    /// <summary>The day the licence was issued and the number of workstations it covers, as its row holds them.</summary>
+    public DateTime LicDataWyst { get; private set; }
+    public int LicLiczba { get; private set; }
     public int LicTypSzczLic { get; private set; }
     public string LicMachineId { get; }
     public DateTime LicAppBuildDate { get; }
@@ -53,7 +57,7 @@ public class Licence
     private void Read()
     {
         using SqlConnection conn = Open();
-        using var cmd = new SqlCommand("SELECT NrLicencji, TypLic, DataLic, IDAktywacji FROM toolSysLicencja WHERE NazwaMod=@Mod", conn);
+        using var cmd = new SqlCommand("SELECT NrLicencji, TypLic, DataLic, IDAktywacji, DataWyst, LiczbaLic FROM toolSysLicencja WHERE NazwaMod=@Mod", conn);
         cmd.Parameters.AddWithValue("@Mod", LicNazwaMod);
         using SqlDataReader r = cmd.ExecuteReader();
         rowFound = r.Read();
@@ -62,6 +66,8 @@ public class Licence
         LicTyp = r.IsDBNull(1) ? string.Empty : r.GetString(1).Trim();
         LicData = r.IsDBNull(2) ? DateTime.MinValue : r.GetDateTime(2);
         activationId = r.IsDBNull(3) ? string.Empty : r.GetString(3);
+        LicDataWyst = r.IsDBNull(4) ? DateTime.MinValue : r.GetDateTime(4);
+        LicLiczba = r.IsDBNull(5) ? 0 : Convert.ToInt32(r.GetValue(5));
     }
 
     private bool Fail(int no, string text)
@@ -183,6 +189,71 @@ public static class LicHelpersClass
     }
 }
 
+/// <summary>
+/// The licence of one function of the module: its row in toolSysLicencja (NazwaMod "module/function")
+/// holds the activation number that the licence service gives for the module's licence and the function.
+/// </summary>
+public class LicForFunctions
+{
+    public LicForFunctions(string moduleName, string licenceNo, DateTime licenceDateExp, string functionName)
+    {
+        ModuleName = moduleName;
+        LicenceNo = licenceNo;
+        LicenceDateExp = licenceDateExp;
+        FunctionName = functionName;
+    }
+
+    public string ModuleName { get; }
+    public string LicenceNo { get; }
+    public DateTime LicenceDateExp { get; }
+    public string FunctionName { get; }
+    private string RowName => ModuleName + "/" + FunctionName;
+
+    /// <summary>The activation number stored for the function; empty when there is none.</summary>
+    public string GetCurrentActivationNumber(string connectionString)
+    {
+        using var conn = new SqlConnection(connectionString);
+        conn.Open();
+        using var cmd = new SqlCommand("SELECT IDAktywacji FROM toolSysLicencja WHERE NazwaMod=@Mod", conn);
+        cmd.Parameters.AddWithValue("@Mod", RowName);
+        return cmd.ExecuteScalar() as string ?? string.Empty;
+    }
+
+    /// <summary>Whether the activation number is the one the licence service gives for the function.</summary>
+    public bool LicIsValid(string activationNumber)
+    {
+        if (string.IsNullOrEmpty(activationNumber)) return false;
+        try
+        {
+            string expected = new LicServiceClient().GetFunctionActivationNumber(
+                new GetFunctionActivationNumberRequest { LicenceNumber = LicenceNo, ModuleName = ModuleName, FunctionName = FunctionName }, CancellationToken.None).GetAwaiter().GetResult();
+            return !string.IsNullOrEmpty(expected) && !expected.StartsWith("ERR", StringComparison.Ordinal) && expected == activationNumber;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+
+    /// <summary>Stores a valid activation number in the function's row; false when the number isn't valid.</summary>
+    public bool Activate(string activationNumber, string connectionString)
+    {
+        if (!LicIsValid(activationNumber)) return false;
+        using var conn = new SqlConnection(connectionString);
+        conn.Open();
+        using var cmd = new SqlCommand("UPDATE toolSysLicencja SET NrLicencji=@Nr, IDAktywacji=@Id WHERE NazwaMod=@Mod", conn);
+        cmd.Parameters.AddWithValue("@Mod", RowName);
+        cmd.Parameters.AddWithValue("@Nr", LicenceNo);
+        cmd.Parameters.AddWithValue("@Id", activationNumber);
+        if (cmd.ExecuteNonQuery() == 0)
+        {
+            cmd.CommandText = "INSERT INTO toolSysLicencja (NazwaMod, NrLicencji, IDAktywacji) VALUES (@Mod, @Nr, @Id)";
+            cmd.ExecuteNonQuery();
+        }
+        return true;
+    }
+}
+
 /// <summary>Asks for the activation number of the licence.</summary>
 public class F_LicActivator : Form
 {
@@ -203,6 +274,23 @@ public class F_LicActivator : Form
     }
 
     public string ActivationNumber => tbNumber.Text;
+}
+
+/// <summary>Asks for the activation number of a function of the module and stores it once the licence service confirms it.</summary>
+public class F_LicFunctionActivator : F_LicActivator
+{
+    public F_LicFunctionActivator(string functionName)
+    {
+        Name = "F_LicFunctionActivator";
+        Text = "Aktywacja funkcji " + functionName;
+        var lic = new LicForFunctions(CommonInfo.ModuleName, CommonInfo.LicenceNo, CommonInfo.LicenceDateExp, functionName);
+        FormClosing += (_, e) =>
+        {
+            if (DialogResult != DialogResult.OK || lic.Activate(ActivationNumber.Trim(), CommonInfo.ConnectionString)) return;
+            MsgBox.Warning("Numer aktywacji funkcji " + functionName + " nie jest zgodny z licencją na serwerze licencji.");
+            e.Cancel = true;
+        };
+    }
 }
 
 /// <summary>
@@ -278,20 +366,20 @@ public class F_LicManagement : Form
         var close = new Button { Text = "Zamknij", DialogResult = DialogResult.Cancel };
         var remove = new Button { Text = "Usuń", Width = 90 };
         var add = new Button { Text = "Przypisz to stanowisko", Width = 150 };
-        add.Click += (_, _) => { Exec("INSERT INTO toolSysLicencjaWyk (NazwaMod, IDMaszyny) VALUES (@Mod, @Id)", Environment.MachineName.ToUpperInvariant()); Reload(); };
+        add.Click += (_, _) => { Exec("INSERT INTO toolSysLicencjaWyk (NazwaMod, IDMaszyny) VALUES (@Mod, @Id)", Environment.MachineName.ToUpperInvariant()); LoadData(); };
         remove.Click += (_, _) =>
         {
             if (dgMain.CurrentRow?.DataBoundItem is DataRowView drv && MsgBox.YesNo("Usunąć przypisanie stanowiska " + drv["IDMaszyny"] + "?", "Uwaga"))
             {
                 Exec("DELETE FROM toolSysLicencjaWyk WHERE NazwaMod=@Mod AND IDMaszyny=@Id", (string)drv["IDMaszyny"]);
-                Reload();
+                LoadData();
             }
         };
         panel.Controls.AddRange(new Control[] { close, remove, add });
         Controls.Add(dgMain);
         Controls.Add(panel);
         CancelButton = close;
-        Load += (_, _) => Reload();
+        Load += (_, _) => LoadData();
     }
 
     private void Exec(string sql, string machineId)
@@ -304,7 +392,7 @@ public class F_LicManagement : Form
         cmd.ExecuteNonQuery();
     }
 
-    private void Reload()
+    public void LoadData()
     {
         using var conn = new SqlConnection(CommonInfo.ConnectionString);
         using var da = new SqlDataAdapter("SELECT IDMaszyny, Aktualizacja FROM toolSysLicencjaWyk WHERE NazwaMod=@Mod ORDER BY IDMaszyny", conn);

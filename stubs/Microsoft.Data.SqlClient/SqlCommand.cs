@@ -3,6 +3,8 @@
 // function (SELECT * FROM name(arg => @arg, ...)), its output parameters and return value read from the first row.
 using System.Collections;
 using System.Data;
+using System.Diagnostics;
+using System.Text.RegularExpressions;
 using System.Data.Common;
 using Npgsql;
 using NpgsqlTypes;
@@ -51,15 +53,76 @@ namespace Microsoft.Data.SqlClient
 
         private bool IsProcedure => CommandType == CommandType.StoredProcedure;
 
-        private NpgsqlCommand Build()
+        private NpgsqlCommand Build(string text)
         {
             if (_connection == null) throw new InvalidOperationException("ExecuteReader: Connection property has not been initialized.");
             if (_connection.State != ConnectionState.Open) throw new InvalidOperationException("ExecuteReader requires an open and available Connection. The connection's current state is closed.");
             var cmd = new NpgsqlCommand { Connection = _connection.Inner, Transaction = _transaction?.Inner, CommandTimeout = _timeout };
-            cmd.CommandText = IsProcedure ? TSqlRewriter.ProcedureCall(CommandText, _parameters) : TSqlRewriter.Rewrite(CommandText);
+            string database = null;
+            cmd.CommandText = IsProcedure ? TSqlRewriter.ProcedureCall(text, _parameters) : TSqlRewriter.Rewrite(text, out database);
+            // [db].dbo.name of another database than the connection's: the statement runs on a connection of its own to that database.
+            if (database != null && !string.Equals(database, _connection.Database, StringComparison.OrdinalIgnoreCase))
+            {
+                cmd.Transaction = null;
+                cmd.Connection = new NpgsqlConnection(SqlConnection.ToNpgsql(new SqlConnectionStringBuilder(_connection.ConnectionString) { InitialCatalog = database }));
+                cmd.Connection.Open();
+            }
             foreach (SqlParameter p in _parameters)
                 if (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) cmd.Parameters.Add(p.ToNpgsql());
             return cmd;
+        }
+
+        private void Done(NpgsqlCommand cmd)
+        {
+            if (cmd.Connection != _connection.Inner) cmd.Connection.Dispose();
+            cmd.Dispose();
+        }
+
+        /// <summary>The statement left to run: a batch with IF/BEGIN ... END is walked in the client (TSqlRewriter.Walk), every
+        /// statement on its path but the last run here, the last one given back; a BACKUP DATABASE is run here, null given back.</summary>
+        private string ToRun()
+        {
+            if (IsProcedure) return CommandText;
+            string pending = null;
+            bool walked = TSqlRewriter.Walk(CommandText,
+                c => System.Convert.ToInt32(Scalar("SELECT CASE WHEN " + c + " THEN 1 ELSE 0 END")) == 1,
+                s => { if (pending != null) NonQuery(pending); pending = s; });
+            string text = walked ? pending ?? "SELECT NULL LIMIT 0" : CommandText;
+            return Backup(text) ? null : text;
+        }
+
+        private int NonQuery(string text)
+        {
+            if (Backup(text)) return -1;
+            var cmd = Build(text);
+            try { return cmd.ExecuteNonQuery(); } finally { Done(cmd); }
+        }
+
+        private object Scalar(string text)
+        {
+            var cmd = Build(text);
+            try { return cmd.ExecuteScalar(); } finally { Done(cmd); }
+        }
+
+        /// <summary>BACKUP DATABASE [db] TO DISK = path: PostgreSQL has no such statement; PostgreSQL's pg_dump (the server
+        /// is this machine) writes the database to that file in its plain SQL form, a drive letter read as the root folder.</summary>
+        private bool Backup(string text)
+        {
+            var m = Regex.Match(text, @"^\s*BACKUP\s+DATABASE\s+(\[(?<db>[^\]]+)\]|(?<db>\w+))\s+TO\s+DISK\s*=\s*(N?'(?<path>[^']*)'|(?<var>@\w+))", RegexOptions.IgnoreCase);
+            if (!m.Success) return false;
+            string path = m.Groups["var"].Success ? System.Convert.ToString(_parameters[m.Groups["var"].Value].Value) : m.Groups["path"].Value;
+            path = "/" + Regex.Replace(path, "^[A-Za-z]:", "").Replace('\\', '/').TrimStart('/');
+            var b = new NpgsqlConnectionStringBuilder(SqlConnection.ToNpgsql(new SqlConnectionStringBuilder(_connection.ConnectionString)));
+            var start = new ProcessStartInfo("pg_dump", $"-h {b.Host} -p {b.Port} -U \"{b.Username}\" -f \"{path}\" \"{m.Groups["db"].Value.ToLowerInvariant()}\"")
+            { UseShellExecute = false, RedirectStandardError = true };
+            start.EnvironmentVariables["PGPASSWORD"] = b.Password;
+            using (var p = Process.Start(start))
+            {
+                string error = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw SqlException.Of(3201, "Cannot open backup device '" + path + "'. " + error.Trim());
+            }
+            return true;
         }
 
         private T Run<T>(Func<T> work)
@@ -71,18 +134,22 @@ namespace Microsoft.Data.SqlClient
 
         public override int ExecuteNonQuery() => Run(() =>
         {
-            using (var cmd = Build())
-            {
-                if (!IsProcedure && !HasOutput()) return cmd.ExecuteNonQuery();
-                using (var r = cmd.ExecuteReader()) { ReadOutputs(r); return r.RecordsAffected; }
-            }
+            string text = ToRun();
+            if (text == null) return -1;
+            if (!IsProcedure && !HasOutput()) return NonQuery(text);
+            var cmd = Build(text);
+            try { using (var r = cmd.ExecuteReader()) { ReadOutputs(r); return r.RecordsAffected; } }
+            finally { Done(cmd); }
         });
 
         public override object ExecuteScalar() => Run(() =>
         {
-            using (var cmd = Build())
-            using (var r = cmd.ExecuteReader())
+            string text = ToRun();
+            if (text == null) return null;
+            var cmd = Build(text);
+            try
             {
+                using var r = cmd.ExecuteReader();
                 while (r.FieldCount == 0 && r.NextResult()) { }
                 object first = null;
                 if (r.FieldCount > 0 && r.Read())
@@ -92,12 +159,14 @@ namespace Microsoft.Data.SqlClient
                 }
                 return first;
             }
+            finally { Done(cmd); }
         });
 
         public new SqlDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
         public new SqlDataReader ExecuteReader(CommandBehavior behavior) => Run(() =>
         {
-            var cmd = Build();
+            var cmd = Build(ToRun() ?? "SELECT NULL LIMIT 0");
+            if (cmd.Connection != _connection.Inner) behavior |= CommandBehavior.CloseConnection;
             return new SqlDataReader(cmd.ExecuteReader(behavior), cmd);
         });
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
@@ -436,6 +505,9 @@ namespace Microsoft.Data.SqlClient
             ["3D000"] = 4060, ["22001"] = 8152, ["22012"] = 8134, ["22P02"] = 245, ["22007"] = 241, ["22003"] = 8115,
             ["42501"] = 229, ["P0001"] = 50000, ["42P07"] = 2714, ["42710"] = 2714,
         };
+
+        internal static SqlException Of(int number, string message) =>
+            new SqlException(message, new SqlErrorCollection(new SqlError(number, 16, message, "", 0, "")), null);
 
         internal static SqlException From(Exception ex)
         {

@@ -101,7 +101,7 @@ namespace Microsoft.Data.SqlClient
                 Password = Setting("SQLSTANDIN_PASSWORD", own ? "suite" : b.Password),
                 Timeout = Math.Max(1, Math.Min(1024, b.ConnectTimeout)),
                 ApplicationName = b.ApplicationName,
-                Pooling = b.Pooling,
+                Pooling = false, // SQL Server resets a pooled session; Npgsql would hand on a transaction a batch left open
                 IncludeErrorDetail = true,
             };
             return n.ConnectionString;

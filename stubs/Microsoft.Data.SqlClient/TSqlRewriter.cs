@@ -45,10 +45,17 @@ namespace Microsoft.Data.SqlClient
             return "SELECT * FROM " + Rewrite(name) + "(" + string.Join(", ", args) + ")";
         }
 
-        public static string Rewrite(string sql)
+        public static string Rewrite(string sql) => Rewrite(sql, out _);
+
+        /// <summary>Rewrites sql; database is the database of a three-part name [db].dbo.name in it (the name loses that
+        /// part: SqlCommand runs such a statement on a connection to that database), else null.</summary>
+        public static string Rewrite(string sql, out string database)
         {
+            database = null;
             if (string.IsNullOrEmpty(sql)) return sql;
             var t = Tokenize(sql);
+            database = ThreePartNames(t);
+            Statements(t);
             Simple(t);
             Convert(t);
             TypeContexts(t);
@@ -62,6 +69,99 @@ namespace Microsoft.Data.SqlClient
             var sb = new StringBuilder();
             foreach (var x in t) sb.Append(x.Text);
             return sb.ToString();
+        }
+
+        private static readonly HashSet<string> Heads = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "SELECT", "INSERT", "UPDATE", "DELETE", "MERGE", "EXEC", "EXECUTE", "CREATE", "DROP", "ALTER", "DECLARE", "SET", "IF", "TRUNCATE",
+          "BEGIN", "PRINT", "RAISERROR", "THROW", "RETURN", "GRANT", "REVOKE", "DENY", "BACKUP", "DISABLE", "ENABLE", "WHILE", "USE" };
+
+        /// <summary>T-SQL control flow in a batch: IF cond stmt [ELSE stmt] and BEGIN ... END. PostgreSQL has it only inside
+        /// DO blocks, where CREATE DATABASE can't run, so the client walks it: test asks the server for each condition met on
+        /// the way, run gets each run of plain statements on the chosen path, in order (both T-SQL, to be rewritten).
+        /// False, with nothing run, when the batch has no such control flow or is a module (CREATE PROCEDURE, FUNCTION, TRIGGER).</summary>
+        public static bool Walk(string sql, Func<string, bool> test, Action<string> run)
+        {
+            if (string.IsNullOrEmpty(sql)) return false;
+            var t = Tokenize(sql);
+            int first = Next(t, -1);
+            if (first < 0) return false;
+            if (t[first].Is("CREATE") || t[first].Is("ALTER"))
+                for (int k = Next(t, first), n = 0; k >= 0 && n < 3; k = Next(t, k), n++)
+                    if (t[k].Is("PROC") || t[k].Is("PROCEDURE") || t[k].Is("FUNCTION") || t[k].Is("TRIGGER")) return false;
+            bool flow = false;
+            for (int k = 0, d = 0; k < t.Count && !flow; k++)
+            {
+                if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                else if (d == 0 && (IsIf(t, k) || IsBlock(t, k))) flow = true;
+            }
+            if (!flow) return false;
+            int i = 0;
+            Block(t, ref i, true, false, test, run);
+            return true;
+        }
+
+        private static bool IsIf(List<T> t, int k) => t[k].Is("IF") &&
+            !Regex.IsMatch(Prev(t, k) >= 0 ? t[Prev(t, k)].Text : "", "^(TABLE|VIEW|FUNCTION|PROCEDURE|PROC|TRIGGER|INDEX|COLUMN|CONSTRAINT|SCHEMA|DATABASE|SEQUENCE|TYPE|ROLE|USER)$", RegexOptions.IgnoreCase);
+        private static bool IsBlock(List<T> t, int k) => t[k].Is("BEGIN") && !IsAt(t, Next(t, k), "TRAN") && !IsAt(t, Next(t, k), "TRANSACTION");
+
+        private static int Skip(List<T> t, int i) { while (i < t.Count && (t[i].Kind == K.Space || t[i].Is(";"))) i++; return i; }
+
+        private static void Block(List<T> t, ref int i, bool exec, bool inBlock, Func<string, bool> test, Action<string> run)
+        {
+            while ((i = Skip(t, i)) < t.Count)
+            {
+                if (t[i].Is("END")) { if (inBlock) return; i++; continue; }
+                Statement(t, ref i, exec, false, test, run);
+            }
+        }
+
+        /// <summary>One IF, one BEGIN ... END block, or plain statements up to the next control word; single: one statement
+        /// only (the branch of an IF), ending at ';', ELSE, END or a statement that begins a new line.</summary>
+        private static void Statement(List<T> t, ref int i, bool exec, bool single, Func<string, bool> test, Action<string> run)
+        {
+            i = Skip(t, i);
+            if (i >= t.Count) return;
+            if (IsIf(t, i))
+            {
+                int c = i + 1, d = 0;
+                for (; c < t.Count; c++)
+                {
+                    if (t[c].Is("(")) d++; else if (t[c].Is(")")) d--;
+                    else if (d == 0 && t[c].Kind == K.Word && Heads.Contains(t[c].Text)) break;
+                }
+                bool yes = exec && test(Text(t, i + 1, c - 1).Trim());
+                i = c;
+                Statement(t, ref i, exec && yes, true, test, run);
+                int e = Skip(t, i);
+                if (IsAt(t, e, "ELSE")) { i = e + 1; Statement(t, ref i, exec && !yes, true, test, run); }
+                return;
+            }
+            if (IsBlock(t, i))
+            {
+                i++;
+                Block(t, ref i, exec, true, test, run);
+                if (IsAt(t, i, "END")) i++;
+                return;
+            }
+            int start = i, k = i, depth = 0, cases = 0;
+            for (; k < t.Count; k++)
+            {
+                var x = t[k];
+                if (x.Is("(")) { depth++; continue; }
+                if (x.Is(")")) { depth--; continue; }
+                if (depth != 0 || x.Kind == K.Space) continue;
+                if (x.Is("CASE")) { cases++; continue; }
+                if (x.Is("END") && cases > 0) { cases--; continue; }
+                if (cases > 0) continue;
+                if (x.Is("END") || x.Is("ELSE") || k > start && (IsIf(t, k) || IsBlock(t, k))) break;
+                if (single && x.Is(";")) break;
+                if (single && k > start && x.Kind == K.Word && Heads.Contains(x.Text) && t[k - 1].Text.Contains("\n")
+                    && !(x.Is("SELECT") && (t[start].Is("INSERT") || t[start].Is("CREATE") || t[start].Is("ALTER") || Regex.IsMatch(t[Prev(t, k)].Text, "^(AS|UNION|ALL|EXCEPT|INTERSECT)$", RegexOptions.IgnoreCase)))
+                    && !(x.Is("SET") && (t[start].Is("UPDATE") || t[start].Is("ALTER")))) break;
+            }
+            string text = Text(t, start, k - 1);
+            if (exec && text.Trim().Length > 0) run(text);
+            i = k == start ? k + 1 : k; // a stray ELSE or END is passed over
         }
 
         private static List<T> Tokenize(string s)
@@ -127,11 +227,17 @@ namespace Microsoft.Data.SqlClient
                 var x = t[i];
                 int nx = Next(t, i);
                 if ((x.Is("dbo") || x.Text == "\"dbo\"") && IsAt(t, nx, ".")) { Set(t, i, K.Space, ""); Set(t, nx, K.Space, ""); }
-                else if (x.Is("ISNULL") && IsAt(t, nx, "(")) x.Text = "COALESCE";
+                else if (x.Is("ISNULL") && IsAt(t, nx, "("))
+                {
+                    // ISNULL(x, 0 or 1) also on a bit (boolean) x: the setup's isnull function; else COALESCE.
+                    var a = Args(t, nx, Close(t, nx));
+                    x.Text = a.Count == 2 && Regex.IsMatch(Text(t, a[1].Item1, a[1].Item2).Trim(), "^[01]$") ? "isnull" : "COALESCE";
+                }
                 else if (x.Is("SCOPE_IDENTITY") && IsAt(t, nx, "(")) { int c = Close(t, nx); Drop(t, nx, c); x.Text = "lastval()"; }
                 else if (x.Kind == K.Var && (x.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "lastval()");
                 else if (x.Kind == K.Var && (x.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "0");
                 else if (x.Kind == K.Var && (x.Text.Equals("@@VERSION", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "version()");
+                else if (x.Kind == K.Var && (x.Text.Equals("@@SPID", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "pg_backend_pid()");
                 else if (x.Kind == K.Var && (x.Text.Equals("@@SERVERNAME", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "host_name()");
                 else if ((x.Is("DATEADD") || x.Is("DATEDIFF") || x.Is("DATEPART") || x.Is("DATENAME")) && IsAt(t, nx, "("))
                 {
@@ -151,6 +257,7 @@ namespace Microsoft.Data.SqlClient
                 }
                 else if (x.Is("GO") && (Prev(t, i) < 0 || t[i - 1].Text.Contains("\n")) && (nx < 0 || t[i + 1].Text.Contains("\n"))) Set(t, i, K.Sym, ";");
                 else if (x.Is("CLUSTERED") || x.Is("NONCLUSTERED")) Set(t, i, K.Space, "");
+                else if (x.Is("COLLATE") && nx >= 0 && (t[nx].Kind == K.Word || t[nx].Kind == K.Quoted)) Drop(t, i, nx); // SQL Server's collations aren't PostgreSQL's
                 else if ((x.Is("ON") || x.Is("TEXTIMAGE_ON")) && nx >= 0 && t[nx].Text == "\"primary\"") Drop(t, i, nx);
                 else if (x.Is("CREATE") && IsAt(t, nx, "TABLE") && Next(t, nx) >= 0 && t[Next(t, nx)].Text.StartsWith("\"#")) x.Text = "CREATE TEMP";
                 else if (x.Is("INTO") && nx >= 0 && t[nx].Text.StartsWith("\"#") && Prev(t, i) >= 0 && !t[Prev(t, i)].Is("INSERT")) x.Text = "INTO TEMP";
@@ -163,6 +270,72 @@ namespace Microsoft.Data.SqlClient
                         Drop(t, nx, c);
                     }
                     else x.Text = "GENERATED BY DEFAULT AS IDENTITY";
+                }
+            }
+        }
+
+        /// <summary>[db].dbo.name as name; the database is given back (the last one named).</summary>
+        private static string ThreePartNames(List<T> t)
+        {
+            string db = null;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Kind != K.Word && t[i].Kind != K.Quoted || IsAt(t, Prev(t, i), ".")) continue;
+                int dot = Next(t, i), schema = Next(t, dot), dot2 = Next(t, schema);
+                if (!IsAt(t, dot, ".") || schema < 0 || !(t[schema].Is("dbo") || t[schema].Text == "\"dbo\"") || !IsAt(t, dot2, ".")) continue;
+                db = t[i].Text.Trim('"').ToLowerInvariant();
+                Drop(t, i, dot);
+                t[i].Text = "";
+            }
+            return db;
+        }
+
+        /// <summary>Statements PostgreSQL has in another form: DISABLE/ENABLE TRIGGER x ON t as ALTER TABLE t ... TRIGGER x;
+        /// change tracking (ALTER TABLE ... ENABLE/DISABLE CHANGE_TRACKING, ALTER DATABASE ... SET CHANGE_TRACKING), which
+        /// PostgreSQL doesn't have and the stand-in's catalog shows as off everywhere, as an empty statement.</summary>
+        private static void Statements(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int nx = Next(t, i);
+                if ((t[i].Is("DISABLE") || t[i].Is("ENABLE")) && IsAt(t, nx, "TRIGGER"))
+                {
+                    int name = Next(t, nx), on = Next(t, name);
+                    if (!IsAt(t, on, "ON")) continue;
+                    int table = Next(t, on), end = table;
+                    while (IsAt(t, Next(t, end), ".")) end = Next(t, Next(t, end));
+                    string tableName = Text(t, table, end);
+                    Drop(t, on, end);
+                    t[i].Text = "ALTER TABLE " + tableName + " " + t[i].Text.ToUpperInvariant();
+                }
+                else if (t[i].Is("ADD") && (IsAt(t, nx, "DEFAULT") || IsAt(t, nx, "CONSTRAINT") && IsAt(t, Next(t, Next(t, nx)), "DEFAULT")))
+                {
+                    // ADD [CONSTRAINT name] DEFAULT expr FOR column: PostgreSQL's defaults have no name.
+                    int def = IsAt(t, nx, "DEFAULT") ? nx : Next(t, Next(t, nx)), f = def, d = 0;
+                    for (f++; f < t.Count; f++)
+                    {
+                        if (t[f].Is("(")) d++; else if (t[f].Is(")")) d--;
+                        else if (d == 0 && (t[f].Is("FOR") || t[f].Is(";"))) break;
+                    }
+                    int col = Next(t, f);
+                    if (!IsAt(t, f, "FOR") || col < 0) continue;
+                    string expr = Text(t, def + 1, f - 1).Trim(), column = t[col].Text;
+                    Drop(t, i, col);
+                    t[i].Text = "ALTER COLUMN " + column + " SET DEFAULT " + expr;
+                }
+                else if (t[i].Is("ALTER") && (IsAt(t, nx, "TABLE") || IsAt(t, nx, "DATABASE")))
+                {
+                    int k = nx, d = 0;
+                    bool tracking = false;
+                    for (; k < t.Count; k++)
+                    {
+                        if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                        else if (d == 0 && t[k].Is(";")) break;
+                        if (t[k].Is("CHANGE_TRACKING")) tracking = true;
+                    }
+                    if (!tracking) continue;
+                    Drop(t, i, k - 1);
+                    t[i].Text = "SELECT NULL LIMIT 0";
                 }
             }
         }
@@ -294,6 +467,7 @@ namespace Microsoft.Data.SqlClient
                 if (start < 0) { start = i; values = false; continue; }
                 if (x.Is("VALUES")) values = true;
                 if (x.Kind != K.Word || !StatementStarts.Contains(x.Text)) continue;
+                if (x.Is("IF") && !IsIf(t, i)) continue;
                 var head = t[start];
                 int p = Prev(t, i);
                 bool after = p >= 0 && (t[p].Is(")") || t[p].Kind != K.Word && t[p].Kind != K.Sym || t[p].Kind == K.Word && !Regex.IsMatch(t[p].Text, "^(UNION|ALL|EXCEPT|INTERSECT|AS|INTO|THEN|ELSE|BEGIN|END|FOR|ON|IF|EXISTS|DELETE|UPDATE|INSERT|TRIGGER)$", RegexOptions.IgnoreCase));
@@ -368,8 +542,9 @@ namespace Microsoft.Data.SqlClient
                         if (endOfList) break;
                         itemStart = Next(t, k);
                     }
-                    if (k == t.Count - 1) AliasItem(t, itemStart, k);
                 }
+                // The list ran to the end of the batch (closing brackets and spaces included): its last item.
+                if (k == t.Count) AliasItem(t, itemStart, Prev(t, k));
             }
         }
 

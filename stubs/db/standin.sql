@@ -91,6 +91,9 @@ CREATE OR REPLACE FUNCTION space(integer) RETURNS text LANGUAGE sql IMMUTABLE AS
 CREATE OR REPLACE FUNCTION replicate(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat($1, $2)';
 CREATE OR REPLACE FUNCTION quotename(text) RETURNS text LANGUAGE sql IMMUTABLE AS $$SELECT '[' || replace($1, ']', ']]') || ']'$$;
 CREATE OR REPLACE FUNCTION isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$SELECT CASE WHEN $1 ~ '^\s*[-+]?([0-9]+\.?[0-9]*|\.[0-9]+)\s*$' THEN 1 ELSE 0 END$$;
+-- ISNULL(x, 0 or 1) (the rewriter sends those here, the others to COALESCE): a bit column is boolean.
+CREATE OR REPLACE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2 <> 0)';
+CREATE OR REPLACE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION iif(boolean, anyelement, anyelement) RETURNS anyelement LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END';
 
 -- Identity, session and server
@@ -113,7 +116,8 @@ CREATE OR REPLACE FUNCTION object_name(integer) RETURNS text LANGUAGE sql STABLE
 -- Catalog views: dbo is PostgreSQL's public schema.
 CREATE SCHEMA IF NOT EXISTS sys;
 CREATE OR REPLACE VIEW sys.databases AS
-  SELECT datname::text AS name, oid::int AS database_id, 'ONLINE'::text AS state_desc, 0 AS state, 150 AS compatibility_level
+  SELECT datname::text AS name, oid::int AS database_id, 'ONLINE'::text AS state_desc, 0 AS state, 150 AS compatibility_level,
+         md5(datname || oid::text)::uuid AS service_broker_guid
   FROM pg_database WHERE datallowconn;
 CREATE OR REPLACE VIEW sys.schemas AS
   SELECT CASE nspname WHEN 'public' THEN 'dbo' ELSE nspname::text END AS name, oid::int AS schema_id, 1 AS principal_id
@@ -126,11 +130,18 @@ CREATE OR REPLACE VIEW sys.objects AS
   FROM pg_class c JOIN sys.schemas s ON s.schema_id = c.relnamespace::int WHERE c.relkind IN ('r', 'v', 'p')
   UNION ALL
   SELECT p.proname::text, p.oid::int, p.pronamespace::int, 0, CASE WHEN p.proretset THEN 'IF' ELSE 'FN' END::char(2),
-         CASE WHEN p.proretset THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' ELSE 'SQL_SCALAR_FUNCTION' END, false, now()::timestamp, now()::timestamp
+         CASE WHEN p.proretset THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' ELSE 'SQL_SCALAR_FUNCTION' END,
+         -- the stand-in's own functions (this file, run by the superuser) are SQL Server's built-ins
+         (SELECT r.rolsuper FROM pg_roles r WHERE r.oid = p.proowner), now()::timestamp, now()::timestamp
   FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace;
 CREATE OR REPLACE VIEW sys.tables AS SELECT * FROM sys.objects WHERE type = 'U';
 CREATE OR REPLACE VIEW sys.views AS SELECT * FROM sys.objects WHERE type = 'V';
-CREATE OR REPLACE VIEW sys.procedures AS SELECT * FROM sys.objects WHERE type IN ('FN', 'IF');
+-- A procedure of the suite is a PostgreSQL function (EXEC calls it as one), listed as a function; PostgreSQL's own procedures are the procedures.
+DROP VIEW IF EXISTS sys.procedures CASCADE;
+CREATE OR REPLACE VIEW sys.procedures AS
+  SELECT p.proname::text AS name, p.oid::int AS object_id, p.pronamespace::int AS schema_id, 0 AS parent_object_id, 'P'::char(2) AS type,
+         'SQL_STORED_PROCEDURE' AS type_desc, false AS is_ms_shipped, now()::timestamp AS create_date, now()::timestamp AS modify_date
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'p';
 CREATE OR REPLACE VIEW sys.types AS
   SELECT CASE t.typname WHEN 'int4' THEN 'int' WHEN 'int2' THEN 'smallint' WHEN 'int8' THEN 'bigint' WHEN 'bool' THEN 'bit'
            WHEN 'varchar' THEN 'nvarchar' WHEN 'bpchar' THEN 'nchar' WHEN 'timestamp' THEN 'datetime' WHEN 'float8' THEN 'float'
@@ -138,14 +149,141 @@ CREATE OR REPLACE VIEW sys.types AS
            ELSE t.typname::text END AS name,
          t.oid::int AS system_type_id, t.oid::int AS user_type_id, false AS is_user_defined
   FROM pg_type t WHERE t.typtype = 'b' AND t.typnamespace = 'pg_catalog'::regnamespace;
+DROP VIEW IF EXISTS sys.columns CASCADE;
 CREATE OR REPLACE VIEW sys.columns AS
   SELECT a.attrelid::int AS object_id, a.attname::text AS name, a.attnum::int AS column_id, a.atttypid::int AS system_type_id,
          a.atttypid::int AS user_type_id,
-         CASE WHEN a.atttypmod > 4 AND a.atttypid IN ('varchar'::regtype, 'bpchar'::regtype) THEN (a.atttypmod - 4) * 2 WHEN a.attlen > 0 THEN a.attlen ELSE -1 END AS max_length,
+         CASE WHEN a.atttypmod > 4 AND a.atttypid IN ('varchar'::regtype, 'bpchar'::regtype) THEN (a.atttypmod - 4) * 2 WHEN a.attlen > 0 THEN a.attlen
+              WHEN a.atttypid = 'numeric'::regtype THEN 17 ELSE -1 END AS max_length,
          CASE WHEN a.atttypid = 'numeric'::regtype AND a.atttypmod > 0 THEN ((a.atttypmod - 4) >> 16) ELSE 0 END AS precision,
          CASE WHEN a.atttypid = 'numeric'::regtype AND a.atttypmod > 0 THEN ((a.atttypmod - 4) & 65535) ELSE 0 END AS scale,
-         NOT a.attnotnull AS is_nullable, a.attidentity <> '' AS is_identity, a.attgenerated <> '' AS is_computed
+         NOT a.attnotnull AS is_nullable, a.attidentity <> '' AS is_identity, a.attgenerated <> '' AS is_computed,
+         (SELECT co.collname::text FROM pg_collation co WHERE co.oid = a.attcollation) AS collation_name
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND c.relnamespace = 'public'::regnamespace;
+CREATE OR REPLACE VIEW sys.parameters AS
+  SELECT p.oid::int AS object_id, '@' || a.name AS name, a.ord::int AS parameter_id, a.typ::int AS system_type_id, a.typ::int AS user_type_id,
+         -1 AS max_length, 0 AS precision, 0 AS scale, a.mode IN ('o', 'b') AS is_output, false AS is_readonly, false AS has_default_value
+  FROM pg_proc p CROSS JOIN LATERAL unnest(coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargnames, coalesce(p.proargmodes, array_fill('i'::"char", array[p.pronargs])))
+       WITH ORDINALITY AS a(typ, name, mode, ord)
+  WHERE p.pronamespace = 'public'::regnamespace AND a.mode IN ('i', 'o', 'b');
+CREATE OR REPLACE VIEW sys.triggers AS
+  SELECT t.oid::int AS object_id, t.tgname::text AS name, t.tgrelid::int AS parent_id, 1 AS parent_class, false AS is_ms_shipped,
+         t.tgenabled = 'D' AS is_disabled, (t.tgtype & 64) <> 0 AS is_instead_of_trigger, false AS is_not_for_replication
+  FROM pg_trigger t WHERE NOT t.tgisinternal;
+CREATE OR REPLACE VIEW sys.trigger_events AS
+  SELECT t.oid::int AS object_id, e.type, e.type_desc
+  FROM pg_trigger t JOIN (VALUES (1, 'INSERT', 4), (2, 'UPDATE', 16), (3, 'DELETE', 8)) AS e(type, type_desc, bit) ON (t.tgtype & e.bit) <> 0
+  WHERE NOT t.tgisinternal;
+-- Rows of each table, counted (PostgreSQL's statistics are estimates).
+CREATE OR REPLACE VIEW sys.dm_db_partition_stats AS
+  SELECT c.oid::int AS object_id, 1 AS index_id,
+         (xpath('/row/n/text()', query_to_xml(format('SELECT count(*) AS n FROM %I.%I', c.relnamespace::regnamespace, c.relname), false, true, '')))[1]::text::bigint AS row_count
+  FROM pg_class c WHERE c.relkind = 'r' AND c.relnamespace = 'public'::regnamespace;
+
+-- The catalog that 001_GarsaRa's schema export reads and the server procedures its wizard calls; PostgreSQL has no change
+-- tracking, so its views are empty. Kept in template1, so a database the wizard creates has it too.
+-- DB_ID(): the id of the current database, as sys.databases gives it.
+CREATE OR REPLACE FUNCTION db_id() RETURNS integer LANGUAGE sql STABLE AS $$SELECT oid::int FROM pg_database WHERE datname = current_database()$$;
+CREATE OR REPLACE VIEW sys.change_tracking_databases AS
+  SELECT 0 AS database_id, 0 AS retention_period, 0 AS retention_period_units, false AS is_auto_cleanup_on WHERE false;
+CREATE OR REPLACE VIEW sys.change_tracking_tables AS
+  SELECT 0 AS object_id, false AS is_track_columns_updated_on WHERE false;
+CREATE OR REPLACE VIEW sys.identity_columns AS
+  SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, s.seqstart AS seed_value, s.seqincrement AS increment_value
+  FROM pg_attribute a
+  JOIN pg_depend d ON d.refobjid = a.attrelid AND d.refobjsubid = a.attnum AND d.deptype = 'i'
+  JOIN pg_sequence s ON s.seqrelid = d.objid
+  WHERE a.attidentity <> '';
+CREATE OR REPLACE VIEW sys.computed_columns AS
+  SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, pg_get_expr(ad.adbin, ad.adrelid) AS definition, true AS is_persisted
+  FROM pg_attribute a JOIN pg_attrdef ad ON ad.adrelid = a.attrelid AND ad.adnum = a.attnum
+  WHERE a.attgenerated <> '';
+-- Indexes: type 1 (clustered) for a primary key, else 2 (nonclustered).
+CREATE OR REPLACE VIEW sys.indexes AS
+  SELECT i.indrelid::int AS object_id, ic.relname::text AS name, i.indexrelid::int AS index_id, i.indisunique AS is_unique,
+         i.indisprimary AS is_primary_key, coalesce(con.contype = 'u', false) AS is_unique_constraint,
+         CASE WHEN i.indisprimary THEN 1 ELSE 2 END AS type, false AS is_hypothetical, pg_get_expr(i.indpred, i.indrelid) AS filter_definition
+  FROM pg_index i
+  JOIN pg_class ic ON ic.oid = i.indexrelid
+  LEFT JOIN pg_constraint con ON con.conindid = i.indexrelid AND con.conrelid = i.indrelid AND con.contype IN ('p', 'u');
+CREATE OR REPLACE VIEW sys.index_columns AS
+  SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, k.attnum::int AS column_id,
+         CASE WHEN k.ord <= i.indnkeyatts THEN k.ord ELSE 0 END::int AS key_ordinal, k.ord::int AS index_column_id,
+         coalesce((k.opt::int & 1) = 1, false) AS is_descending_key, k.ord > i.indnkeyatts AS is_included_column
+  FROM pg_index i
+  CROSS JOIN LATERAL ROWS FROM (regexp_split_to_table(i.indkey::text, ' '), regexp_split_to_table(i.indoption::text, ' ')) WITH ORDINALITY AS k(attnum, opt, ord);
+CREATE OR REPLACE VIEW sys.key_constraints AS
+  SELECT c.conname::text AS name, c.oid::int AS object_id, c.conrelid::int AS parent_object_id,
+         CASE c.contype WHEN 'p' THEN 'PK' ELSE 'UQ' END AS type, c.conindid::int AS unique_index_id
+  FROM pg_constraint c WHERE c.contype IN ('p', 'u');
+-- PostgreSQL's defaults have no name: DF_<table>_<column>.
+CREATE OR REPLACE VIEW sys.default_constraints AS
+  SELECT 'DF_' || c.relname || '_' || a.attname AS name, ad.oid::int AS object_id, ad.adrelid::int AS parent_object_id,
+         ad.adnum::int AS parent_column_id, '(' || pg_get_expr(ad.adbin, ad.adrelid) || ')' AS definition
+  FROM pg_attrdef ad
+  JOIN pg_class c ON c.oid = ad.adrelid
+  JOIN pg_attribute a ON a.attrelid = ad.adrelid AND a.attnum = ad.adnum
+  WHERE a.attgenerated = '';
+CREATE OR REPLACE VIEW sys.check_constraints AS
+  SELECT c.conname::text AS name, c.oid::int AS object_id, c.conrelid::int AS parent_object_id,
+         CASE WHEN array_length(c.conkey, 1) = 1 THEN array_to_string(c.conkey, '')::int ELSE 0 END AS parent_column_id,
+         substr(pg_get_constraintdef(c.oid), 7) AS definition
+  FROM pg_constraint c WHERE c.contype = 'c';
+-- Referential actions as SQL Server numbers them: 0 no action, 1 cascade, 2 set null, 3 set default.
+CREATE OR REPLACE VIEW sys.foreign_keys AS
+  SELECT c.oid::int AS object_id, c.conname::text AS name, c.conrelid::int AS parent_object_id, c.confrelid::int AS referenced_object_id,
+         c.conindid::int AS key_index_id,
+         CASE c.confdeltype WHEN 'c' THEN 1 WHEN 'n' THEN 2 WHEN 'd' THEN 3 ELSE 0 END AS delete_referential_action,
+         CASE c.confupdtype WHEN 'c' THEN 1 WHEN 'n' THEN 2 WHEN 'd' THEN 3 ELSE 0 END AS update_referential_action,
+         false AS is_disabled, NOT c.convalidated AS is_not_trusted, false AS is_not_for_replication
+  FROM pg_constraint c WHERE c.contype = 'f';
+CREATE OR REPLACE VIEW sys.foreign_key_columns AS
+  SELECT c.oid::int AS constraint_object_id, k.ord::int AS constraint_column_id, c.conrelid::int AS parent_object_id,
+         k.attnum::int AS parent_column_id, c.confrelid::int AS referenced_object_id, k.refnum::int AS referenced_column_id
+  FROM pg_constraint c CROSS JOIN LATERAL unnest(c.conkey, c.confkey) WITH ORDINALITY AS k(attnum, refnum, ord)
+  WHERE c.contype = 'f';
+-- Module texts: a view as CREATE VIEW, a function as PostgreSQL writes it.
+CREATE OR REPLACE VIEW sys.sql_modules AS
+  SELECT c.oid::int AS object_id, 'CREATE VIEW ' || c.relname || ' AS ' || pg_get_viewdef(c.oid) AS definition,
+         true AS uses_ansi_nulls, true AS uses_quoted_identifier, false AS is_schema_bound, true AS uses_database_collation
+  FROM pg_class c WHERE c.relkind = 'v' AND c.relnamespace = 'public'::regnamespace
+  UNION ALL
+  SELECT p.oid::int, pg_get_functiondef(p.oid), true, true, false, true
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f';
+CREATE OR REPLACE VIEW sys.extended_properties AS
+  SELECT 1 AS class, 0 AS major_id, 0 AS minor_id, ''::text AS name, ''::text AS value WHERE false;
+CREATE OR REPLACE VIEW sys.sql_expression_dependencies AS
+  SELECT v.oid::int AS referencing_id, t.oid::int AS referenced_id, t.relname::text AS referenced_entity_name, 'dbo'::text AS referenced_schema_name
+  FROM pg_class v
+  JOIN pg_rewrite r ON r.ev_class = v.oid
+  JOIN pg_depend d ON d.objid = r.oid AND d.classid = 'pg_rewrite'::regclass AND d.refclassid = 'pg_class'::regclass
+  JOIN pg_class t ON t.oid = d.refobjid AND t.oid <> v.oid
+  WHERE v.relkind = 'v' AND v.relnamespace = 'public'::regnamespace
+  GROUP BY v.oid, t.oid, t.relname;
+-- Requests running on the server: a backup shows none.
+CREATE OR REPLACE VIEW sys.dm_exec_requests AS
+  SELECT pid AS session_id, upper(split_part(query, ' ', 1)) AS command, 0.0::float8 AS percent_complete
+  FROM pg_stat_activity WHERE state = 'active';
+-- Folders of the server for the backup path: drive C is the server's root folder.
+CREATE OR REPLACE FUNCTION xp_fixeddrives() RETURNS TABLE (drive text, free_mb integer) LANGUAGE sql AS $$SELECT 'C'::text, 0$$;
+CREATE OR REPLACE FUNCTION xp_dirtree(path text, depth integer, files integer) RETURNS TABLE (subdirectory text, depth integer) LANGUAGE sql AS $$
+  SELECT f, 1 FROM pg_ls_dir('/' || trim(both '/' FROM replace(regexp_replace(path, '^[A-Za-z]:', ''), E'\\', '/'))) f
+  WHERE (pg_stat_file('/' || trim(both '/' FROM replace(regexp_replace(path, '^[A-Za-z]:', ''), E'\\', '/')) || '/' || f)).isdir ORDER BY f $$;
+-- sp_rename 'dbo.table' or 'dbo.table.column' (objtype COLUMN) to a new bare name; sp_addrolemember as GRANT role TO member.
+CREATE OR REPLACE FUNCTION sp_rename(objname text, newname text, objtype text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE parts text[] := string_to_array(lower(regexp_replace(replace(replace(objname, '[', ''), ']', ''), '^dbo\.', '', 'i')), '.');
+BEGIN
+  IF upper(coalesce(objtype, '')) = 'COLUMN' THEN EXECUTE format('ALTER TABLE %I RENAME COLUMN %I TO %I', parts[1], parts[2], lower(newname));
+  ELSIF upper(coalesce(objtype, '')) = 'INDEX' THEN EXECUTE format('ALTER INDEX %I RENAME TO %I', parts[2], lower(newname));
+  ELSIF to_regclass(quote_ident(parts[1])) IS NOT NULL THEN
+    EXECUTE format('ALTER %s %I RENAME TO %I', CASE (SELECT relkind FROM pg_class WHERE oid = to_regclass(quote_ident(parts[1]))) WHEN 'v' THEN 'VIEW' ELSE 'TABLE' END, parts[1], lower(newname));
+  ELSE EXECUTE format('ALTER ROUTINE %I RENAME TO %I', parts[1], lower(newname));
+  END IF;
+END $$;
+CREATE OR REPLACE FUNCTION sp_addrolemember(rolename text, membername text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN EXECUTE format('GRANT %I TO %I', lower(rolename), lower(membername)); END $$;
+-- xp_dirtree lists the server's folders for the suite's logins.
+GRANT EXECUTE ON FUNCTION pg_ls_dir(text), pg_stat_file(text) TO suite;
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON ALL TABLES IN SCHEMA sys TO PUBLIC;

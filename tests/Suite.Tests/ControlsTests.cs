@@ -147,7 +147,7 @@ namespace Suite.Tests
             Assert.Equal("4.123", full.Element("Kurs").Value);
             Assert.Equal(new[] { "Kwota", "Korekta" }, full.Element("Korygowana").Elements().Select(e => e.Name.LocalName).ToArray());
 
-            var back = (Declaration)new lanroVio.XmlSerializer<Declaration>().Deserialize(new StringReader(full.ToString()));
+            Declaration back = new lanroVio.XmlSerializer<Declaration>().Deserialize(new StringReader(full.ToString()));
             Assert.Equal(0.5m, back.Ulga);
             Assert.Equal(4.123m, back.Kurs);
             Assert.Equal(2m, back.Korygowana.Kwota);

@@ -9,7 +9,7 @@ namespace Suite.Tests
     /// against db/000_core.sql and db/seed.sql. Each test writes inside a transaction that it rolls back.</summary>
     public class SqlStandInTests
     {
-        private static readonly Lazy<string> Database = new Lazy<string>(() =>
+        internal static readonly Lazy<string> Database = new Lazy<string>(() =>
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "Suite.sln"))) dir = Path.GetDirectoryName(dir);
@@ -137,6 +137,47 @@ namespace Suite.Tests
             var dup = Assert.Throws<SqlException>(() => Scalar(c, t, "INSERT INTO fksJednKalk (JK, Nazwa) VALUES (1, N'Druga')"));
             Assert.Equal(2627, dup.Number);
             t.Rollback();
+        }
+
+        [Fact]
+        public void IfElseAndBeginEndBlocksRunTheChosenBranchOnly()
+        {
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            // 001's SchemaServices.CreateConnection: the database exists, so CREATE DATABASE (which a transaction refuses) is skipped.
+            var create = new SqlCommand("IF NOT EXISTS (SELECT * FROM sys.databases WHERE name = @databaseName)\nCREATE DATABASE [suite]", c, t);
+            create.Parameters.AddWithValue("@databaseName", "suite");
+            create.ExecuteNonQuery();
+            Assert.Equal(2, Convert.ToInt32(Scalar(c, t, "IF OBJECT_ID('toolSysBrak') IS NOT NULL SELECT 1 ELSE SELECT 2")));
+            // 001's save-schema-version step: nested IF, ELSE BEGIN ... END, a CASE ... END inside a block.
+            const string save = @"IF OBJECT_ID('toolSysVersion') IS NOT NULL
+BEGIN
+    IF EXISTS (SELECT 1 FROM dbo.toolSysVersion WHERE NrGlowny = 7 AND NrPodrzedny_1 = 1)
+    BEGIN
+        UPDATE dbo.toolSysVersion SET DEL = CASE WHEN NrGlowny = 7 THEN 0 ELSE 1 END;
+    END
+    ELSE
+    BEGIN
+        UPDATE dbo.toolSysVersion SET DEL = 1 WHERE DEL = 0;
+        INSERT INTO dbo.toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL) VALUES (7, 1, 0, 0);
+    END;
+END";
+            new SqlCommand(save, c, t).ExecuteNonQuery();
+            new SqlCommand(save, c, t).ExecuteNonQuery();
+            Assert.Equal(1L, Convert.ToInt64(Scalar(c, t, "SELECT COUNT(*) FROM toolSysVersion WHERE DEL = 0")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar(c, t, "SELECT COUNT(*) FROM toolSysVersion WHERE NrGlowny = 7")));
+            Assert.Equal(7, Convert.ToInt32(Scalar(c, t, "select top 1 NrGlowny from toolSysVersion where DEL = 0")));
+            t.Rollback();
+        }
+
+        [Fact]
+        public void ThreePartNameReadsThatDatabaseFromAnotherOne()
+        {
+            using var c = new SqlConnection(new SqlConnectionStringBuilder(Database.Value) { InitialCatalog = "master" }.ConnectionString);
+            c.Open();
+            // 001's SkrypciarzSelect.LoadVersion, sent on a connection to another database.
+            Assert.Equal(1, Convert.ToInt32(Scalar(c, null, "select top 1 NrGlowny from [suite].dbo.toolSysVersion where DEL = 0")));
+            Assert.Equal("postgres", c.Database);
         }
     }
 }

@@ -36,6 +36,8 @@ namespace GarsaRa.Modyfikator
         }
 
         public Action OnCompleted { get; }
+        // The final step always allows advancing (the user wants to run the chosen action).
+        public bool CanGoNext() => true;
         public void Run()
         {
             // Only one migration runs at a time: a second Run while one is in progress returns at
@@ -81,10 +83,10 @@ namespace GarsaRa.Modyfikator
                 {
                     // The connection goes to master because the target catalog may not exist and
                     // could not be opened directly.
-                    await using var cnn = connection.ToConnection("master");
+                    using var cnn = connection.ToConnection("master");
                     cnn.Open();
 
-                    await using (var exists = cnn.CreateCommand())
+                    using (var exists = cnn.CreateCommand())
                     {
                         exists.CommandTimeout = 0;
                         exists.CommandText =
@@ -105,7 +107,7 @@ namespace GarsaRa.Modyfikator
                     if (!ModyfikatorOptions.DontCheck)
                     {
                         cnn.ChangeDatabase(connection.InitialCatalog);
-                        await using var databaseCheck = cnn.CreateCommand();
+                        using var databaseCheck = cnn.CreateCommand();
                         databaseCheck.CommandTimeout = 0;
                         databaseCheck.CommandText = @"select object_id('toolSysVersion')";
                         if (databaseCheck.ExecuteScalar() is not int)
@@ -120,19 +122,19 @@ namespace GarsaRa.Modyfikator
                 {
                     foreach (var connection in item.Connections.Except(missingDatabases))
                     {
-                        await using var cnn = connection.ToConnection();
+                        using var cnn = connection.ToConnection();
                         await cnn.OpenAsync();
 
                         // The SPID of the backup session is needed so the progress query, on
                         // another connection, can find this backup's request.
                         int sessionId;
-                        await using (var sessionCommand = cnn.CreateCommand())
+                        using (var sessionCommand = cnn.CreateCommand())
                         {
                             sessionCommand.CommandText = "SELECT @@SPID";
                             sessionId = Convert.ToInt32(await sessionCommand.ExecuteScalarAsync());
                         }
 
-                        await using (var cmd = cnn.CreateCommand())
+                        using (var cmd = cnn.CreateCommand())
                         {
                             cmd.CommandTimeout = 0;
 
@@ -154,13 +156,13 @@ WITH NOFORMAT, NOINIT, NAME = @BackupName, SKIP, NOREWIND, NOUNLOAD, STATS = 1";
 
                             // A second connection is needed because the first one is busy with the
                             // backup until it finishes.
-                            await using var progressConnection = connection.ToConnection();
+                            using var progressConnection = connection.ToConnection();
                             await progressConnection.OpenAsync();
                             int? lastProgressPercent = null;
 
                             while (!backupTask.IsCompleted)
                             {
-                                await using var progressCommand = progressConnection.CreateCommand();
+                                using var progressCommand = progressConnection.CreateCommand();
                                 progressCommand.CommandText =
                                     @"SELECT percent_complete
 FROM sys.dm_exec_requests

@@ -23,6 +23,8 @@ public partial class SkrypciarzFinal : UserControl, IFinalStep
     /// cancelled or throws.
     /// </summary>
     public Action OnCompleted { get; }
+    // The final step always allows advancing (the user wants to run the chosen action).
+    public bool CanGoNext() => true;
     private bool _hasAnyLog;
     private readonly ConcurrentQueue<string> _pendingLogs = new();
     /// <summary>
@@ -109,10 +111,9 @@ public partial class SkrypciarzFinal : UserControl, IFinalStep
             {
                 switch (step.Risk)
                 {
-                    case MigrationRisk.Dangerous:
-                    // Steps that need a resync of the service are warned about the same way as
-                    // dangerous ones.
-                    case MigrationRisk.RequireResyncService:
+                    case MigrationRisk.Destructive:
+                    // Steps that may lose data are warned about the same way as destructive ones.
+                    case MigrationRisk.PotentialDataLoss:
                         Log($"Niebezpieczna zmiana: {step.Title}");
                         hasDangerous = true;
                         break;

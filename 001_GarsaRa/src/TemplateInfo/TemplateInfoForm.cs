@@ -15,11 +15,10 @@ namespace GarsaRa.TemplateInfo
         /// inside string literals or identifiers such as "[FROM]" are still split. Multi-word joins
         /// are listed before plain JOIN so "LEFT JOIN" stays on one line.
         /// </summary>
-        [GeneratedRegex(
+        private static readonly Regex SqlDefinitionLineBreakRegex = new(
             "\\s+(?=(CREATE|ALTER|AS|BEGIN|END|SELECT|FROM|WHERE|INNER\\s+JOIN|LEFT\\s+JOIN|RIGHT\\s+JOIN|FULL\\s+JOIN|JOIN|ON|AND|OR|GROUP\\s+BY|ORDER\\s+BY|HAVING|UNION|INSERT|UPDATE|DELETE|VALUES|SET)\\b)",
             RegexOptions.IgnoreCase
-        )]
-        private static partial Regex SqlDefinitionLineBreakRegex { get; }
+        );
         private readonly TextBox _pathTextBox = new();
         private readonly Button _browseButton = new();
         private readonly Button _loadButton = new();

@@ -26,13 +26,13 @@ namespace FastReport.Olap.Code
 			this.field = field;
 		}
 		
-		public SliceContainerType Region { get { return field.FieldsContainer.sliceContainerType; } }
+		public SliceContainerType Region { get { return this.field.FieldsContainer.sliceContainerType; } }
 		
-		public int IndexInRegion { get { return field.Index; } }
+		public int IndexInRegion { get { return this.field.Index; } }
 		
-		public override string Name { get { return field == null ? null : field.Name; } }
+		public override string Name { get { return this.field == null ? null : this.field.Name; } }
 
-		public virtual string Caption { get { return field == null ? null : field.Caption; } }
+		public virtual string Caption { get { return this.field == null ? null : this.field.Caption; } }
 
 		/// <summary>
 		/// Base items have no value for a cell; Dimension and Measure override this.
@@ -136,7 +136,7 @@ namespace FastReport.Olap.Code
 			}
 		}
 
-		public AxisField Field { get { return (AxisField) field; } }
+		public AxisField Field { get { return (AxisField) this.field; } }
 	}
 
 	public class Measure : ContainerFieldItem
@@ -268,6 +268,6 @@ namespace FastReport.Olap.Code
 
 		}
 
-		public MeasureField Field { get { return (MeasureField) field; } }
+		public MeasureField Field { get { return (MeasureField) this.field; } }
 	}
 }

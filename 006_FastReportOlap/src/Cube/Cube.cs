@@ -50,6 +50,12 @@ namespace FastReport.Olap.Cube
         }
 
         #region Properties
+        /// <summary>
+        /// Gets or sets whether week numbers and week days follow ISO 8601 (weeks start on Monday)
+        /// rather than the current culture.
+        /// </summary>
+        public bool WeekNumberISO8601 { get; set; }
+
         /// <summary>Gets or sets the cube caption, which the grids and exports show.</summary>
         public string Caption
         {
@@ -282,7 +288,7 @@ namespace FastReport.Olap.Cube
                     for (int i = 0; i < cubeFields.Count; i++)
                     {
                         CubeField field = cubeFields.GetFieldByIndex(i);
-                        if (field.Parent == null && field.DataField != null && field.DateTimePart == DateTimePart.Empty)
+                        if (field.Parent == null && field.dataField != null && field.DateTimePart == DateTimePart.Empty)
                             field.LoadUVsFromDataSet(dataSet, recNo, -1);
                     }
                 }

@@ -181,8 +181,8 @@ namespace FastReport.Olap.Forms
     /// </summary>
     public Slice.AxisField Field
     {
-      get { return field; }
-      set { field = value; }
+      get { return this.field; }
+      set { this.field = value; }
     }
 
     #endregion // Public Properties

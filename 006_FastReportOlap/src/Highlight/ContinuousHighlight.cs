@@ -4,7 +4,7 @@ namespace FastReport.Olap.Highlight
     using FastReport.Olap.Designer.Highlights.ContinuousHighlightControls;
     using FastReport.Olap.Slice;
     using FastReport.Olap.Styling;
-    using FastReport.Olap.Styling.DrawUtils;
+    using static FastReport.Olap.Styling.DrawUtils;
     using FastReport.Olap.Types;
     using FastReport.Olap.Utils;
     using System;

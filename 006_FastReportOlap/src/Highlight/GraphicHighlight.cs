@@ -52,7 +52,7 @@ namespace FastReport.Olap.Highlight
         {
             // A gradient or a set fill colour draws the styled background. Otherwise the preview
             // gets a plain white background behind the sample text.
-            if ((style.GradientType != GradientKind.None) || !style.FillColor.IsEmpty)
+            if ((style.GradientType != Types.GradientType.None) || !style.FillColor.IsEmpty)
                 Drawer.DrawStyleBackground(g, r, style);
             else
             {

@@ -53,7 +53,7 @@ namespace FastReport.Olap.Slice
                     if (measuresLevel == 0)
                     {
                         for (int i = 0; i < measuresCountOrOne; i++)
-                            if ((axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & PropertyOfCellAxis.Collapsed) == 0)
+                            if ((axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                             {
                                 hasNonCollapsedTotal = true;
                                 break;
@@ -62,7 +62,7 @@ namespace FastReport.Olap.Slice
                     else
                     {
                         for (int i = 0; i < measuresCountOrOne; i++)
-                            if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.Collapsed) == 0)
+                            if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                             {
                                 hasNonCollapsedTotal = true;
                                 break;
@@ -118,7 +118,7 @@ namespace FastReport.Olap.Slice
                             count = upperLevelExpCellCount - counttemp - 1;
                         // Only members whose parent cell is expanded are visited. The root is
                         // always visited.
-                        if (levelIndex == -1 || (this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Expanded) != 0)
+                        if (levelIndex == -1 || (this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                         {
                             // While a start member is pending at this level, every sibling before
                             // it is skipped. Once it is found, the slot is set to -1 so that later
@@ -157,7 +157,7 @@ namespace FastReport.Olap.Slice
                                     {
                                         if (axisTree.AxisTreeLevels[levelIndex + 1].Nodes[sortTreeNode.Nodes[count].Index].SourceTreeNodes[axisTree.AxisTreeLevels[levelIndex + 1].Nodes[sortTreeNode.Nodes[count].Index].Index].NodeType == AxisTreeNodeType.GroupValue)//если член оси это группа с дочерними
                                         {
-                                            if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.DrillDowned) == 0)
+                                            if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.DrillDowned) == 0)
                                             {//если группа не развернута
                                                 // Two levels above the last level, a group that is
                                                 // not drilled down has nothing further to expand, so
@@ -167,7 +167,7 @@ namespace FastReport.Olap.Slice
                                                         cont = false;
                                                     propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.GCollapsed;
                                                     }
-                                                else if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                                else if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                                     {
                                                         propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.Expanded | PropertyOfCellAxis.GCollapsed;
                                                     upperLevelExpCellCount1 = 2;
@@ -196,7 +196,7 @@ namespace FastReport.Olap.Slice
                                                 cont = false;
                                                 propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.GSingle;
                                             }
-                                            else if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                            else if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                             {
                                                 propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.Expanded | PropertyOfCellAxis.GSingle; 
                                                 upperLevelExpCellCount1 = 2;
@@ -224,7 +224,7 @@ namespace FastReport.Olap.Slice
                                                 cont = false;
                                                 propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.GCollapsed;
                                             }
-                                            else if ((this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                            else if ((this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                             {
                                                 propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.Expanded | PropertyOfCellAxis.GCollapsed;
                                                 upperLevelExpCellCount1 = 2;
@@ -242,7 +242,7 @@ namespace FastReport.Olap.Slice
                                                 cont = false;
                                                 propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.GSingle;
                                             }
-                                            else if ((this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                            else if ((this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                             {
                                                     propertyCellasix = PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.Expanded | PropertyOfCellAxis.GSingle;
                                                 upperLevelExpCellCount1 = 2;
@@ -273,7 +273,7 @@ namespace FastReport.Olap.Slice
                                                 cont = false;
                                                 propertyCellasix = PropertyOfCellAxis.Simple | PropertyOfCellAxis.LastLevel;
                                             }
-                                            else if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                            else if ((axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                             {
                                                 propertyCellasix = PropertyOfCellAxis.Simple | PropertyOfCellAxis.LastLevel | PropertyOfCellAxis.Expanded;
                                                 upperLevelExpCellCount1 = 2;
@@ -301,7 +301,7 @@ namespace FastReport.Olap.Slice
                                                 upperLevelExpCellCount1 = 1;
                                             cont = hasNonCollapsedTotal;
                                         }
-                                        else if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                        else if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                         {
                                             propertyCellasix = PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.LastLevel |  PropertyOfCellAxis.Expanded;
                                             // Without measures, the grand total is drawn as a long
@@ -317,7 +317,7 @@ namespace FastReport.Olap.Slice
                                     }
                                     else
                                     {
-                                        if ((this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & PropertyOfCellAxis.Collapsed) == 0)
+                                        if ((this.axisContainer.GetCellPropertiesByNodeSelf(sortTreeNode.Nodes[count].Index, levelIndex, parentMeasureIndex) & (byte)PropertiesOfCell.Collapsed) == 0)
                                         {
                                             // When measures form the last level, directly below,
                                             // the member shows no expand state because its
@@ -457,12 +457,12 @@ namespace FastReport.Olap.Slice
                                                     if (this.levelsCount > 1)
                                                         if (this.measuresLevel > 0)
                                                         {
-                                                            if ((this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.Collapsed) == 0)
+                                                            if ((this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                                                                 sliceDrawHeader.CellProperties |= PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.Expanded;
                                                             else
                                                                 sliceDrawHeader.CellProperties |= PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.Collapsed;
                                                         }
-                                                        else if ((this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & PropertyOfCellAxis.Collapsed) == 0)
+                                                        else if ((this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                                                             sliceDrawHeader.CellProperties |= PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.Expanded;
                                                         else
                                                             sliceDrawHeader.CellProperties |= PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.Collapsed;
@@ -493,7 +493,7 @@ namespace FastReport.Olap.Slice
                                                 // For a non-root member, measure cells are drawn
                                                 // only for measures whose grand total is not
                                                 // collapsed.
-                                                if (this.measuresLevel == 0 && (this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & PropertyOfCellAxis.Collapsed) == 0 || this.measuresLevel > 0 && (this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.Collapsed) == 0)
+                                                if (this.measuresLevel == 0 && (this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & (byte)PropertiesOfCell.Collapsed) == 0 || this.measuresLevel > 0 && (this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                                                 {
                                                     sliceDrawHeader.CellProperties = PropertyOfCellAxis.Simple | PropertyOfCellAxis.LastLevel;
                                                     for (int j = -1; j < axisContainer.GetCountAdditionalTotalFunctionsInLevel(sortTreeNode.Level); j++)
@@ -537,7 +537,7 @@ namespace FastReport.Olap.Slice
                                     {
                                         if (axisContainer.slice.MeasuresContainer.GetMeasureField(i).Visible)
                                         {
-                                            if (levelIndex == -1 || measuresLevel == 0 && (this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & PropertyOfCellAxis.Collapsed) == 0 || measuresLevel > 0 && (this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.Collapsed) == 0)
+                                            if (levelIndex == -1 || measuresLevel == 0 && (this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & (byte)PropertiesOfCell.Collapsed) == 0 || measuresLevel > 0 && (this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                                             {
                                                 if (drawCurrentCell)
                                                 {
@@ -551,7 +551,7 @@ namespace FastReport.Olap.Slice
                                                             {
                                                                 if (this.measuresLevel > 0)
                                                                 {
-                                                                    if ((this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.Collapsed) == 0)
+                                                                    if ((this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                                                                         sliceDrawHeader.CellProperties |= PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.Expanded;
                                                                     else
                                                                         sliceDrawHeader.CellProperties |= PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.Collapsed;
@@ -559,7 +559,7 @@ namespace FastReport.Olap.Slice
                                                                 }
                                                                 else
                                                                 {
-                                                                    if ((this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & PropertyOfCellAxis.Collapsed) == 0)
+                                                                    if ((this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                                                                         sliceDrawHeader.CellProperties |= PropertyOfCellAxis.Expanded;
                                                                     else
                                                                         sliceDrawHeader.CellProperties |= PropertyOfCellAxis.Collapsed;
@@ -590,7 +590,7 @@ namespace FastReport.Olap.Slice
                                                 // measure. The root descends only for measures whose
                                                 // total is not collapsed.
                                                 if (cont)
-                                                    if (levelIndex != -1 || (measuresLevel > 0 && (this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.Collapsed) == 0 || measuresLevel == 0 && (this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & PropertyOfCellAxis.Collapsed) == 0))
+                                                    if (levelIndex != -1 || (measuresLevel > 0 && (this.axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0 || measuresLevel == 0 && (this.axisContainer.GetCellPropertiesByNodeSelf(0, 0, i) & (byte)PropertiesOfCell.Collapsed) == 0))
                                                             DrawAxisCellTree(sortTreeNode.Nodes[count], levelIndex + 1, i, ref cellsPos);
                                                 // After the first measure, later measures are drawn
                                                 // unconditionally, unless a start is still pending

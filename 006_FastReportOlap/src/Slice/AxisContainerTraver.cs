@@ -250,7 +250,7 @@ namespace FastReport.Olap.Slice
                 // collapsed. hasNonCollapsedTotal is only ever set to true here, never cleared.
                 for (var i = 0; i < measuresCountOrOne; i++)
                 {
-                    if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & PropertyOfCellAxis.NodeCollapsed) == 0)
+                    if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
                     {
                         hasNonCollapsedTotal = true;
                         break;

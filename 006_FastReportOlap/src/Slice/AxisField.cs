@@ -268,7 +268,7 @@ namespace FastReport.Olap.Slice
         {
             if (String.IsNullOrEmpty(name)) return;
             if (slice != null)
-                slice.InvokeEvent(name, this, param);
+                slice.InvokeEvent(name, new object[] { this, param });
         }
 
         public Types.Expression[] GetExpressions()

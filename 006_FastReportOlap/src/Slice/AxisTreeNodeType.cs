@@ -25,6 +25,7 @@ namespace FastReport.Olap.Slice
     /// <summary>
     /// Measure node.
     /// </summary>
-    Measure				
+    Measure,
+    Default = SimpleValue
   }
 }

@@ -1225,6 +1225,36 @@ namespace FastReport.Olap.Slice
         }
 
         /// <summary>
+        /// Lists, for each pass and step and each level intersection, the measures calculated
+        /// there: element 0 is their count and the measure indexes follow. Step 0 holds only the
+        /// measures whose variance needs the means first; step 1 holds every measure of the pass.
+        /// </summary>
+        private void CreateFuncsOfPassAndStep()
+        {
+            funcsOfPassAndStep = new int[passCount, 2][,][];
+            for (int p = 0; p < passCount; p++)
+                for (int step = 0; step < 2; step++)
+                {
+                    int[,][] funcs = new int[countBaseLevels + 1, countSecondLevels + 1][];
+                    for (int i = 0; i <= countBaseLevels; i++)
+                        for (int j = 0; j <= countSecondLevels; j++)
+                        {
+                            System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
+                            list.Add(0);
+                            for (int k = 0; k < countMeasures; k++)
+                            {
+                                MeasurePropertiesInLevelsIntersection mp = measuresContainer.MeasureFields.GetMeasureFieldByIndex(k).MeasureLevelsIntersections[i, j];
+                                if (mp.Pass == p && (step == 1 || mp.Variance))
+                                    list.Add(k);
+                            }
+                            list[0] = list.Count - 1;
+                            funcs[i, j] = list.ToArray();
+                        }
+                    funcsOfPassAndStep[p, step] = funcs;
+                }
+        }
+
+        /// <summary>
         /// Pass 0 reads the source records. Later passes build on totals. Within a pass, step 1
         /// collects means for variance, only when some measure needs it. Step 2 aggregates, and
         /// formulas follow. Ranks are computed last, from the finalized values.

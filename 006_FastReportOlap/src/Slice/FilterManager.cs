@@ -77,7 +77,7 @@ namespace FastReport.Olap.Slice
         /// </summary>
         private void cubeAlert(Component sender, CubeAlertEventArgs e)
         {
-            if (e.AlertType == AlertTargets.Cube && e.CubeChangeType != CubeChangeType.Empty)
+            if (e.AlertType == AlertType.Cube && e.CubeChangeType != CubeChangeType.Empty)
             {
                 switch (e.CubeChangeType)
                 {

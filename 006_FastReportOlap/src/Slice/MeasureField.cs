@@ -177,7 +177,7 @@ namespace FastReport.Olap.Slice
       totalPositionsInLevelsListSecond = new TotalPosition[MeasuresContainer.DataMatrix.countSecondLevels + 1];
       // Each slot takes either this measure's TotalPosition or the container's or field's own
       // setting, depending on its UseTotalPositionFromMeasure flag.
-      if (MeasuresContainer.DataMatrix.baseContainer.AxisType == AxisType.Axis)
+      if (MeasuresContainer.DataMatrix.baseContainer.IsAxis)
       {
         if (MeasuresContainer.DataMatrix.baseContainer.UseGrandTotalPositionFromMeasure)
           totalPositionsInLevelsListBase[0] = this.totalPosition;
@@ -191,7 +191,7 @@ namespace FastReport.Olap.Slice
             totalPositionsInLevelsListBase[i + 1] = MeasuresContainer.DataMatrix.baseContainer.AxisFields.GetAxisFieldByIndex(i).TotalPosition;
         }
       }
-      if (MeasuresContainer.DataMatrix.secondContainer.AxisType == AxisType.Axis)
+      if (MeasuresContainer.DataMatrix.secondContainer.IsAxis)
       {
         if (MeasuresContainer.DataMatrix.secondContainer.UseGrandTotalPositionFromMeasure)
           totalPositionsInLevelsListSecond[0] = this.totalPosition;

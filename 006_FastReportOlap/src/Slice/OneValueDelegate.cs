@@ -8,7 +8,7 @@ namespace FastReport.Olap.Slice
   /// <param name="value">Parameter.</param>
   /// <param name="idValue">Index of a parameter.</param>
   public delegate void ValueDelegate(int indexInBaseLevel,
-    int realIndexInSecondLevel, Utils.Variant value, int idValue);
+    int realIndexInSecondLevel, Utils.Variant value, int idValue = -1);
   
   /// <summary>
   /// Represents a method with two parameters.

@@ -60,7 +60,7 @@ namespace FastReport.Olap.Slice
     internal Dimensions dimensions;
 
     //Designer
-    private Designer designer;
+    private Code.Editor.Designer designer;
     #region internal Fields
 
     internal int changeSemaphore = 0;
@@ -2671,13 +2671,13 @@ namespace FastReport.Olap.Slice
     /// Gets code designer component.
     /// </summary>
     [Browsable(false)]
-    public Designer CodeDesigner
+    public Code.Editor.Designer CodeDesigner
     {
       get
       {
         if (designer == null)
         {
-          designer = new Designer();
+          designer = new Code.Editor.Designer();
           designer.Slice = this;
         }
         return designer;

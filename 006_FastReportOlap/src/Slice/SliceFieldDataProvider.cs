@@ -302,12 +302,12 @@ namespace FastReport.Olap.Slice
 
       public SliceField Field
       {
-        get { return field; }
+        get { return this.field; }
         set
         {
-          if (field != value)
+          if (this.field != value)
           {
-            field = value;
+            this.field = value;
             UpdateTree();
           }
         }

@@ -685,7 +685,7 @@ namespace FastReport.Olap.Slice
       {
         if (slice.XAxisContainer.AxisFields.GetAxisFieldByIndex(i).TopNProcessor.Measure != null)
         {
-          Tree t1 = root.AddChild(null);
+          Node t1 = root.AddChild(null);
           t1.Data = slice.XAxisContainer.AxisFields.GetAxisFieldByIndex(i).TopNProcessor;
         }
       }
@@ -693,7 +693,7 @@ namespace FastReport.Olap.Slice
       {
         if (slice.YAxisContainer.AxisFields.GetAxisFieldByIndex(i).TopNProcessor.Measure != null)
         {
-          Tree t1 = root.AddChild(null);
+          Node t1 = root.AddChild(null);
           t1.Data = slice.YAxisContainer.AxisFields.GetAxisFieldByIndex(i).TopNProcessor;
         }
       }

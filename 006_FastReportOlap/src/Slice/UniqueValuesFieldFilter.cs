@@ -239,16 +239,16 @@ namespace FastReport.Olap.Slice
                             switch (varType)
                             {
                                 case VarType.Date:
-                                    childItem.SetDateProp("value", v);
+                                    childItem.SetDateProp("value", (DateTime)v);
                                     break;
                                 case VarType.Ordinal:
-                                    childItem.SetIntProp("value", v);
+                                    childItem.SetIntProp("value", (int)v);
                                     break;
                                 case VarType.Float:
-                                    childItem.SetFloatProp("value", v);
+                                    childItem.SetFloatProp("value", (double)v);
                                     break;
                                 default:
-                                    childItem.SetProp("value", v);
+                                    childItem.SetProp("value", (string)v);
                                     break;
                             }
                         }

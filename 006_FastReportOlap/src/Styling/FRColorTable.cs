@@ -65,4 +65,22 @@ namespace FastReport.Olap.Styling
             TabStripBorder = SystemColors.ControlDark;
         }
     }
+    /// <summary>
+    /// Office 2003 UI Style customizer: the professional palette itself (not the system colors),
+    /// with the extra colors taken from it.
+    /// </summary>
+    internal class FROffice2003ColorTable : FRColorTable
+    {
+        public FROffice2003ColorTable()
+            : base()
+        {
+            UseSystemColors = false;
+            ControlBackColor = ToolStripGradientMiddle;
+            WorkspaceBackColor = ToolStripContentPanelGradientEnd;
+            ToolWindowCaptionColor = ToolStripGradientEnd;
+            TabStripGradientBegin = ToolStripGradientBegin;
+            TabStripGradientEnd = ToolStripGradientEnd;
+            TabStripBorder = ToolStripBorder;
+        }
+    }
 }

@@ -17,6 +17,7 @@ namespace FastReport.Olap.Types
     /// <summary>
     /// Scheme of axes: measures are series, axis is a category.
     /// </summary>
-    ByMeasuresAxis
+    ByMeasuresAxis,
+    ByAxes = ByAxisAxis
   }
 }

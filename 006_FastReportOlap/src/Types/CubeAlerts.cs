@@ -46,6 +46,7 @@ namespace FastReport.Olap.Types
     /// <summary>
     /// A split of one field has been removed.
     /// </summary>
-    DeletedOneSplit = 0x00000200
+    DeletedOneSplit = 0x00000200,
+    Choosen = 0x00000400
   }
 }

@@ -23,6 +23,7 @@ namespace FastReport.Olap.Types
 		ColPercentLevel = 0x10,
 		GrandTotalPercent = 0x20,
 		RowRank = 0x40,
-		ColRank = 0x80
+		ColRank = 0x80,
+		Nothing = 0
 	}
 }

@@ -35,6 +35,10 @@ namespace FastReport.Olap.Types
         NonActivedFilterChanged = 4,
         UVFilterTypeChanged = 8,
         Captions = 16,
-        ResetAllFilters = 32
+        ResetAllFilters = 32,
+        ValuesChanged = 64,
+        Enabled = 128,
+        Empty = 0,
+        NoChange = 0
     }
 }

@@ -32,6 +32,7 @@ namespace FastReport.Olap.Types
 		TreeMeasureCell = 0x8000,
 		TreeCellWithMeasure = 0x10000,
 		Other = 0x20000,
-		MeasureCell = 0x40000
+		MeasureCell = 0x40000,
+		SubChild = 0x80000
 	}
 }

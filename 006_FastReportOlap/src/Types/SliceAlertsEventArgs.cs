@@ -19,7 +19,8 @@ namespace FastReport.Olap.Types
     {
         Before,
         After,
-        Hide
+        Hide,
+        None = Before
     }
 
 	public enum TopType

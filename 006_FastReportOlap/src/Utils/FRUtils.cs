@@ -716,6 +716,14 @@ namespace FastReport.Olap.Utils
             // is not stored.
             return DateTime.FromOADate(this.ReadDouble());
         }
+
+        /// <summary>
+        /// Reads a <see cref="TimeSpan"/> written by WriteTimeSpan: its ticks.
+        /// </summary>
+        public TimeSpan ReadTimeSpan()
+        {
+            return new TimeSpan(this.ReadInt64());
+        }
     }
 
     /// <summary>
@@ -871,6 +879,14 @@ namespace FastReport.Olap.Utils
         public void WriteDateTime(DateTime d)
         {
             Write(d.ToOADate());
+        }
+
+        /// <summary>
+        /// Writes a <see cref="TimeSpan"/> value to the stream as its ticks.
+        /// </summary>
+        public void WriteTimeSpan(TimeSpan t)
+        {
+            Write(t.Ticks);
         }
 
         /// <summary>

@@ -126,7 +126,9 @@ namespace FastReport.Olap.Utils
         internal void WriteTo(TextWriter w, bool indent, int level)
         {
             string pad = indent ? new string(' ', level * 2) : "";
-            w.Write(pad + "<" + Name);
+            // An item its owner left unnamed is written under a plain name.
+            string name = string.IsNullOrEmpty(Name) ? "item" : Name;
+            w.Write(pad + "<" + name);
             foreach (string raw in rawProps)
                 w.Write(" " + raw);
             foreach (var p in props)
@@ -146,7 +148,7 @@ namespace FastReport.Olap.Utils
                         item.WriteTo(w, indent, level + 1);
                     w.Write(pad);
                 }
-                w.Write("</" + Name + ">");
+                w.Write("</" + name + ">");
             }
             if (indent) w.Write("\r\n");
         }

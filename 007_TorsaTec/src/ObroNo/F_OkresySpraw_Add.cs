@@ -2,7 +2,6 @@ using System;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using lanroVio;
-using static lanroVio.Messages;
 using System.Data;
 using System.ComponentModel;
 using ObroNo.Properties;

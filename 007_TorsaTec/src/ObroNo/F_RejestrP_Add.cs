@@ -12,7 +12,6 @@ using System.Text;
 using KSEF20;
 using System.IO;
 using sellaVex;
-using gnUtils;
 using TorsaTec;
 
 namespace ObroNo

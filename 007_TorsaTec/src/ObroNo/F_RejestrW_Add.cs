@@ -424,10 +424,8 @@ namespace ObroNo
         /// <summary>
         /// Matches the opening of a position token such as "&lt;P4". The digits give the pad width.
         /// </summary>
-        [GeneratedRegex(@"<P\d+")]
-        private static partial Regex MaskStartPattern { get; }
-        [GeneratedRegex(@"<P\d+>")]
-        private static partial Regex MaskPattern { get; }
+        private static readonly Regex MaskStartPattern = new Regex(@"<P\d+");
+        private static readonly Regex MaskPattern = new Regex(@"<P\d+>");
         
         private void WyszukajNrDok()
         {

@@ -351,7 +351,7 @@ namespace ObroNo
             {
                 (string Name, SqlDbType Type)[] originalColumns = row.Table.Columns.Contains("Aktualizacja")
                     ? TypKorColumns
-                    : TypKorColumns[..5];
+                    : TypKorColumns.Take(5).ToArray();
                 AddOriginalParameters(
                     command,
                     row,
@@ -379,7 +379,7 @@ namespace ObroNo
             SqlCommand command,
             DataRow row,
             IEnumerable<(string Name, SqlDbType Type)> columns,
-            IReadOnlySet<string> nullableColumns)
+            ISet<string> nullableColumns)
         {
             foreach ((string name, SqlDbType type) in columns)
             {

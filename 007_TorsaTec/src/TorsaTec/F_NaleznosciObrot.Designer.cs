@@ -741,10 +741,10 @@ namespace TorsaTec
         public string SetRokObr { set { _rokObr = value; } }
 
         // Zwraca dane bieżącego dokumentu płatności
-        public NalZobInfo GetNalZobInfo 
+        public F_NaleznosciFK.NalZobInfo GetNalZobInfo 
         { get 
             { 
-                NalZobInfo nzi = new NalZobInfo(); 
+                F_NaleznosciFK.NalZobInfo nzi = new F_NaleznosciFK.NalZobInfo(); 
                 if (bs.Current != null)
                 { 
                     DataRowView drv = bs.Current as DataRowView;

@@ -12,8 +12,6 @@ using FastReport;
 using lanroVio;
 using sellaVex;
 using KSEF20;
-using KSeF.Client.Core.Exceptions;
-using KSeF.Client.Core.Exceptions.QueryInvoicesExceptions;
 using static lanroVio.CommonInfo;
 
 namespace TorsaTec;

@@ -1,10 +1,6 @@
 using FastReport;
-using FastReport.Data;
 using FastReport.Export.Pdf;
-using FastReport.Table;
-using gControls;
 using lanroVio;
-using zalvotra_DataBindingLib;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,11 +4,7 @@ using System.Data.Common;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using lanroVio;
-using sybeVoControls;
 using FastReport;
-using FastReport.Business;
-using FastReport.Data;
-using gnFastReport;
 using Microsoft.Data.SqlClient;
 using gnCommonControls;
 

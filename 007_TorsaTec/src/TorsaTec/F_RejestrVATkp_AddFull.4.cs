@@ -1,4 +1,3 @@
-using FastReport.Export.Zpl;
 using GUSLib;
 using lanroVio;
 using MailKit.Search;
@@ -774,15 +773,6 @@ namespace TorsaTec
                     errorProv.SetError(mtbNrKSeF, e.Cancel ? info : string.Empty);
                 }
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 

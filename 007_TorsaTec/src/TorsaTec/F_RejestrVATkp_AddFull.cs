@@ -50,7 +50,6 @@ namespace TorsaTec
         int _ID_Deklaracji = -1;
         private bool _PP = false;
 
-        private System.ComponentModel.IContainer components;
         private Panel panTop;
         private Panel panSzcz;
         private Label lblTerminZaplaty;

@@ -1,5 +1,4 @@
 using lanroVio;
-using lanroVio.DatabaseProvider;
 using Microsoft.Data.SqlClient;
 using System;
 using System.ComponentModel;

@@ -1,18 +1,11 @@
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using KSeF.Client;
-using KSeF.Client.Api.Builders.KsefQr;
-using KSeF.Client.Api.Services;
 using KSeF.Client.Core;
-using KSeF.Client.Core.Interfaces;
-using KSeF.Client.Core.Models.Authorization;
 using KSeF.Client.Core.Models.Invoices;
 using KSeF.Client.Core.Models;
 using System;
 using System.Windows.Forms;
-using KSeF.Client.Core.Models.Session.OnlineSession;
-using KSeF.Client.Core.Models.Session.BatchSession;
-using KSeF.Client.Api.Services.Internal;
 
 namespace TorsaTec;
 

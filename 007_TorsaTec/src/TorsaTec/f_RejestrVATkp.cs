@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using fbrApp;
 using gnCommonControls;
 using lanroVio;
 using GUSLib;

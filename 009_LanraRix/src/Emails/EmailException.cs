@@ -85,10 +85,10 @@ public sealed class EmailException : Exception
                 HttpStatusCode.NotFound => "not_found",
                 HttpStatusCode.Conflict when code == "template_outdated" => "validation_error",
                 HttpStatusCode.Conflict => "concurrent_idempotent_requests",
-                HttpStatusCode.UnprocessableEntity when code == "idempotency_key_reused" => "invalid_idempotent_request",
-                HttpStatusCode.UnprocessableEntity => "validation_error",
-                HttpStatusCode.TooManyRequests when code == "quota_limited" => "monthly_quota_exceeded",
-                HttpStatusCode.TooManyRequests => "rate_limit_exceeded",
+                (HttpStatusCode)422 when code == "idempotency_key_reused" => "invalid_idempotent_request",
+                (HttpStatusCode)422 => "validation_error",
+                (HttpStatusCode)429 when code == "quota_limited" => "monthly_quota_exceeded",
+                (HttpStatusCode)429 => "rate_limit_exceeded",
                 HttpStatusCode.ServiceUnavailable => "service_unavailable",
                 _ => "application_error",
             };
@@ -109,7 +109,7 @@ public sealed class EmailException : Exception
     {
         // 429 or any status from 500 up gives "service_unavailable"; a null status fails both
         // tests and gives "application_error".
-        return statusCode == HttpStatusCode.TooManyRequests || statusCode >= HttpStatusCode.InternalServerError
+        return statusCode == (HttpStatusCode)429 || statusCode >= HttpStatusCode.InternalServerError
             ? "service_unavailable"
             : "application_error";
     }

@@ -6,7 +6,6 @@ using System.Drawing;
 using gnCommonControls;
 using lanroVio;
 using FastReport;
-using FastReport.Data;
 using GUSLib;
 
 namespace FRPrintingForm {

@@ -6,13 +6,8 @@ using FastReport.DevComponents.DotNetBar;
 using lanroVio;
 using ProgInfo;
 using System.IO;
-using lanroVio.Unit_Injector;
-using P88_SelectData;
-using g_Filmy;
 using FastReport;
-using FastReport.Table;
 using FastReport.Utils;
-using ReGNET_Drukuj_FOLDER;
 
 namespace FRPrintingForm
 {

@@ -6,8 +6,6 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using FastReport;
-using FastReport.Code;
-using FastReport.Data;
 using FastReport.Utils;
 using System.Net.Mail;
 using GUSLib;

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Xml;
 using FastReport;
-using RENRONEX;
 
 using Microsoft.Win32;
 
@@ -16,10 +15,8 @@ using Keys = System.Windows.Forms.Keys;
 using System.Xml.Serialization;
 using Budzet;
 using System.Globalization;
-using Kontroler;
 
 using System.Management;
-using KSeF.Client.Api.Services;
 using Microsoft.VisualBasic;
 using Microsoft.Extensions.DependencyInjection;
 

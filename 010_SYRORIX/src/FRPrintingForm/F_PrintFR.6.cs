@@ -9,28 +9,15 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using CopyDir;
-using FastRep;
 using FastRepSup;
 using FastReport;
 using FastReport.Design;
 using FastReport.Export;
-using FastReport.Export.Html;
-using FastReport.Export.Image;
-using FastReport.Export.OoXML;
 using FastReport.Export.Pdf;
-using FastReport.Export.RichText;
 using FastReport.Utils;
-using FastReportExp.Text;
-using gCommon;
-using gFunc;
 using gnCommonControls;
 using lanroVio;
-using InvSup;
-using LongDel;
 using SYRORIX;
-using SYRORIX.Deklaracje;
-using SYRORIX.Deklaracje.Pity;
 using PdfiumViewer;
 
 

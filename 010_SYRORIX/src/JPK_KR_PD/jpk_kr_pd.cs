@@ -45,7 +45,7 @@ namespace JPK_KR_PD {
         /// wrapping element.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("Kontrahent")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public List<TKontrahent> Kontrahenci {
             get {
                 return this.kontrahenciField;
@@ -144,7 +144,7 @@ namespace JPK_KR_PD {
         /// fraction. For example, 14:05:09 on day 3 of month 7 of year 2024 becomes
         /// "2024-07-03T14:05:09".
         /// </summary>
-        [JPK_KR_PD.XmlAsString("yyyy-MM-ddTHH:mm:ss", TryParse = true)]
+        [XmlAsString("yyyy-MM-ddTHH:mm:ss", TryParse = true)]
         public System.DateTime DataWytworzeniaJPK
         {
             get
@@ -223,7 +223,7 @@ namespace JPK_KR_PD {
         /// while the four dates above are always written.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
-        [JPK_KR_PD.XmlSkipIfNull()]
+        [XmlSkipIfNull()]
         public System.DateTime? RokPdDataOd {
             get {
                 return this.rokPdDataOdField;
@@ -234,7 +234,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
-        [JPK_KR_PD.XmlSkipIfNull()]
+        [XmlSkipIfNull()]
         public System.DateTime? RokPdDataDo {
             get {
                 return this.rokPdDataDoField;
@@ -364,7 +364,7 @@ namespace JPK_KR_PD {
         /// Both markers are nullable bytes. When null, the element is left out; there is no
         /// matching ShouldSerialize method here.
         /// </summary>
-        [JPK_KR_PD.XmlSkipIfNull()]
+        [XmlSkipIfNull()]
         public byte? Znacznik_EST {
             get {
                 return this.ZnacznikESTField;
@@ -374,7 +374,7 @@ namespace JPK_KR_PD {
             }
         }
         
-        [JPK_KR_PD.XmlSkipIfNull()]
+        [XmlSkipIfNull()]
         public byte? Znacznik_MSSF {
             get {
                 return this.ZnacznikMSSFField;
@@ -390,7 +390,7 @@ namespace JPK_KR_PD {
 
         private JPKAdresZagr adresZagrField;
 
-        [JPK_KR_PD.XmlSkipIfNull()]
+        [XmlSkipIfNull()]
         public JPKAdresPolski AdresPol {
             get {
                 return this.adresPolField;
@@ -400,7 +400,7 @@ namespace JPK_KR_PD {
             }
         }
         
-        [JPK_KR_PD.XmlSkipIfNull()]
+        [XmlSkipIfNull()]
         public JPKAdresZagr AdresZagr {
             get {
                 return this.adresZagrField;
@@ -440,7 +440,7 @@ namespace JPK_KR_PD {
             }
         }
         
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public string T_2 {
             get {
                 return this.t_2Field;
@@ -450,7 +450,7 @@ namespace JPK_KR_PD {
             }
         }
         
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public string T_3 {
             get {
                 return this.t_3Field;
@@ -496,7 +496,7 @@ namespace JPK_KR_PD {
         /// applies to lists 2 to 8.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("ZOiS1")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS1> ZOiS1 {
             get {
                 return this.zOiS1Field;
@@ -507,7 +507,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS2")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS2> ZOiS2 {
             get {
                 return this.zOiS2Field;
@@ -518,7 +518,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS3")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS3> ZOiS3 {
             get {
                 return this.zOiS3Field;
@@ -529,7 +529,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS4")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS4> ZOiS4 {
             get {
                 return this.zOiS4Field;
@@ -540,7 +540,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS5")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS5> ZOiS5 {
             get {
                 return this.zOiS5Field;
@@ -551,7 +551,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS6")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS6> ZOiS6 {
             get {
                 return this.zOiS6Field;
@@ -562,7 +562,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS7")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS7> ZOiS7 {
             get {
                 return this.zOiS7Field;
@@ -573,7 +573,7 @@ namespace JPK_KR_PD {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("ZOiS8")]
-        [JPK_KR_PD.XmlSkipIfNullOrEmpty()]
+        [XmlSkipIfNullOrEmpty()]
         public System.Collections.Generic.List<TZOIS8> ZOiS8 {
             get {
                 return this.zOiS8Field;

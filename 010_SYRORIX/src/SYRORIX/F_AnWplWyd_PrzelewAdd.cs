@@ -1,6 +1,5 @@
 using FastReport;
 using lanroVio;
-using gReLib;
 using Microsoft.Data.SqlClient;
 using System;
 using System.ComponentModel;

@@ -10,10 +10,7 @@ using XmlDocument = System.Xml.XmlDocument;
 using XmlElement = System.Xml.XmlElement;
 using Microsoft.Win32;
 using System.Windows.Forms.Design;
-using gnCommonControls.gnExtender;
-using GlennIngegneri.Extender.Providers;
 using TalnoNor;
-using SYRORIX.Controlling;
 
 namespace SYRORIX
 {

@@ -5,11 +5,6 @@ using System.Data;
 using System.Data.Common;
 using BrightIdeasSoftware;
 using lanroVio;
-using gnCommonControls.gnExtender;
-using BrightIdeasSoftware.Services;
-using GlennIngegneri.Extender.Providers;
-using WIA;
-using SYRORIX.Controlling;
 
 namespace SYRORIX
 {

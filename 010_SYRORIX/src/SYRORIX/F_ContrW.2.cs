@@ -5,7 +5,6 @@ using System.Data.Common;
 using Microsoft.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using WIA;
 
 namespace SYRORIX
 {

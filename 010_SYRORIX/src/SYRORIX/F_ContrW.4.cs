@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using lanroVio;
-using sglib;
 using Microsoft.Data.SqlClient;
 using System.Data.Common;
 using System.Data.SqlTypes;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using GUSLib;
 using FastReport;
-using FastCube;
-using FastReport.DataVisualization.Charting;
 using lanroVio;
 
 namespace SYRORIX

@@ -1,8 +1,5 @@
 using lanroVio;
-using gUSLib;
-using P88_DBsql;
 using SYRORIX;
-using SYRORIX.Obj;
 using System.ComponentModel;
 using System.Data;
 

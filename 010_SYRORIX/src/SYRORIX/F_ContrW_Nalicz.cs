@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using gnCommonControls;
-using gnCommonControls.Internal;
 using lanroVio;
 
 

@@ -1,14 +1,8 @@
 using lanroVio;
-using RenvoRio.P88.MobileCOM7;
 using Microsoft.Data.SqlClient;
-using SYRORIX.DataSetTableAdapters;
-using SYRORIX.Summaries;
-using SYRORIX.Summaries.Grids;
-using SYRORIX.TE_Subject;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using XPOZ;
 
 namespace SYRORIX
 {

@@ -1,4 +1,3 @@
-using gReGNET.Klasy;
 using lanroVio;
 using TalnoNor;
 using System;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using gnCommonControls;
 using GUSLib;
-using PDextensions;
 
 namespace SYRORIX;
 

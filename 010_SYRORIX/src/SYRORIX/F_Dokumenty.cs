@@ -6,22 +6,13 @@ using System.Xml.XPath;
 using lanroVio;
 using Microsoft.Win32;
 using System.Xml.Serialization;
-using GUSlib;
-using static GUSlib.DaneRaportuBIR11OsFizycznej;
-using static GUSlib.DaneRaportuBIR11OsPrawnej;
 using System.Windows.Forms.Layout;
-using static SYRORIX.F_Laboratorium;
 using System.Drawing;
 using ProgInfo;
-using JPKGATE;
-using static SYRORIX.F_RejestrVATNew;
 using System.Text.Json;
 using PdfiumViewer;
 using static lanroVio.CommonInfo;
 using TorsaTec;
-using Microsoft.Extensions.Options;
-using FastReport.Data;
-using LanraRix;
 
 namespace SYRORIX
 {

@@ -1,8 +1,6 @@
 using FastReport.Utils;
 using gnCommonControls;
-using gnLanguage;
 using GUSLib;
-using JPKGATE.Deklaracje;
 using Microsoft.Data.SqlClient;
 using PdfiumViewer;
 using ProgInfo;

@@ -7,9 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using GUSLib;
-using static lanroVio.LanroVio;
 using lanroVio;
-using static TalnoNor.P88_PMgr;
 
 namespace SYRORIX
 {

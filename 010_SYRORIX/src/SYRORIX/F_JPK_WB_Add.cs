@@ -1,5 +1,4 @@
 using gnCommonControls;
-using gnNumericUpDownCtrl;
 using lanroVio;
 using JPK_WB;
 using Microsoft.Data.SqlClient;

@@ -5,14 +5,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 
 using FastReport;
-using FastReport.Dialog;
-using FastReport.Functions;
-using gnCommonControls.GridHelper;
-using gnMessageBox = GUSLib.TaskDialog;
 using GUSLib;
 using lanroVio;
-using GNManagerWin;
-using GNManagerClientDb;
 
 
 namespace SYRORIX

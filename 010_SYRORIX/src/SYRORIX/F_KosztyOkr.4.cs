@@ -1,6 +1,3 @@
-using FK.CLS_Common;
-using FK.GUS_Import;
-using FK.GUS_Import.Klasy;
 using gnCommonControls;
 using GUSLib;
 using System;

@@ -1,9 +1,6 @@
 #nullable disable
 using gnCommonControls;
 using lanroVio;
-using lanroVio.BindingNavigatoronTop;
-using gReKsOnline_Dane;
-using gReKsSQL;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Data;

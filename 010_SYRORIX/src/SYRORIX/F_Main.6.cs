@@ -1,9 +1,6 @@
-using FKManager.Frm.Dekretacja;
-using FKManager.Frm.KSeF;
 using FRPrintingForm;
 using sellaVex;
 using lanroVio;
-using KSeF.ODSLib;
 using TorsaTec;
 using System;
 using System.Data;

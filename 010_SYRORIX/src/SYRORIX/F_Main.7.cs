@@ -10,13 +10,6 @@ namespace SYRORIX
 {
 	public partial class F_Main : Form
 	{
-		private static string SqlText(string value)
-		{
-			// Doubles single quotes so a value can be placed inside a SQL string literal. For
-			// example, O'Neil becomes O''Neil. A null value stays null.
-			return value?.Replace("'", "''");
-		}
-
 		private void mnuSlownik_KB3_Click(object sender, EventArgs e)
 		{
 			// The context id is cast to short, so it must hold a boxed short. A boxed value of any

@@ -8,15 +8,10 @@ using System.Linq;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using FastReport.Data;
 using sellaVex;
 using lanroVio;
-using lanroVio.Properties;
 using Microsoft.Win32;
 using TalnoNor;
-using LanraRix;
-using LanraRix.Context;
-using Scintilla_NET_regular_expression_search;
 
 #endregion
 

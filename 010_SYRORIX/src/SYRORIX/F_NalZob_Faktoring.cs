@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using FastReport;
-using FastReport.Data;
 using System.IO;
 using System.Text.RegularExpressions;
 using lanroVio;

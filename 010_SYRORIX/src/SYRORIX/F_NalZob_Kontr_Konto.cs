@@ -6,7 +6,6 @@ namespace SYRORIX
     using System.Windows.Forms;
     using lanroVio;
     using Microsoft.Data.SqlClient;
-    using SYRORIX.Properties;
     public class F_NalZob_Kontr_Konto : Form
     {
         #region Zmienne i obiekty

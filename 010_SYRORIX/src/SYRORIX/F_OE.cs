@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using gnLabel;
 using sellaVex;
 
 using lanroVio;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using lanroVio;
 using sellaVex;
-using SYRORIX.Properties;
 
 namespace SYRORIX;
 

@@ -11,7 +11,6 @@ using sellaVex;
 using FastReport;
 using FastReport.Export.Pdf;
 using TorsaTec;
-using eDokumenty;
 
 namespace SYRORIX {
     public partial class F_Paczki : Form {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JPKGATE;
 using gnCommonControls;
 using TalnoNor;
 
@@ -11,11 +10,7 @@ using GUSLib;
 
 using FastReport;
 using FastReport.Export;
-using FastReport.Export.OoXML;
-using FastReport.Export.Csv;
 using FastReport.Export.Pdf;
-using FastReport.Table;
-using FastReport.Data;
 
 using PdfiumViewer;
 

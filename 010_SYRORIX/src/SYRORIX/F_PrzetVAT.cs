@@ -4,32 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using gnCommonControls;
-using P88_ClientController;
-using P88_ClientController.Client;
-using P88_Shared.Events;
-using SYRORIX.DataAccess.P88_DB;
-using SYRORIX.DataAccess.P88_DB.Queries;
-using SYRORIX.Export.Adapter.CSVLikeType;
-using SYRORIX.Export.Adapter.CustomType;
-using SYRORIX.Export.Adapter.JPKType;
-using SYRORIX.Export.Business;
-using SYRORIX.Export.Dto.Xml;
-using SYRORIX.Export.ExportFileName;
-using SYRORIX.Export.Flow;
-using SYRORIX.Export.Handle;
-using SYRORIX.Export.Handle.InformFinance;
-using SYRORIX.Plugins;
 using TalnoNor;
 using FastReport;
 using lanroVio;
-using FastReport.Export.Dbf;
 using FastReport.Export.Pdf;
-using FastReport.Export.Xml;
 using System.ComponentModel;
-using SYRORIX.Export.Handle.PDFs.FinalConfirmationVAT.Structure;
-using SYRORIX.Export.Handle.PDFs.InformFinancePayment.Structure;
-using SYRORIX.Export.Handle.PDFs.InformFinancePayment;
-using KSeF.Client.Api.Services;
 
 
 namespace SYRORIX

@@ -5,16 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Text.Json;
 using System.Windows.Forms;
-using KSeF.Client.ClientFactory;
-using KSeF.Client.Api.Services;
-using KSeF.Client.Api.Builders.KsefQr;
-using KSeF.Client.Core.Interfaces.Services;
 using Microsoft.Data.SqlClient;
 using System.Text;
-using static VatActWatcher.SeleniumService;
-using SYRORIX.Services;
 using TalnoNor;
-using SYRORIX.JpkGate.Builders;
 
 namespace SYRORIX
 {

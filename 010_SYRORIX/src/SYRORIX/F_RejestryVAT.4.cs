@@ -6,9 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using lanroVio;
 using FastReport;
-using FastReport.Data;
 using TorsaTec;
-using TorsaTec.Properties;
 using System.Windows;
 
 namespace SYRORIX

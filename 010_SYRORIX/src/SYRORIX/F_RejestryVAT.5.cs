@@ -1,10 +1,7 @@
-using FastReport.Data;
-using FastReport.Preview;
 using FastReport.Utils;
 using GUSLib;
 using lanroVio;
 using TorsaTec;
-using TorsaTec.Properties;
 using System;
 using System.Data;
 using System.IO;

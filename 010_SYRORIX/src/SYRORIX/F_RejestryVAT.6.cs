@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using FK_VAT;
-using GUS_BIR;
-using SYRORIX.Properties;
-using gnCommonProc;
 using gnCommonControls;
 using System.Runtime.CompilerServices;
 using System.Transactions;
-using FK;
 using System.Collections.Generic;
 using System.Resources;
 

@@ -1,11 +1,5 @@
 using System.Windows.Forms;
-using P88IS;
-using RENRONEX_Faktury;
 using SYRORIX;
-using RENRONEX_LayoutMgr;
-using TalnoNor_Kontrakt;
-using TalnoNor.Services;
-using ProcMDataMng;
 
 
 namespace SYRORIX {

@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using GUSLib;
 using sellaVex;
 using lanroVio;
-using gReUtilsCore;
 
 namespace SYRORIX
 {

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.Marshalling;
 using System.Windows.Forms;
 
 namespace SYRORIX;

@@ -3,7 +3,6 @@
 using gnCommonControls;
 using sellaVex;
 using lanroVio;
-using JPKGATE;
 using Microsoft.Data.SqlClient;
 using TorsaTec;
 using System;

@@ -1,5 +1,4 @@
 using lanroVio;
-using lanroVio.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

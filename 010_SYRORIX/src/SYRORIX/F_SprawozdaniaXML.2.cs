@@ -3,18 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using JPKGATE;
 using Microsoft.Data.SqlClient;
 using System.Net.Mail;
-using KSeF.Client.ClientFactory;
-using KSeF.Client.Core.Crypto;
-using KSeF.Client.Core.Logging;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Xml;
-using KSeF.Client.Api.Options;
-using KSeF.Client.Api.Options.Builders;
-using KSeF.Client.Extensions;
-using KSeF.Client.Api.Services.Models.Initialization;
 
 namespace SYRORIX {
     public partial class F_SprawozdaniaXML : Form

@@ -4,10 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using lanroVio;
-using sybeVoGUS;
-using sybeVoGUS.Api;
 
-using XMLSprFin;
 using XMLSprFinWspolne;
 using System.Collections.Generic;
 

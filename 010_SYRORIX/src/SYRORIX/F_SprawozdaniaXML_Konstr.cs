@@ -9,8 +9,6 @@ using FastReport.Design;
 using FastReport.Utils;
 
 using ProgInfo;
-using gnUtils;
-using gnInput;
 
 namespace SYRORIX
 {

@@ -7,7 +7,6 @@ using Microsoft.Data.SqlClient;
 using lanroVio;
 using sellaVex;
 using gnCommonControls;
-using SYRORIX.Properties;
 
 
 namespace SYRORIX

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using gnCommonControls;
-using gReGNET_Base.DataProviders;
 using System.Linq;
 
 using System.Diagnostics.CodeAnalysis;

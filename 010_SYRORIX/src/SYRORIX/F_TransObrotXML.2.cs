@@ -1,16 +1,11 @@
 using FastReport;
-using FastReport.Data;
-using FastReport.Export.Html;
 using FastReport.Utils;
-using gnDBgrid;
 using sellaVex;
 using lanroVio;
 using GUSLib;
-using KSeF.Client.Core.Models.Permissions;
 using KSEF20;
 using Microsoft.Data.SqlClient;
 using TorsaTec;
-using P88Shared;
 using System;
 using System.Data;
 using System.Globalization;

@@ -1,17 +1,13 @@
 using FastReport;
-using FastReport.DataVisualization.Charting;
 using FastReport.Export.Pdf;
 using Microsoft.Data.SqlClient;
 using TorsaTec;
-using TorsaTec.P88XMLDokumenty;
 using lanroVio;
-using P88_TorsaTec;
 using PdfiumViewer;
 using System;
 using System.Data;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 namespace SYRORIX

@@ -6,10 +6,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using Enums;
 using sellaVex;
 using lanroVio;
-using P88.Properties;
 
 
 #endregion

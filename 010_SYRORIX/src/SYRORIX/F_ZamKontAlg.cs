@@ -7,7 +7,6 @@ using Microsoft.Data.SqlClient;
 
 using sellaVex;
 using lanroVio;
-using lanroVio.GridTools;
 
 namespace SYRORIX
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using System.ComponentModel;
 using System.Linq;
-using gUtility_SQL;
 using Microsoft.Data.SqlClient;
 using lanroVio;
 using System.Threading;

@@ -1,4 +1,3 @@
-using Common;
 using Microsoft.Data.SqlClient;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using FastCube.Winforms.Controls;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Globalization;

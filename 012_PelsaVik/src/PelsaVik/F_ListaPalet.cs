@@ -17,6 +17,7 @@ namespace PelsaVik
         public F_ListaPalet(DateTime dtCurrentDate)
         {
             InitializeComponent();
+            dtpCurrDate.Value = dtCurrentDate;
 
             dgMain.AutoGenerateColumns = false;
             lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain, true);

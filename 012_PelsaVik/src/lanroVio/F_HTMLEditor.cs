@@ -13,6 +13,14 @@ namespace lanroVio
         private FormSettingStore _formSettings;
         // ReSharper disable once InconsistentNaming
         private readonly String _templateNamePath;
+        // Under Mono the WebBrowser has no engine (Document null, DocumentText reads back empty):
+        // the HTML put into the editor is then kept here and read in its place.
+        private string _editorHtml = string.Empty;
+        private string EditorHtml
+        {
+            get { return _doc != null ? HTMLEditor.DocumentText : _editorHtml; }
+            set { HTMLEditor.DocumentText = _editorHtml = value; }
+        }
 
         public F_HTMLEditor(String templateName)
         {
@@ -32,7 +40,7 @@ namespace lanroVio
 
         private void F_HTMLEditor_Load(object sender, EventArgs e)
         {
-            HTMLEditor.DocumentText = "<html><body></body></html>";
+            EditorHtml = "<html><body></body></html>";
             // The cast yields null when the browser exposes no MSHTML document. Every handler then
             // does nothing, because each one reaches _doc through "?.".
             _doc = HTMLEditor.Document?.DomDocument as IHTMLDocument2;
@@ -57,7 +65,12 @@ namespace lanroVio
         private void F_HTMLEditor_Shown(object sender, EventArgs e)
         {
             if (_doc == null)
+            {
+                // No engine: the template is kept as the body, so that saving does not empty it.
+                if (File.Exists(_templateNamePath))
+                    _editorHtml = File.ReadAllText(_templateNamePath);
                 return;
+            }
 
             _formSettings.ApplySettings(this);
             // Everything is selected first so the default font and size cover the whole body, and
@@ -111,7 +124,7 @@ namespace lanroVio
         #region File menu
         private void mnuFile_New_Click(object sender, EventArgs e)
         {
-            HTMLEditor.DocumentText = "";
+            EditorHtml = "";
         }
 
         private void mnuFile_Open_Click(object sender, EventArgs e)
@@ -132,12 +145,14 @@ namespace lanroVio
                 oC.collapse(false);
                 oC.select();
             }
+            else if (_doc == null)
+                _editorHtml += File.ReadAllText(dlgOpen.FileName); // no engine: pasted at the end
         }
 
         private void mnuFile_Save_Click(object sender, EventArgs e)
         {
             // The full document markup is written, not only the body.
-            string szValue = HTMLEditor.DocumentText;
+            string szValue = EditorHtml;
             File.WriteAllText(_templateNamePath, szValue);
         }
 
@@ -148,7 +163,7 @@ namespace lanroVio
 
         private void dlgSave_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            string szValue = HTMLEditor.DocumentText;
+            string szValue = EditorHtml;
             File.WriteAllText(dlgSave.FileName, szValue);
         }
         #endregion

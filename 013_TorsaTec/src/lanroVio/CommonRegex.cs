@@ -15,8 +15,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches a single digit (\d).
         /// </remarks>
-        [GeneratedRegex(@"\d")]
-        public static partial Regex Digit { get; }
+        public static Regex Digit { get; } = new(@"\d");
 
         /// <summary>
         /// NonDigit
@@ -24,8 +23,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches a single non-digit (\D).
         /// </remarks>
-        [GeneratedRegex(@"\D")]
-        public static partial Regex NonDigit { get; }
+        public static Regex NonDigit { get; } = new(@"\D");
 
         /// <summary>
         /// NonDigitWithDot
@@ -33,8 +31,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches a non-digit and a dot.
         /// </remarks>
-        [GeneratedRegex(@"[\D.]")]
-        public static partial Regex NonDigitWithDot { get; }
+        public static Regex NonDigitWithDot { get; } = new(@"[\D.]");
 
         /// <summary>
         /// Digits
@@ -42,8 +39,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches multiple digits.
         /// </remarks>
-        [GeneratedRegex(@"\d+")]
-        public static partial Regex Digits { get; }
+        public static Regex Digits { get; } = new(@"\d+");
 
         /// <summary>
         /// NonDigits
@@ -51,8 +47,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches multiple non-digits (\D+).
         /// </remarks>
-        [GeneratedRegex(@"\D+")]
-        public static partial Regex NonDigits { get; }
+        public static Regex NonDigits { get; } = new(@"\D+");
 
         /// <summary>
         /// OnlyDigits
@@ -60,8 +55,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches strings with only digits.
         /// </remarks>
-        [GeneratedRegex(@"^\d+$")]
-        public static partial Regex OnlyDigits { get; }
+        public static Regex OnlyDigits { get; } = new(@"^\d+$");
 
         /// <summary>
         /// StartsWithDigit
@@ -69,8 +63,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches strings that start with a digit.
         /// </remarks>
-        [GeneratedRegex(@"^\d")]
-        public static partial Regex StartsWithDigit { get; }
+        public static Regex StartsWithDigit { get; } = new(@"^\d");
 
         /// <summary>
         /// StartsWithLetter
@@ -78,8 +71,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches strings that start with a letter.
         /// </remarks>
-        [GeneratedRegex(@"^[A-Z]", RegexOptions.IgnoreCase)]
-        public static partial Regex StartsWithLetter { get; }
+        public static Regex StartsWithLetter { get; } = new(@"^[A-Z]", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// StartsWithTwoLetters
@@ -87,8 +79,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches strings that start with two letters.
         /// </remarks>
-        [GeneratedRegex(@"^[A-Z]{2}", RegexOptions.IgnoreCase)]
-        public static partial Regex StartsWithTwoLetters { get; }
+        public static Regex StartsWithTwoLetters { get; } = new(@"^[A-Z]{2}", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Letter
@@ -96,8 +87,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches a letter, either lower- or uppercase.
         /// </remarks>
-        [GeneratedRegex(@"[A-Z]", RegexOptions.IgnoreCase)]
-        public static partial Regex Letter { get; }
+        public static Regex Letter { get; } = new(@"[A-Z]", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Alphanumeric
@@ -105,8 +95,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches a letter or a digit.
         /// </remarks>
-        [GeneratedRegex(@"[0-9A-Z]", RegexOptions.IgnoreCase)]
-        public static partial Regex Alphanumeric { get; }
+        public static Regex Alphanumeric { get; } = new(@"[0-9A-Z]", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// NonAlphanumeric
@@ -114,8 +103,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches any character except a letter or a digit.
         /// </remarks>
-        [GeneratedRegex(@"[^0-9A-Z]", RegexOptions.IgnoreCase)]
-        public static partial Regex NonAlphanumeric { get; }
+        public static Regex NonAlphanumeric { get; } = new(@"[^0-9A-Z]", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Alphanumerics
@@ -123,8 +111,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches multiple letters or digits.
         /// </remarks>
-        [GeneratedRegex(@"[0-9A-Z]+", RegexOptions.IgnoreCase)]
-        public static partial Regex Alphanumerics { get; }
+        public static Regex Alphanumerics { get; } = new(@"[0-9A-Z]+", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// NonAlphanumerics
@@ -132,8 +119,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches multiple characters except letters or digits.
         /// </remarks>
-        [GeneratedRegex(@"[^0-9A-Z]+", RegexOptions.IgnoreCase)]
-        public static partial Regex NonAlphanumerics { get; }
+        public static Regex NonAlphanumerics { get; } = new(@"[^0-9A-Z]+", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whitespaces
@@ -141,8 +127,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches multiple whitespaces.
         /// </remarks>
-        [GeneratedRegex(@"\s+")]
-        public static partial Regex Whitespaces { get; }
+        public static Regex Whitespaces { get; } = new(@"\s+");
 
         /// <summary>
         /// NonWhitespaces
@@ -150,8 +135,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches multiple non-whitespaces.
         /// </remarks>
-        [GeneratedRegex(@"\S+")]
-        public static partial Regex NonWhitespaces { get; }
+        public static Regex NonWhitespaces { get; } = new(@"\S+");
 
         /// <summary>
         /// KsefNumber
@@ -159,8 +143,7 @@ namespace lanroVio
         /// <remarks>
         /// Matches KSeF number.
         /// </remarks>
-        [GeneratedRegex(@"\d{10}(?:-IZ\d{6}|-\d{8})-[A-Za-z0-9]{12}-[A-Za-z0-9]{2}")]
-        public static partial Regex KsefNumber { get; }
+        public static Regex KsefNumber { get; } = new(@"\d{10}(?:-IZ\d{6}|-\d{8})-[A-Za-z0-9]{12}-[A-Za-z0-9]{2}");
 
     }
 

@@ -10,7 +10,7 @@ namespace lanroVio
     /// Talks to a checkout scale over a serial port. Port failures show up as false, empty or zero
     /// results, never as exceptions.
     /// </summary>
-    internal class DibalAP1 : IDisposable
+    public class DibalAP1 : IDisposable
     {
         #region private fields
         private readonly SerialPort sPort;

@@ -16,6 +16,14 @@ namespace lanroVio
         public static mshtml.IHTMLDocument2 doc;
         private readonly string defTitle;
         private Button lastButton;
+        // Under Mono the WebBrowser has no engine (Document null, DocumentText reads back empty):
+        // the HTML put into the editor is then kept here and read in its place.
+        private string editorHtml = string.Empty;
+        private string EditorHtml
+        {
+            get { return doc != null ? HTMLEditor.DocumentText : editorHtml; }
+            set { HTMLEditor.DocumentText = editorHtml = value; }
+        }
 
         private string _templateNamePath;
         private readonly Dictionary<string, string> _poleKoresp;
@@ -170,11 +178,11 @@ namespace lanroVio
 
         void F_SendMail_Load(object sender, EventArgs e)
         {
-            HTMLEditor.DocumentText = "<html><body></body></html>";
+            EditorHtml = "<html><body></body></html>";
             // This must be assigned before the font combo boxes get an index, because their
             // SelectedIndexChanged handlers call execCommand on it.
-            doc = HTMLEditor.Document.DomDocument as mshtml.IHTMLDocument2;
-            doc.designMode = "On";
+            doc = HTMLEditor.Document?.DomDocument as mshtml.IHTMLDocument2;
+            doc?.designMode = "On";
 
             formSettings = new(this.Name);
 
@@ -201,7 +209,7 @@ namespace lanroVio
 
         private void mnuFile_New_Click(object sender, EventArgs e)
         {
-            HTMLEditor.DocumentText = "";
+            EditorHtml = "";
         }
 
         private void mnuFile_Open_Click(object sender, EventArgs e)
@@ -214,6 +222,12 @@ namespace lanroVio
         private void dlgOpen_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string htmlData = System.IO.File.ReadAllText(dlgOpen.FileName);
+            if (doc == null)
+            {
+                // No engine: pasted at the caret, which Shown leaves at the end.
+                editorHtml += htmlData;
+                return;
+            }
             // pasteHTML replaces the current selection, or inserts at the caret when nothing is
             // selected. collapse(false) then select leave the caret after the inserted HTML.
             IHTMLTxtRange rng = doc.selection.createRange() as IHTMLTxtRange;
@@ -224,7 +238,7 @@ namespace lanroVio
 
         private void mnuFile_Save_Click(object sender, EventArgs e)
         {
-            string htmlData = HTMLEditor.DocumentText;
+            string htmlData = EditorHtml;
             // Overwrites the current template file without asking.
             File.WriteAllText(_templateNamePath, htmlData);
         }
@@ -238,7 +252,7 @@ namespace lanroVio
 
         private void dlgSave_FileOk(object sender, CancelEventArgs e)
         {
-            string htmlData = HTMLEditor.DocumentText;
+            string htmlData = EditorHtml;
             string path = dlgSave.FileName;
             File.WriteAllText(path, htmlData);
             // Later Save calls and the window title follow the newly chosen file.
@@ -248,32 +262,32 @@ namespace lanroVio
 
         private void mnuEdit_Cut_Click(object sender, EventArgs e)
         {
-            doc.execCommand("Cut", false, System.Type.Missing);
+            doc?.execCommand("Cut", false, System.Type.Missing);
         }
 
         private void mnuEdit_Copy_Click(object sender, EventArgs e)
         {
-            doc.execCommand("Copy", false, System.Type.Missing);
+            doc?.execCommand("Copy", false, System.Type.Missing);
         }
 
         private void mnuEdit_Paste_Click(object sender, EventArgs e)
         {
-            doc.execCommand("Paste", false, System.Type.Missing);
+            doc?.execCommand("Paste", false, System.Type.Missing);
         }
 
         private void mnuEdit_Undo_Click(object sender, EventArgs e)
         {
-            doc.execCommand("Undo", false, System.Type.Missing);
+            doc?.execCommand("Undo", false, System.Type.Missing);
         }
 
         private void mnuEdit_Redo_Click(object sender, EventArgs e)
         {
-            doc.execCommand("Redo", false, System.Type.Missing);
+            doc?.execCommand("Redo", false, System.Type.Missing);
         }
 
         private void mnuEdit_SelectAll_Click(object sender, EventArgs e)
         {
-            doc.execCommand("SelectAll", false, System.Type.Missing);
+            doc?.execCommand("SelectAll", false, System.Type.Missing);
         }
         #endregion
 
@@ -281,7 +295,7 @@ namespace lanroVio
 
         private void btnBold_Click(object sender, EventArgs e)
         {
-            doc.execCommand("Bold", false, System.Type.Missing);
+            doc?.execCommand("Bold", false, System.Type.Missing);
             // Focus returns to the editor so typing continues with the new formatting.
             HTMLEditor.Focus();
         }
@@ -289,19 +303,19 @@ namespace lanroVio
         private void btnItalic_Click(object sender, EventArgs e)
         {
 
-            doc.execCommand("Italic", false, System.Type.Missing);
+            doc?.execCommand("Italic", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
         private void btnUnderline_Click(object sender, EventArgs e)
         {
-            doc.execCommand("UnderLine", false, System.Type.Missing);
+            doc?.execCommand("UnderLine", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
         private void btnStrikeThrough_Click(object sender, EventArgs e)
         {
-            doc.execCommand("StrikeThrough", false, System.Type.Missing);
+            doc?.execCommand("StrikeThrough", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
@@ -309,7 +323,7 @@ namespace lanroVio
         {
             // showUI true lets MSHTML show its own dialog for the link address. InsertImage below
             // does the same for the image address.
-            doc.execCommand("CreateLink", true, System.Type.Missing);
+            doc?.execCommand("CreateLink", true, System.Type.Missing);
             HTMLEditor.Focus();
         }
         #endregion
@@ -319,7 +333,7 @@ namespace lanroVio
         {
             // Inserts the key wrapped as "@@key@@", not the value shown after the arrow in the
             // menu text. The key stays in the body as the merge field.
-            doc.execCommand("Paste", false, "@@" + ((ToolStripMenuItem)sender).Tag + "@@");
+            doc?.execCommand("Paste", false, "@@" + ((ToolStripMenuItem)sender).Tag + "@@");
             HTMLEditor.Focus();
         }
         #endregion
@@ -328,7 +342,7 @@ namespace lanroVio
 
         private void cbFonts_SelectedIndexChanged(object sender, EventArgs e)
         {
-            doc.execCommand("FontName", false, cbFonts.Text);
+            doc?.execCommand("FontName", false, cbFonts.Text);
             HTMLEditor.Focus();
         }
 
@@ -347,15 +361,21 @@ namespace lanroVio
         {
             // Selecting everything first makes the default font and size apply to the whole empty
             // body. The template pasted below then replaces that selection.
-            doc.execCommand("SelectAll", false, System.Type.Missing);
-            doc.execCommand("FontName", false, cbFonts.Text);
+            doc?.execCommand("SelectAll", false, System.Type.Missing);
+            doc?.execCommand("FontName", false, cbFonts.Text);
             // MSHTML font sizes run 1 to 7, and the seven list entries map onto them by position:
             // index 0 ("8.5") gives size 1 and index 6 ("36") gives size 7.
-            doc.execCommand("FontSize", false, cbFontSize.SelectedIndex + 1);
+            doc?.execCommand("FontSize", false, cbFontSize.SelectedIndex + 1);
 
             if( File.Exists(this._templateNamePath))
             { 
                 string htmlData = System.IO.File.ReadAllText(this._templateNamePath);
+                if (doc == null)
+                {
+                    // No engine: the template replaces the whole body, as the paste over SelectAll does.
+                    editorHtml = htmlData;
+                    return;
+                }
                 IHTMLTxtRange rng = doc.selection.createRange() as IHTMLTxtRange;
                 rng.pasteHTML(htmlData);
                 rng.collapse(false);
@@ -371,13 +391,13 @@ namespace lanroVio
 
         private void cbFontSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            doc.execCommand("FontSize", false, cbFontSize.SelectedIndex + 1);
+            doc?.execCommand("FontSize", false, cbFontSize.SelectedIndex + 1);
             HTMLEditor.Focus();
         }
 
         private void btnInsertBullets_Click(object sender, EventArgs e)
         {
-            doc.execCommand("InsertUnorderedList", false, System.Type.Missing);
+            doc?.execCommand("InsertUnorderedList", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
         private void btnForeColor_Click(object sender, EventArgs e)
@@ -386,32 +406,32 @@ namespace lanroVio
             {
                 // Builds an HTML hex colour, e.g. R=255, G=128, B=0 gives "#FF8000".
                 string color = String.Format("#{0:X2}{1:X2}{2:X2}", dlgColor.Color.R, dlgColor.Color.G, dlgColor.Color.B);
-                doc.execCommand("ForeColor", true, color);
+                doc?.execCommand("ForeColor", true, color);
                 HTMLEditor.Focus();
             }
         }
 
         private void btnAlignLeft_Click(object sender, EventArgs e)
         {
-            doc.execCommand("JustifyLeft", false, System.Type.Missing);
+            doc?.execCommand("JustifyLeft", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
         private void btnJustify_Click(object sender, EventArgs e)
         {
-            doc.execCommand("JustifyCenter", false, System.Type.Missing);
+            doc?.execCommand("JustifyCenter", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
         private void btnAlignRight_Click(object sender, EventArgs e)
         {
-            doc.execCommand("JustifyRight", false, System.Type.Missing);
+            doc?.execCommand("JustifyRight", false, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
         private void btnPicture_Click(object sender, EventArgs e)
         {
-            doc.execCommand("InsertImage", true, System.Type.Missing);
+            doc?.execCommand("InsertImage", true, System.Type.Missing);
             HTMLEditor.Focus();
         }
 
@@ -429,7 +449,7 @@ namespace lanroVio
         {
             string[] files = new string[0];
             // Title and body must be non-blank before anything is sent.
-            if (tbTytul.Text.Trim().Length == 0 || HTMLEditor.DocumentText.Trim().Length == 0)
+            if (tbTytul.Text.Trim().Length == 0 || EditorHtml.Trim().Length == 0)
             {
                 MessageBox.Show("Wiadmość musi posiadać tytuł i treść", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -465,7 +485,7 @@ namespace lanroVio
             // only when the form did not close.
             panTop.Enabled = false;
 
-            if (sm.SendMail(tbTytul.Text, HTMLEditor.DocumentText, tbMailTo.Text, tbMailCopyTo.Text,_mailCc, files, _poleKoresp, chbReadConfirmation.Checked, true))
+            if (sm.SendMail(tbTytul.Text, EditorHtml, tbMailTo.Text, tbMailCopyTo.Text,_mailCc, files, _poleKoresp, chbReadConfirmation.Checked, true))
             {
                 MessageBox.Show("E-Mail został wysłany", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.DialogResult = DialogResult.OK;

@@ -15,7 +15,7 @@ namespace lanroVio
     /// OAuth; one instance carries a full connection configuration, and LastError holds the reason
     /// of the last failed send.
     /// </summary>
-    class SendSMTPMail
+    public class SendSMTPMail
     {
         private const string ExchangeOnlineScope = "https://outlook.office365.com/.default";
         /// <summary>
@@ -240,7 +240,7 @@ namespace lanroVio
                     {
                         // Keys match case-insensitively, so "@@Imie@@" and "@@imie@@" are both
                         // replaced. A null bodyHTML throws here.
-                        bodyHTML = bodyHTML.Replace("@@" + wpis.Key + "@@", wpis.Value, StringComparison.CurrentCultureIgnoreCase);
+                        bodyHTML = System.Text.RegularExpressions.Regex.Replace(bodyHTML, System.Text.RegularExpressions.Regex.Escape("@@" + wpis.Key + "@@"), _ => wpis.Value ?? string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     }
                 }
 

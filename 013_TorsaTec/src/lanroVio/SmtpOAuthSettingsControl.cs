@@ -9,7 +9,7 @@ namespace lanroVio
     /// Settings group for the SMTP connection and Entra OAuth; it drives controls of the host form
     /// passed in, not only its own.
     /// </summary>
-    sealed class SmtpOAuthSettingsControl : GroupBox
+    public sealed class SmtpOAuthSettingsControl : GroupBox
     {
         private readonly ComboBox encryption;
         private readonly Control account;
@@ -65,7 +65,7 @@ namespace lanroVio
             tenantId = new TextBox { Dock = DockStyle.Fill };
             clientId = new TextBox { Dock = DockStyle.Fill };
             clientSecret = new TextBox { Dock = DockStyle.Fill, UseSystemPasswordChar = true };
-            mailbox = new TextBox { Dock = DockStyle.Fill, PlaceholderText = "Opcjonalnie. Domyślnie używany jest adres e-mail nadawcy" };
+            mailbox = new gnCommonControls.gnTextBoxCtrl { Dock = DockStyle.Fill, Hint = "Opcjonalnie. Domyślnie używany jest adres e-mail nadawcy" };
             AddField("Identyfikator dzierżawy", tenantId, 1);
             AddField("Identyfikator aplikacji", clientId, 2);
             AddField("Sekret aplikacji", clientSecret, 3);

@@ -1,5 +1,4 @@
 using FastReport;
-using FastReport.Meta;
 using gnCommonControls;
 using lanroVio;
 using Microsoft.Data.SqlClient;

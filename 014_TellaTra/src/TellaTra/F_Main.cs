@@ -3,7 +3,6 @@ using TorsaTec;
 using lanroVio;
 using sellaVex;
 using LordaTo;
-using SYRORIX;
 using TalnoNor;
 using TellaTra.ZUS;
 using System;

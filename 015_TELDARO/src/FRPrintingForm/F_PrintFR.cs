@@ -668,7 +668,7 @@ namespace FRPrintingForm
 
             // The log window appears only for batch mail. PosEndProcess is called on every exit
             // path.
-            TorsaTec.F_LogWindow F_LW = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow F_LW = new lanroVio.F_LogWindow();
             int MyrowNr = 1;
             // A single print makes one pass. With ListaPozycji filled, there is one pass per row,
             // and rowNr is used only to label log entries.

@@ -130,9 +130,9 @@ namespace TELDARO.Properties {
         /// <summary>
         ///   Wyszukuje zlokalizowany zasób typu System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap p88_info {
+        internal static System.Drawing.Bitmap renronex_info {
             get {
-                object obj = ResourceManager.GetObject("p88_info", resourceCulture);
+                object obj = ResourceManager.GetObject("renronex_info", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -140,9 +140,9 @@ namespace TELDARO.Properties {
         /// <summary>
         ///   Wyszukuje zlokalizowany zasób typu System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap p88_splash {
+        internal static System.Drawing.Bitmap renronex_splash {
             get {
-                object obj = ResourceManager.GetObject("p88_splash", resourceCulture);
+                object obj = ResourceManager.GetObject("renronex_splash", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

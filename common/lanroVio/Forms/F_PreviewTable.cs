@@ -15,13 +15,17 @@ namespace lanroVio
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
         };
 
+        private readonly Button btnOK = new Button { Text = "Dalej", Width = 90, Location = new Point(8, 6), DialogResult = DialogResult.OK };
+
+        /// <summary>Hides "Dalej" where the table is only looked at, with no report after it.</summary>
+        public bool HidePrintBtn { get => !btnOK.Visible; set => btnOK.Visible = !value; }
+
         private F_PreviewTable()
         {
             Text = "Podgląd danych";
             Size = new Size(800, 520);
             StartPosition = FormStartPosition.CenterParent;
             var bottom = new Panel { Dock = DockStyle.Bottom, Height = 38 };
-            var btnOK = new Button { Text = "Dalej", Width = 90, Location = new Point(8, 6), DialogResult = DialogResult.OK };
             var btnCancel = new Button { Text = "Anuluj", Width = 90, Location = new Point(104, 6), DialogResult = DialogResult.Cancel };
             bottom.Controls.AddRange(new Control[] { btnOK, btnCancel });
             Controls.AddRange(new Control[] { dgData, bottom });

@@ -92,6 +92,10 @@ namespace lanroVio
             return text.Length <= length ? text : text.Substring(0, length);
         }
 
+        /// <summary>Whether text holds value; with caseSensitive false the letter case is ignored (018 checks a lowered VAT code for "NP").</summary>
+        public static bool Contains(this string text, string value, bool caseSensitive)
+            => text.IndexOf(value, caseSensitive ? StringComparison.Ordinal : StringComparison.CurrentCultureIgnoreCase) >= 0;
+
         public static string FormatIt(this string format, params object[] args) => string.Format(format, args);
         public static string FormatString(this string format, params object[] args) => string.Format(format, args);
 

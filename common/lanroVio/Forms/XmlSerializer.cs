@@ -165,6 +165,10 @@ namespace lanroVio
                 Serialize(w, o, namespaces);
         }
 
+        public new T Deserialize(Stream stream) => (T)base.Deserialize(stream);
+        public new T Deserialize(TextReader textReader) => (T)base.Deserialize(textReader);
+        public new T Deserialize(XmlReader xmlReader) => (T)base.Deserialize(xmlReader);
+
         /// <summary>The XML of o, with the members whose skip rule holds taken out.</summary>
         private XDocument ToDocument(object o, XmlSerializerNamespaces namespaces)
         {

@@ -1,0 +1,2 @@
+-- 001_GarsaRa (database upgrade wizard, template generator) reads SQL Server's catalog and calls its server procedures
+-- only; the stand-in makes those in every database (stubs/db/standin.sql). The wizard's tables are the core's (db/000_core.sql).
