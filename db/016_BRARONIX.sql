@@ -30,6 +30,7 @@ CREATE TABLE ewKartoteki (
     Opis varchar(250) NULL,
     Cena money NULL,
     Jm varchar(5) NULL,
+    Ilosc money NOT NULL DEFAULT 0,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL
 );
@@ -120,3 +121,127 @@ BEGIN
         DELETE FROM ewgrupy WHERE grupa = p_grupa;
     END IF;
 END $$;
+
+-- The stock of each card by holder on a day (end of the day): receipts (0, 1) and relocations (3) add to Uz_dokad,
+-- issues (2) and relocations take from Uz_skad; a receipt with no holder or an issue from none counts under ''.
+CREATE OR REPLACE FUNCTION ew_StanUz(p_jk integer, p_dzien timestamp) RETURNS TABLE (uid_kartoteka uuid, uz varchar, ilosc numeric) LANGUAGE sql AS $$
+    SELECT m.uid_kartoteka, m.uz, SUM(m.ilosc) FROM (
+        SELECT d.uid_kartoteka, COALESCE(d.uz_dokad, '') AS uz, d.ilosc::numeric AS ilosc FROM ewdokumenty d
+        WHERE d.typoperacji IN (0, 1, 3) AND d.dataoperacji < p_dzien + interval '1 day'
+        UNION ALL
+        SELECT d.uid_kartoteka, COALESCE(d.uz_skad, ''), -d.ilosc FROM ewdokumenty d
+        WHERE d.typoperacji IN (2, 3) AND d.dataoperacji < p_dzien + interval '1 day'
+    ) m INNER JOIN ewkartoteki k ON k.uid = m.uid_kartoteka
+    WHERE k.jk = p_jk
+    GROUP BY m.uid_kartoteka, m.uz
+$$;
+-- Does the card's group match the chosen one: '' matches all; with subgroups, every group starting with it.
+CREATE OR REPLACE FUNCTION ew_GrupaPasuje(p_grupakarty varchar, p_grupa varchar, p_podgrupy integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
+    SELECT COALESCE(p_grupa, '') = '' OR COALESCE(p_grupakarty, '') LIKE p_grupa || CASE WHEN p_podgrupy = 1 THEN '%' ELSE '' END
+$$;
+-- Report ew_GrupyIlosc1: quantity and value of each group on a day; @BezZerowych = 1 leaves out groups with none.
+CREATE OR REPLACE FUNCTION ewrGrupyIlosc(p_jk integer, p_nadzien timestamp, p_bezzerowych integer)
+RETURNS TABLE (Grupa varchar, NazwaG varchar, Ilosc numeric, Kwota numeric) LANGUAGE sql AS $$
+    SELECT k.grupa, g.nazwa, COALESCE(SUM(s.ilosc), 0), COALESCE(ROUND(SUM(s.ilosc * k.cena), 2), 0)
+    FROM ewkartoteki k LEFT JOIN ewgrupy g ON g.grupa = k.grupa
+    LEFT JOIN ew_StanUz(p_jk, p_nadzien) s ON s.uid_kartoteka = k.uid
+    WHERE k.jk = p_jk
+    GROUP BY k.grupa, g.nazwa
+    HAVING p_bezzerowych = 0 OR COALESCE(SUM(s.ilosc), 0) <> 0
+    ORDER BY k.grupa
+$$;
+-- Report ew_GrupySymbole1 and the stocktaking sheets: each card's quantity on a day, of one holder ('' = all), of a
+-- group (subgroups) and a symbol pattern ('' = all; LIKE); @BezZerowych = 1 leaves out cards with none.
+CREATE OR REPLACE FUNCTION ewrGrupySymbole(p_jk integer, p_nadzien timestamp, p_uz varchar, p_grupa varchar, p_podgrupy integer, p_bezzerowych integer, p_symbol varchar DEFAULT '')
+RETURNS TABLE (Grupa varchar, Symbol varchar, NazwaG varchar, Opis varchar, KodKresk varchar, JM varchar, Cena numeric, Ilosc numeric, Kwota numeric) LANGUAGE sql AS $$
+    SELECT k.grupa, k.symbol, g.nazwa, k.opis, k.kodkresk, k.jm, k.cena, COALESCE(SUM(s.ilosc), 0), COALESCE(ROUND(SUM(s.ilosc) * k.cena, 2), 0)
+    FROM ewkartoteki k LEFT JOIN ewgrupy g ON g.grupa = k.grupa
+    LEFT JOIN ew_StanUz(p_jk, p_nadzien) s ON s.uid_kartoteka = k.uid AND (COALESCE(p_uz, '') = '' OR s.uz = p_uz)
+    WHERE k.jk = p_jk AND ew_GrupaPasuje(k.grupa, p_grupa, p_podgrupy) AND (COALESCE(p_symbol, '') = '' OR k.symbol LIKE p_symbol)
+    GROUP BY k.uid, k.grupa, k.symbol, g.nazwa, k.opis, k.kodkresk, k.jm, k.cena
+    HAVING p_bezzerowych = 0 OR COALESCE(SUM(s.ilosc), 0) <> 0
+    ORDER BY k.grupa, k.symbol
+$$;
+-- Report ew_GrupySymboleUz1: as ewrGrupySymbole, by holder (holders with nothing left are not listed when @BezZerowych = 1).
+CREATE OR REPLACE FUNCTION ewrUzGrupySymbole(p_jk integer, p_nadzien timestamp, p_uz varchar, p_grupa varchar, p_podgrupy integer, p_bezzerowych integer, p_bezzerowychuz integer)
+RETURNS TABLE (Uz varchar, NazwaUz varchar, Osoba varchar, Grupa varchar, Symbol varchar, NazwaG varchar, Opis varchar, KodKresk varchar, JM varchar, Cena numeric, Ilosc numeric, Kwota numeric) LANGUAGE sql AS $$
+    SELECT s.uz, u.nazwa, u.osoba, k.grupa, k.symbol, g.nazwa, k.opis, k.kodkresk, k.jm, k.cena, s.ilosc, ROUND(s.ilosc * k.cena, 2)
+    FROM ew_StanUz(p_jk, p_nadzien) s INNER JOIN ewkartoteki k ON k.uid = s.uid_kartoteka
+    LEFT JOIN ewgrupy g ON g.grupa = k.grupa LEFT JOIN ewuzytkownicy u ON u.uz = s.uz
+    WHERE (COALESCE(p_uz, '') = '' OR s.uz = p_uz) AND ew_GrupaPasuje(k.grupa, p_grupa, p_podgrupy)
+      AND ((p_bezzerowych = 0 AND p_bezzerowychuz = 0) OR s.ilosc <> 0)
+    ORDER BY s.uz, k.grupa, k.symbol
+$$;
+-- Report ew_LokGrupySymb1: the placement of the cards (ewRozmieszczenie) by location, of one holder, group and location
+-- ('' = all; the location as a prefix), sorted by symbol (0) or name (1).
+CREATE OR REPLACE FUNCTION ewrLokGrupySymbole(p_jk integer, p_nadzien timestamp, p_uz varchar, p_grupa varchar, p_podgrupy integer, p_lokalizacja varchar, p_sort integer)
+RETURNS TABLE (Lokalizacja varchar, Uz varchar, NazwaUz varchar, Grupa varchar, Symbol varchar, NazwaG varchar, Opis varchar, KodKresk varchar, JM varchar, Cena numeric, Ilosc numeric, Kwota numeric) LANGUAGE sql AS $$
+    SELECT r.lokalizacja, r.uz, u.nazwa, k.grupa, k.symbol, g.nazwa, k.opis, k.kodkresk, k.jm, k.cena, r.ilosc::numeric, ROUND(r.ilosc * k.cena, 2)
+    FROM ewrozmieszczenie r INNER JOIN ewkartoteki k ON k.uid = r.uid_kartoteka
+    LEFT JOIN ewgrupy g ON g.grupa = k.grupa LEFT JOIN ewuzytkownicy u ON u.uz = r.uz
+    WHERE k.jk = p_jk AND (COALESCE(p_uz, '') = '' OR r.uz = p_uz) AND ew_GrupaPasuje(k.grupa, p_grupa, p_podgrupy)
+      AND (COALESCE(p_lokalizacja, '') = '' OR r.lokalizacja LIKE p_lokalizacja || '%')
+    ORDER BY r.lokalizacja, CASE WHEN p_sort = 1 THEN k.opis ELSE k.symbol END, k.symbol
+$$;
+-- Reports ew_Obroty1 (@PerUz = 0: by card) and ew_ObrotyUz1 (@PerUz = 1: by card and holder): the stock before the
+-- period, receipts and issues in it and the stock at its end. A relocation is an issue of Uz_skad and a receipt of
+-- Uz_dokad (by card: both), left out of the movements with @BezZmianyMiejsca = 1. @Zerowe = 0 leaves out rows with no
+-- stock and no movement; @CoPokazac 1 and 2 keep only rows with movements.
+CREATE OR REPLACE FUNCTION ewrObrotyUz(p_jk integer, p_od timestamp, p_do timestamp, p_grupa varchar, p_podgrupy integer, p_uz varchar, p_symbol varchar,
+    p_zerowe integer, p_copokazac integer, p_bezzmianymiejsca integer, p_peruz integer)
+RETURNS TABLE (Uz varchar, NazwaUz varchar, Grupa varchar, NazwaG varchar, Symbol varchar, Opis varchar, JM varchar, Cena numeric,
+    StanPocz numeric, Przychod numeric, Rozchod numeric, StanKon numeric, KwotaKon numeric) LANGUAGE sql AS $$
+    WITH ruch AS (
+        SELECT d.uid_kartoteka, COALESCE(d.uz_dokad, '') AS uz, d.dataoperacji, d.typoperacji, d.ilosc::numeric AS przych, 0::numeric AS rozch
+        FROM ewdokumenty d WHERE d.typoperacji IN (0, 1, 3)
+        UNION ALL
+        SELECT d.uid_kartoteka, COALESCE(d.uz_skad, ''), d.dataoperacji, d.typoperacji, 0, d.ilosc
+        FROM ewdokumenty d WHERE d.typoperacji IN (2, 3)
+    ), r AS (
+        SELECT ruch.uid_kartoteka, CASE WHEN p_peruz = 1 THEN ruch.uz ELSE '' END AS uz,
+            SUM(CASE WHEN ruch.dataoperacji < p_od THEN ruch.przych - ruch.rozch ELSE 0 END) AS stanpocz,
+            SUM(CASE WHEN ruch.dataoperacji >= p_od AND ruch.dataoperacji < p_do + interval '1 day' AND NOT (p_bezzmianymiejsca = 1 AND ruch.typoperacji = 3) THEN ruch.przych ELSE 0 END) AS przychod,
+            SUM(CASE WHEN ruch.dataoperacji >= p_od AND ruch.dataoperacji < p_do + interval '1 day' AND NOT (p_bezzmianymiejsca = 1 AND ruch.typoperacji = 3) THEN ruch.rozch ELSE 0 END) AS rozchod,
+            SUM(CASE WHEN ruch.dataoperacji < p_do + interval '1 day' THEN ruch.przych - ruch.rozch ELSE 0 END) AS stankon
+        FROM ruch
+        WHERE p_peruz = 0 OR COALESCE(p_uz, '') = '' OR ruch.uz = p_uz
+        GROUP BY ruch.uid_kartoteka, CASE WHEN p_peruz = 1 THEN ruch.uz ELSE '' END
+    )
+    SELECT r.uz, u.nazwa, k.grupa, g.nazwa, k.symbol, k.opis, k.jm, k.cena, r.stanpocz, r.przychod, r.rozchod, r.stankon, ROUND(r.stankon * k.cena, 2)
+    FROM r INNER JOIN ewkartoteki k ON k.uid = r.uid_kartoteka
+    LEFT JOIN ewgrupy g ON g.grupa = k.grupa LEFT JOIN ewuzytkownicy u ON u.uz = r.uz
+    WHERE k.jk = p_jk AND ew_GrupaPasuje(k.grupa, p_grupa, p_podgrupy) AND (COALESCE(p_symbol, '') = '' OR k.symbol LIKE p_symbol || '%')
+      AND (p_zerowe = 1 OR r.stanpocz <> 0 OR r.przychod <> 0 OR r.rozchod <> 0 OR r.stankon <> 0)
+      AND (p_copokazac = 0 OR r.przychod <> 0 OR r.rozchod <> 0)
+    ORDER BY r.uz, k.grupa, k.symbol
+$$;
+-- Report ew_ZestDokum1: the documents of a type (1 receipts, with those onto existing cards; 2 issues; 3 relocations)
+-- in a period, of a group (subgroups), a holder (either side; '' = all) and a symbol prefix, by date (0) or holder (1).
+CREATE OR REPLACE FUNCTION ewrDokumenty(p_jk integer, p_typdok integer, p_od timestamp, p_do timestamp, p_grupa varchar, p_podgrupy integer, p_uz varchar, p_sort integer, p_symbol varchar)
+RETURNS TABLE (DataDokumentu timestamp, NumerDokumentu varchar, DataOperacji timestamp, TypOperacji smallint, Grupa varchar, NazwaG varchar, Symbol varchar,
+    NazwaW varchar, JM varchar, Ilosc numeric, Cena numeric, Kwota numeric, Uz_skad varchar, Uz_skad_nazwa varchar, Uz_dokad varchar, Uz_dokad_nazwa varchar, Opis varchar) LANGUAGE sql AS $$
+    SELECT d.datadokumentu, d.numerdokumentu, d.dataoperacji, d.typoperacji, k.grupa, g.nazwa, k.symbol, k.opis, k.jm, d.ilosc::numeric, k.cena,
+        ROUND(d.ilosc * k.cena, 2), d.uz_skad, u1.nazwa, d.uz_dokad, u2.nazwa, d.opis
+    FROM ewdokumenty d INNER JOIN ewkartoteki k ON k.uid = d.uid_kartoteka
+    LEFT JOIN ewgrupy g ON g.grupa = k.grupa
+    LEFT JOIN ewuzytkownicy u1 ON u1.uz = d.uz_skad LEFT JOIN ewuzytkownicy u2 ON u2.uz = d.uz_dokad
+    WHERE k.jk = p_jk AND (CASE WHEN p_typdok = 1 THEN d.typoperacji IN (0, 1) ELSE d.typoperacji = p_typdok END)
+      AND d.datadokumentu >= p_od AND d.datadokumentu < p_do + interval '1 day'
+      AND ew_GrupaPasuje(k.grupa, p_grupa, p_podgrupy)
+      AND (COALESCE(p_uz, '') = '' OR d.uz_skad = p_uz OR d.uz_dokad = p_uz)
+      AND (COALESCE(p_symbol, '') = '' OR k.symbol LIKE p_symbol || '%')
+    ORDER BY CASE WHEN p_sort = 1 THEN COALESCE(d.uz_dokad, d.uz_skad) END, d.datadokumentu, d.numerdokumentu
+$$;
+-- The name of a login (toolSysUzytkownicy), else the login itself.
+CREATE OR REPLACE FUNCTION fk_UserName(p_login varchar) RETURNS varchar LANGUAGE sql AS $$
+    SELECT COALESCE((SELECT nazwa FROM toolsysuzytkownicy WHERE login = p_login), p_login)
+$$;
+-- ewKartoteki.Ilosc (the label printout reads it) is the card's stock: receipts less issues, kept by its documents.
+CREATE OR REPLACE FUNCTION ew_KartIlosc() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE ewkartoteki k SET ilosc = (SELECT COALESCE(SUM(CASE WHEN d.typoperacji IN (0, 1) THEN d.ilosc WHEN d.typoperacji = 2 THEN -d.ilosc ELSE 0 END), 0)
+        FROM ewdokumenty d WHERE d.uid_kartoteka = k.uid)
+    WHERE k.uid IN (SELECT x.uid_kartoteka FROM (SELECT NEW.uid_kartoteka WHERE TG_OP <> 'DELETE' UNION SELECT OLD.uid_kartoteka WHERE TG_OP <> 'INSERT') x(uid_kartoteka));
+    RETURN NULL;
+END $$;
+DO $$ BEGIN CREATE TRIGGER ewDokumenty_Ilosc AFTER INSERT OR UPDATE OR DELETE ON ewDokumenty FOR EACH ROW EXECUTE FUNCTION ew_KartIlosc(); END $$;

@@ -426,8 +426,8 @@ namespace JPKGate
         {
             // The gateway's public key encrypts the AES session key with PKCS#1 v1.5, matching the
             // "PKCS#1" padding declared in the request.
-            using (var certificate = X509CertificateLoader.LoadCertificateFromFile(pathoToRSAKey))
-            using (var rsa = certificate.PublicKey.GetRSAPublicKey())
+            using (var certificate = new X509Certificate2(pathoToRSAKey))
+            using (var rsa = certificate.GetRSAPublicKey())
             {
                 //Encrypt and return base64
                 return Convert.ToBase64String(rsa.Encrypt(content, RSAEncryptionPadding.Pkcs1));

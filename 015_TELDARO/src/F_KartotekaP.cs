@@ -47,6 +47,8 @@ namespace TELDARO
         /// </summary>
         Int16 _rrS;
         Byte _mmS;
+        // Month names for the last-run label (Par).
+        private enum Mies : byte { styczeń = 1, luty, marzec, kwiecień, maj, czerwiec, lipiec, sierpień, wrzesień, październik, listopad, grudzień };
         /// <summary>
         /// Each _odsw flag says whether one grid row must be reloaded after an edit form closes;
         /// Byte is used as a small flag value.

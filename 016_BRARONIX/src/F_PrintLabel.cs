@@ -9,7 +9,8 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Printing;
 
-using LabelPrinting.BarCodePrinting;
+using LabelPrinting;
+using static LabelPrinting.BarCodePrinting;
 
 namespace BRARONIX
 {

@@ -27,6 +27,14 @@ namespace GUSLib
             [DataMember(Name = "nip")] public string Nip;
             [DataMember(Name = "statusVat")] public string StatusVat;
             [DataMember(Name = "accountNumbers")] public string[] AccountNumbers;
+            [DataMember(Name = "regon")] public string Regon;
+            [DataMember(Name = "workingAddress")] public string WorkingAddress;
+            [DataMember(Name = "residenceAddress")] public string ResidenceAddress;
+        }
+        [DataContract] public class WynikSzukaniaListy
+        {
+            [DataMember(Name = "subjects")] public Podmiot[] Subjects;
+            [DataMember(Name = "requestId")] public string RequestId;
         }
         [DataContract] public class WynikRachunku
         {
@@ -49,6 +57,9 @@ namespace GUSLib
 
         /// <summary>Podmiot o danym NIP-ie na dany dzień (Subject null - brak w wykazie)</summary>
         public static WynikSzukania Szukaj(string nip, DateTime dzien) => Pobierz<WynikSzukania>($"/api/search/nip/{nip}?date={dzien:yyyy-MM-dd}");
+
+        /// <summary>Podmioty, do których rachunek był przypisany w danym dniu</summary>
+        public static WynikSzukaniaListy SzukajRachunku(string rachunek, DateTime dzien) => Pobierz<WynikSzukaniaListy>($"/api/search/bank-account/{rachunek}?date={dzien:yyyy-MM-dd}");
 
         /// <summary>Czy rachunek był przypisany do NIP-u w danym dniu</summary>
         public static WynikRachunku SprawdzRachunek(string nip, string rachunek, DateTime dzien) => Pobierz<WynikRachunku>($"/api/check/nip/{nip}/bank-account/{rachunek}?date={dzien:yyyy-MM-dd}");

@@ -109,7 +109,7 @@ namespace TorsaTec
         public virtual F_Slownik_Add OknoEdycji(object klucz) => new F_Slownik_Add(Tabela, Pola, klucz, Stale) { Text = Text };
 
         /// <summary>Edycja wiersza w oknie; zwraca klucz zapisanego wiersza albo null po anulowaniu</summary>
-        private object Edytuj(object klucz)
+        protected virtual object Edytuj(object klucz)
         {
             using var f = OknoEdycji(klucz);
             return f.ShowDialog(this) == DialogResult.OK ? f.CurrKlucz : null;

@@ -10,6 +10,11 @@ namespace gnCommonControls
     public class gnComboBoxCtrl : ComboBox
     {
         public enum DropDownAlignments { Left, Right }
+        /// <summary>The casings of <see cref="CharacterCasing"/> under the control's own name (010's F_JPK_V7_Alg sets them so).</summary>
+        public static class CharactersCasing
+        {
+            public const CharacterCasing Normal = System.Windows.Forms.CharacterCasing.Normal, Upper = System.Windows.Forms.CharacterCasing.Upper, Lower = System.Windows.Forms.CharacterCasing.Lower;
+        }
 
         private Color _backBeforeFocus, _foreBeforeFocus;
         private bool _focusColoured;
@@ -20,6 +25,11 @@ namespace gnCommonControls
         [DefaultValue(CharacterCasing.Normal)] public CharacterCasing CharacterCasing { get; set; } = CharacterCasing.Normal;
         [DefaultValue(false)] public bool AutoWidthDropDown { get; set; }
         [DefaultValue(DropDownAlignments.Left)] public DropDownAlignments DropDownAlignment { get; set; } = DropDownAlignments.Left;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (!ValidatingHandlers.Run(this, e)) base.OnValidating(e);
+        }
 
         protected override void OnEnter(EventArgs e)
         {

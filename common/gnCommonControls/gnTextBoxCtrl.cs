@@ -73,6 +73,11 @@ namespace gnCommonControls
             return false;
         }
 
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (!ValidatingHandlers.Run(this, e)) base.OnValidating(e);
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (!ReadOnly && !IsCharAllowed(e.KeyChar, Text, SelectionStart, SelectionLength))

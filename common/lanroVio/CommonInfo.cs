@@ -401,9 +401,11 @@ public static partial class CommonInfo
     public static void ProcessControls4Errors(ErrorProvider errorProvider, Control parent, ref StringBuilder sb)
     {
         sb ??= new StringBuilder();
-        foreach (Control c in parent.Controls)
+        // Mono's ErrorProvider puts an error window beside each control it is asked about (a TabControl refuses one for
+        // a TabPage): the controls are read from a copy, so those windows are not asked about in turn.
+        foreach (Control c in parent.Controls.Cast<Control>().ToList())
         {
-            string err = errorProvider.GetError(c);
+            string err = c is TabPage ? null : errorProvider.GetError(c);
             if (!string.IsNullOrEmpty(err))
                 sb.AppendLine("- " + (c.Tag as string ?? c.AccessibleName ?? c.Name) + ": " + err);
             if (c.HasChildren) ProcessControls4Errors(errorProvider, c, ref sb);
@@ -411,7 +413,7 @@ public static partial class CommonInfo
     }
 
     /// <summary>Switches the grid's double buffering, which WinForms keeps protected.</summary>
-    public static void DataGridDoubleBuffered(DataGridView dgv, bool setting)
+    public static void DataGridDoubleBuffered(DataGridView dgv, bool setting = true)
         => typeof(DataGridView).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(dgv, setting, null);
 
     /// <summary>The grid's column order as "name:displayIndex:width;..." for the user's settings.</summary>

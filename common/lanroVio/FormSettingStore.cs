@@ -50,7 +50,12 @@ public class FormSettingStore
 
     public string GetSettingValue(Form form, string key, string defaultValue = "") => Read(form.Name, key) ?? defaultValue;
 
+    public int GetSettingValue(string key, int defaultValue)
+        => int.TryParse(Read(formName, key), NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : defaultValue;
+
     public void SetSettingValue(string key, string value) => Write(formName, key, value);
+
+    public void SetSettingValue(string key, int value) => Write(formName, key, value.ToString(CultureInfo.InvariantCulture));
 
     public void SetSettingValue(Form form, string key, string value) => Write(form.Name, key, value);
 

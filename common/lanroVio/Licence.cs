@@ -187,6 +187,29 @@ public static class LicHelpersClass
         if (!ok && showMessage) MsgBox.Warning("Brak licencji na funkcję: " + functionName);
         return ok;
     }
+
+    /// <summary>
+    /// Whether another module (e.g. an add-on sold on its own) has an active licence: its toolSysLicencja row
+    /// holds a licence that hasn't expired (type U never does) and the activation number the licence service gives for it.
+    /// </summary>
+    public static bool CheckIfModuleHasActiveLic(string moduleName)
+    {
+        try
+        {
+            using var conn = new SqlConnection(CommonInfo.ConnectionString);
+            conn.Open();
+            using var cmd = new SqlCommand("SELECT NrLicencji, TypLic, DataLic, IDAktywacji FROM toolSysLicencja WHERE NazwaMod=@Mod", conn);
+            cmd.Parameters.AddWithValue("@Mod", moduleName);
+            using SqlDataReader r = cmd.ExecuteReader();
+            if (!r.Read() || r.IsDBNull(0) || r.IsDBNull(3)) return false;
+            string nr = r.GetString(0), id = r.GetString(3);
+            if ((r.IsDBNull(1) || r.GetString(1) != "U") && (r.IsDBNull(2) || r.GetDateTime(2) < DateTime.Today)) return false;
+            string expected = new LicServiceClient().GetActivationNumber(
+                new GetActivationNumberRequest { LicenceNumber = nr, ModuleName = moduleName }, CancellationToken.None).GetAwaiter().GetResult();
+            return !string.IsNullOrEmpty(expected) && !expected.StartsWith("ERR", StringComparison.Ordinal) && expected == id;
+        }
+        catch (Exception) { return false; }
+    }
 }
 
 /// <summary>

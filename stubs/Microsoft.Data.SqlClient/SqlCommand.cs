@@ -69,6 +69,12 @@ namespace Microsoft.Data.SqlClient
             }
             foreach (SqlParameter p in _parameters)
                 if (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) cmd.Parameters.Add(p.ToNpgsql());
+            if (_locals != null)
+                foreach (var p in _locals.Values) if (!_parameters.Contains(p.ParameterName)) cmd.Parameters.Add(p.ToNpgsql());
+            // Text met more than once (a column's @NIP and REPLACE(@NIP, ...)) goes as varchar: PostgreSQL deduces no single type for "unknown" there.
+            foreach (NpgsqlParameter np in cmd.Parameters)
+                if (np.NpgsqlDbType == NpgsqlDbType.Unknown && Regex.Matches(cmd.CommandText, "@" + Regex.Escape(np.ParameterName.TrimStart('@')) + @"\b", RegexOptions.IgnoreCase).Count > 1)
+                    np.NpgsqlDbType = NpgsqlDbType.Varchar;
             return cmd;
         }
 
@@ -84,16 +90,124 @@ namespace Microsoft.Data.SqlClient
         {
             if (IsProcedure) return CommandText;
             string pending = null;
+            _locals = null;
+            _cursors = null;
             bool walked = TSqlRewriter.Walk(CommandText,
                 c => System.Convert.ToInt32(Scalar("SELECT CASE WHEN " + c + " THEN 1 ELSE 0 END")) == 1,
-                s => { if (pending != null) NonQuery(pending); pending = s; });
+                s =>
+                {
+                    if (pending != null) NonQuery(pending);
+                    pending = Local(s) ? null : s;
+                });
             string text = walked ? pending ?? "SELECT NULL LIMIT 0" : CommandText;
+            // SELECT @out = expr (e.g. SCOPE_IDENTITY() after an INSERT) for an output parameter: a column of its name.
+            if (!walked)
+                foreach (SqlParameter p in _parameters)
+                    if (p.Direction != ParameterDirection.Input)
+                        text = Regex.Replace(text, @"\bSELECT\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
+                            "SELECT $1 AS " + p.ParameterName.TrimStart('@') + "$2", RegexOptions.IgnoreCase);
             return Backup(text) ? null : text;
+        }
+
+        /// <summary>The local variables of the batch being run (DECLARE @v), passed to its statements as parameters.</summary>
+        private Dictionary<string, SqlParameter> _locals;
+
+        /// <summary>Runs a statement of the batch that sets local variables (DECLARE, SET @v, SELECT @v = ...) or runs one
+        /// (EXEC (@v)); false for any other statement.</summary>
+        private bool Local(string text)
+        {
+            if (Cursor(text)) return true;
+            var exec = Regex.Match(text, @"^\s*EXEC(UTE)?\s*\(\s*(@\w+)\s*\)\s*;?\s*$", RegexOptions.IgnoreCase);
+            if (exec.Success) { new SqlCommand(System.Convert.ToString(Value(exec.Groups[2].Value)), _connection, _transaction).ExecuteNonQuery(); return true; }
+            if (!TSqlRewriter.Assignment(text, out var vars, out string query)) return false;
+            _locals ??= new Dictionary<string, SqlParameter>(StringComparer.OrdinalIgnoreCase);
+            object[] row = null;
+            if (query != null)
+            {
+                var cmd = Build(query);
+                try { using (var r = cmd.ExecuteReader()) while (r.Read()) { row = new object[r.FieldCount]; r.GetValues(row); } }
+                finally { Done(cmd); }
+                if (row == null) return true; // no row: the variables keep their values
+            }
+            for (int k = 0; k < vars.Count; k++)
+            {
+                var (name, type, expr) = vars[k];
+                if (!_locals.TryGetValue(name, out var p)) _locals[name] = p = new SqlParameter(name, LocalType(type)) { Value = DBNull.Value };
+                if (row != null) p.Value = row[k];
+                else if (expr != null) p.Value = Scalar("SELECT " + expr) ?? DBNull.Value;
+            }
+            return true;
+        }
+
+        /// <summary>The cursors of the batch: their query, and once opened, its rows and the next one to fetch.</summary>
+        private Dictionary<string, (string Query, List<object[]> Rows, int Next)> _cursors;
+
+        /// <summary>DECLARE c CURSOR ... FOR query, OPEN c, FETCH NEXT FROM c INTO @v, ... (setting @@FETCH_STATUS), CLOSE c,
+        /// DEALLOCATE c; false for any other statement.</summary>
+        private bool Cursor(string text)
+        {
+            var m = Regex.Match(text, @"^\s*(DECLARE\s+(?<c>\w+)\s+CURSOR\b.*?\bFOR\s+(?<q>.*?)|(?<op>OPEN|CLOSE|DEALLOCATE)\s+(?<c>\w+)|FETCH\s+NEXT\s+FROM\s+(?<c>\w+)\s+INTO\s+(?<into>.*?))\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success) return false;
+            _cursors ??= new Dictionary<string, (string, List<object[]>, int)>(StringComparer.OrdinalIgnoreCase);
+            _locals ??= new Dictionary<string, SqlParameter>(StringComparer.OrdinalIgnoreCase);
+            string c = m.Groups["c"].Value;
+            if (m.Groups["q"].Success) _cursors[c] = (m.Groups["q"].Value, null, 0);
+            else if (m.Groups["op"].Value.Equals("OPEN", StringComparison.OrdinalIgnoreCase))
+            {
+                var rows = new List<object[]>();
+                var cmd = Build(_cursors[c].Query);
+                try { using (var r = cmd.ExecuteReader()) while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Add(row); } }
+                finally { Done(cmd); }
+                _cursors[c] = (_cursors[c].Query, rows, 0);
+            }
+            else if (m.Groups["into"].Success)
+            {
+                var (query, rows, next) = _cursors[c];
+                bool fetched = next < rows.Count;
+                if (fetched)
+                {
+                    var names = m.Groups["into"].Value.Split(',');
+                    for (int k = 0; k < names.Length; k++) _locals[names[k].Trim()].Value = rows[next][k];
+                    _cursors[c] = (query, rows, next + 1);
+                }
+                _locals[TSqlRewriter.FetchStatus] = new SqlParameter(TSqlRewriter.FetchStatus, SqlDbType.Int) { Value = fetched ? 0 : -1 };
+            }
+            else if (m.Groups["op"].Value.Equals("DEALLOCATE", StringComparison.OrdinalIgnoreCase)) _cursors.Remove(c);
+            return true;
+        }
+
+        private object Value(string name) => _parameters.Contains(name) ? _parameters[name].Value : _locals != null && _locals.TryGetValue(name, out var p) ? p.Value : null;
+
+        private static SqlDbType LocalType(string type)
+        {
+            string t = Regex.Match(type ?? "", @"^\w+").Value.ToLowerInvariant();
+            switch (t)
+            {
+                case "int": return SqlDbType.Int;
+                case "bigint": return SqlDbType.BigInt;
+                case "smallint": case "tinyint": return SqlDbType.SmallInt;
+                case "bit": return SqlDbType.Bit;
+                case "decimal": case "numeric": case "money": case "smallmoney": return SqlDbType.Decimal;
+                case "float": case "real": return SqlDbType.Float;
+                case "date": return SqlDbType.Date;
+                case "datetime": case "datetime2": case "smalldatetime": return SqlDbType.DateTime;
+                case "uniqueidentifier": return SqlDbType.UniqueIdentifier;
+                case "varbinary": case "binary": case "image": return SqlDbType.VarBinary;
+                default: return SqlDbType.NVarChar;
+            }
         }
 
         private int NonQuery(string text)
         {
             if (Backup(text)) return -1;
+            var login = TSqlRewriter.AlterLogin(text);
+            if (login.Groups["old"].Success)
+                try
+                {
+                    var b = new SqlConnectionStringBuilder(_connection.ConnectionString) { UserID = login.Groups["login"].Value.Replace("]]", "]"), Password = login.Groups["old"].Value.Replace("''", "'") };
+                    using (var c = new NpgsqlConnection(SqlConnection.ToNpgsql(b))) c.Open();
+                }
+                catch (PostgresException) { throw SqlException.Of(15151, "Cannot alter the login '" + login.Groups["login"].Value + "', because it does not exist or you do not have permission."); }
             var cmd = Build(text);
             try { return cmd.ExecuteNonQuery(); } finally { Done(cmd); }
         }
@@ -155,6 +269,7 @@ namespace Microsoft.Data.SqlClient
                 if (r.FieldCount > 0 && r.Read())
                 {
                     first = r.GetValue(0);
+                    if (first is short s && SqlDataReader.Tinyints(r, cmd.Connection)?[0] == true) first = (byte)s;
                     ReadOutputs(r, true);
                 }
                 return first;
@@ -167,7 +282,7 @@ namespace Microsoft.Data.SqlClient
         {
             var cmd = Build(ToRun() ?? "SELECT NULL LIMIT 0");
             if (cmd.Connection != _connection.Inner) behavior |= CommandBehavior.CloseConnection;
-            return new SqlDataReader(cmd.ExecuteReader(behavior), cmd);
+            return new SqlDataReader(cmd.ExecuteReader(behavior), cmd, CommandText);
         });
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
 
@@ -408,8 +523,41 @@ namespace Microsoft.Data.SqlClient
     {
         private readonly NpgsqlDataReader _r;
         private readonly NpgsqlCommand _cmd;
+        private readonly string _text;
+        private bool[] _tinyint;
+        private Dictionary<string, string> _spelled;
 
-        internal SqlDataReader(NpgsqlDataReader reader, NpgsqlCommand cmd) { _r = reader; _cmd = cmd; }
+        internal SqlDataReader(NpgsqlDataReader reader, NpgsqlCommand cmd, string text) { _r = reader; _cmd = cmd; _text = text; _tinyint = Tinyints(reader, cmd.Connection); }
+
+        /// <summary>Which columns of a table are tinyint (the setup's domain over smallint, which PostgreSQL sends as smallint),
+        /// asked once a table on a connection of its own (this one is reading).</summary>
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<(string, uint), HashSet<short>> TinyintColumns = new System.Collections.Concurrent.ConcurrentDictionary<(string, uint), HashSet<short>>();
+
+        /// <summary>For each column of the current result, whether it is a tinyint column of a table; null when none is.</summary>
+        internal static bool[] Tinyints(NpgsqlDataReader r, NpgsqlConnection connection)
+        {
+            bool[] tinyint = null;
+            for (int i = 0; i < r.FieldCount; i++)
+            {
+                if (r.GetDataTypeOID(i) != 21) continue;
+                var col = r.GetColumnSchema()[i];
+                if (col.TableOID == 0) continue;
+                if (!TinyintColumns.TryGetValue((connection.Database, col.TableOID), out var cols))
+                    using (var c = (NpgsqlConnection)((ICloneable)connection).Clone())
+                    {
+                        c.Open();
+                        var q = new NpgsqlCommand("SELECT attnum, atttypid = to_regtype('tinyint') FROM pg_attribute WHERE attrelid = @t AND attnum > 0", c);
+                        q.Parameters.AddWithValue("t", NpgsqlDbType.Oid, col.TableOID);
+                        using (var x = q.ExecuteReader())
+                            while (x.Read()) { cols ??= new HashSet<short>(); if (x.GetBoolean(1)) cols.Add(x.GetInt16(0)); }
+                        if (cols != null) TinyintColumns[(connection.Database, col.TableOID)] = cols; // a table not yet committed is asked again
+                    }
+                if (cols != null && cols.Contains(col.ColumnAttributeNumber ?? 0)) (tinyint ??= new bool[r.FieldCount])[i] = true;
+            }
+            return tinyint;
+        }
+
+        private object Value(int i, object v) => _tinyint != null && _tinyint[i] && v is short s ? (byte)s : v;
 
         private T Run<T>(Func<T> f)
         {
@@ -422,12 +570,32 @@ namespace Microsoft.Data.SqlClient
         public override bool HasRows => _r.HasRows;
         public override bool IsClosed => _r.IsClosed;
         public override int RecordsAffected => _r.RecordsAffected;
-        public override object this[int ordinal] => _r.GetValue(ordinal);
-        public override object this[string name] => _r.GetValue(_r.GetOrdinal(name));
+        public override object this[int ordinal] => GetValue(ordinal);
+        public override object this[string name] => GetValue(_r.GetOrdinal(name));
         public override bool Read() => Run(() => _r.Read());
-        public override bool NextResult() => Run(() => _r.NextResult());
+        public override bool NextResult() => Run(() => { bool next = _r.NextResult(); _tinyint = Tinyints(_r, _cmd.Connection); return next; });
         public override void Close() { _r.Close(); _cmd.Dispose(); }
-        public override DataTable GetSchemaTable() => _r.GetSchemaTable();
+        /// <summary>The columns' schema. A result joining several tables gets no key and only nullable columns, as SQL Server
+        /// gives an adapter filling with AddWithKey no primary key for joins (an outer-joined row may be missing).</summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = _r.GetSchemaTable();
+            if (schema != null && schema.Columns.Contains("BaseTableName") && schema.Rows.Cast<DataRow>().Select(r => r["BaseTableName"] as string).Where(n => !string.IsNullOrEmpty(n)).Distinct().Count() > 1)
+                foreach (DataRow r in schema.Rows)
+                {
+                    r["IsKey"] = false;
+                    if (schema.Columns.Contains("IsUnique")) r["IsUnique"] = false;
+                    r["AllowDBNull"] = true;
+                }
+            if (schema != null)
+                foreach (DataRow r in schema.Rows)
+                {
+                    int i = System.Convert.ToInt32(r["ColumnOrdinal"]);
+                    r["ColumnName"] = GetName(i);
+                    if (_tinyint != null && _tinyint[i]) r["DataType"] = typeof(byte);
+                }
+            return schema;
+        }
         public override bool GetBoolean(int i) => _r.GetBoolean(i);
         public override byte GetByte(int i) => System.Convert.ToByte(_r.GetValue(i));
         public override long GetBytes(int i, long fieldOffset, byte[] buffer, int bufferOffset, int length) => _r.GetBytes(i, fieldOffset, buffer, bufferOffset, length);
@@ -437,17 +605,37 @@ namespace Microsoft.Data.SqlClient
         public override DateTime GetDateTime(int i) => _r.GetDateTime(i);
         public override decimal GetDecimal(int i) => _r.GetDecimal(i);
         public override double GetDouble(int i) => _r.GetDouble(i);
-        public override Type GetFieldType(int i) => _r.GetFieldType(i);
+        public override Type GetFieldType(int i) => _tinyint != null && _tinyint[i] ? typeof(byte) : _r.GetFieldType(i);
         public override float GetFloat(int i) => _r.GetFloat(i);
         public override Guid GetGuid(int i) => _r.GetGuid(i);
         public override short GetInt16(int i) => System.Convert.ToInt16(_r.GetValue(i));
         public override int GetInt32(int i) => System.Convert.ToInt32(_r.GetValue(i));
         public override long GetInt64(int i) => System.Convert.ToInt64(_r.GetValue(i));
-        public override string GetName(int i) => _r.GetName(i);
+        /// <summary>The column's name as the command text spells it, where the text names it (PostgreSQL folds names to lower case).</summary>
+        public override string GetName(int i)
+        {
+            string name = _r.GetName(i);
+            if (_text == null || name != name.ToLowerInvariant()) return name;
+            if (_spelled == null)
+            {
+                _spelled = new Dictionary<string, string>();
+                foreach (Match m in Regex.Matches(_text, @"'(''|[^'])*'|--[^\n]*|\[(?<n>(\]\]|[^\]])+)\]|""(?<n>[^""]+)""|(?<n>\b[\p{L}_][\p{L}\p{N}_]*)"))
+                {
+                    string n = m.Groups["n"].Value.Replace("]]", "]");
+                    if (n.Length > 0 && !_spelled.ContainsKey(n.ToLowerInvariant())) _spelled[n.ToLowerInvariant()] = n;
+                }
+            }
+            return _spelled.TryGetValue(name, out string spelled) ? spelled : name;
+        }
         public override int GetOrdinal(string name) => _r.GetOrdinal(name);
         public override string GetString(int i) => _r.GetString(i);
-        public override object GetValue(int i) => _r.GetValue(i);
-        public override int GetValues(object[] values) => _r.GetValues(values);
+        public override object GetValue(int i) => Value(i, _r.GetValue(i));
+        public override int GetValues(object[] values)
+        {
+            int n = _r.GetValues(values);
+            for (int i = 0; i < n; i++) values[i] = Value(i, values[i]);
+            return n;
+        }
         public override bool IsDBNull(int i) => _r.IsDBNull(i);
         public override IEnumerator GetEnumerator() => new DbEnumerator(this, false);
         protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }

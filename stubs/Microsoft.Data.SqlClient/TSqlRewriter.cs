@@ -24,7 +24,7 @@ namespace Microsoft.Data.SqlClient
         {
             ["nvarchar"] = "varchar", ["varchar"] = "varchar", ["nchar"] = "char", ["ntext"] = "text", ["text"] = "text",
             ["datetime"] = "timestamp", ["datetime2"] = "timestamp", ["smalldatetime"] = "timestamp", ["datetimeoffset"] = "timestamptz",
-            ["bit"] = "boolean", ["tinyint"] = "smallint", ["money"] = "numeric(19,4)", ["smallmoney"] = "numeric(10,4)",
+            ["bit"] = "boolean", ["money"] = "numeric(19,4)", ["smallmoney"] = "numeric(10,4)",
             ["float"] = "double precision", ["uniqueidentifier"] = "uuid", ["varbinary"] = "bytea", ["binary"] = "bytea",
             ["image"] = "bytea", ["sql_variant"] = "text", ["sysname"] = "varchar(128)", ["rowversion"] = "bytea", ["timestamp"] = "bytea",
         };
@@ -53,6 +53,10 @@ namespace Microsoft.Data.SqlClient
         {
             database = null;
             if (string.IsNullOrEmpty(sql)) return sql;
+            // ALTER LOGIN name WITH PASSWORD = 'new' [OLD_PASSWORD = 'old']: a login is a PostgreSQL role (SqlCommand checks
+            // the old password first).
+            var login = AlterLogin(sql);
+            if (login.Success) return "ALTER ROLE " + Name(login.Groups["login"].Value).Text + " PASSWORD '" + login.Groups["new"].Value + "'";
             var t = Tokenize(sql);
             database = ThreePartNames(t);
             Statements(t);
@@ -88,15 +92,59 @@ namespace Microsoft.Data.SqlClient
             if (t[first].Is("CREATE") || t[first].Is("ALTER"))
                 for (int k = Next(t, first), n = 0; k >= 0 && n < 3; k = Next(t, k), n++)
                     if (t[k].Is("PROC") || t[k].Is("PROCEDURE") || t[k].Is("FUNCTION") || t[k].Is("TRIGGER")) return false;
-            bool flow = false;
-            for (int k = 0, d = 0; k < t.Count && !flow; k++)
+            bool flow = false, split = false;
+            for (int k = 0, d = 0; k < t.Count; k++)
             {
                 if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
-                else if (d == 0 && (IsIf(t, k) || IsBlock(t, k))) flow = true;
+                else if (d == 0 && (IsIf(t, k) || IsBlock(t, k) || t[k].Is("WHILE"))) flow = true;
+                else if (d == 0 && t[k].Is("DECLARE") && (t[Math.Max(0, Next(t, k))].Kind == K.Var || IsAt(t, Next(t, Next(t, k)), "CURSOR"))) flow = split = true;
             }
             if (!flow) return false;
             int i = 0;
-            Block(t, ref i, true, false, test, run);
+            Block(t, ref i, true, false, split, test, run);
+            return true;
+        }
+
+        /// <summary>@@FETCH_STATUS: a local variable of the batch, which SqlCommand sets at each FETCH.</summary>
+        public const string FetchStatus = "@fetch_status__";
+
+        public static Match AlterLogin(string sql) => Regex.Match(sql,
+            @"^\s*ALTER\s+LOGIN\s+(\[(?<login>(\]\]|[^\]])+)\]|(?<login>\w+))\s+WITH\s+PASSWORD\s*=\s*N?'(?<new>(''|[^'])*)'(\s*,?\s*OLD_PASSWORD\s*=\s*N?'(?<old>(''|[^'])*)')?\s*;?\s*$",
+            RegexOptions.IgnoreCase);
+
+        /// <summary>A statement of a batch with local variables that the client runs itself: DECLARE @v type [= expr], ...;
+        /// SET @v = expr; SELECT @v = expr, ... [FROM ...]. Gives each variable with its type (empty for SET and SELECT) and
+        /// the expression it takes (null when none), and for SELECT the query of the expressions, whose last row sets them.
+        /// False for any other statement.</summary>
+        public static bool Assignment(string sql, out List<(string Name, string Type, string Expr)> vars, out string query)
+        {
+            vars = new List<(string, string, string)>(); query = null;
+            var t = Tokenize(sql);
+            int h = Next(t, -1), v = Next(t, h);
+            if (h < 0 || v < 0 || t[v].Kind != K.Var) return false;
+            bool declare = t[h].Is("DECLARE"), select = t[h].Is("SELECT");
+            if (!declare && !select && !t[h].Is("SET")) return false;
+            int end = t.Count, from = -1;
+            for (int k = v, d = 0; k < t.Count; k++)
+            {
+                if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                else if (d == 0 && t[k].Is(";")) { end = k; break; }
+                else if (d == 0 && select && from < 0 && t[k].Is("FROM")) from = k;
+            }
+            var items = Args(t, h, from >= 0 ? from : end);
+            var exprs = new List<string>();
+            foreach (var (a, b) in items)
+            {
+                int n = Next(t, a - 1), eq = n;
+                if (n < 0 || t[n].Kind != K.Var) return false;
+                while (eq >= 0 && eq <= b && !t[eq].Is("=")) eq = Next(t, eq);
+                string type = declare ? Regex.Replace(Text(t, n + 1, (eq >= 0 && eq <= b ? eq : b + 1) - 1).Trim(), "^AS\\s+", "", RegexOptions.IgnoreCase) : "";
+                string expr = eq >= 0 && eq <= b ? Text(t, eq + 1, b).Trim() : null;
+                if (!declare && expr == null) return false;
+                vars.Add((t[n].Text, type, expr));
+                exprs.Add(expr);
+            }
+            if (select) query = "SELECT " + string.Join(", ", exprs) + (from >= 0 ? " " + Text(t, from, end - 1) : "");
             return true;
         }
 
@@ -106,18 +154,19 @@ namespace Microsoft.Data.SqlClient
 
         private static int Skip(List<T> t, int i) { while (i < t.Count && (t[i].Kind == K.Space || t[i].Is(";"))) i++; return i; }
 
-        private static void Block(List<T> t, ref int i, bool exec, bool inBlock, Func<string, bool> test, Action<string> run)
+        private static void Block(List<T> t, ref int i, bool exec, bool inBlock, bool split, Func<string, bool> test, Action<string> run)
         {
             while ((i = Skip(t, i)) < t.Count)
             {
                 if (t[i].Is("END")) { if (inBlock) return; i++; continue; }
-                Statement(t, ref i, exec, false, test, run);
+                Statement(t, ref i, exec, split, split, test, run);
             }
         }
 
         /// <summary>One IF, one BEGIN ... END block, or plain statements up to the next control word; single: one statement
-        /// only (the branch of an IF), ending at ';', ELSE, END or a statement that begins a new line.</summary>
-        private static void Statement(List<T> t, ref int i, bool exec, bool single, Func<string, bool> test, Action<string> run)
+        /// only (the branch of an IF), ending at ';', ELSE, END or a statement that begins a new line; split: every statement
+        /// on its own (a batch with local variables).</summary>
+        private static void Statement(List<T> t, ref int i, bool exec, bool single, bool split, Func<string, bool> test, Action<string> run)
         {
             i = Skip(t, i);
             if (i >= t.Count) return;
@@ -131,15 +180,29 @@ namespace Microsoft.Data.SqlClient
                 }
                 bool yes = exec && test(Text(t, i + 1, c - 1).Trim());
                 i = c;
-                Statement(t, ref i, exec && yes, true, test, run);
+                Statement(t, ref i, exec && yes, true, split, test, run);
                 int e = Skip(t, i);
-                if (IsAt(t, e, "ELSE")) { i = e + 1; Statement(t, ref i, exec && !yes, true, test, run); }
+                if (IsAt(t, e, "ELSE")) { i = e + 1; Statement(t, ref i, exec && !yes, true, split, test, run); }
+                return;
+            }
+            if (t[i].Is("WHILE"))
+            {
+                int c = i + 1, d = 0;
+                for (; c < t.Count; c++)
+                {
+                    if (t[c].Is("(")) d++; else if (t[c].Is(")")) d--;
+                    else if (d == 0 && t[c].Kind == K.Word && Heads.Contains(t[c].Text)) break;
+                }
+                string cond = Text(t, i + 1, c - 1).Trim();
+                while (exec && test(cond)) { int b = c; Statement(t, ref b, true, true, split, test, run); }
+                i = c;
+                Statement(t, ref i, false, true, split, test, run);
                 return;
             }
             if (IsBlock(t, i))
             {
                 i++;
-                Block(t, ref i, exec, true, test, run);
+                Block(t, ref i, exec, true, split, test, run);
                 if (IsAt(t, i, "END")) i++;
                 return;
             }
@@ -153,10 +216,10 @@ namespace Microsoft.Data.SqlClient
                 if (x.Is("CASE")) { cases++; continue; }
                 if (x.Is("END") && cases > 0) { cases--; continue; }
                 if (cases > 0) continue;
-                if (x.Is("END") || x.Is("ELSE") || k > start && (IsIf(t, k) || IsBlock(t, k))) break;
+                if (x.Is("END") || x.Is("ELSE") || k > start && (IsIf(t, k) || IsBlock(t, k) || x.Is("WHILE"))) break;
                 if (single && x.Is(";")) break;
-                if (single && k > start && x.Kind == K.Word && Heads.Contains(x.Text) && t[k - 1].Text.Contains("\n")
-                    && !(x.Is("SELECT") && (t[start].Is("INSERT") || t[start].Is("CREATE") || t[start].Is("ALTER") || Regex.IsMatch(t[Prev(t, k)].Text, "^(AS|UNION|ALL|EXCEPT|INTERSECT)$", RegexOptions.IgnoreCase)))
+                if (single && k > start && x.Kind == K.Word && Heads.Contains(x.Text) && (t[k - 1].Text.Contains("\n") || split && t[start].Is("DECLARE"))
+                    && !(x.Is("SELECT") && (t[start].Is("INSERT") || t[start].Is("CREATE") || t[start].Is("ALTER") || Regex.IsMatch(t[Prev(t, k)].Text, "^(AS|UNION|ALL|EXCEPT|INTERSECT|FOR)$", RegexOptions.IgnoreCase)))
                     && !(x.Is("SET") && (t[start].Is("UPDATE") || t[start].Is("ALTER")))) break;
             }
             string text = Text(t, start, k - 1);
@@ -233,9 +296,19 @@ namespace Microsoft.Data.SqlClient
                     var a = Args(t, nx, Close(t, nx));
                     x.Text = a.Count == 2 && Regex.IsMatch(Text(t, a[1].Item1, a[1].Item2).Trim(), "^[01]$") ? "isnull" : "COALESCE";
                 }
+                else if (x.Is("COUNT") && IsAt(t, nx, "(")) // SQL Server's COUNT is int (COUNT_BIG bigint): CAST(COUNT(..) [OVER (..)] AS int)
+                {
+                    int c = Close(t, nx), over = Next(t, c);
+                    if (IsAt(t, over, "OVER") && IsAt(t, Next(t, over), "(")) c = Close(t, Next(t, over));
+                    t.InsertRange(c + 1, new[] { new T(K.Space, " "), new T(K.Word, "AS"), new T(K.Space, " "), new T(K.Word, "int"), new T(K.Sym, ")") });
+                    t.InsertRange(i, new[] { new T(K.Word, "CAST"), new T(K.Sym, "(") });
+                    i += 2;
+                }
+                else if (x.Is("COUNT_BIG") && IsAt(t, nx, "(")) x.Text = "count";
                 else if (x.Is("SCOPE_IDENTITY") && IsAt(t, nx, "(")) { int c = Close(t, nx); Drop(t, nx, c); x.Text = "lastval()"; }
                 else if (x.Kind == K.Var && (x.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "lastval()");
                 else if (x.Kind == K.Var && (x.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "0");
+                else if (x.Kind == K.Var && (x.Text.Equals("@@FETCH_STATUS", StringComparison.OrdinalIgnoreCase))) x.Text = FetchStatus;
                 else if (x.Kind == K.Var && (x.Text.Equals("@@VERSION", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "version()");
                 else if (x.Kind == K.Var && (x.Text.Equals("@@SPID", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "pg_backend_pid()");
                 else if (x.Kind == K.Var && (x.Text.Equals("@@SERVERNAME", StringComparison.OrdinalIgnoreCase))) Set(t, i, K.Word, "host_name()");
@@ -244,6 +317,8 @@ namespace Microsoft.Data.SqlClient
                     int a = Next(t, nx);
                     if (a >= 0 && t[a].Kind == K.Word) Set(t, a, K.Str, "'" + t[a].Text.ToLowerInvariant() + "'");
                 }
+                else if (x.Is("WITH") && (IsAt(t, nx, "CHECK") || IsAt(t, nx, "NOCHECK")) && IsAt(t, Next(t, nx), "ADD")) Drop(t, i, nx); // ALTER TABLE t WITH CHECK ADD CONSTRAINT: PostgreSQL checks the rows
+                else if (x.Is("CHECK") && IsAt(t, nx, "CONSTRAINT")) x.Text = "VALIDATE"; // ALTER TABLE t CHECK CONSTRAINT c
                 else if (x.Is("WITH") && IsAt(t, nx, "(") && Hints.Contains(t[Next(t, nx)].Text)) Drop(t, i, Close(t, nx));
                 else if (x.Is("(") && nx >= 0 && Hints.Contains(t[nx].Text) && IsAt(t, Next(t, nx), ")")) Drop(t, i, Next(t, nx));
                 else if (x.Is("SET") && nx >= 0 && t[nx].Kind == K.Word && Regex.IsMatch(t[nx].Text, "^(NOCOUNT|ANSI_NULLS|ANSI_PADDING|ANSI_WARNINGS|QUOTED_IDENTIFIER|ARITHABORT|XACT_ABORT|DATEFORMAT|LANGUAGE|DEADLOCK_PRIORITY|IDENTITY_INSERT)$", RegexOptions.IgnoreCase))
@@ -254,6 +329,11 @@ namespace Microsoft.Data.SqlClient
                     Drop(t, i, e < 0 ? t.Count - 1 : e);
                     int semi = Next(t, i);
                     if (IsAt(t, semi, ";")) Set(t, semi, K.Space, "");
+                }
+                else if ((x.Is("BEGIN") || x.Is("COMMIT") || x.Is("ROLLBACK")) && (IsAt(t, nx, "TRAN") || IsAt(t, nx, "TRANSACTION"))) // a named transaction: PostgreSQL's BEGIN/COMMIT/ROLLBACK
+                {
+                    int n = Next(t, nx);
+                    Drop(t, nx, n >= 0 && t[n].Kind == K.Word && !Heads.Contains(t[n].Text) && !t[n].Is("END") && !t[n].Is("ELSE") ? n : nx);
                 }
                 else if (x.Is("GO") && (Prev(t, i) < 0 || t[i - 1].Text.Contains("\n")) && (nx < 0 || t[i + 1].Text.Contains("\n"))) Set(t, i, K.Sym, ";");
                 else if (x.Is("CLUSTERED") || x.Is("NONCLUSTERED")) Set(t, i, K.Space, "");
@@ -416,7 +496,7 @@ namespace Microsoft.Data.SqlClient
                     if (t[i].Is("TRY_CAST")) t[i].Text = "CAST";
                     if (asAt > 0) MapType(t, Next(t, asAt));
                 }
-                else if (t[i].Is("TABLE") && IsAt(t, Prev(t, i), "CREATE") || t[i].Is("TEMP") && IsAt(t, Next(t, i), "TABLE"))
+                else if (t[i].Is("TABLE") && (IsAt(t, Prev(t, i), "CREATE") || IsAt(t, Prev(t, i), "CREATE TEMP")) || t[i].Is("TEMP") && IsAt(t, Next(t, i), "TABLE"))
                 {
                     int open = i;
                     while (open < t.Count && !t[open].Is("(")) open++;
@@ -474,8 +554,10 @@ namespace Microsoft.Data.SqlClient
                 bool split = x.Is("SELECT") ? after && ((head.Is("INSERT") && values) || head.Is("UPDATE") || head.Is("DELETE") || head.Is("SELECT") || head.Is("SET") || head.Is("EXEC") || head.Is("EXECUTE") || head.Is("CREATE") || head.Is("DROP") || head.Is("ALTER"))
                     : x.Is("SET") ? after && !head.Is("UPDATE") && !head.Is("ALTER")
                     : x.Is("UPDATE") || x.Is("DELETE") ? after && !head.Is("CREATE") && !t[p].Is("ON")
+                    : x.Is("EXEC") || x.Is("EXECUTE") ? after && !(head.Is("INSERT") && !values) // INSERT INTO t EXEC proc: one statement
                     : after && !head.Is("CREATE") && !(head.Is("ALTER") && x.Is("ALTER"));
                 if (split) { t.Insert(p + 1, new T(K.Sym, ";")); i++; start = i; values = false; }
+                else if (x.Is("EXEC") || x.Is("EXECUTE")) values = true; // the rows of INSERT ... EXEC, as VALUES
             }
         }
 

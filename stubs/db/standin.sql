@@ -8,6 +8,8 @@ CREATE OR REPLACE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean LANGUAG
 CREATE OR REPLACE FUNCTION int_eq_bool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 = ($1 <> 0)';
 CREATE OR REPLACE FUNCTION bool_ne_int(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> ($2 <> 0)';
 CREATE OR REPLACE FUNCTION int_ne_bool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 <> ($1 <> 0)';
+-- tinyint: a domain over smallint (PostgreSQL sends its values as smallint; the stand-in's reader gives them as Byte).
+DO $$ BEGIN IF to_regtype('tinyint') IS NULL THEN CREATE DOMAIN tinyint AS smallint CHECK (VALUE BETWEEN 0 AND 255); END IF; END $$;
 -- + on strings joins them (textcat is PostgreSQL's ||).
 CREATE OR REPLACE FUNCTION text_plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
 DO $$
@@ -25,6 +27,7 @@ END $$;
 
 -- Date and time
 CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT localtimestamp(3)';
+CREATE OR REPLACE FUNCTION db_id(text) RETURNS integer LANGUAGE sql STABLE AS 'SELECT oid::int FROM pg_database WHERE datname = lower($1)';
 CREATE OR REPLACE FUNCTION sysdatetime() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT localtimestamp';
 CREATE OR REPLACE FUNCTION getutcdate() RETURNS timestamp LANGUAGE sql STABLE AS $$SELECT (now() AT TIME ZONE 'utc')::timestamp(3)$$;
 CREATE OR REPLACE FUNCTION year(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT extract(year FROM $1)::int';
@@ -90,6 +93,7 @@ CREATE OR REPLACE FUNCTION charindex(needle text, hay text, start integer) RETUR
 CREATE OR REPLACE FUNCTION space(integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$SELECT repeat(' ', $1)$$;
 CREATE OR REPLACE FUNCTION replicate(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat($1, $2)';
 CREATE OR REPLACE FUNCTION quotename(text) RETURNS text LANGUAGE sql IMMUTABLE AS $$SELECT '[' || replace($1, ']', ']]') || ']'$$;
+CREATE OR REPLACE FUNCTION quotename(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS $$SELECT CASE $2 WHEN '''' THEN '''' || replace($1, '''', '''''') || '''' WHEN '"' THEN '"' || replace($1, '"', '""') || '"' ELSE quotename($1) END$$;
 CREATE OR REPLACE FUNCTION isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$SELECT CASE WHEN $1 ~ '^\s*[-+]?([0-9]+\.?[0-9]*|\.[0-9]+)\s*$' THEN 1 ELSE 0 END$$;
 -- ISNULL(x, 0 or 1) (the rewriter sends those here, the others to COALESCE): a bit column is boolean.
 CREATE OR REPLACE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2 <> 0)';
@@ -104,10 +108,12 @@ CREATE OR REPLACE FUNCTION user_name() RETURNS text LANGUAGE sql STABLE AS 'SELE
 CREATE OR REPLACE FUNCTION host_name() RETURNS text LANGUAGE sql STABLE AS $$SELECT coalesce(host(inet_client_addr()), 'localhost')$$;
 CREATE OR REPLACE FUNCTION ident_current(text) RETURNS bigint LANGUAGE sql VOLATILE AS $$
   SELECT last_value FROM pg_sequences WHERE sequencename = pg_get_serial_sequence(lower($1), (SELECT attname FROM pg_attribute WHERE attrelid = to_regclass(lower($1)) AND attidentity <> '' LIMIT 1))::regclass::text LIMIT 1 $$;
--- OBJECT_ID: the table, view or function of that name (brackets and dbo. ignored, names in lower case), else NULL.
+-- OBJECT_ID: the table, view or function of that name (brackets, dbo. and tempdb.. ignored, names in lower case; a
+-- #temp table by its quoted name, as the rewriter creates it), else NULL.
 CREATE OR REPLACE FUNCTION object_id(name text, kind text DEFAULT NULL) RETURNS integer LANGUAGE sql STABLE AS $$
   SELECT coalesce(to_regclass(n)::oid::int, (SELECT p.oid::int FROM pg_proc p WHERE p.proname = split_part(n, '.', array_length(string_to_array(n, '.'), 1)) LIMIT 1))
-  FROM (SELECT regexp_replace(lower(replace(replace(name, '[', ''), ']', '')), '^(dbo\.)', '') AS n) x $$;
+  FROM (SELECT CASE WHEN m LIKE '#%' THEN '"' || m || '"' ELSE m END AS n
+        FROM (SELECT regexp_replace(lower(replace(replace(name, '[', ''), ']', '')), '^(tempdb\.[a-z_]*\.|dbo\.)', '') AS m) y) x $$;
 CREATE OR REPLACE FUNCTION schema_id(name text DEFAULT 'dbo') RETURNS integer LANGUAGE sql STABLE AS $$
   SELECT oid::int FROM pg_namespace WHERE nspname = CASE lower(name) WHEN 'dbo' THEN 'public' ELSE lower(name) END $$;
 CREATE OR REPLACE FUNCTION object_name(integer) RETURNS text LANGUAGE sql STABLE AS
@@ -129,26 +135,27 @@ CREATE OR REPLACE VIEW sys.objects AS
          false AS is_ms_shipped, now()::timestamp AS create_date, now()::timestamp AS modify_date
   FROM pg_class c JOIN sys.schemas s ON s.schema_id = c.relnamespace::int WHERE c.relkind IN ('r', 'v', 'p')
   UNION ALL
-  SELECT p.proname::text, p.oid::int, p.pronamespace::int, 0, CASE WHEN p.proretset THEN 'IF' ELSE 'FN' END::char(2),
-         CASE WHEN p.proretset THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' ELSE 'SQL_SCALAR_FUNCTION' END,
+  SELECT p.proname::text, p.oid::int, p.pronamespace::int, 0, CASE WHEN p.proretset THEN 'IF' WHEN p.prorettype = 'void'::regtype THEN 'P' ELSE 'FN' END::char(2),
+         CASE WHEN p.proretset THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' WHEN p.prorettype = 'void'::regtype THEN 'SQL_STORED_PROCEDURE' ELSE 'SQL_SCALAR_FUNCTION' END,
          -- the stand-in's own functions (this file, run by the superuser) are SQL Server's built-ins
          (SELECT r.rolsuper FROM pg_roles r WHERE r.oid = p.proowner), now()::timestamp, now()::timestamp
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace;
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prorettype <> 'trigger'::regtype; -- a trigger's function is its trigger's body
 CREATE OR REPLACE VIEW sys.tables AS SELECT * FROM sys.objects WHERE type = 'U';
 CREATE OR REPLACE VIEW sys.views AS SELECT * FROM sys.objects WHERE type = 'V';
--- A procedure of the suite is a PostgreSQL function (EXEC calls it as one), listed as a function; PostgreSQL's own procedures are the procedures.
+-- A procedure of the suite is a PostgreSQL function (EXEC calls it as one): one that returns nothing is listed as a procedure, as are PostgreSQL's own procedures.
 DROP VIEW IF EXISTS sys.procedures CASCADE;
 CREATE OR REPLACE VIEW sys.procedures AS
   SELECT p.proname::text AS name, p.oid::int AS object_id, p.pronamespace::int AS schema_id, 0 AS parent_object_id, 'P'::char(2) AS type,
-         'SQL_STORED_PROCEDURE' AS type_desc, false AS is_ms_shipped, now()::timestamp AS create_date, now()::timestamp AS modify_date
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'p';
+         'SQL_STORED_PROCEDURE' AS type_desc, (SELECT r.rolsuper FROM pg_roles r WHERE r.oid = p.proowner) AS is_ms_shipped,
+         now()::timestamp AS create_date, now()::timestamp AS modify_date
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND (p.prokind = 'p' OR p.prorettype = 'void'::regtype AND NOT p.proretset);
 CREATE OR REPLACE VIEW sys.types AS
   SELECT CASE t.typname WHEN 'int4' THEN 'int' WHEN 'int2' THEN 'smallint' WHEN 'int8' THEN 'bigint' WHEN 'bool' THEN 'bit'
            WHEN 'varchar' THEN 'nvarchar' WHEN 'bpchar' THEN 'nchar' WHEN 'timestamp' THEN 'datetime' WHEN 'float8' THEN 'float'
            WHEN 'float4' THEN 'real' WHEN 'uuid' THEN 'uniqueidentifier' WHEN 'bytea' THEN 'varbinary' WHEN 'text' THEN 'nvarchar'
            ELSE t.typname::text END AS name,
          t.oid::int AS system_type_id, t.oid::int AS user_type_id, false AS is_user_defined
-  FROM pg_type t WHERE t.typtype = 'b' AND t.typnamespace = 'pg_catalog'::regnamespace;
+  FROM pg_type t WHERE t.typtype = 'b' AND t.typnamespace = 'pg_catalog'::regnamespace OR t.oid = to_regtype('tinyint');
 DROP VIEW IF EXISTS sys.columns CASCADE;
 CREATE OR REPLACE VIEW sys.columns AS
   SELECT a.attrelid::int AS object_id, a.attname::text AS name, a.attnum::int AS column_id, a.atttypid::int AS system_type_id,
@@ -160,13 +167,22 @@ CREATE OR REPLACE VIEW sys.columns AS
          NOT a.attnotnull AS is_nullable, a.attidentity <> '' AS is_identity, a.attgenerated <> '' AS is_computed,
          (SELECT co.collname::text FROM pg_collation co WHERE co.oid = a.attcollation) AS collation_name
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid
-  WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND c.relnamespace = 'public'::regnamespace;
+  WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND c.relnamespace = 'public'::regnamespace
+  UNION ALL -- the result columns of a table-valued function (RETURNS TABLE)
+  SELECT p.oid::int, a.name::text, (row_number() OVER (PARTITION BY p.oid ORDER BY a.ord))::int, a.typ::int, a.typ::int,
+         CASE WHEN t.typlen > 0 THEN t.typlen ELSE -1 END, 0, 0, true, false, false, NULL::text
+  FROM pg_proc p CROSS JOIN LATERAL unnest(p.proallargtypes, p.proargnames, p.proargmodes) WITH ORDINALITY AS a(typ, name, mode, ord)
+       JOIN pg_type t ON t.oid = a.typ
+  WHERE p.pronamespace = 'public'::regnamespace AND a.mode = 't';
 CREATE OR REPLACE VIEW sys.parameters AS
   SELECT p.oid::int AS object_id, '@' || a.name AS name, a.ord::int AS parameter_id, a.typ::int AS system_type_id, a.typ::int AS user_type_id,
          -1 AS max_length, 0 AS precision, 0 AS scale, a.mode IN ('o', 'b') AS is_output, false AS is_readonly, false AS has_default_value
   FROM pg_proc p CROSS JOIN LATERAL unnest(coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargnames, coalesce(p.proargmodes, array_fill('i'::"char", array[p.pronargs])))
        WITH ORDINALITY AS a(typ, name, mode, ord)
-  WHERE p.pronamespace = 'public'::regnamespace AND a.mode IN ('i', 'o', 'b');
+  WHERE p.pronamespace = 'public'::regnamespace AND a.mode IN ('i', 'o', 'b')
+  UNION ALL -- parameter 0: the return type of a scalar function
+  SELECT p.oid::int, '', 0, p.prorettype::int, p.prorettype::int, -1, 0, 0, true, false, false
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f' AND NOT p.proretset AND p.prorettype <> 'void'::regtype;
 CREATE OR REPLACE VIEW sys.triggers AS
   SELECT t.oid::int AS object_id, t.tgname::text AS name, t.tgrelid::int AS parent_id, 1 AS parent_class, false AS is_ms_shipped,
          t.tgenabled = 'D' AS is_disabled, (t.tgtype & 64) <> 0 AS is_instead_of_trigger, false AS is_not_for_replication
@@ -251,6 +267,13 @@ CREATE OR REPLACE VIEW sys.sql_modules AS
   UNION ALL
   SELECT p.oid::int, pg_get_functiondef(p.oid), true, true, false, true
   FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f';
+-- The server's roles as the database's principals (a role that can't log in is a database role) and their members.
+CREATE OR REPLACE VIEW sys.database_principals AS
+  SELECT r.rolname::text AS name, r.oid::int AS principal_id, (CASE WHEN r.rolcanlogin THEN 'S' ELSE 'R' END)::char(1) AS type,
+         r.rolname IN ('db_owner', 'db_datareader', 'db_datawriter') AS is_fixed_role
+  FROM pg_roles r WHERE r.rolname NOT LIKE 'pg\_%';
+CREATE OR REPLACE VIEW sys.database_role_members AS
+  SELECT m.roleid::int AS role_principal_id, m.member::int AS member_principal_id FROM pg_auth_members m;
 CREATE OR REPLACE VIEW sys.extended_properties AS
   SELECT 1 AS class, 0 AS major_id, 0 AS minor_id, ''::text AS name, ''::text AS value WHERE false;
 CREATE OR REPLACE VIEW sys.sql_expression_dependencies AS

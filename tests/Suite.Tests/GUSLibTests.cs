@@ -122,7 +122,7 @@ namespace Suite.Tests
             f => { Find(f, "tbNIP_REGON").Text = number; return Click(f, "btnCheckIt"); },
         };
 
-        [Theory(Skip = "Under Mono the dialog's service call now and then outlasts the test's wait: flaky, see issue 16")]
+        [Theory]
         [InlineData("123-456-32-18", "PRZYKŁADOWA SPÓŁKA Z OGRANICZONĄ ODPOWIEDZIALNOŚCIĄ", "ul. Polna 5/12", "00-950", "Warszawa", "1234563218", "014183745")]
         [InlineData("140530229", "Jan Testowy Usługi Stolarskie", "ul. Długa 17", "30-001", "Kraków", "7740073123", "140530229")]
         public void CompanyLookupByNipOrRegonGivesTheCustomerData(string number, string name, string street, string postCode, string city, string nip, string regon)
@@ -136,7 +136,7 @@ namespace Suite.Tests
             Assert.Equal(new[] { name, street, postCode, city, nip, regon }, new[] { dane.Nazwa, dane.Ulica, dane.KodPocztowy, dane.Miasto, dane.NIP, dane.REGON });
         }
 
-        [Fact(Skip = "Under Mono the dialog's service call now and then outlasts the test's wait: flaky, see issue 16")]
+        [Fact]
         public void CompanyLookupRefusesAWrongLengthAndStopsWithoutTheRegister()
         {
             using (var f = new F_DaneZGUS())
@@ -157,7 +157,7 @@ namespace Suite.Tests
             }
         }
 
-        [Theory(Skip = "Under Mono the dialog's service call now and then outlasts the test's wait: flaky, see issue 16")]
+        [Theory]
         [InlineData("1234563218", 1)]
         [InlineData("774-007-31-23", 2)]
         [InlineData("9512045772", 0)]
@@ -170,7 +170,7 @@ namespace Suite.Tests
             Assert.Equal(status, f.VATStatus);
         }
 
-        [Fact(Skip = "Under Mono the dialog's service call now and then outlasts the test's wait: flaky, see issue 16")]
+        [Fact]
         public void VatPayerStatusWithoutAnswerOrWithAWrongLengthNipIsUnknown()
         {
             PointAt("http://127.0.0.1:9");
@@ -191,7 +191,7 @@ namespace Suite.Tests
             }
         }
 
-        [Theory(Skip = "Under Mono the dialog's service call now and then outlasts the test's wait: flaky, see issue 16")]
+        [Theory]
         [InlineData("DE", "811 907 980", 1, "Beispiel Handel GmbH")]
         [InlineData("", "DE999999999", 0, "")]
         public void EuVatNumberIsValidOrInvalid(string country, string number, int status, string name)
@@ -206,7 +206,7 @@ namespace Suite.Tests
                 Assert.Equal(name, Find(f, "lblNazwa").Text);
         }
 
-        [Fact(Skip = "Under Mono the dialog's service call now and then outlasts the test's wait: flaky, see issue 16")]
+        [Fact]
         public void EuVatNumberRefusedByTheServiceIsReportedAndUnknown()
         {
             using var f = new F_CheckVATUE("XX", "123456789");

@@ -100,5 +100,153 @@ namespace Suite.Tests
             Assert.Equal("zł", format.CurrencySymbol);
             Assert.Equal(3, format.DecimalDigits);
         }
+
+        private static FastReport.Olap.Slice.Slice SalesSlice()
+        {
+            DataTable t = new DataTable("Sales");
+            t.Columns.Add("Region", typeof(string));
+            t.Columns.Add("Year", typeof(int));
+            t.Columns.Add("Qty", typeof(int));
+            t.Rows.Add("North", 2024, 2);
+            t.Rows.Add("South", 2024, 3);
+            t.Rows.Add("North", 2025, 5);
+            t.Rows.Add("South", 2025, 7);
+            t.Rows.Add("North", 2025, 1);
+            // As F_ZestDef_Cube does: the slice is joined to the cube before the cube opens its DataTable.
+            Cube cube = new Cube();
+            FastReport.Olap.Slice.Slice slice = new FastReport.Olap.Slice.Slice { Cube = cube };
+            cube.SourceType = SourceType.DTDataSet;
+            cube.DataSource = new DataSource { DataSet = new DTDataSet { DataTable = t } };
+            Assert.True(cube.Open());
+            slice.BeginUpdate();
+            slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Region"));
+            slice.XAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Year"));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, AggregateFunction.Sum, slice.SliceFields.GetFieldByName("Qty")));
+            slice.XAxisContainer.AddMeasuresField();
+            slice.EndUpdate();
+            return slice;
+        }
+
+        private static double Cell(FastReport.Olap.Slice.Slice slice, string row, string col)
+        {
+            int r = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == row);
+            int c = Enumerable.Range(0, slice.ColCount).First(i => slice.XAxisContainer.GetCaption(0, i) == col);
+            return slice.GetMeasureValue(c, r).ToDouble();
+        }
+
+        [Fact]
+        public void SliceSumsTheMeasureForEachRowColumnAndTotal()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            Assert.Equal(3, slice.RowCount);
+            Assert.Equal(3, slice.ColCount);
+            Assert.Equal(6.0, Cell(slice, "North", "2,025"));
+            Assert.Equal(3.0, Cell(slice, "South", "2,024"));
+            Assert.Equal(8.0, Cell(slice, "North", "GrandTotal"));
+            Assert.Equal(18.0, Cell(slice, "GrandTotal", "GrandTotal"));
+        }
+
+        [Fact]
+        public void AFilteredOutValueLeavesTheAxisAndTheTotals()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            FastReport.Olap.Slice.SliceField region = slice.SliceFields.GetFieldByName("Region");
+            region.BeginUpdateField();
+            region.SetAllowedUniqueValue(region.CubeField.Values.GetValueIdAtValue("South"), false);
+            region.EndUpdateField();
+            // North is left alone; a total over a single member is not shown.
+            Assert.Equal(1, slice.RowCount);
+            Assert.Equal(8.0, Cell(slice, "North", "GrandTotal"));
+            Assert.Equal(6.0, Cell(slice, "North", "2,025"));
+            Assert.DoesNotContain(Enumerable.Range(0, slice.RowCount), i => slice.YAxisContainer.GetCaption(0, i) == "South");
+        }
+
+        [Fact]
+        public void CsvExportWritesTheSliceRows()
+        {
+            FastReport.Olap.Export.Csv.CSVExport export = new FastReport.Olap.Export.Csv.CSVExport { Slice = SalesSlice(), ShowProgress = false };
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            export.Export(stream);
+            string csv = System.Text.Encoding.UTF8.GetString(stream.ToArray());
+            Assert.Contains("\"North\",\"8\",\"2\",\"6\"", csv);
+            Assert.Contains("\"GrandTotal\",\"18\",\"5\",\"13\"", csv);
+        }
+
+        [Fact]
+        public void HtmlAndXmlExportsCarryTheValues()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            System.IO.MemoryStream html = new System.IO.MemoryStream();
+            new FastReport.Olap.Export.Html.HTMLExport { Slice = slice, ShowProgress = false }.Export(html);
+            string text = System.Text.Encoding.UTF8.GetString(html.ToArray());
+            Assert.Contains("North", text);
+            Assert.Contains(">13<", text.Replace(" ", ""));
+            System.IO.MemoryStream xml = new System.IO.MemoryStream();
+            new FastReport.Olap.Export.Xml.XMLExport { Slice = slice, ShowProgress = false }.Export(xml);
+            xml.Position = 0;
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(xml);
+            Assert.Contains("18", doc.InnerText);
+        }
+
+        [Fact]
+        public void OdfExportIsASpreadsheetPackageWithTheValues()
+        {
+            System.IO.MemoryStream ods = new System.IO.MemoryStream();
+            new FastReport.Olap.Export.Odf.ODFExport { Slice = SalesSlice(), ShowProgress = false }.Export(ods);
+            ods.Position = 0;
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(ods))
+            {
+                Assert.Equal("mimetype", zip.Entries[0].FullName);
+                using (System.IO.StreamReader r = new System.IO.StreamReader(zip.GetEntry("content.xml").Open()))
+                {
+                    string content = r.ReadToEnd();
+                    Assert.Contains("<text:p>18</text:p>", content);
+                    Assert.Contains(">North<", content);
+                }
+            }
+        }
+
+        [Fact]
+        public void XlsxExportIsAWorkbookWithSharedStringsAndTheValues()
+        {
+            System.IO.MemoryStream xlsx = new System.IO.MemoryStream();
+            new FastReport.Olap.Export.OoXML.Excel2007Export { Slice = SalesSlice(), ShowProgress = false }.Export(xlsx);
+            xlsx.Position = 0;
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(xlsx))
+            {
+                string Part(string name) { using (System.IO.StreamReader r = new System.IO.StreamReader(zip.GetEntry(name).Open())) return r.ReadToEnd(); }
+                Assert.Contains("sheet1.xml", Part("[Content_Types].xml"));
+                Assert.Contains("<v>18</v>", Part("xl/worksheets/sheet1.xml"));
+                Assert.Contains(">North<", Part("xl/sharedStrings.xml"));
+                System.Xml.XmlDocument styles = new System.Xml.XmlDocument();
+                styles.LoadXml(Part("xl/styles.xml"));
+            }
+        }
+
+        [Fact]
+        public void ACalculatedMeasureIsCompiledFromTheScriptAndFollowsItsSource()
+        {
+            DataTable t = new DataTable("Sales");
+            t.Columns.Add("Region", typeof(string));
+            t.Columns.Add("Qty", typeof(int));
+            t.Rows.Add("North", 2);
+            t.Rows.Add("South", 3);
+            t.Rows.Add("North", 5);
+            Cube cube = new Cube();
+            FastReport.Olap.Slice.Slice slice = new FastReport.Olap.Slice.Slice { Cube = cube };
+            cube.SourceType = SourceType.DTDataSet;
+            cube.DataSource = new DataSource { DataSet = new DTDataSet { DataTable = t } };
+            cube.Open();
+            slice.BeginUpdate();
+            slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Region"));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, AggregateFunction.Sum, slice.SliceFields.GetFieldByName("Qty")));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, "Measures[0].CurrentValue * 2", "Dbl", "Double"));
+            slice.XAxisContainer.AddMeasuresField();
+            slice.EndUpdate();
+            int north = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == "North");
+            Assert.Equal(7.0, slice.GetMeasureValue(0, north).ToDouble());
+            Assert.Equal(14.0, slice.GetMeasureValue(1, north).ToDouble());
+        }
     }
 }

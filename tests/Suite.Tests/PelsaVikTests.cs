@@ -100,5 +100,43 @@ namespace Suite.Tests
             Assert.Equal(1, Grid(f).Rows.Count);
             Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMagSzczPal")));
         }
+
+        static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        [Fact]
+        public void ProductLabel_FindsTheProductByEanAndSendsTheFilledTemplateToThePrinter()
+        {
+            CommonInfo.ModuleName = "PELSAVIK";
+            var printers = Path.Combine(Path.GetTempPath(), "pelsavik-labels");
+            if (Directory.Exists(printers)) Directory.Delete(printers, true);
+            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKartOp WHERE Indeks='ETK-1'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, KodKreskowy, OpZb_IloscNaWarstwie, OpZb_IloscWarstwNaPal, DniWaznosciTowaru) " +
+                                          "VALUES (1, 'ETK-1', 'Mleko 2%', 'szt', '5901234123457', 12, 4, 10)");
+            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "PELSAVIK", "Etykiety"), "Paleta.epl"),
+                "N\nA10,10,0,3,1,1,N,\"<Nazwa>\"\nB10,50,0,E30,2,4,60,B,\"<KodKreskowy>\"\nA10,130,0,2,1,1,N,\"<IloscNaPal> <NrPartii>\"\nP1\n");
+
+            using var main = MainWithMask("<KK13>");
+            using var f = new F_StworzEtykiete();
+            typeof(F_StworzEtykiete).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, main);
+            f.Show();
+            Application.DoEvents();
+            Pole<TextBox>(f, "tbKod").Text = "5901234123457";
+            typeof(F_StworzEtykiete).GetMethod("SearchIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+            Assert.Equal("ETK-1", Pole<TextBox>(f, "tbKod").Text);
+            Pole<ComboBox>(f, "cbLabels").Text = "Paleta";
+            // The printer list holds the installed printers (none here): one is added as if it were installed.
+            var printer = Pole<ComboBox>(f, "cbPrinters");
+            printer.SelectedIndex = printer.Items.Add("Zebra test");
+            Pole<TextBox>(f, "tbNrPartii").Text = "77";
+            typeof(F_StworzEtykiete).GetMethod("PrintIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false });
+
+            var job = Directory.GetFiles(Path.Combine(printers, "Zebra test"), "*.prn").Single();
+            var text = File.ReadAllText(job);
+            Assert.Contains("\"Mleko 2%\"", text);
+            Assert.Contains("\"5901234123457\"", text);
+            Assert.Contains("\"000048 00000077\"", text);
+        }
     }
 }

@@ -171,6 +171,56 @@ END";
         }
 
         [Fact]
+        public void LocalVariablesOfABatchAreSetAndReadThroughTheCore()
+        {
+            lanroVio.CommonInfo.ConnectionString = Database.Value;
+            lanroVio.CommonInfo.OpenConnection(false);
+            lanroVio.CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysVars WHERE VAR_Group = 'TEST' AND VAR_Name = 'LICZNIK'");
+            // The shape of 013's customer-discount batch: the row is read into variables, then updated or inserted.
+            const string batch = @"DECLARE @Licznik INT
+DECLARE @ID INT
+select @ID=ID, @Licznik=VAR_ValueI FROM toolSysVars WHERE VAR_Group='TEST' AND VAR_Name='LICZNIK'
+IF ISNULL(@Licznik,0) < 5 AND @ID IS NOT NULL
+	UPDATE toolSysVars SET VAR_ValueI=@Licznik+1, Updated=GETDATE() WHERE ID=@ID
+ELSE
+	INSERT INTO toolSysVars (JK, NazwaMod, VAR_Group, VAR_Name, VAR_ValueI, Updated) VALUES (1, 'TEST', 'TEST', 'LICZNIK', 1, GETDATE())";
+            lanroVio.CommonInfo.ExecuteNonQuerySQL(batch);
+            lanroVio.CommonInfo.ExecuteNonQuerySQL(batch);
+            Assert.Equal(2, Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL("DECLARE @N nvarchar(20) = N'LICZNIK' SELECT VAR_ValueI FROM toolSysVars WHERE VAR_Name = @N")));
+            lanroVio.CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysVars WHERE VAR_Group = 'TEST'");
+        }
+
+        [Fact]
+        public void ChangedPasswordNeedsTheOldOneAndOpensTheNextLogin()
+        {
+            string admin = new SqlConnectionStringBuilder(Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
+            // What lanroVio.F_ChangePassword sends (its dialogs aside).
+            void Change(string old, string @new)
+            {
+                using var c = new SqlConnection(admin);
+                c.Open();
+                var cmd = new SqlCommand("DECLARE @sql nvarchar(max) = N'ALTER LOGIN ' + QUOTENAME(@Login) + N' WITH PASSWORD = ' + QUOTENAME(@New, '''') + N' OLD_PASSWORD = ' + QUOTENAME(@Old, ''''); EXEC (@sql)", c);
+                cmd.Parameters.AddWithValue("@Login", "admin");
+                cmd.Parameters.AddWithValue("@New", @new);
+                cmd.Parameters.AddWithValue("@Old", old);
+                cmd.ExecuteNonQuery();
+            }
+            Assert.Equal(15151, Assert.Throws<SqlException>(() => Change("zle", "admin2")).Number);
+            Change("admin", "adm'in2");
+            try
+            {
+                using var next = new SqlConnection(new SqlConnectionStringBuilder(admin) { Password = "adm'in2" }.ConnectionString);
+                next.Open();
+            }
+            finally
+            {
+                using var c = new SqlConnection(new SqlConnectionStringBuilder(admin) { Password = "adm'in2" }.ConnectionString);
+                c.Open();
+                new SqlCommand("ALTER LOGIN [admin] WITH PASSWORD = 'admin' OLD_PASSWORD = 'adm''in2'", c).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
         public void ThreePartNameReadsThatDatabaseFromAnotherOne()
         {
             using var c = new SqlConnection(new SqlConnectionStringBuilder(Database.Value) { InitialCatalog = "master" }.ConnectionString);
@@ -178,6 +228,88 @@ END";
             // 001's SkrypciarzSelect.LoadVersion, sent on a connection to another database.
             Assert.Equal(1, Convert.ToInt32(Scalar(c, null, "select top 1 NrGlowny from [suite].dbo.toolSysVersion where DEL = 0")));
             Assert.Equal("postgres", c.Database);
+        }
+
+        private static void Core()
+        {
+            lanroVio.CommonInfo.ConnectionString = Database.Value;
+            lanroVio.CommonInfo.OpenConnection(false);
+        }
+
+        [Fact]
+        public void CountComesBackAsIntAsTheCallersCastIt()
+        {
+            Core();
+            // 016's F_Grupy_Add: a duplicate name check.
+            Assert.Equal(0, (int)lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("select COUNT(*) from ewGrupy WHERE Nazwa ='{0}' AND Grupa<>'{1}'", "Brak takiej", "")));
+        }
+
+        [Fact]
+        public void TinyintColumnsComeBackAsByte()
+        {
+            Core();
+            lanroVio.CommonInfo.ExecuteNonQuerySQL("DELETE FROM stwParametry WHERE JK = 9901 INSERT INTO stwParametry (JK, RokS, MiesiacS) VALUES (9901, 2026, 3)");
+            try
+            {
+                // 015's F_KartotekaP reading the unit's parameters.
+                var dtParam = lanroVio.CommonInfo.OpenSQLDataTable($"select * from stwParametry WHERE JK={(short)9901}", false);
+                Assert.Equal((short)2026, (short)dtParam.Rows[0]["RokS"]);
+                Assert.Equal((byte)3, (byte)dtParam.Rows[0]["MiesiacS"]);
+            }
+            finally { lanroVio.CommonInfo.ExecuteNonQuerySQL("DELETE FROM stwParametry WHERE JK = 9901"); }
+        }
+
+        [Fact]
+        public void ResultColumnsAreNamedAsTheQuerySpellsThem()
+        {
+            Core();
+            // 010's F_DniSw: its grid's column is bound to "Dzien", which Mono's DataGridView matches case-sensitively.
+            var dt = lanroVio.CommonInfo.OpenSQLDataTable("select * from fksDniSw ORDER By Dzien DESC");
+            Assert.Contains("Dzien", dt.Columns.Cast<DataColumn>().Select(col => col.ColumnName));
+        }
+
+        [Fact]
+        public void TempTableFilledByInsertExecIsReadInTheSameBatch()
+        {
+            Core();
+            // 016's stocktaking differences print (F_PrintFR, ew_ZestInw_1RozniceInw), run twice on the same connection.
+            string sql = string.Format(@"IF OBJECT_ID('tempdb..#tmpRozl') IS NOT NULL
+	DROP TABLE #tmpRozl
+CREATE TABLE #tmpRozl
+(
+	Grupa VARCHAR(10),
+	Symbol VARCHAR(20),
+	NazwaG VARCHAR(100),
+	Opis	VARCHAR(250),
+	KodKresk VARCHAR(10),
+	JM VARCHAR(5),
+	Cena	MONEY,
+	Ilosc MONEY,
+	Kwota Money
+)
+
+INSERT INTO #tmpRozl
+EXEC ewrGrupySymbole {0}, '{1:yyyyMMdd}', '{2}', '{3}', {4}, {5}, '{6}'
+
+SELECT * FROM
+(
+SELECT	ISNULL(T.Grupa, A.Grupa) AS Grupa, ISNULL(T.Symbol, A.Symbol) AS Symbol, ISNULL(T.NazwaG, A.NazwaG) AS NazwaG, 
+		ISNULL(T.Opis, A.Opis) AS Opis, ISNULL(T.KodKresk, A.KodKresk) AS KodKresk, ISNULL(T.JM, A.JM) AS JM, 
+		ISNULL(T.Cena, A.Cena) AS Cena, T.Ilosc, A.Ilosc AS IloscSp FROM #tmpRozl T
+FULL OUTER JOIN
+(
+select INW.Grupa, INW.Symbol, GR.Nazwa AS NazwaG, KA.Opis, INW.KodKresk, KA.JM, KA.Cena, SUM(INW.Ilosc) AS Ilosc, ROUND(KA.Cena*SUM(INW.Ilosc),2) AS Kwota from ewInwSpis INW
+LEFT JOIN ewKartoteki KA ON KA.Symbol = INW.Symbol AND KA.JK={0} 
+LEFT JOIN ewGrupy GR ON GR.Grupa = INW.Grupa 
+WHERE INW.ID_ewInwWykaz={7}  AND INW.Ilosc>0
+GROUP BY INW.Grupa, INW.Symbol, GR.Nazwa, KA.Opis, INW.KodKresk, KA.Cena, KA.JM
+) A ON A.Symbol = T.Symbol 
+) B WHERE ISNULL(B.Ilosc,0)<>ISNULL(B.IloscSp,0) AND (ISNULL(B.Ilosc,0)<>0  OR ISNULL(B.IloscSp,0)<>0)
+ORDER BY B.Grupa, B.Symbol", 1, new DateTime(2026, 1, 31), "", "", 0, 0, "", -1);
+            Assert.True(lanroVio.CommonInfo.OpenSQLDataTable(sql, out DataTable first));
+            Assert.True(lanroVio.CommonInfo.OpenSQLDataTable(sql, out DataTable second));
+            Assert.Equal(first.Rows.Count, second.Rows.Count);
+            Assert.Contains("IloscSp", second.Columns.Cast<DataColumn>().Select(col => col.ColumnName));
         }
     }
 }

@@ -38,8 +38,11 @@ namespace Suite.Tests
         {
             public Baza()
             {
-                using var setup = Process.Start(new ProcessStartInfo("bash", "stubs/db/setup.sh") { WorkingDirectory = Root, UseShellExecute = false });
-                setup.WaitForExit();
+                using (var setup = Process.Start(new ProcessStartInfo("bash", "stubs/db/setup.sh") { WorkingDirectory = Root, UseShellExecute = false }))
+                    setup.WaitForExit();
+                // The host program's connection, which the manager's list and the tests' own queries go through.
+                CommonInfo.ConnectionString = Conn;
+                CommonInfo.OpenConnection(false);
             }
         }
 
@@ -108,7 +111,7 @@ namespace Suite.Tests
 
         static void AddEdit(F_PlugIns form) => typeof(F_PlugIns).GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
-        [Fact(Skip = "H11: hangs under the test host (a dialog left open), cause not found yet")]
+        [Fact]
         public void Register_PicksTheDllAndStoresItsInfo_AgainOnlyRestamps()
         {
             Exec($"DELETE FROM toolSysPlugIns WHERE NazwaMod='{Module}'");
@@ -131,7 +134,7 @@ namespace Suite.Tests
             Assert.Equal("tester", again["Uzytkownik"]);
         }
 
-        [Theory(Skip = "H11: hangs under the test host (a dialog left open), cause not found yet")]
+        [Theory]
         [InlineData("RENRONEX FK", "To nie jest wtyczka dla modułu RENRONEX FK")]
         [InlineData("RENRONEX-XX", "nie zawiera RENRONEXXX_Plugins.PlugInInfo")]
         public void Register_RefusesADllOfAnotherModule(string module, string message)
@@ -145,7 +148,7 @@ namespace Suite.Tests
             Assert.Empty(Rows(module).Rows);
         }
 
-        [Fact(Skip = "H11: hangs under the test host (a dialog left open), cause not found yet")]
+        [Fact]
         public void List_ShowsTheModulesPlugIns_DeleteAsksFirst()
         {
             Exec($"DELETE FROM toolSysPlugIns WHERE NazwaMod IN ('{Module}', 'INNY')");
@@ -184,7 +187,7 @@ namespace Suite.Tests
             }
         }
 
-        [Fact(Skip = "H11: hangs under the test host (a dialog left open), cause not found yet")]
+        [Fact]
         public void Download_FetchesThePlugInAndItsDependencyFromTheService()
         {
             string served = Path.Combine(Path.GetTempPath(), "talnonor-srv-" + Guid.NewGuid().ToString("N"));
@@ -227,7 +230,7 @@ namespace Suite.Tests
             }
         }
 
-        [Theory(Skip = "H11: hangs under the test host (a dialog left open), cause not found yet")]
+        [Theory]
         [InlineData("RENRONEX_A.dll", true)]
         [InlineData("sub/../RENRONEX_A.dll", true)]
         [InlineData("../RENRONEX_A.dll", false)]

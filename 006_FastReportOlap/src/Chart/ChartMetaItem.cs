@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using FastReport.Olap.Controls;
 using System.Drawing;
 using FastReport.Olap.Utils;
-using FastReport.DataVisualization.Charting;
+using System.Windows.Forms.DataVisualization.Charting;
 using FastReport.Olap.Spec;
 using System.IO;
 

@@ -29,6 +29,30 @@ namespace FastReport.Olap.Code
     /// <summary>The compiler of the language.</summary>
     public abstract CodeDomProvider GetCodeProvider();
 
+    /// <summary>The language name the code editor's lexer is made for.</summary>
+    protected abstract string LanguageName { get; }
+
+    private FastReport.Editor.Syntax.SyntaxParser parser;
+
+    /// <summary>The code editor's lexer of the language.</summary>
+    public FastReport.Editor.Syntax.SyntaxParser Parser
+    {
+      get
+      {
+        if (parser == null || parser.Language != LanguageName)
+          parser = new FastReport.Editor.Syntax.SyntaxParser(LanguageName);
+        return parser;
+      }
+    }
+
+    /// <summary>Hands the assemblies the script is compiled against to the lexer.</summary>
+    public void RegisterAssemblies()
+    {
+      Parser.Assemblies.Clear();
+      foreach (Assembly a in new[] { typeof(object).Assembly, typeof(System.Drawing.Color).Assembly, typeof(CodeHelperBase).Assembly })
+        Parser.Assemblies.Add(a.Location);
+    }
+
     /// <summary>A public field of the script class.</summary>
     internal abstract string FieldDeclaration(Type type, string name);
 
@@ -98,6 +122,8 @@ namespace FastReport.Olap.Code
 
   internal class CsCodeHelper : CodeHelperBase
   {
+    protected override string LanguageName => "CSharp";
+
     public CsCodeHelper(Slice.Slice slice) : base(slice)
     {
     }
@@ -155,6 +181,8 @@ namespace FastReport.Olap.Code
 
   internal class VbCodeHelper : CodeHelperBase
   {
+    protected override string LanguageName => "VisualBasic";
+
     public VbCodeHelper(Slice.Slice slice) : base(slice)
     {
     }

@@ -174,7 +174,7 @@ namespace FastReport.Olap.Highlight
                 SetImageIndex(icon, item.GetIntProp("ImageIndex"));
                 SetImageValue(icon, item.GetFloatProp("ImageValue"));
                 SetImageValueType(icon, item.GetProp("ImageValueType").XmlToContinuousHighlightValueType());
-                SetImageValueCondition(icon, item.GetBoolProp("ImageValueGE") ? ContinuousHighlightIconCondition.GreaterOrEqual : ContinuousHighlightIconCondition.LessThan);
+                SetImageValueCondition(icon, item.GetBoolProp("ImageValueGE") ? ContinuousHighlightIconCondition.GreaterOrEqual : ContinuousHighlightIconCondition.Greater);
             }
         }
 
@@ -605,7 +605,7 @@ namespace FastReport.Olap.Highlight
 				        // always with Middle. Each side then keeps a half minimum. Automatic
 				        // example: w = 200, maxBarWidth = 10, min = -50, max = 150 gives iX =
 				        // round(180 * 50 / 200) + 10 = 55.
-				        if (min < 0 && max > 0 && barAxisPosition == ContinuousHighlightBarAxisPosition.Automatic
+				        if (min < 0 && max > 0 && barAxisPosition == ContinuousHighlightBarAxisPosition.Auto
 					        || barAxisPosition == ContinuousHighlightBarAxisPosition.Middle)
                         {
 					        maxBarWidth /= 2;

@@ -217,5 +217,31 @@ namespace FastReport.Olap.Slice
             int indexInProp = axisTree.AxisTreeLevels[levelIndex + 1].Nodes[indexInLevel].SelfNode.IndexInProp;
             SetCellSizeByNode(levelIndex, indexInProp, measureIndex, additionalTotalIndex, value);
         }
+
+        /// <summary>Number of levels shown in the grid.</summary>
+        public int VisibleLevelsCount { get { return visibleLevelsCount; } }
+
+        /// <summary>Number of visible cells (nodes, totals) along the axis.</summary>
+        public int VisibleNodeCount { get { return visibleAxisNodes.count; } }
+
+        /// <summary>Describes the visible level visibleLevelIndex.</summary>
+        public AxisLevelInfo GetVisibleLevelInfo(int visibleLevelIndex)
+        {
+            return GetLevelInfo(GetIndexOfVisibleLevel(visibleLevelIndex));
+        }
+
+        /// <summary>Value of the visible cell in the visible level (null for a total above that level).</summary>
+        public Variant GetValue(int visibleLevelIndex, int visibleIndex)
+        {
+            int measureIndex = visibleAxisNodes.measureIndexes != null ? visibleAxisNodes.measureIndexes[visibleIndex] : 0;
+            return GetValueByAbsIndex(GetIndexOfVisibleLevel(visibleLevelIndex), visibleAxisNodes.indexes[visibleIndex], measureIndex, visibleAxisNodes.additionalTotalsIndexes[visibleIndex]);
+        }
+
+        /// <summary>Caption of the visible cell in the visible level, as the grid shows it.</summary>
+        public string GetCaption(int visibleLevelIndex, int visibleIndex)
+        {
+            int measureIndex = visibleAxisNodes.measureIndexes != null ? visibleAxisNodes.measureIndexes[visibleIndex] : 0;
+            return GetCaptionByAbsIndex(GetIndexOfVisibleLevel(visibleLevelIndex), visibleAxisNodes.indexes[visibleIndex], measureIndex, visibleAxisNodes.additionalTotalsIndexes[visibleIndex]);
+        }
     }
 }

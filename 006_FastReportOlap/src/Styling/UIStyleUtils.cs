@@ -18,8 +18,8 @@ namespace FastReport.Olap.Styling
         /// <returns></returns>
         public static Drawer NewDrawer()
         {
-            // Always a BarsDrawer, whatever style is chosen later.
-            return new BarsDrawer();
+            // The drawer that needs no Office colour tables of the toolbar library.
+            return new MonoDrawer();
         }
         /// <summary>
         /// Create new VScrollBar

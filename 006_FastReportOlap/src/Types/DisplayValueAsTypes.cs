@@ -24,6 +24,8 @@ namespace FastReport.Olap.Types
 		GrandTotalPercent = 0x20,
 		RowRank = 0x40,
 		ColRank = 0x80,
-		Nothing = 0
+		Nothing = 0,
+		/// <summary>The plain value: the form a measure has unless it is set otherwise.</summary>
+		Default = Value
 	}
 }

@@ -106,6 +106,12 @@ namespace FastReport.Olap.Utils
             return value == null || value is UnAssigned ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
+        /// <summary>The value as text in the given culture (e.g. a dot decimal separator for file formats).</summary>
+        public string ToString(IFormatProvider provider)
+        {
+            return value == null || value is UnAssigned ? "" : Convert.ToString(value, provider);
+        }
+
         public string ToString(string format)
         {
             return value is IFormattable f ? f.ToString(format, CultureInfo.CurrentCulture) : ToString();

@@ -41,6 +41,15 @@ namespace FastReport.Olap.Utils
             items.Add(item);
         }
 
+        /// <summary>Moves a child (or adds an item) to the given position among the children.</summary>
+        public void InsertItem(int index, XmlItem item)
+        {
+            if (item.Parent != null)
+                item.Parent.items.Remove(item);
+            item.Parent = this;
+            items.Insert(Math.Min(index, items.Count), item);
+        }
+
         public void Clear()
         {
             items.Clear();
@@ -175,7 +184,7 @@ namespace FastReport.Olap.Utils
             return sb.ToString();
         }
 
-        internal void ReadFrom(XmlReader r)
+        internal void ReadFrom(System.Xml.XmlReader r)
         {
             Name = r.Name;
             bool empty = r.IsEmptyElement;
@@ -244,7 +253,7 @@ namespace FastReport.Olap.Utils
             }
             XmlReaderSettings settings = new XmlReaderSettings { IgnoreComments = true, IgnoreWhitespace = true, CloseInput = false };
             XmlTextReader textReader = new XmlTextReader(stream) { Namespaces = false };
-            XmlReader r = XmlReader.Create(textReader, settings);
+            System.Xml.XmlReader r = System.Xml.XmlReader.Create(textReader, settings);
             while (r.Read())
             {
                 if (r.NodeType == XmlNodeType.Element)
@@ -268,6 +277,44 @@ namespace FastReport.Olap.Utils
         public void Dispose()
         {
             root = new XmlItem();
+        }
+    }
+
+    /// <summary>
+    /// Reads XML text from a stream into an <see cref="XmlItem"/>: the item takes the name, attributes and children of
+    /// the text's root element.
+    /// </summary>
+    public class XmlReader
+    {
+        private readonly Stream stream;
+
+        public XmlReader(Stream stream)
+        {
+            this.stream = stream;
+        }
+
+        /// <summary>Reads the root element into item; with <paramref name="allowCompressed"/> a gzip-packed stream is unpacked.</summary>
+        public void Read(XmlItem item, bool allowCompressed)
+        {
+            Stream s = stream;
+            if (allowCompressed && s.CanSeek)
+            {
+                long pos = s.Position;
+                int b1 = s.ReadByte(), b2 = s.ReadByte();
+                s.Position = pos;
+                if (b1 == 0x1f && b2 == 0x8b)
+                    s = new GZipStream(s, CompressionMode.Decompress, true);
+            }
+            XmlReaderSettings settings = new XmlReaderSettings { IgnoreComments = true, IgnoreWhitespace = true, CloseInput = false };
+            System.Xml.XmlReader r = System.Xml.XmlReader.Create(new XmlTextReader(s) { Namespaces = false }, settings);
+            while (r.Read())
+            {
+                if (r.NodeType == XmlNodeType.Element)
+                {
+                    item.ReadFrom(r);
+                    break;
+                }
+            }
         }
     }
 }

@@ -46,7 +46,10 @@ namespace FRPrintingForm
             Wsp_Klienci1_SprVAT,
             Wsp_ZestPlatn1_Termin,
             Wsp_Blankiet1Przel,
-            Wsp_ZestPrzelew1
+            Wsp_ZestPrzelew1,
+            // Monit in versions N and W, as the shared F_Monity asks for them
+            fk_MonitN,
+            fk_MonitW
         }
 
         /// <summary>
@@ -107,7 +110,9 @@ namespace FRPrintingForm
 
             panParAkt.Dock = DockStyle.Fill;
 
-            _iNrZest = nrZest;
+            _iNrZest = nrZest is zest.fk_MonitN or zest.fk_MonitW ? zest.Monit : nrZest;
+            if (nrZest is zest.fk_MonitN or zest.fk_MonitW)
+                reportVersion = nrZest == zest.fk_MonitN ? "N" : "W";
 
             dtpNaDzien.Value = DateTime.Now.Date;
             dtpDoDnia.Value = DateTime.Now.Date;
@@ -1450,7 +1455,7 @@ ORDER BY VS.IDWaluty, RP.DataPrz";
                             Dictionary<string, string> img2att = new Dictionary<string, string>();
 
                             frReport.Prepare();
-                            PDFExport pdfExport = new PDFExport();
+                            pdfExport = new PDFExport();
                             string attachFileName = Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("yyyyMMddHHmm") + "_" + (reportFriendlyName == String.Empty ? rptFileName : reportFriendlyName) + ".pdf");
                             frReport.Export(pdfExport, attachFileName);
 

@@ -4,6 +4,7 @@ namespace KSEF20
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Xml.Serialization;
+    using lanroVio;
 
     /// <summary>
     /// Root namespace applies to all child elements whose types declare no namespace of their own.

@@ -3,11 +3,12 @@ namespace KSEF20
     using System;
     using System.Collections.Generic;
     using System.Xml.Serialization;
+    using lanroVio;
 
     /// <summary>
     /// Body (Fa) of an FA(3) e-invoice: the members the registers read when an invoice is taken in.
     /// </summary>
-    public class TFa
+    public partial class TFa
     {
         public string KodWaluty { get; set; }
 
@@ -50,7 +51,7 @@ namespace KSEF20
         public byte P_18A { get; set; } = 2;
     }
 
-    public class TFaPlatnosc
+    public partial class TFaPlatnosc
     {
         /// <summary>1 when the invoice states it has been paid.</summary>
         public byte? Zaplacono { get; set; }

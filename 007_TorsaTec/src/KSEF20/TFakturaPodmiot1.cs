@@ -2,6 +2,7 @@ namespace KSEF20
 {
     using System.Collections.Generic;
     using System.Xml.Serialization;
+    using lanroVio;
 
     /// <summary>
     /// Seller section; optional parts are suppressed through the ShouldSerialize methods in the

@@ -2,6 +2,7 @@ namespace KSEF20
 {
     using System.Collections.Generic;
     using System.Xml.Serialization;
+    using lanroVio;
 
     /// <summary>
     /// Buyer section; the same omission rules as the seller apply to EORI, correspondence address

@@ -2,6 +2,7 @@ namespace KSEF20
 {
     using System.Collections.Generic;
     using System.Xml.Serialization;
+    using lanroVio;
 
     /// <summary>
     /// Third party section; Podmiot3 may repeat, one instance per element.

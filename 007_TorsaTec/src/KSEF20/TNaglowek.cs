@@ -2,6 +2,7 @@ namespace KSEF20
 {
     using System;
     using System.Xml.Serialization;
+    using lanroVio;
 
     public class TNaglowek
     {

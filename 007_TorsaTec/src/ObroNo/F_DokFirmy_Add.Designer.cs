@@ -31,7 +31,7 @@ namespace ObroNo
             System.Windows.Forms.Label lblUzytkownik;
             System.Windows.Forms.Label lblAktualizacja;
             System.Windows.Forms.Label lblData;
-            System.Windows.Forms.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_DokFirmy_Add));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_DokFirmy_Add));
             btnScanDoc = new Button();
             btnExit = new Button();
             btnSave = new Button();

@@ -42,7 +42,7 @@ namespace ObroNo
 
             // The same rights check makes SaveData return early, so the button state and the save
             // path stay consistent.
-            if (CommonInfo.LoginHasAppsRights("D", add: true, edit: false))
+            if (CommonInfo.LoginHasAppsRights("D", true, false))
             {
                 btnSave.Enabled = false;
             }
@@ -65,7 +65,7 @@ namespace ObroNo
         /// </summary>
         private void SaveData()
         {
-            if (CommonInfo.LoginHasAppsRights("D", add: true, edit: false)) return;
+            if (CommonInfo.LoginHasAppsRights("D", true, false)) return;
 
             // Control validators run first, then Validate for the form. A failed Validate leaves
             // the dialog open without a message.

@@ -517,7 +517,7 @@ Dalsza praca nie jest możliwa");
                         var tFile = System.IO.Path.GetTempFileName();
                         try
                         {
-                            wc.DownloadFile(@"http://aktualizacja.renronex.example/Pliki/update.ini", tFile);
+                            wc.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["UpdateIniUri"] ?? "http://aktualizacja.renronex.example/Pliki/update.ini", tFile);
                             if (System.IO.File.Exists(tFile))
                             {
                                 var sStationDbVersion = INIFile.ReadValue("DBInfo", "DBVersion", tFile);
@@ -948,7 +948,7 @@ Dalsza praca nie jest możliwa");
             var cform = CommonInfo.FindFormOpen<TorsaTec.F_Monity>();
             if (cform == null)
             {
-                cform = new TorsaTec.F_Monity(string.Empty, Convert.ToInt16(CommonInfo.CurrentIDContext))
+                cform = new TorsaTec.F_Monity(string.Empty, Convert.ToInt16(CommonInfo.CurrentIDContext), -1)
                 {
                     MdiParent = this
                 };
@@ -1153,7 +1153,7 @@ Dalsza praca nie jest możliwa");
             var cform = CommonInfo.FindFormOpen<TorsaTec.F_PrzelewyFormat>();
             if (cform == null)
             {
-                cform = new TorsaTec.F_PrzelewyFormat(Convert.ToInt16(CommonInfo.CurrentIDContext)) { MdiParent = this };
+                cform = new TorsaTec.F_PrzelewyFormat(Convert.ToInt16(CommonInfo.CurrentIDContext), -1) { MdiParent = this };
                 cform.Show();
                 return;
             }
@@ -1249,7 +1249,7 @@ Dalsza praca nie jest możliwa");
                 return;
             }
             cform.BringToFront();
-            ((LordaTo.F_ZestDef_Lista)cform).LoadData();
+            ((LordaTo.F_ZestDef_Lista)cform).LoadData(-1);
         }
         private void mnuJednostka_Click(object sender, EventArgs e)
         {

@@ -469,7 +469,7 @@ namespace ObroNo
             // 
             this.cbWaluta.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbWaluta.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cbWaluta.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbWaluta.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbWaluta.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbWaluta.FocusedForeColor = System.Drawing.Color.Black;
             this.cbWaluta.FormattingEnabled = true;

@@ -475,9 +475,9 @@ namespace ObroNo
             // pattern used to look up the last issued number, and the "false" form is the template
             // for the new number. <SD> and <IN> are filled in on both, so the lookup and the new
             // number agree on symbol and initials.
-            string _maska = CommonInfo.BuildSQLMask(maska, dtpDataPrz.Value, true);
+            string _maska = CommonInfo.BuildSQLMask(maska, (DateTime)dtpDataPrz.Value, true);
             string _search_maska = _maska.Replace("<SD>", _symbol_NrDok).Replace("<IN>", _inicjaly);
-            string _new_maska = CommonInfo.BuildSQLMask(maska, dtpDataPrz.Value, false);
+            string _new_maska = CommonInfo.BuildSQLMask(maska, (DateTime)dtpDataPrz.Value, false);
             string _search_new_maska = _new_maska.Replace("<SD>", _symbol_NrDok).Replace("<IN>", _inicjaly);
 
             // The last number is searched within the current context and year only.
@@ -1010,7 +1010,7 @@ namespace ObroNo
         #region Walidacja controlek
         private void dtpDataPrz_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            DateTime tmpDate = dtpDataPrz.Value.Date;
+            DateTime tmpDate = ((DateTime)dtpDataPrz.Value).Date;
 
             // The entry date must fall inside the reporting period passed by the caller, with both
             // ends included. Only the date part is compared.

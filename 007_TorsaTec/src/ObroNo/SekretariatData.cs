@@ -12,6 +12,9 @@ namespace ObroNo
     /// </summary>
     internal static class SekretariatData
     {
+        /// <summary>Kierunek korespondencji (tslRejestrTD.Kierunek): 1 - przychodząca, 0 - wychodząca.</summary>
+        internal enum Korespondencja : byte { Wychodzaca = 0, Przychodzaca = 1 }
+
         private const string SelectOkresySpraw = """
             SELECT        *
             FROM            tblOkresySpraw

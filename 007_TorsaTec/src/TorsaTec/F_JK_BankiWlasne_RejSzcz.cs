@@ -505,6 +505,8 @@ WHERE RE.ID={_id}");
             frmJKBankiWlasneRej?.LoadData(_id, false);
         }
 
+        private enum TypWydruku { raport, dokument, rozliczenie }
+
         private void PrintIt(TypWydruku typW)
         {
 

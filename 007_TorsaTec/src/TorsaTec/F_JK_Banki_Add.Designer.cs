@@ -314,7 +314,7 @@ namespace TorsaTec
             // 
             cbWaluta.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             cbWaluta.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            cbWaluta.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            cbWaluta.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             cbWaluta.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             cbWaluta.FocusedForeColor = System.Drawing.Color.Black;
             cbWaluta.FormattingEnabled = true;

@@ -778,7 +778,7 @@ namespace TorsaTec
             dgMain.DataSource = bs;
             dgMain.AutoGenerateColumns = false;
 
-            lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain);
+            lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain, true);
             foreach (DataGridViewColumn dgcol in dgMain.Columns)
             { dgcol.SortMode = DataGridViewColumnSortMode.NotSortable; }
 

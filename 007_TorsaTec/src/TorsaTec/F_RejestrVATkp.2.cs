@@ -18,7 +18,7 @@ namespace TorsaTec;
 
 public partial class F_RejestrVATkp : Form
 	{
-		private void AddEdit(bool addNew, bool fromKSEF = false)
+		private void AddEdit(bool addNew = true, bool fromKSEF = false)
 		{
 			if (LoginHasAppsRights("R", true))
 			{
@@ -672,7 +672,7 @@ public partial class F_RejestrVATkp : Form
 				currID = Convert.ToInt32(currRow["ID"]);
 			}
 
-			LoadData(currID, forceRefresh: true);
+			LoadData(currID, withFilter: true);
 		}
 
 		private void DataGridColumnSelector()
@@ -738,8 +738,8 @@ public partial class F_RejestrVATkp : Form
 				// The chosen account and bank name are saved per module and user, so later
 				// transfers reuse them.
 				FormSettingStore.SetUsersVarsText(ModuleName, LoginName, "Przelewy", "Konto",
-					ConnectionString, kontoZ);
-				FormSettingStore.SetUsersVarsText(ModuleName, LoginName, "Przelewy", "Bank", ConnectionString,
+					CommonInfo.ConnectionString, kontoZ);
+				FormSettingStore.SetUsersVarsText(ModuleName, LoginName, "Przelewy", "Bank", CommonInfo.ConnectionString,
 					f.CurrBankName());
 			}
 		}

@@ -116,14 +116,14 @@ public class F_RejestrVATkpWplaty : Form
 	{
 		InitializeComponent();
 		frmSettings = new FormSettingStore(base.Name);
-		CommonInfo.DataGridDoubleBuffered(dgMain, DoubleBuffered: true);
+		CommonInfo.DataGridDoubleBuffered(dgMain, true);
 		dgMain.AutoGenerateColumns = false;
 		dgcKontrahent.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgcPozDz.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgcKwota.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgcKwotaVAT.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		DataGridColumnSelector();
-		if (CommonInfo.LoginHasAppsRights("R", includeRS: true, showMessage: false))
+		if (CommonInfo.LoginHasAppsRights("R", readOnlyCheck: true, showMessage: false))
 		{
 			btnAdd.Enabled = false;
 			btnDelete.Enabled = false;
@@ -200,7 +200,7 @@ public class F_RejestrVATkpWplaty : Form
 	{
 		// Adding and editing are allowed only for logins with the "R" right and only when the
 		// context does not keep payments in the cash/bank register.
-		if (!CommonInfo.LoginHasAppsRights("R", includeRS: false, showMessage: false) || _kasaBank)
+		if (!CommonInfo.LoginHasAppsRights("R", readOnlyCheck: false, showMessage: false) || _kasaBank)
 		{
 			return;
 		}
@@ -265,7 +265,7 @@ public class F_RejestrVATkpWplaty : Form
 	{
 		// Delete runs when the "R" check with RS included fails, the opposite sense of the check
 		// in AddEdit. It also needs a current row and a Yes answer.
-		if (!CommonInfo.LoginHasAppsRights("R", includeRS: true, showMessage: false) && !_kasaBank && bs.Current is DataRowView && MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję wpłaty?", "Uwaga"))
+		if (!CommonInfo.LoginHasAppsRights("R", readOnlyCheck: true, showMessage: false) && !_kasaBank && bs.Current is DataRowView && MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję wpłaty?", "Uwaga"))
 		{
 			// The row is only marked deleted in dt. SaveData sends it to the database.
 			bs.RemoveCurrent();
@@ -275,7 +275,7 @@ public class F_RejestrVATkpWplaty : Form
 
 	private void SaveData()
 	{
-		if (!CommonInfo.LoginHasAppsRights("R", includeRS: true, showMessage: false))
+		if (!CommonInfo.LoginHasAppsRights("R", readOnlyCheck: true, showMessage: false))
 		{
 			if (Validate())
 			{

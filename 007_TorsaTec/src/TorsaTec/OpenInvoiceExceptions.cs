@@ -13,6 +13,11 @@ public sealed class KsefCertificateNotFoundException : Exception
 
 public class KsefOperationStatusException : Exception
 {
+    public KsefOperationStatusException(OperationStatusInfo status) : base(status.Message)
+    {
+        Status = status;
+    }
+
     public OperationStatusInfo Status { get; }
 }
 

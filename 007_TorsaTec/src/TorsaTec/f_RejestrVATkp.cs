@@ -272,7 +272,7 @@ namespace TorsaTec
 
 		SqlDataAdapter da;
 		bool simpleForm = false;
-		public void LoadData(int ID, bool withFilter)
+		public void LoadData(int ID, bool withFilter = true)
 		{
 			// Sort column and direction are captured before the grid is rebound, because assigning
 			// a new source drops the grid's sort.

@@ -252,7 +252,7 @@ namespace TorsaTec
 
         private void FilterIt()
         {
-            FilterDefinition fd = FilterDefinition.Builder()
+            FilterDefinition[] fd = FilterDefinition.Builder()
                   .AddDate("DataWplaty", "Data wpłaty")
                   .AddString("NrDokumentu", "Nr faktury/dok.")
                   .AddString("IDWaluty", "Waluta")

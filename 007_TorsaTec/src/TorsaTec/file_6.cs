@@ -4,6 +4,7 @@ using System.Data;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
+using lanroVio;
 
 namespace TorsaTec
 {
@@ -11,7 +12,7 @@ namespace TorsaTec
 	/// Uses the shared connection from CommonInfo; the command does not open or close it, so it
 	/// must already be open when DodajPrzelew is called.
 	/// </summary>
-	internal static class P88PrzelewyHelperClass
+	public static class P88PrzelewyHelperClass
 	{
 		/// <summary>
 		/// Dodanie przelewu do tabeli tblPrzelewy

@@ -130,7 +130,7 @@ namespace FRPrintingForm
             // These reports open the preview straight away when the form is shown, skipping
             // template selection. All other reports restore the preview-table checkbox and put
             // focus on the template list.
-            if (_iNrZest == zest.fk_TrObrP88 || _iNrZest == zest.fk_TranDekr || _iNrZest == zest.fk_TranKasaBank ||
+            if (_iNrZest == zest.fk_TrObrRENRONEX || _iNrZest == zest.fk_TranDekr || _iNrZest == zest.fk_TranKasaBank ||
                 _iNrZest == zest.fk_ZamRoku)
             {
                 LoadReport(TypWydruku.Preview);

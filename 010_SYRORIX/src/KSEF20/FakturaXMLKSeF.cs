@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;
 using System.ComponentModel;
+using lanroVio;
 using Globalization = System.Globalization;
 
 namespace KSEF20 {

@@ -278,7 +278,7 @@ namespace SYRORIX
       // 
       this.cbWaluta.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
       this.cbWaluta.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-      this.cbWaluta.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+      this.cbWaluta.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.cbWaluta.FocusedBackColor = System.Drawing.Color.LemonChiffon;
       this.cbWaluta.FocusedForeColor = System.Drawing.Color.Black;
       this.cbWaluta.FormattingEnabled = true;

@@ -385,7 +385,7 @@ namespace SYRORIX
                         }
                         else
                         {
-                            NazwaPrac((Guid)drv["UID_tblPracownicy"]);
+                            NazwaPrac((Guid)drv["UID_tblPracownicy"], -1, string.Empty);
                         }
 
                         break;
@@ -412,7 +412,7 @@ namespace SYRORIX
                         }
                         else
                         {
-                            NazwaKontr((int)drv["IDKontrahenta"]);
+                            NazwaKontr((int)drv["IDKontrahenta"], string.Empty);
                         }
 
                         break;
@@ -434,7 +434,7 @@ namespace SYRORIX
                         }
                         else
                         {
-                            NazwaUrzedu((int)drv["IDUrzedu"]);
+                            NazwaUrzedu((int)drv["IDUrzedu"], string.Empty);
                         }
 
                         break;
@@ -648,7 +648,7 @@ namespace SYRORIX
 
         private void btnKonto_Click(object sender, EventArgs e)
         {
-            WyszukajKonto();
+            WyszukajKonto(string.Empty);
         }
 
         private void btnZlecenie_Click(object sender, EventArgs e)
@@ -658,12 +658,12 @@ namespace SYRORIX
 
         private void btnOE_Click(object sender, EventArgs e)
         {
-            WyszukajOE();
+            WyszukajOE(string.Empty);
         }
 
         private void btnKontrahent_Click(object sender, EventArgs e)
         {
-            WyszukajKontr();
+            WyszukajKontr(string.Empty);
         }
 
         private void tbJNo_SelectedIndexChanged(object sender, EventArgs e)

@@ -376,7 +376,7 @@ namespace SYRORIX
         {
             string sqlA = "exec fkn_Wybrfaktury Null,Null,{0},Null,Null,Null,Null,Null,Null,1,{1},'{2}',{3},'{4}',{5},{6},{7},{8},{9},'{10}',{11}";
             DataTable dt1 = CommonInfo.OpenSQLDataTable(string.Format(sqlA, _Rozrachunki, TakSP, _UIDDok,
-                dtpDataZapl.Text.Length == 0 ? "Null" : "'" + dtpDataZapl.Value.ToString("yyyyMMdd") + "'",
+                dtpDataZapl.Text.Length == 0 ? "Null" : "'" + ((DateTime)dtpDataZapl.Value).ToString("yyyyMMdd") + "'",
                 Convert.ToString(tbROR.SelectedValue).Replace("'", "''"), Roznica.ToString("0.00", CultureInfo.InvariantCulture),
                 !panWaluta.Enabled ? "Null" : Convert.ToString(cbKurs.SelectedValue),
                 tbOE.Text.Length == 0 ? "Null" : "'" + tbOE.Text.Trim().Replace("'", "''") + "'",

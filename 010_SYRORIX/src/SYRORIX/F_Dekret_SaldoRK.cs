@@ -244,7 +244,7 @@ namespace SYRORIX
         frmSearch.DefaultFieldOperand = F_SearchForm.Operands.StartsWith;
         frmSearch.AutoSearch = true;
       }
-      frmSearch.ConnectionString = ConnectionString;
+      frmSearch.ConnectionString = CommonInfo.ConnectionString;
       if (frmSearch.ShowDialog() == DialogResult.OK)
       {
         if (frmSearch.KeyValue != null)

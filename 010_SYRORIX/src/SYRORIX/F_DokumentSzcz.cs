@@ -26,7 +26,7 @@ namespace SYRORIX
         private DataTable dt = new DataTable();
         private DataTable dtSK = new DataTable();
         private readonly bool NieKP;
-		private readonly BindingSource bsDetail = new BindingSource();
+		private BindingSource bsDetail = new BindingSource();
 
 		private DataTable dtDetail = new DataTable();
         private DataTable dtTyp;

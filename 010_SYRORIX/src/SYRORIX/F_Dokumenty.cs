@@ -21,6 +21,17 @@ namespace SYRORIX
         private BindingSource bs = new BindingSource();
         private DataTable dt = new DataTable();
         private DataTable dtDetail = new DataTable();
+        private BindingSource bsDetail = new BindingSource();
+        private Microsoft.Data.SqlClient.SqlDataAdapter da;
+        private Microsoft.Data.SqlClient.SqlDataAdapter daDetail;
+        private Microsoft.Data.SqlClient.SqlDataAdapter daWnMa;
+        private bool _Blokada;
+        private FormSettingStore frmSettings;
+        private bool _Odsw;
+        private bool _Ustaw2;
+        private bool _KP;
+        private bool TakBud;
+        private byte _NumDow;
 
         private bool _Start = true;
         private Guid _UID = Guid.Empty;
@@ -54,7 +65,7 @@ namespace SYRORIX
             // saved settings.
             frmSettings = new lanroVio.FormSettingStore(this.Name);
 
-            dgMain.DataGridDoubleBuffered(true);
+            CommonInfo.DataGridDoubleBuffered(dgMain, true);
             // Columns are defined in the designer; turning off auto-generation stops the bound
             // tables from adding extra columns for every field.
             dgMain.AutoGenerateColumns = false;
@@ -112,7 +123,7 @@ namespace SYRORIX
             dgcDataWystDok.HeaderCell.Style.Font = dgcTyp.HeaderCell.Style.Font;
             dgcTresc1.HeaderCell.Style.Font = dgcTyp.HeaderCell.Style.Font;
 
-            dgDetail.DataGridDoubleBuffered(true);
+            CommonInfo.DataGridDoubleBuffered(dgDetail, true);
             dgDetail.AutoGenerateColumns = false;
             dgcdetK.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgcdetB.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.Common;
 using TorsaTec;
+using static TorsaTec.P88XML_ImportDekCSV;
 using lanroVio;
 using gnCommonControls;
 using sellaVex;
@@ -78,7 +79,7 @@ namespace SYRORIX
         {
             InitializeComponent();
             dgMain.AutoGenerateColumns = false;
-            CommonInfo.DataGridDoubleBuffered(dgMain, doubleBuffered: true);
+            CommonInfo.DataGridDoubleBuffered(dgMain, true);
             frmSetting = new FormSettingStore(base.Name);
         }
 

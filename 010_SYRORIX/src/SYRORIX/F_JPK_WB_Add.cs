@@ -321,7 +321,7 @@ namespace SYRORIX
             #region Naglowek
             TNaglowek Naglowek = new TNaglowek();
             Naglowek.KodFormularza = new TNaglowekKodFormularza();
-            Naglowek.WariantFormularza = _Wersja;
+            Naglowek.WariantFormularza = (sbyte)_Wersja;
             Naglowek.DataWytworzeniaJPK = DateTime.Now;
 
             Naglowek.CelZlozenia = Convert.ToSByte(tbCel.Text);

@@ -102,7 +102,7 @@ namespace SYRORIX
 			// Only the designer columns are shown. Each one binds through DataPropertyName to a
 			// query alias.
 			dgMain.AutoGenerateColumns = false;
-			CommonInfo.DataGridDoubleBuffered(dgMain, isDoubleBuffered: true);
+			CommonInfo.DataGridDoubleBuffered(dgMain, true);
 			dgcPowUz.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 			dgcPowUzGm.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 			dgcPowMie.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;

@@ -423,7 +423,7 @@ namespace SYRORIX
                     string tempFile = System.IO.Path.GetTempFileName();
                     try
                     {
-                        wc.DownloadFile("http://aktualizacja.example/Pliki/update.ini", tempFile);
+                        wc.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["UpdateIniUri"] ?? "http://aktualizacja.example/Pliki/update.ini", tempFile);
 
                         if (System.IO.File.Exists(tempFile))
                         {

@@ -21,7 +21,7 @@ namespace SYRORIX
 				// row at all, the handler does nothing and shows no message.
 				if ((bool)dataTable.Rows[0]["Tak"])
 				{
-					if (!CommonInfo.LoginHasAppsRights("A", bShowMsg: false, bPriority: true))
+					if (!CommonInfo.LoginHasAppsRights("A", false, false))
 					{
 						return;
 					}
@@ -49,7 +49,7 @@ namespace SYRORIX
 			{
 				if ((bool)dataTable.Rows[0]["Tak"])
 				{
-					if (!CommonInfo.LoginHasAppsRights("A", bShowMsg: false, bPriority: true))
+					if (!CommonInfo.LoginHasAppsRights("A", false, false))
 					{
 						return;
 					}
@@ -72,7 +72,7 @@ namespace SYRORIX
 		{
 			// Opens nothing when the rights check fails or the form is already open. In both cases
 			// no message is shown.
-			if (CommonInfo.LoginHasAppsRights("D", bShowMsg: false, bPriority: true) && CommonInfo.FindFormOpen("F_KasowanieArch") == null)
+			if (CommonInfo.LoginHasAppsRights("D", false, false) && CommonInfo.FindFormOpen("F_KasowanieArch") == null)
 			{
 				using F_KasowanieArch f_KasowanieArch = new F_KasowanieArch();
 				f_KasowanieArch.ShowDialog();
@@ -81,7 +81,7 @@ namespace SYRORIX
 
 		private void mnuInne_OdtwP_Click(object sender, EventArgs e)
 		{
-			if (CommonInfo.LoginHasAppsRights("D", bShowMsg: false, bPriority: true) && CommonInfo.FindFormOpen("F_OdtwPaczki") == null)
+			if (CommonInfo.LoginHasAppsRights("D", false, false) && CommonInfo.FindFormOpen("F_OdtwPaczki") == null)
 			{
 				using F_OdtwPaczki f_OdtwPaczki = new F_OdtwPaczki(-1, string.Empty, Guid.Empty);
 				f_OdtwPaczki.ShowDialog();
@@ -90,7 +90,7 @@ namespace SYRORIX
 
 		private void mnuInne_SprDef_Click(object sender, EventArgs e)
 		{
-			if (!CommonInfo.LoginHasAppsRights("F", bShowMsg: false, bPriority: true))
+			if (!CommonInfo.LoginHasAppsRights("F", false, false))
 			{
 				return;
 			}
@@ -150,7 +150,7 @@ namespace SYRORIX
 
 		private void mnuInne_PrzeliczenieOperacjiGospodarczej_Click(object sender, EventArgs e)
 		{
-			if (CommonInfo.LoginHasAppsRights("D", bShowMsg: false, bPriority: true) && CommonInfo.FindFormOpen("F_UstawKwoteOpGosp") == null)
+			if (CommonInfo.LoginHasAppsRights("D", false, false) && CommonInfo.FindFormOpen("F_UstawKwoteOpGosp") == null)
 			{
 				using F_UstawKwoteOpGosp f_UstawKwoteOpGosp = new F_UstawKwoteOpGosp(-1, string.Empty, string.Empty);
 				f_UstawKwoteOpGosp.ShowDialog();

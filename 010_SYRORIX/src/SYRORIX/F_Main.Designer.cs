@@ -2127,7 +2127,7 @@ namespace SYRORIX
             mnuPomoc_PomocRENRONEX.Name = "mnuPomoc_PomocRENRONEX";
             mnuPomoc_PomocRENRONEX.Size = new System.Drawing.Size(233, 22);
             mnuPomoc_PomocRENRONEX.Text = "Pomoc zdalna RENRONEX";
-            mnuPomoc_PomocRENRONEX.Click += mnuPomoc_PomocRENRONEX_Click;
+            mnuPomoc_PomocRENRONEX.Click += mnuPomoc_PomocP88_Click;
             // 
             // mnuPomoc_PomocRustDesk
             // 

@@ -147,11 +147,9 @@ namespace SYRORIX
 
 
         #region Funkcje prywatne
-        [GeneratedRegex("[^a-zA-Z0-9_]+")]
-        private static partial System.Text.RegularExpressions.Regex RemoveSpecialCharPattern { get; }
+        private static System.Text.RegularExpressions.Regex RemoveSpecialCharPattern { get; } = new System.Text.RegularExpressions.Regex("[^a-zA-Z0-9_]+");
 
-        [GeneratedRegex("^(expr[|][sdn][|])")]
-        private static partial System.Text.RegularExpressions.Regex FormulaPattern { get; }
+        private static System.Text.RegularExpressions.Regex FormulaPattern { get; } = new System.Text.RegularExpressions.Regex("^(expr[|][sdn][|])");
 
         /// <summary>
         /// Doubles single quotes so the value can sit inside a '...' SQL literal. Null becomes an

@@ -1,3 +1,4 @@
+using System.Data;
 namespace SYRORIX;
 
 public partial class F_RejestrVAT_kopia : Form

@@ -181,7 +181,7 @@ namespace SYRORIX
         {
             // The saved setting is a list of column names, each followed by ';', as written by
             // tsmItm_Click.
-            columns2hide = FK.Logic.frmSettings.GetSettingValue(this, "dgMainColumns2Hide", string.Empty);
+            columns2hide = frmSettings.GetSettingValue(this, "dgMainColumns2Hide", string.Empty);
             string[] colName = new string[] { "dgcPP1", "dgcFaktura", "dgcIDKontrahenta", "dgcKontrahent", "dgcNIP", "dgcDataWystawienia", "dgcDataDostawy", "dgcKwota", "dgcKwotaW", "dgcIDWaluty",
                 "dgcTerminZaplaty", "dgcSposobZaplaty", "dgcKosztyM", "dgcClo", "dgcPodatekI", "dgcAkcyza", "dgcMP",
                 "dgcPow", "dgcTyp", "dgcFakturaK", "dgcDataOdK", "dgcDataDoK", "dgcDataWystawieniaK", "dgcDataSprzedazyK", "dgcW2",
@@ -222,7 +222,7 @@ namespace SYRORIX
                     sb.Append(((string)mi.Tag) + ";");
             }
             columns2hide = sb.ToString();
-            FK.Logic.frmSettings.SetSettingValue(this, "dgMainColumns2Hide", columns2hide);
+            frmSettings.SetSettingValue(this, "dgMainColumns2Hide", columns2hide);
         }
 
         #endregion
@@ -300,7 +300,7 @@ namespace SYRORIX
 
         private void F_RejestryVAT_FormClosed(object sender, FormClosedEventArgs e)
         {
-            FK.Logic.frmSettings.SaveSettings(this);
+            frmSettings.SaveSettings(this);
             // The related F_SekretariatPoz window, if open, is closed together with this one.
             Form spoz = CommonInfo.FindFormOpen("F_SekretariatPoz");
             if (spoz != null)
@@ -308,7 +308,7 @@ namespace SYRORIX
         }
         private void F_RejestryVAT_Shown(object sender, EventArgs e)
         {
-            FK.Logic.frmSettings.ApplySettings(this);
+            frmSettings.ApplySettings(this);
             Blokady();
             // When this rights check returns true, adding, editing and deleting are switched off.
             if (CommonInfo.LoginHasAppsRights("D", true, false))

@@ -731,7 +731,7 @@ namespace SYRORIX
         /// </summary>
         void NazwaKonta()
         {
-            string konto = tbKonto.Text;
+            string konto = this.tbKonto.Text;
 
             if (konto.Length == 0)
             {

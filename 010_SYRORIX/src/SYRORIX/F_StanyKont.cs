@@ -227,7 +227,7 @@ public class F_StanyKont : Form
         InitializeComponent();
         dgMain.DataSource = bs;
         dgMain.AutoGenerateColumns = false;
-        lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain, doubled: true);
+        lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain, true);
         dgcTyp.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         dgcRozw.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         dgcJN.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -261,7 +261,7 @@ public class F_StanyKont : Form
         dgcZ.HeaderCell.Style.Font = dgcTyp.HeaderCell.Style.Font;
         dgRazem.DataSource = bs1;
         dgRazem.AutoGenerateColumns = false;
-        lanroVio.CommonInfo.DataGridDoubleBuffered(dgRazem, doubled: true);
+        lanroVio.CommonInfo.DataGridDoubleBuffered(dgRazem, true);
         dgcTyp1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         dgcRozw1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         dgcJN1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -272,7 +272,7 @@ namespace SYRORIX
             // 
             // cbKodowanie
             // 
-            this.cbKodowanie.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbKodowanie.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbKodowanie.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbKodowanie.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbKodowanie.FocusedForeColor = System.Drawing.Color.Black;
@@ -297,7 +297,7 @@ namespace SYRORIX
             // 
             // cbFormatDaty
             // 
-            this.cbFormatDaty.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbFormatDaty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbFormatDaty.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbFormatDaty.FocusedForeColor = System.Drawing.Color.Black;
             this.cbFormatDaty.FormattingEnabled = true;

@@ -83,10 +83,10 @@ namespace SYRORIX
 
         private ParMT940 parMT940 = new ParMT940();
         private P88XML_WB xmlWB = new P88XML_WB();
-        private P88_Wyciag Wyciag = new P88_Wyciag();
-        private List<P88_Wyciag> Wyciagi = new List<P88_Wyciag>();
-        private P88_WB_Operacja WyciagOperacja = new P88_WB_Operacja();
-        private List<P88_WB_Operacja> WyciagOperacje = new List<P88_WB_Operacja>();
+        private RENRONEX_Wyciag Wyciag = new RENRONEX_Wyciag();
+        private List<RENRONEX_Wyciag> Wyciagi = new List<RENRONEX_Wyciag>();
+        private RENRONEX_WB_Operacja WyciagOperacja = new RENRONEX_WB_Operacja();
+        private List<RENRONEX_WB_Operacja> WyciagOperacje = new List<RENRONEX_WB_Operacja>();
         private DateTime DataWyc = DateTime.MinValue;
         private string RachWyc = "";
         private string NrWyc = "";
@@ -186,10 +186,10 @@ namespace SYRORIX
 
                 // Parsed state from an earlier run is discarded before reading a new file.
                 xmlWB = new P88XML_WB();
-                Wyciag = new P88_Wyciag();
-                Wyciagi = new List<P88_Wyciag>();
-                WyciagOperacja = new P88_WB_Operacja();
-                WyciagOperacje = new List<P88_WB_Operacja>();
+                Wyciag = new RENRONEX_Wyciag();
+                Wyciagi = new List<RENRONEX_Wyciag>();
+                WyciagOperacja = new RENRONEX_WB_Operacja();
+                WyciagOperacje = new List<RENRONEX_WB_Operacja>();
                 lblUwagi.Text = "Prosze czekać - trwa transmisja";
                 Application.DoEvents();
 
@@ -638,8 +638,8 @@ namespace SYRORIX
             DataWyc20 = DateTime.MinValue;
             RachWyc20 = "";
             NrWyc20 = "";
-            Wyciag = new P88_Wyciag();
-            WyciagOperacje = new List<P88_WB_Operacja>();
+            Wyciag = new RENRONEX_Wyciag();
+            WyciagOperacje = new List<RENRONEX_WB_Operacja>();
             F_ProgressForm pForm = null;
 
             pForm = new F_ProgressForm();
@@ -933,8 +933,8 @@ namespace SYRORIX
                 }
                 else return;
 
-                Wyciag = new P88_Wyciag();
-                WyciagOperacje = new List<P88_WB_Operacja>();
+                Wyciag = new RENRONEX_Wyciag();
+                WyciagOperacje = new List<RENRONEX_WB_Operacja>();
                 Wyciag.DataWyc = DataWyc;
                 Wyciag.NumerWyc = NrWyc;
                 Wyciag.Rachunek = RachWyc;
@@ -979,7 +979,7 @@ namespace SYRORIX
                 // detail while this flag is set.
                 takP = true;
 
-                WyciagOperacja = new P88_WB_Operacja();
+                WyciagOperacja = new RENRONEX_WB_Operacja();
                 
                 // Positions count operations within the whole file. A skipped GVC decrements the
                 // counter so numbering stays continuous.
@@ -1426,7 +1426,7 @@ namespace SYRORIX
 
             // A new instance is needed because the stored one is held by reference in
             // WyciagOperacje.
-            WyciagOperacja = new P88_WB_Operacja();
+            WyciagOperacja = new RENRONEX_WB_Operacja();
         }
 
         /// <summary>

@@ -672,7 +672,7 @@ namespace SYRORIX
                             }
                         }
                         drv["DataKs"] = dtpDataKs.Value;
-                        if (d1 == DateTime.MinValue) DataOper = dtpDataKs.Value; else DataOper = d1;
+                        if (d1 == DateTime.MinValue) DataOper = (DateTime)dtpDataKs.Value; else DataOper = d1;
                         drv["Aktualizacja"] = DateTime.Now;
                         drv["Uzytkownik"] = CommonInfo.LoginName;
                         bs.ResetCurrentItem();

@@ -93,7 +93,7 @@ namespace SYRORIX
 				Uid = (Guid)rw["UID"];
 			}
 
-			using (var fChild = new F_TransCzCollectTyp_Add(owner: this, id_FKCzjk: this._JK, _RokObr: this._RokObr, UID_TypCz: Uid))
+			using (var fChild = new F_TransCzCollectTyp_Add(this, this._JK, this._RokObr, Uid))
 			{
 				DialogResult dr = fChild.ShowDialog();
 				if (dr == DialogResult.OK)

@@ -193,7 +193,7 @@ public class F_TransKasa : Form
 
 	private void SaveData(bool Zamknij)
 	{
-		if (CommonInfo.LoginHasAppsRights("T", canEdit: true))
+		if (CommonInfo.LoginHasAppsRights("T", true))
 		{
 			return;
 		}
@@ -555,7 +555,7 @@ public class F_TransKasa : Form
 		tbKontoMa.Text = frmSettings.GetSettingValue("xKontoMa", "");
 		tbEto.Text = frmSettings.GetSettingValue("xEto", "");
 		Text = Text + "   - " + _OkrSpr;
-		if (CommonInfo.LoginHasAppsRights("T", canEdit: true))
+		if (CommonInfo.LoginHasAppsRights("T", true))
 		{
 			_Blokada = true;
 			btnSave.Enabled = false;
@@ -1057,7 +1057,7 @@ public class F_TransKasa : Form
 		dtpDataDow.BeginInit();
 		dtpDataKs.BeginInit();
 		panKeys.SuspendLayout();
-		errorProv.BeginInit();
+		((System.ComponentModel.ISupportInitialize)errorProv).BeginInit();
 		SuspendLayout();
 		flpHeader.AutoScroll = true;
 		flpHeader.Controls.Add(panWyb);
@@ -1593,7 +1593,7 @@ public class F_TransKasa : Form
 		dtpDataDow.EndInit();
 		dtpDataKs.EndInit();
 		panKeys.ResumeLayout(false);
-		errorProv.EndInit();
+		((System.ComponentModel.ISupportInitialize)errorProv).EndInit();
 		ResumeLayout(false);
 	}
 }

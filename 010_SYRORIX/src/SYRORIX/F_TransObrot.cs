@@ -870,7 +870,7 @@ namespace SYRORIX
             if (ffv != null)  //Jak znajdzie zamyka
                 ffv.Close();
 
-            ffv = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_TrObrP88);
+            ffv = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_TrObrRENRONEX);
             ffv.Text += "    Transmisja danych z systemu P88-Obrót ";
             ffv.CurrID = (int)_IDt;                    //oddaje id dowodu
             if (rbPowtorzenie.Checked)

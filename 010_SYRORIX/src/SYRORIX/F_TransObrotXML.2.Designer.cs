@@ -828,7 +828,7 @@ namespace SYRORIX
             this.Activated += new System.EventHandler(this.F_TransObrotXML_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_TransObrotXML_FormClosed);
             this.Shown += new System.EventHandler(this.F_TransObrotXML_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_TransObrotXML_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_TransObrot_XML_KeyDown);
             this.flpHeader.ResumeLayout(false);
             this.flpHeader.PerformLayout();
             this.panInfo.ResumeLayout(false);
@@ -852,5 +852,68 @@ namespace SYRORIX
             this.ResumeLayout(false);
 
         }
+    
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.FlowLayoutPanel flpHeader;
+        private System.Windows.Forms.Panel panInfo;
+        private gnCommonControls.gnComboBoxCtrl cbWtyczka;
+        private System.Windows.Forms.Label lWtyczka;
+        private System.Windows.Forms.Label label7;
+        private gnCommonControls.gnComboBoxCtrlEx cbSposob;
+        private System.Windows.Forms.Button btnPlik;
+        private gnCommonControls.gnTextBoxCtrl tbPlik;
+        private System.Windows.Forms.Panel panZakresDat;
+        private System.Windows.Forms.GroupBox gbTypDokumentu;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblRodzajFaktury;
+        private gnCommonControls.gnComboBoxCtrlEx cbRodzajFaktury;
+        private System.Windows.Forms.RadioButton rbSprzedaz;
+        private System.Windows.Forms.RadioButton rbZakupy;
+        private gnCommonControls.gnDateTimePicker dtpDoDnia;
+        private System.Windows.Forms.Label lblDoDnia;
+        private gnCommonControls.gnDateTimePicker dtpOdDnia;
+        private System.Windows.Forms.Label lblDataOd;
+        private System.Windows.Forms.Panel panParametry;
+        private System.Windows.Forms.Label lblKontrahentID;
+        private System.Windows.Forms.CheckBox chbNieSzukajID;
+        private System.Windows.Forms.GroupBox gbKolejnosc;
+        private System.Windows.Forms.RadioButton rbTypKod;
+        private System.Windows.Forms.RadioButton rbTypDow;
+        private System.Windows.Forms.RadioButton rbLP;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.CheckBox chbZamJakoFa;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.CheckBox chbKontr;
+        private System.Windows.Forms.Label label5;
+        private gnCommonControls.gnComboBoxCtrlEx cbRej;
+        private System.Windows.Forms.Label label2;
+        private gnCommonControls.gnTextBoxCtrl tbMag;
+        private System.Windows.Forms.Label label9;
+        private gnCommonControls.gnComboBoxCtrlEx cbWaluta1;
+        private System.Windows.Forms.Label lblPuste;
+        private gnCommonControls.gnComboBoxCtrlEx cbMag;
+        private System.Windows.Forms.Label label3;
+        private gnCommonControls.gnComboBoxCtrlEx cbPaczki;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.CheckBox xMagOs;
+        private System.Windows.Forms.Panel panRej;
+        private System.Windows.Forms.CheckBox x54;
+        private System.Windows.Forms.CheckBox xPPf;
+        private System.Windows.Forms.CheckBox xPP;
+        private gnCommonControls.gnDateTimePicker dtpDataDow;
+        private System.Windows.Forms.Label label13;
+        private gnCommonControls.gnDateTimePicker dtpDataKs;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label10;
+        private gnCommonControls.gnComboBoxCtrlEx cbTypD;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label lblUwagi;
+        private System.Windows.Forms.Panel panKeys;
+        private System.Windows.Forms.Button btnAlg;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.ErrorProvider errorProv;
+        private System.Windows.Forms.ToolTip toolTip;
+        private System.Windows.Forms.Label lblRodzajDaty;
     }
 }

@@ -2,6 +2,7 @@ using FastReport;
 using FastReport.Export.Pdf;
 using Microsoft.Data.SqlClient;
 using TorsaTec;
+using static TorsaTec.P88XMLDokumenty;
 using lanroVio;
 using PdfiumViewer;
 using System;

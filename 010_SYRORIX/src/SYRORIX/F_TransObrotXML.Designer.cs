@@ -424,7 +424,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                Fi.Close();
             }
             
-            F_PrintFR f3 = new F_PrintFR(F_PrintFR.zest.fk_TrObrP88_XML);
+            F_PrintFR f3 = new F_PrintFR(F_PrintFR.zest.fk_TrObrRENRONEX_XML);
             f3.Text = f3.Text + "    Transmisja danych z pliku w formacie  P88-Obrót-XML";
             f3.CurrName = "Transmisja danych z pliku w formacie  P88-Obrót-XML";
             f3.CurrTextID1 = _OkrSpr;

@@ -55,6 +55,9 @@ namespace SYRORIX
         private P88XMLFaktury Faktury = new P88XMLFaktury();
         private P88XMLDokumenty Dokumenty = new P88XMLDokumenty();
 
+        /// <summary>Choices of cbRodzajFaktury, in the list's order: any invoices, domestic only, WDT only, WDU only, export only.</summary>
+        private enum TypeOfinvoiceAttr : byte { All, ToColumns, Netto, Unia, Export }
+
         /// <summary>
         /// Type of the loaded file: 0 none or rejected, 1 invoices, 2 accounting documents.
         /// </summary>

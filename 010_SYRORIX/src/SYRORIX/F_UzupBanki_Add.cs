@@ -268,7 +268,7 @@ namespace SYRORIX
         {
             // The new-client form is seeded with the trimmed account number. An empty account is
             // passed as an empty string.
-            using var L20FWydruk = new TorsaTec.F_Klienci_Add((drv["NumerRachunku"] as string ?? string.Empty).Trim());
+            using var L20FWydruk = new TorsaTec.F_Klienci_Add(-1, (drv["NumerRachunku"] as string ?? string.Empty).Trim());
             if (L20FWydruk.ShowDialog() == DialogResult.OK)
             {
                 NazwaKontr(L20FWydruk.CurrIDOdbiorcy, string.Empty);

@@ -347,14 +347,14 @@ public partial class F_ZestW_Def : Form
 		}
 		dgMain.DataSource = bs;
 		dgMain.AutoGenerateColumns = false;
-		CommonInfo.DataGridDoubleBuffered(dgMain, doubleBuffered: true);
+		CommonInfo.DataGridDoubleBuffered(dgMain, true);
 		dgcNrSpr.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgcNrSpr.HeaderCell.Style.Font = new Font(dgMain.Font.Name, 10f, FontStyle.Regular);
 		dgcNazwa.HeaderCell.Style.Font = dgcNrSpr.HeaderCell.Style.Font;
 		dgcUzytkownik.HeaderCell.Style.Font = dgcNrSpr.HeaderCell.Style.Font;
 		dgMainW.DataSource = bsW;
 		dgMainW.AutoGenerateColumns = false;
-		CommonInfo.DataGridDoubleBuffered(dgMainW, doubleBuffered: true);
+		CommonInfo.DataGridDoubleBuffered(dgMainW, true);
 		dgcWiersz.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgcBezW.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 		dgcKolorW.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -365,7 +365,7 @@ public partial class F_ZestW_Def : Form
 		dgcKolorW.HeaderCell.Style.Font = dgcWiersz.HeaderCell.Style.Font;
 		dgMainK.DataSource = bsW;
 		dgMainK.AutoGenerateColumns = false;
-		CommonInfo.DataGridDoubleBuffered(dgMainK, doubleBuffered: true);
+		CommonInfo.DataGridDoubleBuffered(dgMainK, true);
 		dgcKolumna.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgcBezK.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 		dgcKolorK.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -376,7 +376,7 @@ public partial class F_ZestW_Def : Form
 		dgcKolorK.HeaderCell.Style.Font = dgcWiersz.HeaderCell.Style.Font;
 		dgMainS.DataSource = bsS;
 		dgMainS.AutoGenerateColumns = true;
-		CommonInfo.DataGridDoubleBuffered(dgMainS, doubleBuffered: true);
+		CommonInfo.DataGridDoubleBuffered(dgMainS, true);
 		frmSettings = new FormSettingStore(base.Name);
 	}
 
@@ -1015,7 +1015,7 @@ public partial class F_ZestW_Def : Form
 	/// </summary>
 	private void AddEdit(bool addNew)
 	{
-		if (CommonInfo.LoginHasAppsRights("D", throwDemo: true))
+		if (CommonInfo.LoginHasAppsRights("D", true))
 		{
 			return;
 		}
@@ -1046,7 +1046,7 @@ public partial class F_ZestW_Def : Form
 
 	private void AddEditW(bool addNew)
 	{
-		if (CommonInfo.LoginHasAppsRights("D", throwDemo: true))
+		if (CommonInfo.LoginHasAppsRights("D", true))
 		{
 			return;
 		}
@@ -1079,7 +1079,7 @@ public partial class F_ZestW_Def : Form
 
 	private void AddEditK(bool addNew)
 	{
-		if (CommonInfo.LoginHasAppsRights("D", throwDemo: true))
+		if (CommonInfo.LoginHasAppsRights("D", true))
 		{
 			return;
 		}
@@ -1110,7 +1110,7 @@ public partial class F_ZestW_Def : Form
 
 	private void EditKomorka(string xx)
 	{
-		if (CommonInfo.LoginHasAppsRights("D", throwDemo: true))
+		if (CommonInfo.LoginHasAppsRights("D", true))
 		{
 			return;
 		}
@@ -1139,7 +1139,7 @@ public partial class F_ZestW_Def : Form
 
 	private void DeleteKomorka(string xx)
 	{
-		if (CommonInfo.LoginHasAppsRights("D", throwDemo: true))
+		if (CommonInfo.LoginHasAppsRights("D", true))
 		{
 			return;
 		}
@@ -1166,7 +1166,7 @@ public partial class F_ZestW_Def : Form
 
 	private void DeleteIt()
 	{
-		if (!CommonInfo.LoginHasAppsRights("D", throwDemo: true) && bs.Current != null)
+		if (!CommonInfo.LoginHasAppsRights("D", true) && bs.Current != null)
 		{
 			// Remembers the record above the deleted one. If the deleted report disappears after
 			// the reload, the selection moves there instead of jumping to the top.
@@ -1194,7 +1194,7 @@ public partial class F_ZestW_Def : Form
 
 	private void DeleteItW()
 	{
-		if (!CommonInfo.LoginHasAppsRights("D", throwDemo: true) && bsW.Current != null && sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć wiersz nr " + Convert.ToString(((DataRowView)bsW.Current)["Wiersz"]) + " ?", "Uwaga!!!"))
+		if (!CommonInfo.LoginHasAppsRights("D", true) && bsW.Current != null && sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć wiersz nr " + Convert.ToString(((DataRowView)bsW.Current)["Wiersz"]) + " ?", "Uwaga!!!"))
 		{
 			Guid gUID = Guid.Empty;
 			if (bsW.Count > 1 && bsW.Position > 0)
@@ -1212,7 +1212,7 @@ public partial class F_ZestW_Def : Form
 
 	private void DeleteItK()
 	{
-		if (!CommonInfo.LoginHasAppsRights("D", throwDemo: true) && bsK.Current != null && sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć kolumne nr " + Convert.ToString(((DataRowView)bsK.Current)["Kolumna"]) + " ?", "Uwaga!!!"))
+		if (!CommonInfo.LoginHasAppsRights("D", true) && bsK.Current != null && sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć kolumne nr " + Convert.ToString(((DataRowView)bsK.Current)["Kolumna"]) + " ?", "Uwaga!!!"))
 		{
 			Guid gUID = Guid.Empty;
 			if (bsK.Count > 1 && bsK.Position > 0)

@@ -346,7 +346,7 @@ public partial class F_ZgodnRej : Form {
     private void DeleteIt1() {
         if (CommonInfo.LoginHasAppsRights("D", true, false)) { return; }
         // Needs a current row and the user's confirmation before anything is removed.
-        if (bs1.Current != null && MsgBox.YesNo("Czy na pewno chcesz usunąć tę pozycje  ?", "Uwaga!!!")) {
+        if (bs1.Current != null && sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć tę pozycje  ?", "Uwaga!!!")) {
             Guid UIDp = Guid.Empty;
             // Remembers the row just above the one being deleted as the position hint. When the
             // first row or the only row is deleted, the hint stays Guid.Empty.

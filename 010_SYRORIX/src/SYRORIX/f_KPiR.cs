@@ -333,7 +333,7 @@ ORDER BY DataOd";
             this.frmSettings.ApplySettings(this);
             // The "approved batches only" choice is restored from saved settings before the first
             // load; 1 means checked.
-            chbTylkoPaczkiZatw.Checked = this.frmSettings.GetSettingValue("TypPaczek", 0) == 1;
+            chbTylkoPaczkiZatw.Checked = this.frmSettings.GetSettingValue("TypPaczek", "0") == "1";
             // Without a fiscal year neither the lists nor the data are loaded and _Start stays
             // true, so combo and checkbox changes never trigger a reload.
             if (_RokObr == string.Empty)
@@ -420,7 +420,7 @@ ORDER BY DataOd";
             {
                 // The setting is saved only on user clicks, so restoring it in Shown does not
                 // write it back.
-                this.frmSettings.SetSettingValue("TypPaczek", chbTylkoPaczkiZatw.Checked ? 1 : 0);
+                this.frmSettings.SetSettingValue("TypPaczek", chbTylkoPaczkiZatw.Checked ? "1" : "0");
                 LoadData(Guid.Empty);
             }
         }

@@ -430,6 +430,5 @@ namespace TorsaTec
 			return suffix is "_A" or "_U" or "_W" ? suffix : string.Empty;
 		}
 
-		private sealed record ReferencePatternIndex(ILookup<string, ReferencePattern> ByRoot, ILookup<string, ReferencePattern> ByToken);
 	}
 }

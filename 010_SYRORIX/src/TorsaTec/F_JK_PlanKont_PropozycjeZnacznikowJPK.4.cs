@@ -100,11 +100,9 @@ public partial class F_JK_PlanKont_PropozycjeZnacznikowJPK : Form
     /// Matches only at the start of the text, and only when followed by '.' or ')', such as "IV.",
     /// "a)" or "12.". A plain first word is left alone.
     /// </summary>
-    [GeneratedRegex(@"^(?:[IVXLC]+|[A-Za-z]|\d+)\s*[.)]\s*", RegexOptions.IgnoreCase)]
-    private static partial Regex PositionNumber { get; }
+    private static Regex PositionNumber { get; } = new(@"^(?:[IVXLC]+|[A-Za-z]|\d+)\s*[.)]\s*", RegexOptions.IgnoreCase);
 
-    [GeneratedRegex("[^a-z0-9]+")]
-    private static partial Regex WordSeparators { get; }
+    private static Regex WordSeparators { get; } = new("[^a-z0-9]+");
     /// <summary>
     /// Keys are single characters '0'..'9'. Each value keeps only markers that appear in the map
     /// table, compared case-insensitively, so a prefix with no matching marker gives an empty

@@ -53,7 +53,7 @@ namespace TorsaTec
             // Only the columns defined in the designer are shown, each mapped by its
             // DataPropertyName.
             this.dgMain.AutoGenerateColumns = false;
-            CommonInfo.DataGridDoubleBuffered((Control) this.dgMain, true);
+            CommonInfo.DataGridDoubleBuffered(this.dgMain, true);
             this.dgcZapl.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

@@ -7,6 +7,7 @@ namespace XMLSprFinMikro
 	using System.Linq;
 	using Utils = XMLSprFinSk;
 	using System.Globalization;
+	using DefTypSprFin;
 
 	//https://www.gov.pl/attachment/0411ed25-ba82-4233-a92f-f380f5d0605b
 

@@ -1816,7 +1816,8 @@ namespace PelsaVik
             // 
             // imgList
             // 
-            this.imgList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgList.ImageStream")));
+            // No .resx came with the sources: the two images ("more"/"less") are blank placeholders.
+            this.imgList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imgList.TransparentColor = System.Drawing.Color.Transparent;
             this.imgList.Images.SetKeyName(0, "Down2.png");
             this.imgList.Images.SetKeyName(1, "Up2.png");

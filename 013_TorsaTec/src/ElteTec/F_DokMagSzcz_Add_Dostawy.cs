@@ -264,7 +264,7 @@ namespace ElteTec
             frmSearch.FieldsNames = new string[] { "Wycofany", "Indeks", "Akronim", "Nazwa", "KodKreskowy", "Nr_Katalog" };
             frmSearch.DefaultValues = new string[] { "Nie", "", "", "", "", "" };
             frmSearch.DefaultField = defaultField;
-            frmSearch.DefaultFieldOperand = defaultOperand;
+            frmSearch.DefaultFieldOperand = defaultOperand ?? frmSearch.DefaultFieldOperand;
 
             frmSearch.SearchQuery = String.Format("SELECT <DisplayFields>, Opis, JM, VAT, ( SELECT SUM(Stan)  FROM tblDokMag DM \r\n\t\t\t\t\t\t\t                                                            INNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID\r\n\t\t\t\t\t\t\t                                                            WHERE DM.Nr_Mag = {0} AND DS.WK=KO.WK AND DS.Indeks = KO.Indeks AND DS.ID_Dostawy IS NULL) AS Stan\r\n                                             FROM tblKartOp KO WHERE WK = {1} AND <SearchFields>", _nrMag, _wk);
 
@@ -316,7 +316,7 @@ namespace ElteTec
                 // customer and date.
                 if (Convert.ToBoolean(dokInfo.Rows[0]["WypelnicCenaZak"]))
                 {
-                    tbCena.Text = ElteTec_HelpersClass.BiezacaCenaDostawy(
+                    tbCena.Text = P88Obrot_HelpersClass.BiezacaCenaDostawy(
                         Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]),
                         cbWK.SelectedItem == null ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue),
                         tbIndeks.Text,
@@ -326,7 +326,7 @@ namespace ElteTec
                 }
                 else
                 {
-                    tbCena.Text = ElteTec_HelpersClass.BiezacaCenaZbytu(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]),
+                    tbCena.Text = P88Obrot_HelpersClass.BiezacaCenaZbytu(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]),
                         wk,
                         indeks,
                         Convert.ToInt32(dokInfo.Rows[0]["IDOdbiorcy"]),

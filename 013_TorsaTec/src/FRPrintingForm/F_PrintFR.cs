@@ -820,7 +820,7 @@ ORDER BY DATEADD(MINUTE, DATEDIFF(MINUTE,0, SP.Aktualizacja) /5 *5, 0 ), ISNULL(
                                             SMTPLogin = CommonInfo.SMTPAccount,
                                             SMTPPwd = CommonInfo.SMTPPwd,
                                             SMTPPort = CommonInfo.SMTPPort,
-                                            SMTPEncryption = CommonInfo.SMTPEnc == "SSL" ? true : false,
+                                            SMTPEncryption = CommonInfo.SMTPEnc == "SSL" ? 1 : 0,
                                             RequireAuth = CommonInfo.SMTPAuth,
                                             MdiParent = this.MdiParent,
                                         };

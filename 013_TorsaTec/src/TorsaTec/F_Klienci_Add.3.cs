@@ -1,15 +1,12 @@
 using sellaVex;
 using lanroVio;
-using lanroVio.INFORMATICA;
 using Microsoft.Data.SqlClient;
 using Microsoft.Win32;
-using PdfiumViewer;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using VAT = lanroVio.INFORMATICA.Utils.VAT;
 
 namespace TorsaTec {
 	public partial class F_Klienci_Add : Form {

@@ -1,8 +1,6 @@
 using Microsoft.Win32;
 using lanroVio;
 using System.IO.Ports;
-using lanroVio.ReGNEDGU.Container.Services;
-using lanroVio.ReGNEDGU.Container.BackgroundServices;
 
 namespace TorsaTec
 {

@@ -262,7 +262,8 @@ namespace TorsaTec {
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            // No .resx came with the sources: the two images (download/upload) are blank placeholders.
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "Download.png");
             this.imageList.Images.SetKeyName(1, "Upload.png");

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace TorsaTec
 {
-    static class P88Obrot_HelpersClass
+    static partial class P88Obrot_HelpersClass
     {
         public struct ErrInfo
         {
@@ -1205,8 +1205,8 @@ ELSE
         /// Inserts a warehouse header and returns its ID or -1. idMiejscaDost -1 uses the
         /// recipient; other -1 or empty arguments become NULL.
         /// </summary>
-        public static int TworzNaglowekDokMag(short nrMag, short kodDok, string rokObr, string nrDokum, DateTime dataWystawienia, int idOdbiorcy, int idMiejscaDost, int idDokSprz, string nrFaktury, DateTime? dataFaktury,
-                                                    string sposobZaplaty, DateTime? terminZaplaty, string nrWZ, int idZam, int idZamWl, short nrMagMM, int idDokMM, string IDWal, int idKursyWal, string opis,
+        public static int TworzNaglowekDokMag(short nrMag, short kodDok, string rokObr, string nrDokum, DateTime dataWystawienia, int idOdbiorcy, int idMiejscaDost, int idDokSprz = -1, string nrFaktury = "", DateTime? dataFaktury = null,
+                                                    string sposobZaplaty = "", DateTime? terminZaplaty = null, string nrWZ = "", int idZam = -1, int idZamWl = -1, short nrMagMM = -1, int idDokMM = -1, string IDWal = "", int idKursyWal = -1, string opis = "",
                                                     string Przyg_Przez = "", DateTime? Przyg_Data = null)
         {
             int ret = -1;
@@ -2332,7 +2332,7 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
             // pobranie parametrow drukarki
             string Port = GalvaRa.FiscalParams.FiscalPrinterPort;
             GalvaRa.FiscalLib.FiscalProtocol Protocol = GalvaRa.FiscalParams.FiscalProtocol;
-            GalvaRa.FiscalLib.FiscalCodePage cpg = GalvaRa.FiscalParams.FiscalCodePage;
+            GalvaRa.FiscalLib.CodePage cpg = GalvaRa.FiscalParams.FiscalCodePage;
             int baudrate = 9600;
 
             string StrVATValues = GalvaRa.FiscalParams.FiscalVATValues;
@@ -2666,7 +2666,7 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
 
                         else
                         {
-                            fl.ParagonEndSimple(1, (Int16)0, (decimal)0.0, (decimal)totalValue);
+                            fl.ParagonEndSimple(1, (byte)0, (decimal)0.0, (decimal)totalValue);
                         }
                     }
 

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
+using lanroVio;
+
 namespace TorsaTec
 {
     public class P88XMLOdbiorca

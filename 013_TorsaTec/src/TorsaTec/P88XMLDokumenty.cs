@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Globalization;
 
+using lanroVio;
+
 namespace TorsaTec
 {
     /// <summary>

@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
+using lanroVio;
+
 namespace TorsaTec
 {
     /// <summary>

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Xml.Serialization;
 
+using lanroVio;
+
 namespace TorsaTec
 {
     /// <summary>

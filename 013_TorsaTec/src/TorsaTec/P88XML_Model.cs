@@ -1,6 +1,8 @@
 using System;
 using System.Xml.Serialization;
 
+using lanroVio;
+
 namespace TorsaTec
 {
     #region Dowod tozsamosci

@@ -1,8 +1,16 @@
+using lanroVio;
+
 namespace TorsaTec
 {
-	[GeneratedIndexer]
 	public partial class TGTU
 	{
+		/// <summary>Flag by its code (GTU_01 ... GTU_13); an unknown code throws.</summary>
+		public byte? this[string kod]
+		{
+			get => (byte?)(GetType().GetProperty(kod) ?? throw new ArgumentException(kod)).GetValue(this);
+			set => (GetType().GetProperty(kod) ?? throw new ArgumentException(kod)).SetValue(this, value);
+		}
+
 		/// <summary>
 		/// GTU_01 to GTU_13 each follow one rule: the element is written only when the value is
 		/// above 0, so a null or 0 flag is omitted from the XML.

@@ -1,3 +1,5 @@
+using lanroVio;
+
 namespace TorsaTec
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using gnCommonControls;
 using lanroVio;
 using ZalneVo;
 using TorsaTec;
-using TorsaTec.Core;
 using System;
 using System.Data;
 using System.Globalization;

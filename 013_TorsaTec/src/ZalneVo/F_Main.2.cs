@@ -6,10 +6,9 @@ using lanroVio;
 using Microsoft.Data.SqlClient;
 using Microsoft.Win32;
 using LicService.Client;
-using P88;
 using TorsaTec;
 using P88_Obrot;
-using PosSlip;
+using ElteTec;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -251,7 +250,7 @@ namespace ZalneVo
       }
     }
 
-    public void LoadData(int ID, bool withFilter)
+    public void LoadData(int ID = -1, bool withFilter = false)
     {
       // Sort column and order are saved before the grid is rebound and reapplied afterwards,
       // because a new DataSource drops the user's sort.
@@ -488,7 +487,7 @@ namespace ZalneVo
       return;
     }
 
-    private void AddNewDoc(bool faktura)
+    private void AddNewDoc(bool faktura = false)
     {
       nrRej = string.Empty;
 

@@ -7,9 +7,6 @@ using lanroVio;
 using TorsaTec;
 using gnCommonControls;
 using sellaVex;
-using lanvaro;
-using PActionClassLibrary;
-using m88AppDibAPCable;
 
 namespace ZalneVo
 {
@@ -433,7 +430,7 @@ namespace ZalneVo
 				string kod_n = (string)tbl.Rows[0]["Typ"];
 				if (kod_n == string.Empty)
 				{
-					MsgBox.Show("Do tego typu wybranego dokumentu nie wystawiamy korekt", "Uwaga", MessageBoxButtons.OK);
+					MsgBox.Show("Do tego typu wybranego dokumentu nie wystawiamy korekt", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
 				// The correction number uses the invoice mask with <FK> replaced by "K".
@@ -527,7 +524,7 @@ namespace ZalneVo
 					frm1.PosEndProcess();
 					// The data is reloaded with the new correction selected, even if some lines
 					// failed.
-					LoadData(newRecordID: tempFV1);
+					LoadData(tempFV1);
 				}
 			}
 		}

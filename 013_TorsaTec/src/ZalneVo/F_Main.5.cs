@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using gnCommonControls;
 using sellaVex;
 using lanroVio;
-using lanroVio.Messaging;
 using GalvaRa;
 using P88_Obrot;
 using TorsaTec;

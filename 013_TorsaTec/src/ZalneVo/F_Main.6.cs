@@ -1,33 +1,12 @@
-using Gsv_GUS_Library;
 using FastReport;
 using FastReport.Export.Pdf;
 using FastReport.Utils;
 using LicService.Client;
-using ZalneVo.DTO;
-using RENRONEX.CMP.NetPlusConnectionLibrary;
-using RENRONEX.CMP.NetPlusConnectionLibrary.DTO;
-using RENRONEX.Lib;
-using RENRONEX.Lib.Configuration;
-using RENRONEX.Lib.Forms;
-using RENRONEX.Lib.Models.Fk;
-using RENRONEX.Lib.Models.ProgInfoModel;
-using RENRONEX.Lib.Models.ProgInfoModel.Common;
-using RENRONEX.Lib.Models.ProgInfoModel.Get;
-using RENRONEX.Lib.Models.ProgInfoModel.Update;
-using RENRONEX.Models;
-using RENRONEX.Resources.Zgoda;
-using ProgInfo.ServiceReference;
 using ProgInfo;
-using ProgInfo.Events;
-using PdfiumViewer;
 using System.Dynamic;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static RENRONEX.Lib.Configuration.Settings;
-using static RENRONEX.Lib.ExceptionLogHandling;
-using static RENRONEX.Models.Nastawy_Dekretacja;
-using static RENRONEX.POM_Testy;
 using Task = System.Threading.Tasks.Task;
 
 namespace ZalneVo

@@ -6,10 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Microsoft.Win32;
-using P88PortTester;
 
-using gDecimal = gnCommonControls.gnDecimalPresenter;
-using gDate = gnCommonControls.gnDateTimePresenter;
 using Microsoft.Data.SqlClient;
 using GUSLib;
 using ProgInfo;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GalvaRa;
 using lanroVio;
-using lanroVio.Logika;
 
 
 namespace ZalneVo
@@ -691,7 +690,7 @@ namespace ZalneVo
             this.errorProv.SetError(this.tbMagazyn, string.Empty);
             // Tag holds the warehouse number as loaded. The document codes are reloaded only when
             // the number has changed.
-            if (this.tbMagazyn.TextAsInt() != Convert.ToInt32(this.tbMagazyn.Tag))
+            if (this.tbMagazyn.Text != Convert.ToString(this.tbMagazyn.Tag))
             {
                 OtworzKodyDok();
             }

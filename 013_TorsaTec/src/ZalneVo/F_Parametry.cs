@@ -1,9 +1,6 @@
 using gnCommonControls;
 using lanroVio;
 using GalvaRa;
-using GalvaRa.Models;
-using GU.Wrapper.Models;
-using GUSLib.Dto.Common.RequestParams.Registers;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -441,7 +441,7 @@ namespace TorsaTec
 			if (_doBazy)
 			{
 				// The temporary file is only an intermediate for the database save;
-				// SaveXMLToDatabase is called with doUsuwania set to true.
+				// SaveXMLToDatabase stores it under the form code and period and deletes it.
 				fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
 			}
 			else
@@ -471,7 +471,7 @@ namespace TorsaTec
 				}
 				if (_doBazy)
 				{
-					P88JPKHelperClass.SaveXMLToDatabase(P88Modules.STW, fileName, Convert.ToInt16(CommonInfo.CurrentIDContext), "J", jpk.Naglowek.KodFormularza.Value, jpk.Naglowek.WariantFormularza, jpk.Naglowek.CelZlozenia, jpk.Naglowek.RokDataOd, jpk.Naglowek.RokDataDo, doUsuwania: true);
+					P88JPKHelperClass.SaveXMLToDatabase(P88Modules.STW, fileName, Convert.ToInt16(CommonInfo.CurrentIDContext), "J", jpk.Naglowek.KodFormularza.Value, jpk.Naglowek.WariantFormularza, jpk.Naglowek.CelZlozenia, jpk.Naglowek.RokDataOd, jpk.Naglowek.RokDataDo, tymczasowyPlik: true, automatycznieUsun: true);
 				}
 			}
 			catch (Exception ex)

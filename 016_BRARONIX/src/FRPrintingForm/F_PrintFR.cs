@@ -1,5 +1,4 @@
 using FastRepSup;
-using FRPrintingForm.Properties;
 using gnCommonControls;
 using lanroVio;
 using TalnoNor;

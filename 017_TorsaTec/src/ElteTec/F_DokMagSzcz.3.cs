@@ -10,8 +10,6 @@ using FastReport;
 using sellaVex;
 using TorsaTec;
 using ElteTec;
-using gnKsefAPI;
-using gnUserSettings;
 
 namespace ElteTec
 {
@@ -101,7 +99,7 @@ namespace ElteTec
 
                         // The reload refreshes drv with the saved row, including ID_RejestrP,
                         // which is tested below.
-                        LoadData(previousId: -1);
+                        LoadData(-1);
                         ReloadListaDok();
                         if (docIsNew && imgDocList.Rows.Count > 0)
                         {
@@ -153,7 +151,7 @@ namespace ElteTec
                                                 // date.
                                                 if (_prowadziPartie)
                                                 {
-                                                    newPartNo = ElteTec_HelpersClass.GenerateNewPartNo(_maskaPartii, kodDok, symbolDok, ((DateTime)dtpDataWystawienia.Value).Date);
+                                                    newPartNo = P88Obrot_HelpersClass.GenerateNewPartNo(_maskaPartii, kodDok, symbolDok, ((DateTime)dtpDataWystawienia.Value).Date);
                                                 }
                                                 resp = DodajPozycjeSzczegolowDokumentu((short)1, Convert.ToInt16(dtPozycje.Rows[i]["WK"]), Convert.ToString(dtPozycje.Rows[i]["Indeks"]),
                                                         Convert.ToDecimal(dtPozycje.Rows[i]["IloscDoRoz"]), string.Empty, Convert.ToDecimal(dtPozycje.Rows[i]["IloscDoRoz"]),
@@ -225,7 +223,7 @@ namespace ElteTec
                                                     continue;
                                                 }
                                                 logForm.AddLogPos(i, "Sprawdzam stan indeksu " + dtPozycje.Rows[i]["Indeks"]);
-                                                ilDost = ElteTec_HelpersClass.BiezacyStanIndeksu(nrMag,
+                                                ilDost = P88Obrot_HelpersClass.BiezacyStanIndeksu(nrMag,
                                                     Convert.ToInt16(dtPozycje.Rows[i]["WK"]), Convert.ToString(dtPozycje.Rows[i]["Indeks"]));
                                                 if (Convert.ToDecimal(dtPozycje.Rows[i]["IloscDoRoz"]) > ilDost)
                                                 {
@@ -268,7 +266,7 @@ namespace ElteTec
                                                 if (cenaZbytu == 0)
                                                 {
                                                     maCeneDoDok = false;
-                                                    cenaZbytu = ElteTec_HelpersClass.BiezacaCenaZbytu(nrMag, Convert.ToInt16(dtPozycje.Rows[i]["WK"]),
+                                                    cenaZbytu = P88Obrot_HelpersClass.BiezacaCenaZbytu(nrMag, Convert.ToInt16(dtPozycje.Rows[i]["WK"]),
                                                         Convert.ToString(dtPozycje.Rows[i]["Indeks"]), tbIDOdbiorcy.TextAsInt(), ((DateTime)dtpDataWystawienia.Value), cbWaluta.Text, "");
                                                 }
                                                 else
@@ -283,7 +281,7 @@ namespace ElteTec
                                                 }
                                                 else
                                                 {
-                                                    ilDost = ElteTec_HelpersClass.BiezacyStanIndeksu(nrMag,
+                                                    ilDost = P88Obrot_HelpersClass.BiezacyStanIndeksu(nrMag,
                                                         Convert.ToInt16(dtPozycje.Rows[i]["WK"]), Convert.ToString(dtPozycje.Rows[i]["Indeks"]));
                                                 }
                                                 // The issued quantity is capped at current stock.

@@ -48,7 +48,7 @@ public partial class F_DokMagSzcz : Form
     /// error message. An IDDostawy of -1 means no delivery link.
     /// </summary>
     private string DodajPozycjeSzczegolowDokumentu(short Rodzaj, short WK, string Indeks, decimal Ilosc, string IndeksKlienta, decimal IloscKlienta,
-        decimal Cena, decimal Upust, string VAT, string Opis, DateTime? terminPrzyDoSpoz, string nrZezw, string IDKraju, string nrPartii, string nrZlecenia, int IDDostawy = -1)
+        decimal Cena, decimal Upust, string VAT, string Opis, DateTime? terminPrzyDoSpoz = null, string nrZezw = "", string IDKraju = "", string nrPartii = "", string nrZlecenia = "", int IDDostawy = -1)
     {
         var result = string.Empty;
         using (var cmd = new SqlCommand("sp_DokMagSzcz_Add", CommonInfo.Conn))
@@ -446,7 +446,7 @@ public partial class F_DokMagSzcz : Form
 
             // Each price is written to the database at once; on an error the loop stops, leaving
             // earlier rows already changed.
-            result = ElteTec_HelpersClass.AktualizujCeneSzczDokMag((int)r["ID"], nowaCena);
+            result = P88Obrot_HelpersClass.AktualizujCeneSzczDokMag((int)r["ID"], nowaCena);
             if (result != string.Empty)
             {
                 MsgBox.Show(result, "Błąd aktualizacji ceny", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -493,7 +493,7 @@ WHERE DS.ID_DokMag ={IDDok} ORDER BY DS.LP", false);
             for (var i = 0; i < dt.Rows.Count; i++)
             {
                 f.AddLogPos(i, "Sprawdzam stan indeksu " + dt.Rows[i]["Indeks"]);
-                var stan = ElteTec_HelpersClass.BiezacyStanIndeksu(nrMag, Convert.ToInt16(dt.Rows[i]["WK"]),
+                var stan = P88Obrot_HelpersClass.BiezacyStanIndeksu(nrMag, Convert.ToInt16(dt.Rows[i]["WK"]),
                     Convert.ToString(dt.Rows[i]["Indeks"]),
                     _MR == 3 && dt.Rows[i]["ID_Dostawy"] != DBNull.Value ? Convert.ToInt32(dt.Rows[i]["ID_Dostawy"]) : -1);
                 // The check compares each line alone against stock, so two lines of the same index

@@ -9,7 +9,6 @@ using lanroVio;
 using sellaVex;
 using System.Globalization;
 using TorsaTec;
-using ScintillaNET_FindReplaceDialog;
 using GUSLib;
 
 
@@ -33,7 +32,7 @@ namespace ElteTec
             if (dtListaPozycji == null || dtListaPozycji.Rows.Count == 0)
                 return ret;
 
-            TorsaTec.F_LogWindow LW = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow LW = new lanroVio.F_LogWindow();
             LW.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
             LW.Show();
 
@@ -77,7 +76,7 @@ namespace ElteTec
                     LW.AddLogPos(i, "Dodaję indeks " + Indeks);
                     // Type 1 lines bypass the stock check entirely. Only type 2 lines need enough
                     // current stock in warehouse nrMag.
-                    if (Ilosc <= ElteTec_HelpersClass.BiezacyStanIndeksu(nrMag, WK, Indeks) || rodzaj == 1)
+                    if (Ilosc <= P88Obrot_HelpersClass.BiezacyStanIndeksu(nrMag, WK, Indeks) || rodzaj == 1)
                     {
                         res = DodajPozycjeSzczegolowDokumentu(rodzaj, WK, Indeks, Ilosc,String.Empty,Ilosc, Cena, 0, 
                             Convert.ToString(dt.Rows[0]["VAT"]),String.Empty,null,String.Empty,String.Empty,String.Empty,String.Empty);
@@ -142,7 +141,7 @@ namespace ElteTec
             if (dtListaPozycji == null || dtListaPozycji.Rows.Count == 0)
                 return ret;
 
-            TorsaTec.F_LogWindow LW = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow LW = new lanroVio.F_LogWindow();
             LW.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
             LW.Show();
 
@@ -199,7 +198,7 @@ namespace ElteTec
                     if (CenaZak == true)
                     {
                         Upust = 0;
-                        Cena = ElteTec_HelpersClass.BiezacaCenaDostawy(nrMag, WK, Indeks, _MR);
+                        Cena = P88Obrot_HelpersClass.BiezacaCenaDostawy(nrMag, WK, Indeks, _MR);
                         if (Netto == true)
                             Cena = CommonInfo.CalculateGrossValue(Cena, Convert.ToString(dtListaPozycji.Rows[i]["VAT"]));
                     }
@@ -220,7 +219,7 @@ namespace ElteTec
                     LW.AddLogPos(i, "Dodaję indeks " + Indeks);
                     String res;
                     // When _MR is 4, the stock check is skipped.
-                    if (_MR == 4 || Ilosc <= ElteTec_HelpersClass.BiezacyStanIndeksu(nrMag, WK, Indeks))
+                    if (_MR == 4 || Ilosc <= P88Obrot_HelpersClass.BiezacyStanIndeksu(nrMag, WK, Indeks))
                     {
                         res = DodajPozycjeSzczegolowDokumentu(2, WK, Indeks, Ilosc,indeksKlienta,ilosc, Cena, Upust,
                             Convert.ToString(dtListaPozycji.Rows[i]["VAT"]), (dtListaPozycji.Rows[i]["Opis"]==DBNull.Value?String.Empty:Convert.ToString(dtListaPozycji.Rows[i]["Opis"])));
@@ -303,7 +302,7 @@ namespace ElteTec
                     }
                 }
 
-                TorsaTec.F_LogWindow LW = new TorsaTec.F_LogWindow();
+                lanroVio.F_LogWindow LW = new lanroVio.F_LogWindow();
                 int ilePoz = 0;
                 bool barakstanu = false;
 
@@ -327,7 +326,7 @@ namespace ElteTec
                     for (int i = 0; i < P88XMLExported.Dokumenty[0].PozycjeDokumentu.Count; i++)
                     {
                         LW.AddLogPos(i, "Sprawdzam stan indeksu " + P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].Indeks);
-                        decimal stan = ElteTec_HelpersClass.BiezacyStanIndeksu(nrMag, P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].WK, P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].Indeks);
+                        decimal stan = P88Obrot_HelpersClass.BiezacyStanIndeksu(nrMag, P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].WK, P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].Indeks);
                         if (P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].Ilosc > stan)
                         {
                             LW.PosStateError(String.Format("Za mały stan o : {0}, bieżacy stan {1}", (P88XMLExported.Dokumenty[0].PozycjeDokumentu[i].Ilosc - stan).ToString("N3"), stan.ToString("N3")));
@@ -442,7 +441,7 @@ WHERE ID_DokMagBuf= " + ID_DokBuf +" ORDER BY DMB.Lp");
            dt=null;
 
 
-           TorsaTec.F_LogWindow LW = new TorsaTec.F_LogWindow();
+           lanroVio.F_LogWindow LW = new lanroVio.F_LogWindow();
            LW.SetTitle("Import z bufora");
            LW.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
            LW.Show();
@@ -483,7 +482,7 @@ WHERE ID_DokMagBuf= " + ID_DokBuf +" ORDER BY DMB.Lp");
                     // context as the warehouse, not nrMag.
                     if (skip == false && Convert.ToInt16(dt.Rows[0]["TypKartoteki"]) != 2 && _MR != 4) //zawsze import zwrotu
                     {
-                        if (ElteTec_HelpersClass.BiezacyStanIndeksu((Int16)CommonInfo.CurrentIDContext,(Int16)dt.Rows[0]["WK"], (String)dt.Rows[0]["Indeks"]) < (decimal)dtListaPozycji.Rows[i]["Ilosc"])
+                        if (P88Obrot_HelpersClass.BiezacyStanIndeksu((Int16)CommonInfo.CurrentIDContext,(Int16)dt.Rows[0]["WK"], (String)dt.Rows[0]["Indeks"]) < (decimal)dtListaPozycji.Rows[i]["Ilosc"])
                         {
                             skip = true;
                             LW.PosStateError("Za mały stan");
@@ -503,13 +502,13 @@ WHERE ID_DokMagBuf= " + ID_DokBuf +" ORDER BY DMB.Lp");
                     if (CenaZak == true)
                     {
                         if (Convert.ToInt16(dt.Rows[0]["TypKartoteki"]) != 2)
-                            Cena = ElteTec_HelpersClass.BiezacaCenaDostawy(nrMag, (Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], _MR);
+                            Cena = P88Obrot_HelpersClass.BiezacaCenaDostawy(nrMag, (Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], _MR);
                     }
                     else if (dt.Rows[0]["CenaZbytu"] == DBNull.Value || (decimal)dt.Rows[0]["CenaZbytu"] == 0)
                     {
-                        Cena = ElteTec_HelpersClass.BiezacaCenaZbytu(nrMag, (Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], this.tbIDOdbiorcy.TextAsInt(), (DateTime)this.dtpDataWystawienia.Value, ((this.cbWaluta.SelectedValue as String) ?? String.Empty), (Netto == true ? (String)dtListaPozycji.Rows[i]["VAT"] : String.Empty));
+                        Cena = P88Obrot_HelpersClass.BiezacaCenaZbytu(nrMag, (Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], this.tbIDOdbiorcy.TextAsInt(), (DateTime)this.dtpDataWystawienia.Value, ((this.cbWaluta.SelectedValue as String) ?? String.Empty), (Netto == true ? (String)dtListaPozycji.Rows[i]["VAT"] : String.Empty));
                         if(czyJestUpust==true)
-                            Upust = ElteTec_HelpersClass.BiezacyUpust((Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], this.tbIDOdbiorcy.TextAsInt());
+                            Upust = P88Obrot_HelpersClass.BiezacyUpust((Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], this.tbIDOdbiorcy.TextAsInt());
 
                     }
                     else
@@ -535,7 +534,7 @@ where IDOdbiorcy={0} AND WK={1} AND NaszIndeks='{2}' AND ObcyIndeks='{3}'", IDPl
                             // An order discount of 0 is treated as absent, and the recipient's
                             // current discount is used instead.
                             if (dt.Rows[0]["Upust"] == DBNull.Value || (decimal)dt.Rows[0]["Upust"] == 0)
-                                Upust = ElteTec_HelpersClass.BiezacyUpust((Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], this.tbIDOdbiorcy.TextAsInt());
+                                Upust = P88Obrot_HelpersClass.BiezacyUpust((Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], this.tbIDOdbiorcy.TextAsInt());
                             else
                                 Upust = (decimal)dt.Rows[0]["Upust"];
                         }
@@ -644,7 +643,7 @@ ORDER BY Aktualny DESC";  //!uwaga tutaj zabrakalo warunku na zliczanie pominiet
                         // The unconverted Ilosc is passed as our quantity next to the customer
                         // quantity. jmPal returns the new line's id, or a negative value when
                         // there is none.
-                        res = ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(this.id,null, (Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], (decimal)dtListaPozycji.Rows[i]["Ilosc"],indeksKlienta,ilosc, cena,0,
+                        res = P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(this.id,null, (Int16)dtListaPozycji.Rows[i]["WK"], (String)dtListaPozycji.Rows[i]["Indeks"], (decimal)dtListaPozycji.Rows[i]["Ilosc"],indeksKlienta,ilosc, cena,0,
                             (decimal)dtListaPozycji.Rows[i]["Upust"], VAT, String.Empty, (dtListaPozycji.Rows[i]["TerminPrzydDoSpoz"]!=DBNull.Value? (DateTime?)dtListaPozycji.Rows[i]["TerminPrzydDoSpoz"]:null),
                             String.Empty,String.Empty,dtListaPozycji.Rows[i]["NrPartii"] as String??String.Empty, out jmPal);
                         if (res == String.Empty)

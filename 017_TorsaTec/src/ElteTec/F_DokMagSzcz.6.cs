@@ -380,7 +380,7 @@ namespace ElteTec
 
         private void btnNr_Click(object sender, EventArgs e)
         {
-            drv["NrDokum"] = ElteTec_HelpersClass.GenerateNewDokMagNumber(maskaDok, rokObr, nrMag, kodDok, symbolDok, (DateTime)dtpDataWystawienia.Value);
+            drv["NrDokum"] = P88Obrot_HelpersClass.GenerateNewDokMagNumber(maskaDok, rokObr, nrMag, kodDok, symbolDok, (DateTime)dtpDataWystawienia.Value);
             // ResetCurrentItem makes the bound controls show the number written straight into the
             // row.
             bs.ResetCurrentItem();

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using gniolib;
 using TorsaTec;
 
 namespace ElteTec
@@ -55,7 +54,7 @@ namespace ElteTec
 
 	    private void btnGenNrFaZa_Click(object sender, System.EventArgs e)
 		{
-			drv["NrFaktury"] = TorsaTec.ElteTec_HelpersClass.GenerateNewInvoiceRRNumber(oplataSk ? maskaDok : maskaDokRR, rokObr, nrMag, kodDok, symbolDok, (DateTime)dtpDataWystawienia.Value);
+			drv["NrFaktury"] = TorsaTec.P88Obrot_HelpersClass.GenerateNewInvoiceRRNumber(oplataSk ? maskaDok : maskaDokRR, rokObr, nrMag, kodDok, symbolDok, (DateTime)dtpDataWystawienia.Value);
 			tbNrFaktury.DataBindings[0].ReadValue();
 		}
 

@@ -352,7 +352,7 @@ namespace ElteTec
             frm.FieldsNames = new string[] { "Wycofany", "Indeks", "Akronim", "Nazwa", "KodKreskowy", "Nr_Katalog" };
             frm.DefaultValues = new string[] { "Nie", "", "", "", "", "" };
             frm.DefaultField = defaultField;
-            frm.DefaultFieldOperand = curOperand;
+            if (curOperand != null) frm.DefaultFieldOperand = curOperand.Value;
             // The extra Stan column sums stock of this warehouse for the item over rows with no
             // delivery link. WK and warehouse number are numeric, so they are formatted straight
             // into the query.
@@ -463,7 +463,7 @@ namespace ElteTec
         {
             NotSupportedInOtherApp();
         }
-        private bool PokazListeWyboru(short wk, string indeks, bool doNotSetNewFilter)
+        private bool PokazListeWyboru(short wk, string indeks, bool doNotSetNewFilter = false)
         {
             // One selection window is reused across dialogs. A newly created one always loads its
             // filter, even if the caller asked not to.

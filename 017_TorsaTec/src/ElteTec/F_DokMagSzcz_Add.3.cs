@@ -534,13 +534,13 @@ namespace ElteTec
 
 						// Issue lines get their record price from the current delivery, looked up
 						// by warehouse, stock card, item and issue method, at rate 1.
-						drv["CenaEwid"] = TorsaTec.ElteTec_HelpersClass.BiezacaCenaDostawy(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), cbWK.SelectedItem == null ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue), tbIndeks.Text, Convert.ToInt32(dokInfo.Rows[0]["MetodaRozchodu"]), "", 1.0m);
+						drv["CenaEwid"] = TorsaTec.P88Obrot_HelpersClass.BiezacaCenaDostawy(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), cbWK.SelectedItem == null ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue), tbIndeks.Text, Convert.ToInt32(dokInfo.Rows[0]["MetodaRozchodu"]), "", 1.0m);
 						// drv was written directly, so the bound text box has to re-read the value
 						// to show it.
 						tbCenaEwid.DataBindings[0].ReadValue();
 						if (przenosOpis)
 						{
-							drv["Opis"] = TorsaTec.ElteTec_HelpersClass.BiezacyRozchodOpis(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), cbWK.SelectedItem == null ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue), tbIndeks.Text, Convert.ToInt32(dokInfo.Rows[0]["MetodaRozchodu"]));
+							drv["Opis"] = TorsaTec.P88Obrot_HelpersClass.BiezacyRozchodOpis(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), cbWK.SelectedItem == null ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue), tbIndeks.Text, Convert.ToInt32(dokInfo.Rows[0]["MetodaRozchodu"]));
 							if (tbOpis.DataBindings.Count > 0)
 								tbOpis.DataBindings[0].ReadValue();
 						}

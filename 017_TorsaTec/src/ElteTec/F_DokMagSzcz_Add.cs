@@ -484,7 +484,7 @@ Connection = CommonInfo.Conn};
                             {
                             // The customer discount is written through its own call before the
                             // line is saved, so it stays changed even if da.Update below throws.
-                            ElteTec_HelpersClass.AktualizujUpust(mag, ind, Convert.ToInt32(dokInfo.Rows[0]["IDOdbiorcy"]), (decimal)this.drv["Upust"]);
+                            P88Obrot_HelpersClass.AktualizujUpust(mag, ind, Convert.ToInt32(dokInfo.Rows[0]["IDOdbiorcy"]), (decimal)this.drv["Upust"]);
                             }
                         
                         bs.EndEdit();

@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using System.Management;
 
 using FastReport;
-using FastReport.Export.Email;
 using FastReport.Export.Pdf;
 using PdfiumViewer;
 
 using lanroVio;
 using gnCommonControls;
-using gLibraryNET;
 using FRPrintingForm;
-using gReL_MR_NET;
 using Microsoft.Data.SqlClient;
 
 namespace FRPrintingForm

@@ -8,12 +8,8 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using FastReport;
 using FastReport.Utils;
-using FastReport.Data;
-using FastReport.Dialog;
-using FastReport.Table;
 using FastReport.Export.Pdf;
 using lanroVio;
-using GUSLib.GUSNIPClient;
 using TorsaTec;
 
 namespace FRPrintingForm
@@ -240,8 +236,8 @@ namespace FRPrintingForm
 						// unquoted slots to pass a SQL NULL.
 						string cmdText = "exec [rno_ZestDokMag] '{0:yyyyMMdd}', '{1:yyyyMMdd}', {2}, {3}, '{4}', '{5}', {6}, {7}, '{8}', {9}, {10}, '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', {17}, {18}";
 						List<object> list = new List<object>();
-						list.Add(this.dtpOdDnia.Value.Date);
-						list.Add(this.dtpDoDnia.Value.Date);
+						list.Add(((DateTime)this.dtpOdDnia.Value).Date);
+						list.Add(((DateTime)this.dtpDoDnia.Value).Date);
 						list.Add(CommonInfo.CurrentIDContext);
 						list.Add((IxmeZo.P88ObrNarzSettings.WK == -1) ? F_PrintFR.strNULL : IxmeZo.P88ObrNarzSettings.WK.ToString());
 						list.Add(this.tbOdbiorcy.Text.Replace("'", "''"));
@@ -270,8 +266,8 @@ namespace FRPrintingForm
 							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
-						this.frReport.SetParameterValue("OdDnia", this.dtpOdDnia.Value.Date);
-						this.frReport.SetParameterValue("DoDnia", this.dtpDoDnia.Value.Date);
+						this.frReport.SetParameterValue("OdDnia", ((DateTime)this.dtpOdDnia.Value).Date);
+						this.frReport.SetParameterValue("DoDnia", ((DateTime)this.dtpDoDnia.Value).Date);
 						this.frReport.SetParameterValue("Nr_Mag", CommonInfo.CurrentIDContext);
 						this.frReport.SetParameterValue("Nazwa_Mag", this.cbMagazyn.Text);
 						this.frReport.SetParameterValue("Kart_Mag", this.cbWK.Text);
@@ -464,7 +460,7 @@ namespace FRPrintingForm
 									// the message was sent.
 									if (this._iNrZest == F_PrintFR.zest.DokumentMag && MessageBox.Show("Czy zaznaczyć dokument jako wysłany emailem?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 									{
-										this.SetDokMagMailStatus(this.CurrID);
+										SetDokMagMailStatus(this.CurrID);
 									}
 								}
 								else
@@ -496,7 +492,7 @@ namespace FRPrintingForm
 											f_LogWindow.PosStateOK();
 											if (this._iNrZest == F_PrintFR.zest.DokumentMag)
 											{
-												this.SetDokMagMailStatus(this.CurrID);
+												SetDokMagMailStatus(this.CurrID);
 											}
 										}
 										else
@@ -540,7 +536,7 @@ namespace FRPrintingForm
 									// closes with OK.
 									if (f_SendMail.ShowDialog() == DialogResult.OK && this._iNrZest == F_PrintFR.zest.DokumentMag)
 									{
-										this.SetDokMagMailStatus(this.CurrID);
+										SetDokMagMailStatus(this.CurrID);
 									}
 								}
 							}
@@ -660,7 +656,7 @@ namespace FRPrintingForm
 
 		private void F_PrintFR_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			this.frmSettings.SaveSettings<F_PrintFR>(this);
+			this.frmSettings.SaveSettings(this);
 			this.RemoveDesignerEvents();
 			// Disposed here explicitly so the designer events removed on the line above cannot
 			// hold the form alive.

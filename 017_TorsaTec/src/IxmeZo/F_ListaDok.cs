@@ -1,6 +1,4 @@
-using gREGNETPlugin.Class;
 using lanroVio;
-using gREGNETPlugin;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

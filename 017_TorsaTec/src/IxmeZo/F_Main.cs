@@ -1,6 +1,6 @@
 using lanroVio;
 using Microsoft.Win32;
-using RENRONEX_Obrot;
+using ElteTec;
 using IxmeZo;
 using IxmeZo.Properties;
 using TorsaTec;

@@ -1,9 +1,7 @@
 using GUSLib;
 using sellaVex;
 using Microsoft.Data.SqlClient;
-using P88Edi;
 using PdfiumViewer;
-using LanraRix;
 using System;
 using System.Data;
 using System.Linq;
@@ -11,10 +9,8 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using lanroVio;
 using Microsoft.VisualBasic;
-using MimeKit;
-using WIA;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz : Form
     {

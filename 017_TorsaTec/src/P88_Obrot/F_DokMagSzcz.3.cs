@@ -5,14 +5,12 @@ using Microsoft.Data.SqlClient;
 using System.Linq;
 using GUSLib;
 using lanroVio;
-using gnCommonControls.RozszerzeniaTextBox;
 using System.Text.Json;
 using System.Net.Http.Json;
 using TorsaTec;
 using gnCommonControls;
-using LanraRixModel;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz : Form
     {

@@ -11,11 +11,9 @@ using gnCommonControls;
 using sellaVex;
 using lanroVio;
 using TorsaTec;
-using TorsaTec.TowarTable;
-using TorsaTec.Zamowienie;
 using Type = System.Type;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz : Form
     {
@@ -465,7 +463,7 @@ namespace P88_Obrot
             }
 
             columns2hide = sbcol2hide.ToString();
-            _ = frmSettings.SetSettingValue( this, "dgMainColumns2Hide", columns2hide );
+            frmSettings.SetSettingValue( this, "dgMainColumns2Hide", columns2hide );
         }
 
         [SuppressMessage( "Style", "IDE1006:Naming Styles", Justification = "<Suppress>" )]

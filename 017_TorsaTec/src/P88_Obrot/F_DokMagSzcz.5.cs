@@ -3,22 +3,8 @@ using System.Windows.Forms;
 using FastReport;
 using FastReport.Export.Pdf;
 using GUSLib;
-using P88_Obrot.Dokumenty;
-using P88_Obrot.Dokumenty.Narzedzia;
-using P88_Obrot.Dokumenty.Narzedzia.PodgladNarzedzi;
-using P88_Obrot.Obrot;
-using P88_Obrot.Obrot.Narzedzia;
-using P88_Obrot.Serwis;
-using Raports;
-using Raports.P88;
-using Raports.P88.Sad;
-using Lorsafen.Framework.Common;
-using Lorsafen.Framework.Common.Setting;
-using Lorsafen.StartBase.Common.CommonHelpers;
-using Lorsafen.StartBase.Common.DaneDostepuModel;
-using XLib;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz : Form
     {
@@ -33,6 +19,7 @@ namespace P88_Obrot
             recznie, zamowienieKlienta, zamowienieWlasne, dokumentMM, planProdukcji, korektaDokRoz, korektaDokPrz, dokumentWZDoFa, dokumentWZKorDoFa,
             bufor,
             rejestrZakupu,
+            Nieznane,
         }
 
         /// <summary>

@@ -2,37 +2,15 @@ using FastReport;
 using gnCommonControls;
 using lanroVio;
 using LicService.Client;
-using LicService.Contracts;
-using LicService.Generated.Proto;
 using Microsoft.Data.SqlClient;
-using P88_Obrot.Firmy_Wyb;
-using P88_Obrot.HR;
-using P88_Obrot.Sys;
-using P88_Obrot.Sys.Elem;
-using P88_Obrot.Tr;
-using P88_Obrot.Tr.ObrotTow.Dok;
-using P88_Obrot.Tr.ObrotTow.Dok.Items;
-using P88_Obrot.Tr.ObrotTow.MM;
-using P88_Obrot.Tr.ObrotTow.Sk;
-using P88_Obrot.Tr.ObrotZak;
-using P88_Obrot.Tr.ObrotZak.Faktura;
-using P88_Obrot.Tr.ObrotZak.Faktury;
-using P88_Obrot.Tr.ObrotZak.Reklamacje;
-using P88_Obrot.Tr.ObrotZl;
-using P88_Obrot.Tr.Prod;
-using P88_Obrot.Tr.Rap;
-using P88_Obrot.Util;
-using P88_Obrot.Util.Elem;
-using P88_Obrot.Util.ExcelImport;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using WINSAD;
 using TopLabel = System.Windows.Forms.Label;
 
-namespace P88_Obrot
+namespace ElteTec
 {
   public partial class F_DokMagSzcz : Form
   {

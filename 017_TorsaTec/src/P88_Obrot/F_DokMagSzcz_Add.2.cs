@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using gnCommonControls;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz_Add : Form
     {

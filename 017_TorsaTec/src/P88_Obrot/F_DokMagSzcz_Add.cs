@@ -8,12 +8,10 @@ using gnCommonControls;
 using lanroVio;
 using GUSLib;
 using System.ComponentModel.Design;
-using lanroVio.TBSecurity;
-using TorsaTec.Licensing;
 using System.Linq;
 using FastReport;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz_Add : Form
     {

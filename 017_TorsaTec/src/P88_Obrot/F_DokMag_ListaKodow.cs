@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     /// <summary>
     /// Picker dialog: lists active document codes for one warehouse and kind, and hands the chosen

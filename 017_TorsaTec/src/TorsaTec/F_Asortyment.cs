@@ -5,7 +5,6 @@ using Microsoft.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using lanroVio;
-using gnCommonControls.Misc;
 using sellaVex;
 
 namespace TorsaTec

@@ -3,7 +3,6 @@ using Microsoft.Data.SqlClient;
 using static System.Net.WebRequestMethods;
 using System.Data;
 using System.Runtime.ConstrainedExecution;
-using PdfiumViewer;
 
 namespace TorsaTec
 {

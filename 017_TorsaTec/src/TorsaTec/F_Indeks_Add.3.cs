@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using lanroVio;
 using sellaVex;
-using SignalTool;
 
 namespace TorsaTec
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using gnCommonControls;
 using lanroVio;
-using PDFViewForm;
 
 namespace TorsaTec;
 

@@ -280,7 +280,7 @@ namespace TorsaTec
 
         private void tbWK_Validating(object sender, CancelEventArgs e)
         {
-            Int16 wk;
+            Int16 wk = 0;
             // An empty or non-numeric code is rejected before the database is queried.
             e.Cancel = tbWK.Text.Length == 0 || !Int16.TryParse(tbWK.Text, out wk);
             if (e.Cancel)

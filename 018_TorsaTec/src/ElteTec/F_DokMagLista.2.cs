@@ -6,15 +6,12 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using sellaVex;
-using Message_Windows;
 using FastReport;
 using lanroVio;
-using ObjectListViewEx;
 using BrightIdeasSoftware;
 using System.Drawing.Imaging;
 using System.Data.Sql;
 using KSeF.Client;
-using LanraRix;
 using System.Net.Mail;
 using System.Net.Mime;
 using PdfiumViewer;
@@ -227,7 +224,7 @@ namespace ElteTec
                     // After the delivery is changed, the stock of this WK/Indeks is recalculated
                     // before the lines are reloaded.
                     CommonInfo.ExecuteNonQuerySQL(String.Format("UPDATE tblDokMagSzcz SET ID_Dostawy={0} WHERE ID={1}", wnd.CurrIDDostawy(), Convert.ToInt32(zAkt["ID"])));
-                    TorsaTec.ElteTec_HelpersClass.PoprawStan(this.nrMag, wK, indeks);
+                    TorsaTec.P88Obrot_HelpersClass.PoprawStan(this.nrMag, wK, indeks);
                     LoadDetailData();
                 }
             }
@@ -532,7 +529,7 @@ WHERE A.WK IS NULL OR B.WK IS NULL", Convert.ToInt32(drv["ID"]), wnd.CurrIDDokMM
                     Int32 id_DokMag = (Int32)((DataRowView)bs.Current)["ID"];
                     // The number is generated from the warehouse mask for the target code and the
                     // chosen date, so it must be created after dWyst is settled.
-                    String nrDok = TorsaTec.ElteTec_HelpersClass.GenerateNewDokMagNumber(CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT MaskaDokMag FROM tslMagazyn WHERE Nr_Mag={0}", nrMag)) as String ?? String.Empty, rokObr, nrMag, wnd.CurrKodDok, wnd.CurrSymbol, dWyst);
+                    String nrDok = TorsaTec.P88Obrot_HelpersClass.GenerateNewDokMagNumber(CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT MaskaDokMag FROM tslMagazyn WHERE Nr_Mag={0}", nrMag)) as String ?? String.Empty, rokObr, nrMag, wnd.CurrKodDok, wnd.CurrSymbol, dWyst);
 
                     // The apostrophe is doubled because the number is embedded in a quoted SQL
                     // literal. The date uses yyyyMMdd, a format SQL Server reads the same way

@@ -7,11 +7,9 @@ using FastReport.Export.Pdf;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
-using P88OM = ElteTec.ElteTec_DataSet;
 using System.Xml.Serialization;
 using System.IO;
 using TorsaTec;
-using lanroVio.Helpers;
 
 namespace ElteTec
 {
@@ -29,7 +27,7 @@ namespace ElteTec
 
             if (MessageBox.Show("Czy zaktualizować kartotekę ofert cenowych na podstawie cen z dokumentu?", "Uwaga",MessageBoxButtons.YesNo,MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                TorsaTec.F_LogWindow frm = new();
+                lanroVio.F_LogWindow frm = new();
                 frm.SetTitle("Aktualizacja cen ofertowych");
                 frm.ProgressBarMaxValue(bsDetail.Count);
 
@@ -101,8 +99,8 @@ namespace ElteTec
 
             // Any stored value other than "Nazwa", compared without regard to case, selects the
             // article-card code as the supplier item code; a missing setting defaults to "Nazwa".
-            TorsaTec.ElteTec_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierItemCode", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.ElteTec_HelpersClass.EDISupplierItemCodeMap.SupplierItemCodeNazwa : TorsaTec.ElteTec_HelpersClass.EDISupplierItemCodeMap.SupplierItemCodeIDArtKarKh;
-            TorsaTec.ElteTec_HelpersClass.EDIDescrItemCodeMap descrItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierDescrItem", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.ElteTec_HelpersClass.EDIDescrItemCodeMap.SupplierDescrItemNazwa : TorsaTec.ElteTec_HelpersClass.EDIDescrItemCodeMap.SupplierDescrItemNazwaIndeksu;
+            TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierItemCode", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap.SupplierItemCodeNazwa : TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap.SupplierItemCodeIDArtKarKh;
+            TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap descrItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierDescrItem", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap.SupplierDescrItemNazwa : TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap.SupplierDescrItemNazwaIndeksu;
 
             using (FolderBrowserDialog openFileDialog = new())
             {
@@ -113,7 +111,7 @@ namespace ElteTec
                     // The folder is stored only when it differs from the default, so the next
                     // export starts in the last folder chosen.
                     if (openFileDialog.SelectedPath != SciezkaDomyslna) frmSettings.SetSettingValue("XMLExportWZFldr", openFileDialog.SelectedPath);
-                    TorsaTec.F_LogWindow frmLog = new();
+                    lanroVio.F_LogWindow frmLog = new();
                     frmLog.SetTitle("Eksport WZ w formacie EDI (Desadv)");
                     frmLog.ProgressBarMaxValue(dgMain.SelectedRows.Count);
                     frmLog.Show();
@@ -126,11 +124,11 @@ namespace ElteTec
                     {
                         // The advice-number option is read per payer, so the selected documents
                         // may be exported with different settings.
-                        bool UzyjNrAwizo = TorsaTec.ElteTec_HelpersClass.GetCustomerParamInt(Convert.ToInt32(((DataRowView)item.DataBoundItem)["IDPlatnika"]), "EDI", "UzyjNrAwizo", 0) == 1;
+                        bool UzyjNrAwizo = TorsaTec.P88Obrot_HelpersClass.GetCustomerParamInt(Convert.ToInt32(((DataRowView)item.DataBoundItem)["IDPlatnika"]), "EDI", "UzyjNrAwizo", 0) == 1;
                         frmLog.AddLogPos(pos++,"Dodaję WZ " + (string)((DataRowView)item.DataBoundItem)["NrDokum"]);
                         // An empty message means the export succeeded; any other text is shown as
                         // the error for this document.
-                        msg = TorsaTec.ElteTec_HelpersClass.EDIExportDesadv(Convert.ToInt32(((DataRowView)item.DataBoundItem)["ID"]), supplierItemCodeMap, descrItemCodeMap, UzyjNrAwizo, openFileDialog.SelectedPath);
+                        msg = TorsaTec.P88Obrot_HelpersClass.EDIExportDesadv(Convert.ToInt32(((DataRowView)item.DataBoundItem)["ID"]), supplierItemCodeMap, descrItemCodeMap, UzyjNrAwizo, openFileDialog.SelectedPath);
                         if (msg == string.Empty)
                             frmLog.PosStateOK();
                         else
@@ -174,7 +172,7 @@ namespace ElteTec
                 {
                     dtDo = dt1;
                 }
-                lst.Add(ElteTec_HelpersClass.P88XML_DogMag2XML(IDDokMag));
+                lst.Add(P88Obrot_HelpersClass.P88XML_DogMag2XML(IDDokMag));
             }
             oDokumenty.OkresOd = dtOd;
             oDokumenty.OkresDo = dtDo;

@@ -1,15 +1,6 @@
 using Microsoft.Data.SqlClient;
-using FastCube.Core;
-using FastCube.Winforms.Controls;
 using FastReport;
-using GenerycznaListaDokumentow;
-using ObjectListView;
 using TalnoNor;
-using TalnoNor.Colors;
-using TalnoNor.Forms;
-using ElteTec.Forms_Add_Edit;
-using ElteTec.Forms_RejZakZU;
-using KSeF.Client.Api.Models.Invoices.Metadata;
 using KSeF.Client.Core.Models.Invoices;
 
 namespace ElteTec

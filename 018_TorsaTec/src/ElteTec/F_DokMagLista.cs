@@ -1,8 +1,5 @@
 using FastReport;
-using FastReport.Data;
-using FastReport.Table;
 using sellaVex;
-using sybeVo.BL;
 using lanroVio;
 using Microsoft.Data.SqlClient;
 using TorsaTec;

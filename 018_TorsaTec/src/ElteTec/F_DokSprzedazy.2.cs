@@ -3,7 +3,6 @@
 namespace ElteTec
 {
     using lanroVio;
-    using gReLib;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -184,7 +183,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
             {
                 // A new number is generated for every source invoice, using the shared issue date
                 // chosen once above.
-                var nrdok = ElteTec_HelpersClass.GenerateNewInvoiceNumber(strMaska, targetCtx, Convert.ToInt16(this.cbMagazyn.SelectedValue), (string)this.cbTypDok.SelectedValue, dataWyst);
+                var nrdok = P88Obrot_HelpersClass.GenerateNewInvoiceNumber(strMaska, targetCtx, Convert.ToInt16(this.cbMagazyn.SelectedValue), (string)this.cbTypDok.SelectedValue, dataWyst);
 
                 DataTable tblFaktura = new DataTable();
                 // TerminDni keeps the original gap between issue date and due date; a negative gap
@@ -202,13 +201,13 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                     if (tblDodajPoz.Rows.Count > 0 && tblFaktura.Rows.Count > 0)
                     {
                         var forIDPlat = Convert.ToInt32(tblFaktura.Rows[0]["IDPlatnika"]);
-                        var IDFak = ElteTec_HelpersClass.TworzNaglowekFaktury(targetCtx, Convert.ToInt16(this.cbMagazyn.SelectedValue), (string)this.cbTypDok.SelectedValue, nrdok, dataWyst, dataWyst, forIDPlat, Convert.ToInt32(tblFaktura.Rows[0]["IDOdbiorcy"]), (string)tblFaktura.Rows[0]["SposobZaplaty"], Convert.ToInt32(tblFaktura.Rows[0]["ID_BankiWlasne"]), dataWyst.AddDays(Convert.ToInt32(tblFaktura.Rows[0]["TerminDni"])), false, tblFaktura.Rows[0]["KodKierRozchodu"] as string ?? string.Empty, false, tblFaktura.Rows[0]["Opis"] as string ?? string.Empty);
+                        var IDFak = P88Obrot_HelpersClass.TworzNaglowekFaktury(targetCtx, Convert.ToInt16(this.cbMagazyn.SelectedValue), (string)this.cbTypDok.SelectedValue, nrdok, dataWyst, dataWyst, forIDPlat, Convert.ToInt32(tblFaktura.Rows[0]["IDOdbiorcy"]), (string)tblFaktura.Rows[0]["SposobZaplaty"], Convert.ToInt32(tblFaktura.Rows[0]["ID_BankiWlasne"]), dataWyst.AddDays(Convert.ToInt32(tblFaktura.Rows[0]["TerminDni"])), false, tblFaktura.Rows[0]["KodKierRozchodu"] as string ?? string.Empty, false, tblFaktura.Rows[0]["Opis"] as string ?? string.Empty);
 
                         if (IDFak > 0)
                         {
                             for (int j = 0; j < tblDodajPoz.Rows.Count; j++)
                             {
-                                ElteTec_HelpersClass.TworzPozycjeFaktury(Convert.ToInt16(this.cbMagazyn.SelectedValue), forIDPlat, dataWyst, tblFaktura.Rows[0]["IDWaluty"] as string ?? string.Empty, false, IDFak, 0, Convert.ToInt16(tblDodajPoz.Rows[j]["WK"]), Convert.ToString(tblDodajPoz.Rows[j]["Indeks"]), tblDodajPoz.Rows[j]["IndeksKlienta"] as string ?? string.Empty, tblDodajPoz.Rows[j]["Opis"] as string ?? string.Empty, Convert.ToDecimal(tblDodajPoz.Rows[j]["Ilosc"]), Convert.ToDecimal(tblDodajPoz.Rows[j]["Cena"]), Convert.ToDecimal(tblDodajPoz.Rows[j]["Upust"]), Convert.ToString(tblDodajPoz.Rows[j]["VAT"]), 0M, 0M, 0M, string.Empty);
+                                P88Obrot_HelpersClass.TworzPozycjeFaktury(Convert.ToInt16(this.cbMagazyn.SelectedValue), forIDPlat, dataWyst, tblFaktura.Rows[0]["IDWaluty"] as string ?? string.Empty, false, IDFak, 0, Convert.ToInt16(tblDodajPoz.Rows[j]["WK"]), Convert.ToString(tblDodajPoz.Rows[j]["Indeks"]), tblDodajPoz.Rows[j]["IndeksKlienta"] as string ?? string.Empty, tblDodajPoz.Rows[j]["Opis"] as string ?? string.Empty, Convert.ToDecimal(tblDodajPoz.Rows[j]["Ilosc"]), Convert.ToDecimal(tblDodajPoz.Rows[j]["Cena"]), Convert.ToDecimal(tblDodajPoz.Rows[j]["Upust"]), Convert.ToString(tblDodajPoz.Rows[j]["VAT"]), 0M, 0M, 0M, string.Empty);
                             }
                         }
                     }
@@ -299,7 +298,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                     {
                         frm = new F_DokSprzedazySzcz(Convert.ToInt16(this.cbMagazyn.SelectedValue), nowytyp, (this.cbRokObrotowy.SelectedValue as string) ?? string.Empty);
                         ((F_DokSprzedazySzcz)frm).SetListDoc = frm1.CurrListDoc;
-                        ((F_DokSprzedazySzcz)frm).SetIDPlatnika = ElteTec_HelpersClass.PodajIDPlatnika(frm1.CurrIDOdbiorcy);
+                        ((F_DokSprzedazySzcz)frm).SetIDPlatnika = P88Obrot_HelpersClass.PodajIDPlatnika(frm1.CurrIDOdbiorcy);
                         ((F_DokSprzedazySzcz)frm).SetIDOdbiorcy = frm1.CurrIDOdbiorcy;
                         ((F_DokSprzedazySzcz)frm).SetIDMiejscaDostawy = frm1.CurrIDMiejscaDostawy;
                         ((F_DokSprzedazySzcz)frm).SetDataDostawy = frm1.CurrDataDostawy;
@@ -419,7 +418,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
 
                                 frmLog.AddLogPos(k++, "Korekta do " + (string)tblFaWzorzec.Rows[0]["NrDokum"]);
 
-                                var nowyNrDok = ElteTec_HelpersClass.GenerateNewInvoiceNumber(strMaska, currCtx, minr_mag, typFaNowy, dataWystawienia);
+                                var nowyNrDok = P88Obrot_HelpersClass.GenerateNewInvoiceNumber(strMaska, currCtx, minr_mag, typFaNowy, dataWystawienia);
                                 if (frmkor.DodajNumerFakturyKorygowanej)
                                 {
                                     // Appending the corrected invoice number can make the number
@@ -470,7 +469,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                                 }
 
                                 idFak =
-                                    ElteTec_HelpersClass.TworzNaglowekFaktury(
+                                    P88Obrot_HelpersClass.TworzNaglowekFaktury(
                                         currCtx,
                                         minr_mag,
                                         typFaWzorzec,
@@ -531,7 +530,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                         // 'pozycje
                         if (idFak != -1)
                         {
-                            var tmpTx = ElteTec_HelpersClass.TworzPozycjeFaktury(
+                            var tmpTx = P88Obrot_HelpersClass.TworzPozycjeFaktury(
                                 minr_mag,
                                 forIDPlat,
                                 dataWystawienia,

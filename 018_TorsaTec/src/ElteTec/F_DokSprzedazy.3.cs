@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using static TorsaTec.ElteTec_HelpersClass;
+using static TorsaTec.P88Obrot_HelpersClass;
 
 namespace ElteTec
 {

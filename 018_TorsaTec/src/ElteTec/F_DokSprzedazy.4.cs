@@ -1,17 +1,6 @@
 using gnCommonControls;
-using gnGlobalComp;
-using gnGlobalComp.Insert;
-using gnGlobalComp.Insert.H_CommonInsert;
-using gnGlobalComp.Insert.Karty;
-using gnGlobalComp.Insert.MvxObrot;
 using KSeF.Client;
-using MvLicZew;
-using ElteTec.Insert;
-using ElteTec.Insert.MvxObrot;
-using ElteTec.MvxObrot;
 using ProgInfo;
-using ZXing.QrCode.Internal;
-using static KSEF.Client.InfoKSeF;
 
 namespace ElteTec
 {

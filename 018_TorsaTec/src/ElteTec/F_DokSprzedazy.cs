@@ -3,20 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using FRPrintingForm;
-using gnBLL;
 using gnCommonControls;
 using sellaVex;
 using lanroVio;
-using lanroVio.Interfaces;
-using lanroVio.SimpleLogin;
-using gnUIExtensions;
-using lanroVio.Views.Extensions;
 using Microsoft.Identity.Client;
-using O365Email.Classes;
 using TorsaTec;
-using P88HHTerminal.Models;
-using P88Promotion;
-using Unified.ProgressReporting;
 
 namespace ElteTec
 {
@@ -25,6 +16,8 @@ namespace ElteTec
         private enum typWydruku
         {
             standardowy = 0,
+            // the Print key and the other half of the class call the document itself "dokument"
+            dokument = standardowy,
             specyfikacja = 1
         }
 
@@ -74,9 +67,9 @@ namespace ElteTec
                             "SELECT Zapl FROM tslSPosobyZaplat WHERE Nazwa = '{0}'", (drv["SposobZaplaty"] as string ?? string.Empty).Replace("'", "''"))))
                             == 0)
                         {
-                            wartLimKred = TorsaTec.ElteTec_HelpersClass.LimitKredytowy((int)drv["IDPlatnika"],
+                            wartLimKred = TorsaTec.P88Obrot_HelpersClass.LimitKredytowy((int)drv["IDPlatnika"],
                                 (DateTime)drv["DataWystawienia"], drv["IDWaluty"] as string ?? domyslnaWaluta);
-                            bylo = TorsaTec.ElteTec_HelpersClass.SaldoNaleznosciKlienta(_JK, (int)drv["IDPlatnika"],
+                            bylo = TorsaTec.P88Obrot_HelpersClass.SaldoNaleznosciKlienta(_JK, (int)drv["IDPlatnika"],
                                  cbRokObrotowy.Text, drv["IDWaluty"] as string ?? domyslnaWaluta,
                                  (byte)(ObrotParams.ProwadzNalZob == 1 || ObrotParams.ProwadzNalZob == 2 ? 1 : 0));
                             dtDetailVAT = new DataTable();
@@ -127,9 +120,9 @@ namespace ElteTec
                     // later than the issue date; same-day payment skips the check.
                     if ((DateTime)drv["TerminZaplaty"] > (DateTime)drv["DataWystawienia"])
                     {
-                        wartLimKred = TorsaTec.ElteTec_HelpersClass.LimitKredytowy((int)drv["IDPlatnika"],
+                        wartLimKred = TorsaTec.P88Obrot_HelpersClass.LimitKredytowy((int)drv["IDPlatnika"],
                             (DateTime)drv["DataWystawienia"], drv["IDWaluty"] as string ?? domyslnaWaluta);
-                        bylo = TorsaTec.ElteTec_HelpersClass.SaldoNaleznosciKlienta(_JK, (int)drv["IDPlatnika"],
+                        bylo = TorsaTec.P88Obrot_HelpersClass.SaldoNaleznosciKlienta(_JK, (int)drv["IDPlatnika"],
                             cbRokObrotowy.Text, drv["IDWaluty"] as string ?? domyslnaWaluta,
                             (byte)(ObrotParams.ProwadzNalZob == 1 || ObrotParams.ProwadzNalZob == 2 ? 1 : 0));
                         dtDetailVAT = new DataTable();
@@ -263,7 +256,7 @@ namespace ElteTec
                             // The net amount is passed as gross minus the difference, and the VAT
                             // as gross minus net, added up over the VAT rate rows as new minus
                             // previous values.
-                            int idRejSpInsert = TorsaTec.ElteTec_HelpersClass.DodajFaktureDoRejestruSp(numID,
+                            int idRejSpInsert = TorsaTec.P88Obrot_HelpersClass.DodajFaktureDoRejestruSp(numID,
                                 wartVATB, wartVATB - wartB, Convert.ToString(((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["SposobZaplaty"]),
                                 Convert.ToString(((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["IDWaluty"]), _JK);
                             // -1 means no register entry was created, so the document is left
@@ -357,7 +350,7 @@ namespace ElteTec
                                                 if (_kasaBank)
                                                 {
                                                     wydrZostawFisk = true;
-                                                    int idRejSpInsert = TorsaTec.ElteTec_HelpersClass.DodajFaktureDoRejestruSp(id,
+                                                    int idRejSpInsert = TorsaTec.P88Obrot_HelpersClass.DodajFaktureDoRejestruSp(id,
                                                         tbBrutto.TextAsDecimal(), tbVAT.TextAsDecimal(), Convert.ToString(((DataRowView)bs.Current)["SposobZaplaty"]),
                                                         (((DataRowView)bs.Current)["IDWaluty"] as string ?? string.Empty), _JK);
                                                     if (idRejSpInsert != -1)
@@ -435,7 +428,7 @@ namespace ElteTec
                                 }
                                 else
                                 {
-                                    if (TorsaTec.ElteTec_HelpersClass.CreateFiscalBill(GalvaRa.FiscalParams.FiscalPrintInvoice,
+                                    if (TorsaTec.P88Obrot_HelpersClass.CreateFiscalBill(GalvaRa.FiscalParams.FiscalPrintInvoice,
                                         Convert.ToInt32(((DataRowView)bs.Current)["ID"]), vatid))
                                     {
                                         // After a successful fiscal bill, the computer copy is

@@ -1,4 +1,3 @@
-using FastCube.Winforms.Components;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

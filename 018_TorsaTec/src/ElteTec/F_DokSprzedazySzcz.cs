@@ -179,7 +179,7 @@ namespace ElteTec
                                 {
                                     docAktualny = true;
                                     
-                                    TorsaTec.F_LogWindow logFrm = new TorsaTec.F_LogWindow();
+                                    lanroVio.F_LogWindow logFrm = new lanroVio.F_LogWindow();
                                     logFrm.SetTitle("Tworzenie pozycji faktury z WZ");
                                     logFrm.ProgressBarMaxValue(dtWZ.Rows.Count);
                                     logFrm.Show();
@@ -243,7 +243,7 @@ namespace ElteTec
 
                                         logFrm.AddLogPos(i, "Dodaję indeks " + (string)dtWZ.Rows[i]["Indeks"]);
 
-                                        res = TorsaTec.ElteTec_HelpersClass.TworzPozycjeFaktury(nrMag,
+                                        res = TorsaTec.P88Obrot_HelpersClass.TworzPozycjeFaktury(nrMag,
                                                                                          tbIDPlatnika.TextAsInt(),
                                                                                          (DateTime)dtpDataWystawienia.Value,
                                                                                          cbWaluta.Text,
@@ -323,7 +323,7 @@ namespace ElteTec
                                 {
                                     docAktualny = true;
 
-                                    TorsaTec.F_LogWindow logFrm = new TorsaTec.F_LogWindow();
+                                    lanroVio.F_LogWindow logFrm = new lanroVio.F_LogWindow();
                                     logFrm.SetTitle("Tworzenie pozycji faktury z zamówienia");
                                     logFrm.ProgressBarMaxValue(dtZam.Rows.Count);
                                     logFrm.Show();
@@ -343,7 +343,7 @@ namespace ElteTec
 
                                         logFrm.AddLogPos(i, "Dodaję indeks " + (string)dtZam.Rows[i]["Indeks"]);
 
-                                        res = TorsaTec.ElteTec_HelpersClass.TworzPozycjeFaktury(nrMag,
+                                        res = TorsaTec.P88Obrot_HelpersClass.TworzPozycjeFaktury(nrMag,
                                                                                          tbIDPlatnika.TextAsInt(),
                                                                                          (DateTime)dtpDataWystawienia.Value,
                                                                                          cbWaluta.Text,
@@ -416,7 +416,7 @@ SELECT WK, Indeks from tslPPSpedycja_Cennik WHERE ID_Spedytora={idSped}"
                                                     {
                                                         if (frm.ShowDialog() == DialogResult.OK)
                                                         {
-                                                            TorsaTec.ElteTec_HelpersClass.TworzPozycjeFaktury(
+                                                            TorsaTec.P88Obrot_HelpersClass.TworzPozycjeFaktury(
                                                                 nrMag,
                                                                 tbIDPlatnika.TextAsInt(),
                                                                 (DateTime)dtpDataWystawienia.Value,

@@ -223,7 +223,7 @@ namespace ElteTec
             // 
             this.cbIndeksKlienta.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbIndeksKlienta.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cbIndeksKlienta.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbIndeksKlienta.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbIndeksKlienta.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbIndeksKlienta.FocusedForeColor = System.Drawing.Color.Black;
             this.cbIndeksKlienta.FormattingEnabled = true;
@@ -1354,7 +1354,7 @@ namespace ElteTec
             // 
             this.cbTypKlasPozycji.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbTypKlasPozycji.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cbTypKlasPozycji.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbTypKlasPozycji.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbTypKlasPozycji.DisplayMemberColList = new string[0];
             this.cbTypKlasPozycji.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbTypKlasPozycji.FocusedForeColor = System.Drawing.Color.Black;

@@ -1,28 +1,7 @@
 using lanroVio;
-using gReporting;
-using drameZo;
 using gnCommonControls;
-using Integracja.GRAAL;
-using KSeF.Client.Api.Builders.Permissions;
 using Microsoft.Data.SqlClient;
-using NumerySeryjne;
 using TorsaTec;
-using TorsaTec.Help;
-using TorsaTec.Mag;
-using TorsaTec.Serwis;
-using TorsaTec.Utils;
-using TorsaTecBase;
-using SYRORIX;
-using P88Generic;
-using P88Kasa2;
-using P88Logistyka;
-using P88RMA;
-using P88Serwis;
-using P88Serwis.Help;
-using P88ServisBase;
-using P88ServisBusiness.businessControl;
-using P88ServisRMA;
-using SLWCF;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -201,10 +180,10 @@ namespace ElteTec
             {
                 // When the stored search mode cannot be read, the mode is left at its default
                 // value.
-                wyszukiwanieIndeksow = (WyszukiwanieIndeksow)frmSettings.GetUsersVarsInt(CommonInfo.ModuleName, CommonInfo.LoginName, "Wyszukiwanie", "Indeksy", CommonInfo.ConnectionString, (int)WyszukiwanieIndeksow.TRADYCYJNIE, -1);
+                wyszukiwanieIndeksow = (WyszukiwanieIndeksow)frmSettings.GetUsersVarsInt(CommonInfo.ModuleName, CommonInfo.LoginName, "Wyszukiwanie", "Indeksy", CommonInfo.ConnectionString, (int)WyszukiwanieIndeksow.Classic, -1);
             }
             catch { }
-            if (wyszukiwanieIndeksow == WyszukiwanieIndeksow.TRADYCYJNIE)
+            if (wyszukiwanieIndeksow == WyszukiwanieIndeksow.Classic)
             {
                 cmsIndeksSearch_Classic.Checked = true;
             }
@@ -381,7 +360,7 @@ namespace ElteTec
                     }
                 }
 
-                tbBiezacyStan.Text = TorsaTec.ElteTec_HelpersClass.BiezacyStanIndeksu(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), wk, indeks, -1).ToString("N3");
+                tbBiezacyStan.Text = TorsaTec.P88Obrot_HelpersClass.BiezacyStanIndeksu(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), wk, indeks, -1).ToString("N3");
                 if (cbIndeksKlienta.Visible)
                 {
                     // Customer indexes are reloaded with the flag true only when the index differs
@@ -408,9 +387,9 @@ namespace ElteTec
                     // ObcyPrzelicznikJM / ObcyMianownikJM and rounded to 2 places. Example: 10.00
                     // x 1 / 12 = 0.83. A gross document passes the VAT rate so that the gross
                     // price list applies.
-                    drv["Cena"] = Math.Round((TorsaTec.ElteTec_HelpersClass.BiezacaCenaZbytu(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), wk, indeks, Convert.ToInt32(dokInfo.Rows[0]["IDPlatnika"]), (DateTime)dokInfo.Rows[0]["DataWystawienia"], Convert.ToString(dokInfo.Rows[0]["IDWaluty"]), frmDokSprzSzcz.DokumentOdBrutto ? cbVAT.Text : string.Empty) * przelicznik) / mianownik, 2);
+                    drv["Cena"] = Math.Round((TorsaTec.P88Obrot_HelpersClass.BiezacaCenaZbytu(Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), wk, indeks, Convert.ToInt32(dokInfo.Rows[0]["IDPlatnika"]), (DateTime)dokInfo.Rows[0]["DataWystawienia"], Convert.ToString(dokInfo.Rows[0]["IDWaluty"]), frmDokSprzSzcz.DokumentOdBrutto ? cbVAT.Text : string.Empty) * przelicznik) / mianownik, 2);
 
-                    drv["Upust"] = TorsaTec.ElteTec_HelpersClass.BiezacyUpust(wk, indeks, Convert.ToInt32(dokInfo.Rows[0]["IDPlatnika"]));
+                    drv["Upust"] = TorsaTec.P88Obrot_HelpersClass.BiezacyUpust(wk, indeks, Convert.ToInt32(dokInfo.Rows[0]["IDPlatnika"]));
                     // On a value correction (TypKorekty "W") the "before" price and discount start
                     // equal to the new ones, so only the edited difference matters.
                     if (frmDokSprzSzcz.DokumentToKorekta && frmDokSprzSzcz.TypKorekty == "W")

@@ -117,9 +117,9 @@ namespace ElteTec
                     // If the warehouse has no numbering mask of its own, this default mask is used
                     // to build the document number.
                     if (newMaska.Equals(string.Empty)) newMaska = "<N3>/<MC>/<R2>";
-                    string DokNumer = ElteTec_HelpersClass.GenerateNewDokMagNumber(newMaska, CommonInfo.CurrentStringContext, Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(cbKodDok.SelectedValue), kodFormatNumeracji, (DateTime)dtpDataDok.Value);
+                    string DokNumer = P88Obrot_HelpersClass.GenerateNewDokMagNumber(newMaska, CommonInfo.CurrentStringContext, Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(cbKodDok.SelectedValue), kodFormatNumeracji, (DateTime)dtpDataDok.Value);
 
-                    int newDokMag = ElteTec_HelpersClass.TworzNaglowekDokMag(Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(cbKodDok.SelectedValue), CommonInfo.CurrentStringContext,
+                    int newDokMag = P88Obrot_HelpersClass.TworzNaglowekDokMag(Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(cbKodDok.SelectedValue), CommonInfo.CurrentStringContext,
                         DokNumer, (DateTime)dtpDataDok.Value, tbKlient.TextAsInt(), tbKlient.TextAsInt(),
                         -1, string.Empty, null, string.Empty, null, string.Empty, -1, -1, -1, -1, string.Empty, -1, "BO z RENRONEX-Obrót ve. DELPHI");
                     // If the header could not be created (-1), no lines are added. The success
@@ -134,7 +134,7 @@ namespace ElteTec
                             // quantity values. The purchase price is passed as both price values,
                             // with a discount of zero. A missing expiry date is passed as null
                             // rather than as DBNull.
-                            ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(newDokMag, null, Convert.ToInt16(MagResults.Rows[Row]["WK"]), MagResults.Rows[Row]["Indeks"] as string ?? string.Empty,
+                            P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(newDokMag, null, Convert.ToInt16(MagResults.Rows[Row]["WK"]), MagResults.Rows[Row]["Indeks"] as string ?? string.Empty,
                                                                             Convert.ToDecimal(MagResults.Rows[Row]["Stan"]), string.Empty,
                                                                             Convert.ToDecimal(MagResults.Rows[Row]["Stan"]), Convert.ToDecimal(MagResults.Rows[Row]["CenaZakupu"]), Convert.ToDecimal(MagResults.Rows[Row]["CenaZakupu"]),
                                                                             decimal.Zero, MagResults.Rows[Row]["VAT"] as string??string.Empty, string.Empty, MagResults.Rows[Row]["DataWaznosci"]==System.DBNull.Value ? null : (DateTime)MagResults.Rows[Row]["DataWaznosci"],

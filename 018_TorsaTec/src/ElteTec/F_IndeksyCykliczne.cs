@@ -130,7 +130,7 @@ namespace ElteTec
 
    try
    {
-    string currDateText = dtpData.Value.ToString("yyyyMMdd");
+    string currDateText = ((DateTime)dtpData.Value).ToString("yyyyMMdd");
     string whereClause = string.Empty;
 
     if (cbPokaz.SelectedIndex == 1)
@@ -433,23 +433,23 @@ namespace ElteTec
    // With "wszystkie" the date has no effect on the query, so no reload.
    if (dtpData.Focused && cbPokaz.SelectedIndex != 0)
    {
-    currDate = dtpData.Value;
+    currDate = (DateTime)dtpData.Value;
     LoadData(Guid.Empty, true);
    }
   }
 
   private void dtpData_Enter(object sender, EventArgs e)
   {
-   currDate = dtpData.Value;
+   currDate = (DateTime)dtpData.Value;
   }
 
   private void dtpData_Leave(object sender, EventArgs e)
   {
    // Catches a date changed while the picker had focus but whose ValueChanged did not reload,
    // comparing with the value saved on Enter.
-   if (currDate != dtpData.Value)
+   if (currDate != (DateTime)dtpData.Value)
    {
-    currDate = dtpData.Value;
+    currDate = (DateTime)dtpData.Value;
     LoadData(Guid.Empty, true);
    }
   }

@@ -180,7 +180,7 @@ namespace ElteTec
             this.cbTyp.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbTyp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cbTyp.AutoWidthDropDown = true;
-            this.cbTyp.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbTyp.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbTyp.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbTyp.FocusedForeColor = System.Drawing.Color.Black;
             this.cbTyp.Location = new System.Drawing.Point(115, 168);
@@ -204,7 +204,7 @@ namespace ElteTec
             this.cbGrupa.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbGrupa.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cbGrupa.AutoWidthDropDown = true;
-            this.cbGrupa.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbGrupa.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbGrupa.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbGrupa.FocusedForeColor = System.Drawing.Color.Black;
             this.cbGrupa.Location = new System.Drawing.Point(115, 139);

@@ -485,7 +485,7 @@ namespace ElteTec
 
             DataTable tbl = CommonInfo.OpenSQLDataTable(CmdStr);
 
-            TorsaTec.F_LogWindow lc = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow lc = new lanroVio.F_LogWindow();
             lc.SetTitle($"Naliczanie {(probnie ? "próbne" : "ostatecznie")}");
             lc.ProgressBarMaxValue(tbl.Rows.Count);
 
@@ -516,7 +516,7 @@ namespace ElteTec
                         // absorbs part of it.
                         decimal iloscNiedob = stanKsiOld - stanFakt;
                         DataTable dtPartie = new DataTable();
-                        TorsaTec.ElteTec_HelpersClass.ListaDostawNaDzien(NrMag, WK, Indeks, sredniaWazona, (DateTime)drv["DataInw"], (rozlPartiami) ? tbl.Rows[i]["NrPartii"] as string ?? String.Empty : String.Empty, out dtPartie);
+                        TorsaTec.P88Obrot_HelpersClass.ListaDostawNaDzien(NrMag, WK, Indeks, sredniaWazona, (DateTime)drv["DataInw"], (rozlPartiami) ? tbl.Rows[i]["NrPartii"] as string ?? String.Empty : String.Empty, out dtPartie);
                         // Deliveries are consumed in the order ListaDostawNaDzien returns them; if
                         // their combined stock is smaller than the shortage, the loop ends with
                         // part of the shortage not written to any row.
@@ -571,7 +571,7 @@ namespace ElteTec
                         {
                             decimal iloscNiedob = stanKsiOld - stanFakt;
                             DataTable dtPartie = new DataTable();
-                            TorsaTec.ElteTec_HelpersClass.ListaDostawNaDzien(NrMag, WK, Indeks, sredniaWazona, (DateTime)drv["DataInw"], (rozlPartiami) ? tbl.Rows[i]["NrPartii"] as string ?? String.Empty : String.Empty, out dtPartie);
+                            TorsaTec.P88Obrot_HelpersClass.ListaDostawNaDzien(NrMag, WK, Indeks, sredniaWazona, (DateTime)drv["DataInw"], (rozlPartiami) ? tbl.Rows[i]["NrPartii"] as string ?? String.Empty : String.Empty, out dtPartie);
                             for (int j = 0; j < dtPartie.Rows.Count; j++)
                             {
                                 cenaZakupu = (decimal)dtPartie.Rows[j]["CenaEwid"];
@@ -592,7 +592,7 @@ namespace ElteTec
                                     // errLog keeps only the result of the last call made for this
                                     // item, so an error from an earlier delivery line is
                                     // overwritten by a later one.
-                                    errLog = TorsaTec.ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokRoz, (int)dtPartie.Rows[j]["ID"], WK, Indeks, iloscNiedob, string.Empty, iloscNiedob, (decimal)dtPartie.Rows[j]["CenaEwid"],
+                                    errLog = TorsaTec.P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokRoz, (int)dtPartie.Rows[j]["ID"], WK, Indeks, iloscNiedob, string.Empty, iloscNiedob, (decimal)dtPartie.Rows[j]["CenaEwid"],
                                         (decimal)dtPartie.Rows[j]["CenaEwid"], 0, (string)tbl.Rows[i]["VAT"], string.Empty, null, string.Empty, string.Empty, string.Empty, out IDDokRozlDok);
                                     break;  // stan przerozliczony
                                 }
@@ -600,7 +600,7 @@ namespace ElteTec
                                 {
                                     int IDDokRozlPoz;
                                     stanFakt = (decimal)dtPartie.Rows[j]["Stan"];
-                                    errLog = TorsaTec.ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokRoz, (int)dtPartie.Rows[j]["ID"], WK, Indeks, stanFakt, string.Empty, stanFakt, (decimal)dtPartie.Rows[j]["CenaEwid"],
+                                    errLog = TorsaTec.P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokRoz, (int)dtPartie.Rows[j]["ID"], WK, Indeks, stanFakt, string.Empty, stanFakt, (decimal)dtPartie.Rows[j]["CenaEwid"],
                                     (decimal)dtPartie.Rows[j]["CenaEwid"], 0, (string)tbl.Rows[i]["VAT"], string.Empty, null, string.Empty, string.Empty, string.Empty, out IDDokRozlPoz);
                                     iloscNiedob = iloscNiedob - stanFakt;
                                     // kontynuuj rozliczanie
@@ -611,9 +611,9 @@ namespace ElteTec
                         {
                             // Without delivery split the whole shortage is one line valued at the
                             // last delivery price for the item.
-                            cenaZakupu = TorsaTec.ElteTec_HelpersClass.OstatniaCenaDostawy(NrMag, WK, Indeks);
+                            cenaZakupu = TorsaTec.P88Obrot_HelpersClass.OstatniaCenaDostawy(NrMag, WK, Indeks);
                             int lp = -1;
-                            errLog = TorsaTec.ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokRoz, null, WK, Indeks, stanKsiOld - stanFakt, string.Empty, stanKsiOld - stanFakt, cenaZakupu, cenaZakupu, 0, (string)tbl.Rows[i]["VAT"], string.Empty, null, string.Empty, string.Empty, string.Empty, out lp);
+                            errLog = TorsaTec.P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokRoz, null, WK, Indeks, stanKsiOld - stanFakt, string.Empty, stanKsiOld - stanFakt, cenaZakupu, cenaZakupu, 0, (string)tbl.Rows[i]["VAT"], string.Empty, null, string.Empty, string.Empty, string.Empty, out lp);
                         }
                     }
                 }
@@ -628,7 +628,7 @@ namespace ElteTec
                         cenaZakupu = (decimal)0.0;
                     if (cenaZakupu == 0)
                     {
-                        cenaZakupu = TorsaTec.ElteTec_HelpersClass.OstatniaCenaDostawy(NrMag, WK, Indeks);
+                        cenaZakupu = TorsaTec.P88Obrot_HelpersClass.OstatniaCenaDostawy(NrMag, WK, Indeks);
                     }
 
                     if (probnie)    // wyliczam w rozliczeniu próbnym
@@ -654,7 +654,7 @@ namespace ElteTec
                         int IDDokRozlPoz;
                         // Surplus lines go to the receipt document IDDokPrz; the batch number is
                         // passed only when settling by batch.
-                        errLog = TorsaTec.ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokPrz, null, WK, Indeks, stanFakt - stanKsiOld, string.Empty, stanFakt - stanKsiOld,
+                        errLog = TorsaTec.P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokPrz, null, WK, Indeks, stanFakt - stanKsiOld, string.Empty, stanFakt - stanKsiOld,
                             cenaZakupu, cenaZakupu, 0, (string)tbl.Rows[i]["VAT"], string.Empty, null, string.Empty, string.Empty, (rozlPartiami) ? tbl.Rows[i]["NrPartii"] as string ?? String.Empty : string.Empty, out IDDokRozlPoz);
                     }
                 }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using gnCommonControls;
 using lanroVio;
-using lanroVio.DynValidate;
 using sellaVex;
 
 namespace ElteTec

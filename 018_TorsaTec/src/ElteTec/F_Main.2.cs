@@ -7,19 +7,12 @@ using System.Resources;
 using Microsoft.Win32;
 using System.Net.Http;
 using lanroVio;
-using common;
 using FastReport;
 using sellaVex;
-using gnPlugInMgr;
 using FastReport.Utils;
-using FastReport.Data;
-using OBROTlib;
 using System.Security.Cryptography;
-using P88FormsClasses;
-using DataTables;
 using System.Runtime.CompilerServices;
 using System.ComponentModel.Design;
-using ElteTec._PlugIn;
 
 
 namespace ElteTec

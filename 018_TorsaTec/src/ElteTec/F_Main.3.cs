@@ -1,21 +1,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Enova.SQLCommon;
-using ObjectListView;
 using TorsaTec;
 using FastReport;
 using FRPrintingForm;
 using Microsoft.Win32;
 using lanroVio;
 using ProgInfo;
-using SYRORIX;
-using GarsaDexTools;
 using sellaVex;
 using TalnoNor;
-using SearchForm_NF;
-using LanraRix;
-using RENRONEX_AppContext;
 
 namespace ElteTec
 {
@@ -321,10 +314,10 @@ namespace ElteTec
         /// <param name="e"></param>
         private void mnuAdministracja_Slowniki_Urzedy_Click(object sender, EventArgs e)
         {
-            SYRORIX.F_Urzedy f_ = lanroVio.CommonInfo.FindFormOpen<SYRORIX.F_Urzedy>();
+            TorsaTec.F_Urzedy f_ = lanroVio.CommonInfo.FindFormOpen<TorsaTec.F_Urzedy>();
             if (f_ == null)
             {
-                f_ = new SYRORIX.F_Urzedy();
+                f_ = new TorsaTec.F_Urzedy();
                 f_.MdiParent = this;
                 f_.Show();
             }
@@ -567,7 +560,7 @@ namespace ElteTec
                 {
                     // The plug-in manager gets the files root, module name, login and connection
                     // string, and is shown as a modal dialog.
-                    using (F_PlugIns f_ = new F_PlugIns(lanroVio.CommonInfo.GetFilesRoot(), lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, lanroVio.CommonInfo.ConnectionString))
+                    using (TalnoNor.F_PlugIns f_ = new TalnoNor.F_PlugIns(lanroVio.CommonInfo.GetFilesRoot(), lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, lanroVio.CommonInfo.ConnectionString))
                         f_.ShowDialog();
                 }
                 catch (Exception ex)

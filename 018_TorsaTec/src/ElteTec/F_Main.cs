@@ -9,9 +9,6 @@ using System.Threading;
 using System.Linq;
 using TalnoNor;
 using TorsaTec;
-using FastCube;
-using FastCube.Winforms;
-using System.Reflection.Metadata.Ecma335;
 using System.Data;
 using LicService.Client;
 
@@ -78,7 +75,7 @@ namespace ElteTec
             CommonInfo.EnsureSessionId(CommonInfo.Conn);
 
             #region Parametry licenecji
-            if( CommonInfo.LicenceDetailType.HasFlag(1))
+            if (((byte)CommonInfo.LicenceDetailType).HasFlag(1))
             {
                 mnuDokumenty_Magazyn.Enabled = false;
                 ObrotParams.BezMagazynu = true;
@@ -353,7 +350,7 @@ namespace ElteTec
             }
         }
 
-        void ZmianyInfo(bool showAlways, bool withInfoMsg = false)
+        void ZmianyInfo(bool forceShow, bool startUp = false)
         {
             bool pokazInfo = false;
             #region data programu
@@ -386,7 +383,7 @@ namespace ElteTec
                 vNowePajBin = nrObrot[1].ParseOrDefault<long>();
                 vNowePajZrd = nrObrot[2].ParseOrDefault<long>();
             }
-            if (currVersion == VersionNumber && !showAlways)
+            if (currVersion == VersionNumber && !forceShow)
             {
                 if (lastChkDate.Date.AddDays(5) < DateTime.Now.Date)
                 {
@@ -395,7 +392,7 @@ namespace ElteTec
                         string tempFile = Path.GetTempFileName();
                         try
                         {
-                            Client.DownloadFile("http://aktualizacja.example/Pliki/update.ini", tempFile);
+                            Client.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["UpdateIniUri"] ?? "http://aktualizacja.example/Pliki/update.ini", tempFile);
                             if (File.Exists(tempFile))
                             {
                                 string serverVer = INIFile.ReadValue("DBInfo", "DBVersion", tempFile);
@@ -425,7 +422,7 @@ namespace ElteTec
                 }
             }
             #endregion
-            if ((((vNrObrot * 10000) + (vPajBin * 100) + vPajZrd) > ((vNoweNrObrot * 10000) + (vNowePajBin * 100) + vNowePajZrd)) || showAlways || pokazInfo) //porównanie aktualnej wersji na serwerze i wersji bieżącej
+            if ((((vNrObrot * 10000) + (vPajBin * 100) + vPajZrd) > ((vNoweNrObrot * 10000) + (vNowePajBin * 100) + vNowePajZrd)) || forceShow || pokazInfo) //porównanie aktualnej wersji na serwerze i wersji bieżącej
             {
                 try
                 {
@@ -436,7 +433,7 @@ namespace ElteTec
                         if (CommonInfo.LoginType != TypesOfLogin.Serwis)
                         {
                             formSettings.SetSettingValue("CurrentVersion", currVersion); //Zapis do slotu użytkownika
-                            if (withInfoMsg)
+                            if (startUp)
                             {
                                 Thread sit = new Thread(SplashInfoThread.DoWork);
                                 sit.Start("Informacje o zmianach dostępne w menu Pomoc->Zmiany w programie");

@@ -126,7 +126,7 @@ namespace ElteTec
 
       for (int i = 0; i < dtListaDokMag.Rows.Count; i++)
       {
-        P88XMLDokumenty.Dokument dkmg = ElteTec_HelpersClass.P88XML_DogMag2XML(Convert.ToInt32(dtListaDokMag.Rows[i]["ID"]));
+        P88XMLDokumenty.Dokument dkmg = P88Obrot_HelpersClass.P88XML_DogMag2XML(Convert.ToInt32(dtListaDokMag.Rows[i]["ID"]));
         if (dkmg != null)
         {
           dokumenty.Add(dkmg);

@@ -97,11 +97,11 @@ NR_Mag={0} AND KodDok={1}", Convert.ToInt16(CommonInfo.CurrentIDContext), this._
 
                     string NumerDokumentu = CommonInfo.ReturnSingleValueFromSQL(String.Format(@"SELECT MaskaDokMag FROM tslMagazyn WHERE 
 NR_Mag={0}", Convert.ToInt16(CommonInfo.CurrentIDContext))) as string ?? string.Empty;
-                    NumerDokumentu = ElteTec_HelpersClass.GenerateNewDokMagNumber(NumerDokumentu, CommonInfo.CurrentStringContext,
+                    NumerDokumentu = P88Obrot_HelpersClass.GenerateNewDokMagNumber(NumerDokumentu, CommonInfo.CurrentStringContext,
                         Convert.ToInt16(CommonInfo.CurrentIDContext), this._KodDok, (string)tDokMag.Rows[0]["Symbol"],
                         ((DateTime)this.dtpNowaData.Value).Date );
 
-                    IDDok = ElteTec_HelpersClass.TworzNaglowekDokMag(Convert.ToInt16(CommonInfo.CurrentIDContext),
+                    IDDok = P88Obrot_HelpersClass.TworzNaglowekDokMag(Convert.ToInt16(CommonInfo.CurrentIDContext),
                         this._KodDok, CommonInfo.CurrentStringContext, NumerDokumentu, ((DateTime)this.dtpNowaData.Value).Date,
                         (int)tDokMag.Rows[0]["IDOdbiorcy"], -1, -1, string.Empty, null, string.Empty, null, string.Empty, -1, -1,
                         -1, -1, string.Empty, -1, string.Empty, string.Empty, null);

@@ -382,7 +382,7 @@ namespace ElteTec
                 // empty default is passed when it is unset, and the import helper receives it as
                 // is.
                 string activePL = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "WAL", "PL", CommonInfo.ConnectionString, "");
-                ElteTec_HelpersClass.ImportCennikaXML(fd.FileName, activePL);
+                P88Obrot_HelpersClass.ImportCennikaXML(fd.FileName, activePL);
             }
         }
 

@@ -122,9 +122,9 @@ internal static class StaleOpisy
         var columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         // " AND " is matched with its spaces and case, so "a=1 and b=2" stays one part and then
         // fails on its value.
-        foreach (var part in text.Split(" AND ", StringSplitOptions.TrimEntries))
+        foreach (var part in text.Split(" AND ", StringSplitOptions.None).Select(p => p.Trim()))
         {
-            var item = part.Split('=', 2, StringSplitOptions.TrimEntries);
+            var item = part.Split('=', 2, StringSplitOptions.None).Select(p => p.Trim()).ToArray();
             if (item.Length != 2 || !columns.Add(item[0]))
             {
                 return false;

@@ -7,8 +7,6 @@ using System.Drawing.Text;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Drawing2D;
 using KSEF20;
-using kSEFBO;
-using KSeF.Client.Core.Models.Sessions.OnlineSessions;
 
 namespace FRPrintingForm
 {

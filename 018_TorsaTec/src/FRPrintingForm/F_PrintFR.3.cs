@@ -1,35 +1,14 @@
-using E_Tools;
 using FastReport;
-using FastReport.Export.Csv;
-using FastReport.Export.Email;
-using FastReport.Export.Image;
-using FastReport.Export.Mail;
-using FastReport.Export.Mail.Smtp;
-using FastReport.Export.OoXML;
-using FastReport.Export.PdfSimple;
-using FastReport.Export.RichText;
 using FastReport.Utils;
-using gFilesTools;
 using gnCommonControls;
-using sybeVoExceptions;
 using lanroVio;
-using lanroVio.Extensions;
-using lanroVio.Forms;
-using lanroVio.Helpers;
-using lanroVio.Models;
 using Microsoft.Data.SqlClient;
-using P88_ModelExceptions;
-using p88exceptions;
-using p88POSInfo;
-using P88Zebra;
 using System;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
-using static GUSLib.GUS;
-using ksef = O9_FP_Tools.Common.KSeF.ksef;
 
 namespace FRPrintingForm
 {
@@ -272,7 +251,7 @@ namespace FRPrintingForm
             SearchFormForm.Fields4FilterType = new string[] { "N", "N", "S" };
             SearchFormForm.FieldsNames = new string[] { "Nr_Mag", "KodDok", "Nazwa" };
             SearchFormForm.DefaultField = "Nazwa";
-            SearchFormForm.SearchQuery = String.Format(@"SELECT <DisplayFields> FROM tslKodyDok WHERE {0} <SearchFields>", rodzajDok == RodzajDokumentow.uniwersalne ? string.Empty :
+            SearchFormForm.SearchQuery = String.Format(@"SELECT <DisplayFields> FROM tslKodyDok WHERE {0} <SearchFields>", rodzajDok == RodzajDokumentow.wszystkie ? string.Empty :
                  rodzajDok == RodzajDokumentow.przychodowe ? "Rodzaj=1 AND" : "Rodzaj=2 AND");
             // Pre-fills the warehouse filter with the chosen warehouse when the warehouse panel is
             // visible, otherwise with the current context.

@@ -468,7 +468,6 @@ namespace FRPrintingForm
 
         private RodzajDokumentow rodzajDok;
 
-        private IContainer components;
         private Panel panBottom;
         private Button btnPreview;
         private DropDownButton btnSaveToPDF;

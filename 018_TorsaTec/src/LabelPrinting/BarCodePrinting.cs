@@ -9,7 +9,7 @@ using lanroVio;
 
 namespace LabelPrinting
 {
-    class BarCodePrinting
+    public class BarCodePrinting
     {
         #region Zmienne globalne
 

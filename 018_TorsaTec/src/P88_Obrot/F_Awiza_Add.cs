@@ -13,7 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace P88_Obrot;
+namespace ElteTec;
 
 public class F_Awiza_Add : Form
 {

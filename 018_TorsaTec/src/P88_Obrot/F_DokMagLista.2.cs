@@ -9,7 +9,7 @@ using lanroVio; // własne narzędzia
 using System.Collections.Generic;
 using TorsaTec;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagLista : Form
     {

@@ -4,23 +4,18 @@ using System.Windows.Forms;
 using System.Data;
 using lanroVio;
 using System.Drawing;
-using FRPrintingForm.Report.Dtos;
 using System.Reflection;
-using P88_Obrot.Transmisje;
 using sellaVex;
 using System.Diagnostics;
 using System.IO;
 using System.Linq.Expressions;
 using System.Xml;
-using P88_Obrot.Widget;
-using gRegONetLib;
 using System.Xml.Serialization;
 using System.Threading;
-using P88.DictionaryStandard;
 using TorsaTec;
-using static P88.DictionaryStandard.P88XAPIIDCT;
+using ElteTec.Transmisje;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagLista : Form
     {

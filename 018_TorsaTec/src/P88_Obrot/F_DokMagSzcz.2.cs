@@ -8,7 +8,7 @@ using System.Linq;
 using WinForms = System.Windows.Forms;
 using DataTable = System.Data.DataTable;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz :System.Windows.Forms.Form
     {
@@ -54,7 +54,7 @@ WHERE ID_DokMagBuf= {ID_DokBuf} ORDER BY DMB.Lp");
             dtListaPozycji.Columns.Add(new DataColumn("IndeksKlienta", typeof(string)));
             DataTable? dtBO = null;
            
-            var LW = new TorsaTec.F_LogWindow();
+            var LW = new lanroVio.F_LogWindow();
             LW.SetTitle("Import z bufora");
             LW.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
             LW.Show();

@@ -10,7 +10,7 @@ using System.Data;
 using TorsaTec;
 using System.ComponentModel;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz : Form
     {

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using TorsaTec;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     /// <summary>
     /// Dokumenty magazynowe (szczegóły)
@@ -24,7 +24,7 @@ namespace P88_Obrot
         private bool CloneDoc(int IDDok, string title, bool updateMMState)
         {
             bool ret = false;
-            TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
             // The query resolves every line to the row that holds the delivery data: DS.ID_Dostawy
             // when set, otherwise the line itself. ID_Dostawy is returned only when the source
             // document's kind is 1 and the line has no own delivery link, so it then points at the
@@ -178,7 +178,7 @@ WHERE DS.ID_DokMag ={0} ORDER BY DS.LP", IDDok), false, null);
         private bool CloneDoc4Correct(int IDDok, string title, string typ)
         {
             bool ret = false;
-            TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
             DataTable dt = new DataTable();
             // For type "D" the lines come from the document IDDok; for any other type the prepared
             // table dtListaPozycji is used as it stands.
@@ -286,7 +286,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
                 }
             }
 
-            TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
             wnd.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
             wnd.Show();
             // Cena is set only in the kind 1 branch, so kind 2 lines keep the last value, which
@@ -391,7 +391,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
                 }
             }
 
-            TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
             wnd.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
             wnd.Show();
             bool bDodano = true;
@@ -514,7 +514,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
                             return false;
                         }
                     }
-                    TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+                    lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
                     int iBaseLogPos = 0;
                     bool bCloneError = false;
 
@@ -611,7 +611,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
             if (dtListaPozycji == null || dtListaPozycji.Rows.Count == 0)
                 return ret;
 
-            TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+            lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
             wnd.ProgressBarMaxValue(dtListaPozycji.Rows.Count);
             wnd.Show();
             decimal Cena;

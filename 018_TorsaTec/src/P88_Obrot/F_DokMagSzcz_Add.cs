@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
 using gnCommonControls;
-using gnCommonLib;
 using sellaVex;
 using lanroVio;
 using System.ComponentModel;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz_Add : Form
     {

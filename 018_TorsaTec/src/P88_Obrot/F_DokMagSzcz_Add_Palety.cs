@@ -7,7 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public class F_DokMagSzcz_Add_Palety : Form
     {

@@ -1,4 +1,4 @@
-namespace P88_Obrot
+namespace ElteTec
 {
     partial class F_DokMagSzcz_Add_ZDokMag
     {
@@ -208,7 +208,7 @@ namespace P88_Obrot
             // 
             // btnChoose
             // 
-            this.btnChoose.Image = global::P88_Obrot.Properties.Resources.Apply;
+            this.btnChoose.Image = global::ElteTec.Properties.Resources.Apply;
             this.btnChoose.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnChoose.Name = "btnChoose";
             this.btnChoose.Size = new System.Drawing.Size(127, 22);

@@ -4,7 +4,7 @@ using System.Data;
 using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokMagSzcz_Add_ZDokMag : Form
     {

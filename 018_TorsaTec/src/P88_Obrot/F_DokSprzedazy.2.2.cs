@@ -14,7 +14,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 #nullable disable
-namespace P88_Obrot
+namespace ElteTec
 {
   public partial class F_DokSprzedazy : Form
   {

@@ -7,7 +7,7 @@ using Microsoft.Data.SqlClient;
 using lanroVio;
 using sellaVex;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazy : Form
     {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace P88_Obrot {
+namespace ElteTec {
     public partial class F_DokSprzedazy : Form {
 
         private void dgMain_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {

@@ -11,7 +11,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace P88_Obrot
+namespace ElteTec
 {
 	public partial class F_DokSprzedazy : Form
 	{

@@ -9,7 +9,7 @@ using TorsaTec;
 using CommonInfo = lanroVio.CommonInfo;
 using FormSettingStore = lanroVio.FormSettingStore;
 
-namespace P88_Obrot
+namespace ElteTec
 {
 	public partial class F_DokSprzedazy : Form
 	{
@@ -36,7 +36,6 @@ namespace P88_Obrot
 		private bool _limitKred;
 		private readonly KsefEnvironment _KSEFver;
 
-		private IContainer components;
 		private SplitContainer splitContainer;
 		private Panel panTopDetail;
 		private DataGridView dgMain;

@@ -6,7 +6,7 @@ using Microsoft.Data.SqlClient;
 using gnCommonControls;
 using System.Globalization;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public class F_DokSprzedazyDodInfo_Add : Form
     {

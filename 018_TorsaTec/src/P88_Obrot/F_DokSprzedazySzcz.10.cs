@@ -1,8 +1,6 @@
 #region using directives
 
-using FastReport.Data;
 using FastReport.Export.Pdf;
-using FastReport.Export.Image;
 
 using System;
 using System.Collections.Generic;
@@ -10,26 +8,18 @@ using System.Data;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using gTordevel.MG;
 
 using gnCommonControls;
-using gnKSeF;
 
 using lanroVio;
 
-using P88_Bufor;
-using P88_Bufor.Bilans;
-using P88_Obrot.Dialogi;
 using TalnoNor;
 
-using ServiceReference;
 
-using ProgInfo=lanroVio.ProgInfo;
-using ProgramInfo=P88_O_Obrot.ProgramInfo;
 
 #endregion using directives
 
-namespace P88_Obrot
+namespace ElteTec
 {
 	/// <summary>
 	/// Zeszyt Sprzedaży Szczegółowej

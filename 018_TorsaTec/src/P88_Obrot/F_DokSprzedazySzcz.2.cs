@@ -1,17 +1,9 @@
-using FastReports;
 using GUSLib;
 using KSeF;
 using MailKit.Net.Smtp;
 using Microsoft.Data.SqlClient;
 using MimeKit;
-using P88;
-using P88.KSeF;
-using P88.OAuth;
 using TorsaTec;
-using TorsaTec.P88Obrot_LinkedDocs;
-using TorsaTecResources;
-using P88Obrot_MVC;
-using P88ObrotHlpr;
 using TalnoNor;
 using System;
 using System.Collections.Generic;
@@ -25,17 +17,11 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using lanroVio;
 using sellaVex;
-using static gnCommonControls.gnGridBox;
-using static gnCommonControls.gnMoneyTextBoxBase;
 using static sellaVex.MsgBox;
-using static P88.KSeF.KSeFFunctions;
-using static TorsaTec.TorsaTec_Subiekt;
 using static TorsaTec.P88Obrot_HelpersClass;
-using static TorsaTec.P88Obrot_VATConst;
-using static P88Obrot_MVC.DokSprzController;
 using Control = System.Windows.Forms.Control;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : Form
     {

@@ -7,30 +7,17 @@ using FastReport;
 
 using sellaVex;
 using lanroVio;
-using gReGNETPlugInMgr;
 using ProgInfo;
-using FastReport.Bars;
 using System.Data.Common;
 using Microsoft.Win32;
 using System.Linq;
-using TalnoNor.Sfera;
 using System.Xml.Linq;
 using System.Text.Json;
-using KSeF.Client.ClientFactory;
-using KSeF.Client.ClientFactory.Builder;
-using KSeF.Client.Api.Services;
-using KSeF.Client.Api.Builders.SessionsOnline;
-using KSeF.Client.Api.Builders.SessionsBatch;
-using KSeF.Client.Core.Interfaces.Services;
 using KSeF.Client.Core.Models.Sessions;
-using KSeF.Client.Core.Models.Sessions.OnlineSession;
-using KSeF.Client.Core.Models.Sessions.BatchSession;
-using KSeF.Client.Core.Models.Authorisation;
 using KSeF.Client;
-using KSeF.Client.Core.Models.QrCode;
 
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : System.Windows.Forms.Form
     {
@@ -254,7 +241,6 @@ namespace P88_Obrot
         /// ładowanie dodatkowych informacji do dokumentu
         /// </summary>
         SqlDataAdapter daDodInfo;
-        DataTable dtDodInfo;
         BindingSource bsDodInfo;
 
         /// <summary>
@@ -345,7 +331,6 @@ namespace P88_Obrot
         /// ładowanie kontraktów
         /// </summary>
         SqlDataAdapter daUmowy;
-        DataTable dtUmowy;
         BindingSource bsUmowy;
 
         /// <summary>

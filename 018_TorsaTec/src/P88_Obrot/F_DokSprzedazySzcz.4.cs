@@ -9,28 +9,15 @@ using gnCommonControls;
 using sellaVex;
 using TorsaTec;
 using ElteTec;
-using P88_Messages;
-using P88_Obrot.Controlers_and_dataControl;
-using P88_Obrot.KSeF;
-using P88_Obrot.KSeF.Helpers;
-using P88_Obrot.Raporty.Helpers;
-using P88_Obrot.Raporty.Report.SDFreports;
-using P88_Raporty.Helpers;
-using P88_Raporty.Report.SDFreports;
-using P88Customers;
 using TalnoNor;
-using sybeVo4.Helpers;
-using sybeVo4.Helpers.DataAccess;
 using Microsoft.Data.SqlClient;
 using lanroVio;
-using LeFacto4Generator;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text.Json;
 using FastReport;
-using gCommon.Core.Logging;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : Form
     {

@@ -9,7 +9,6 @@ using FastReport;
 
 using gnCommonControls;
 
-using ZedGraph;
 
 using sellaVex;
 
@@ -18,38 +17,19 @@ using FastReport.Utils;
 using TorsaTec;
 using lanroVio;
 
-using GUS;
-
-using P88GusInfo;
 
 
-namespace P88_Obrot
+
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : Form
     {
-        private readonly Int16 nrMag; //numer magazynu
-        private bool zawszeOdBrutto;
         private LockType docIsLocked;	// dokument jest blokowany do edycji/usuwania
 
-        Guid guidZam4Clone;
-        int id4Clone;
-        private string mailToAddress;
-        private string mailToName;
-        private string mailToDWAddress;
-        private string mailToDWName;
 
-        private readonly bool PokazujAkronimMD;
 
-        private Int32 id;
 
-        private readonly BindingSource bs;
-        private BindingSource bsDetail;             //pozycje w dokumencie
-        private BindingSource bsDodInfo;            //informacje dodatkowe
-        private BindingSource bsUmowy;              //umowy
-        private DataTable dtUmowy;                  //umowy
-        private System.Data.DataRowView drv;
         private DataTable dtKursyWalut;             // tabela z bazy danych
-        private readonly bool _indObceNaFa;
         private gnDateTimePicker dtpDataTabeli;
         private gnComboBoxCtrlEx cbKurs;
         private gnComboBoxCtrl cbWaluta;
@@ -344,7 +324,7 @@ namespace P88_Obrot
             // editor with no prompt and no trace entry.
             if ((bool)drv["WysMail"] || (bool)drv["Druk"] || (bool)drv["EDI"])
             {
-                if (this.docIsLocked == LockType.Lock_None)
+                if (this.docIsLocked == LockType.none)
                 {
                     if (!sellaVex.MsgBox.YesNo("Dokument już wysłano mailem lub drukowano, czy mimo wszystko chcesz poprawiać/dodawać pozycję?", "Uwaga"))
                         return;
@@ -375,7 +355,7 @@ namespace P88_Obrot
         private void DeleteIt()
         {
             // Lines of a locked document cannot be deleted at all.
-            if (this.docIsLocked != LockType.Lock_None)
+            if (this.docIsLocked != LockType.none)
             {
                 MsgBox.Show("Dokument jest zablokowany do edycji/usuwania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                 return;
@@ -439,19 +419,19 @@ namespace P88_Obrot
 
             //sprawdzenie czy drukowano lub wysylano dok jak tak to znadc na siatce zapisu !!!
             if ((bool)drv["WysMail"] || (bool)drv["Druk"] || (bool)drv["EDI"])
-                if (this.docIsLocked == LockType.Lock_None && !sellaVex.MsgBox.YesNo("Dokument już wysłano mailem lub drukowano, czy mimo wszystko chcesz poprawiać/dodawać pozycję?", "Uwaga"))
+                if (this.docIsLocked == LockType.none && !sellaVex.MsgBox.YesNo("Dokument już wysłano mailem lub drukowano, czy mimo wszystko chcesz poprawiać/dodawać pozycję?", "Uwaga"))
                     return;
 
             // The last argument is false here for extra details and true for contracts, so the
             // same editor serves both.
-            using (F_DokSprzedazyDodInfo_Add frm = new F_DokSprzedazyDodInfo_Add(id, id_elem, this.docIsLocked != LockType.Lock_None, false))
+            using (F_DokSprzedazyDodInfo_Add frm = new F_DokSprzedazyDodInfo_Add(id, id_elem, this.docIsLocked != LockType.none, false))
                 if (frm.ShowDialog() == DialogResult.OK)
                     LoadDodInfoData(id, frm.CurrID);
         }
 
         private void DeleteItDodInfo()
         {
-            if (this.docIsLocked != LockType.Lock_None)
+            if (this.docIsLocked != LockType.none)
             {
                 MsgBox.Show("Dokument jest zablokowany do edycji/usuwania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                 return;
@@ -515,17 +495,17 @@ namespace P88_Obrot
 
             //sprawdzenie czy drukowano lub wysylano dok jak tak to znadc na siatce zapisu !!!
             if ((bool)drv["WysMail"] || (bool)drv["Druk"] || (bool)drv["EDI"])
-                if (this.docIsLocked == LockType.Lock_None && !sellaVex.MsgBox.YesNo("Dokument już wysłano mailem lub drukowano, czy mimo wszystko chcesz poprawiać/dodawać umowę?", "Uwaga"))
+                if (this.docIsLocked == LockType.none && !sellaVex.MsgBox.YesNo("Dokument już wysłano mailem lub drukowano, czy mimo wszystko chcesz poprawiać/dodawać umowę?", "Uwaga"))
                     return;
 
-            using (F_DokSprzedazyDodInfo_Add frm = new F_DokSprzedazyDodInfo_Add(id, id_elem, this.docIsLocked != LockType.Lock_None, true))
+            using (F_DokSprzedazyDodInfo_Add frm = new F_DokSprzedazyDodInfo_Add(id, id_elem, this.docIsLocked != LockType.none, true))
                 if (frm.ShowDialog() == DialogResult.OK)
                     LoadUmowyData(id, frm.CurrID);
         }
 
         private void DeleteItUmowa()
         {
-            if (this.docIsLocked != LockType.Lock_None)
+            if (this.docIsLocked != LockType.none)
             {
                 MsgBox.Show("Dokument jest zablokowany do edycji/usuwania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -1,6 +1,5 @@
 using FRPrintingForm;
 using GalvaRa;
-using GNNet2007;
 using sellaVex;
 using lanroVio;
 using TorsaTec;
@@ -12,7 +11,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : Form
     {

@@ -6,7 +6,7 @@ using lanroVio;
 using sellaVex;
 using System.Linq;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : Form
     {
@@ -451,7 +451,7 @@ namespace P88_Obrot
                     // The due date is the issue date plus the typed number of days. For example,
                     // 14 days gives a due date two weeks after the issue date, and a negative
                     // value moves it earlier.
-                    drv["TerminZaplaty"] = dtpDataWystawienia.Value.Date.AddDays(tbDniZapl.TextAsInt());
+                    drv["TerminZaplaty"] = ((DateTime)dtpDataWystawienia.Value).Date.AddDays(tbDniZapl.TextAsInt());
                     // The row was written directly rather than through the picker, so the picker
                     // has to re-read its value to show the new due date.
                     dtpTeminZaplaty.DataBindings[0].ReadValue();
@@ -480,7 +480,7 @@ namespace P88_Obrot
             if (dtpDataWystawienia.Focused)
             {
                 dtpDataWystawienia.DataBindings[0].WriteValue();
-                drv["TerminZaplaty"] = dtpDataWystawienia.Value.Date.AddDays(tbDniZapl.TextAsInt());
+                drv["TerminZaplaty"] = ((DateTime)dtpDataWystawienia.Value).Date.AddDays(tbDniZapl.TextAsInt());
                 // Refreshes every bound control after writing straight to the row.
                 bs.ResetCurrentItem();
             }

@@ -2,14 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using gnCommonControls;
-using gnDataTools;
-using gnExtendedFunctions;
 using sellaVex;
-using sybeVo.FormPlugIn;
 using lanroVio;
 using TorsaTec;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz : Form
     {

@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using gnPrint;
-using CommonUtils;
 using System.Threading.Tasks;
 using sellaVex;
 using lanroVio;
 using TorsaTec;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     /// <summary>
     /// Formatka służąca do definiowania szczegółów dokumentu sprzedaży.

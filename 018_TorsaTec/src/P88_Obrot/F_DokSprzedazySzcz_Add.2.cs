@@ -1,4 +1,3 @@
-using Interop.WIA;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -10,7 +9,7 @@ using Microsoft.Data.SqlClient;
 using gnCommonControls;
 using TorsaTec;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz_Add : Form
     {

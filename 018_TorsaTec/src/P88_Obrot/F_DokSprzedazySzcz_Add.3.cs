@@ -7,7 +7,7 @@ using System.Text.Json;
 using System.Runtime.CompilerServices;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz_Add : Form
     {
@@ -236,7 +236,7 @@ namespace P88_Obrot
                 frm.FieldsNames = new string[] { "Indeks", "Akronim", "Nazwa", "KodKreskowy" };
                 frm.FieldOperands = new F_SearchForm.Operands?[] { F_SearchForm.Operands.StartsWith, null, null, null };
                 frm.DefaultField = defField;
-                frm.DefaultFieldOperand = defOperand;
+                frm.DefaultFieldOperand = defOperand ?? frm.DefaultFieldOperand;
                 // The stock column sums only the rows of the document's warehouse that are not
                 // tied to a delivery.
                 frm.SearchQuery = string.Format("SELECT <DisplayFields>, Opis, JM, VAT, ( SELECT SUM(Stan)  FROM tblDokMag DM \r\n" +

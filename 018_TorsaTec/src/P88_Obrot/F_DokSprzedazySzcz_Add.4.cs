@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz_Add : Form
     {

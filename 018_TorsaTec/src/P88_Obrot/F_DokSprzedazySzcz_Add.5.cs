@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz_Add : Form
     {

@@ -1,14 +1,13 @@
 using gnCommonControls;
 using lanroVio;
 using TorsaTec;
-using P88Tools;
 using System;
 using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz_Add : Form
     {

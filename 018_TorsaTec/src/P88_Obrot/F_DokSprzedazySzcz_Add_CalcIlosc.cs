@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public class F_DokSprzedazySzcz_Add_CalcIlosc : Form
     {

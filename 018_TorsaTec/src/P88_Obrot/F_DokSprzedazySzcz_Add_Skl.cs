@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazySzcz_Add_Skl : Form
     {
@@ -181,7 +181,7 @@ namespace P88_Obrot
             frm.FieldsNames = new string[] { "Wycofany", "Indeks", "Akronim", "Nazwa", "KodKreskowy", "Nr_Katalog" };
             frm.DefaultValues = new string[] { "Nie", "", "", "", "", "" };
             frm.DefaultField = "Nazwa";
-            frm.DefaultFieldOperand = DefaultSearchFieldOperand;
+            frm.DefaultFieldOperand = DefaultSearchFieldOperand ?? frm.DefaultFieldOperand;
             frm.SearchQuery = string.Format("SELECT <DisplayFields>, Opis, JM, VAT, ( SELECT SUM(Stan)  FROM tblDokMag DM \r\n\t\t\t\t\t\t\t                                                            INNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID\r\n\t\t\t\t\t\t\t                                                            WHERE DM.Nr_Mag = {0} AND DS.WK=KO.WK AND DS.Indeks = KO.Indeks AND DS.ID_Dostawy IS NULL) AS Stan\r\n                                             FROM tblKartOp KO WHERE WK = {1} AND <SearchFields>", Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), Wk);
             frm.ConnectionString = CommonInfo.ConnectionString;
             if (frm.ShowDialog() == DialogResult.OK)

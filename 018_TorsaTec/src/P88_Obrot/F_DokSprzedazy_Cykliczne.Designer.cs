@@ -1,4 +1,4 @@
-namespace P88_Obrot
+namespace ElteTec
 {
     partial class F_DokSprzedazy_Cykliczne
     {
@@ -210,7 +210,7 @@ namespace P88_Obrot
             // 
             // btnGeneruj
             // 
-            this.btnGeneruj.Image = global::P88_Obrot.Properties.Resources.Apply;
+            this.btnGeneruj.Image = global::ElteTec.Properties.Resources.Apply;
             this.btnGeneruj.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnGeneruj.Name = "btnGeneruj";
             this.btnGeneruj.Size = new System.Drawing.Size(68, 22);
@@ -249,7 +249,7 @@ namespace P88_Obrot
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = global::P88_Obrot.Properties.Resources.Refresh;
+            this.btnRefresh.Image = global::ElteTec.Properties.Resources.Refresh;
             this.btnRefresh.Location = new System.Drawing.Point(917, 6);
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(32, 27);

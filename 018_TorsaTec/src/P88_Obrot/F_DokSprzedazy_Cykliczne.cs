@@ -8,7 +8,7 @@ using Microsoft.Data.SqlClient;
 
 #endregion Using directives
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazy_Cykliczne : System.Windows.Forms.Form
     {

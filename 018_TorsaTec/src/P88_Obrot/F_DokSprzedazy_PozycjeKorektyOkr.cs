@@ -1,5 +1,4 @@
 using lanroVio;
-using lanroVio.Algorytmy;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,7 +11,7 @@ using TorsaTec;
 
 using static lanroVio.CommonInfo;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazy_PozycjeKorektyOkr : Form
     {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-namespace P88_Obrot;
+namespace ElteTec;
 
 public class F_DokSprzedazy_PozycjeParagonu : Form
 {
@@ -215,7 +215,7 @@ public class F_DokSprzedazy_PozycjeParagonu : Form
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(P88_Obrot.F_DokSprzedazy_PozycjeParagonu));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ElteTec.F_DokSprzedazy_PozycjeParagonu));
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -330,7 +330,7 @@ public class F_DokSprzedazy_PozycjeParagonu : Form
         this.btnFilter.Click += new System.EventHandler(btnFilter_Click);
         this.toolStripSeparator1.Name = "toolStripSeparator1";
         this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
-        this.btnChoose.Image = P88_Obrot.Properties.Resources.Apply;
+        this.btnChoose.Image = ElteTec.Properties.Resources.Apply;
         this.btnChoose.ImageTransparentColor = System.Drawing.Color.Magenta;
         this.btnChoose.Name = "btnChoose";
         this.btnChoose.Size = new System.Drawing.Size(213, 22);

@@ -6,9 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 using lanroVio;
-using P88_Obrot.Properties;
+using ElteTec.Properties;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_DokSprzedazy_WybierzFa : Form
     {

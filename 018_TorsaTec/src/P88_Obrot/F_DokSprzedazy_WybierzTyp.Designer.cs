@@ -1,9 +1,9 @@
-namespace P88_Obrot
+namespace ElteTec
 {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using P88_Obrot.Properties;
+    using ElteTec.Properties;
     public partial class F_DokSprzedazy_WybierzTyp
     {
         protected override void Dispose(bool disposing)

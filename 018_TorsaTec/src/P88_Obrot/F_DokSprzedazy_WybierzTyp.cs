@@ -1,10 +1,10 @@
-namespace P88_Obrot;
+namespace ElteTec;
 
 using System;
 using System.Data;
 using System.Windows.Forms;
 using lanroVio;
-using P88_Obrot.Properties;
+using ElteTec.Properties;
 using Microsoft.Data.SqlClient;
 
 public partial class F_DokSprzedazy_WybierzTyp : Form

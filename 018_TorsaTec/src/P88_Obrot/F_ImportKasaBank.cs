@@ -12,7 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     /// <summary>
     /// Dialog that imports cash and bank payment reports from an XML file into a chosen register of

@@ -8,7 +8,7 @@ using lanroVio;
 using Microsoft.Data.SqlClient;
 using sellaVex;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_IndeksySkladowe : Form
     {
@@ -130,7 +130,7 @@ namespace P88_Obrot
             btnFilter.Checked = !string.IsNullOrEmpty(bs.Filter);
         }
 
-        public void LoadData(int id, bool withFilter)
+        public void LoadData(int id = -1, bool withFilter = false)
         {
             // Wyczyszczenie DataBindings na labelach poza DataGridem
             lblNazwaOpisowa.DataBindings.Clear();

@@ -7,7 +7,7 @@ using gnCommonControls;
 using lanroVio;
 using TorsaTec;
 
-namespace P88_Obrot
+namespace ElteTec
 {
   public partial class F_IndeksySkladowe_Add_Szcz : Form
   {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using gnCommonControls;
 using lanroVio;
 
-namespace P88_Obrot;
+namespace ElteTec;
 
 public class F_Inw_PodajArkusz : Form
 {

@@ -1,6 +1,6 @@
 using gnCommonControls;
 
-namespace P88_Obrot {
+namespace ElteTec {
     partial class F_Inw_RozlOst {
         /// <summary>
         /// Wymagana zmienna projektanta.

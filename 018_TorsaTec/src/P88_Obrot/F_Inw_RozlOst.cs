@@ -6,7 +6,7 @@ using gnCommonControls;
 using lanroVio;
 using TorsaTec;
 
-namespace P88_Obrot {
+namespace ElteTec {
     public partial class F_Inw_RozlOst : Form {
         readonly string _rokObr;
         readonly short _nrMag;

@@ -1,6 +1,6 @@
 #nullable disable
 
-namespace P88_Obrot
+namespace ElteTec
 {
     partial class F_Inw_Wykaz_Add
     {
@@ -1008,7 +1008,7 @@ namespace P88_Obrot
             cbTyp.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             cbTyp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             cbTyp.AutoWidthDropDown = true;
-            cbTyp.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            cbTyp.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             cbTyp.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             cbTyp.FocusedForeColor = System.Drawing.Color.Black;
             cbTyp.Location = new System.Drawing.Point(111, 187);
@@ -1022,7 +1022,7 @@ namespace P88_Obrot
             cbGrupa.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             cbGrupa.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             cbGrupa.AutoWidthDropDown = true;
-            cbGrupa.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            cbGrupa.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             cbGrupa.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             cbGrupa.FocusedForeColor = System.Drawing.Color.Black;
             cbGrupa.Location = new System.Drawing.Point(111, 158);

@@ -4,13 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.ComponentModel;
-using System.CommonExtentions;
 using lanroVio;
 using gnCommonControls;
 
 #nullable disable
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Inw_Wykaz_Add : Form
     {
@@ -984,7 +983,7 @@ namespace P88_Obrot
                     else return;
                 };
 
-                TorsaTec.F_LogWindow wnd = new TorsaTec.F_LogWindow();
+                lanroVio.F_LogWindow wnd = new lanroVio.F_LogWindow();
                 wnd.SetTitle("Import z bufora");
                 wnd.ProgressBarMaxValue(fm.DetailTable.Rows.Count);
                 wnd.Show();

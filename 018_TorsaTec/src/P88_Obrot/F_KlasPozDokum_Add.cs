@@ -6,7 +6,7 @@ using gnCommonControls;
 using lanroVio;
 using Microsoft.Data.SqlClient;
 
-namespace P88_Obrot
+namespace ElteTec
 {
         public partial class F_KlasPozDokum_Add : Form
         {

@@ -10,7 +10,7 @@ using System.Linq;
 using lanroVio;
 using System.Data;
 using TorsaTec;
-namespace P88_Obrot
+namespace ElteTec
 {
     public class F_Klient_EDIParam : Form
     {

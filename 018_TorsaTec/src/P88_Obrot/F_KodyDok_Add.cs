@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_KodyDok_Add : Form
     {

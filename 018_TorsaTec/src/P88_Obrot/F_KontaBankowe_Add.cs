@@ -6,7 +6,7 @@ using lanroVio;
 using System.Data;
 using System.ComponentModel;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public class F_KontaBankowe_Add :Form
     {

@@ -6,7 +6,7 @@ using Microsoft.Data.SqlClient;
 using gnCommonControls;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Lokacje_Add : Form
     {

@@ -9,7 +9,7 @@ using sellaVex;
 using TorsaTec;
 using GalvaRa;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Main : Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using lanroVio;
 
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_NiezgodnePozWZFa : Form
     {

@@ -13,7 +13,7 @@ using GalvaRa;
 
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
    public partial class F_Parametry : System.Windows.Forms.Form
 	{

@@ -1,6 +1,6 @@
 using gnCommonControls;
 using lanroVio;
-using P88_Obrot.Properties;
+using ElteTec.Properties;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -9,7 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Receptury_PozycjeMaterialowe : Form
     {        

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-namespace P88_Obrot {
+namespace ElteTec {
     /// <summary>
     /// Ustawienia statusów zamówień
     /// </summary>

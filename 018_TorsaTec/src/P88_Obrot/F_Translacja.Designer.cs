@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Translacja
     {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Translacja : Form
     {

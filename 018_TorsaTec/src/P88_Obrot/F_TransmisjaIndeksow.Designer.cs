@@ -1,4 +1,4 @@
-namespace P88_Obrot
+namespace ElteTec
 {
     partial class F_TransmisjaIndeksow
     {
@@ -232,7 +232,7 @@ namespace P88_Obrot
             this.cbTyp.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbTyp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cbTyp.AutoWidthDropDown = true;
-            this.cbTyp.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbTyp.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbTyp.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbTyp.FocusedForeColor = System.Drawing.Color.Black;
             this.cbTyp.Location = new System.Drawing.Point(326, 52);
@@ -245,7 +245,7 @@ namespace P88_Obrot
             this.cbGrupa.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbGrupa.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cbGrupa.AutoWidthDropDown = true;
-            this.cbGrupa.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbGrupa.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbGrupa.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbGrupa.FocusedForeColor = System.Drawing.Color.Black;
             this.cbGrupa.Location = new System.Drawing.Point(75, 52);

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 using lanroVio;
 using FR=FastReport;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_TransmisjaIndeksow : Form
     {

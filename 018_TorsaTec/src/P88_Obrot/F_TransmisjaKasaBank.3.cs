@@ -1,4 +1,4 @@
-namespace P88_Obrot
+namespace ElteTec
 {
   using System;
   using System.Data;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using static lanroVio.ParseExtensions;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_TransmisjaZakupu : Form
     {

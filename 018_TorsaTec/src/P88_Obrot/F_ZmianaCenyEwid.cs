@@ -10,7 +10,7 @@ using sellaVex;
 using lanroVio;
 using static lanroVio.ParseExtensions;
 
-namespace P88_Obrot;
+namespace ElteTec;
 
 public class F_ZmianaCenyEwid : Form
 {
@@ -322,14 +322,14 @@ public class F_ZmianaCenyEwid : Form
     {
         string selectCommand = $"SELECT KodDok, Nazwa, FnDok FROM tslKodyDok where FnDok=16 AND Nr_Mag={Convert.ToInt16(CommonInfo.CurrentIDContext)} ORDER BY Nazwa";
         dtKodyDok = new DataTable();
-        dtKodyDok = CommonInfo.OpenSQLDataTable(selectCommand, performLog: false);
+        dtKodyDok = CommonInfo.OpenSQLDataTable(selectCommand);
         cbKodDok.DisplayMemberColList = ["Nazwa", "KodDok"];
         cbKodDok.DisplayMember = "Nazwa";
         cbKodDok.ValueMember = "KodDok";
         cbKodDok.DataSource = dtKodyDok;
         selectCommand = "SELECT WK, Nazwa FROM tslKartMag where TypKartoteki<>2 ORDER BY Nazwa";
         dtKartMag = new DataTable();
-        dtKartMag = CommonInfo.OpenSQLDataTable(selectCommand, performLog: false);
+        dtKartMag = CommonInfo.OpenSQLDataTable(selectCommand);
         cbWK.DisplayMemberColList = ["Nazwa", "WK"];
         cbWK.DisplayMember = "Nazwa";
         cbWK.ValueMember = "WK";
@@ -591,7 +591,7 @@ public class F_ZmianaCenyEwid : Form
     private void InitializeComponent()
     {
         components = new System.ComponentModel.Container();
-        System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(P88_Obrot.F_ZmianaCenyEwid));
+        System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ElteTec.F_ZmianaCenyEwid));
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();

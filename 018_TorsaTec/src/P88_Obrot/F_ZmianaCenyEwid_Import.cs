@@ -12,7 +12,7 @@ using System.Text;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public class F_ZmianaCenyEwid_Import : Form
     {

@@ -1,4 +1,4 @@
-namespace P88_Obrot
+namespace ElteTec
 {
     /// <summary>
     /// JK starts at -1, not 0 like the other numeric setting; the flags start false and strings

@@ -7,68 +7,19 @@ using System.IO.Ports;
 using gnCommonControls;
 using System.Net.NetworkInformation;
 using GalvaRa;
-using LanraRix;
 
-namespace P88_Obrot
+namespace ElteTec
 {
     public partial class F_Parametry : Form
     {
 
-        bool tabMailingLoaded;
-        bool tabLokalneLoaded;
 
-        const int minPanelHeight = 31;
-        const int maxPanelDrukFiskHeight = 275;
-        const int maxAnalizaNaleznosciHeight = 156;
-        const int maxParamIndeks = 66;
-        const int maxEDIHeight = 200;
 
-        private System.ComponentModel.IContainer components;
-        private TabControl tabCtrl;
-        private TabPage tabGlobalne;
-        private TabPage tabLokalne;
-        private gnTextBoxCtrl tbEMail;
-        private gnTextBoxCtrl tbSMTPSerwer;
-        private gnTextBoxCtrl tbSMTPPort;
-        private ComboBox cbEncryption;
-        private CheckBox chbReqAuth;
-        private GroupBox gbUwierzytelnianie;
-        private TabPage tabMailing;
-        private gnTextBoxCtrl tbSMTPPassword;
-        private gnTextBoxCtrl tbSMTPAccount;
-        private ErrorProvider errorProv;
-        private CheckBox chbUzywajDomKlientaEMAIL;
-        private Panel panAnalizaNalezosci;
-        private lanroVio.DropDownButton btnMaskaFaktury;
-        private gnTextBoxCtrl tbMaskaFaktury;
-        private ToolStripMenuItem cmsMaskaFaktury_KD;
-        private Panel panDrukarkaFiskalna;
-        private CheckBox chbDrukarkaFiskalna;
-        private ImageList imgList;
-        private TextBox tbPrinterStsMain;
-        private ComboBox cbCOMPortMain;
-        private CheckBox chbMore;
-        private NumericUpDown nudDelayTime;
-        private ComboBox cbProtokol;
-        private ComboBox cbKodowanie;
-        private CheckBox chbGrupujPrzelewy;
-        private CheckBox chbDataPrzelewu;
-        private CheckBox chbMoreAnalNal;
-        private CheckBox chbZaznaczajWplaty;
        
 
        
 
-        private CheckBox chbUzyjNrKSeF;
-        private Panel panEDI;
-        private CheckBox chbMoreEDI;
-        private Panel panParamIndeks;
-        private CheckBox cbMoreIndeks;
        
-        private gnTextBoxCtrl tbFolderDokInd;
-        private string VATvaluesFromPrinter;
-        private gnTextBoxCtrl tbWalutaPracy;
-        gnComboBoxCtrlEx cbNalZob;
         
         
 

@@ -1,4 +1,4 @@
-namespace P88_Obrot
+namespace ElteTec
 {
         /// <summary>
         /// Pairs a column name with its display name for description fields.

@@ -225,7 +225,7 @@ namespace TorsaTec
             // 
             this.cbWaluta.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cbWaluta.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cbWaluta.CharacterCasing = gnCommonControls.gnComboBoxCtrl.CharactersCasing.Upper;
+            this.cbWaluta.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.cbWaluta.DisplayMember = "IDWaluty";
             this.cbWaluta.FocusedBackColor = System.Drawing.Color.LemonChiffon;
             this.cbWaluta.FocusedForeColor = System.Drawing.Color.Black;

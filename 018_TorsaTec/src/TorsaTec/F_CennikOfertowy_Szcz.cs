@@ -950,7 +950,7 @@ VALUES ({0}, @LP, {1}, '{2}', 1, {3}, {4}, '{5}', GETDATE(), '{6}')";
                         
                         if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select COUNT(*) from tblCennikOfertowySzcz where ID_CennikOfertowy={_id} and WK={wk} and Indeks='{SqlTxt(indeks)}'")) == 0)
                         {
-                            decimal cena = P88Obrot_HelpersClass.BiezacaCenaZbytu(Convert.ToInt16(CommonInfo.CurrentIDContext), wk, indeks, tbIDOdbiorcy.TextAsInt(), dtpData.Value, cbWaluta.Text, String.Empty);
+                            decimal cena = P88Obrot_HelpersClass.BiezacaCenaZbytu(Convert.ToInt16(CommonInfo.CurrentIDContext), wk, indeks, tbIDOdbiorcy.TextAsInt(), (DateTime)dtpData.Value, cbWaluta.Text, String.Empty);
                             decimal upust = P88Obrot_HelpersClass.BiezacyUpust(wk, indeks, tbIDOdbiorcy.TextAsInt());
 
                             CommonInfo.ExecuteNonQuerySQL(String.Format(cmdText, _id, wk, SqlTxt(indeks), cena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), upust.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), SqlTxt(vat), SqlTxt(CommonInfo.LoginName)));

@@ -481,7 +481,7 @@ public partial class F_CennikOfertowy_Szcz_Add : System.Windows.Forms.Form
 		FrmSearch.FieldsNames=["Wycofany", "Indeks", "Akronim", "Nazwa", "KodKreskowy", "Nr_Katalog"];
 		FrmSearch.DefaultValues=["Nie", "", "", "", "", ""];
 		FrmSearch.DefaultField=defaultSearchField;
-		FrmSearch.DefaultFieldOperand=defaultSearchOperand;
+		FrmSearch.DefaultFieldOperand = defaultSearchOperand ?? FrmSearch.DefaultFieldOperand;
 		FrmSearch.SearchQuery=string.Format("SELECT <DisplayFields>, Opis, JM, VAT, ( SELECT SUM(Stan)  FROM tblDokMag DM \r\n" +
 			"\t\t\t\t\t\t\t                                                            INNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID\r\n" +
 			"\t\t\t\t\t\t\t                                                            WHERE DM.Nr_Mag = {0} AND DS.WK=KO.WK AND DS.Indeks = KO.Indeks AND DS.ID_Dostawy IS NULL) AS Stan\r\n" +

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using RENRONEX_JPK;
 using JPK_MAG;
 
 namespace TorsaTec

@@ -1,16 +1,9 @@
 #pragma warning disable CS8625
 
-using FastCube.Winforms;
-using FIFO;
 using lanroVio;
-using lanroVio.Forms;
 using JPK_V7M_1;
-using RENRONEX_JPK;
-using P88ControlLibrary;
-using P88GUSLib;
 using System.Data;
 using System.Net.Http.Headers;
-using System.Reflection.PortableExecutable;
 using System.Xml.Serialization;
 
 namespace TorsaTec

@@ -12,13 +12,9 @@ namespace TorsaTec
 	using GUSLib;
 	using ProgInfo;
 	using lanroVio;
-	using JPK_V7M_3;
 	
-	using RENRONEX_JPK;
-	using P88Module;
 
 	using TalnoNor;
-	using TalnoNor.RENRONEX_PlugInMethods;
 
 	public partial class F_OB_JPK_V7 : System.Windows.Forms.Form
 	{

@@ -1,7 +1,6 @@
 using gnCommonControls;
 using lanroVio;
 using JPK_VAT_3;
-using RENRONEX_JPK;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

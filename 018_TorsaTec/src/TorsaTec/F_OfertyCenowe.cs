@@ -261,7 +261,7 @@ namespace TorsaTec
 
             // The refresh type tells the add form which tab opened it, and the matching reload
             // afterwards reselects either the saved offer by ID or the item by WK and index.
-            using (var form = new F_OfertyCenowe_Add(thisID, tabCtrl.SelectedTab == tabPg1 ? F_OfertyCenowe_Add.TypOdswiezania.normalnie : F_OfertyCenowe_Add.TypOdswiezania.analiza))
+            using (var form = new F_OfertyCenowe_Add(thisID, tabCtrl.SelectedTab == tabPg1 ? F_OfertyCenowe_Add.TypOdswiezania.oferty : F_OfertyCenowe_Add.TypOdswiezania.analiza))
             {
                 if (tabCtrl.SelectedTab == tabPg1)
                 {

@@ -354,7 +354,7 @@ namespace TorsaTec
 			frmSearch.FieldsNames = new string[] { "Wycofany", "Indeks", "Akronim", "Nazwa", "KodKreskowy", "Nr_Katalog" };
 			frmSearch.DefaultValues = new string[] { "Nie", "", "", "", "", "" };
 			frmSearch.DefaultField = currentSearchField;
-			frmSearch.DefaultFieldOperand = currentSearchFieldOperand;
+			frmSearch.DefaultFieldOperand = currentSearchFieldOperand ?? frmSearch.DefaultFieldOperand;
 			// The stock subquery sums Stan for the current context's warehouse number, counting
 			// only lines with no delivery ID.
 			frmSearch.SearchQuery = string.Format(@"SELECT <DisplayFields>, Opis, JM, VAT, ( SELECT SUM(Stan)  FROM tblDokMag DM 

@@ -10,8 +10,8 @@ using sellaVex;
 using FRPrintingForm;
 
 using TorsaTec;
-using RENRONEX_Obrot;
 using Microsoft.Data.SqlClient;
+using ElteTec;
 
 namespace TorsaTec
 {
@@ -26,7 +26,7 @@ namespace TorsaTec
 
         private string columns2hide = string.Empty;
 
-        public F_PlanProd(int ID_PlanProd)
+        public F_PlanProd(int ID_PlanProd = -1)
         {
             InitializeComponent();
             dgMain.DataSource = this.bs;

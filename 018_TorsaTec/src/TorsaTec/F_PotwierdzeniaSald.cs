@@ -8,8 +8,6 @@ using lanroVio;
 using gnCommonControls;
 using Microsoft.Data.SqlClient;
 using FRPrintingForm;
-using CommonMyDataControlLibrary.CommonFormsCode;
-using CommonMyDataControlLibrary;
 using System.Globalization;
 
 namespace TorsaTec

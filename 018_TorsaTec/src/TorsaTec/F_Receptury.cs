@@ -7,9 +7,7 @@ using System.Runtime.InteropServices;
 using lanroVio;
 using sellaVex;
 using ProgInfo;
-using FloatScalesClasses;
 using System.Linq;
-using TorsaTec.KSeF;
 using TalnoNor;
 namespace TorsaTec
 {

@@ -1,7 +1,5 @@
-using FastReport.Wrapper;
 using gnCommonControls;
 using Microsoft.Data.SqlClient;
-using posdb;
 using System;
 using System.Data;
 using System.Drawing;

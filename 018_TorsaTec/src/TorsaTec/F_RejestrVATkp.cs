@@ -1,9 +1,7 @@
 using gnCommonControls;
 using lanroVio;
-using lanroVio.Ksiegowosc;
 using KSEF20;
 using Microsoft.Data.SqlClient;
-using solvinex.PrgInfo;
 using MimeKit;
 using MimeKit.Text;
 using PdfiumViewer;
@@ -19,21 +17,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using TorsaTec;
-using P88_Obrot.Assistant;
-using P88_Obrot.Kontrahenci;
-using P88_Obrot.Assistant.Processing;
-using P88_Obrot.Helpers;
-using P88_Obrot.Import;
-using P88_Obrot.Klienci;
-using P88_Obrot.KSeF;
-using P88_Obrot.KSeF.Windows;
-using P88_Obrot.Ksiegowosc;
-using P88_Obrot.PrintOut;
-using P88_Obrot.Properties;
-using P88_Obrot.tools;
-using P88_Obrot.sp;
-using P88_Obrot.DTO;
-using TorsaTec.Księgowość.Faktury_Kosztowe;
+using ElteTec.Properties;
 
 
 namespace TorsaTec
@@ -458,10 +442,10 @@ namespace TorsaTec
 				{
 					if (fdmwy.ShowDialog() == DialogResult.OK)
 					{
-						var frm = new P88_Obrot.F_DokMagSzcz(fdmwy.CurrNrMag, fdmwy.CurrKodDok,
-							tscbOkresSpraw.Text, -1, P88_Obrot.F_DokMagSzcz.TypTworzeniaDok.rejestrZakupu)
+						var frm = new ElteTec.F_DokMagSzcz(fdmwy.CurrNrMag, fdmwy.CurrKodDok,
+							tscbOkresSpraw.Text, -1, ElteTec.F_DokMagSzcz.TypTworzeniaDok.rejestrZakupu)
 						{
-							Name = string.Format("{0}_{1}", nameof(P88_Obrot.F_DokMagSzcz), System.Guid.NewGuid().ToString()),
+							Name = string.Format("{0}_{1}", nameof(ElteTec.F_DokMagSzcz), System.Guid.NewGuid().ToString()),
 							Text = string.Format("{0} - magazyn: {1} kod: {2}", "Przychód", fdmwy.CurrNrMag, fdmwy.CurrKodDok),
 							SetID_RejestrVAT = (int)((DataRowView)bs.Current)["ID"],
 							MdiParent = MdiParent,

@@ -395,7 +395,7 @@ WHERE ID=@ID", da.SelectCommand.Connection);
             frm.FieldsNames = new string[] { "Wycofany", "Indeks", "Akronim", "Nazwa", "KodKreskowy", "Nr_Katalog" };
             frm.DefaultValues = new string[] { "Nie", "", "", "", "", "" };
             frm.DefaultField = defaultsearchfield;
-            frm.DefaultFieldOperand = defaultor;
+            frm.DefaultFieldOperand = defaultor ?? frm.DefaultFieldOperand;
             frm.SearchQuery = $"SELECT <DisplayFields>,JM FROM tblKartOp KO WHERE WK = {wk} AND <SearchFields>";
             frm.ConnectionString = CommonInfo.ConnectionString;
 

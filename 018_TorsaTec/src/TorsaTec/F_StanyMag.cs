@@ -6,8 +6,8 @@ using System.Globalization;
 
 using Microsoft.Data.SqlClient;
 using lanroVio;
-using RENRONEX_Obrot;
 using System.ComponentModel;
+using ElteTec;
 
 namespace TorsaTec
 {

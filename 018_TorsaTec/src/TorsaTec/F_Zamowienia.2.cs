@@ -21,7 +21,7 @@ namespace TorsaTec
     /// </summary>
     public partial class F_Zamowienia : Form
     {
-        public void LoadData(int nr)
+        public void LoadData(int nr = -1)
         {
             //popamietanie parametrów przekazanych przez użytkownika
             DataGridViewColumn currSortCol = dgMain.SortedColumn;
@@ -129,7 +129,7 @@ namespace TorsaTec
             {
                 string cmdText;
                 //tylko wybrane lub wszystki w ostatnim tyg.
-                if ((ViewMode)btnView.Tag == ViewMode.mainVM)
+                if ((ViewMode)btnView.Tag == ViewMode.NormalView)
                 {
                     cmdText = string.Format("exec dbo.pp_tblZamowieniaSzcz '{0}'", currUID.ToString());
                 }

@@ -4,12 +4,12 @@ using lanroVio;
 
 using Microsoft.Data.SqlClient;
 
-using P88_Obrot.Transmisje;
 
 using System.Data;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using ElteTec.Transmisje;
 
 namespace TorsaTec
 {

@@ -1,17 +1,10 @@
 using lanroVio;
-using lanroVio.Drukowanie;
 using MailKit;
 using MailKit.Security;
 using Microsoft.Data.SqlClient;
 using MimeKit;
-using MsgBoxBis;
-using P88;
-using TorsaTec.Tools;
-using P88_Obrot;
-using P88_Register;
 using ElteTec;
 using TalnoNor;
-using P88Tools.Dokumenty;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -23,7 +16,7 @@ using System.Net.Mail;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using static lanroVio.DrukarkaFiskalneInterface;
+using ElteTec;
 
 namespace TorsaTec
 {
@@ -234,7 +227,7 @@ UPDATE tblZamowieniaSzcz SET IloscZrealizowana = IloscZamawiana WHERE MainUID='{
       if (bs.Current != null)
       {
         int ID_Doc = (int)((DataRowView)bs.Current)["Nr"];
-        using var frm = new P88_Obrot.F_WagaPrzeliczeniowa(ID_Doc.ToString(), ID_Doc, P88_Obrot.F_WagaPrzeliczeniowa.TypDok.ZamKlienta);
+        using var frm = new ElteTec.F_WagaPrzeliczeniowa(ID_Doc.ToString(), ID_Doc, ElteTec.F_WagaPrzeliczeniowa.TypDok.ZamKlienta);
         frm.ShowDialog();
       }
     }
@@ -596,7 +589,7 @@ WHERE ZS.MainUID ='{currUID}' AND (ZS.IloscZamawiana-ISNULL(ZS.IloscZrealizowana
 
     private void btnSettings_SetRules_Click(object sender, EventArgs e)
     {
-      using (P88_Obrot.F_Parametry_WysZlec frm = new P88_Obrot.F_Parametry_WysZlec())
+      using (ElteTec.F_Parametry_WysZlec frm = new ElteTec.F_Parametry_WysZlec())
       {
         frm.ShowDialog();
       }

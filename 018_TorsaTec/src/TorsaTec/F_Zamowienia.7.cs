@@ -1,12 +1,12 @@
 using GUSLib;
 using sellaVex;
 using lanroVio;
-using RENRONEX_Obrot;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
+using ElteTec;
 
 namespace TorsaTec
 {

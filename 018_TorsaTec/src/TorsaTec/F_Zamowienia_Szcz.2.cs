@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
 
 using lanroVio;
-using P88OfficeCtrl;
 using gnCommonControls;
 using ThreadState = System.Threading.ThreadState;
 using FastReport.Utils;

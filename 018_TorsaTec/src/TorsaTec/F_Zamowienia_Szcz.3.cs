@@ -7,7 +7,6 @@ using System.Linq;
 using lanroVio;
 using gnCommonControls;
 using sellaVex;
-using Microsoft.Extensions.Options;
 using Microsoft.Data.SqlClient;
 using System.Globalization;
 using TorsaTec;

@@ -9,7 +9,7 @@ using System.Globalization;
 using lanroVio;
 using gnCommonControls;
 using FRPrintingForm;
-using RENRONEX_Obrot;
+using ElteTec;
 
 namespace TorsaTec {
     public partial class F_Zamowienia_Szcz : Form {

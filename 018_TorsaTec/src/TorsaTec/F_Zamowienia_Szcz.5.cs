@@ -4,10 +4,8 @@ namespace TorsaTec
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using gnCommon;
 	using gnCommonControls;
 
-	using gnSql;
 
 	public partial class F_Zamowienia_Szcz : System.Windows.Forms.Form
     {

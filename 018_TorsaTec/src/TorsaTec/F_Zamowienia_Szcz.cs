@@ -4,11 +4,9 @@ using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using Microsoft.Data.SqlClient;
-using P88P.Migration.CrossCutting;
 using System.Windows.Forms;
 using lanroVio;
 using System.Runtime.InteropServices;
-using TorsaTec.Print;
 using gnCommonControls;
 using FastReport;
 using TalnoNor;
@@ -30,7 +28,7 @@ namespace TorsaTec
         Form frmToRefreshField = null;
         readonly BindingSource bs = new();
         DataTable dt = new();
-        readonly BindingSource bsDetail = new();
+        BindingSource bsDetail = new();
         DataTable dtDetail = new();
 
         bool docIsLocked = false;

@@ -857,7 +857,7 @@ namespace TorsaTec
                 frmSearch.Fields4FilterType = new string[] {"S", "S", "S", "S"};
                 frmSearch.FieldsNames = new string[] {"Indeks", "Akronim", "Nazwa", "KodKreskowy"};
                 frmSearch.DefaultField = lastKey;
-                frmSearch.DefaultFieldOperand = lastOperand;
+                frmSearch.DefaultFieldOperand = lastOperand ?? frmSearch.DefaultFieldOperand;
                 frmSearch.SearchQuery = queryStr;
                 frmSearch.ConnectionString = CommonInfo.ConnectionString;
 

@@ -59,6 +59,6 @@ internal static partial class P88Obrot_HelpersClass
 		return text;
 	}
 
-	[GeneratedRegex("(\\s+|-)")]
-	private static partial Regex NIPDashesPattern { get; }
+	// net48 has no regex source generator: the same pattern, built once.
+	private static readonly Regex NIPDashesPattern = new Regex("(\\s+|-)", RegexOptions.Compiled);
 }

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using KSEF20;
-using RENRONEX_JPK;
 
 namespace TorsaTec
 {

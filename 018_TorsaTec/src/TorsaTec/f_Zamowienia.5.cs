@@ -15,10 +15,10 @@ using FRPrintingForm;
 using gnCommonControls;
 using sellaVex;
 using lanroVio;
-using RENRONEX_Obrot;
 using System.Net.Mail;
 using System.Windows.Forms;
 using TorsaTec;
+using ElteTec;
 
 namespace TorsaTec
 {

@@ -58,6 +58,23 @@ namespace lanroVio
         }
     }
 
+    /// <summary>string.Replace(old, new, StringComparison) of .NET Core 2.0+, which net48 lacks (LabelPrinting.BarCodePrinting calls it).</summary>
+    public static class StringReplaceExtensions
+    {
+        public static string Replace(this string text, string oldValue, string newValue, StringComparison comparisonType)
+        {
+            if (string.IsNullOrEmpty(oldValue)) throw new ArgumentException("String cannot be of zero length.", nameof(oldValue));
+            var sb = new StringBuilder();
+            int start = 0, at;
+            while ((at = text.IndexOf(oldValue, start, comparisonType)) >= 0)
+            {
+                sb.Append(text, start, at - start).Append(newValue);
+                start = at + oldValue.Length;
+            }
+            return sb.Append(text, start, text.Length - start).ToString();
+        }
+    }
+
     public static class ParseExtensions
     {
         /// <summary>The text converted to T (current culture, then invariant), or defaultValue when it does not convert.</summary>
@@ -81,6 +98,22 @@ namespace lanroVio
             }
             return defaultValue;
         }
+
+        public static T ParseOrDefault<T>(this ReadOnlySpan<char> text, T defaultValue = default) => text.ToString().ParseOrDefault(defaultValue);
+
+        /// <summary>Whether every bit of mask is set in value (a device status byte)</summary>
+        public static bool HasFlag<T>(this byte value, T mask) where T : IConvertible
+        {
+            var m = mask.ToUInt64(CultureInfo.InvariantCulture);
+            return (value & m) == m;
+        }
+    }
+
+    /// <summary>An enum value by its name (letter case ignored), or defaultValue</summary>
+    public static class EnumParseExtensions
+    {
+        public static T ParseOrDefault<T>(string text, T defaultValue = default) where T : struct, Enum => text.ParseOrDefault(defaultValue);
+        public static T ParseOrDefault<T>(ReadOnlySpan<char> text, T defaultValue = default) where T : struct, Enum => text.ToString().ParseOrDefault(defaultValue);
     }
 
     public static class ExtensionMethods

@@ -10,6 +10,7 @@ using FastReport.Olap.Utils;
 using FastReport.Olap.Cube;
 using FastReport.Olap.Slice;
 using FastReport.Olap.Types;
+using FastReport.Olap.Forms;
 
 namespace FastReport.Olap.Export.Html
 {

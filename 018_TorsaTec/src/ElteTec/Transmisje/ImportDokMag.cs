@@ -130,7 +130,7 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                     // because the header stores dok.NrDokumentu in more than one of these fields,
                     // so a file can be re-run and matching documents are skipped even when an own
                     // number was generated.
-                    if (CommonInfo.ReturnSingleValueFromSQL<int?>(string.Format("select ID from tblDokMag where RokObr='{0}' AND Nr_Mag={1} AND KodDok={2} AND (NrDokum='{3}' OR NrWZ='{3}' OR Opis='{3}') ", CommonInfo.CurrentStringContext, nrMag, kodDok, SqlText(dok.NrDokumentu))) == null) {
+                    if (CommonInfo.ReturnSingleValueFromSQL(string.Format("select ID from tblDokMag where RokObr='{0}' AND Nr_Mag={1} AND KodDok={2} AND (NrDokum='{3}' OR NrWZ='{3}' OR Opis='{3}') ", CommonInfo.CurrentStringContext, nrMag, kodDok, SqlText(dok.NrDokumentu))) == null) {
                         int idDokMag;
                         DataTable kontrahent;
                         string nrDok;
@@ -211,7 +211,7 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                                     string www = string.Empty;
                                     string nrMagLok = string.Empty;
                                     string pesElektr = string.Empty;
-                                    ElteTec_HelpersClass.DodajKlienta(nrMagKlienta,
+                                    P88Obrot_HelpersClass.DodajKlienta(nrMagKlienta,
                                                 nrCenNagl,
                                                 dok.Klient.Akronim,
                                                 dok.Klient.ID,
@@ -259,11 +259,11 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                         // "<SD>/<N4>/<M4>/<R2>") and the document code symbol; the number from the
                         // file is still kept in the header for the duplicate check.
                         if (useOwnDocNo)
-                            nrDok = ElteTec_HelpersClass.GenerateNewDokMagNumber(maskaDok, CommonInfo.CurrentStringContext, nrMag, kodDok, dokMagSymbol, dok.DataWystawienia);
+                            nrDok = P88Obrot_HelpersClass.GenerateNewDokMagNumber(maskaDok, CommonInfo.CurrentStringContext, nrMag, kodDok, dokMagSymbol, dok.DataWystawienia);
                         else
                             nrDok = dok.NrDokumentu;
                         //nowy nagłówek
-                        idDokMag = ElteTec_HelpersClass.TworzNaglowekDokMag(nrMag,
+                        idDokMag = P88Obrot_HelpersClass.TworzNaglowekDokMag(nrMag,
                                         kodDok,
                                         CommonInfo.CurrentStringContext,
                                         nrDok,
@@ -306,7 +306,7 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                                     ProgressForm.StepMsg = "Dokument nr: " + dok.NrDokumentu + " indeks " + dok.PozycjeDokumentu[i].Indeks;
                                     Application.DoEvents();
                                 }
-                                ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(idDokMag,
+                                P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(idDokMag,
                                                                     -1,
                                                                     dok.PozycjeDokumentu[i].WK,
                                                                     dok.PozycjeDokumentu[i].Indeks,

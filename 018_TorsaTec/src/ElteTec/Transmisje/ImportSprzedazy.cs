@@ -295,7 +295,7 @@ namespace ElteTec.Transmisje
                                             f.Nabywca.ID = idKlient;
                                             // The buyer is created with a null payer, which makes
                                             // it a payer record for the lookups above.
-                                            ElteTec_HelpersClass.DodajKlienta(string.Empty, string.Empty, f.Nabywca.Akronim, f.Nabywca.ID, null, f.Nabywca.Nazwa, f.Nabywca.Ulica, f.Nabywca.Miasto, f.Nabywca.KodPocztowy, f.Nabywca.Kraj, f.Nabywca.NIP, f.Nabywca.PESEL, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, f.Nabywca.UID.Value);
+                                            P88Obrot_HelpersClass.DodajKlienta(string.Empty, string.Empty, f.Nabywca.Akronim, f.Nabywca.ID, null, f.Nabywca.Nazwa, f.Nabywca.Ulica, f.Nabywca.Miasto, f.Nabywca.KodPocztowy, f.Nabywca.Kraj, f.Nabywca.NIP, f.Nabywca.PESEL, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, f.Nabywca.UID.Value);
                                         }
                                     }
                                     else
@@ -359,7 +359,7 @@ namespace ElteTec.Transmisje
                                                 f.Odbiorca.ID = idKlient;
                                                 // The recipient is created with the buyer's ID as
                                                 // its payer and with the buyer's NIP and PESEL.
-                                                ElteTec_HelpersClass.DodajKlienta(string.Empty, string.Empty, f.Odbiorca.Akronim, f.Odbiorca.ID, f.Nabywca.ID, f.Odbiorca.Nazwa, f.Odbiorca.Ulica, f.Odbiorca.Miasto, f.Odbiorca.KodPocztowy, f.Odbiorca.Kraj, f.Nabywca.NIP, f.Nabywca.PESEL, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, f.Odbiorca.UID);
+                                                P88Obrot_HelpersClass.DodajKlienta(string.Empty, string.Empty, f.Odbiorca.Akronim, f.Odbiorca.ID, f.Nabywca.ID, f.Odbiorca.Nazwa, f.Odbiorca.Ulica, f.Odbiorca.Miasto, f.Odbiorca.KodPocztowy, f.Odbiorca.Kraj, f.Nabywca.NIP, f.Nabywca.PESEL, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, f.Odbiorca.UID);
                                             }
 
                                         }
@@ -396,7 +396,7 @@ namespace ElteTec.Transmisje
                                 }
                                 // The header function returns -1 on failure, and that value
                                 // decides whether lines and the stock release note are created.
-                                int t = ElteTec_HelpersClass.TworzNaglowekFaktury(CommonInfo.CurrentStringContext, _magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, f.Typ, f.NrDokumentu, f.DataWystawienia, f.DataDostawy,
+                                int t = P88Obrot_HelpersClass.TworzNaglowekFaktury(CommonInfo.CurrentStringContext, _magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, f.Typ, f.NrDokumentu, f.DataWystawienia, f.DataDostawy,
                                             f.Nabywca.ID, f.Odbiorca.ID, f.SposobZaplaty, -1, f.TerminZaplaty.Value, false, f.KierunekRozchodu?.Kod ?? string.Empty, f.JPKAttrib?.JPKProc.MPP != null ? Convert.ToBoolean(f.JPKAttrib.JPKProc.MPP) : false, string.Empty, -1, string.Empty);
                                 if (t != -1)
                                 {
@@ -411,7 +411,7 @@ namespace ElteTec.Transmisje
                                     {
                                         // Line numbers start at 1 and follow the file order of the
                                         // lines.
-                                        ElteTec_HelpersClass.TworzPozycjeFaktury(_magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, f.Nabywca.ID, f.DataWystawienia, f.Waluta ?? string.Empty, false, t, Convert.ToInt16(a + 1), f.PozycjeFaktury[a].WK, f.PozycjeFaktury[a].Indeks, string.Empty, f.PozycjeFaktury[a].OpisPoz ?? string.Empty, f.PozycjeFaktury[a].Ilosc, f.PozycjeFaktury[a].Cena, f.PozycjeFaktury[a].Upust, f.PozycjeFaktury[a].VAT, f.PozycjeFaktury[a].IloscBylo, f.PozycjeFaktury[a].CenaBylo, f.PozycjeFaktury[a].UpustBylo, f.PozycjeFaktury[a].VATBylo ?? string.Empty, -1, -1, string.Empty);
+                                        P88Obrot_HelpersClass.TworzPozycjeFaktury(_magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, f.Nabywca.ID, f.DataWystawienia, f.Waluta ?? string.Empty, false, t, Convert.ToInt16(a + 1), f.PozycjeFaktury[a].WK, f.PozycjeFaktury[a].Indeks, string.Empty, f.PozycjeFaktury[a].OpisPoz ?? string.Empty, f.PozycjeFaktury[a].Ilosc, f.PozycjeFaktury[a].Cena, f.PozycjeFaktury[a].Upust, f.PozycjeFaktury[a].VAT, f.PozycjeFaktury[a].IloscBylo, f.PozycjeFaktury[a].CenaBylo, f.PozycjeFaktury[a].UpustBylo, f.PozycjeFaktury[a].VATBylo ?? string.Empty, -1, -1, string.Empty);
                                     }
 
 
@@ -467,7 +467,7 @@ namespace ElteTec.Transmisje
                                                     // A single line whose current stock is below the
                                                     // invoiced quantity blocks the whole note for this
                                                     // invoice.
-                                                    if (ElteTec_HelpersClass.BiezacyStanIndeksu(_magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, f.PozycjeFaktury[b].WK, f.PozycjeFaktury[b].Indeks, -1) < f.PozycjeFaktury[b].Ilosc)
+                                                    if (P88Obrot_HelpersClass.BiezacyStanIndeksu(_magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, f.PozycjeFaktury[b].WK, f.PozycjeFaktury[b].Indeks, -1) < f.PozycjeFaktury[b].Ilosc)
                                                     {
                                                         mozliweTworzenieDoku = true;
                                                         ListError.Add($"--> WK: {f.PozycjeFaktury[b].WK} Indeks: {f.PozycjeFaktury[b].Indeks} Nazwa: {f.PozycjeFaktury[b].Nazwa} - za mały stan");
@@ -491,12 +491,12 @@ namespace ElteTec.Transmisje
                                                 {
                                                     // Without a mask on the warehouse, the default
                                                     // pattern is used to number the note.
-                                                    string numerNaNowo = ElteTec_HelpersClass.GenerateNewDokMagNumber(drDokPrefix["MaskaDokMag"] as string ?? "<SD>/<N4>/<M4>/<R2>", CommonInfo.CurrentStringContext,
+                                                    string numerNaNowo = P88Obrot_HelpersClass.GenerateNewDokMagNumber(drDokPrefix["MaskaDokMag"] as string ?? "<SD>/<N4>/<M4>/<R2>", CommonInfo.CurrentStringContext,
                                                         _magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, _kodDokWZ, symDetalWZ, f.DataWystawienia);
 
                                                     // The note is linked to invoice header t and uses
                                                     // the recipient as both parties.
-                                                    int numerDokPrfix = ElteTec_HelpersClass.TworzNaglowekDokMag(_magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, _kodDokWZ, CommonInfo.CurrentStringContext, numerNaNowo, f.DataWystawienia, f.Odbiorca.ID, f.Odbiorca.ID,
+                                                    int numerDokPrfix = P88Obrot_HelpersClass.TworzNaglowekDokMag(_magazynDocelowy == -1 ? f.NrMag : _magazynDocelowy, _kodDokWZ, CommonInfo.CurrentStringContext, numerNaNowo, f.DataWystawienia, f.Odbiorca.ID, f.Odbiorca.ID,
                                                         t, string.Empty, null, string.Empty, null, string.Empty, -1, -1, -1, -1, f.Waluta ?? string.Empty, -1, string.Empty, string.Empty, null);
 
                                                     if (numerDokPrfix != -1)
@@ -522,7 +522,7 @@ namespace ElteTec.Transmisje
                                                                 }
                                                                 // The invoiced quantity is passed in both quantity
                                                                 // arguments of the note line.
-                                                                ElteTec_HelpersClass.DodajPozycjeSzczegolowDokumentu(numerDokPrfix, -1, f.PozycjeFaktury[a].WK, f.PozycjeFaktury[a].Indeks, f.PozycjeFaktury[a].Ilosc, string.Empty, f.PozycjeFaktury[a].Ilosc, przeliczonaCena, 0, f.PozycjeFaktury[a].Upust, f.PozycjeFaktury[a].VAT, string.Empty, null, string.Empty, string.Empty, string.Empty, out dodPoz);
+                                                                P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(numerDokPrfix, -1, f.PozycjeFaktury[a].WK, f.PozycjeFaktury[a].Indeks, f.PozycjeFaktury[a].Ilosc, string.Empty, f.PozycjeFaktury[a].Ilosc, przeliczonaCena, 0, f.PozycjeFaktury[a].Upust, f.PozycjeFaktury[a].VAT, string.Empty, null, string.Empty, string.Empty, string.Empty, out dodPoz);
                                                             }
                                                         }
                                                     }

@@ -191,7 +191,7 @@ namespace ElteTec.Transmisje
                             string district = xmlZam.Nabywca.Obszar;
                             string association = xmlZam.Nabywca.Zrzeszenie;
                             Guid uid1 = xmlZam.Nabywca.UID.Value;
-                            ElteTec_HelpersClass.DodajKlienta(prefix, suffix, akronim, id, idparent, name, street, city, zipcode, country, vatNumber, vatNumber2, vatZone, customerNumber, region, group, channel, district, association, uid1);
+                            P88Obrot_HelpersClass.DodajKlienta(prefix, suffix, akronim, id, idparent, name, street, city, zipcode, country, vatNumber, vatNumber2, vatZone, customerNumber, region, group, channel, district, association, uid1);
                         }
                         else
                         {
@@ -242,7 +242,7 @@ namespace ElteTec.Transmisje
                             xmlZam.Odbiorca.ID = newID;
                             // The buyer's ID is passed as the parent, which links the recipient to
                             // its payer; the recipient reuses the buyer's NIP and PESEL.
-                            ElteTec_HelpersClass.DodajKlienta(string.Empty, string.Empty, xmlZam.Odbiorca.Akronim, xmlZam.Odbiorca.ID, xmlZam.Nabywca.ID, xmlZam.Odbiorca.Nazwa, xmlZam.Odbiorca.Ulica, xmlZam.Odbiorca.Miasto, xmlZam.Odbiorca.KodPocztowy, xmlZam.Odbiorca.Kraj, xmlZam.Nabywca.NIP, xmlZam.Nabywca.PESEL, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, xmlZam.Odbiorca.UID);
+                            P88Obrot_HelpersClass.DodajKlienta(string.Empty, string.Empty, xmlZam.Odbiorca.Akronim, xmlZam.Odbiorca.ID, xmlZam.Nabywca.ID, xmlZam.Odbiorca.Nazwa, xmlZam.Odbiorca.Ulica, xmlZam.Odbiorca.Miasto, xmlZam.Odbiorca.KodPocztowy, xmlZam.Odbiorca.Kraj, xmlZam.Nabywca.NIP, xmlZam.Nabywca.PESEL, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, xmlZam.Odbiorca.UID);
                         }
                         else
                         {

@@ -1,0 +1,11 @@
+// The program's resources. No .resx came with the sources: every image is a blank placeholder.
+using System.Drawing;
+
+namespace IxmeZo.Properties
+{
+    internal static class Resources
+    {
+        internal static Bitmap renronex_splash => new Bitmap(400, 250);
+        internal static Bitmap BluePin => new Bitmap(16, 16);
+    }
+}

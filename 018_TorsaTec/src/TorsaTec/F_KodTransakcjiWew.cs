@@ -1,0 +1,25 @@
+namespace TorsaTec
+{
+    /// <summary>
+    /// Kody rodzaju transakcji (fksKodTransakcjiWew): the list the administration menu opens; no list form came with the sources.
+    /// </summary>
+    public class F_KodTransakcjiWew : F_Slownik
+    {
+        public F_KodTransakcjiWew()
+        {
+            Text = "Kody rodzaju transakcji";
+        }
+
+        protected override string Tabela => "fksKodTransakcjiWew";
+
+        protected override string Sortowanie => "Kod";
+
+        protected override Pole[] Pola => new Pole[]
+        {
+            new("Kod", "Kod", szerokosc: 60, maxDlugosc: 5, klucz: true),
+            new("Nazwa", "Nazwa", szerokosc: 300, maxDlugosc: 100),
+            new("Uzytkownik", "", ukryte: true),
+            new("Aktualizacja", "", typeof(DateTime), ukryte: true),
+        };
+    }
+}

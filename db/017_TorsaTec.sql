@@ -1,0 +1,233 @@
+-- 017 IxmeZo (tool store) and the warehouse documents it shares with 013 and 018: the document codes of a warehouse,
+-- the columns of the document header and lines that the warehouse helper writes, and the procedure that books a line.
+-- tblDokMag, tblDokMagSzcz and tblKartOp stand already (012 makes the small ones): the columns are added where missing.
+
+IF OBJECT_ID('tslKodyDok') IS NULL
+CREATE TABLE tslKodyDok (
+    Nr_Mag smallint NOT NULL,
+    KodDok smallint NOT NULL,
+    Symbol varchar(3) NULL,
+    Nazwa varchar(40) NULL,
+    Rodzaj smallint NOT NULL DEFAULT 1,
+    FnDok smallint NULL,
+    WypelnicCenaZak bit NOT NULL DEFAULT 0,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(20) NULL,
+    Wycofany bit NOT NULL DEFAULT 0,
+    PRIMARY KEY (Nr_Mag, KodDok)
+)
+GO
+
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'koddok')
+    ALTER TABLE tblDokMag ADD KodDok smallint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'rokobr')
+    ALTER TABLE tblDokMag ADD RokObr nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'idodbiorcy')
+    ALTER TABLE tblDokMag ADD IDOdbiorcy int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'idmiejscadost')
+    ALTER TABLE tblDokMag ADD IDMiejscaDost int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'id_doksprz')
+    ALTER TABLE tblDokMag ADD ID_DokSprz int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'nrfaktury')
+    ALTER TABLE tblDokMag ADD NrFaktury varchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'datafaktury')
+    ALTER TABLE tblDokMag ADD DataFaktury datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'sposobzaplaty')
+    ALTER TABLE tblDokMag ADD SposobZaplaty nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'terminzaplaty')
+    ALTER TABLE tblDokMag ADD TerminZaplaty datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'nrwz')
+    ALTER TABLE tblDokMag ADD NrWZ nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'id_zamowienia')
+    ALTER TABLE tblDokMag ADD ID_Zamowienia int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'id_zamowieniawlasnego')
+    ALTER TABLE tblDokMag ADD ID_ZamowieniaWlasnego int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'nr_magmm')
+    ALTER TABLE tblDokMag ADD Nr_MagMM smallint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'id_dokmm')
+    ALTER TABLE tblDokMag ADD ID_DokMM int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'idwaluty')
+    ALTER TABLE tblDokMag ADD IDWaluty nvarchar(3) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'id_kursywalut')
+    ALTER TABLE tblDokMag ADD ID_KursyWalut int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'opis')
+    ALTER TABLE tblDokMag ADD Opis nvarchar(max) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'przyg_przez')
+    ALTER TABLE tblDokMag ADD Przyg_Przez nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'przyg_data')
+    ALTER TABLE tblDokMag ADD Przyg_Data datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'aktualizacja')
+    ALTER TABLE tblDokMag ADD Aktualizacja datetime NULL
+GO
+
+-- A line is a delivery (ID_Dostawy empty; Stan is what is left of it) or an issue or its correction taken from a delivery.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'lp')
+    ALTER TABLE tblDokMagSzcz ADD LP smallint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'id_dostawy')
+    ALTER TABLE tblDokMagSzcz ADD ID_Dostawy int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'indeksklienta')
+    ALTER TABLE tblDokMagSzcz ADD IndeksKlienta nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'iloscklienta')
+    ALTER TABLE tblDokMagSzcz ADD IloscKlienta decimal(18,4) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'cenadok')
+    ALTER TABLE tblDokMagSzcz ADD CenaDok money NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'cenaewid')
+    ALTER TABLE tblDokMagSzcz ADD CenaEwid money NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'upust')
+    ALTER TABLE tblDokMagSzcz ADD Upust decimal(18,4) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'vat')
+    ALTER TABLE tblDokMagSzcz ADD VAT nvarchar(5) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'stan')
+    ALTER TABLE tblDokMagSzcz ADD Stan decimal(18,4) NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'nrzlecenia')
+    ALTER TABLE tblDokMagSzcz ADD NrZlecenia nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'konto')
+    ALTER TABLE tblDokMagSzcz ADD Konto nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'terminprzyddospoz')
+    ALTER TABLE tblDokMagSzcz ADD TerminPrzydDoSpoz datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'nrzezw')
+    ALTER TABLE tblDokMagSzcz ADD NrZezw nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'idkrajupochtowaru')
+    ALTER TABLE tblDokMagSzcz ADD IDKrajuPochTowaru nvarchar(2) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'nrpartii')
+    ALTER TABLE tblDokMagSzcz ADD NrPartii nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'opis')
+    ALTER TABLE tblDokMagSzcz ADD Opis nvarchar(500) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'aktualizacja')
+    ALTER TABLE tblDokMagSzcz ADD Aktualizacja datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMagSzcz') AND name = 'uzytkownik')
+    ALTER TABLE tblDokMagSzcz ADD Uzytkownik nvarchar(50) NULL
+GO
+
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'akronim')
+    ALTER TABLE tblKartOp ADD Akronim nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'rodzajtowaru')
+    ALTER TABLE tblKartOp ADD RodzajTowaru nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'grupa')
+    ALTER TABLE tblKartOp ADD Grupa nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'typ')
+    ALTER TABLE tblKartOp ADD Typ nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'zapas_min')
+    ALTER TABLE tblKartOp ADD Zapas_min decimal(18,4) NULL
+GO
+
+-- Books one line of a warehouse document and gives its ID. A receipt (a code of Rodzaj 1) keeps its quantity as the
+-- stock of a new delivery. An issue with no delivery named takes the quantity from the oldest deliveries of the item in
+-- the warehouse that still hold some, one line for each (the ID given is that of the last); with too little stock
+-- nothing is booked and an error is raised. A line naming its delivery (a correction, e.g. a tool given back with a
+-- negative quantity) changes that delivery's stock by its quantity.
+CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Add(id_dokmag integer, lp integer, wk integer, indeks varchar, id_dostawy integer,
+    ilosc numeric, indeksklienta varchar, iloscklienta numeric, cenadok numeric, cenaewid numeric, upust numeric, vat varchar,
+    stan numeric, nrzlecenia varchar, konto varchar, terminprzyddospoz timestamp, nrzezw varchar, idkrajupochtowaru varchar,
+    nrpartii varchar, opis varchar, aktualizacja timestamp, uzytkownik varchar, OUT id integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE v_mag smallint; v_rodzaj smallint; v_reszta numeric; v_dost record; v_ile numeric; v_lp integer := lp;
+BEGIN
+    -- The callers name no delivery with NULL or -1.
+    IF id_dostawy <= 0 THEN id_dostawy := NULL; END IF;
+    SELECT dm.nr_mag, kd.rodzaj INTO v_mag, v_rodzaj FROM tbldokmag dm
+        JOIN tslkodydok kd ON kd.nr_mag = dm.nr_mag AND kd.koddok = dm.koddok WHERE dm.id = id_dokmag;
+    IF v_rodzaj IS NULL THEN RAISE EXCEPTION 'Brak dokumentu % lub jego kodu', id_dokmag; END IF;
+    IF id_dostawy IS NOT NULL OR v_rodzaj = 1 THEN
+        INSERT INTO tbldokmagszcz (id_dokmag, lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust,
+            vat, stan, nrzlecenia, konto, terminprzyddospoz, nrzezw, idkrajupochtowaru, nrpartii, opis, aktualizacja, uzytkownik)
+        VALUES (id_dokmag, v_lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust, vat,
+            CASE WHEN id_dostawy IS NULL THEN ilosc ELSE 0 END, nrzlecenia, konto, terminprzyddospoz, nrzezw, idkrajupochtowaru,
+            nrpartii, opis, aktualizacja, uzytkownik)
+        RETURNING tbldokmagszcz.id INTO id;
+        IF id_dostawy IS NOT NULL THEN
+            UPDATE tbldokmagszcz d SET stan = d.stan - ilosc WHERE d.id = id_dostawy;
+        END IF;
+        RETURN;
+    END IF;
+    IF ilosc > (SELECT COALESCE(SUM(d.stan), 0) FROM tbldokmagszcz d JOIN tbldokmag m ON m.id = d.id_dokmag
+                WHERE m.nr_mag = v_mag AND d.wk = wk AND d.indeks = indeks AND d.id_dostawy IS NULL AND d.stan > 0) THEN
+        RAISE EXCEPTION 'Brak towaru % na stanie magazynu %', indeks, v_mag;
+    END IF;
+    v_reszta := ilosc;
+    FOR v_dost IN SELECT d.id, d.stan, d.cenaewid FROM tbldokmagszcz d JOIN tbldokmag m ON m.id = d.id_dokmag
+                  WHERE m.nr_mag = v_mag AND d.wk = wk AND d.indeks = indeks AND d.id_dostawy IS NULL AND d.stan > 0
+                  ORDER BY m.datawystawienia, d.id LOOP
+        EXIT WHEN v_reszta <= 0;
+        v_ile := LEAST(v_reszta, v_dost.stan);
+        INSERT INTO tbldokmagszcz (id_dokmag, lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust,
+            vat, stan, nrzlecenia, konto, terminprzyddospoz, nrzezw, idkrajupochtowaru, nrpartii, opis, aktualizacja, uzytkownik)
+        VALUES (id_dokmag, v_lp, wk, indeks, v_dost.id, v_ile, indeksklienta, v_ile, cenadok, v_dost.cenaewid, upust, vat, 0,
+            nrzlecenia, konto, terminprzyddospoz, nrzezw, idkrajupochtowaru, nrpartii, opis, aktualizacja, uzytkownik)
+        RETURNING tbldokmagszcz.id INTO id;
+        UPDATE tbldokmagszcz d SET stan = d.stan - v_ile WHERE d.id = v_dost.id;
+        v_reszta := v_reszta - v_ile;
+        v_lp := v_lp + 1;
+    END LOOP;
+END $$;
+GO
+
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'zatw')
+    ALTER TABLE tblDokMag ADD Zatw bit NOT NULL DEFAULT 0
+GO
+
+-- A price converted: times the rate, less the discount (%), times the quantity, plus VAT (a rate in %; zw, np and the
+-- like add none), each part skipped when NULL; rounded to grosze.
+CREATE OR REPLACE FUNCTION Fn_CenaPrzeliczona(p_cena numeric, p_kurs numeric, p_upust numeric, p_ilosc numeric, p_vat varchar)
+RETURNS numeric LANGUAGE sql AS $$
+    SELECT ROUND(p_cena * COALESCE(p_kurs, 1) * (1 - COALESCE(p_upust, 0) / 100) * COALESCE(p_ilosc, 1)
+        * (1 + CASE WHEN p_vat ~ '^[0-9]+([.,][0-9]+)?$' THEN replace(p_vat, ',', '.')::numeric ELSE 0 END / 100), 2)
+$$;
+GO
+
+-- Deletes one line of a warehouse document. A delivery that lines of other documents were taken from stays (an error is
+-- raised); a line taken from a delivery gives its quantity back to that delivery's stock.
+CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Del(id integer) RETURNS void LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE v_dost integer; v_ilosc numeric;
+BEGIN
+    IF EXISTS (SELECT 1 FROM tbldokmagszcz d WHERE d.id_dostawy = id) THEN
+        RAISE EXCEPTION 'Z pozycji % wydano już towar, usunięcie nie jest możliwe', id;
+    END IF;
+    SELECT d.id_dostawy, d.ilosc INTO v_dost, v_ilosc FROM tbldokmagszcz d WHERE d.id = id;
+    IF v_dost IS NOT NULL THEN
+        UPDATE tbldokmagszcz d SET stan = d.stan + v_ilosc WHERE d.id = v_dost;
+    END IF;
+    DELETE FROM tbldokmagszcz d WHERE d.id = id;
+END $$;
+GO

@@ -1,0 +1,178 @@
+extern alias Braronix;
+using System.Data;
+using System.Reflection;
+using lanroVio;
+using Xunit;
+using Braronix::BRARONIX;
+using PrintFR = Braronix::FRPrintingForm.F_PrintFR;
+
+namespace Suite.Tests
+{
+    /// <summary>
+    /// 016_BRARONIX (equipment register) against the database stand-in, with db/016_BRARONIX.sql; forms opened as the
+    /// program opens them once the unit is chosen.
+    /// </summary>
+    [Collection("SharedForms")]
+    public class BraronixTests
+    {
+        const short JK = 9016;
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        static void Exec(string sql) => CommonInfo.ExecuteNonQuerySQL(sql);
+
+        static Guid Card(string grupa, string symbol, string kod, decimal cena)
+        {
+            var uid = Guid.NewGuid();
+            Exec($"INSERT INTO ewKartoteki (UID, JK, Grupa, Symbol, KodKresk, Opis, Cena, Jm) VALUES ('{uid}', {JK}, '{grupa}', '{symbol}', '{kod}', 'Wiertarka {symbol}', {cena.ToString(System.Globalization.CultureInfo.InvariantCulture)}, 'szt')");
+            return uid;
+        }
+
+        static Guid Doc(Guid card, int typ, int ilosc, string skad, string dokad, string data = "2025-03-10")
+        {
+            var uid = Guid.NewGuid();
+            Exec($"INSERT INTO ewDokumenty (UID, UID_Kartoteka, DataDokumentu, NumerDokumentu, DataOperacji, TypOperacji, Ilosc, Uz_skad, Uz_dokad) VALUES ('{uid}', '{card}', '{data}', 'D/{typ}', '{data}', {typ}, {ilosc}, {(skad == null ? "NULL" : "'" + skad + "'")}, {(dokad == null ? "NULL" : "'" + dokad + "'")})");
+            return uid;
+        }
+
+        /// <summary>Runs a report of the program's F_PrintFR as its preview does (the template is a blank one) and gives its rows.</summary>
+        static DataTable Report(PrintFR.zest zest, Action<PrintFR> setUp)
+        {
+            var f = new PrintFR(zest);
+            try
+            {
+                Call(f, "F_PrintFR_Load", f, EventArgs.Empty);
+                ((CheckBox)Field(f, "chbShowPreviewTable")).Checked = false;
+                File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", CommonInfo.ModuleName), zest + ".frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
+                setUp(f);
+                var typ = typeof(PrintFR).GetNestedType("TypWydruku", BindingFlags.NonPublic);
+                Call(f, "LoadReport", Enum.Parse(typ, "Preview"));
+                return (DataTable)Field(f, "qSzczegoly");
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) open.Close();
+                f.Dispose();
+            }
+        }
+
+        public BraronixTests()
+        {
+            CommonInfo.CurrentIDContext = JK;
+            CommonInfo.ModuleName = "BRARONIX";
+            Exec($"DELETE FROM ewDokumenty WHERE UID_Kartoteka IN (SELECT UID FROM ewKartoteki WHERE JK={JK})");
+            Exec($"DELETE FROM ewRozmieszczenie WHERE UID_Kartoteka IN (SELECT UID FROM ewKartoteki WHERE JK={JK})");
+            Exec($"DELETE FROM ewKartoteki WHERE JK={JK}");
+            Exec($"DELETE FROM ewInwSpis WHERE ID_ewInwWykaz IN (SELECT ID FROM ewInwWykaz WHERE JK={JK})");
+            Exec($"DELETE FROM ewInwWykaz WHERE JK={JK}");
+            Exec("DELETE FROM ewGrupy WHERE Grupa LIKE 'T16%'");
+            Exec("DELETE FROM ewUzytkownicy WHERE Uz LIKE 'T16%'");
+            Exec("INSERT INTO ewGrupy (Grupa, Nazwa) VALUES ('T16A', 'Elektronarzędzia')");
+            Exec("INSERT INTO ewUzytkownicy (Uz, Nazwa, Osoba) VALUES ('T16U1', 'Magazyn', 'Nowak'), ('T16U2', 'Warsztat', 'Kowalski')");
+        }
+
+        [Fact]
+        public void NewCardIsOfferedTheNextSymbolAndBarcodeOfTheUnit()
+        {
+            Card("T16A", "WK009", "00000041", 10m);
+            Card("T16A", "WK010", "00000042", 10m);
+            Card("T16A", "XY777", "00000040", 10m);
+
+            Assert.Equal("WK011", BRARONIXHelperClass.GenerateNewSymbol("WK"));
+            // A prefix no card has yet starts its own series.
+            Assert.Equal("ZZ001", BRARONIXHelperClass.GenerateNewSymbol("ZZ"));
+            Assert.Equal("00000043", BRARONIXHelperClass.GenerateNewEAN());
+        }
+
+        [Fact]
+        public void DeletingTheReceiptOfANewItemTakesItsOtherDocumentsAndCardAlong()
+        {
+            var card = Card("T16A", "WK001", "00000051", 100m);
+            var receipt = Doc(card, 1, 5, null, "T16U1");
+            Doc(card, 3, 2, "T16U1", "T16U2");
+            Assert.Equal(5m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT Ilosc FROM ewKartoteki WHERE UID='{card}'")));
+
+            using (var f = new F_Dokumenty())
+            {
+                f.LoadData(Guid.Empty);
+                var bs = (BindingSource)Field(f, "bs");
+                bs.Position = bs.Find("UID", receipt);
+                bs.RemoveCurrent();
+                f.SaveData();
+            }
+
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM ewDokumenty WHERE UID_Kartoteka='{card}'")));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM ewKartoteki WHERE UID='{card}'")));
+        }
+
+        [Fact]
+        public void GroupReportCountsReceiptsLessIssuesUpToItsDay()
+        {
+            var card = Card("T16A", "WK002", "00000061", 12.5m);
+            Doc(card, 1, 10, null, "T16U1", "2025-03-01");
+            Doc(card, 2, 3, "T16U1", null, "2025-03-05");
+            Doc(card, 3, 4, "T16U1", "T16U2", "2025-03-06");
+            Doc(card, 2, 1, "T16U2", null, "2025-04-01");
+
+            var rows = Report(PrintFR.zest.ew_GrupyIlosc1, f => ((DateTimePicker)Field(f, "dtpNaDzien")).Value = new DateTime(2025, 3, 31));
+
+            var row = rows.AsEnumerable().Single(r => (string)r["grupa"] == "T16A");
+            Assert.Equal(7m, Convert.ToDecimal(row["ilosc"]));
+            Assert.Equal(87.5m, Convert.ToDecimal(row["kwota"]));
+        }
+
+        [Fact]
+        public void StocktakingSheetListsTheBookQuantitiesOfTheHolderOnItsDay()
+        {
+            var a = Card("T16A", "WK003", "00000071", 1m);
+            var b = Card("T16A", "WK004", "00000072", 1m);
+            var c = Card("T16A", "XY001", "00000073", 1m);
+            Doc(a, 1, 4, null, "T16U1", "2025-02-01");
+            Doc(b, 1, 2, null, "T16U2", "2025-02-01");
+            Doc(c, 1, 1, null, "T16U1", "2025-02-01");
+            Doc(a, 3, 1, "T16U1", "T16U2", "2025-03-15");
+            Exec($"INSERT INTO ewInwWykaz (JK, NrInw, DataInw, Grupa, Symbol, Uz) VALUES ({JK}, 1, '2025-02-28', 'T16A', 'WK*', 'T16U1')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM ewInwWykaz WHERE JK={JK}"));
+
+            var rows = Report(PrintFR.zest.ew_ZestInw_1Arkusz, f => { f.CurrID = id; f.CurrBoolValue = true; });
+
+            // Only the holder's own WK cards with something in stock on the stocktaking day.
+            var row = Assert.Single(rows.Rows.Cast<DataRow>());
+            Assert.Equal("WK003", row["symbol"]);
+            Assert.Equal(4m, Convert.ToDecimal(row["ilosc"]));
+        }
+
+        [Fact]
+        public void LabelOfACardIsSentToThePrinterWithTheCardsFields()
+        {
+            var card = Card("T16A", "WK005", "00000081", 2m);
+            Doc(card, 1, 6, null, "T16U1");
+            string printers = Path.Combine(Path.GetTempPath(), "BraronixLabels-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
+            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "BRARONIX", "Etykiety"), "T16Test.epl"), "N\nA10,10,0,3,1,1,N,\"<Symbol> <Opis>\"\nB10,50,0,E80,2,4,50,B,\"<KodKresk>\"\nA10,120,0,2,1,1,N,\"<Ilosc>\"\nP1\n");
+            try
+            {
+                using (var f = new F_PrintLabel { UIDKartList = new List<Guid> { card } })
+                {
+                    Call(f, "F_PrintLabel_Load", f, EventArgs.Empty);
+                    var cbPrinters = (ComboBox)Field(f, "cbPrinters");
+                    cbPrinters.SelectedIndex = cbPrinters.Items.Add("Zebra16");
+                    ((ComboBox)Field(f, "cbLabels")).SelectedItem = "T16Test";
+                    Call(f, "PrintLabel", false, false);
+                }
+                string job = File.ReadAllText(Directory.GetFiles(Path.Combine(printers, "Zebra16")).Single());
+                Assert.Contains("\"WK005 Wiertarka WK005\"", job);
+                Assert.Contains("\"00000081\"", job);
+                Assert.Contains("\"6\"", job);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", null);
+                if (Directory.Exists(printers)) Directory.Delete(printers, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,226 @@
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("Syrorix", DisableParallelization = true)]
+    public class SyrorixCollection : ICollectionFixture<SyrorixTests.Baza>
+    {
+    }
+
+    /// <summary>010 SYRORIX (issues 12, 15): administration dictionaries, posting schemes and the posting import fields, on the database stand-in.</summary>
+    [Collection("Syrorix")]
+    public class SyrorixTests
+    {
+        /// <summary>A database of its own (syrorix), made from db/*.sql, as the admin login, unit 1, year 2026.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "syrorix";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=syrorix;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.CurrentStringContext = "202601";
+                CommonInfo.CurrentStringContext2 = "2026";
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        /// <summary>Shows the dialog modally, doing each step once the one before is done and answering every message box; returns the boxes' texts.</summary>
+        static List<string> Run(Form dialog, string dialogType, Action show, params Func<Form, bool>[] steps)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            int next = 0;
+            bool busy = false;
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var open = Application.OpenForms.Cast<Form>().ToList();
+                foreach (var box in open.Where(f => f != dialog && f.Modal && f.GetType().Name != dialogType && answered.Add(f)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+                var top = open.LastOrDefault(f => f.GetType().Name == dialogType);
+                if (top != null && next < steps.Length && !busy)
+                {
+                    busy = true;
+                    top.BeginInvoke(new Action(() =>
+                    {
+                        if (steps[next](top))
+                            next++;
+                        busy = false;
+                    }));
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                        f.Close();
+            };
+            timer.Start();
+            show();
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), "the dialog did not finish");
+            return boxes;
+        }
+
+        static void Invoke(object form, string method) =>
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        /// <summary>
+        /// Runs the handler; a reload that ends in the grid's sort is let through: on the database stand-in the result
+        /// columns come back in lower case, so a designer column's DataPropertyName ("Dzien") names no property to sort by
+        /// (a gap of the stand-in, not of the job).
+        /// </summary>
+        static void InvokeReload(object form, string method)
+        {
+            try
+            {
+                Invoke(form, method);
+            }
+            catch (TargetInvocationException e) when (e.InnerException is NullReferenceException && e.InnerException.StackTrace.Contains("DataGridView.Sort"))
+            {
+            }
+        }
+
+        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        static int Count(string sql) => Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(sql));
+
+        [Fact]
+        public void PostingImportFields_AreAllFilledAndNamedOnce()
+        {
+            var pola = ListaPolDekrClass.ListaPolDekr();
+            Assert.Equal(34, pola.Count);
+            Assert.All(pola, p => Assert.False(string.IsNullOrEmpty(p.nazwa) || string.IsNullOrEmpty(p.nazwaDB) || string.IsNullOrEmpty(p.typDanych)));
+            Assert.Equal(pola.Count, pola.Select(p => p.nazwaDB).Distinct().Count());
+            Assert.Equal("D", pola.Single(p => p.nazwaDB == "DataOperacji").typDanych);
+        }
+
+        [Fact]
+        public void Holidays_AreFilledForAYearOnceWithEasterAndCorpusChristi()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksDniSw");
+            using var f = new F_DniSw();
+            f.Show();
+            Field<TextBox>(f, "tbRok").Text = "2026";
+            InvokeReload(f, "klDopisz_Click");
+            int dni = Count("SELECT COUNT(*) FROM fksDniSw WHERE Dzien BETWEEN '20260101' AND '20261231'");
+            Assert.True(dni >= 12, "holidays of 2026: " + dni);
+            Assert.Equal("Wielkanoc", CommonInfo.ReturnSingleValueFromSQL("SELECT Opis FROM fksDniSw WHERE Dzien='20260405'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksDniSw WHERE Dzien='20260406'"));
+            Assert.Equal("Boże Ciało", CommonInfo.ReturnSingleValueFromSQL("SELECT Opis FROM fksDniSw WHERE Dzien='20260604'"));
+
+            // A second fill of the same year keeps the days already there and adds none.
+            InvokeReload(f, "klDopisz_Click");
+            Assert.Equal(dni, Count("SELECT COUNT(*) FROM fksDniSw"));
+        }
+
+        [Fact]
+        public void Holidays_AYearNotOfFourDigitsFillsNothing()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksDniSw");
+            using var f = new F_DniSw();
+            f.Show();
+            Field<TextBox>(f, "tbRok").Text = "26";
+            InvokeReload(f, "klDopisz_Click");
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fksDniSw"));
+        }
+
+        static void Scheme()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksAutomatySzcz; DELETE FROM fksAutomaty");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksAutomaty (SK, Nazwa, Sumowac) VALUES ('FZ', 'Faktura zakupu', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksAutomaty (SK, Nazwa) VALUES ('KP', 'Kasa przyjmie')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksAutomatySzcz (SK, Lp, Konto, Strona, Algorytm) VALUES ('FZ', 1, '301', 1, 'NETTO')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksAutomatySzcz (SK, Lp, Konto, Strona, Algorytm) VALUES ('FZ', 2, '202', 0, 'BRUTTO')");
+        }
+
+        static List<string> Copy(string from, string to)
+        {
+            using var f = new F_SchematyKs();
+            return Run(f, "F_SchematKs_kopia", () => { f.Show(); f.LoadData(from, false); Invoke(f, "cmsOpcje_kopia_Click"); },
+                d => { d.Controls.OfType<TextBox>().First().Text = to; return true; },
+                d => { d.Controls.OfType<Button>().First(b => b.Text == "Kopiuj").PerformClick(); return true; },
+                d => { d.Close(); return true; });
+        }
+
+        [Fact]
+        public void PostingScheme_IsCopiedWithItsLinesUnderANewSymbol()
+        {
+            Scheme();
+            Copy("FZ", "FZ2");
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksAutomaty WHERE SK='FZ2' AND Sumowac=1"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM fksAutomatySzcz WHERE SK='FZ2'"));
+            Assert.Equal("202", CommonInfo.ReturnSingleValueFromSQL("SELECT Konto FROM fksAutomatySzcz WHERE SK='FZ2' AND Lp=2"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM fksAutomatySzcz WHERE SK='FZ'"));
+        }
+
+        [Fact]
+        public void PostingScheme_CopyOntoAnExistingSymbolIsRefused()
+        {
+            Scheme();
+            var boxes = Copy("FZ", "KP");
+            Assert.Contains(boxes, b => b.Contains("już istnieje"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fksAutomatySzcz WHERE SK='KP'"));
+            Assert.Equal("Kasa przyjmie", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM fksAutomaty WHERE SK='KP'"));
+        }
+
+        [Fact]
+        public void SettlementRules_AreCopiedToAllOtherUnitsReplacingTheirRulesOfThatType()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRozlOdchylen");
+            if (Count("SELECT COUNT(*) FROM fksJednKalk WHERE JK=2") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksJednKalk (JK, Nazwa, TypJK) VALUES (2, 'Oddział', 0)");
+            foreach (var (jk, typ, lp, konto) in new[] { (1, 1, 1, "741"), (1, 1, 2, "742"), (1, 4, 1, "860"), (2, 1, 1, "999") })
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRozlOdchylen (UID, JK, Typ, Lp, KontoO, StronaO) VALUES (NEWID(), {jk}, {typ}, {lp}, '{konto}', 1)");
+            using var f = new F_RozlMiesOdch(1);
+            Run(f, "F_RozlMiesKopia", () => { f.Show(); Invoke(f, "cmsOpcje_2_Click"); },
+                d => { d.Controls.OfType<Button>().First(b => b.Text == "Kopiuj").PerformClick(); return true; });
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM fktRozlOdchylen WHERE JK=2 AND Typ=1"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktRozlOdchylen WHERE JK=2 AND KontoO='999'"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktRozlOdchylen WHERE JK=2 AND Typ=4"));
+            Assert.Equal(3, Count("SELECT COUNT(*) FROM fktRozlOdchylen WHERE JK=1"));
+        }
+
+        [Fact]
+        public void Batches_OnlyBalancedOnesWithEntriesAreApproved()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont");
+            var konto = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES ('{konto}', 1, '2026', '100', 'Kasa', 0)");
+            foreach (var (nr, kwoty) in new[] { (1, new[] { (1, 100m), (0, 100m) }), (2, new[] { (1, 100m) }), (3, new (int, decimal)[0]) })
+            {
+                var p = Guid.NewGuid();
+                var d = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, Opis) VALUES ('{p}', {nr}, 1, '202601', 'P{nr}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow) VALUES ('{d}', '{p}', 1, 'D{nr}')");
+                foreach (var (strona, kwota) in kwoty)
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Konto, Strona, Kwota) VALUES ('{d}', '{konto}', '100', {strona}, {kwota.ToString(System.Globalization.CultureInfo.InvariantCulture)})");
+            }
+            using var f = new F_PaczkiZatw();
+            var dt = Field<DataTable>(f, "dt");
+            Assert.Equal(3, dt.Rows.Count);
+            foreach (DataRow r in dt.Rows)
+                r["Zatw"] = true;
+            int ile = 0;
+            var boxes = Run(f, "-", () => { f.Show(); ile = f.Zatwierdz(); });
+            Assert.Equal(1, ile);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktPaczki WHERE DataZatw IS NOT NULL AND NrPaczki=1"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM fktPaczki WHERE DataZatw IS NULL"));
+            Assert.Contains(boxes, b => b.Contains("2 - nie jest zbilansowana") && b.Contains("3 - nie ma dekretów"));
+        }
+    }
+}

@@ -1,0 +1,308 @@
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using System.Xml.Linq;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("SyrorixXml", DisableParallelization = true)]
+    public class SyrorixXmlCollection : ICollectionFixture<SyrorixXmlTests.Baza>
+    {
+    }
+
+    /// <summary>010 SYRORIX, tax filings (issue 14): the returns built from the books, written as XML and stored in tblDeklaracje.</summary>
+    [Collection("SyrorixXml")]
+    public class SyrorixXmlTests
+    {
+        /// <summary>A database of its own (syrorixxml), made from db/*.sql, as the admin login, unit 1, period 202601.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "syrorixxml";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=syrorixxml;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.CurrentStringContext = "202601";
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        /// <summary>
+        /// Shows the dialog modally, doing each step once the one before is done and answering every message box
+        /// with OK; returns the boxes' texts.
+        /// </summary>
+        static List<string> Run(Form dialog, params Func<Form, bool>[] steps)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            int next = 0;
+            bool busy = false;
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != dialog && answered.Add(f)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+                if (next < steps.Length && !busy)
+                {
+                    busy = true;
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            if (steps[next](dialog))
+                                next++;
+                        }
+                        catch (Exception ex)
+                        {
+                            boxes.Add(ex.ToString());
+                            dialog.Close();
+                        }
+                        busy = false;
+                    }));
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    dialog.Close();
+            };
+            timer.Start();
+            dialog.ShowDialog();
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), "the dialog did not finish");
+            return boxes;
+        }
+
+        static Control Find(Form f, string name) => f.Controls.Find(name, true).Single();
+
+        /// <summary>Clicks a button or a tool strip button of the form.</summary>
+        static bool Click(Form f, string button)
+        {
+            var found = f.Controls.Find(button, true);
+            if (found.Length > 0)
+                ((Button)found[0]).PerformClick();
+            else
+                f.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == button).PerformClick();
+            return true;
+        }
+
+        static int Declarations() => Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDeklaracje"));
+
+        /// <summary>Unit 1 with tax office 1471 (or none), two customers in other EU countries and their supplies in 202601.</summary>
+        static void Books(bool taxOffice)
+        {
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM tblDeklaracje; DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksWykazRej;
+                DELETE FROM fksGrupyRej; DELETE FROM tblKlienci; DELETE FROM fksUrzedyWykaz WHERE ID=91");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksUrzedyWykaz (ID, KodU, Nazwa) VALUES (91, '1471', 'US Test')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET UrzSkarbowyID=" + (taxOffice ? "91" : "NULL") + ", NIP='111-222-33-44', NazwaFirmy='Firma', OsobaFizyczna=0 WHERE JK=1");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (5, 'WDT', 5)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (7, 'WDT', 5)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (Nazwa_Firmy, IDKraju, NIP) VALUES ('Kunde', 'DE', 'DE 123-456-789')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (Nazwa_Firmy, IDKraju, NIP) VALUES ('Client', 'FR', '99887766')");
+            int de = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblKlienci WHERE IDKraju='DE'"));
+            int fr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblKlienci WHERE IDKraju='FR'"));
+            foreach (var (klient, okres, kwota) in new[] { (de, "202601", "100.40"), (de, "202601", "200.30"), (fr, "202601", "50.49"), (fr, "202512", "999.00") })
+            {
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (JK, NRej, VatOkrSpr, IDKontrahenta) VALUES (1, 7, '{okres}', {klient})");
+                int uid = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(UID) FROM fktRejestr"));
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) VALUES ({uid}, '0', {kwota}, 0)");
+            }
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202512'")) == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202512', '20251201', '20251231')");
+        }
+
+        [Fact]
+        public void VatUE_SumsTheSuppliesPerCustomerOfThePeriodIntoTheStoredReturn()
+        {
+            Books(taxOffice: true);
+            using var f = new F_VatUE_Add(1);
+            var boxes = Run(f, x => Find(x, "tbRok").Text.Length > 0 && Click(x, "btnSave"));
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(1, Declarations());
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM tblDeklaracje").Rows[0];
+            Assert.Equal("VAT-UE", row["Typ"]);
+            Assert.Equal("26M01", row["Okres"]);
+            Assert.Equal(5, Convert.ToInt32(row["Wersja"]));
+
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            XNamespace ns = "http://crd.gov.pl/wzor/2021/01/12/10293/";
+            Assert.Equal(ns + "Deklaracja", xml.Root.Name);
+            Assert.Equal("1471", (string)xml.Root.Element(ns + "Naglowek").Element(ns + "KodUrzedu"));
+            var grupy = xml.Root.Element(ns + "PozycjeSzczegolowe").Elements(ns + "Grupa1")
+                .ToDictionary(g => (string)g.Element(ns + "P_Da"), g => ((string)g.Element(ns + "P_Db"), (int)g.Element(ns + "P_Dc")));
+            // DE: 100.40 + 200.30 rounded, the country prefix cut off the number; FR: only the period's entry.
+            Assert.Equal(("123456789", 301), grupy["DE"]);
+            Assert.Equal(("99887766", 50), grupy["FR"]);
+            Assert.Equal(2, grupy.Count);
+        }
+
+        [Fact]
+        public void VatUE_APeriodBeforeTheFormOf2021IsWrittenInVersion5Of2020()
+        {
+            Books(taxOffice: true);
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202012'")) == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202012', '20201201', '20201231')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktRejestr SET VatOkrSpr='202012' WHERE VatOkrSpr='202512'");
+            CommonInfo.CurrentStringContext = "202012";
+            try
+            {
+                using var f = new F_VatUE_Add(1);
+                var boxes = Run(f, x => Find(x, "tbRok").Text.Length > 0 && Click(x, "btnSave"));
+                Assert.Empty(boxes);
+            }
+            finally
+            {
+                CommonInfo.CurrentStringContext = "202601";
+            }
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM tblDeklaracje").Rows.Cast<DataRow>().Single();
+            Assert.Equal("20M12", row["Okres"]);
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            XNamespace ns = "http://crd.gov.pl/wzor/2020/07/03/9690/";
+            Assert.Equal(ns + "Deklaracja", xml.Root.Name);
+            // Only the FR supply of 999.00 falls in December 2020.
+            var grupa = xml.Root.Element(ns + "PozycjeSzczegolowe").Elements(ns + "Grupa1").Single();
+            Assert.Equal("FR", (string)grupa.Element(ns + "P_Da"));
+            Assert.Equal(999, (int)grupa.Element(ns + "P_Dc"));
+        }
+
+        [Fact]
+        public void VatUE_WithoutTheTaxOfficeCodeStoresNothing()
+        {
+            Books(taxOffice: false);
+            using var f = new F_VatUE_Add(1);
+            var boxes = Run(f, x => Find(x, "tbRok").Text.Length > 0 && Click(x, "btnSave"), x => Click(x, "btnExit"));
+
+            Assert.Contains(boxes, b => b.Contains("Brak kodu urzędu skarbowego"));
+            Assert.Equal(0, Declarations());
+            Assert.Equal(-1, f.ID);
+        }
+
+        /// <summary>Fills the partner card of unit 1 and saves it.</summary>
+        static List<string> SavePartner(string nr, string surname)
+        {
+            using var f = new F_Wspolnicy_Add(1, -1);
+            return Run(f, x =>
+            {
+                Find(x, "tbNr").Text = nr;
+                Find(x, "tbProcentU").Text = "50";
+                Find(x, "tbNazwisko").Text = surname;
+                Find(x, "tbImie").Text = "Jan";
+                return Click(x, "btnSave");
+            }, x => x.Visible == false || Click(x, "btnExit"));
+        }
+
+        [Fact]
+        public void Partners_ACardIsStoredAndANumberTakenTwiceIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktWspolnicy");
+            Assert.Empty(SavePartner("1", "Kowalski"));
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM fktWspolnicy WHERE JK=1").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Kowalski", row["Nazwisko"]);
+            Assert.Equal(50m, Convert.ToDecimal(row["ProcentU"]));
+            Assert.Equal("admin", row["Uzytkownik"]);
+
+            var boxes = SavePartner("1", "Nowak");
+            Assert.Contains(boxes, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fktWspolnicy")));
+        }
+
+        [Fact]
+        public void IncomeTax_ANewCalculationEndsTodayButNotPastTheFiscalYear()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktPod");
+            CommonInfo.CurrentStringContext2 = "202601";
+            using var f = new F_WynFin_Add(1, -1);
+            var boxes = Run(f, x => Click(x, "btnSave"));
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM fktPod").Rows.Cast<DataRow>().Single();
+            Assert.Equal("202601", row["RokObr"]);
+            Assert.Equal(new DateTime(2026, 1, 1), (DateTime)row["DataOd"]);
+            // Today lies after the fiscal year 202601, so the calculation ends on its last day.
+            Assert.Equal(DateTime.Now > new DateTime(2026, 1, 31) ? new DateTime(2026, 1, 31) : DateTime.Now.Date, ((DateTime)row["DataDo"]).Date);
+        }
+
+        /// <summary>Types a task into the grid of the budget tasks and saves it.</summary>
+        static List<string> SaveTask(string symbol, string name)
+        {
+            using var f = new F_Budzet_Zad();
+            var boxes = Run(f,
+                x => ((DataGridView)Find(x, "dgMain")).DataSource is BindingSource,
+                x => Click(x, "btnAdd"),
+                x =>
+                {
+                    var bs = (BindingSource)((DataGridView)Find(x, "dgMain")).DataSource;
+                    var row = (DataRowView)bs.Current;
+                    row["Symbol"] = symbol;
+                    row["Nazwa"] = name;
+                    bs.EndEdit();
+                    return Click(x, "btnSave");
+                },
+                x => { x.Close(); return true; });
+            return boxes;
+        }
+
+        [Fact]
+        public void BudgetTasks_ASavedTaskIsStoredWithItsAuthor()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksBudzet_zad");
+            var boxes = SaveTask(" 75023 ", "Administracja");
+
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var rows = CommonInfo.OpenSQLDataTable("SELECT * FROM fksBudzet_zad").Rows;
+            Assert.Single(rows);
+            Assert.Equal("75023", rows[0]["Symbol"]);
+            Assert.Equal("admin", rows[0]["Uzytkownik"]);
+        }
+
+        [Fact]
+        public void BudgetPlan_AnExpenseLineIsStoredWithItsClassification()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktBudzet_Plan");
+            using var f = new F_Budzet_Plan_Add(1, "202601", Guid.Empty);
+            var boxes = Run(f, x =>
+            {
+                Find(x, "tbDzial").Text = "750";
+                Find(x, "tbRozdzial").Text = "75023";
+                Find(x, "tbParagraf").Text = "4210";
+                Find(x, "tbNazwa").Text = "Zakup materiałów";
+                Find(x, "tbKwota").Text = "1234";
+                ((CheckBox)Find(x, "chWyd")).Checked = true;
+                return Click(x, "btnSave");
+            });
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM fktBudzet_Plan").Rows.Cast<DataRow>().Single();
+            Assert.Equal(f.CurrUID, (Guid)row["UID"]);
+            Assert.Equal(("750", "75023", "4210"), ((string)row["Dzial"], (string)row["Rozdzial"], (string)row["Paragraf"]));
+            Assert.Equal(1234m, Convert.ToDecimal(row["Kwota"]));
+            Assert.True((bool)row["DW"]);
+            Assert.Equal("202601", row["RokObr"]);
+        }
+
+        [Fact]
+        public void BudgetTasks_ATaskWithoutASymbolIsNotSaved()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksBudzet_zad");
+            var boxes = SaveTask("  ", "Bez symbolu");
+
+            Assert.Contains(boxes, b => b.Contains("Podaj symbol zadania"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksBudzet_zad")));
+        }
+    }
+}

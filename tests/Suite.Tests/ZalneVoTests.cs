@@ -1,0 +1,338 @@
+extern alias ZalneVo;
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using lanroVio;
+using TorsaTec;
+using Xunit;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("ZalneVo", DisableParallelization = true)]
+    public class ZalneVoCollection : ICollectionFixture<ZalneVoTests.Baza>
+    {
+    }
+
+    /// <summary>013 ZalneVo and the shared customer card (TorsaTec.F_Klienci_Add), on the database stand-in.</summary>
+    [Collection("ZalneVo")]
+    public class ZalneVoTests
+    {
+        /// <summary>A database of its own (zalnevo), made from db/*.sql, as the admin login, with a status, a type and a country.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "zalnevo";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=zalnevo;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = 1;
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslStatusKlienta (Symbol, Opis) VALUES ('A', 'aktywny')");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslTypyKlientow (Typ_Klienta, Nazwa) VALUES ('D', 'detaliczny')");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKraje (IDKraju, Nazwa) VALUES ('PL', 'Polska')");
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        /// <summary>
+        /// Runs action with the form shown; every message box that comes up meanwhile is answered (a question with No)
+        /// and its text kept; wypelnij fills a dialog before it is answered.
+        /// </summary>
+        static List<string> ZOknem(Form f, Action action, Action<Form> wypelnij = null)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                {
+                    wypelnij?.Invoke(box);
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    boxes.Add(text ?? box.Text);
+                    box.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            f.Show();
+            Application.DoEvents();
+            action();
+            Application.DoEvents();
+            return boxes;
+        }
+
+        static void Zapisz(F_Klienci_Add f) =>
+            typeof(F_Klienci_Add).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+
+        [Fact]
+        public void CustomerCard_SavesANewCustomerUnderTheNextNumber()
+        {
+            int przed = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COALESCE(MAX(IDOdbiorcy), 0) FROM tblKlienci"));
+            using var f = new F_Klienci_Add(-1)
+            {
+                UstawDaneFirmy = new F_Klienci_Add.DaneFirmy { Nazwa = "Sklep Testowy", Ulica = "Polna 1", KodPocztowy = "00-950", Miasto = "Warszawa", NIP = "123-456-32-18" }
+            };
+            var boxes = ZOknem(f, () =>
+            {
+                Pole<TextBox>(f, "tbAkronim").Text = "SKLEP";
+                Zapisz(f);
+            });
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(przed + 1, f.CurrIDOdbiorcy);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT Nazwa_Firmy, NIP_BEZ, Akronim, StatusKlienta, Typ_Klienta, IDKraju, Rodzaj FROM tblKlienci WHERE IDOdbiorcy={f.CurrIDOdbiorcy}").Rows[0];
+            Assert.Equal("Sklep Testowy", row["Nazwa_Firmy"]);
+            Assert.Equal("1234563218", row["NIP_BEZ"]);
+            Assert.Equal("SKLEP", row["Akronim"]);
+            Assert.Equal("A", row["StatusKlienta"]);
+            Assert.Equal("D", row["Typ_Klienta"]);
+            Assert.Equal("PL", row["IDKraju"]);
+            Assert.Equal("F", row["Rodzaj"]);
+        }
+
+        [Fact]
+        public void Settings_SaveTheFiscalPrinterOfTheStationForThisSession()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Sklep' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj, Aktualny) SELECT 900, 'Klient detaliczny', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=900)");
+            using var f = new ZalneVo::ZalneVo.F_Parametry();
+            var boxes = ZOknem(f, () =>
+            {
+                var tabs = Pole<TabControl>(f, "tabCtrl");
+                tabs.SelectedTab = Pole<TabPage>(f, "tabLokalne");
+                Application.DoEvents();
+                Pole<TextBox>(f, "tbMagazyn").Text = "1";
+                Pole<TextBox>(f, "tbIDPlatnika").Text = "900";
+                Pole<CheckBox>(f, "chbDrukarkaFiskalna").Checked = true;
+                Pole<ComboBox>(f, "cbCOMPortMain").Text = "/dev/ttyS7";
+                Pole<ComboBox>(f, "cbProtokol").SelectedItem = "PosnetThermal";
+                f.GetType().GetMethod("SaveIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            });
+
+            Assert.True(f.DialogResult == DialogResult.OK, string.Join(" | ", boxes));
+            Assert.True(GalvaRa.FiscalParams.UseFiscalPrinter);
+            Assert.Equal("/dev/ttyS7", GalvaRa.FiscalParams.FiscalPrinterPort);
+            Assert.Equal(GalvaRa.FiscalLib.FiscalProtocol.PosnetThermal, GalvaRa.FiscalParams.FiscalProtocol);
+        }
+
+        [Fact]
+        public void CustomerCard_WithoutAnAcronymSavesNothingAndNamesTheField()
+        {
+            int przed = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienci"));
+            using var f = new F_Klienci_Add(-1) { UstawDaneFirmy = new F_Klienci_Add.DaneFirmy { Nazwa = "Bez akronimu", Miasto = "Kraków" } };
+            var boxes = ZOknem(f, () => Zapisz(f));
+
+            Assert.Contains(boxes, b => b.Contains("Akronim musi być wypełniony"));
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            Assert.Equal(przed, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienci")));
+        }
+
+        /// <summary>
+        /// ZalneVo's sale form as the start leaves it behind the licence check (the start's login is left out): warehouse 1,
+        /// the current year's period, retail customer 900, payment by cash, sale without warehouse documents; items MLEKO
+        /// (5%) and PIWO (23%) with central gross prices.
+        /// </summary>
+        static ZalneVo::ZalneVo.F_Main OknoSprzedazy()
+        {
+            int rok = DateTime.Now.Year;
+            CommonInfo.ModuleName = "ZALNEVO";
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Sklep' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj, Aktualny) SELECT 900, 'Klient detaliczny', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=900)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) SELECT 'R{rok}', 1, '{rok}0101', '{rok}1231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='R{rok}')");
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE tblOkresySpraw SET Domyslny = CASE WHEN Symbol='R{rok}' THEN 1 ELSE 0 END");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Towary', 0 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'MLEKO', 'Mleko 1l', 'szt', '5' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='MLEKO')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'PIWO', 'Piwo 0,5l', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='PIWO')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) SELECT 'c-mleko', 'Centralny', 1, 'MLEKO', '20200101', 3.99 WHERE NOT EXISTS (SELECT 1 FROM tblCennik WHERE UID='c-mleko')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) SELECT 'c-piwo', 'Centralny', 1, 'PIWO', '20200101', 4.50 WHERE NOT EXISTS (SELECT 1 FROM tblCennik WHERE UID='c-piwo')");
+            CommonInfo.CurrentIDContext = (short)1;
+            GalvaRa.FiscalParams.UseFiscalPrinter = false;
+
+            var f = new ZalneVo::ZalneVo.F_Main(new string[0]);
+            var shown = typeof(ZalneVo::ZalneVo.F_Main).GetMethod("F_Main_Shown", BindingFlags.NonPublic | BindingFlags.Instance);
+            f.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, shown);
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            settings.SetGlobalAppSettingValue("Cash", "gotówka");
+            settings.SetGlobalAppSettingValue("DefaultCustomer", "900");
+            settings.SetGlobalAppSettingValue("UseDocMag", "N");
+            foreach (var m in new[] { "UstawRokObrotowy", "UstawMaske" }) Wywolaj(f, m);
+            typeof(ZalneVo::ZalneVo.F_Main).GetField("_domyslnyKlient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 900);
+            Wywolaj(f, "UstawKodyDok");
+            Pole<ComboBox>(f, "cbMiesiac").SelectedIndex = 0;
+            return f;
+        }
+
+        static object Wywolaj(object f, string name, params object[] args) =>
+            f.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+
+        /// <summary>Types an item and its quantity into the line fields and adds the line, as the cashier does.</summary>
+        static void Sprzedaj(ZalneVo::ZalneVo.F_Main f, string indeks, string ilosc)
+        {
+            Pole<TextBox>(f, "tbIndeks").Text = indeks;
+            Wywolaj(f, "SprawdzIndeks");
+            Pole<TextBox>(f, "tbIlosc").Text = ilosc;
+            Wywolaj(f, "AddNewPos");
+        }
+
+        static int BiezacyDokument(ZalneVo::ZalneVo.F_Main f) => (int)((DataRowView)Pole<BindingSource>(f, "bs").Current)["ID"];
+
+        [Fact]
+        public void Receipt_SoldFromTheSaleFormIsSavedWithItsLinesPricesAndTotal()
+        {
+            using var f = OknoSprzedazy();
+            int id = -1;
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "MLEKO", "3");
+                Sprzedaj(f, "PIWO", "2");
+            });
+
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            var doc = CommonInfo.OpenSQLDataTable($"SELECT Typ, NrDokum, IDPlatnika, SposobZaplaty FROM tblDokSprz WHERE ID={id}").Rows[0];
+            Assert.Equal("PPA", doc["Typ"]);
+            Assert.StartsWith("PPA/", (string)doc["NrDokum"]);
+            Assert.Equal(900, Convert.ToInt32(doc["IDPlatnika"]));
+            var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena, VAT FROM tblDokSprzSzcz WHERE ID_DokSprz={id} ORDER BY LP");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("MLEKO", lines.Rows[0]["Indeks"]);
+            Assert.Equal(3m, Convert.ToDecimal(lines.Rows[0]["Ilosc"]));
+            Assert.Equal(3.99m, Convert.ToDecimal(lines.Rows[0]["Cena"]));
+            Assert.Equal("23", lines.Rows[1]["VAT"]);
+            Assert.Equal(3 * 3.99m + 2 * 4.50m, (decimal)Pole<Label>(f, "lblSumaWartosc").Tag);
+        }
+
+        [Fact]
+        public void Receipt_VATIsTakenOutOfTheGrossTotalOfEachRate()
+        {
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "2");
+                Sprzedaj(f, "PIWO", "2");
+                Sprzedaj(f, "MLEKO", "1");
+            });
+
+            var vat = CommonInfo.OpenSQLDataTable($"exec sp_DokSprzSzcz_VAT {id}");
+            var r23 = vat.Select("VAT='23'")[0];
+            // 18.00 gross at 23%: 3.37 VAT taken out of the rate's total (line by line it would be 2 x 1.68).
+            Assert.Equal(18.00m, Convert.ToDecimal(r23["WartoscZVAT"]));
+            Assert.Equal(3.37m, Convert.ToDecimal(r23["KwotaVAT"]));
+            Assert.Equal(14.63m, Convert.ToDecimal(r23["Wartosc"]));
+            Assert.Equal(0.19m, Convert.ToDecimal(vat.Select("VAT='5'")[0]["KwotaVAT"]));
+        }
+
+        [Fact]
+        public void Receipt_WithNoItemsIsNeitherSettledNorFiscalised()
+        {
+            using var f = OknoSprzedazy();
+            int id = -1;
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Wywolaj(f, "PrintIt");
+            });
+
+            Assert.Empty(boxes);
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprzSzcz WHERE ID_DokSprz={id}")));
+            Assert.Null(CommonInfo.OpenSQLDataTable($"SELECT DataFisk FROM tblDokSprz WHERE ID={id}").Rows[0]["DataFisk"] as DateTime?);
+        }
+
+        /// <summary>
+        /// The fiscal printer stand-in (stubs/FiscalPrinter) on a pseudo-terminal linked as FISKAL in the working folder,
+        /// the port the station's setting names; its receipts go to a folder of their own.
+        /// </summary>
+        static Process DrukarkaFiskalna(string folder)
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            var p = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs/FiscalPrinter/bin/Debug/FiscalPrinter.exe")}\" \"{Path.Combine(Environment.CurrentDirectory, "FISKAL")}\" \"{folder}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadLine();
+            GalvaRa.FiscalParams.UseFiscalPrinter = true;
+            GalvaRa.FiscalParams.FiscalPrinterPort = "FISKAL";
+            GalvaRa.FiscalParams.FiscalProtocol = GalvaRa.FiscalLib.FiscalProtocol.PosnetThermal;
+            GalvaRa.FiscalParams.FiscalCodePage = GalvaRa.FiscalLib.CodePage.Win1250;
+            GalvaRa.FiscalParams.FiscalVATValues = "23|8|5|0|ZW|N/A";
+            GalvaRa.FiscalParams.DelayFiscComm = 50;
+            return p;
+        }
+
+        [Fact]
+        public void Receipt_PrintedOnTheFiscalPrinterGetsItsFiscalNumberAndDate()
+        {
+            // Mono's serial port opens a pseudo-terminal only with the stand-in's preload library (stubs/FiscalPrinter/ptymodem.c).
+            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptymodem.so"), "Run the tests with LD_PRELOAD=<repo>/stubs/FiscalPrinter/bin/Debug/libptymodem.so");
+            string folder = Path.Combine(Path.GetTempPath(), "zalnevo-fiskalna-" + Guid.NewGuid().ToString("N"));
+            using var f = OknoSprzedazy();
+            int id = -1;
+            using (var drukarka = DrukarkaFiskalna(folder))
+            {
+                try
+                {
+                    ZOknem(f, () =>
+                    {
+                        Wywolaj(f, "LoadData", -1, false);
+                        GalvaRa.FiscalParams.UseFiscalPrinter = false;
+                        Wywolaj(f, "AddNewDoc", false);
+                        GalvaRa.FiscalParams.UseFiscalPrinter = true;
+                        id = BiezacyDokument(f);
+                        Sprzedaj(f, "MLEKO", "3");
+                        Sprzedaj(f, "PIWO", "2");
+                        Wywolaj(f, "PrintIt");
+                    });
+                }
+                finally { drukarka.Kill(); GalvaRa.FiscalParams.UseFiscalPrinter = false; }
+            }
+
+            var doc = CommonInfo.OpenSQLDataTable($"SELECT DataFisk, NrWydrFisk FROM tblDokSprz WHERE ID={id}").Rows[0];
+            Assert.Equal(DateTime.Now.Date, ((DateTime)doc["DataFisk"]).Date);
+            Assert.Equal(1, Convert.ToInt32(doc["NrWydrFisk"]));
+            var paragon = File.ReadAllLines(Path.Combine(folder, "paragon_000001.txt"));
+            Assert.Contains(paragon, l => l.StartsWith("1. Mleko 1l | ilość 3 | PTU C | cena 3.99 | wartość 11.97"));
+            Assert.Contains(paragon, l => l.StartsWith("2. Piwo 0,5l | ilość 2 | PTU A | cena 4.50 | wartość 9.00"));
+            Assert.Contains("RAZEM 20.97", paragon);
+        }
+
+        [Fact]
+        public void Invoice_ForTheChosenCustomerIsNumberedInTheInvoiceSeriesAndShowsTheBuyer()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, Rodzaj, Aktualny) SELECT 950, 'Hurtownia Testowa', 'HURT', '123-456-32-18', 'Polna 1', '00-950', 'Warszawa', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=950)");
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", true);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "4");
+            }, box => { if (box is ZalneVo::ZalneVo.F_ZmienKlienta) Pole<TextBox>(box, "tbIDPlatnika").Text = "950"; });
+
+            var fv = CommonInfo.OpenSQLDataTable($"exec sp_DokSprz_Widok {id}").Rows[0];
+            Assert.Equal("FVP", fv["Typ"]);
+            Assert.StartsWith("FVA/", (string)fv["NrDokum"]);
+            Assert.Equal("Hurtownia Testowa", fv["Platnik_Nazwa"]);
+            Assert.Equal("123-456-32-18", fv["Platnik_NIP"]);
+            Assert.Equal(18.00m, Convert.ToDecimal(fv["WartoscZVAT"]));
+            Assert.Equal(3.37m, Convert.ToDecimal(fv["KwotaVAT"]));
+        }
+    }
+}
