@@ -33,11 +33,13 @@ namespace Suite.Tests
         [Fact]
         public void TopWithOrderByCastAndStringConcatenationReadTheSeedVersion()
         {
-            using var c = Open();
-            Assert.Equal("1.0.0", Scalar(c, null, "select TOP 1 CAST(NrGlowny AS VARCHAR)+'.'+CAST(NrPodrzedny_1 AS VARCHAR)+'.'+CAST(NrPodrzedny_2 AS VARCHAR) AS VersionNumber from toolSysVersion WHERE DEL=0 ORDER BY ID DESC"));
-            Assert.Equal(0, Convert.ToInt32(Scalar(c, null, string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk  WHERE JK={0}", 1))));
-            Assert.Equal("20260101", Scalar(c, null, string.Format("SELECT DaOd=Convert(Varchar(8),DataOd,112) FROM tblOkresySpraw WHERE Symbol='{0}'", "202601")));
-            Assert.Equal("202601", Scalar(c, null, string.Format("SELECT Symbol FROM fksOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", new DateTime(2026, 1, 15))));
+            // Through the core, as the parts send them.
+            lanroVio.CommonInfo.ConnectionString = Database.Value;
+            lanroVio.CommonInfo.OpenConnection(false);
+            Assert.Equal("1.0.0", lanroVio.CommonInfo.ReturnSingleValueFromSQL("select TOP 1 CAST(NrGlowny AS VARCHAR)+'.'+CAST(NrPodrzedny_1 AS VARCHAR)+'.'+CAST(NrPodrzedny_2 AS VARCHAR) AS VersionNumber from toolSysVersion WHERE DEL=0 ORDER BY ID DESC"));
+            Assert.Equal(0, Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk  WHERE JK={0}", 1))));
+            Assert.Equal("20260101", lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT DaOd=Convert(Varchar(8),DataOd,112) FROM tblOkresySpraw WHERE Symbol='{0}'", "202601")).Rows[0]["DaOd"]);
+            Assert.Equal("202601", lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Symbol FROM fksOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", new DateTime(2026, 1, 15))));
         }
 
         [Fact]
