@@ -17,12 +17,10 @@ namespace FastReport.Olap.Slice
         }
 
         internal override Variant GetItemAtRealIndex(int indexInBaseLevel, int realIndexInSecondLevel)
-        {
-            Variant variance = base.GetItemAtRealIndex(indexInBaseLevel, realIndexInSecondLevel);
-            if (UnAssigned.IsEmpty(variance))
-                return variance;
-            return Math.Sqrt(variance.ToDouble());
-        }
+            => Root(base.GetItemAtRealIndex(indexInBaseLevel, realIndexInSecondLevel));
+
+        /// <summary>The square root of a variance; an empty one stays empty.</summary>
+        internal static Variant Root(Variant variance) => UnAssigned.IsEmpty(variance) ? variance : Math.Sqrt(variance.ToDouble());
     }
 
     /// <summary>
@@ -58,12 +56,7 @@ namespace FastReport.Olap.Slice
         }
 
         internal override Variant GetItemAtRealIndex(int indexInBaseLevel, int realIndexInSecondLevel)
-        {
-            Variant variance = base.GetItemAtRealIndex(indexInBaseLevel, realIndexInSecondLevel);
-            if (UnAssigned.IsEmpty(variance))
-                return variance;
-            return Math.Sqrt(variance.ToDouble());
-        }
+            => StdDevMeasureProcessor.Root(base.GetItemAtRealIndex(indexInBaseLevel, realIndexInSecondLevel));
     }
 
     /// <summary>
