@@ -310,3 +310,36 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fksBankiWlasne') AND name = 'nieaktywny')
     ALTER TABLE fksBankiWlasne ADD Nieaktywny bit NOT NULL DEFAULT (0)
 GO
+
+-- Users of the secretariat (departments 'D' have no ID_Dzialu, users 'U' have one) that documents go to, of a unit.
+CREATE OR REPLACE FUNCTION rej_RejestrUzytk(p_jk integer) RETURNS TABLE (ID integer, Nazwa varchar, Typ varchar) LANGUAGE sql AS $$
+    SELECT u.id, u.nazwa::varchar, CASE WHEN u.id_dzialu IS NULL THEN 'D' ELSE 'U' END::varchar
+    FROM tblrejestruzytk u WHERE u.jk = p_jk AND NOT u.del ORDER BY u.nazwa
+$$;
+GO
+
+-- The database of scanned pages and company documents: <database>_DocImg, next to this one (made with its tables
+-- when missing).
+DECLARE @img nvarchar(128) = DB_NAME() + '_DocImg'
+DECLARE @sql nvarchar(max)
+IF DB_ID(@img) IS NULL
+BEGIN
+    SET @sql = 'CREATE DATABASE [' + @img + ']'
+    EXEC (@sql)
+    SET @sql = 'CREATE TABLE [' + @img + '].dbo.tblRejestrP_Images (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ID_RejestrP int NOT NULL, Page int NOT NULL, Image image NULL, Type nvarchar(10) NULL, Uzytkownik nvarchar(50) NULL, Aktualizacja datetime NULL)'
+    EXEC (@sql)
+    SET @sql = 'CREATE TABLE [' + @img + '].dbo.tblRejestrW_Images (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ID_RejestrW int NOT NULL, Page int NOT NULL, Image image NULL, Type nvarchar(10) NULL, Uzytkownik nvarchar(50) NULL, Aktualizacja datetime NULL)'
+    EXEC (@sql)
+    SET @sql = 'CREATE TABLE [' + @img + '].dbo.tblDokWykaz (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, JK smallint NOT NULL, Grupa varchar(100) NULL, Nazwa varchar(255) NULL, Lokalizacja varchar(255) NULL, Data datetime NULL, Aktualizacja datetime NULL, Uzytkownik nvarchar(50) NULL)'
+    EXEC (@sql)
+    SET @sql = 'CREATE TABLE [' + @img + '].dbo.tblDokWykaz_Images (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ID_DokWykaz int NOT NULL, Page int NOT NULL, Image image NULL, Type nvarchar(10) NULL, Uzytkownik nvarchar(50) NULL, Aktualizacja datetime NULL)'
+    EXEC (@sql)
+END
+GO
+
+-- The KSeF markers of a purchase document (JPK_V7): 0 the invoice's KSeF number, 1 OFF (issued offline), 2 BFK (not in
+-- KSeF), 3 DI (another document); Opis is what stands in the KSeF number's place.
+CREATE OR REPLACE FUNCTION Fn_OznKSeF() RETURNS TABLE (ID tinyint, Symbol varchar, Opis varchar) LANGUAGE sql IMMUTABLE AS $$
+    VALUES (0::tinyint, 'KSeF'::varchar, ''::varchar), (1::tinyint, 'OFF', 'OFF'), (2::tinyint, 'BFK', 'BFK'), (3::tinyint, 'DI', 'DI')
+$$;
+GO

@@ -10,7 +10,7 @@ CREATE TABLE tblDeklaracje (
     TypDok varchar(10) NULL,
     Typ varchar(50) NULL,
     Wersja tinyint NULL,
-    Cel varchar(5) NULL,
+    Cel smallint NULL,
     Okres varchar(50) NULL,
     Plik varchar(255) NULL,
     Zawartosc nvarchar(max) NULL,

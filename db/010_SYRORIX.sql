@@ -260,3 +260,202 @@ BEGIN
     WHERE z.jk = p_jkz AND z.rokobr = p_rokz
       AND NOT EXISTS (SELECT 1 FROM fktplankont d WHERE d.jk = p_jkdo AND d.rokobr = p_rokdo AND d.konto = z.konto);
 END $$;
+GO
+
+-- Goods-exchange (intra-EU) register of the vouchers (F_RejestryWW, F_RejestrWW, F_RejestrWW_Add/_AddD): the invoices keyed by
+-- uniqueidentifier as the vouchers link them (fktDowodyKs.UID_fktWW), WP 1 for acquisitions, Typ 1 for a service, TT 1 for
+-- triangular trade; the goods lines keyed by Lp.
+IF OBJECT_ID('fktWW') IS NULL
+CREATE TABLE fktWW (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    JK smallint NOT NULL,
+    OkrSpr nvarchar(10) NULL,
+    IDKontrahenta int NULL,
+    Faktura nvarchar(50) NULL,
+    DataWystawienia datetime NULL,
+    Opis nvarchar(255) NULL,
+    WP tinyint NULL,
+    Typ tinyint NULL,
+    TT tinyint NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+IF OBJECT_ID('fktWWszcz') IS NULL
+CREATE TABLE fktWWszcz (
+    Lp bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UID_fktWW uniqueidentifier NOT NULL,
+    KodPCN nvarchar(10) NULL,
+    KodTransakcjiWew nvarchar(10) NULL,
+    KodRodzajuTransportu nvarchar(10) NULL,
+    KodWarunkowDostaw nvarchar(10) NULL,
+    IDKrajuPochTowaru nvarchar(2) NULL,
+    IloscKg decimal(18,3) NULL,
+    IloscJm decimal(18,3) NULL,
+    Jm nvarchar(10) NULL,
+    WartoscF money NULL,
+    WartoscS money NULL
+)
+GO
+-- A voucher's links to its VAT entry and its intra-EU invoice; an entry's journal position (F_Dziennik, F_DziennikG).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'uid_fktww')
+    ALTER TABLE fktDowodyKs ADD UID_fktWW uniqueidentifier NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'uid_fktrejestr')
+    ALTER TABLE fktDowodyKs ADD UID_fktRejestr uniqueidentifier NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'pozdziennika')
+    ALTER TABLE fktDowodyKsSzcz ADD PozDziennika bigint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'wsktriger')
+    ALTER TABLE fktDowodyKsSzcz ADD WskTriger bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'wskkolor')
+    ALTER TABLE fktDowodyKsSzcz ADD WskKolor tinyint NULL
+GO
+
+-- An entry's amount in its currency, its customer and its invoice (F_Paczki, F_Dokumenty, F_Kompensaty, F_Noty).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'kwotaw')
+    ALTER TABLE fktDowodyKsSzcz ADD KwotaW decimal(18,2) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'idkontrahenta')
+    ALTER TABLE fktDowodyKsSzcz ADD IDKontrahenta int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'faktura')
+    ALTER TABLE fktDowodyKsSzcz ADD Faktura nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'datawystawienia')
+    ALTER TABLE fktDowodyKsSzcz ADD DataWystawienia datetime NULL
+GO
+
+-- Correction notes (TorsaTec.F_Noty, F_Noty_Add): numbered per unit and fiscal year, tied to the voucher they correct.
+IF OBJECT_ID('tblNoty') IS NULL
+CREATE TABLE tblNoty (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JK smallint NOT NULL,
+    RokObr nvarchar(10) NULL,
+    NrKolejny int NOT NULL,
+    DataWystawienia datetime NULL,
+    IDODbiorcy int NOT NULL,
+    UID_fktDowodyKs uniqueidentifier NULL,
+    TrescPrzed nvarchar(max) NULL,
+    TrescPo nvarchar(max) NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+
+-- Accruals (F_KosztyOkr) and their instalments (F_KosztyOkr_Edit).
+IF OBJECT_ID('fktKosztyCzas') IS NULL
+CREATE TABLE fktKosztyCzas (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    JK smallint NOT NULL,
+    Typ nvarchar(10) NULL,
+    Opis nvarchar(255) NULL,
+    Kwota money NULL,
+    nRaty int NULL,
+    sKoszt money NULL,
+    Rozliczone bit NOT NULL DEFAULT 0,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+IF OBJECT_ID('fktKosztyCzasR') IS NULL
+CREATE TABLE fktKosztyCzasR (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    UID_fktKosztyCzas uniqueidentifier NOT NULL,
+    OkrSpr nvarchar(10) NULL,
+    Rata money NULL,
+    nRaty int NULL,
+    OE nvarchar(20) NULL
+)
+GO
+
+-- Compensations of a customer's receivables and payables (F_Kompensaty, F_PoprP): lines of type N (receivable) and Z (payable).
+IF OBJECT_ID('fktKompensata') IS NULL
+CREATE TABLE fktKompensata (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JK smallint NOT NULL,
+    RokObr nvarchar(10) NULL,
+    IDKontrahenta int NULL,
+    DataKompensaty datetime NULL,
+    Arch bit NOT NULL DEFAULT 0,
+    WskWaluty bit NOT NULL DEFAULT 0,
+    UID_fktDowodyKs uniqueidentifier NULL
+)
+GO
+IF OBJECT_ID('fktKompensataSzcz') IS NULL
+CREATE TABLE fktKompensataSzcz (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ID_fktKompensata int NOT NULL,
+    Typ char(1) NOT NULL,
+    UID_fktDowodyKsSzcz uniqueidentifier NULL,
+    Kwota money NULL,
+    Zostaje money NULL
+)
+GO
+
+-- Posting rules of the trade-module import (F_TransObrot_Alg, F_TransObrotAlg_Add): Typ 3/4 (13/14 for the XML import).
+IF OBJECT_ID('fktTransObrot_alg') IS NULL
+CREATE TABLE fktTransObrot_alg (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JK smallint NOT NULL,
+    Typ tinyint NOT NULL,
+    NrMag nvarchar(10) NULL,
+    Lp int NULL,
+    Lp1 int NULL,
+    TypFakt nvarchar(10) NULL,
+    TypOkrSpr tinyint NULL,
+    Asortyment nvarchar(30) NULL,
+    AsortymentP nvarchar(255) NULL,
+    Konto nvarchar(30) NULL,
+    Strona tinyint NULL,
+    Algorytm nvarchar(255) NULL,
+    Tresc nvarchar(255) NULL,
+    OE nvarchar(20) NULL
+)
+GO
+
+-- Multi-column reports (F_ZestW, F_ZestW_Def and their dialogs): definitions, their rows and columns per year, and the runs.
+IF OBJECT_ID('fkrSprDef_Nazwa') IS NULL
+CREATE TABLE fkrSprDef_Nazwa (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    JK smallint NOT NULL,
+    NrSpr int NULL,
+    Nazwa nvarchar(255) NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+IF OBJECT_ID('fkrSprDef_Wiersz') IS NULL
+CREATE TABLE fkrSprDef_Wiersz (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    UID_SprDef uniqueidentifier NOT NULL,
+    RokObr nvarchar(10) NOT NULL,
+    Wiersz int NULL,
+    Nazwa nvarchar(255) NULL,
+    Algorytm nvarchar(1500) NULL
+)
+GO
+IF OBJECT_ID('fkrSprDef_Kolumna') IS NULL
+CREATE TABLE fkrSprDef_Kolumna (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    UID_SprDef uniqueidentifier NOT NULL,
+    RokObr nvarchar(10) NOT NULL,
+    Kolumna int NULL,
+    Nazwa nvarchar(255) NULL,
+    Algorytm nvarchar(1500) NULL
+)
+GO
+IF OBJECT_ID('fkrSprDef_Naliczenia') IS NULL
+CREATE TABLE fkrSprDef_Naliczenia (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    UID_fkrSprDef_Nazwa uniqueidentifier NULL,
+    RokObr nvarchar(10) NOT NULL,
+    OkrSpr nvarchar(10) NULL,
+    DataN datetime NULL,
+    DataK datetime NULL,
+    TylkoZatw bit NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO

@@ -48,7 +48,7 @@ CREATE TABLE fksWykazRej (
 GO
 IF OBJECT_ID('fktRejestr') IS NULL
 CREATE TABLE fktRejestr (
-    UID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
     JK smallint NOT NULL,
     NRej smallint NULL,
     VatOkrSpr nvarchar(10) NULL,
@@ -60,7 +60,7 @@ GO
 IF OBJECT_ID('fktRejestrSzcz') IS NULL
 CREATE TABLE fktRejestrSzcz (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UID_fktRejestr int NOT NULL,
+    UID_fktRejestr uniqueidentifier NOT NULL,
     VAT nvarchar(10) NULL,
     Kwota money NULL,
     KwotaVAT money NULL
@@ -319,4 +319,44 @@ CREATE TABLE fktVat7 (
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL
 )
+GO
+
+-- JPK_V7 (F_JPK_V7_Add, F_JPK_V7_Alg, issue 14): the JPK_V7 algorithm lines (fktVat7, TypD 'V7') also carry a marker
+-- code and three flags the algorithm copies between versions; the calculation reads the entry's document number and
+-- dates, its correction mark (KorP) and JPK type (TypJPK), and the VAT group of each line.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktVat7') AND name = 'kod')
+    ALTER TABLE fktVat7 ADD Kod nvarchar(20) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktVat7') AND name = 'dop1')
+    ALTER TABLE fktVat7 ADD DoP1 bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktVat7') AND name = 'zp1')
+    ALTER TABLE fktVat7 ADD ZP1 bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktVat7') AND name = 'zz')
+    ALTER TABLE fktVat7 ADD ZZ bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'faktura')
+    ALTER TABLE fktRejestr ADD Faktura nvarchar(100) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'datawystawienia')
+    ALTER TABLE fktRejestr ADD DataWystawienia datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'datadostawy')
+    ALTER TABLE fktRejestr ADD DataDostawy datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'datawplywu')
+    ALTER TABLE fktRejestr ADD DataWplywu datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'korp')
+    ALTER TABLE fktRejestr ADD KorP bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'typjpk')
+    ALTER TABLE fktRejestr ADD TypJPK tinyint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestrSzcz') AND name = 'gvat')
+    ALTER TABLE fktRejestrSzcz ADD GVat nvarchar(10) NULL
+GO
+-- The algorithm kinds are two letters ('V7' for JPK_V7, '7K' for VAT-7K).
+ALTER TABLE fktVat7 ALTER COLUMN TypD varchar(2)
 GO

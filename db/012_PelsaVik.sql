@@ -65,3 +65,81 @@ CREATE TABLE tblEtykietaPaletyLog (
     Data datetime NULL
 )
 GO
+
+-- Orders the SSCC logistic labels are printed for (F_KonwertujEtykiete): the header by its number Nr, the lines by
+-- MainUID; the customer's own item numbers and names (tslObceIndeksy), the standards an item meets (tslNormy) and
+-- the issuing warehouse's company data with its GS1 company prefix (NrJednKodujacej) that begins each SSCC.
+CREATE TABLE tblZamowienia (
+    UID nvarchar(38) NOT NULL PRIMARY KEY,
+    Nr int NOT NULL,
+    NrZamKlienta nvarchar(50) NULL,
+    Data datetime NOT NULL,
+    TerminRealizacji int NOT NULL DEFAULT 0,
+    IDOdbiorcy int NOT NULL,
+    DataPotwReal datetime NULL
+)
+GO
+
+CREATE TABLE tblZamowieniaSzcz (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MainUID nvarchar(38) NOT NULL,
+    WK smallint NOT NULL,
+    Indeks nvarchar(30) NOT NULL,
+    IndeksKlienta nvarchar(30) NULL,
+    Ilosc decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE tslNormy (
+    IDNormy int NOT NULL PRIMARY KEY,
+    Symbol nvarchar(30) NOT NULL,
+    Nazwa nvarchar(100) NULL,
+    NazwaDluga nvarchar(500) NULL
+)
+GO
+
+CREATE TABLE tslObceIndeksy (
+    IDOdbiorcy int NOT NULL,
+    WK smallint NOT NULL,
+    NaszIndeks nvarchar(30) NOT NULL,
+    ObcyIndeks nvarchar(30) NOT NULL,
+    ObcaNazwa nvarchar(100) NULL,
+    ObcyPrzelicznikJM decimal(18,4) NULL,
+    ObcyMianownikJM decimal(18,4) NULL,
+    Aktualny bit NOT NULL DEFAULT 1
+)
+GO
+
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'nazwafirmy')
+    ALTER TABLE tslMagazyn ADD NazwaFirmy nvarchar(255) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'ulica')
+    ALTER TABLE tslMagazyn ADD Ulica nvarchar(100) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'nrdomu')
+    ALTER TABLE tslMagazyn ADD NrDomu nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'nrlokalu')
+    ALTER TABLE tslMagazyn ADD NrLokalu nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'kod_pocztowy')
+    ALTER TABLE tslMagazyn ADD Kod_Pocztowy nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'miasto')
+    ALTER TABLE tslMagazyn ADD Miasto nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'iln')
+    ALTER TABLE tslMagazyn ADD ILN nvarchar(13) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'nrjednkodujacej')
+    ALTER TABLE tslMagazyn ADD NrJednKodujacej nvarchar(12) NULL
+GO
+
+-- The customer's own name of an item (its current entry in tslObceIndeksy), NULL when it has none.
+CREATE OR REPLACE FUNCTION Fn_NazwaIndeksuKlienta(p_idodbiorcy integer, p_wk smallint, p_indeks varchar) RETURNS varchar
+LANGUAGE sql STABLE AS $$
+    SELECT o.obcanazwa::varchar FROM tslobceindeksy o
+    WHERE o.idodbiorcy = p_idodbiorcy AND o.wk = p_wk AND o.naszindeks = p_indeks AND o.aktualny AND o.obcanazwa IS NOT NULL
+    LIMIT 1
+$$;
+GO

@@ -679,3 +679,43 @@ LANGUAGE sql STABLE AS $$
     SELECT m.id, m.nrdokum::varchar, m.datawystawienia FROM tbldokmag m WHERE m.id_doksprz = $1 ORDER BY m.datawystawienia, m.id
 $$;
 GO
+
+-- The lines of a sales document as a correction starts from: each line of the corrected document (idfakturykoryg)
+-- in its state after the latest correction of it other than idkorekty (a correction line holds the whole new state
+-- of the line: by IDPozKor, else by item), with the item's name and unit; wk/indeks narrow it to one item.
+CREATE OR REPLACE FUNCTION sp_DokSprz_PozDoKorekty(idkorekty integer, idfakturykoryg integer, wk smallint = NULL, indeks varchar = NULL,
+    tryb integer = 0, data timestamp = NULL) RETURNS TABLE (ID integer, LP smallint, WK smallint, Indeks varchar, IndeksKlienta varchar,
+    Nazwa varchar, JM varchar, Ilosc numeric, Cena numeric, Upust numeric, VAT varchar, Opis varchar)
+LANGUAGE sql STABLE AS $$
+    SELECT s.id, s.lp, s.wk, s.indeks::varchar, s.indeksklienta::varchar, k.nazwa::varchar, k.jm::varchar,
+        COALESCE(c.ilosc, s.ilosc), COALESCE(c.cena, s.cena), COALESCE(c.upust, s.upust), COALESCE(c.vat, s.vat)::varchar, s.opis::varchar
+    FROM tbldoksprzszcz s
+    LEFT JOIN tblkartop k ON k.wk = s.wk AND k.indeks = s.indeks
+    LEFT JOIN LATERAL (SELECT cs.ilosc, cs.cena, cs.upust, cs.vat FROM tbldoksprz cd JOIN tbldoksprzszcz cs ON cs.id_doksprz = cd.id
+                       WHERE cd.id_doksprzkor = $2 AND cd.id <> $1
+                         AND (cs.idpozkor = s.id OR (cs.idpozkor IS NULL AND cs.wk = s.wk AND cs.indeks = s.indeks))
+                       ORDER BY cd.id DESC, cs.id DESC LIMIT 1) c ON true
+    WHERE s.id_doksprz = $2 AND ($3 IS NULL OR s.wk = $3) AND ($4 IS NULL OR s.indeks = $4)
+    ORDER BY s.lp, s.id
+$$;
+GO
+
+-- VAT rates: IDKraju empty for the home country's; OdwrotneObciazenie: reverse charge; WymaganeKWiU: the line needs
+-- a classification code. The home rates are there from the start.
+IF OBJECT_ID('tslVAT') IS NULL
+CREATE TABLE tslVAT (
+    VAT varchar(5) NOT NULL PRIMARY KEY,
+    Aktualny bit NOT NULL DEFAULT 1,
+    IDKraju nvarchar(3) NULL,
+    WymaganeKWiU bit NOT NULL DEFAULT 0,
+    OdwrotneObciazenie bit NOT NULL DEFAULT 0,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+INSERT INTO tslVAT (VAT) SELECT '23' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = '23')
+INSERT INTO tslVAT (VAT) SELECT '8' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = '8')
+INSERT INTO tslVAT (VAT) SELECT '5' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = '5')
+INSERT INTO tslVAT (VAT) SELECT '0' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = '0')
+INSERT INTO tslVAT (VAT) SELECT 'zw' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = 'zw')
+GO

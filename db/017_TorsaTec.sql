@@ -231,3 +231,160 @@ BEGIN
     DELETE FROM tbldokmagszcz d WHERE d.id = id;
 END $$;
 GO
+
+
+-- What the warehouse-document editor (F_DokMagSzcz) reads of a document code (header/footer fields, retail prices, VAT
+-- register, ...) and of a warehouse (components, lots, pallets).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'defdokhead')
+    ALTER TABLE tslKodyDok ADD DefDokHead nvarchar(255) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'defdokfoot')
+    ALTER TABLE tslKodyDok ADD DefDokFoot nvarchar(255) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'vatryczalt')
+    ALTER TABLE tslKodyDok ADD VatRyczalt nvarchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'detal')
+    ALTER TABLE tslKodyDok ADD Detal bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'dnw')
+    ALTER TABLE tslKodyDok ADD DNW bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'oplatask')
+    ALTER TABLE tslKodyDok ADD OplataSk bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'rejestrzakupu')
+    ALTER TABLE tslKodyDok ADD RejestrZakupu bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'bezkontrolizam')
+    ALTER TABLE tslKodyDok ADD BezKontroliZam bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'idodbiorcy')
+    ALTER TABLE tslKodyDok ADD IDOdbiorcy int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'oe')
+    ALTER TABLE tslKodyDok ADD OE nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'rozbijajskladowe')
+    ALTER TABLE tslMagazyn ADD RozbijajSkladowe bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'przenosskladowenawz')
+    ALTER TABLE tslMagazyn ADD PrzenosSkladoweNaWZ bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'prowadzicpartie')
+    ALTER TABLE tslMagazyn ADD ProwadzicPartie bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'brejestracjapalet')
+    ALTER TABLE tslMagazyn ADD bRejestracjaPalet bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'maskapartii')
+    ALTER TABLE tslMagazyn ADD MaskaPartii nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKodyDok') AND name = 'przenosopis')
+    ALTER TABLE tslKodyDok ADD PrzenosOpis bit NOT NULL DEFAULT 0
+GO
+-- The document header's fields the editor binds (delivery notice, Intrastat codes, KSeF marker and number, object,
+-- sent/printed flags).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'nrawizo')
+    ALTER TABLE tblDokMag ADD NrAwizo nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'kodrodzajutransportu')
+    ALTER TABLE tblDokMag ADD KodRodzajuTransportu nvarchar(5) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'kodtransakcjiwewn')
+    ALTER TABLE tblDokMag ADD KodTransakcjiWewn nvarchar(5) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'kodwarunkowdostaw')
+    ALTER TABLE tblDokMag ADD KodWarunkowDostaw nvarchar(5) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'wardostawy_miejsce')
+    ALTER TABLE tblDokMag ADD WarDostawy_Miejsce nvarchar(100) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'oe')
+    ALTER TABLE tblDokMag ADD OE nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'id_rejestrp')
+    ALTER TABLE tblDokMag ADD ID_RejestrP int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'oznksef')
+    ALTER TABLE tblDokMag ADD OznKSeF tinyint NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'nrksef')
+    ALTER TABLE tblDokMag ADD NrKSeF nvarchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'wysmail')
+    ALTER TABLE tblDokMag ADD WysMail bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'druk')
+    ALTER TABLE tblDokMag ADD Druk bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'zakladaccennik')
+    ALTER TABLE tslMagazyn ADD ZakladacCennik bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'duplikatypartii')
+    ALTER TABLE tslMagazyn ADD DuplikatyPartii bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'kontrolazlecen')
+    ALTER TABLE tslMagazyn ADD KontrolaZlecen bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'partiastan')
+    ALTER TABLE tslMagazyn ADD PartiaStan bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'bblokujstandlazamowienia')
+    ALTER TABLE tslMagazyn ADD bBlokujStanDlaZamowienia bit NOT NULL DEFAULT 0
+GO
+
+-- The lines of a warehouse document as the editor and its print show them: the item's name and unit, the price after
+-- the discount (Upust, %), the net, gross (VAT rate, '23' etc.; a letter rate counts as 0) and book values.
+CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Widok(p_id_dokmag integer) RETURNS TABLE (ID integer, ID_DokMag integer, LP smallint,
+    WK smallint, Indeks varchar, Nazwa varchar, JM varchar, ID_Dostawy integer, Ilosc numeric, IndeksKlienta varchar,
+    IloscKlienta numeric, CenaDok numeric, Upust numeric, CenaDokPoUp numeric, Wartosc numeric, VAT varchar, WartoscZVAT numeric,
+    CenaEwid numeric, WartoscEwid numeric, Stan numeric, NrZlecenia varchar, Konto varchar, TerminPrzydDoSpoz timestamp,
+    NrZezw varchar, IDKrajuPochTowaru varchar, NrPartii varchar, Opis varchar, Aktualizacja timestamp, Uzytkownik varchar)
+LANGUAGE sql AS $$
+    SELECT d.id, d.id_dokmag, d.lp, d.wk, d.indeks, k.nazwa::varchar, k.jm::varchar, d.id_dostawy, d.ilosc, d.indeksklienta,
+        d.iloscklienta, d.cenadok, d.upust, w.cena, ROUND(d.ilosc * w.cena, 2), d.vat,
+        ROUND(ROUND(d.ilosc * w.cena, 2) * (100 + CASE WHEN d.vat ~ '^[0-9]+$' THEN d.vat::numeric ELSE 0 END) / 100, 2),
+        d.cenaewid, ROUND(d.ilosc * COALESCE(d.cenaewid, 0), 2), d.stan, d.nrzlecenia, d.konto, d.terminprzyddospoz, d.nrzezw,
+        d.idkrajupochtowaru, d.nrpartii, d.opis, d.aktualizacja, d.uzytkownik
+    FROM tbldokmagszcz d
+    CROSS JOIN LATERAL (SELECT ROUND(COALESCE(d.cenadok, 0) * (100 - COALESCE(d.upust, 0)) / 100, 2) AS cena) w
+    LEFT JOIN tblkartop k ON k.wk = d.wk AND k.indeks = d.indeks
+    WHERE d.id_dokmag = p_id_dokmag
+    ORDER BY d.lp
+$$;
+GO
+
+-- Report ZestMag_1ZestDokSzcz (the tool store's print menus): the lines of a warehouse's documents issued in a period,
+-- of one stock card (NULL: all), of the listed customers, document codes, payers and delivery places (comma lists, ''
+-- all) and of an assortment (or all but it, @Pomin = 1); ordered by document and line (@Kolejnosc 0) or by stock card
+-- and item (1). The arguments in between are the sales program's and take no part here.
+CREATE OR REPLACE FUNCTION rno_ZestDokMag(p_od timestamp, p_do timestamp, p_nrmag integer, p_wk integer, p_odbiorcy varchar,
+    p_kodydok varchar, p_6 integer, p_7 integer, p_8 varchar, p_9 integer, p_kolejnosc integer, p_nabywcy varchar,
+    p_miejsca varchar, p_13 varchar, p_14 varchar, p_15 varchar, p_16 varchar, p_asortyment integer, p_pomin integer)
+RETURNS TABLE (ID_DokMag integer, KodDok smallint, Symbol varchar, NrDokum varchar, DataWystawienia timestamp, IDOdbiorcy integer,
+    Nazwa_Firmy varchar, LP smallint, WK smallint, Indeks varchar, Nazwa varchar, JM varchar, Ilosc numeric, CenaEwid numeric,
+    Wartosc numeric) LANGUAGE sql AS $$
+    SELECT dm.id, dm.koddok, kd.symbol::varchar, dm.nrdokum::varchar, dm.datawystawienia, dm.idodbiorcy, kl.nazwa_firmy::varchar,
+        ds.lp, ds.wk, ds.indeks, ko.nazwa::varchar, ko.jm::varchar, ds.ilosc, ds.cenaewid, ROUND(ds.ilosc * COALESCE(ds.cenaewid, 0), 2)
+    FROM tbldokmag dm
+    JOIN tbldokmagszcz ds ON ds.id_dokmag = dm.id
+    LEFT JOIN tslkodydok kd ON kd.nr_mag = dm.nr_mag AND kd.koddok = dm.koddok
+    LEFT JOIN tblklienci kl ON kl.idodbiorcy = dm.idodbiorcy
+    LEFT JOIN tblkartop ko ON ko.wk = ds.wk AND ko.indeks = ds.indeks
+    WHERE dm.nr_mag = p_nrmag AND dm.datawystawienia >= p_od AND dm.datawystawienia < p_do + interval '1 day'
+      AND (p_wk IS NULL OR ds.wk = p_wk)
+      AND (COALESCE(p_odbiorcy, '') = '' OR dm.idodbiorcy::text = ANY (string_to_array(replace(p_odbiorcy, ' ', ''), ',')))
+      AND (COALESCE(p_kodydok, '') = '' OR dm.koddok::text = ANY (string_to_array(replace(p_kodydok, ' ', ''), ',')))
+      AND (COALESCE(p_nabywcy, '') = '' OR COALESCE(kl.idplatnika, kl.idodbiorcy)::text = ANY (string_to_array(replace(p_nabywcy, ' ', ''), ',')))
+      AND (COALESCE(p_miejsca, '') = '' OR dm.idmiejscadost::text = ANY (string_to_array(replace(p_miejsca, ' ', ''), ',')))
+      AND (p_asortyment IS NULL OR (COALESCE(ko.asortyment, '') = p_asortyment::text) <> (p_pomin = 1))
+    ORDER BY CASE WHEN p_kolejnosc = 1 THEN ds.wk END, CASE WHEN p_kolejnosc = 1 THEN ds.indeks END,
+        dm.datawystawienia, dm.nrdokum, ds.lp
+$$;
+GO
+
+-- The warehouse's waste register number (BDO), printed in the reports' header.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'nrbdo')
+    ALTER TABLE tslMagazyn ADD NrBDO nvarchar(20) NULL
+GO

@@ -764,7 +764,12 @@ namespace TELDARO
 
         private void cbRodzaj_SelectedIndexChanged(object sender, EventArgs e)
         {
-            NazwaStw();
+            // Only a user's change looks the asset up again, as in the other document forms: the kind list bound
+            // in Load and the kind set from the card in OpenData would otherwise drop the card handed over.
+            if (cbRodzaj.Focused)
+            {
+                NazwaStw();
+            }
         }
 
         private void tbNumer_Leave(object sender, EventArgs e)

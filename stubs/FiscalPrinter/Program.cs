@@ -1,7 +1,7 @@
 // Stand-in for a fiscal printer on a serial port (the device GalvaRa.FiscalLib drives): a pseudo-terminal whose slave is
 // reached through a symbolic link LINK (FiscalLib upper-cases the port name, so the link is an upper-case name such as
 // FISKAL in the program's working folder, and the setting names that). It answers DLE (on-line, paper) and ENQ (fiscal
-// mode, last command done, transaction open), reads the frames ESC P ... ESC \, keeps the receipt of $h (start), $l
+// mode, last command done, transaction open), reads the frames ESC P ... ESC \, keeps the receipt of $h (start; an invoice's has ten parameters), $l
 // (lines) and $e/$x (end; action 0 of $e cancels) as FOLDER/paragon_<number>.txt, answers #v (model and version) and
 // #s (number of the last receipt), and lists every other command in FOLDER/polecenia.log. An error query (0#n) gets no
 // answer: no error. The program that opens the port runs with LD_PRELOAD=libptymodem.so (see ptymodem.c).
@@ -108,7 +108,7 @@ namespace FiscalPrinterStub
                 case "#v": Answer("1#vSTANDIN/2.00"); return;
                 case "#s": Answer($"1#X/{_lastNo}/0/0/"); return;
                 case "$h":
-                    _receipt = new List<string> { "PARAGON FISKALNY", "Linie nagłówka: " + string.Join(" | ", Text(data).Split('\r').Where(s => s.Length > 0)) };
+                    _receipt = new List<string> { pars.Split(';').Length > 5 ? "FAKTURA VAT" : "PARAGON FISKALNY", "Linie nagłówka: " + string.Join(" | ", Text(data).Split('\r').Where(s => s.Length > 0)) };
                     return;
                 case "$l":
                     if (_receipt == null) { _lastOk = false; Log(body); return; }
@@ -121,10 +121,12 @@ namespace FiscalPrinterStub
                     if (_receipt == null) { _lastOk = false; Log(body); return; }
                     if (cmd == "$e" && pars.Split(';')[0] == "0") { _receipt = null; Log(body + " (anulowany)"); return; }
                     var amounts = data.Split('/');
-                    // $e: .../cash/total/; $x: .../total/discount/cash/card/cheque/voucher/...
-                    string total = cmd == "$e" ? amounts.Length > 2 ? amounts[amounts.Length - 2] : "" : amounts.Length > 1 ? Last(amounts[0]) : "";
+                    // $e: .../cash/total/, an invoice's (ten parameters) .../total/cash/0/; $x: .../total/discount/cash/card/cheque/voucher/...
+                    bool invoice = cmd == "$e" && pars.Split(';').Length > 5 && amounts.Length > 4;
+                    string total = invoice ? Last(amounts[amounts.Length - 4]) : cmd == "$e" ? amounts.Length > 2 ? amounts[amounts.Length - 2] : "" : amounts.Length > 1 ? Last(amounts[0]) : "";
                     _receipt.Add("RAZEM " + total);
                     if (cmd == "$x" && amounts.Length > 5) _receipt.Add($"gotówka {amounts[2]} | karta {amounts[3]} | czek {amounts[4]} | bon {amounts[5]}");
+                    else if (invoice) _receipt.Add("wpłata " + amounts[amounts.Length - 3]);
                     else if (cmd == "$e" && amounts.Length > 2) _receipt.Add("wpłata " + Last(amounts[amounts.Length - 3]));
                     _lastNo++;
                     _receipt.Add($"Nr paragonu {_lastNo}, {DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)}");

@@ -354,7 +354,7 @@ namespace Microsoft.Data.SqlClient
             }
         }
 
-        /// <summary>[db].dbo.name as name; the database is given back (the last one named).</summary>
+        /// <summary>[db].dbo.name and db..name as name; the database is given back (the last one named).</summary>
         private static string ThreePartNames(List<T> t)
         {
             string db = null;
@@ -362,9 +362,10 @@ namespace Microsoft.Data.SqlClient
             {
                 if (t[i].Kind != K.Word && t[i].Kind != K.Quoted || IsAt(t, Prev(t, i), ".")) continue;
                 int dot = Next(t, i), schema = Next(t, dot), dot2 = Next(t, schema);
-                if (!IsAt(t, dot, ".") || schema < 0 || !(t[schema].Is("dbo") || t[schema].Text == "\"dbo\"") || !IsAt(t, dot2, ".")) continue;
+                bool noSchema = IsAt(t, dot, ".") && IsAt(t, schema, ".");
+                if (!noSchema && (!IsAt(t, dot, ".") || schema < 0 || !(t[schema].Is("dbo") || t[schema].Text == "\"dbo\"") || !IsAt(t, dot2, "."))) continue;
                 db = t[i].Text.Trim('"').ToLowerInvariant();
-                Drop(t, i, dot);
+                Drop(t, i, noSchema ? schema : dot);
                 t[i].Text = "";
             }
             return db;

@@ -174,5 +174,46 @@ namespace Suite.Tests
                 if (Directory.Exists(printers)) Directory.Delete(printers, true);
             }
         }
+
+        [Fact]
+        public void StocktakingDifferencesListTheCardsCountedOtherThanBooked()
+        {
+            var a = Card("T16A", "WK006", "00000091", 2.5m);
+            var b = Card("T16A", "WK007", "00000092", 1m);
+            Card("T16A", "WK008", "00000093", 1m);
+            Doc(a, 1, 4, null, "T16U1", "2025-02-01");
+            Doc(b, 1, 2, null, "T16U1", "2025-02-01");
+            Exec($"INSERT INTO ewInwWykaz (JK, NrInw, DataInw, Grupa, Symbol, Uz) VALUES ({JK}, 2, '2025-02-28', 'T16A', '', 'T16U1')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM ewInwWykaz WHERE JK={JK}"));
+            // Counted: WK006 one short, WK007 as booked, WK008 found though nothing is booked.
+            Exec($"INSERT INTO ewInwSpis (ID_ewInwWykaz, Lp, Grupa, Symbol, KodKresk, Ilosc) VALUES ({id}, 1, 'T16A', 'WK006', '00000091', 3), ({id}, 2, 'T16A', 'WK007', '00000092', 2), ({id}, 3, 'T16A', 'WK008', '00000093', 1)");
+
+            var rows = Report(PrintFR.zest.ew_ZestInw_1RozniceInw, f => { f.CurrID = id; f.CurrBoolValue = true; });
+
+            var roznice = rows.AsEnumerable().ToDictionary(r => (string)r["symbol"], r => (r["ilosc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(r["ilosc"]), r["iloscsp"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(r["iloscsp"])));
+            Assert.Equal(new[] { "WK006", "WK008" }, roznice.Keys.OrderBy(k => k));
+            Assert.Equal((4m, 3m), roznice["WK006"]);
+            Assert.Equal(((decimal?)0m, (decimal?)1m), roznice["WK008"]);
+        }
+
+        [Fact]
+        public void TurnoverByHolderShowsARelocationAsIssueOfOneAndReceiptOfTheOther()
+        {
+            var card = Card("T16A", "WK012", "00000095", 10m);
+            Doc(card, 1, 5, null, "T16U1", "2025-02-10");
+            Doc(card, 3, 2, "T16U1", "T16U2", "2025-03-12");
+
+            var rows = Report(PrintFR.zest.ew_ObrotyUz1, f =>
+            {
+                ((DateTimePicker)Field(f, "dtpOdDnia")).Value = new DateTime(2025, 3, 1);
+                ((DateTimePicker)Field(f, "dtpDoDnia")).Value = new DateTime(2025, 3, 31);
+                var uzytkownik = (ComboBox)Field(f, "cbPokaz3");
+                uzytkownik.SelectedIndex = ((DataTable)uzytkownik.DataSource).Rows.IndexOf(((DataTable)uzytkownik.DataSource).Select("Nazwa = ''").Single()); // all holders
+            });
+
+            var uz = rows.AsEnumerable().Where(r => (string)r["symbol"] == "WK012").ToDictionary(r => (string)r["uz"], r => (Convert.ToDecimal(r["stanpocz"]), Convert.ToDecimal(r["przychod"]), Convert.ToDecimal(r["rozchod"]), Convert.ToDecimal(r["stankon"])));
+            Assert.Equal((5m, 0m, 2m, 3m), uz["T16U1"]);
+            Assert.Equal((0m, 2m, 0m, 2m), uz["T16U2"]);
+        }
     }
 }

@@ -1,10 +1,14 @@
 extern alias EltePrg;
 using System.ComponentModel;
+using System.Data;
 using System.Diagnostics;
 using System.Reflection;
 using lanroVio;
 using Xunit;
 using F_KlasPozDokum_Add = EltePrg::ElteTec.F_KlasPozDokum_Add;
+using F_OB_JPK_FA = EltePrg::TorsaTec.F_OB_JPK_FA;
+using F_Zlecenia = EltePrg::ElteTec.F_Zlecenia;
+using F_Zlecenia_Szcz = EltePrg::ElteTec.F_Zlecenia_Szcz;
 
 namespace Suite.Tests
 {
@@ -73,6 +77,143 @@ namespace Suite.Tests
             Call(f, "tbNazwa_Validating", f, e);
             Assert.True(e.Cancel);
             Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslKlasPozDokum")));
+        }
+
+        /// <summary>Runs action with the form shown; every message box that comes up meanwhile (a form not open before) is answered (a question with No) and its text kept.</summary>
+        static List<string> WithForm(Form f, Action action)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    boxes.Add(text ?? box.Text);
+                    box.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            f.Show();
+            Application.DoEvents();
+            action();
+            Application.DoEvents();
+            return boxes;
+        }
+
+        /// <summary>A warehouse with its company and address, a buyer, an item and the year's period; a sales invoice of 2 x 100.00 at 23 % made by the program's helper.</summary>
+        static string SalesInvoice(DateTime day)
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Centrala' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET NazwaFirmy='Elte Testowa Sp. z o.o.', NIP='525-000-00-25', IDKraju='PL', Kod_Pocztowy='00-001', Miasto='Warszawa', Ulica='Prosta', NrDomu='1', Wojewodztwo='mazowieckie', Powiat='Warszawa', Gmina='Warszawa', KodUrzedu='1471' WHERE Nr_Mag=1");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, IDKraju, Rodzaj, Aktualny) SELECT 960, 'Odbiorca Hurtowy', 'ODB', '123-456-32-18', 'Polna 1', '00-950', 'Warszawa', 'PL', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=960)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) SELECT 'R{day.Year}', 1, '{day.Year}0101', '{day.Year}1231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='R{day.Year}')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Towary', 0 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'SRUBA', 'Śruba M8', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='SRUBA')");
+            CommonInfo.CurrentIDContext = (short)1;
+            CommonInfo.CurrentStringContext = $"R{day.Year}";
+            var helper = typeof(F_OB_JPK_FA).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+            string nr = $"FVA/{day:MMdd}/{day.Year}";
+            int id = (int)helper.GetMethod("TworzNaglowekFaktury").Invoke(null, new object[] { $"R{day.Year}", (short)1, "FVA", nr, day, day, 960, 960,
+                "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1 });
+            Assert.True(id > 0);
+            Assert.Equal(string.Empty, helper.GetMethod("TworzPozycjeFaktury").Invoke(null, new object[] { (short)1, 960, day, string.Empty, false, id, (short)1, (short)1, "SRUBA",
+                string.Empty, string.Empty, 2m, 100m, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty }));
+            return nr;
+        }
+
+        static List<string> FileJpkFa(DateTime from, DateTime to)
+        {
+            using var f = new F_OB_JPK_FA();
+            return WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOdDnia").Value = from;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDoDnia").Value = to;
+                var version = Field<ComboBox>(f, "cbWersjaJPK");
+                version.SelectedIndex = version.Items.IndexOf("4");
+                Call(f, "SaveIt", true);
+            });
+        }
+
+        [Fact]
+        public void JpkFa_TheMonthsSalesInvoiceIsFiledInAJPK_FA4()
+        {
+            var day = new DateTime(2025, 3, 10);
+            string nr = SalesInvoice(day);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            var boxes = FileJpkFa(new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT Modul, TypDok, Okres, Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().Single();
+            Assert.Equal("P88-OBROT", row["Modul"]);
+            Assert.Equal("2025-03-01 - 2025-03-31", row["Okres"]);
+            var xml = System.Xml.Linq.XDocument.Parse((string)row["Zawartosc"]);
+            var ns = xml.Root.Name.Namespace;
+            var faktura = xml.Root.Elements(ns + "Faktura").Single();
+            Assert.Equal(nr, (string)faktura.Element(ns + "P_2A"));
+            Assert.Equal("5250000025", (string)xml.Root.Descendants().First(e => e.Name.LocalName == "NIP"));
+            Assert.Equal(200m, decimal.Parse((string)faktura.Element(ns + "P_13_1"), System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(46m, decimal.Parse((string)faktura.Element(ns + "P_14_1"), System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
+        public void JpkFa_AMonthWithoutSalesFilesNothing()
+        {
+            SalesInvoice(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            var boxes = FileJpkFa(new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Assert.Contains(boxes, b => b.Contains("Brak danych"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDeklaracje")));
+        }
+
+        static (bool saved, F_Zlecenia_Szcz f) NewWorkOrder(string name)
+        {
+            SalesInvoice(new DateTime(2025, 3, 10));
+            var f = new F_Zlecenia_Szcz(Guid.Empty);
+            bool saved = false;
+            var boxes = WithForm(f, () =>
+            {
+                Field<TextBox>(f, "tbNazwa").Text = name;
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "960";
+                saved = f.SaveHdrData();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            return (saved, f);
+        }
+
+        [Fact]
+        public void WorkOrder_ANewOrderIsSavedUnderItsNumberAndShowsInTheOpenList()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslNryZlecen");
+            using var lista = new F_Zlecenia();
+            lista.Show();
+            lista.LoadData();
+            var (saved, f) = NewWorkOrder("Montaż regałów");
+            using (f)
+            {
+                Assert.True(saved);
+                string nr = Field<TextBox>(f, "tbNrZlecenia").Text;
+                Assert.NotEqual(string.Empty, nr);
+                var row = CommonInfo.OpenSQLDataTable("SELECT NrZlecenia, Nazwa, IDOdbiorcy, NrMag, Uzytkownik FROM tslNryZlecen").Rows.Cast<DataRow>().Single();
+                Assert.Equal(nr, row["NrZlecenia"]);
+                Assert.Equal("Montaż regałów", row["Nazwa"]);
+                Assert.Equal(960, Convert.ToInt32(row["IDOdbiorcy"]));
+                Assert.Equal("admin", row["Uzytkownik"]);
+                Assert.Equal(1, lista.bs.Count);
+            }
+        }
+
+        [Fact]
+        public void WorkOrder_WithoutANameIsNotSaved()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslNryZlecen");
+            var (saved, f) = NewWorkOrder(string.Empty);
+            using (f)
+            {
+                Assert.False(saved);
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslNryZlecen")));
+            }
         }
     }
 }

@@ -101,7 +101,7 @@ namespace Suite.Tests
             };
             timer.Start();
             dialog.ShowDialog();
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), "the dialog did not finish");
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), $"the dialog did not finish ({dialog.Text}): " + string.Join(" | ", boxes));
             return boxes;
         }
 
@@ -118,7 +118,8 @@ namespace Suite.Tests
         /// </summary>
         static Func<Form, bool>[] Search(string number) => new Func<Form, bool>[]
         {
-            f => Find(f, "btnCheckIt").Enabled,
+            // Pobierz is enabled before the login too (the login runs in Shown, after a DoEvents).
+            f => Find(f, "lblStatus").Text.StartsWith("Ustanowiono"),
             f => { Find(f, "tbNIP_REGON").Text = number; return Click(f, "btnCheckIt"); },
         };
 

@@ -1,8 +1,10 @@
+extern alias IxmeZoPrg;
 using System.Diagnostics;
 using System.Reflection;
 using IxmeZo;
 using lanroVio;
 using Xunit;
+using PrintFR = IxmeZoPrg::FRPrintingForm.F_PrintFR;
 
 namespace Suite.Tests
 {
@@ -225,5 +227,115 @@ namespace Suite.Tests
         }
 
         static List<string> Pokaz(Func<List<string>> ruch) => ruch();
+
+        [Fact]
+        public void PurchaseOfAToolOpensOutsideTheMainWindowAndSavesItsHeader()
+        {
+            var boxes = new List<string>();
+            ElteTec.F_DokMagSzcz f = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var answered = new HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            // As the main window's "Zakup" opens a new one, then its Load and Shown; the supplier is typed in and the header saved.
+            f = new ElteTec.F_DokMagSzcz(Mag, 310, "202601", -1, ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie);
+            using (f)
+            {
+                foreach (var m in new[] { "F_DokMagSzcz_Load", "F_DokMagSzcz_Shown" })
+                    typeof(ElteTec.F_DokMagSzcz).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Equal("Magazyn nr: 0017 -> Przychód - kod dokumentu: 310 ", f.Controls.Find("lblInfo", true).Single().Text);
+                var drv = (System.Data.DataRowView)typeof(ElteTec.F_DokMagSzcz).GetField("drv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Controls.Find("tbIDOdbiorcy", true).Single().Text = Pracownik.ToString();
+                drv["IDOdbiorcy"] = Pracownik;
+                f.Controls.Find("btnSaveHdrData", true).Single().Tag = 1;
+                typeof(ElteTec.F_DokMagSzcz).GetMethod("SaveHdrData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+
+                // The line editor came up on the saved document (and was left), with no error.
+                Assert.Equal(new[] { "Pozycja dokumentu magazynowego" }, boxes);
+                var dok = CommonInfo.OpenSQLDataTable($"SELECT KodDok, IDOdbiorcy, NrDokum FROM tblDokMag WHERE ID={drv["ID"]}").Rows[0];
+                Assert.Equal(310, Convert.ToInt32(dok["KodDok"]));
+                Assert.Equal(Pracownik, Convert.ToInt32(dok["IDOdbiorcy"]));
+                Assert.StartsWith("PZ/", (string)dok["NrDokum"]);
+            }
+        }
+
+        [Fact]
+        public void PrintMenuOfIssuesListsTheIssuedToolsOfThePeriod()
+        {
+            Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 700, '202601', 'PN/DRUK', '20260120', {Pracownik})");
+            int wydanie = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(ID) FROM tblDokMag WHERE Nr_Mag={Mag}"));
+            Exec($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaEwid, Stan) VALUES ({wydanie}, 1, 1, '{Narzedzie}', 2, 40, 0)");
+            Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 700, '202601', 'PN/LUTY', '20260203', {Pracownik})");
+
+            // As the "Pobranie" entry of the print menu: the report for the issue code, the period chosen on the form.
+            var f = new PrintFR(PrintFR.zest.ZestMag_1ZestDokSzcz) { stringParam_1 = "700" };
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var answered = new HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                {
+                    if (box.GetType().Namespace == "FastReport") { box.Close(); continue; } // the preview
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                Call(f, "F_PrintFR_Load", f, EventArgs.Empty);
+                ((CheckBox)Field(f, "chbShowPreviewTable")).Checked = false;
+                ((gnCommonControls.gnDateTimePicker)Field(f, "dtpOdDnia")).Value = new DateTime(2026, 1, 1);
+                ((gnCommonControls.gnDateTimePicker)Field(f, "dtpDoDnia")).Value = new DateTime(2026, 1, 31);
+                File.WriteAllText(Path.Combine((string)Field(f, "reportPath"), "ZestMag_1ZestDokSzcz.frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
+                Call(f, "LoadReport", Enum.Parse(typeof(PrintFR).GetNestedType("TypWydruku", BindingFlags.NonPublic | BindingFlags.Public), "Preview"));
+                Assert.Empty(boxes.Where(b => b != "Proszę czekać..."));
+                var wiersze = ((System.Data.DataTable)Field(f, "qSzczegoly")).Rows.Cast<System.Data.DataRow>().Where(r => Convert.ToInt32(r["id_dokmag"]) == wydanie || (string)r["nrdokum"] == "PN/LUTY").ToList();
+                var wiersz = Assert.Single(wiersze);
+                Assert.Equal(Narzedzie, wiersz["indeks"]);
+                Assert.Equal("Wiertło 8 mm", wiersz["nazwa"]);
+                Assert.Equal(80m, Convert.ToDecimal(wiersz["wartosc"]));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) open.Close();
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SettingsStoreTheToolStoresDocumentCodesOfTheWarehouse()
+        {
+            using var f = new F_Parametry();
+            f.Show();
+            // The local tab as its first selection loads it; the warehouse typed in, its codes listed; the issue and return codes chosen.
+            Call(f, "LoadTabLokalne");
+            var mag = f.Controls.Find("tbMagazyn", true).Single();
+            mag.Text = Mag.ToString();
+            Call(f, "OtworzKodyDok");
+            var pobr = (ComboBox)f.Controls.Find("cbKodDokPobr", true).Single();
+            var zwrot = (ComboBox)f.Controls.Find("cbKodDokZwrot", true).Single();
+            pobr.SelectedValue = (short)700;
+            zwrot.SelectedValue = (short)701;
+            Assert.Equal("700 - " + CommonInfo.ReturnSingleValueFromSQL($"SELECT Nazwa FROM tslKodyDok WHERE Nr_Mag={Mag} AND KodDok=700"), pobr.Text);
+            Call(f, "SaveTabLokalne");
+
+            var zapisane = new FormSettingStore("F_Main").GetGlobalAppSettingValue("StoreCodeList", string.Empty).Split('|');
+            Assert.Contains("PN;700", zapisane);
+            Assert.Contains("ZN;701", zapisane);
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
     }
 }

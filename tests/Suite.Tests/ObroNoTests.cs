@@ -11,6 +11,8 @@ using F_SEK_KlasDok_Add = ObroNo::ObroNo.F_SEK_KlasDok_Add;
 using F_UzytkownicySek = ObroNo::ObroNo.F_UzytkownicySek;
 using F_HistoriaObiegu = ObroNo::ObroNo.F_HistoriaObiegu;
 using F_JK_BankiWlasne_RejSzcz_Add = ObroNo::TorsaTec.F_JK_BankiWlasne_RejSzcz_Add;
+using F_RejestrP_Add = ObroNo::ObroNo.F_RejestrP_Add;
+using F_DokFirmy = ObroNo::ObroNo.F_DokFirmy;
 
 namespace Suite.Tests
 {
@@ -196,6 +198,62 @@ namespace Suite.Tests
             var blad = (ErrorProvider)typeof(F_JK_BankiWlasne_RejSzcz_Add).GetField("errorProv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
             var kwota = f.Controls["tbKwota"];
             Assert.Equal("Kwota musi być większa od zera", blad.GetError(kwota));
+        }
+
+        [Fact]
+        public void IncomingLetterWithAScannedPage_IsSavedForTheChosenSecretariatUser()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM [obrono_DocImg].dbo.tblRejestrP_Images"); // the pages' database outlives the test database
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'PIS', 'Pismo', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Del) VALUES (1, 'Sekretariat', 1, 0), (1, 'Były dział', 1, 1)");
+            try
+            {
+                using var f = new F_RejestrP_Add(-1, "202601", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), -1);
+                var boxes = ZKomunikatami(f.Show);
+                Assert.Equal(new[] { f.Text }, boxes); // the form itself, no message
+                var doKogo = (ComboBox)f.Controls.Find("cbDoKogo", true).Single();
+                var nazwy = ((DataTable)doKogo.DataSource).AsEnumerable().Select(r => (string)r["Nazwa"]).ToList();
+                Assert.Contains("Sekretariat", nazwy);
+                Assert.DoesNotContain("Były dział", nazwy);
+                doKogo.SelectedIndex = nazwy.IndexOf("Sekretariat");
+                var typDok = (ComboBox)f.Controls.Find("cbTypDok", true).Single();
+                typDok.SelectedIndex = 0;
+                f.Controls.Find("tbDokument", true).Single().Text = "Pismo 77";
+                f.Controls.Find("tbNazwa", true).Single().Text = "Jan Nowak";
+                f.Controls.Find("tbPozDz", true).Single().Text = "1";
+
+                var strony = new DataTable();
+                strony.Columns.Add("Page", typeof(int));
+                strony.Columns.Add("Image", typeof(byte[]));
+                strony.Columns.Add("Type", typeof(string));
+                strony.Rows.Add(1, new byte[] { 0x25, 0x50, 0x44, 0x46 }, "pdf");
+                typeof(F_RejestrP_Add).GetField("imgList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, strony);
+                boxes = ZKomunikatami(() => typeof(F_RejestrP_Add).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+                Assert.All(boxes, b => Assert.Equal("Proszę czekać...", b)); // the pages' progress, no message
+
+                var pismo = CommonInfo.OpenSQLDataTable($"SELECT Dokument, ID_Uzytkownika FROM tblRejestrP WHERE ID={f.CurrID}").Rows[0];
+                Assert.Equal("Pismo 77", pismo["Dokument"]);
+                Assert.Equal(Scalar("SELECT ID FROM tblRejestrUzytk WHERE Nazwa='Sekretariat'"), pismo["ID_Uzytkownika"]);
+                Assert.Equal(new byte[] { 0x25, 0x50, 0x44, 0x46 }, Scalar($"SELECT Image FROM [obrono_DocImg].dbo.tblRejestrP_Images WHERE ID_RejestrP={f.CurrID} AND Page=1"));
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa IN ('Sekretariat', 'Były dział')"); // the other tests count the users
+            }
+        }
+
+        [Fact]
+        public void CompanyDocumentsAreListedFromThePagesDatabaseWithTheirPageCount()
+        {
+            int id = Convert.ToInt32(Scalar("INSERT INTO [obrono_DocImg].dbo.tblDokWykaz (JK, Grupa, Nazwa, Lokalizacja) VALUES (1, 'Umowy', 'Umowa najmu', 'Szafa 1'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO [obrono_DocImg].dbo.tblDokWykaz_Images (ID_DokWykaz, Page, Image, Type) VALUES ({id}, 1, NULL, 'pdf'), ({id}, 2, NULL, 'pdf')");
+            using var f = new F_DokFirmy();
+            var boxes = ZKomunikatami(f.Show);
+            Assert.DoesNotContain(boxes, b => b.StartsWith("Błąd"));
+            var dt = (DataTable)typeof(F_DokFirmy).GetField("dt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            var wiersz = dt.Select($"ID={id}").Single();
+            Assert.Equal("Umowa najmu", wiersz["Nazwa"]);
+            Assert.Equal(2, Convert.ToInt32(wiersz["IleObrazow"]));
         }
     }
 }

@@ -1,4 +1,8 @@
+extern alias TellaTra;
 using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using FastReport.Olap.Controls;
 using FastReport.Olap.Cube;
 using FastReport.Olap.Format;
 using FastReport.Olap.Types;
@@ -247,6 +251,75 @@ namespace Suite.Tests
             int north = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == "North");
             Assert.Equal(7.0, slice.GetMeasureValue(0, north).ToDouble());
             Assert.Equal(14.0, slice.GetMeasureValue(1, north).ToDouble());
+        }
+
+        [Fact]
+        public void SliceLayoutIsSavedWithASelectedCellAndLoadsBack()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            // The cell the user selected in the grid is saved with the layout (the toolbar's Save and
+            // Open of a schema call Slice.Save and Slice.Load).
+            SliceGrid grid = new SliceGrid { Slice = slice };
+            new SliceGridToolbar { Grid = grid };
+            grid.DataZone.SelectCell(2, 1, false);
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            slice.Save(stream, SliceSaveExtras.None);
+            Assert.Contains("<selection col=\"", System.Text.Encoding.UTF8.GetString(stream.ToArray()));
+            // Loaded into a slice that shows another layout, the saved one comes back whole.
+            slice.Transpose();
+            stream.Position = 0;
+            Assert.True(slice.Load(stream));
+            Assert.Equal(8.0, Cell(slice, "North", "GrandTotal"));
+            Assert.Equal(6.0, Cell(slice, "North", "2,025"));
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void SliceGridShowsTheHeadersAndCellsOfItsSlice()
+        {
+            using (Form form = new Form { ClientSize = new Size(700, 400) })
+            {
+                SliceGrid grid = new SliceGrid { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                grid.Slice = SalesSlice();
+                form.Show();
+                grid.Refresh();
+                // The zones lay their cells out as they paint.
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Contains(grid.XAxisZone.Cells, c => c.Data.Text == "2,025");
+                Assert.Contains(grid.YAxisZone.Cells, c => c.Data.Text == "North");
+                grid.DataZone.SelectAll();
+                // Rows: the grand total, North, South; columns: the total, 2024, 2025.
+                Assert.Equal("18\t5\t13\r\n8\t2\t6\r\n10\t3\t7\r\n".Replace("\r\n", System.Environment.NewLine), grid.DataZone.GetPlainText());
+            }
+        }
+
+        [Fact]
+        public void ZestDefCubeLoadsTheReportIntoTheCubeGrid()
+        {
+            using (TellaTra::LordaTo.F_ZestDef_Cube form = new TellaTra::LordaTo.F_ZestDef_Cube("Sprzedaż"))
+            {
+                form.DataTable4Analyze = Sales();
+                form.Show();
+                CubeGrid grid = Find<CubeGrid>(form);
+                grid.Refresh();
+                grid.DataZone.SelectAll();
+                Assert.Equal("North\t2\t1.50" + System.Environment.NewLine + "South\t3\t2.00" + System.Environment.NewLine, grid.DataZone.GetPlainText());
+            }
         }
     }
 }

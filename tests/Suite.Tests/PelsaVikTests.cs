@@ -138,5 +138,121 @@ namespace Suite.Tests
             Assert.Contains("\"5901234123457\"", text);
             Assert.Contains("\"000048 00000077\"", text);
         }
+
+
+        /// <summary>Answers every modal box with OK, keeping its text, until disposed.</summary>
+        static System.Windows.Forms.Timer Odpowiadaj(List<string> boxes)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Visible && b.Modal).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Settings, Lokalne tab: warehouse, default customer and barcode mask typed, then Zapisz.</summary>
+        static (F_Parametry f, List<string> boxes) Ustawienia(string klient, string maska)
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Główny' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj, Aktualny) SELECT 700, 'Odbiorca Sp. z o.o.', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=700)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa) SELECT 1, 1, 'WZ', 'Wydanie zewnętrzne' WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1)");
+            var boxes = new List<string>();
+            using var timer = Odpowiadaj(boxes);
+            var f = new F_Parametry();
+            f.Show();
+            Application.DoEvents();
+            Pole<TabControl>(f, "tabCtrl").SelectedTab = Pole<TabPage>(f, "tabLokalne");
+            Application.DoEvents();
+            Pole<Control>(f, "tbMagazyn").Text = "1";
+            typeof(F_Parametry).GetMethod("OtworzKodyDok", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Pole<ComboBox>(f, "cbKodDok").SelectedIndex = 0;
+            Pole<Control>(f, "tbIDPlatnika").Text = klient;
+            Pole<Control>(f, "tbMaskaKodu").Text = maska;
+            typeof(F_Parametry).GetMethod("SaveIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Application.DoEvents();
+            return (f, boxes);
+        }
+
+        [Fact]
+        public void Settings_SaveTheBarcodeMaskTheMainWindowDecodesWith()
+        {
+            var (f, boxes) = Ustawienia("700", "(01)<KO13>");
+            using (f)
+                Assert.True(f.DialogResult == DialogResult.OK, string.Join(" | ", boxes));
+            // As the main window does after its settings dialog says OK.
+            using var main = new F_Main(new string[0]);
+            typeof(F_Main).GetMethod("LoadSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            Assert.Equal("(01)<KO13>", main.GetMaskaKodu);
+            Assert.Equal("5901234567890", main.DecodeIt("(01)5901234567890").KodKreskowyOpZb);
+        }
+
+        [Fact]
+        public void Settings_WithAnUnknownDefaultCustomerSaveNothing()
+        {
+            var (f, boxes) = Ustawienia("99999", "<KK8>");
+            using (f)
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            Assert.True(boxes.Any(b => b.Contains("Nieprawidłowy ID płatnika")), string.Join(" | ", boxes));
+            using var main = new F_Main(new string[0]);
+            typeof(F_Main).GetMethod("LoadSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            Assert.NotEqual("<KK8>", main.GetMaskaKodu);
+        }
+
+        [Fact]
+        public void LogisticLabel_ForAnOrderLineGetsItsSsccWithTheCheckDigitAndKeepsTheLastPalletNumber()
+        {
+            var printers = Path.Combine(Path.GetTempPath(), "pelsavik-sscc");
+            if (Directory.Exists(printers)) Directory.Delete(printers, true);
+            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
+            CommonInfo.CurrentIDContext = 1;
+            foreach (var sql in new[]
+            {
+                "DELETE FROM tblZamowieniaSzcz; DELETE FROM tblZamowienia; DELETE FROM tblKartOp WHERE Indeks='SSCC-1'; DELETE FROM tslMagazyn WHERE Nr_Mag=1; DELETE FROM tblKlienci WHERE IDOdbiorcy=700",
+                "INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')",
+                "INSERT INTO tslMagazyn (Nr_Mag, Nazwa, NazwaFirmy, Ulica, Kod_Pocztowy, Miasto, NrJednKodujacej) VALUES (1, 'Główny', 'Nadawca SA', 'Leśna', '00-001', 'Warszawa', '0590123412')",
+                "INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Ulica, Kod_Pocztowy, Miasto, Rodzaj, Aktualny) VALUES (700, 'Odbiorca Sp. z o.o.', 'Polna 1', '30-001', 'Kraków', 'F', 1)",
+                "INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, KodKreskowy, OpZb_IloscNaWarstwie, OpZb_IloscWarstwNaPal) VALUES (1, 'SSCC-1', 'Sok jabłkowy', 'szt', '5909990001112', 10, 6)",
+                "INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy) VALUES ('z-501', 501, '20260105', 3, 700)",
+                "INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, Ilosc) VALUES ('z-501', 1, 'SSCC-1', 120)",
+            })
+                CommonInfo.ExecuteNonQuerySQL(sql);
+            FormSettingStore.SetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", "Ostatni numer palety logistycznej", CommonInfo.ConnectionString, 41, -1);
+            var wzory = CommonInfo.GetFilesPath("Wydruki", "P88-OBROT", "Etykiety", "EtykietaLogistyczna");
+            Directory.CreateDirectory(wzory);
+            File.WriteAllText(Path.Combine(wzory, "Logistyczna.epl"), "N\nA10,10,0,3,1,1,N,\"<Do_Nazwa>\"\nB10,50,0,1,2,4,60,B,\"00<SSCC_Kod>\"\nA10,130,0,2,1,1,N,\"<Indeks> <IloscOpak>\"\nP1\n");
+
+            var boxes = new List<string>();
+            using var timer = Odpowiadaj(boxes);
+            // The main window as the start leaves it after the login (its Shown does the login).
+            using var main = MainWithMask("<KK13>");
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(F_Main).GetMethod("F_Main_Shown", BindingFlags.NonPublic | BindingFlags.Instance));
+            main.Show();
+            using var f = new F_KonwertujEtykiete();
+            f.Show();
+            Application.DoEvents();
+            Assert.Equal("42", Pole<TextBox>(f, "tbNrStartowy").Text);
+            Pole<TextBox>(f, "tbKod").Text = "5909990001112";
+            typeof(F_KonwertujEtykiete).GetMethod("DecodeLabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Pole<TextBox>(f, "tbNrZam").Text = "501";
+            typeof(F_KonwertujEtykiete).GetMethod("PrepareData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            var printer = Pole<ComboBox>(f, "cbPrinters");
+            printer.SelectedIndex = printer.Items.Add("Zebra test");
+            typeof(F_KonwertujEtykiete).GetMethod("PrintLabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false, false });
+            timer.Stop();
+
+            var job = Directory.GetFiles(Path.Combine(printers, "Zebra test"), "*.prn");
+            Assert.True(job.Length == 1, string.Join(" | ", boxes));
+            var text = File.ReadAllText(job[0]);
+            Assert.Contains("\"Odbiorca Sp. z o.o.\"", text);
+            Assert.Contains("\"00059012341200000425\"", text);
+            Assert.Contains("\"SSCC-1 060\"", text);
+            Assert.Equal(42, FormSettingStore.GetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", CommonInfo.ConnectionString, 0));
+        }
     }
 }

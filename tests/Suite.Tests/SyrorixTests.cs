@@ -222,5 +222,71 @@ namespace Suite.Tests
             Assert.Equal(2, Count("SELECT COUNT(*) FROM fktPaczki WHERE DataZatw IS NULL"));
             Assert.Contains(boxes, b => b.Contains("2 - nie jest zbilansowana") && b.Contains("3 - nie ma dekretów"));
         }
+        /// <summary>Adds batch 1 of 202601, approved, with one voucher; the period is locked where asked.</summary>
+        static Guid ApprovedBatch(bool locked)
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksOkresySpraw SET DataBlokady=" + (locked ? "GETDATE()" : "NULL") + " WHERE Symbol='202601'");
+            var p = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, Opis, DataOtwarcia, DataZatw) VALUES ('{p}', 1, 1, '202601', 'P1', '20260105', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow) VALUES (NEWID(), '{p}', 1, 'D1')");
+            return p;
+        }
+
+        /// <summary>Restores the batch as the batch list opens the dialog for it (F_Paczki.cmsOpcje_Odtw_Click), answering Yes to the question.</summary>
+        static List<string> Restore(Guid p)
+        {
+            var boxes = new List<string>();
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            bool clicked = false;
+            using var d = new F_OdtwPaczki(1, "202601", p);
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    string text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text;
+                    boxes.Add(text);
+                    box.DialogResult = text.EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
+                }
+                if (d.Visible && !clicked)
+                {
+                    clicked = true;
+                    d.BeginInvoke(new Action(() =>
+                    {
+                        d.Controls.OfType<FlowLayoutPanel>().SelectMany(c => c.Controls.OfType<Button>()).First(b => b.Text == "Odtwórz paczkę").PerformClick();
+                        if (d.Visible && d.DialogResult == DialogResult.None) d.Close();
+                    }));
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60)) d.Close();
+            };
+            timer.Start();
+            d.ShowDialog();
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), "the dialog did not finish");
+            return boxes;
+        }
+
+        [Fact]
+        public void Batches_AnApprovedBatchIsReopened()
+        {
+            var p = ApprovedBatch(false);
+            Restore(p);
+            Assert.Equal(1, Count($"SELECT COUNT(*) FROM fktPaczki WHERE UID='{p}' AND DataZatw IS NULL"));
+        }
+
+        [Fact]
+        public void Batches_ABatchOfALockedPeriodStaysApproved()
+        {
+            var p = ApprovedBatch(true);
+            try
+            {
+                Assert.Contains(Restore(p), b => b.Contains("zamknięty"));
+                Assert.Equal(1, Count($"SELECT COUNT(*) FROM fktPaczki WHERE UID='{p}' AND DataZatw IS NOT NULL"));
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fksOkresySpraw SET DataBlokady=NULL WHERE Symbol='202601'");
+            }
+        }
     }
 }

@@ -114,9 +114,9 @@ namespace Suite.Tests
             int fr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblKlienci WHERE IDKraju='FR'"));
             foreach (var (klient, okres, kwota) in new[] { (de, "202601", "100.40"), (de, "202601", "200.30"), (fr, "202601", "50.49"), (fr, "202512", "999.00") })
             {
-                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (JK, NRej, VatOkrSpr, IDKontrahenta) VALUES (1, 7, '{okres}', {klient})");
-                int uid = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(UID) FROM fktRejestr"));
-                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) VALUES ({uid}, '0', {kwota}, 0)");
+                Guid uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (UID, JK, NRej, VatOkrSpr, IDKontrahenta) VALUES ('{uid}', 1, 7, '{okres}', {klient})");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) VALUES ('{uid}', '0', {kwota}, 0)");
             }
             if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202512'")) == 0)
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202512', '20251201', '20251231')");
@@ -303,6 +303,149 @@ namespace Suite.Tests
 
             Assert.Contains(boxes, b => b.Contains("Podaj symbol zadania"));
             Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksBudzet_zad")));
+        }
+
+        /// <summary>A JPK_V7M (2) of unit 1 for 2025-12: the declaration part (a surplus of input tax, P_53 = 200, carried forward) and one sale.</summary>
+        static JPK_V7M_2.JPK_V7M V7(params (string dowod, decimal netto, decimal vat)[] sprzedaz) => new JPK_V7M_2.JPK_V7M
+        {
+            Naglowek = new JPK_V7M_2.TNaglowek { DataWytworzeniaJPK = new DateTime(2026, 1, 10), NazwaSystemu = "SYRORIX-Net", CelZlozenia = new JPK_V7M_2.TCelZlozenia { Value = 1 }, KodUrzedu = "1471", Rok = 2025, Miesiac = 12 },
+            Podmiot1 = new JPK_V7M_2.JPKPodmiot1 { OsobaNiefizyczna = new JPK_V7M_2.JPKPodmiot1OsobaNiefizyczna { NIP = "1112223344", PelnaNazwa = "Firma", Email = "biuro@firma.pl" } },
+            Ewidencja = new JPK_V7M_2.TEwidencja
+            {
+                SprzedazWiersz = sprzedaz.Select((s, i) => new JPK_V7M_2.TSprzedazWiersz { LpSprzedazy = i + 1, NrKontrahenta = "5252525252", NazwaKontrahenta = "Odbiorca", DowodSprzedazy = s.dowod, DataWystawienia = new DateTime(2025, 12, 5), K_19 = s.netto, K_20 = s.vat }).ToList(),
+                SprzedazCtrl = new JPK_V7M_2.TSprzedazCtrl { LiczbaWierszySprzedazy = sprzedaz.Length, PodatekNalezny = sprzedaz.Sum(s => s.vat) }
+            }
+        };
+
+        /// <summary>Stores the file as tblDeklaracje's only row (Typ JPK_V7M, the given version) and returns its ID.</summary>
+        static int StoredV7(byte wersja, JPK_V7M_2.JPK_V7M plik)
+        {
+            var sw = new StringWriter();
+            new lanroVio.XmlSerializer<JPK_V7M_2.JPK_V7M>().Serialize(sw, plik);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            using (var cmd = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblDeklaracje (Modul, JK, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc) VALUES ('SYRORIX', 1, 'J', 'JPK_V7M', @W, '1', '25M12', 'JPK_V7M 25M12', @Z)", CommonInfo.Conn))
+            {
+                cmd.Parameters.Add(new Microsoft.Data.SqlClient.SqlParameter("@W", SqlDbType.TinyInt) { Value = wersja });
+                cmd.Parameters.AddWithValue("@Z", sw.ToString());
+                cmd.ExecuteNonQuery();
+            }
+            return Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDeklaracje"));
+        }
+
+        [Fact]
+        public void JpkV7_AJoinedFileAddsItsRowsAndTheMissingPartToTheStoredOne()
+        {
+            var zapisany = V7(("FV/1/12", 100m, 23m));
+            zapisany.Deklaracja = new JPK_V7M_2.TDeklaracja { NaglowekDekl = new JPK_V7M_2.TNaglowekDekl(), PozycjeSzczegolowe = new JPK_V7M_2.TPozycjeSzczegolowe { P_19 = 300, P_20 = 69, P_38 = 69, P_51 = 69 }, Pouczenia = 1 };
+            int id = StoredV7(22, zapisany);
+            string plik = Path.Combine(Path.GetTempPath(), "jpkv7_dolacz.xml");
+            var sw = new StringWriter();
+            new lanroVio.XmlSerializer<JPK_V7M_2.JPK_V7M>().Serialize(sw, V7(("FV/2/12", 150m, 34.5m), ("FV/3/12", 50m, 11.5m)));
+            File.WriteAllText(plik, sw.ToString());
+
+            using var f = new F_JPK_V7_Scal(id);
+            var boxes = Run(f, x => Find(x, "lblPlik").Text.Length > 0 && (Find(x, "tbPlik").Text = plik) != null && Click(x, "btnSave"));
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={id}").Rows[0];
+            var wynik = new lanroVio.XmlSerializer<JPK_V7M_2.JPK_V7M>().Deserialize(new StringReader((string)row["Zawartosc"]));
+            // The rows of both, numbered anew, their control totals summed; the declaration part of the stored file kept.
+            Assert.Equal(new[] { (1, "FV/1/12"), (2, "FV/2/12"), (3, "FV/3/12") }, wynik.Ewidencja.SprzedazWiersz.Select(w => (w.LpSprzedazy, w.DowodSprzedazy)));
+            Assert.Equal((3, (decimal?)69m), (wynik.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy, wynik.Ewidencja.SprzedazCtrl.PodatekNalezny));
+            Assert.Equal(69, wynik.Deklaracja.PozycjeSzczegolowe.P_38);
+            Assert.Contains("<K_20>34.50</K_20>", (string)row["Zawartosc"]);
+            Assert.Equal("admin", row["Uzytkownik"]);
+        }
+
+        [Fact]
+        public void JpkV7_AFileOfAnotherPeriodIsNotJoined()
+        {
+            int id = StoredV7(22, V7(("FV/1/12", 100m, 23m)));
+            string before = (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={id}");
+            var inny = V7(("FV/1/11", 10m, 2.3m));
+            inny.Naglowek.Miesiac = 11;
+            string plik = Path.Combine(Path.GetTempPath(), "jpkv7_inny.xml");
+            var sw = new StringWriter();
+            new lanroVio.XmlSerializer<JPK_V7M_2.JPK_V7M>().Serialize(sw, inny);
+            File.WriteAllText(plik, sw.ToString());
+
+            using var f = new F_JPK_V7_Scal(id);
+            var boxes = Run(f, x => Find(x, "lblPlik").Text.Length > 0 && (Find(x, "tbPlik").Text = plik) != null && Click(x, "btnSave"), x => Click(x, "btnExit"));
+
+            Assert.Contains(boxes, b => b.Contains("innego okresu"));
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            Assert.Equal(before, (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={id}"));
+        }
+        /// <summary>Unit 1's VAT-7 algorithm (sales at 23% into K_19/K_20, register 2's purchases into K_45/K_46) and two invoices of 202601.</summary>
+        static void Registers(bool algorithm)
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje; DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fktVat7");
+            if (algorithm)
+            {
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, K, V, Typ, Rejestry, StawkiVAT) VALUES (1, '7', 20, 1, 19, 20, 1, '1', '23')");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, K, V, Typ, Rejestry) VALUES (1, '7', 20, 2, 45, 46, 2, '2')");
+            }
+            foreach (var (rejestr, dowod, netto, vat) in new[] { (1, "FV/1", "100.004", "23"), (2, "FZ/7", "200", "46") })
+            {
+                Guid uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (UID, JK, NRej, VatOkrSpr, NrDok, DataDok) VALUES ('{uid}', 1, {rejestr}, '202601', '{dowod}', '20260110')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) VALUES ('{uid}', '23', {netto}, {vat})");
+            }
+        }
+
+        [Fact]
+        public void JpkVat_TheRegistersOfThePeriodGoIntoTheStoredFileByTheVat7Algorithm()
+        {
+            Registers(algorithm: true);
+            using var f = new P88_JPK.F_JPK_FK(1, "202601");
+            var boxes = Run(f, x => Click(x, "btnSave"));
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={f.CurrID}").Rows[0];
+            Assert.Equal(("JPK_VAT", "J"), ((string)row["Typ"], (string)row["TypDok"]));
+            var jpk = new lanroVio.XmlSerializer<JPK_VAT_3.JPK_VAT_3>().Deserialize(new StringReader((string)row["Zawartosc"]));
+            var sprzedaz = jpk.SprzedazWiersz.Single();
+            Assert.Equal(("FV/1", 100m, 23m), (sprzedaz.DowodSprzedazy, sprzedaz.K_19, sprzedaz.K_20));
+            var zakup = jpk.ZakupWiersz.Single();
+            Assert.Equal(("FZ/7", 200m, 46m), (zakup.DowodZakupu, zakup.K_45, zakup.K_46));
+            Assert.Equal((23m, 46m), (jpk.SprzedazCtrl.PodatekNalezny, jpk.ZakupCtrl.PodatekNaliczony));
+        }
+
+        [Fact]
+        public void JpkVat_WithoutTheVat7AlgorithmStoresNothing()
+        {
+            Registers(algorithm: false);
+            using var f = new P88_JPK.F_JPK_FK(1, "202601");
+            var boxes = Run(f, x => Click(x, "btnSave"), x => Click(x, "btnExit"));
+
+            Assert.Contains(boxes, b => b.Contains("Brak algorytmu VAT-7"));
+            Assert.Equal(0, Declarations());
+            Assert.Equal(-1, f.CurrID);
+        }
+
+        [Fact]
+        public void Vat7Edit_AFieldChangedIsStoredAndTheSendingStatusCleared()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            CommonInfo.ExecuteNonQuerySQL(@"INSERT INTO tblDeklaracje (Modul, JK, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Status, RefID)
+                VALUES ('SYRORIX', 1, 'D', 'VAT-7', 20, '1', '26M01', 'BRAK', '<Deklaracja xmlns=""http://crd.gov.pl/x""><PozycjeSzczegolowe><P_19>100</P_19><P_20>23</P_20></PozycjeSzczegolowe></Deklaracja>', 300, 'abc')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDeklaracje"));
+            using var f = new F_Vat7_Edit(1, id);
+            var boxes = Run(f, x =>
+            {
+                var dg = (DataGridView)Find(x, "dgPola");
+                var wiersz = dg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Pole"].Value == "PozycjeSzczegolowe/P_20");
+                wiersz.Cells["Wartość"].Value = "24";
+                return Click(x, "btnSave");
+            });
+
+            Assert.Empty(boxes);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={id}").Rows[0];
+            XNamespace ns = "http://crd.gov.pl/x";
+            Assert.Equal("24", (string)XDocument.Parse((string)row["Zawartosc"]).Root.Element(ns + "PozycjeSzczegolowe").Element(ns + "P_20"));
+            Assert.Equal((DBNull.Value, DBNull.Value), (row["Status"], row["RefID"]));
         }
     }
 }

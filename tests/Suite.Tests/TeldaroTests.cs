@@ -27,6 +27,12 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwDokumenty WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwNaliczenia WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwStawki WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwDzierzawy WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwOstTransFK WHERE JK={JK}");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stw_slSKk WHERE SK IN (SELECT SK FROM stw_slSK WHERE JK={JK})");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stw_slSK WHERE JK={JK}");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwInwSpis WHERE ID_stwInwWykaz IN (SELECT ID FROM stwInwWykaz WHERE JK={JK})");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwInwWykaz WHERE JK={JK}");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwKartoteka WHERE JK={JK}");
         }
 
@@ -139,6 +145,259 @@ namespace Suite.Tests
             Run(2025, 2);
             // 24% a year of 2400 from the rates the document set: 48.00 in February.
             Assert.Equal(new[] { 48.00m }, Umorzenie(uid));
+        }
+
+        static decimal[] Amortyzacja(Guid uid) => CommonInfo.OpenSQLDataTable($"select Amortyzacja from stwNaliczenia WHERE UID_stwKartoteka='{uid}' ORDER BY Rok, Miesiac")
+            .Rows.Cast<DataRow>().Select(r => (decimal)r[0]).ToArray();
+
+        [Fact]
+        public void LeaseDocumentWithoutDepreciationStopsItInTheLeasedMonthsOnly()
+        {
+            var uid = Card(1200, 24);
+            // The unit's default for new leases: no depreciation meanwhile, costs go on.
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwParametry SET LiczDzierzU=0, LiczDzierzA=1 WHERE JK={JK}");
+            using (var f = new F_Dok_Dzi(Guid.Empty, uid, false))
+            {
+                f.Show();
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbKomu").Text = "Dzierżawca sp. z o.o.";
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2025, 2, 10);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2025, 3, 20);
+                Call(f, "SaveData");
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+            }
+            Assert.Equal("Dzierżawca sp. z o.o.", CommonInfo.ReturnSingleValueFromSQL($"select Komu from stwDzierzawy WHERE UID_stwKartoteka='{uid}'"));
+            Run(2025, 4);
+            // The lease holds March (the month after it began, through the month it ended): no depreciation, the costs go on.
+            Assert.Equal(new[] { 24.00m, 0m, 24.00m }, Umorzenie(uid));
+            Assert.Equal(new[] { 24.00m, 24.00m, 24.00m }, Amortyzacja(uid));
+        }
+
+        [Fact]
+        public void OpenLeaseWithoutCostsStopsThemFromTheMonthAfter()
+        {
+            var uid = Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL($"EXEC st_DokDzi 0, '{Guid.NewGuid()}', '{uid}', '2025-03-01', 'DZ/1', 'Najemca', '2025-03-01', NULL, '1', '0', '2025-03-01', 'admin'");
+            Run(2025, 5);
+            Assert.Equal(new[] { 24.00m, 24.00m, 24.00m, 24.00m }, Umorzenie(uid));
+            Assert.Equal(new[] { 24.00m, 24.00m, 0m, 0m }, Amortyzacja(uid));
+        }
+
+        [Fact]
+        public void RateDocumentChangesTheRateFromItsMonth()
+        {
+            var uid = Card(1200, 24);
+            using (var f = new F_Dok_Stawki(Guid.Empty, uid, false))
+            {
+                f.Show();
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataA").Value = new DateTime(2025, 3, 1);
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbStawka").Text = "48";
+                Call(f, "SaveData");
+            }
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select COUNT(*) from stwStawki WHERE UID_stwKartoteka='{uid}'")));
+            Run(2025, 4);
+            Assert.Equal(new[] { 24.00m, 48.00m, 48.00m }, Umorzenie(uid));
+        }
+
+        /// <summary>Runs the action answering every message box that comes up (No where it asks); gives their texts.</summary>
+        static List<string> Answering(Action action)
+        {
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            action();
+            return boxes;
+        }
+
+        [Fact]
+        public void CsvImportMakesCardsThroughTheAcceptanceProcedure()
+        {
+            Slowniki();
+            // A register that holds a card already (into an empty one the next number can't be read: Max(NrKolejny) is NULL).
+            Card(1200, 24);
+            var plik = Path.Combine(Path.GetTempPath(), "teldaro_import.csv");
+            File.WriteAllText(plik, "Rodzaj;Nazwa;Data;Wartosc;Stawka\nT15;Frezarka;15-01-2025;1200,00;24\n", System.Text.Encoding.GetEncoding("windows-1250"));
+            using var f = new F_ImportCSV();
+            f.Show();
+            var map = Field<DataGridView>(f, "dgMapowanieKolumn");
+            var kolumny = new Dictionary<string, string> { ["Rodzaj"] = "1", ["Nazwa"] = "2", ["DataPrzychodu"] = "3", ["WartoscInw"] = "4", ["StawkaAmortyzacji"] = "5" };
+            foreach (DataGridViewRow r in map.Rows)
+                r.Cells[1].Value = kolumny.TryGetValue((string)r.Cells[0].Value, out var k) ? k : string.Empty;
+            Field<CheckBox>(f, "chbNaglowek").Checked = true;
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbSeparator").Text = ";";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbFormatDaty").Text = "dd-MM-yyyy";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbPlikDok").Text = plik;
+            Assert.Empty(Answering(() => { Call(f, "LoadFromFile"); Call(f, "SaveIt"); }));
+            f.Close();
+            var k1 = CommonInfo.OpenSQLDataTable($"select UID, Nazwa, NrKolejny, InwStartu from stwKartoteka WHERE JK={JK} AND Rodzaj='T15'");
+            Assert.Equal("Frezarka", Assert.Single(k1.Rows.Cast<DataRow>())["Nazwa"]);
+            Assert.Equal(1200m, k1.Rows[0]["InwStartu"]);
+            Assert.Equal(2, k1.Rows[0]["NrKolejny"]);
+            // The imported value is depreciated at the file's rate from the month after acceptance.
+            var uid = (Guid)k1.Rows[0]["UID"];
+            Run(2025, 2);
+            Assert.Equal(new[] { 24.00m }, Umorzenie(uid));
+        }
+
+        [Fact]
+        public void CardListShowsEachCardAsItStandsAtTheLastRun()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwParametry SET Metody=0 WHERE JK={JK}");
+            using var f = new F_Kartoteka();
+            Assert.Empty(Answering(() => { f.Show(); Application.DoEvents(); }));
+            var row = (DataRowView)Assert.Single(Field<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+            Assert.Equal(uid, row["UID"]);
+            // February and March: 48.00 of 1200 depreciated, 24.00 of it in March.
+            Assert.Equal(48.00m, row["AktUm"]);
+            Assert.Equal(1152.00m, row["Netto"]);
+            Assert.Equal(24.00m, row["UmM"]);
+            f.Close();
+        }
+
+        [Fact]
+        public void DepreciationPlanTakesTheMonthsRunAsRunAndPlansTheRest()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwNaliczenia SET Amortyzacja=30 WHERE UID_stwKartoteka='{uid}' AND Miesiac=3");
+            using var f = (Form)Activator.CreateInstance(typeof(F_Parametry).Assembly.GetType("TELDARO.F_PlanA"), true);
+            Assert.Empty(Answering(() =>
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbRok").Text = "2025";
+                Field<gnCommonControls.gnComboBoxCtrl>(f, "cbMiesiac").Text = "luty";
+                Call(f, "Nalicz");
+            }));
+            var row = (DataRowView)Assert.Single(Field<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+            // February and March as run (24.00, 30.00), April to January at 24% of 1200 a year.
+            Assert.Equal(new[] { 24.00m, 30.00m, 24.00m }, new[] { "A1", "A2", "A12" }.Select(c => (decimal)row[c]));
+            Assert.Equal(294.00m, row["AA"]);
+            Assert.Equal(1200.00m, row["Inw"]);
+            f.Close();
+        }
+
+        /// <summary>Runs a report of the program's F_PrintFR as its preview does (the template is a blank one) and gives its rows.</summary>
+        static DataTable Report(string zest, Guid doc, int id = 0)
+        {
+            var typ = typeof(F_Parametry).Assembly.GetType("FRPrintingForm.F_PrintFR");
+            var f = (Form)Activator.CreateInstance(typ, Enum.Parse(typ.GetNestedType("zest"), zest));
+            try
+            {
+                f.Show();
+                Field<CheckBox>(f, "chbShowPreviewTable").Checked = false;
+                File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", CommonInfo.ModuleName), zest + ".frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
+                typ.GetProperty("CurrGUID").SetValue(f, doc);
+                typ.GetProperty("CurrID").SetValue(f, id);
+                Assert.Empty(Answering(() => Call(f, "LoadReport", Enum.Parse(typ.GetNestedType("TypWydruku", BindingFlags.NonPublic), "Preview"))));
+                return Field<DataTable>(f, "qSzczegoly");
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) open.Close();
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LeaseDocumentPrintsTheLeaseWithItsCard()
+        {
+            var uid = Card(1200, 24);
+            var dok = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"EXEC st_DokDzi 0, '{dok}', '{uid}', '2025-03-01', 'DZ/7', 'Najemca', '2025-03-01', '2025-06-30', '1', '0', '2025-03-01', 'admin'");
+            var row = Assert.Single(Report("stw_DokDzi", dok).Rows.Cast<DataRow>());
+            Assert.Equal("DZ/7", row["numerdokumentu"]);
+            Assert.Equal("Najemca", row["komu"]);
+            Assert.Equal("Ploter", row["nazwa"]);
+            Assert.Equal(24.00m, row["stawkaa"]);
+        }
+
+        [Fact]
+        public void ClassificationShowsKindsUnderTheirSubgroupsAndGroups()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slRodzaj WHERE Rodzaj LIKE 'Z%'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slPodgrupa WHERE Podgrupa LIKE 'Z%'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slGrupa WHERE Grupa='Z'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slGrupa (Grupa, Nazwa, Typ) VALUES ('Z', 'Maszyny', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slPodgrupa (Podgrupa, Nazwa, Typ) VALUES ('Z1', 'Obrabiarki', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slRodzaj (Rodzaj, Nazwa, StawkaA, Typ) VALUES ('Z10', 'Tokarki', 14, 0), ('Z19', 'Licencja', 20, 1)");
+            using var f = new F_Klasyfikacja();
+            Assert.Empty(Answering(() => { f.Show(); Application.DoEvents(); f.LoadData(null); }));
+            var grupa = Field<TreeView>(f, "tvMain").Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == "Z");
+            var podgrupa = grupa.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("Z1", podgrupa.Tag);
+            // The intangible kind belongs to the other classification.
+            Assert.Equal(new[] { "Z10" }, podgrupa.Nodes.Cast<TreeNode>().Select(n => (string)n.Tag));
+            f.Close();
+        }
+
+        [Fact]
+        public void LedgerTransferPostsTheMonthByTheCardsSchemes()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSK (JK, Nazwa) VALUES ({JK}, 'Maszyny')");
+            var sk = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(SK) FROM stw_slSK WHERE JK={JK}"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwKartoteka SET SK={sk}, OE='W1' WHERE UID='{uid}'");
+            // Costs on 401 with the cost place, half of the depreciation on 071 for a group the card isn't in.
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSKk (SK, Lp, Konto, Strona, Alg, Tresc, tOE) VALUES ({sk}, 1, '401', 'Wn', 'A', 'Amortyzacja', 1), ({sk}, 2, '071', 'Ma', 'U', 'Umorzenie', 0)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSKk (SK, Lp, Konto, Strona, Alg, Wsk, TylkoG, tOE) VALUES ({sk}, 3, '072', 'Ma', 'U', 50, '8', 0)");
+            using (var f = (Form)Activator.CreateInstance(typeof(F_Parametry).Assembly.GetType("TELDARO.F_NaliczFK"), true))
+            {
+                Assert.Empty(Answering(() => { f.Show(); Call(f, "Nalicz"); }));
+            }
+            var fk = CommonInfo.OpenSQLDataTable($"select Konto, Strona, Kwota, OE from stwOstTransFK WHERE JK={JK} ORDER BY Lp").Rows.Cast<DataRow>()
+                .Select(r => $"{r["Konto"]} {r["Strona"]} {(decimal)r["Kwota"]:0.00} {r["OE"]}".Trim().Replace(',', '.')).ToArray();
+            Assert.Equal(new[] { "401 Wn 24.00 W1", "071 Ma 24.00" }, fk);
+            Assert.Equal(3, Convert.ToInt32(Parametry()["MiesiacDoFK"]));
+        }
+
+        [Fact]
+        public void GroupSummaryReportSumsTheRegisterOfThePeriodByGroup()
+        {
+            Card(1200, 24);
+            Run(2025, 3);
+            // As the report window sends it for January to March 2025 (under Mono its period boxes are still hidden in Load, so
+            // the window itself passes no period).
+            var row = Assert.Single(CommonInfo.OpenSQLDataTable($"EXEC str_Zbiorcze {JK},1,2025,3,2025,0,'','','', 0, null").Rows.Cast<DataRow>());
+            // Group 4 (kind 491): accepted in the period, January to March as run.
+            Assert.Equal("4", row["symbol"]);
+            Assert.Equal(1200.00m, row["inwzw"]);
+            Assert.Equal(48.00m, row["umokres"]);
+            Assert.Equal(1152.00m, row["nettokon"]);
+        }
+
+        [Fact]
+        public void CardReportPrintsTheCardAsItStands()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            var row = Assert.Single(Report("stw_Kartoteka", uid).Rows.Cast<DataRow>());
+            Assert.Equal("Ploter", row["nazwa"]);
+            Assert.Equal(48.00m, row["aktum"]);
+            Assert.Equal(1152.00m, row["netto"]);
+        }
+
+        [Fact]
+        public void StocktakingSettlementShowsWhatWasNotCounted()
+        {
+            Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwKartoteka (UID, JK, Rodzaj, NrKolejny, Numer, Nazwa, DataPrzychodu, WartInwUm) VALUES ('{Guid.NewGuid()}', {JK}, '491', 2, 'ST/2', 'Drukarka', '2025-01-20', 800)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwInwWykaz (NrInw, JK, DataInw) VALUES (1, {JK}, '2025-06-30')");
+            var id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(ID) FROM stwInwWykaz WHERE JK={JK}"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwInwSpis (ID_stwInwWykaz, Lp, Ilosc, Rodzaj, Numer, NrKolejny) VALUES ({id}, 1, 1, '491', 'ST/1', 1)");
+            var rows = Report("stw_RInw", Guid.Empty, id).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { 0m, 1m }, rows.Select(r => Convert.ToDecimal(r["niedobor"])));
+            Assert.Equal(800.00m, rows[1]["wartoscniedoboru"]);
         }
 
         [Fact]

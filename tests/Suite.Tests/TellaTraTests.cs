@@ -123,5 +123,121 @@ namespace Suite.Tests
             Assert.Equal("Dekl_PIT_11_v29", typeof(TellaTra::FRPrintingForm.F_PrintFR).GetProperty("TemplateName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
         }
 
+        /// <summary>A payroll list of the current month in unit 1: Nowak (agreed to e-mailed payslips) with two components, Kowalska (not agreed).</summary>
+        static Guid PayrollList()
+        {
+            foreach (var t in new[] { "kdtListy_kwoty", "kdtListy_pozycje", "kdtListy_wykaz", "kdtAdresy", "tblPracownicy", "kdsSkladnikiPlac" })
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM " + t);
+            Guid lista = Guid.NewGuid(), nowak = Guid.NewGuid(), kowalska = Guid.NewGuid(), poz = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblPracownicy (UID, JK, Nazwisko, Imie, PESEL) VALUES ('{nowak}', 1, 'Nowak', 'Jan', '80010112345'), ('{kowalska}', 1, 'Kowalska', 'Ewa', NULL)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtAdresy (UID_tblPracownicy, Typ, E_MAIL, Wysylka) VALUES ('{nowak}', 1, 'jan@example.com', 1), ('{kowalska}', 1, 'ewa@example.com', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsSkladnikiPlac (JK, Symbol, Nazwa) VALUES (1, 'ZAS', 'Wynagrodzenie zasadnicze'), (1, 'ZUS', 'Składki ZUS')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_wykaz (UID, JK, Numer, Nazwa, Rok, Miesiac) VALUES ('{lista}', 1, 12, 'Lista płac', {DateTime.Now.Year}, {DateTime.Now.Month})");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_pozycje (UID, UID_kdtListy_wykaz, UID_tblPracownicy) VALUES ('{poz}', '{lista}', '{nowak}'), ('{Guid.NewGuid()}', '{lista}', '{kowalska}')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_kwoty (UID_kdtListy_pozycje, SkladnikPlac, Kwota) VALUES ('{poz}', 'ZAS', 5000), ('{poz}', 'ZUS', -685.50)");
+            return lista;
+        }
+
+        [Fact]
+        public void Payslips_ListThePeopleOfTheListAndPrintTheChosenOnesPayslip()
+        {
+            var lista = PayrollList();
+            using var f = new TellaTra::TellaTra.F_PL_ZalvobexWyplat();
+            f.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(f, "dgMain");
+            // Only those who agreed to e-mailed payslips, until the box is cleared.
+            Field<CheckBox>(f, "chbWysylka").Checked = true;
+            Assert.Equal(new[] { "Nowak Jan" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)((DataRowView)r.DataBoundItem)["Osoba"]));
+            Field<CheckBox>(f, "chbWysylka").Checked = false;
+            Assert.Equal(2, grid.Rows.Count);
+
+            var bs = (BindingSource)grid.DataSource;
+            bs.Position = bs.Find("Osoba", "Nowak Jan");
+            var login = CommonInfo.LoginType;
+            CommonInfo.LoginType = TypesOfLogin.Serwis;
+            try { Call(f, "PrintIt"); }
+            finally { CommonInfo.LoginType = login; }
+            using var print = Application.OpenForms.OfType<TellaTra::FRPrintingForm.F_PrintFR>().Single();
+            Assert.Equal(lista.ToString(), print.CurrTextID);
+            Assert.Equal("jan@example.com", print.MailToAddress);
+            var data = (DataTable)typeof(TellaTra::FRPrintingForm.F_PrintFR).GetMethod("ReportData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, new object[] { print.CurrGUID });
+            var pasek = Assert.Single(data.Rows.Cast<DataRow>());
+            Assert.Equal(4314.50m, Convert.ToDecimal(pasek["Razem"]));
+            Assert.Equal("Wynagrodzenie zasadnicze: 5000.00\nSkładki ZUS: -685.50", pasek["Skladniki"]);
+            print.Close();
+        }
+
+        [Fact]
+        public void Payslips_MassMailStaysBehindItsFunctionLicence()
+        {
+            PayrollList();
+            using var f = new TellaTra::TellaTra.F_PL_ZalvobexWyplat();
+            f.Show();
+            Application.DoEvents();
+            string asked = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.OfType<F_LicFunctionActivator>().ToList())
+                {
+                    asked = d.Text;
+                    d.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            Call(f, "PrintIt");
+            timer.Stop();
+            Assert.Equal("Aktywacja funkcji ZalvobexMassMail", asked);
+            Assert.Empty(Application.OpenForms.OfType<TellaTra::FRPrintingForm.F_PrintFR>());
+        }
+
+        static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
+
+        [Fact]
+        public void ZusRia_ExportsADocumentForEachPersonWhoLeftWithTheWayTheContractEnded()
+        {
+            foreach (var t in new[] { "kdtStanowiska", "kdtUbezpieczenia", "kdtAdresy", "tblPracownicy", "kdsSposobyRozwiazaniaUmowy", "kdsParametry" })
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM " + t);
+            Guid nowak = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblPracownicy (UID, JK, Nazwisko, Imie, PESEL, DataZatrudnienia, DataZwolnienia) VALUES ('{nowak}', 1, 'Nowak', 'Jan', '80010112345', '2010-01-04', '2015-06-30'), ('{Guid.NewGuid()}', 1, 'Kowalska', 'Ewa', '85020212345', '2011-01-03', NULL)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsSposobyRozwiazaniaUmowy (Symbol, Nazwa, KodZUS, PodstZUS) VALUES ('WYP', 'Wypowiedzenie', '100', '30')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtStanowiska (UID_tblPracownicy, Stanowisko, Etat, DataOd, DataDo, SposobZwolnienia, PodstawaPrawnaZw, WniosekPrac) VALUES ('{nowak}', 'KS', 'E1', '2010-01-04', '2015-06-30', 'WYP', 'art. 30 par. 1 pkt 2 KP', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsParametry (JK, NazwaFirmy, SkrotNazwy, NIP, Regon) VALUES (1, 'Firma sp. z o.o.', 'Firma', '526-000-00-00', '012345678')");
+            var plik = Path.Combine(Path.GetTempPath(), "ZUS_RIA_test.xml");
+            File.Delete(plik);
+
+            using var f = new TellaTra::TellaTra.ZUS.F_ZUS_RIA();
+            f.Show();
+            var boxes = new List<string>();
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x.Visible).ToList())
+                {
+                    var text = d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string;
+                    if (text != null) { boxes.Add(text); d.DialogResult = DialogResult.OK; }
+                    else if (d.Text == "Zapisz do XML jako...")
+                    {
+                        // The save dialog: the file name typed in, then its Save button.
+                        Wszystkie(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                        ((Button)d.AcceptButton).PerformClick();
+                    }
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList()) d.Close();
+            };
+            timer.Start();
+            f.SaveIt();
+            timer.Stop();
+
+            Assert.Equal(new[] { "Wyeksportowano plik KEDU RIA, liczba dokumentów RIA 1" }, boxes);
+            var xml = File.ReadAllText(plik);
+            Assert.Contains("80010112345", xml);
+            Assert.DoesNotContain("85020212345", xml);
+            Assert.Contains("art. 30 par. 1 pkt 2 KP", xml);
+            Assert.Contains("5260000000", xml);
+        }
     }
 }

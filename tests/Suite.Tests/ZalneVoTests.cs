@@ -44,18 +44,25 @@ namespace Suite.Tests
 
         /// <summary>
         /// Runs action with the form shown; every message box that comes up meanwhile is answered (a question with No)
-        /// and its text kept; wypelnij fills a dialog before it is answered.
+        /// and its text kept; wypelnij fills a dialog (outside the timer, so it may open boxes of its own) and the dialog
+        /// is answered at the next tick unless it closed itself.
         /// </summary>
         static List<string> ZOknem(Form f, Action action, Action<Form> wypelnij = null)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
+            var filled = new HashSet<Form>();
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b.Visible && !answered.Contains(b)).ToList())
                 {
-                    wypelnij?.Invoke(box);
+                    if (wypelnij != null && filled.Add(box))
+                    {
+                        box.BeginInvoke(new Action(() => wypelnij(box)));
+                        continue;
+                    }
+                    answered.Add(box);
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
                     boxes.Add(text ?? box.Text);
                     box.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
@@ -122,6 +129,54 @@ namespace Suite.Tests
             Assert.True(GalvaRa.FiscalParams.UseFiscalPrinter);
             Assert.Equal("/dev/ttyS7", GalvaRa.FiscalParams.FiscalPrinterPort);
             Assert.Equal(GalvaRa.FiscalLib.FiscalProtocol.PosnetThermal, GalvaRa.FiscalParams.FiscalProtocol);
+        }
+
+        [Fact]
+        public void CustomerCard_TakesTheCompanyFoundInTheRegisterByRegon()
+        {
+            using var rejestr = new GUSLibTests.StandIns();
+            using var f = new F_Klienci_Add(-1);
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b.Visible).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    if (box is GUSLib.F_DaneZGUS g)
+                    {
+                        // Once the login gave a session: the REGON typed and Pobierz clicked (outside the timer).
+                        var btn = (Button)g.Controls.Find("btnCheckIt", true)[0];
+                        var status = g.Controls.Find("lblStatus", true)[0].Text;
+                        if (status.StartsWith("Błąd"))
+                            g.DialogResult = DialogResult.Cancel;
+                        else if (status.StartsWith("Ustanowiono") && g.Tag == null)
+                        {
+                            g.Tag = "szukam";
+                            g.Controls.Find("tbNIP_REGON", true)[0].Text = "140530229";
+                            g.BeginInvoke(new Action(btn.PerformClick));
+                        }
+                    }
+                    else
+                    {
+                        boxes.Add(text ?? box.Text);
+                        box.DialogResult = text != null && text.StartsWith("Znalazłem firmę") ? DialogResult.Yes : DialogResult.OK;
+                    }
+                }
+            };
+            f.Show();
+            Application.DoEvents();
+            timer.Start();
+            Wywolaj(f, "btnPobierzZGUS_Click", null, EventArgs.Empty);
+            Pole<TextBox>(f, "tbAkronim").Text = "STOLARZ";
+            Zapisz(f);
+            timer.Stop();
+
+            var rows = CommonInfo.OpenSQLDataTable($"SELECT Nazwa_Firmy, Ulica, Kod_Pocztowy, Miasto, NIP_BEZ, REGON FROM tblKlienci WHERE IDOdbiorcy={f.CurrIDOdbiorcy}").Rows;
+            Assert.True(rows.Count == 1, string.Join(" | ", boxes));
+            var row = rows[0];
+            Assert.Equal("Jan Testowy Usługi Stolarskie", row["Nazwa_Firmy"]);
+            Assert.Equal(new object[] { "ul. Długa 17", "30-001", "Kraków", "7740073123", "140530229" }, new[] { row["Ulica"], row["Kod_Pocztowy"], row["Miasto"], row["NIP_BEZ"], row["REGON"] });
         }
 
         [Fact]
@@ -333,6 +388,148 @@ namespace Suite.Tests
             Assert.Equal("123-456-32-18", fv["Platnik_NIP"]);
             Assert.Equal(18.00m, Convert.ToDecimal(fv["WartoscZVAT"]));
             Assert.Equal(3.37m, Convert.ToDecimal(fv["KwotaVAT"]));
+        }
+    
+        static void Hurtownia() => CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, Rodzaj, Aktualny) SELECT 950, 'Hurtownia Testowa', 'HURT', '123-456-32-18', 'Polna 1', '00-950', 'Warszawa', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=950)");
+
+        /// <summary>A receipt of 3 MLEKO and 2 PIWO, then Zwrot with the correction form filled by popraw (new quantities, reason) and saved.</summary>
+        static (int paragon, List<string> boxes) ZwrotZParagonu(Action<DataTable> popraw)
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'gotówka', 1 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='gotówka')");
+            using var f = OknoSprzedazy();
+            int id = -1;
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "MLEKO", "3");
+                Sprzedaj(f, "PIWO", "2");
+                Wywolaj(f, "btnReturn_Click", null, EventArgs.Empty);
+            }, box =>
+            {
+                if (box is ZalneVo::ZalneVo.F_Korekta k)
+                {
+                    popraw(Pole<DataTable>(k, "dt"));
+                    Pole<ComboBox>(k, "cbPrzyczynaKorekty").Text = "zwrot towaru";
+                    Wywolaj(k, "SaveIt");
+                }
+            });
+            foreach (var log in Application.OpenForms.OfType<F_LogWindow>().ToList()) log.Close();
+            return (id, boxes);
+        }
+
+        [Fact]
+        public void Return_OfPartOfAReceiptMakesItsCorrectionWithTheQuantityBefore()
+        {
+            var (id, boxes) = ZwrotZParagonu(dt => { dt.Rows[0]["NowaIlosc"] = 1m; dt.Rows[1]["NowaIlosc"] = 2m; });
+
+            var kor = CommonInfo.OpenSQLDataTable($"SELECT ID, Typ, PrzyczKor FROM tblDokSprz WHERE ID_DokSprzKor={id}");
+            Assert.True(kor.Rows.Count == 1, string.Join(" | ", boxes));
+            Assert.Equal("KPA", kor.Rows[0]["Typ"]);
+            Assert.Equal("zwrot towaru", kor.Rows[0]["PrzyczKor"]);
+            var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, IloscBylo FROM tblDokSprzSzcz WHERE ID_DokSprz={kor.Rows[0]["ID"]}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "MLEKO", 1m, 3m }, new object[] { line["Indeks"], Convert.ToDecimal(line["Ilosc"]), Convert.ToDecimal(line["IloscBylo"]) });
+            Assert.Equal(-7.98m, Convert.ToDecimal(CommonInfo.OpenSQLDataTable($"exec sp_DokSprz_Widok {kor.Rows[0]["ID"]}").Rows[0]["WartoscZVAT"]));
+            // The next return starts from the quantity the correction left.
+            Assert.Equal(1m, Convert.ToDecimal(CommonInfo.OpenSQLDataTable($"exec sp_DokSprz_PozDoKorekty -1, {id}").Rows[0]["Ilosc"]));
+        }
+
+        [Fact]
+        public void Return_WithNothingChangedMakesNoCorrection()
+        {
+            var (id, boxes) = ZwrotZParagonu(dt => { foreach (DataRow r in dt.Rows) r["NowaIlosc"] = r["Ilosc"]; });
+
+            Assert.Contains("Tworzenie korekty pominięto ze względu na brak różnic", boxes);
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID_DokSprzKor={id}")));
+        }
+
+        [Fact]
+        public void Cashier_IsLoggedInOnTheFiscalPrinterAtTheStartAndOutAtTheClose()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "zalnevo-kasjer-" + Guid.NewGuid().ToString("N"));
+            using var f = OknoSprzedazy();
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            CommonInfo.UserName = "Anna Kasjer";
+            using (var drukarka = DrukarkaFiskalna(folder))
+            {
+                try
+                {
+                    foreach (var (k, v) in new[] { ("UseFiscalPrinter", "T"), ("FiscalPrinterPort", "FISKAL"), ("FiscalProtocol", "PosnetThermal"), ("FiscalCodePage", "Win1250") })
+                        settings.SetGlobalAppSettingValue(k, v);
+                    Wywolaj(f, "UstawDrukFisk");
+                    Wywolaj(f, "F_Main_FormClosing", f, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
+                    for (int i = 0; i < 50 && !(File.Exists(Path.Combine(folder, "polecenia.log")) && File.ReadAllText(Path.Combine(folder, "polecenia.log")).Contains("#q")); i++) Thread.Sleep(100);
+                }
+                finally { drukarka.Kill(); settings.SetGlobalAppSettingValue("UseFiscalPrinter", "N"); GalvaRa.FiscalParams.UseFiscalPrinter = false; }
+            }
+
+            var log = File.ReadAllLines(Path.Combine(folder, "polecenia.log"));
+            Assert.Contains(log, l => l.Contains("#pAnna Kasjer"));
+            Assert.Contains(log, l => l.Contains("#qAnna Kasjer"));
+            Assert.True(Array.FindIndex(log, l => l.Contains("#p")) < Array.FindIndex(log, l => l.Contains("#q")));
+        }
+
+        [Fact]
+        public void Invoice_PrintedOnTheFiscalPrinterCarriesTheBuyer()
+        {
+            Hurtownia();
+            string folder = Path.Combine(Path.GetTempPath(), "zalnevo-faktura-" + Guid.NewGuid().ToString("N"));
+            using var f = OknoSprzedazy();
+            int id = -1;
+            using (var drukarka = DrukarkaFiskalna(folder))
+            {
+                try
+                {
+                    GalvaRa.FiscalParams.FiscalPrintInvoice = true;
+                    ZOknem(f, () =>
+                    {
+                        Wywolaj(f, "LoadData", -1, false);
+                        GalvaRa.FiscalParams.UseFiscalPrinter = false;
+                        Wywolaj(f, "AddNewDoc", true);
+                        GalvaRa.FiscalParams.UseFiscalPrinter = true;
+                        id = BiezacyDokument(f);
+                        Sprzedaj(f, "PIWO", "4");
+                        Wywolaj(f, "PrintIt");
+                    }, box => { if (box is ZalneVo::ZalneVo.F_ZmienKlienta) Pole<TextBox>(box, "tbIDPlatnika").Text = "950"; });
+                }
+                finally { drukarka.Kill(); GalvaRa.FiscalParams.UseFiscalPrinter = false; GalvaRa.FiscalParams.FiscalPrintInvoice = false; }
+            }
+
+            var doc = CommonInfo.OpenSQLDataTable($"SELECT NrDokum, DataFisk FROM tblDokSprz WHERE ID={id}").Rows[0];
+            Assert.Equal(DateTime.Now.Date, ((DateTime)doc["DataFisk"]).Date);
+            var faktura = File.ReadAllLines(Directory.GetFiles(folder, "paragon_*.txt").Single());
+            Assert.Contains(faktura, l => l.StartsWith("Linie nagłówka: " + doc["NrDokum"]) && l.Contains("Hurtownia Testowa") && l.Contains("123-456-32-18"));
+            Assert.Equal("FAKTURA VAT", faktura[0]);
+            Assert.Contains("RAZEM 18.00", faktura);
+        }
+
+        [Fact]
+        public void Invoice_IsPrintedFromItsTemplateWithTheBuyerAndLines()
+        {
+            Hurtownia();
+            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "P88-OBROT"), "DokumentSprz1.frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", true);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "4");
+            }, box => { if (box is ZalneVo::ZalneVo.F_ZmienKlienta) Pole<TextBox>(box, "tbIDPlatnika").Text = "950"; });
+
+            // As PrintIt opens it for a document that is not fiscalised; the preview's lines are read.
+            using var p = new ZalneVo::FRPrintingForm.F_PrintFR(ZalneVo::FRPrintingForm.F_PrintFR.zest.DokumentSprz1) { CurrID = id };
+            Wywolaj(p, "F_PrintFR_Load", p, EventArgs.Empty);
+            Pole<CheckBox>(p, "chbShowPreviewTable").Checked = false;
+            Wywolaj(p, "btnPreview_Click", null, EventArgs.Empty);
+            var preview = Application.OpenForms.Cast<Form>().Single(x => x.GetType().Namespace == "FastReport");
+            var podglad = preview.Controls.OfType<TextBox>().Single().Lines;
+            preview.Close();
+
+            Assert.Contains(podglad, l => l.Contains("Hurtownia Testowa") && l.Contains("123-456-32-18"));
+            Assert.Contains(podglad, l => l.Contains("PIWO") && l.Contains("Piwo 0,5l"));
         }
     }
 }

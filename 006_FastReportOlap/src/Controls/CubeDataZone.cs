@@ -7,6 +7,7 @@ using FastReport.Olap.Slice;
 using FastReport.Olap.Utils;
 using FastReport.Olap.Styling;
 using FastReport.Olap.Types;
+using CheckState = FastReport.Olap.Types.CheckState;
 
 namespace FastReport.Olap.Controls
 {

@@ -175,10 +175,13 @@ namespace FastReport.Olap.Controls
         /// </summary>
         protected void UpdateOptions()
         {
-            // Keeps the child list only while HasDropDown is set; setting Options again on an item
-            // that already has a list discards it along with its children.
-            if ((Options & ItemOption.HasDropDown) != 0 && subItems == null)
-                subItems = new List<MetaItem>();
+            // Keeps the child list while the item drops down (HasDropDown, or CheckedSubItems: a
+            // choice among sub-items); setting Options again keeps the children already added.
+            if ((Options & (ItemOption.HasDropDown | ItemOption.CheckedSubItems)) != 0)
+            {
+                if (subItems == null)
+                    subItems = new List<MetaItem>();
+            }
             else
                 subItems = null;
         }

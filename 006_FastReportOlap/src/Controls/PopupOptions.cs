@@ -20,6 +20,10 @@ namespace FastReport.Olap.Controls
     /// <summary>
     /// Has context menu.
     /// </summary>
-    HasContextMenu = 4
+    HasContextMenu = 4,
+    Resizing = AllowResize,
+    CloseOnDeactivate = 8,
+    AnimateFade = 16,
+    AnimateSlide = 32
   }
 }

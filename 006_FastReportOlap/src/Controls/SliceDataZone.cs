@@ -248,7 +248,7 @@ namespace FastReport.Olap.Controls
                 // A start column of -1 means no selection, so the slice selection is reset rather
                 // than set to an invalid cell.
                 if (Selection.Start.X == -1)
-                    GetSlice().selection = new Slice.Selection();
+                    GetSlice().selection = new Slice.Selection(-1);
                 else
                     GetSlice().SetVisibleSelection(Selection.Start.X, Selection.Start.Y, SelectedMeasure);
             }

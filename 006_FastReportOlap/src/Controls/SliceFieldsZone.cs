@@ -6,6 +6,7 @@ using FastReport.Olap.Styling;
 using FastReport.Olap.Slice;
 using FastReport.Olap.Cube;
 using FastReport.Olap.Types;
+using FastReport.Olap.Utils;
 
 namespace FastReport.Olap.Controls
 {

@@ -681,7 +681,7 @@ namespace FastReport.Olap.Controls
       DoMetaUpdate(meta, null);
       this.BeginGroup = (meta.Options & ItemOption.StartGroup) != ItemOption.None;
 
-      if ((meta.Options & ItemOption.HasDropDown) != ItemOption.None)
+      if ((meta.Options & (ItemOption.HasDropDown | ItemOption.CheckedSubItems)) != ItemOption.None)
       {
         MetaItem[] subItems = meta.GetSubItems();
         if (subItems != null)
@@ -884,8 +884,22 @@ namespace FastReport.Olap.Controls
     /// Children are created here, not in the constructor. By this point the designer has set
     /// properties such as Grid, and subclass ToolItems can run.
     /// </summary>
+    /// <summary>
+    /// A toolbar made in code (no BeginInit/EndInit) gets its buttons when it is shown.
+    /// </summary>
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      if (this.container.SubItems.Count == 0)
+      {
+        CreateChildren();
+        UpdateState();
+      }
+    }
+
     public void EndInit()
     {
+      this.container.SubItems.Clear();
       CreateChildren();
       UpdateState();
       ((ISupportInitialize)toolbar).EndInit();

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using FastReport.Olap.Types;
+using CheckState = FastReport.Olap.Types.CheckState;
 using FastReport.Olap.Styling;
 
 namespace FastReport.Olap.Controls

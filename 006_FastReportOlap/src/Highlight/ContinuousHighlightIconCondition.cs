@@ -12,6 +12,7 @@ namespace FastReport.Olap.Highlight
     /// <summary>
     /// A value is greater than the threshold.
     /// </summary>
-    Greater
+    Greater,
+    GreaterEquals = GreaterOrEqual
   }
 }

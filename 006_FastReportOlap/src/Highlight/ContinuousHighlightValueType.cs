@@ -34,6 +34,8 @@ namespace FastReport.Olap.Highlight
     ///  </item>
     /// </list>
     /// </summary>
-    Percentile
+    Percentile,
+    MinValue = Bound,
+    MaxValue = Bound
   }
 }

@@ -232,7 +232,8 @@ namespace FastReport.Olap.Slice
         level.PropTotalSelfCount = sets;
         level.SizeCount = sets;
         level.PropAdditionalTotalSelfCount = levelsCount == 0 ? 0 : sets * axisContainer.GetCountAdditionalTotalFunctionsInLevel(i - 1);
-        level.CreateLevelPropertiesArrays();
+        // The copy keeps the old sets; only those added or dropped change (new empty arrays here
+        // would lose every node's flags and sizes).
         level.ReCreateLevelPropertiesSubArrays(old);
         sourceTreeLevels[i] = level;
       }

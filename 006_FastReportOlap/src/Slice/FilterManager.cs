@@ -66,6 +66,9 @@ namespace FastReport.Olap.Slice
                     {
                         cube.AlertEventHandler += cubeAlert;
                     }
+                    // A cube that is already open gets no alert to open the filters by, so they
+                    // follow the new cube here (an inactive or no cube leaves them closed).
+                    Reopen();
                     StopChange(FiltersAlerts.Changed);
                 }
             }

@@ -203,12 +203,27 @@ namespace FastReport.Olap.Slice
         measureField.Load(list[i], version);
         fields.Add(measureField);
       }
+      // The measures field goes back to the container and place it was saved in (the axes'
+      // own lists leave it out).
+      if (item.PropExists("MeasuresFieldContainer"))
+      {
+        SliceContainerType type = (SliceContainerType)Enum.Parse(typeof(SliceContainerType), item.GetProp("MeasuresFieldContainer"));
+        ItemsContainer target = type == SliceContainerType.XAxis ? (ItemsContainer)slice.XAxisContainer :
+          type == SliceContainerType.YAxis ? slice.YAxisContainer : slice.FiltersContainer;
+        if (target != ItemsContainer)
+          target.InsertMeasuresField(item.GetIntProp("MeasuresFieldIndex"));
+      }
     }
 
     /// <inheritdoc/>
     public override void Save(XmlItem item)
     {
       base.Save(item);
+      if (ItemsContainer != null)
+      {
+        item.SetProp("MeasuresFieldContainer", ItemsContainer.SliceContainerType.ToString());
+        item.SetIntProp("MeasuresFieldIndex", ItemsContainer.Fields.IndexOf(measuresField));
+      }
       item = item.Add();
       item.Name = "fields";
       for (int i = 0; i < fields.Count; i++)

@@ -86,7 +86,8 @@ namespace FastReport.Olap.Slice
       }
     }
 
-    internal Selection selection;
+    // No cell selected: -1 everywhere (a zeroed struct would name the first additional total).
+    internal Selection selection = new Selection(-1);
 
     internal bool loading = false;
     internal bool sortselectionLoaded = false;
@@ -538,16 +539,17 @@ namespace FastReport.Olap.Slice
     
     private void SaveSelection(XmlItem xmlItem)
     {
-      int col = Math.Min(selection.Col, xAxisContainer.axisTree.levelsCount - 1);
-      int row = Math.Min(selection.Row, yAxisContainer.axisTree.levelsCount - 1);
+      // col and row are cell indexes (levelOf is indexed by cell), so they are held within the cells.
+      int col = Math.Min(selection.Col, xAxisContainer.axisTree.cellsCount - 1);
+      int row = Math.Min(selection.Row, yAxisContainer.axisTree.cellsCount - 1);
 
       xmlItem.Name = "selection";
-      if (measuresContainer.ItemsContainer == xAxisContainer && xAxisContainer.MeasuresLevel <= xAxisContainer.axisTree.levelOf[col])
+      if (col >= 0 && measuresContainer.ItemsContainer == xAxisContainer && xAxisContainer.MeasuresLevel <= xAxisContainer.axisTree.levelOf[col])
         col = xAxisContainer.axisTree.AxisTreeLevels[xAxisContainer.axisTree.levelOf[col]].IndexInLastLevel[
                 xAxisContainer.axisTree.AxisTreeLevels[xAxisContainer.axisTree.levelOf[col]+1].Nodes[xAxisContainer.axisTree.indexInLevel[col]].IndParent];
       xmlItem.SetIntProp("col", col);
       
-      if (measuresContainer.ItemsContainer == yAxisContainer && yAxisContainer.MeasuresLevel <= yAxisContainer.axisTree.levelOf[row])
+      if (row >= 0 && measuresContainer.ItemsContainer == yAxisContainer && yAxisContainer.MeasuresLevel <= yAxisContainer.axisTree.levelOf[row])
         row = yAxisContainer.axisTree.AxisTreeLevels[yAxisContainer.axisTree.levelOf[row]].IndexInLastLevel[
                 yAxisContainer.axisTree.AxisTreeLevels[yAxisContainer.axisTree.levelOf[row]+1].Nodes[yAxisContainer.axisTree.indexInLevel[row]].IndParent];
       xmlItem.SetIntProp("row", row);

@@ -11,6 +11,7 @@ namespace FastReport.Olap.Styling
     /// Bits combine, for example Focused | Total = 5. HasFlag(None) is always true.
     /// </summary>
     None = 0,
+    Normal = None,
     Focused = 1,
     Selected = 2,
     Total = 4

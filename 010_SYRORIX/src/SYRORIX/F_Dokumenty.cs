@@ -1,3 +1,4 @@
+extern alias ObroNoExe;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -338,7 +339,7 @@ namespace SYRORIX
             {
                 return;
             }
-            using (TorsaTec.F_RejestrVATkp frm = new TorsaTec.F_RejestrVATkp(-1))
+            using (ObroNoExe::TorsaTec.F_RejestrVATkp frm = new ObroNoExe::TorsaTec.F_RejestrVATkp(-1))
             {
                 // A negative CurID means no register entry was picked, and it is treated like a
                 // cancelled dialog.

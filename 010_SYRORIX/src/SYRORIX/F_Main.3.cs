@@ -1,3 +1,4 @@
+extern alias ObroNoExe;
 using System;
 using System.Windows.Forms;
 using lanroVio;
@@ -362,9 +363,9 @@ alter table fktDowodyKs enable trigger all");
 
         private void mnuDokumenty_NiepobraneSekr_Click(object sender, EventArgs e) {
             if (CommonInfo.LoginHasAppsRights("D", false, true)) {
-                Form form = CommonInfo.FindFormOpen(nameof(TorsaTec.F_RejestrVATkp));
+                Form form = CommonInfo.FindFormOpen(nameof(ObroNoExe::TorsaTec.F_RejestrVATkp));
                 if (form == null) {
-                    form = new TorsaTec.F_RejestrVATkp(-1);
+                    form = new ObroNoExe::TorsaTec.F_RejestrVATkp(-1);
                     form.MdiParent = this;
                     form.Show();
                 }

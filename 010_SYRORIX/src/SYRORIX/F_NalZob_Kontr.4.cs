@@ -1,3 +1,4 @@
+extern alias ObroNoExe;
 using System;
 using System.Data;
 using System.Drawing;
@@ -306,7 +307,7 @@ namespace SYRORIX
             {
                 System.Data.DataRowView drv = (DataRowView)bs.Current;
 
-                using (var frmRej = new TorsaTec.F_RejestrVATkp(_IDKontr))
+                using (var frmRej = new ObroNoExe::TorsaTec.F_RejestrVATkp(_IDKontr))
                 {
                     if (cbRok.SelectedItem is not null)
                     {

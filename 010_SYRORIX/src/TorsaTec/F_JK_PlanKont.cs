@@ -1053,8 +1053,8 @@ VALUES (@UID, @JK, @RokObr, @Konto, @Nazwa, @Syntetyka, @Waluta, @ObiektEwid, @Z
         {
             if (e.KeyCode == Keys.Enter)
             {
-              // Enter closes the search panel state and filters the tree for the typed text;
-              // TimedFilter is an extension that is not defined in this form.
+              // Enter closes the search panel state and finds the typed text in the tree
+              // (TimedFilter, F_JK_PlanKont.TimedFilter.cs).
               btnSearch.Checked=false;
               this.TimedFilter(fdlv, tbSearch.Text, 1);
             }

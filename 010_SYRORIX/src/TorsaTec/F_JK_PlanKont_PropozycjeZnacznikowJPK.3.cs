@@ -168,7 +168,7 @@ namespace TorsaTec
 						}
 					}
 				}
-				return new Candidate(profile.Marker, Math.Max(18, bestPenalty), bestPoints, bestPathMatch, bestLeafMatch, bestMatchedSegments, bestDepth, bestExact);
+				return new Candidate(profile.Marker, Math.Max(18, bestPenalty), bestPoints, bestExact);
 			}
 
 			// Several profiles can share a code; each group keeps its exact-path candidate, then
@@ -371,8 +371,8 @@ namespace TorsaTec
 		}
 
 		private static IEnumerable<string[]> MarkerPaths(Marker marker)
-			=> marker.Subtype.Split('|', StringSplitOptions.TrimEntries)
-				.Select(alternative => alternative.Split('/', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Append(marker.Name).ToArray());
+			=> marker.Subtype.Split('|').Select(alternative => alternative.Trim())
+				.Select(alternative => alternative.Split('/').Select(part => part.Trim()).Where(part => part.Length > 0).Append(marker.Name).ToArray());
 
 		private static bool CompatibleSegments(string left, string right)
 		{

@@ -155,12 +155,7 @@ ORDER BY CASE WHEN RokObr = @RokObr THEN 0 ELSE 1 END, RokObr DESC";
 
             // Tree building and scoring run off the UI thread; the SQL fills above stay on the
             // calling thread and share CommonInfo.Conn.
-            var built = await Task.Run(() =>
-            {
-                var tree = BuildTree(source);
-                var markers = CreateMarkers(map, tree);
-                return (Tree: tree, Markers: markers, Candidates: BuildCandidates(tree, markers, referenceAccounts));
-            });
+            var built = await Task.Run(() => BuildTreeResult(source, map, referenceAccounts));
             var tree = built.Tree;
             var markers = built.Markers;
             var candidates = built.Candidates;

@@ -302,7 +302,7 @@ namespace XMLSprFinSk
         /// element.
         /// </summary>
         [XmlElement("DodatkoweInformacjeIObjasnieniaJednostkaInna")]
-        public List<XMLSprFinWspolne.DodatkoweInformacjeIObjasnieniaJednostkaInna> DodatkoweInformacjeIObjasnieniaJednostkaInna { get; set; }
+        public List<DodatkoweInformacjeIObjasnieniaJednostkaInna> DodatkoweInformacjeIObjasnieniaJednostkaInna { get; set; }
     }
 
 
@@ -326,7 +326,7 @@ namespace XMLSprFinSk
         public SkonsolidowaneZestawienieZmianWKapitaleJednostkaInna_1_3 ZestZmianWKapitale { get; set; }
 
         [XmlElement("DodatkoweInformacjeIObjasnieniaJednostkaInna")]
-        public List<XMLSprFinWspolne.DodatkoweInformacjeIObjasnieniaJednostkaInna> DodatkoweInformacjeIObjasnieniaJednostkaInna { get; set; }
+        public List<DodatkoweInformacjeIObjasnieniaJednostkaInna> DodatkoweInformacjeIObjasnieniaJednostkaInna { get; set; }
     }
 
     public class SkonsolidowanyNaglowek

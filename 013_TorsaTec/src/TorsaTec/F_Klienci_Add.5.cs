@@ -794,7 +794,7 @@ namespace TorsaTec
                         drv["NIP_BEZ"] = result.NIP;
 
                         //to ma na celu zapalenie guzika save
-                        tblKlienciBS.ResetCurrentItem();
+                        tblKlienciBS.ResetBindings(false);
 
                     }
                 }

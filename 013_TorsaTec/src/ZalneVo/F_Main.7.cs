@@ -188,6 +188,7 @@ AND WazneOd<=@Dzis AND (WazneDo IS NULL OR WazneDo>=@Dzis) AND (Nr_Mag IS NULL O
 				e.Cancel = true;
 				return;
 			}
+			LogInOutCashier(true);
 			dibal?.CloseCOMPort();
 		}
 		#endregion

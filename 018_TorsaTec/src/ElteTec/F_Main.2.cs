@@ -7,6 +7,7 @@ using System.Resources;
 using Microsoft.Win32;
 using System.Net.Http;
 using lanroVio;
+using TorsaTec;
 using FastReport;
 using sellaVex;
 using FastReport.Utils;

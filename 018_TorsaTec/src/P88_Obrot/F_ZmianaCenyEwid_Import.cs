@@ -180,7 +180,7 @@ WHERE DM.Nr_Mag={CommonInfo.CurrentIDContext} AND (DS.ID_Dostawy={IDDost} OR DS.
             if(jest != null) return (int)jest;
             string maskaDok = P88Obrot_HelpersClass.GenerateNewDokMagNumber(maskaDokBazowa, CommonInfo.CurrentStringContext, Convert.ToInt16(CommonInfo.CurrentIDContext), _kodDok, symbol, dataZmiany);
             var NaglowekDokMag = P88Obrot_HelpersClass.TworzNaglowekDokMag(Convert.ToInt16(CommonInfo.CurrentIDContext), _kodDok, CommonInfo.CurrentStringContext, maskaDok, dataZmiany,
-                    IDKontrachenta: IDOdbiorcy);
+                    idOdbiorcy: IDOdbiorcy, idMiejscaDost: -1);
             return NaglowekDokMag; 
         }
 

@@ -566,7 +566,7 @@ namespace TorsaTec
         }
         private void AddIndeks()
         {
-            using F_Indeks_Add Tmp = new();
+            using F_Indeks_Add Tmp = new(-1, string.Empty);
             if (Tmp.ShowDialog() == DialogResult.OK)
             {
                 // Both WK and Indeks come from the new card, so the two stay consistent.

@@ -802,7 +802,7 @@ namespace TorsaTec
         /// </summary>
         private void AddIndeks()
         {
-            using (F_Indeks_Add frmIndeksAdd = new F_Indeks_Add(-1))
+            using (F_Indeks_Add frmIndeksAdd = new F_Indeks_Add(-1, string.Empty))
             {
                 if (frmIndeksAdd.ShowDialog() == DialogResult.OK)
                 {

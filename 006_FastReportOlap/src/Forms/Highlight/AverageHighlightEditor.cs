@@ -1,5 +1,6 @@
 using FastReport.Olap.Highlight;
 using FastReport.Olap.Styling;
+using FastReport.Olap.Types;
 using FastReport.Olap.Utils;
 using System;
 using System.Drawing;
