@@ -59,11 +59,15 @@ CREATE TABLE fktRejestr (
 GO
 IF OBJECT_ID('fktRejestrSzcz') IS NULL
 CREATE TABLE fktRejestrSzcz (
-    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
     UID_fktRejestr uniqueidentifier NOT NULL,
     VAT nvarchar(10) NULL,
     Kwota money NULL,
-    KwotaVAT money NULL
+    KwotaVAT money NULL,
+    KwotaW money NULL,
+    KwotaWVAT money NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
 )
 GO
 

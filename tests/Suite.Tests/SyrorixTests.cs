@@ -267,6 +267,22 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void VatRegister_AnEntryIsSavedOnlyInAChosenRegister()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksWykazRej");
+            foreach (bool rejestr in new[] { false, true })
+            {
+                if (rejestr) CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (3, 'Sprzedaż')");
+                using var f = new F_RejestrVAT(Guid.NewGuid(), Guid.Empty, -1, -1, 1, "2026", "202601");
+                var boxes = Run(f, "F_RejestrVAT", () => f.ShowDialog(),
+                    x => { x.Controls.Find("tbFaktura", true)[0].Text = "FV/9/2026"; Invoke(x, "btnSave_Click"); return true; },
+                    x => { Invoke(x, "btnExit_Click"); return true; });
+                Assert.Equal(rejestr ? 0 : 1, boxes.Count(b => b.Contains("Nie wszystkie pola")));
+                Assert.Equal(rejestr ? 1 : 0, Count("SELECT COUNT(*) FROM fktRejestr WHERE JK=1 AND NRej=3 AND Faktura='FV/9/2026' AND VatOkrSpr='202601'"));
+            }
+        }
+
+        [Fact]
         public void Batches_AnApprovedBatchIsReopened()
         {
             var p = ApprovedBatch(false);
