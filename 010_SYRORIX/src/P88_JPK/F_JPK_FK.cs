@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Data.SqlClient;
 using lanroVio;
+using static P88_JPK.P88JPKHelperClass;
 
 namespace P88_JPK
 {
@@ -71,19 +72,6 @@ namespace P88_JPK
                 new SqlDataAdapter(cmd).Fill(dt);
             }
             return dt;
-        }
-
-        private static bool Pasuje(object lista, object wartosc)
-        {
-            string l = lista as string;
-            if (string.IsNullOrWhiteSpace(l))
-                return true;
-            string v = Convert.ToString(wartosc).Trim();
-            foreach (string x in l.Split(','))
-            {
-                if (string.Equals(x.Trim(), v, StringComparison.OrdinalIgnoreCase)) return true;
-            }
-            return false;
         }
 
         /// <summary>Adds kwota to the field K_nr of a row, where the row's class has it.</summary>

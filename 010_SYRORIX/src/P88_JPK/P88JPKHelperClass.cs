@@ -16,6 +16,16 @@ namespace P88_JPK
 {
     internal static class P88JPKHelperClass
     {
+        /// <summary>An empty list of an algorithm line takes every value; otherwise the value is one of its comma-separated items.</summary>
+        public static bool Pasuje(object lista, object wartosc)
+        {
+            string l = lista as string;
+            if (string.IsNullOrWhiteSpace(l))
+                return true;
+            string v = Convert.ToString(wartosc).Trim();
+            return l.Split(',').Any(x => string.Equals(x.Trim(), v, StringComparison.OrdinalIgnoreCase));
+        }
+
         public static int SaveXMLToDatabase(                       P88Modules       modul,          string fileName,    Int16 currID,      string typ,        string kodFormularza, SByte wariantFormularza, SByte celZlozenia,
                                                DateTime odDnia,               DateTime doDnia,    bool tymczasowyPlik, bool automatycznieUsun)
         {

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Xml.Serialization;
+using static P88_JPK.P88JPKHelperClass;
 
 
 namespace SYRORIX
@@ -635,16 +636,6 @@ namespace SYRORIX
             File.Delete(path);
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        /// <summary>An empty list of an algorithm line takes every value; otherwise the value is one of its comma-separated items.</summary>
-        private static bool Pasuje(object lista, object wartosc)
-        {
-            string l = lista as string;
-            if (string.IsNullOrWhiteSpace(l))
-                return true;
-            string v = Convert.ToString(wartosc).Trim();
-            return l.Split(',').Any(x => string.Equals(x.Trim(), v, StringComparison.OrdinalIgnoreCase));
         }
 
         private static DataTable Tabela(string sql, params SqlParameter[] parametry)
