@@ -89,7 +89,7 @@ CREATE TABLE toolSysPlugIns (
 GO
 -- Units (JK): the companies or cost units a login chooses at the start.
 CREATE TABLE fksJednKalk (
-    JK int NOT NULL PRIMARY KEY,
+    JK smallint NOT NULL PRIMARY KEY,
     Nazwa nvarchar(100) NOT NULL,
     TypJK bit NOT NULL DEFAULT (0),
     NazwaFirmy nvarchar(255) NULL,

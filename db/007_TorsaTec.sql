@@ -175,7 +175,7 @@ CREATE TABLE tblRejestrVat (
     DataWystawieniaK datetime NULL,
     DataSprzedazyK datetime NULL,
     NrKSeF nvarchar(50) NULL,
-    OznKSeF nvarchar(10) NULL,
+    OznKSeF tinyint NULL,
     ID_Deklaracji int NULL,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL
@@ -186,7 +186,7 @@ IF OBJECT_ID('tblRejestrVatSzcz') IS NULL
 CREATE TABLE tblRejestrVatSzcz (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ID_RejestrVAT int NOT NULL,
-    GrupaVAT smallint NULL,
+    GrupaVAT char(1) NULL,
     VAT nvarchar(5) NULL,
     Kwota money NULL,
     KwotaVAT money NULL,

@@ -14,6 +14,26 @@ CREATE TABLE fktPlanKont (
     Uzytkownik nvarchar(50) NULL
 )
 GO
+-- An account's marks (F_StanyKonta, F_WalutyKonta, F_SchematyDow): synthetic, kept in a currency, with objects of record,
+-- with orders, its kind of natural units and its kind of settlements (Rozrachunki, 0 none).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'syntetyka')
+    ALTER TABLE fktPlanKont ADD Syntetyka bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'waluta')
+    ALTER TABLE fktPlanKont ADD Waluta bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'obiektewid')
+    ALTER TABLE fktPlanKont ADD ObiektEwid bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'zlecenia')
+    ALTER TABLE fktPlanKont ADD Zlecenia bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'typjn')
+    ALTER TABLE fktPlanKont ADD TypJN nvarchar(5) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'rozrachunki')
+    ALTER TABLE fktPlanKont ADD Rozrachunki smallint NULL
+GO
 
 -- Public holidays (F_DniSw) and the date of Easter Sunday of a year (Gauss's rule, Gregorian calendar).
 CREATE TABLE fksDniSw (
@@ -304,6 +324,16 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'uid_fktrejestr')
     ALTER TABLE fktDowodyKs ADD UID_fktRejestr uniqueidentifier NULL
 GO
+-- A voucher's register number, date of the operation and amount of business activity (F_Dokumenty_Add).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'nrewid')
+    ALTER TABLE fktDowodyKs ADD NrEwid int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'dataoperacji')
+    ALTER TABLE fktDowodyKs ADD DataOperacji datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'kwotaopgosp')
+    ALTER TABLE fktDowodyKs ADD KwotaOpGosp money NULL
+GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'pozdziennika')
     ALTER TABLE fktDowodyKsSzcz ADD PozDziennika bigint NULL
 GO
@@ -432,7 +462,7 @@ CREATE TABLE fkrSprDef_Wiersz (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
     UID_SprDef uniqueidentifier NOT NULL,
     RokObr nvarchar(10) NOT NULL,
-    Wiersz int NULL,
+    Wiersz smallint NULL,
     Nazwa nvarchar(255) NULL,
     Algorytm nvarchar(1500) NULL
 )
@@ -442,7 +472,7 @@ CREATE TABLE fkrSprDef_Kolumna (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
     UID_SprDef uniqueidentifier NOT NULL,
     RokObr nvarchar(10) NOT NULL,
-    Kolumna int NULL,
+    Kolumna smallint NULL,
     Nazwa nvarchar(255) NULL,
     Algorytm nvarchar(1500) NULL
 )

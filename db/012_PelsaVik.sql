@@ -70,7 +70,7 @@ GO
 -- MainUID; the customer's own item numbers and names (tslObceIndeksy), the standards an item meets (tslNormy) and
 -- the issuing warehouse's company data with its GS1 company prefix (NrJednKodujacej) that begins each SSCC.
 CREATE TABLE tblZamowienia (
-    UID nvarchar(38) NOT NULL PRIMARY KEY,
+    UID uniqueidentifier NOT NULL PRIMARY KEY,
     Nr int NOT NULL,
     NrZamKlienta nvarchar(50) NULL,
     Data datetime NOT NULL,
@@ -82,7 +82,7 @@ GO
 
 CREATE TABLE tblZamowieniaSzcz (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MainUID nvarchar(38) NOT NULL,
+    MainUID uniqueidentifier NOT NULL,
     WK smallint NOT NULL,
     Indeks nvarchar(30) NOT NULL,
     IndeksKlienta nvarchar(30) NULL,

@@ -850,17 +850,21 @@ BEGIN
     END IF;
 END $$
 GO
--- The register for a period (reports stw_KartotekaZ, JPK_ST_KR; summed by str_Zbiorcze): each card of the unit in the
+-- The register for a period by method (summed by str_Zbiorcze; str_Kart in 015_TELDARO_jpk.sql puts the methods of a card
+-- side by side): each card of the unit in the
 -- register during the months p_mod/p_rod to p_mdo/p_rdo, by each method it has values for, of the kinds beginning p_rodzaj,
 -- the user p_uz, the kind of asset p_typ (NULL both, 0 fixed, 1 intangible): value and depreciation at the start of the
 -- period, their increases and decreases in it (documents, acceptance, disposal), the depreciation and costs of the period,
--- and value, depreciation and net value at its end.
-CREATE OR REPLACE FUNCTION str_Kart(p_jk integer, p_mod integer, p_rod integer, p_mdo integer, p_rdo integer, p_rodzaj varchar = '',
+-- and value, depreciation and net value at its end; besides, the value at acceptance (InwP) and after its changes to the
+-- end (ZmInw), the depreciation before the register (UmStartu) and to the end (AmN), the costs not deductible (AmNKUP)
+-- and of the last month (AmKm) of the period, and the rate in force at its end (KodA, SposobA, StawkaA, ISA).
+CREATE OR REPLACE FUNCTION str_KartM(p_jk integer, p_mod integer, p_rod integer, p_mdo integer, p_rdo integer, p_rodzaj varchar = '',
     p_uz varchar = '', p_idkraju varchar = '', p_typ integer = NULL)
 RETURNS TABLE (UID uuid, Metoda smallint, NazwaM varchar, Rodzaj varchar, NazwaRodzaju varchar, NrKolejny integer, Numer varchar, Nazwa varchar,
     DataPrzychodu timestamp, DataRozchodu timestamp, SP varchar, SR varchar, Uz varchar, OE varchar, Typ boolean,
     InwPocz numeric, InwZw numeric, InwZmn numeric, InwKon numeric, UmPocz numeric, UmZw numeric, UmZmn numeric, UmKon numeric,
-    UmOkres numeric, AmOkres numeric, NettoKon numeric) LANGUAGE sql STABLE AS $$
+    UmOkres numeric, AmOkres numeric, NettoKon numeric, InwP numeric, ZmInw numeric, UmStartu numeric, AmN numeric, AmNKUP numeric,
+    AmKm numeric, KodA varchar, SposobA varchar, StawkaA numeric, ISA boolean) LANGUAGE sql STABLE AS $$
     WITH p AS (SELECT make_date(p_rod, p_mod, 1) AS od, make_date(p_rdo, p_mdo, 1) + interval '1 month' AS dod),
     w AS (
         SELECT k.*, m.n, p.od, p.dod,
@@ -881,7 +885,9 @@ RETURNS TABLE (UID uuid, Metoda smallint, NazwaM varchar, Rodzaj varchar, NazwaR
             COALESCE(SUM(LEAST(CASE w.n WHEN 0 THEN x.zminw WHEN 1 THEN x.zminw1 ELSE x.zminw2 END, 0)) FILTER (WHERE make_date(x.rok, x.miesiac, 1) >= w.od), 0) AS ziminus,
             COALESCE(SUM(CASE w.n WHEN 0 THEN x.zmum WHEN 1 THEN x.zmum1 ELSE x.zmum2 END) FILTER (WHERE make_date(x.rok, x.miesiac, 1) >= w.od), 0) AS zu,
             COALESCE(SUM(CASE w.n WHEN 0 THEN x.umorzenie WHEN 1 THEN x.umorzenie1 ELSE x.umorzenie2 END) FILTER (WHERE make_date(x.rok, x.miesiac, 1) >= w.od), 0) AS umo,
-            COALESCE(SUM(CASE w.n WHEN 0 THEN x.amortyzacja WHEN 1 THEN x.amortyzacja1 ELSE x.amortyzacja2 END) FILTER (WHERE make_date(x.rok, x.miesiac, 1) >= w.od), 0) AS amo
+            COALESCE(SUM(CASE w.n WHEN 0 THEN x.amortyzacja WHEN 1 THEN x.amortyzacja1 ELSE x.amortyzacja2 END) FILTER (WHERE make_date(x.rok, x.miesiac, 1) >= w.od), 0) AS amo,
+            COALESCE(SUM(CASE w.n WHEN 0 THEN x.amortyzacjan WHEN 1 THEN x.amortyzacjan1 ELSE x.amortyzacjan2 END) FILTER (WHERE make_date(x.rok, x.miesiac, 1) >= w.od), 0) AS amnkup,
+            COALESCE(SUM(CASE w.n WHEN 0 THEN x.amortyzacja WHEN 1 THEN x.amortyzacja1 ELSE x.amortyzacja2 END) FILTER (WHERE make_date(x.rok, x.miesiac, 1) = w.dod - interval '1 month'), 0) AS amkm
         FROM w LEFT JOIN stwnaliczenia x ON x.uid_stwkartoteka = w.uid AND make_date(x.rok, x.miesiac, 1) < w.dod
         GROUP BY w.uid, w.n
     ),
@@ -900,8 +906,14 @@ RETURNS TABLE (UID uuid, Metoda smallint, NazwaM varchar, Rodzaj varchar, NazwaR
         -LEAST(v.zu, 0) + CASE WHEN v.rozch THEN v.ums + v.um0 + v.umo + v.zu ELSE 0 END,
         CASE WHEN v.rozch THEN 0 ELSE v.ums + v.um0 + v.umo + v.zu END,
         v.umo, v.amo,
-        CASE WHEN v.rozch THEN 0 ELSE v.wart + v.zi0 + v.ziplus + v.ziminus - (v.ums + v.um0 + v.umo + v.zu) END
+        CASE WHEN v.rozch THEN 0 ELSE v.wart + v.zi0 + v.ziplus + v.ziminus - (v.ums + v.um0 + v.umo + v.zu) END,
+        v.wart, v.wart + v.zi0 + v.ziplus + v.ziminus, v.ums, v.ums + v.um0 + v.umo + v.zu, v.amnkup, v.amkm,
+        CASE v.n WHEN 0 THEN t.koda WHEN 1 THEN COALESCE(t.koda1, t.koda) ELSE COALESCE(t.koda2, t.koda) END,
+        CASE v.n WHEN 0 THEN t.sposoba WHEN 1 THEN COALESCE(t.sposoba1, t.sposoba) ELSE COALESCE(t.sposoba2, t.sposoba) END,
+        CASE v.n WHEN 0 THEN t.stawkaa WHEN 1 THEN COALESCE(t.stawkaa1, t.stawkaa) ELSE COALESCE(t.stawkaa2, t.stawkaa) END,
+        CASE v.n WHEN 0 THEN t.isa WHEN 1 THEN COALESCE(t.isa1, t.isa) ELSE COALESCE(t.isa2, t.isa) END
     FROM v LEFT JOIN stw_slrodzaj r ON r.rodzaj = v.rodzaj
+    LEFT JOIN LATERAL (SELECT * FROM stwstawki t WHERE t.uid_stwkartoteka = v.uid AND t.dataa < v.dod ORDER BY t.dataa DESC LIMIT 1) t ON true
     ORDER BY v.rodzaj, v.nrkolejny, v.n
 $$
 GO
@@ -915,7 +927,7 @@ LANGUAGE sql STABLE AS $$
     SELECT g.sym::varchar, COALESCE(MIN(gr.nazwa), MIN(pg.nazwa), MIN(r.nazwa))::varchar, k.metoda, MIN(k.nazwam)::varchar, COUNT(*),
         SUM(k.inwpocz), SUM(k.inwzw), SUM(k.inwzmn), SUM(k.inwkon), SUM(k.umpocz), SUM(k.umzw), SUM(k.umzmn), SUM(k.umkon),
         SUM(k.umokres), SUM(k.amokres), SUM(k.nettokon)
-    FROM str_Kart(p_jk, p_mod, p_rod, p_mdo, p_rdo, p_rodzaj, p_uz, p_idkraju, p_typ) k
+    FROM str_KartM(p_jk, p_mod, p_rod, p_mdo, p_rdo, p_rodzaj, p_uz, p_idkraju, p_typ) k
     CROSS JOIN LATERAL (SELECT CASE WHEN p_poziom IN (0, 1, 4) THEN left(k.rodzaj, 1) WHEN p_poziom = 2 THEN left(k.rodzaj, 2) ELSE k.rodzaj END AS sym) g
     LEFT JOIN stw_slgrupa gr ON p_poziom IN (0, 1, 4) AND gr.grupa = g.sym AND gr.typ = k.typ
     LEFT JOIN stw_slpodgrupa pg ON p_poziom = 2 AND pg.podgrupa = g.sym AND pg.typ = k.typ

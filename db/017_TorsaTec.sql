@@ -155,11 +155,12 @@ GO
 -- stock of a new delivery. An issue with no delivery named takes the quantity from the oldest deliveries of the item in
 -- the warehouse that still hold some, one line for each (the ID given is that of the last); with too little stock
 -- nothing is booked and an error is raised. A line naming its delivery (a correction, e.g. a tool given back with a
--- negative quantity) changes that delivery's stock by its quantity.
+-- negative quantity) changes that delivery's stock by its quantity. An ID passed in (the editor names its output
+-- parameter without OUTPUT) is not read.
 CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Add(id_dokmag integer, lp integer, wk integer, indeks varchar, id_dostawy integer,
     ilosc numeric, indeksklienta varchar, iloscklienta numeric, cenadok numeric, cenaewid numeric, upust numeric, vat varchar,
     stan numeric, nrzlecenia varchar, konto varchar, terminprzyddospoz timestamp, nrzezw varchar, idkrajupochtowaru varchar,
-    nrpartii varchar, opis varchar, aktualizacja timestamp, uzytkownik varchar, OUT id integer) LANGUAGE plpgsql AS $$
+    nrpartii varchar, opis varchar, aktualizacja timestamp, uzytkownik varchar, INOUT id integer DEFAULT NULL) LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE v_mag smallint; v_rodzaj smallint; v_reszta numeric; v_dost record; v_ile numeric; v_lp integer := lp;
 BEGIN
@@ -378,7 +379,7 @@ RETURNS TABLE (ID_DokMag integer, KodDok smallint, Symbol varchar, NrDokum varch
       AND (COALESCE(p_kodydok, '') = '' OR dm.koddok::text = ANY (string_to_array(replace(p_kodydok, ' ', ''), ',')))
       AND (COALESCE(p_nabywcy, '') = '' OR COALESCE(kl.idplatnika, kl.idodbiorcy)::text = ANY (string_to_array(replace(p_nabywcy, ' ', ''), ',')))
       AND (COALESCE(p_miejsca, '') = '' OR dm.idmiejscadost::text = ANY (string_to_array(replace(p_miejsca, ' ', ''), ',')))
-      AND (p_asortyment IS NULL OR (COALESCE(ko.asortyment, '') = p_asortyment::text) <> (p_pomin = 1))
+      AND (p_asortyment IS NULL OR (ko.asortyment::integer IS NOT DISTINCT FROM p_asortyment) <> (p_pomin = 1))
     ORDER BY CASE WHEN p_kolejnosc = 1 THEN ds.wk END, CASE WHEN p_kolejnosc = 1 THEN ds.indeks END,
         dm.datawystawienia, dm.nrdokum, ds.lp
 $$;

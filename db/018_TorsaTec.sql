@@ -148,23 +148,53 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDeklara
 GO
 
 -- 013's views of a sales document, widened with what 018's JPK_FA and KSeF exports read: the buyer's EU VAT status, the
--- split payment flag and the gross-price flag of the kind; by VAT rate the values before a correction, the values in the
--- warehouse's currency (at the document's rate), the advance-invoice flag of the rate's row (the document's own rows) and
--- the document's gross total. The result of a function can't change in place, so each is dropped and made again.
+-- split payment flag and the gross-price flag of the kind; by VAT rate the values after a correction beside those before it
+-- (018's callers take the change themselves: now less before), the values in the warehouse's currency (at the document's
+-- rate), the advance-invoice flag of the rate's row (the document's own rows) and the document's gross total; the document's
+-- totals (sp_DokSprz_Widok) are the change. The result of a function can't change in place, so each is dropped and made again.
+-- The document's KSeF number and JPK_V7 marks (customs procedure, voucher transfer, triangular deal, margin scheme) that
+-- F_OB_JPK_V7 reads through sp_DokSprz_Widok; the filed KSeF row and the EDI mark the sales list shows; an item's GTU code.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'nrksef')
+    ALTER TABLE tblDokSprz ADD NrKSeF varchar(50) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'id_deklaracji')
+    ALTER TABLE tblDokSprz ADD ID_Deklaracji int NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'edi')
+    ALTER TABLE tblDokSprz ADD EDI bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'proccelna')
+    ALTER TABLE tblDokSprz ADD ProcCelna bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'transbonu')
+    ALTER TABLE tblDokSprz ADD TransBonu bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'transtroj')
+    ALTER TABLE tblDokSprz ADD TransTroj bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'vatmarzatur')
+    ALTER TABLE tblDokSprz ADD VATMarzaTur bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'gtu')
+    ALTER TABLE tblKartOp ADD GTU varchar(10) NULL
+GO
+
 DROP FUNCTION IF EXISTS sp_DokSprz_Widok(integer);
 GO
 DROP FUNCTION IF EXISTS sp_DokSprzSzcz_VAT(integer, integer);
 GO
-CREATE OR REPLACE FUNCTION sp_DokSprzSzcz_VAT(id integer, tryb integer = 0) RETURNS TABLE (VAT varchar, Wartosc numeric, KwotaVAT numeric,
+CREATE OR REPLACE FUNCTION sp_DokSprzSzcz_VAT(id integer, tryb integer = 0, id2 integer = NULL) RETURNS TABLE (VAT varchar, Wartosc numeric, KwotaVAT numeric,
     WartoscZVAT numeric, WartoscBylo numeric, WartoscZVATBylo numeric, WartoscWalMag numeric, WartoscZVATWalMag numeric,
-    FaZal boolean, SumaFaktury numeric) LANGUAGE sql STABLE AS $$
+    FaZal boolean, SumaFaktury numeric, VATBylo varchar, WartoscByloWalMag numeric, WartoscZVATByloWalMag numeric,
+    SumaFakturyWalMag numeric) LANGUAGE sql STABLE AS $$
     SELECT x.vat, CASE WHEN x.brutto THEN x.b - x.kv ELSE x.n END, x.kv, CASE WHEN x.brutto THEN x.b ELSE x.n + x.kv END,
         x.nb, x.bb, ROUND((CASE WHEN x.brutto THEN x.b - x.kv ELSE x.n END) * x.kurs, 2), ROUND((CASE WHEN x.brutto THEN x.b ELSE x.n + x.kv END) * x.kurs, 2),
-        true, SUM(CASE WHEN x.brutto THEN x.b ELSE x.n + x.kv END) OVER ()
+        true, SUM(CASE WHEN x.brutto THEN x.b ELSE x.n + x.kv END) OVER (),
+        x.vat, ROUND(x.nb * x.kurs, 2), ROUND(x.bb * x.kurs, 2), ROUND(SUM(CASE WHEN x.brutto THEN x.b ELSE x.n + x.kv END) OVER () * x.kurs, 2)
     FROM (SELECT a.vat, a.brutto, a.n, a.b, a.nb, a.bb, a.kurs,
               CASE WHEN a.brutto THEN ROUND(a.b * a.r / (100 + a.r), 2) ELSE ROUND(a.n * a.r / 100, 2) END AS kv
           FROM (SELECT p.vat, COALESCE(t.zawszeodbrutto, false) AS brutto,
-                    SUM(p.wartosc - COALESCE(p.wartoscbylo, 0)) AS n, SUM(p.wartosczvat - COALESCE(p.wartosczvatbylo, 0)) AS b,
+                    SUM(p.wartosc) AS n, SUM(p.wartosczvat) AS b,
                     SUM(COALESCE(p.wartoscbylo, 0)) AS nb, SUM(COALESCE(p.wartosczvatbylo, 0)) AS bb,
                     COALESCE(MAX(k.kurs / NULLIF(k.przelicznik, 0)), 1) AS kurs,
                     CASE WHEN p.vat ~ '^[0-9]+([.,][0-9]+)?$' THEN replace(p.vat, ',', '.')::numeric ELSE 0 END AS r
@@ -186,7 +216,8 @@ CREATE OR REPLACE FUNCTION sp_DokSprz_Widok(id integer) RETURNS TABLE (ID intege
     Platnik_IDKraju varchar, Platnik_NIP varchar, Platnik_IDUKlienta varchar, Platnik_UID varchar,
     Odbiorca_Akronim varchar, Odbiorca_Nazwa varchar, Odbiorca_Ulica varchar, Odbiorca_KodPoczt varchar, Odbiorca_Miasto varchar,
     Odbiorca_IDKraju varchar, Odbiorca_UID varchar, Wartosc numeric, KwotaVAT numeric, WartoscZVAT numeric, Uzytkownik varchar,
-    PodatnikUE boolean, PP boolean, ZawszeOdBrutto boolean)
+    PodatnikUE boolean, PP boolean, ZawszeOdBrutto boolean, NrKSeF varchar, PodmPow boolean, ProcCelna boolean, TransBonu boolean,
+    TransTroj boolean, VATMarzaTur boolean)
 LANGUAGE sql STABLE AS $$
     SELECT d.id, d.rokobr::varchar, d.nr_mag, d.typ::varchar, t.nazwa, t.korekta, d.nrdokum::varchar, d.datawystawienia, d.datadostawy,
         d.terminzaplaty, d.sposobzaplaty::varchar, d.idplatnika, d.idodbiorcy, d.idwaluty::varchar, d.opis::varchar, d.zatw, d.datafisk,
@@ -196,13 +227,16 @@ LANGUAGE sql STABLE AS $$
         p.nip::varchar, p.id_uklienta::varchar, p.uid::varchar,
         o.akronim::varchar, o.nazwa_firmy::varchar, o.ulica::varchar, o.kod_pocztowy::varchar, o.miasto::varchar, o.idkraju::varchar,
         o.uid::varchar, v.n, v.kv, v.b, d.uzytkownik::varchar,
-        COALESCE(p.podatnikue, false), d.pp, COALESCE(t.zawszeodbrutto, false)
+        COALESCE(p.podatnikue, false), d.pp, COALESCE(t.zawszeodbrutto, false), d.nrksef::varchar, COALESCE(kp.podmpow, false),
+        COALESCE(d.proccelna, false), COALESCE(d.transbonu, false), COALESCE(d.transtroj, false), COALESCE(d.vatmarzatur, false)
     FROM tbldoksprz d
+    LEFT JOIN tblklienci kp ON kp.idodbiorcy = d.idplatnika
     LEFT JOIN Fn_TypyDokSprz() t ON t.typ = d.typ
     LEFT JOIN tslmagazyn m ON m.nr_mag = d.nr_mag
     LEFT JOIN LATERAL Fn_KlienciBiezDane(d.idplatnika, d.datawystawienia) p ON true
     LEFT JOIN LATERAL Fn_KlienciBiezDane(d.idodbiorcy, d.datawystawienia) o ON true
-    LEFT JOIN LATERAL (SELECT SUM(x.wartosc) AS n, SUM(x.kwotavat) AS kv, SUM(x.wartosczvat) AS b FROM sp_DokSprzSzcz_VAT(d.id) x) v ON true
+    LEFT JOIN LATERAL (SELECT SUM(x.wartosc - x.wartoscbylo) AS n, SUM(x.wartosczvat - x.wartosczvatbylo - x.wartosc + x.wartoscbylo) AS kv,
+                       SUM(x.wartosczvat - x.wartosczvatbylo) AS b FROM sp_DokSprzSzcz_VAT(d.id) x) v ON true
     WHERE d.id = $1
 $$;
 GO

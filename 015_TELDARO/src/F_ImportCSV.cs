@@ -248,9 +248,9 @@ namespace TELDARO
                         bool pierwszeWystapienie = true;
                         // Sequence numbers for cards without a mapped Numer column start one past
                         // the highest NrKolejny of the current context and rise by one per such
-                        // card. With MAX 41, the first card gets 42 and the next 43. An empty
-                        // table gives a database NULL here, and Convert.ToInt32 turns that into 0.
-                        var numerPoprzedniegoSTW = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select Max(NrKolejny)+1 from stwKartoteka WHERE JK={Convert.ToInt16(CommonInfo.CurrentIDContext)}"));
+                        // card. With MAX 41, the first card gets 42 and the next 43; in a unit
+                        // with no card yet the first gets 1.
+                        var numerPoprzedniegoSTW = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select ISNULL(Max(NrKolejny),0)+1 from stwKartoteka WHERE JK={Convert.ToInt16(CommonInfo.CurrentIDContext)}"));
                         while (reader.Peek() >= 0)
                         {
                             lblProgressInfo.Text = string.Format("Linia {0} z {1}", pbProgress.Value, intLiczbaLinii);

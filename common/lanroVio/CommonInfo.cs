@@ -171,6 +171,14 @@ public static partial class CommonInfo
         }
     }
 
+    /// <summary>The first column of the first row as T; default(T) when there is no row, the value is NULL or the query fails (shown).</summary>
+    public static T ReturnSingleValueFromSQL<T>(string sql, string connectionString = null)
+    {
+        object v = ReturnSingleValueFromSQL(sql, connectionString);
+        if (v == null || v == DBNull.Value) return default;
+        return (T)Convert.ChangeType(v, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), CultureInfo.InvariantCulture);
+    }
+
     /// <summary>Shows an SQL error with its number and the lines the server gave.</summary>
     public static void SQLErrorHandlerMsg(Exception ex)
     {

@@ -3,7 +3,7 @@ namespace sellaVex
     /// <summary>
     /// The programs' message boxes: plain notices, yes/no questions, errors, warnings and success notes.
     /// </summary>
-    public static class MsgBox
+    public partial class MsgBox
     {
         public static DialogResult Show(string text) => Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
 

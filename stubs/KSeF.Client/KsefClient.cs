@@ -33,7 +33,7 @@ namespace KSeF.Client
         /// <summary>Signs in for the context (the NIP the invoices are sent or fetched for) and keeps the access token.</summary>
         public async Task AuthenticateAsync(string contextNip)
         {
-            string token = await SendAsync(HttpMethod.Post, "auth", contextNip);
+            string token = await SendAsync(HttpMethod.Post, "auth", contextNip).ConfigureAwait(false);
             http.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
         }
 
@@ -49,14 +49,14 @@ namespace KSeF.Client
 
         /// <summary>The session's invoices with their status and KSeF numbers.</summary>
         public async Task<List<SessionInvoice>> GetSessionInvoicesAsync(string sessionReferenceNumber) =>
-            FromXml<List<SessionInvoice>>(await SendAsync(HttpMethod.Get, "sessions/" + sessionReferenceNumber + "/invoices", null));
+            FromXml<List<SessionInvoice>>(await SendAsync(HttpMethod.Get, "sessions/" + sessionReferenceNumber + "/invoices", null).ConfigureAwait(false));
 
         /// <summary>The invoice's XML as kept in KSeF.</summary>
         public Task<string> GetInvoiceAsync(string ksefNumber) => SendAsync(HttpMethod.Get, "invoices/" + ksefNumber, null);
 
         /// <summary>Metadata of the context's invoices matching the filters.</summary>
         public async Task<List<InvoiceSummary>> QueryInvoiceMetadataAsync(InvoiceQueryFilters filters) =>
-            FromXml<List<InvoiceSummary>>(await SendAsync(HttpMethod.Post, "invoices/query", ToXml(filters)));
+            FromXml<List<InvoiceSummary>>(await SendAsync(HttpMethod.Post, "invoices/query", ToXml(filters)).ConfigureAwait(false));
 
         private async Task<string> SendAsync(HttpMethod method, string path, string body)
         {

@@ -69,6 +69,13 @@ namespace Microsoft.Data.SqlClient
             }
             foreach (SqlParameter p in _parameters)
                 if (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) cmd.Parameters.Add(p.ToNpgsql());
+                // An output parameter named as a plain argument (EXEC proc @a, @ID with no OUTPUT) passes its value, as T-SQL does.
+                else if (p.Direction == ParameterDirection.Output && Regex.IsMatch(cmd.CommandText, "@" + Regex.Escape(p.ParameterName.TrimStart('@')) + @"\b", RegexOptions.IgnoreCase))
+                {
+                    var np = p.ToNpgsql();
+                    np.Direction = ParameterDirection.Input;
+                    cmd.Parameters.Add(np);
+                }
             if (_locals != null)
                 foreach (var p in _locals.Values) if (!_parameters.Contains(p.ParameterName)) cmd.Parameters.Add(p.ToNpgsql());
             // Text met more than once (a column's @NIP and REPLACE(@NIP, ...)) goes as varchar: PostgreSQL deduces no single type for "unknown" there.

@@ -39,9 +39,21 @@ namespace Suite.Tests
         }
 
         /// <summary>Runs a report of the program's F_PrintFR as its preview does (the template is a blank one) and gives its rows.</summary>
-        static DataTable Report(PrintFR.zest zest, Action<PrintFR> setUp)
+        static DataTable Report(PrintFR.zest zest, Action<PrintFR> setUp, string pdf = null)
         {
             var f = new PrintFR(zest);
+            // The PDF route asks where to save: its dialog is answered with the file given.
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dlg = (FileDialog)Field(f, "dlgSave");
+                if (typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg) is Form { Visible: true })
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).Text = pdf;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).PerformClick();
+                }
+            };
+            if (pdf != null) timer.Start();
             try
             {
                 Call(f, "F_PrintFR_Load", f, EventArgs.Empty);
@@ -49,7 +61,7 @@ namespace Suite.Tests
                 File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", CommonInfo.ModuleName), zest + ".frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
                 setUp(f);
                 var typ = typeof(PrintFR).GetNestedType("TypWydruku", BindingFlags.NonPublic);
-                Call(f, "LoadReport", Enum.Parse(typ, "Preview"));
+                Call(f, "LoadReport", Enum.Parse(typ, pdf == null ? "Preview" : "PDF"));
                 return (DataTable)Field(f, "qSzczegoly");
             }
             finally
@@ -122,6 +134,21 @@ namespace Suite.Tests
             var row = rows.AsEnumerable().Single(r => (string)r["grupa"] == "T16A");
             Assert.Equal(7m, Convert.ToDecimal(row["ilosc"]));
             Assert.Equal(87.5m, Convert.ToDecimal(row["kwota"]));
+        }
+
+        [Fact]
+        public void GroupReportSavedAsPdfHoldsItsRows()
+        {
+            var card = Card("T16A", "WK004", "00000081", 20m);
+            Doc(card, 1, 3, null, "T16U1", "2025-03-01");
+            var pdf = Path.Combine(Path.GetTempPath(), "braronix_grupy.pdf");
+            File.Delete(pdf);
+
+            Report(PrintFR.zest.ew_GrupyIlosc1, f => ((DateTimePicker)Field(f, "dtpNaDzien")).Value = new DateTime(2025, 3, 31), pdf);
+
+            var text = File.ReadAllText(pdf, System.Text.Encoding.GetEncoding("iso-8859-1"));
+            Assert.StartsWith("%PDF", text);
+            Assert.Contains("T16A", text);
         }
 
         [Fact]

@@ -95,6 +95,135 @@ public class GarsaRaTests
         }
     }
 
+    [Fact]
+    public void Generator_exports_a_template_and_the_wizard_upgrades_an_older_database_to_it()
+    {
+        string cs = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
+        string src = "h7s_" + Guid.NewGuid().ToString("N"), dst = "h7d_" + Guid.NewGuid().ToString("N");
+        string list = Path.Combine(Path.GetTempPath(), src + ".xml"), backup = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), src)).FullName;
+        void Sql(string db, string sql)
+        {
+            using var c = new Microsoft.Data.SqlClient.SqlConnection(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = db }.ConnectionString);
+            c.Open();
+            new Microsoft.Data.SqlClient.SqlCommand(sql, c).ExecuteNonQuery();
+        }
+        const string core = "CREATE TABLE toolSysVersion (ID int IDENTITY(1,1) PRIMARY KEY, NrGlowny int, NrPodrzedny_1 int, NrPodrzedny_2 int, DEL bit, Aktualizacja varchar(30));" +
+            "CREATE TABLE toolSysLicencja (NazwaMod varchar(50) PRIMARY KEY, NrLicencji varchar(50), TypLic char(1), DataLic datetime, NumerWersji varchar(20));" +
+            "CREATE TABLE toolSysUzytkownicy (Login varchar(50) PRIMARY KEY, Nazwa varchar(100), Typ char(1));";
+        string oldVars = Environment.GetEnvironmentVariable("LANROVIO_CONNECTIONS");
+        try
+        {
+            Sql("master", "CREATE DATABASE " + src);
+            Sql("master", "CREATE DATABASE " + dst);
+            Sql(src, core + "CREATE TABLE tblUmowy (ID int IDENTITY(1,1) PRIMARY KEY, Nazwa varchar(100) NOT NULL);" +
+                "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2026, 1, 0, 0, '01.01.2026');" +
+                "INSERT INTO toolSysUzytkownicy VALUES ('admin', 'Administrator', 'A')");
+            Sql(dst, core + "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2025, 6, 0, 0, '01.06.2025');" +
+                "INSERT INTO toolSysLicencja VALUES ('OBRONO', 'L-1', 'B', '20260101', '2025.6.0')");
+            var cfg = lanroVio.ConnectionStringConfig.Create();
+            foreach (var db in new[] { src, dst })
+                cfg.Connections.Add(new lanroVio.ConnectionString { Name = db, DataSource = "localhost", InitialCatalog = db, UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("admin", 2) });
+            cfg.LastConnection = src;
+            cfg.SaveToFile(list);
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", list);
+            File.Delete(GarsaRa.F_Main.TemplatePath);
+
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (_, _) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && seen.Add(x)).ToList())
+                {
+                    if (f is lanroVio.F_Login login)
+                    {
+                        All(login).Single(x => x.Name == "tbLogin").Text = "admin";
+                        All(login).Single(x => x.Name == "tbPassword").Text = "admin";
+                        ((Button)All(login).Single(x => x.Name == "btnOK")).PerformClick();
+                        continue;
+                    }
+                    var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string;
+                    boxes.Add(text ?? f.Text);
+                    f.DialogResult = text != null && text.Contains("?") ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            answer.Start();
+            void Wait(Func<bool> done)
+            {
+                for (var end = DateTime.Now.AddSeconds(120); !done() && DateTime.Now < end;) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.True(done(), string.Join(" | ", boxes));
+            }
+
+            // The generator: logs in, picks the database it was logged into, exports it into Template.p88db.
+            using var main = new GarsaRa.F_Main(true);
+            main.Show();
+            var next = (Button)All(main).Single(x => x.Name == "btnNext");
+            Assert.Equal(src, All(main).OfType<ComboBox>().Single(x => x.Name == "cbDatabases").SelectedItem);
+            next.PerformClick();
+            next.PerformClick();
+            Wait(() => next.Text == "&Zakończ");
+            Assert.Contains(GarsaRa.Schema.DatabaseSchema.Load(GarsaRa.F_Main.TemplatePath).Tables, x => x.Name == "tblumowy");
+
+            // The upgrade wizard, reached from the generator's menu.
+            main.ContextMenuStrip.Items[0].PerformClick();
+            Assert.Equal("GarsaRa", main.Text);
+            next.PerformClick();
+            var databases = All(main).OfType<CheckedListBox>().Single();
+            for (int i = 0; i < databases.Items.Count; i++)
+                databases.SetItemChecked(i, databases.Items[i].ToString() == dst);
+            next.PerformClick();
+            var backupPath = All(main).Single(x => x.Name == "tbPath");
+            backupPath.Text = backup;
+            next.PerformClick();
+            var versions = All(main).OfType<DataGridView>().Single();
+            Assert.Equal("2025.6.0", versions.Rows[0].Cells[1].Value);
+            next.PerformClick();
+            next.PerformClick();
+            Assert.Equal("&Wykonaj", next.Text);
+            next.PerformClick();
+            Wait(() => next.Text == "&Zakończ");
+            Assert.Contains("Schemat bazy danych został pomyślnie załadowany.", boxes);
+
+            using var c = new Microsoft.Data.SqlClient.SqlConnection(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = dst }.ConnectionString);
+            c.Open();
+            Assert.Equal(0, Convert.ToInt32(new Microsoft.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM tblUmowy", c).ExecuteScalar()));
+            Assert.Equal(2026, Convert.ToInt32(new Microsoft.Data.SqlClient.SqlCommand("SELECT NrGlowny FROM toolSysVersion WHERE DEL = 0", c).ExecuteScalar()));
+            Assert.Single(Directory.GetFiles(backup));
+            main.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", oldVars);
+            File.Delete(list);
+            Npgsql.NpgsqlConnection.ClearAllPools();
+            foreach (var db in new[] { src, dst })
+                Sql("master", "DROP DATABASE IF EXISTS " + db + " WITH (FORCE)");
+            Directory.Delete(backup, true);
+        }
+    }
+
+    [Fact]
+    public void Wizard_stays_on_its_info_step_while_there_is_no_template()
+    {
+        File.Delete(GarsaRa.F_Main.TemplatePath);
+        var info = new GarsaRa.Modyfikator.ModyfikatorInfo();
+        bool next = true;
+        string box = null;
+        using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+        answer.Tick += (_, _) =>
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && box == null).ToList())
+            {
+                box = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string ?? f.Text;
+                f.DialogResult = DialogResult.OK;
+            }
+        };
+        answer.Start();
+        next = info.CanGoNext();
+        Assert.False(next);
+        Assert.Equal("Nie znaleziono pliku szablonu.", box);
+    }
+
     private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
 
     private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => Nodes(n.Nodes).Prepend(n));

@@ -62,6 +62,7 @@ namespace Suite.Tests
                 Assert.Contains("PN;700", P88ObrNarzSettings.InicjalizujDokumenty(Mag));
                 Exec($"DELETE FROM tblKlienci WHERE IDOdbiorcy={Pracownik}");
                 Exec($"INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj, Aktualny, HasloDostepu) VALUES ({Pracownik}, 'Kowalski Jan', 'F', 1, 'RFID-4711')");
+                Exec("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Narzędzia', 1 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
                 Exec($"DELETE FROM tblKartOp WHERE WK=1 AND Indeks='{Narzedzie}'");
                 Exec($"INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Wycofany) VALUES (1, '{Narzedzie}', 'Wiertło 8 mm', 'szt', '23', 0)");
             }
@@ -71,7 +72,7 @@ namespace Suite.Tests
 
         static void Exec(string sql) => CommonInfo.ExecuteNonQuerySQL(sql);
 
-        static decimal Liczba(string sql) => Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL(sql) ?? 0m);
+        static decimal Liczba(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql) is object v && v != DBNull.Value ? Convert.ToDecimal(v) : 0m;
 
         /// <summary>A bought tool: a receipt (code 310) whose line is a delivery holding its quantity; gives the document's ID.</summary>
         static int Zakup(int ilosc, string dzien = "20260102")
@@ -228,24 +229,104 @@ namespace Suite.Tests
 
         static List<string> Pokaz(Func<List<string>> ruch) => ruch();
 
-        [Fact]
-        public void PurchaseOfAToolOpensOutsideTheMainWindowAndSavesItsHeader()
+        /// <summary>
+        /// The main window as after the login and the choice of the year (its splash answered), shown past the login (the
+        /// stock card it reads back from the settings is kept): the stock and find windows read its buttons' codes.
+        /// </summary>
+        static F_Main OknoGlowne()
         {
+            new FormSettingStore("F_Main").SetGlobalAppSettingValue("StoreCodeList", "PN;700|ZN;701|PZ;310");
+            P88ObrNarzSettings.BrakRoku = false;
+            F_Main main = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != main && b.Visible && !b.InvokeRequired).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            main = new F_Main(new string[0]);
+            typeof(F_Main).GetField("_loggedIn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
+            short wk = P88ObrNarzSettings.WK;
+            main.Show();
+            P88ObrNarzSettings.WK = wk;
+            return main;
+        }
+
+        [Fact]
+        public void FindToolShowsTheStoresStockAndWhoHoldsTheIssuedOnes()
+        {
+            Zakup(3);
+            Ruch(700, 701, true, 2);
+            decimal wStorze = NaStanie(), trzyma = UPracownika();
+
+            // As the main window's "Znajdź narzędzie": the tool's code typed in, Szukaj.
+            using var main = OknoGlowne();
+            using var f = new F_ZnajdzNarz();
+            f.Show();
+            f.Controls.Find("tbIdentyfikatorNarzedzia", true).Single().Text = Narzedzie;
+            ((Button)f.Controls.Find("btnSearch", true).Single()).PerformClick();
+
+            var wiersze = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().ToList();
+            Assert.Equal(wStorze, Convert.ToDecimal(wiersze.Single(r => Convert.ToInt32(r["Status"]) == 1)["Stan"]));
+            var pobrane = wiersze.Single(r => Convert.ToInt32(r["Status"]) == 2);
+            Assert.Equal(Pracownik, Convert.ToInt32(pobrane["IDODbiorcy"]));
+            Assert.Equal("Kowalski Jan", pobrane["Nazwa"]);
+            Assert.Equal(trzyma, Convert.ToDecimal(pobrane["Stan"]));
+        }
+
+        [Fact]
+        public void PurchaseOfAToolSavesItsLineAndTheToolShowsInTheStock()
+        {
+            decimal przed = NaStanie();
             var boxes = new List<string>();
             ElteTec.F_DokMagSzcz f = null;
+            ElteTec.F_DokMagSzcz_Add pozycja = null;
+            F_Main main = null;
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             var answered = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b != main && b.Visible && answered.Add(b)).ToList())
                 {
+                    if (box is ElteTec.F_DokMagSzcz_Add add)
+                    {
+                        // The line editor on the saved header: the tool typed in and left, the quantity and price, Save;
+                        // the editor comes back as a blank new line and is left with its exit button.
+                        pozycja = add;
+                        add.BeginInvoke(new Action(() =>
+                        {
+                            ((ComboBox)add.Controls.Find("cbWK", true).Single()).SelectedValue = (short)1;
+                            var indeks = add.Controls.Find("tbIndeks", true).Single();
+                            indeks.Text = Narzedzie;
+                            indeks.Focus();
+                            add.Controls.Find("tbIlosc", true).Single().Focus();
+                            add.Controls.Find("tbIlosc", true).Single().Text = "4";
+                            add.Controls.Find("tbCena", true).Single().Text = "40";
+                            ((ComboBox)add.Controls.Find("cbVAT", true).Single()).SelectedValue = "23";
+                            ((Button)add.Controls.Find("btnSave", true).Single()).PerformClick();
+                            ((Button)add.Controls.Find("btnExit", true).Single()).PerformClick();
+                        }));
+                        continue;
+                    }
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
                     box.DialogResult = DialogResult.Cancel;
                 }
             };
+            main = OknoGlowne();
             timer.Start();
+            decimal WNarzedziowni()
+            {
+                using var stany = new F_StanyNarz();
+                stany.LoadData();
+                var wiersz = ((System.Data.DataTable)Field(stany, "dt")).Rows.Cast<System.Data.DataRow>().SingleOrDefault(r => (string)r["Indeks"] == Narzedzie);
+                return wiersz == null ? 0m : Convert.ToDecimal(wiersz["StanNarz"]);
+            }
+            decimal wNarzedziowni = WNarzedziowni();
+
             // As the main window's "Zakup" opens a new one, then its Load and Shown; the supplier is typed in and the header saved.
             f = new ElteTec.F_DokMagSzcz(Mag, 310, "202601", -1, ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie);
+            int id;
             using (f)
             {
                 foreach (var m in new[] { "F_DokMagSzcz_Load", "F_DokMagSzcz_Shown" })
@@ -257,13 +338,23 @@ namespace Suite.Tests
                 f.Controls.Find("btnSaveHdrData", true).Single().Tag = 1;
                 typeof(ElteTec.F_DokMagSzcz).GetMethod("SaveHdrData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
 
-                // The line editor came up on the saved document (and was left), with no error.
-                Assert.Equal(new[] { "Pozycja dokumentu magazynowego" }, boxes);
-                var dok = CommonInfo.OpenSQLDataTable($"SELECT KodDok, IDOdbiorcy, NrDokum FROM tblDokMag WHERE ID={drv["ID"]}").Rows[0];
+                Assert.NotNull(pozycja);
+                Assert.Empty(boxes);
+                id = Convert.ToInt32(drv["ID"]);
+                var dok = CommonInfo.OpenSQLDataTable($"SELECT KodDok, IDOdbiorcy, NrDokum FROM tblDokMag WHERE ID={id}").Rows[0];
                 Assert.Equal(310, Convert.ToInt32(dok["KodDok"]));
                 Assert.Equal(Pracownik, Convert.ToInt32(dok["IDOdbiorcy"]));
                 Assert.StartsWith("PZ/", (string)dok["NrDokum"]);
             }
+            var linia = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Stan, CenaEwid, ID_Dostawy FROM tblDokMagSzcz WHERE ID_DokMag={id}").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(Narzedzie, linia["Indeks"]);
+            Assert.Equal(4m, Convert.ToDecimal(linia["Stan"]));
+            Assert.Equal(40m, Convert.ToDecimal(linia["CenaEwid"]));
+            Assert.Equal(przed + 4, NaStanie());
+
+            // The stock window, as the main window's "Stany narzędzi" opens it, shows the bought tools in the store.
+            using (main)
+                Assert.Equal(wNarzedziowni + 4, WNarzedziowni());
         }
 
         [Fact]
@@ -281,7 +372,7 @@ namespace Suite.Tests
             var answered = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && !b.InvokeRequired && answered.Add(b)).ToList())
                 {
                     if (box.GetType().Namespace == "FastReport") { box.Close(); continue; } // the preview
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);

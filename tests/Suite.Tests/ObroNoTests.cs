@@ -13,6 +13,12 @@ using F_HistoriaObiegu = ObroNo::ObroNo.F_HistoriaObiegu;
 using F_JK_BankiWlasne_RejSzcz_Add = ObroNo::TorsaTec.F_JK_BankiWlasne_RejSzcz_Add;
 using F_RejestrP_Add = ObroNo::ObroNo.F_RejestrP_Add;
 using F_DokFirmy = ObroNo::ObroNo.F_DokFirmy;
+using F_ImportRRObrot = ObroNo::ObroNo.F_ImportRRObrot;
+using F_ToDoList = ObroNo::ObroNo.F_ToDoList;
+using F_AnalizaPlatnosci = ObroNo::TorsaTec.F_AnalizaPlatnosci;
+using F_Przelewy_Zapis = ObroNo::TorsaTec.F_Przelewy_Zapis;
+using F_RejestrVATkp = ObroNo::TorsaTec.F_RejestrVATkp;
+using F_RejestrVATkp_AddFull = ObroNo::TorsaTec.F_RejestrVATkp_AddFull;
 
 namespace Suite.Tests
 {
@@ -48,7 +54,7 @@ namespace Suite.Tests
         static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
 
         /// <summary>Runs action; every message box that comes up meanwhile is answered (a question with No) and its text kept.</summary>
-        static List<string> ZKomunikatami(Action action)
+        static List<string> ZKomunikatami(Action action, DialogResult pytanie = DialogResult.No)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
@@ -60,7 +66,7 @@ namespace Suite.Tests
                 {
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
                     boxes.Add(text ?? box.Text);
-                    box.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
+                    box.DialogResult = text != null && text.Contains("?") ? pytanie : DialogResult.OK;
                 }
             };
             timer.Start();
@@ -254,6 +260,224 @@ namespace Suite.Tests
             var wiersz = dt.Select($"ID={id}").Single();
             Assert.Equal("Umowa najmu", wiersz["Nazwa"]);
             Assert.Equal(2, Convert.ToInt32(wiersz["IleObrazow"]));
+        }
+            static T Ctl<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        [Fact]
+        public void FarmerInvoicesOfTheWarehouse_AreFiledInTheIncomingAndPurchaseVatRegisters()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) VALUES (71, 'Skup')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Nazwa, Rodzaj, FnDok, VatRyczalt) VALUES (71, 5, 'Faktura RR', 1, 1, '7')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR) VALUES (1, 'RR', 'Faktura RR', 1, 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrUzytk (JK, Nazwa, Del) VALUES (1, 'Księgowość RR', 0)");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy) VALUES ('Jan Rolnik', 'Wiejska 1', 'Kozy', '43-340'); SELECT SCOPE_IDENTITY()"));
+            int idDok = Convert.ToInt32(Scalar($"INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, NrFaktury, DataWystawienia, IDOdbiorcy, SposobZaplaty, TerminZaplaty) VALUES (71, 5, 'RR/1', 'RR/1/2026', '20260112', {idKl}, 'przelew', '20260126'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaDok, Upust, VAT) VALUES ({idDok}, 1, 1, 'ZBOZE', 10, 100, 0, '7')");
+            try
+            {
+                using var f = new F_ImportRRObrot("202601");
+                var boxes = ZKomunikatami(f.Show);
+                Ctl<RadioButton>(f, "rbNowy").Checked = true;
+                Ctl<ComboBox>(f, "cbMagazyn").SelectedValue = (short)71;
+                var kod = Ctl<ComboBox>(f, "cbKodDok");
+                typeof(F_ImportRRObrot).GetMethod("Open_tslKodyDok", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null); // as choosing the warehouse does
+                kod.SelectedValue = (short)5;
+                Ctl<ComboBox>(f, "cbDoKogo").SelectedIndex = ((DataTable)Ctl<ComboBox>(f, "cbDoKogo").DataSource).AsEnumerable().ToList().FindIndex(r => (string)r["Nazwa"] == "Księgowość RR");
+                Ctl<ComboBox>(f, "cbTypDok").SelectedValue = Convert.ToInt32(Scalar("SELECT ID FROM tslRejestrTD WHERE Symbol='RR'"));
+                Ctl<DateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 1, 1);
+                Ctl<DateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 1, 31);
+                boxes.AddRange(ZKomunikatami(Ctl<Button>(f, "btnSave").PerformClick));
+                Assert.Empty(boxes.Where(b => b != f.Text));
+
+                var rej = CommonInfo.OpenSQLDataTable("SELECT P.ID, P.Nazwa, P.Kontrahent, V.Kwota, S.Kwota AS Netto, S.KwotaVAT, S.VAT FROM tblRejestrP P JOIN tblRejestrVat V ON V.ID_RejestrP = P.ID JOIN tblRejestrVatSzcz S ON S.ID_RejestrVAT = P.ID WHERE P.Dokument = 'RR/1/2026'").Rows;
+                Assert.Equal(1, rej.Count);
+                Assert.Equal("Jan Rolnik", rej[0]["Nazwa"]);
+                Assert.Equal(idKl, Convert.ToInt32(rej[0]["Kontrahent"]));
+                Assert.Equal(1070.00M, Convert.ToDecimal(rej[0]["Kwota"]));
+                Assert.Equal(1000.00M, Convert.ToDecimal(rej[0]["Netto"]));
+                Assert.Equal(70.00M, Convert.ToDecimal(rej[0]["KwotaVAT"]));
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa = 'Księgowość RR'");
+            }
+        }
+            [Fact]
+        public void LetterHandedToTheLoginsSecretariatUser_IsOnItsToDoListUntilDone()
+        {
+            int idSek = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Del) VALUES (1, 'Sekretariat ToDo', 1, 0); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrUzytk2Login (ID_Uzytkownika, LoginName, Domyslny) VALUES ({idSek}, 'admin', 1)");
+            int idDok = Convert.ToInt32(Scalar("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, DniOdp) VALUES (1, '202601', 31, '20260105', 'Wezwanie 31', 14); SELECT SCOPE_IDENTITY()"));
+            var przekaz = typeof(F_ToDoList).Assembly.GetType("ObroNo.P88SekretariatHelperClass").GetMethod("Przekaz_Dokument");
+            try
+            {
+                Assert.True((bool)przekaz.Invoke(null, new object[] { idDok, idSek, -1 }));
+                using var f = new F_ToDoList();
+                var boxes = ZKomunikatami(f.Show);
+                Assert.DoesNotContain(boxes, b => b != f.Text); // no message besides the form
+                var lista = Pole<DataGridView>(f, "dgKorespondencja");
+                var wiersz = lista.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["ID"] == idDok);
+                Assert.Equal(new DateTime(2026, 1, 19), ((DataRowView)wiersz.DataBoundItem)["OstatecznyTermin"]);
+
+                lista.ClearSelection();
+                wiersz.Selected = true;
+                boxes = ZKomunikatami(Pole<ToolStripButton>(f, "btnDone").PerformClick, DialogResult.Yes);
+                Assert.Equal(new[] { "Czy zakończyć obieg dokumentów zaznaczone dokumenty jako załatwione?" }, boxes);
+                Assert.Equal("admin", Scalar($"SELECT LoginUzytkZak FROM tblRejestrP WHERE ID={idDok} AND DataZak IS NOT NULL"));
+                Assert.Equal("admin", Scalar($"SELECT LoginUzytkZak FROM tblRejestrP_UzytkDW WHERE ID_RejestrP={idDok} AND DataZak IS NOT NULL"));
+                Assert.DoesNotContain(Pole<DataGridView>(f, "dgKorespondencja").Rows.Cast<DataGridViewRow>(), r => (int)((DataRowView)r.DataBoundItem)["ID"] == idDok);
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk2Login WHERE ID_Uzytkownika={idSek}");
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk WHERE ID={idSek}");
+            }
+        }
+            [Fact]
+        public void PayablesAgeing_ShowsWhatIsLeftToPayByMonthAndByDueDay()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202603', 0, '20260301', '20260331')");
+            int idDok = Convert.ToInt32(Scalar("INSERT INTO tblRejestrP (JK, RokObr, PozDz, Dokument) VALUES (1, '202603', 1, 'FV/3/2026'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, Kwota, TerminZaplaty) VALUES ({idDok}, 500, '20260320')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatWplaty (ID_RejestrVAT, Kwota, DataWplaty) VALUES ({idDok}, 200, '20260310')");
+            int idDok2 = Convert.ToInt32(Scalar("INSERT INTO tblRejestrP (JK, RokObr, PozDz, Dokument) VALUES (1, '202603', 2, 'FV/4/2026'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, Kwota, TerminZaplaty) VALUES ({idDok2}, 100, '20260325')");
+
+            using var f = new F_AnalizaPlatnosci();
+            Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text); // no message besides the form
+            Pole<ToolStripComboBox>(f, "tscbOkresSpraw").ComboBox.SelectedValue = "202603";
+            f.LoadData();
+            var miesiace = Pole<DataGridView>(f, "dgMiesiac");
+            var marzec = (DataRowView)miesiace.Rows.Cast<DataGridViewRow>().Single().DataBoundItem;
+            Assert.Equal(3, Convert.ToInt32(marzec["Miesiac"]));
+            Assert.Equal(400M, Convert.ToDecimal(marzec["DoZaplaty"]));
+
+            Pole<TabControl>(f, "tabCtrl").SelectedTab = Pole<TabPage>(f, "tabPgMonth");
+            f.LoadData();
+            var dni = Pole<DataGridView>(f, "dgDni").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).ToList();
+            Assert.Equal(new[] { (new DateTime(2026, 3, 20), 300M), (new DateTime(2026, 3, 25), 100M) },
+                dni.Select(r => ((DateTime)r["TerminZaplaty"], Convert.ToDecimal(r["DoZaplaty"]))));
+        }
+            [Fact]
+        public void TransfersAreWrittenToAnElixirFileFromTheChosenOwnAccount()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto) VALUES (9, 1, 'Bank Przelewów', '61 1090 1014 0000 0712 1981 2874')");
+            CommonInfo.CompanyName = "Firma \"Testowa\", Sp. z o.o.";
+            CommonInfo.CompanyStreet = "Polna 1";
+            CommonInfo.CompanyCity = "00-950 Warszawa";
+            var przelewy = new DataTable();
+            foreach (var c in new[] { "Konto", "NazwaKlienta_1", "NazwaKlienta_2", "AdresKlienta_1", "AdresKlienta_2", "Tytul_1", "Tytul_2", "Tytul_3", "Tytul_4", "SWIFT", "IDKraju", "Waluta" })
+                przelewy.Columns.Add(c, typeof(string));
+            przelewy.Columns.Add("Kwota", typeof(decimal));
+            przelewy.Columns.Add("Termin", typeof(DateTime));
+            przelewy.Rows.Add("27 1140 2004 0000 3002 0135 5387", "Dostawca", "", "Leśna 2", "30-001 Kraków", "FV/7/2026", "", "", "", "", "PL", "PLN", 1234.56M, new DateTime(2026, 1, 20));
+            string plik = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "obrono_" + Guid.NewGuid().ToString("N"))).FullName, "przel.pli");
+
+            using var f = new F_Przelewy_Zapis(przelewy, true);
+            Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text); // no message besides the form
+            Ctl<ComboBox>(f, "cbFormat").SelectedItem = "ELIXIR-0";
+            Ctl<ComboBox>(f, "cbKodowanie").SelectedIndex = 0;
+            Ctl<ComboBox>(f, "cbBank").SelectedValue = 9;
+            using var zapis = new System.Windows.Forms.Timer { Interval = 100 };
+            zapis.Tick += (_, _) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x != f);
+                if (dialog == null) return;
+                zapis.Stop();
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+                All(dialog).OfType<ComboBox>().First(x => x.Visible && x.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                All(dialog).OfType<Button>().Single(x => x.Text.Replace("&", "") == "Save").PerformClick();
+            };
+            zapis.Start();
+            Ctl<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal("110,20260120,123456,10901014,0,61109010140000071219812874,27114020040000300201355387,Firma  Testowa   Sp. z o.o.||Polna 1|00-950 Warszawa,Dostawca||Leśna 2|30-001 Kraków,0,11402004,FV/7/2026|||,,,51,",
+                File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(Ctl<ComboBox>(f, "cbKodowanie").Text)).Single());
+        }
+            [Fact]
+        public void InvoiceReceivedInKSeF_IsTakenIntoThePurchaseVatRegister()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string url = $"http://localhost:{port}/ksef/";
+            Environment.SetEnvironmentVariable("KSEF_API_URL", url);
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            var psi = new ProcessStartInfo("mono", $"stubs/KSeF.Client/Service/bin/Debug/KsefService.exe \"{Path.Combine(Path.GetTempPath(), "obrono-ksef-" + port)}\"")
+            { WorkingDirectory = dir.FullName, UseShellExecute = false, RedirectStandardInput = true };
+            psi.EnvironmentVariables["KSEF_API_URL"] = url;
+            using var service = Process.Start(psi);
+            try
+            {
+                string nrKSeF = null;
+                for (int i = 0; i < 100 && nrKSeF == null; i++)
+                {
+                    try
+                    {
+                        using var k = new KSeF.Client.KsefClient();
+                        k.AuthenticateAsync("5260250274").GetAwaiter().GetResult();
+                        string sesja = k.OpenSessionAsync().GetAwaiter().GetResult();
+                        k.SendInvoiceAsync(sesja, File.ReadAllText(ZapiszFakture("5260250274", "FV/KSEF/1", 246.00M))).GetAwaiter().GetResult();
+                        k.CloseSessionAsync(sesja).GetAwaiter().GetResult();
+                        nrKSeF = k.GetSessionInvoicesAsync(sesja).GetAwaiter().GetResult().Single().KsefNumber;
+                    }
+                    catch (HttpRequestException) { Thread.Sleep(100); }
+                }
+                Assert.NotNull(nrKSeF);
+                int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ) VALUES ('Dostawca KSeF', '526-025-02-74', '5260250274'); SELECT SCOPE_IDENTITY()"));
+                CommonInfo.CompanyVatID = "123-456-32-18";
+                CommonInfo.CompanyInternalID = string.Empty;
+
+                using var rejestr = new F_RejestrVATkp();
+                // Its loading without its showing: shown maximized on a small screen, Mono's tool strip moves the period's combo
+                // box into the overflow and drops its list; the combo box takes the form's binding context as on the screen.
+                var okres = Pole<ToolStripComboBox>(rejestr, "tscbOkresSpraw");
+                okres.ComboBox.BindingContext = rejestr.BindingContext;
+                typeof(F_RejestrVATkp).GetMethod("F_RejestrVATkp_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty });
+                okres.ComboBox.SelectedValue = "202601";
+                var boxes = new List<string>();
+                var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                var koniec = DateTime.Now.AddSeconds(60);
+                using var obsluga = new System.Windows.Forms.Timer { Interval = 100 };
+                obsluga.Tick += (_, _) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                    {
+                        if (DateTime.Now > koniec) { f.DialogResult = DialogResult.Cancel; continue; } // never hang
+                        if (!seen.Add(f)) continue;
+                        if (f is F_ListaFakturKSeF)
+                        {
+                            Ctl<DateTimePicker>(f, "dtpOd").Value = new DateTime(2026, 1, 1);
+                            Ctl<Button>(f, "btnPobierz").PerformClick();
+                            var grid = f.Controls.OfType<DataGridView>().Single();
+                            grid.ClearSelection();
+                            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["KsefNumber"] == nrKSeF).Selected = true;
+                            Ctl<Button>(f, "btnOK").PerformClick();
+                            continue;
+                        }
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
+                        boxes.Add(text ?? f.Text);
+                        f.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
+                    }
+                };
+                obsluga.Start();
+                typeof(F_RejestrVATkp).GetMethod("btnAdd_DodajIZalozDziennikKSEFGate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                using var dodaj = Application.OpenForms.OfType<F_RejestrVATkp_AddFull>().Single();
+                // The register's add form opens filled from the invoice fetched from KSeF and kept in tblDeklaracje.
+                Assert.Equal("FV/KSEF/1", Pole<string>(dodaj, "_nrDokumentu"));
+                Assert.Equal(idKl, Pole<int>(dodaj, "_IDOdbiorcy"));
+                Assert.Equal(nrKSeF, Pole<string>(dodaj, "_ksefNumber"));
+                Assert.Contains("FV/KSEF/1", (string)Scalar($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={Pole<int>(dodaj, "_ID_Deklaracji")}"));
+            }
+            finally
+            {
+                service.Kill();
+            }
         }
     }
 }

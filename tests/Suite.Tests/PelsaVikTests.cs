@@ -101,6 +101,22 @@ namespace Suite.Tests
             Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMagSzczPal")));
         }
 
+        [Fact]
+        public void QuantityPrompt_PlusStopsAtTheStockAndMinusAtZero()
+        {
+            // As the label screens ask for a quantity: default 2 of a stock of 5, whole pieces, no negatives, no scale.
+            using var f = new F_PodajIlosc(2m, 5m, 0, false, false);
+            f.Show();
+            for (int i = 0; i < 4; i++) Pole<Button>(f, "btnIloscPlus").PerformClick();
+            Assert.Equal(5m, f.PodajIlosc);
+            for (int i = 0; i < 7; i++) Pole<Button>(f, "btnIloscMinus").PerformClick();
+            Assert.Equal(0m, f.PodajIlosc);
+            Pole<TextBox>(f, "tbIlosc").Text = "3";
+            Pole<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(3m, f.PodajIlosc);
+        }
+
         static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         [Fact]
@@ -218,8 +234,8 @@ namespace Suite.Tests
                 "INSERT INTO tslMagazyn (Nr_Mag, Nazwa, NazwaFirmy, Ulica, Kod_Pocztowy, Miasto, NrJednKodujacej) VALUES (1, 'Główny', 'Nadawca SA', 'Leśna', '00-001', 'Warszawa', '0590123412')",
                 "INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Ulica, Kod_Pocztowy, Miasto, Rodzaj, Aktualny) VALUES (700, 'Odbiorca Sp. z o.o.', 'Polna 1', '30-001', 'Kraków', 'F', 1)",
                 "INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, KodKreskowy, OpZb_IloscNaWarstwie, OpZb_IloscWarstwNaPal) VALUES (1, 'SSCC-1', 'Sok jabłkowy', 'szt', '5909990001112', 10, 6)",
-                "INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy) VALUES ('z-501', 501, '20260105', 3, 700)",
-                "INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, Ilosc) VALUES ('z-501', 1, 'SSCC-1', 120)",
+                "INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy) VALUES ('a0000000-0000-0000-0000-000000000501', 501, '20260105', 3, 700)",
+                "INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, Ilosc) VALUES ('a0000000-0000-0000-0000-000000000501', 1, 'SSCC-1', 120)",
             })
                 CommonInfo.ExecuteNonQuerySQL(sql);
             FormSettingStore.SetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", "Ostatni numer palety logistycznej", CommonInfo.ConnectionString, 41, -1);

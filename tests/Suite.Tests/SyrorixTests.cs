@@ -39,7 +39,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Shows the dialog modally, doing each step once the one before is done and answering every message box; returns the boxes' texts.</summary>
-        static List<string> Run(Form dialog, string dialogType, Action show, params Func<Form, bool>[] steps)
+        internal static List<string> Run(Form dialog, string dialogType, Action show, params Func<Form, bool>[] steps)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
@@ -67,8 +67,11 @@ namespace Suite.Tests
                     }));
                 }
                 if (watch.Elapsed > TimeSpan.FromSeconds(60))
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                    foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    {
+                        f.AutoValidate = AutoValidate.Disable;
                         f.Close();
+                    }
             };
             timer.Start();
             show();
@@ -76,7 +79,7 @@ namespace Suite.Tests
             return boxes;
         }
 
-        static void Invoke(object form, string method) =>
+        internal static void Invoke(object form, string method) =>
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
         /// <summary>
@@ -95,9 +98,9 @@ namespace Suite.Tests
             }
         }
 
-        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        internal static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-        static int Count(string sql) => Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(sql));
+        internal static int Count(string sql) => Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(sql));
 
         [Fact]
         public void PostingImportFields_AreAllFilledAndNamedOnce()
@@ -280,6 +283,44 @@ namespace Suite.Tests
                 Assert.Equal(rejestr ? 0 : 1, boxes.Count(b => b.Contains("Nie wszystkie pola")));
                 Assert.Equal(rejestr ? 1 : 0, Count("SELECT COUNT(*) FROM fktRejestr WHERE JK=1 AND NRej=3 AND Faktura='FV/9/2026' AND VatOkrSpr='202601'"));
             }
+        }
+
+        [Fact]
+        public void Vouchers_ANewVoucherTakesTheNextNumberOfItsTypeInTheBatch()
+        {
+            var p = ApprovedBatch(false);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktPaczki SET DataZatw=NULL WHERE UID='{p}'; UPDATE fktDowodyKs SET NrDow='01-FV-3', Typ='FV' WHERE UID_fktPaczki='{p}'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTypyDow; DELETE FROM fksNumeracjaDow; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FV', 'Faktury'), ('KP', 'Kasa')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET NumDow=1 WHERE JK=1");
+            try
+            {
+                using var f = new F_Dokumenty_Add(p, Guid.Empty);
+                string nr = null;
+                Run(f, "F_Dokumenty_Add", () => f.ShowDialog(),
+                    x =>
+                    {
+                        if (Field<TextBox>(x, "tbNrDow").DataBindings.Count == 0)
+                            return false;
+                        Field<ComboBox>(x, "cbTyp").SelectedValue = "FV";
+                        Invoke(x, "cbTyp_Leave");
+                        nr = Field<TextBox>(x, "tbNrDow").Text;
+                        return true;
+                    },
+                    x => { x.Close(); return true; });
+                Assert.Equal("01-FV-4", nr);
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET NumDow=0 WHERE JK=1");
+            }
+        }
+
+        [Fact]
+        public void Batches_TheUnitListSelectsTheCurrentUnit()
+        {
+            using var f = new F_Paczki();
+            f.Show();
+            Assert.Equal((short)1, Field<ComboBox>(f, "cbJedn").SelectedValue);
         }
 
         [Fact]

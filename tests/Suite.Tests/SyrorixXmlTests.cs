@@ -377,6 +377,122 @@ namespace Suite.Tests
             Assert.NotEqual(DialogResult.OK, f.DialogResult);
             Assert.Equal(before, (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={id}"));
         }
+        /// <summary>Unit 1 (tax office 1471 or none) with its JPK_V7 algorithm of version 22 (register 1's sales at 23% into K_19/K_20,
+        /// register 2's purchases into K_42/K_43) and an invoice of each in the registers of 202601.</summary>
+        static void RegistersV7(bool taxOffice)
+        {
+            Books(taxOffice);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktVat7");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, K, V, Typ, Rejestry, StawkiVAT) VALUES (1, 'V7', 22, 1, 19, 20, 1, '1', '23')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, K, V, Typ, Rejestry) VALUES (1, 'V7', 22, 2, 42, 43, 2, '2')");
+            foreach (var (rejestr, dowod, netto, vat) in new[] { (1, "FV/1", "100", "23"), (2, "FZ/7", "200", "46") })
+            {
+                Guid uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (UID, JK, NRej, VatOkrSpr, Faktura, DataWystawienia) VALUES ('{uid}', 1, {rejestr}, '202601', '{dowod}', '20251215')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) VALUES ('{uid}', '23', {netto}, {vat})");
+            }
+        }
+
+        /// <summary>Runs the JPK_V7 calculation of unit 1 for December 2025 from the registers of 202601.</summary>
+        static List<string> AddV7(F_JPK_V7_Add f) => Run(f, x =>
+        {
+            if (Find(x, "tbRok").Text.Length == 0)
+                return false;
+            Find(x, "tbRok").Text = "2025";
+            Find(x, "tbMies").Text = "12";
+            ((ComboBox)Find(x, "cbOkrOd")).SelectedValue = "202601";
+            return Click(x, "btnSave");
+        }, x => x.DialogResult == DialogResult.OK || Click(x, "btnExit"));
+
+        [Fact]
+        public void JpkV7_TheRegistersOfAPeriodGoIntoTheFileAndTheSurplusIsCarriedForward()
+        {
+            RegistersV7(taxOffice: true);
+            using var f = new F_JPK_V7_Add(1);
+            var boxes = AddV7(f);
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={f.ID}").Rows[0];
+            Assert.Equal(("JPK_V7M", "25M12", 22), ((string)row["Typ"], (string)row["Okres"], Convert.ToInt32(row["Wersja"])));
+            var plik = new lanroVio.XmlSerializer<JPK_V7M_2.JPK_V7M>().Deserialize(new StringReader((string)row["Zawartosc"]));
+            Assert.Equal(("1471", "1112223344"), (plik.Naglowek.KodUrzedu, plik.Podmiot1.OsobaNiefizyczna.NIP));
+            var sprzedaz = plik.Ewidencja.SprzedazWiersz.Single();
+            Assert.Equal(("FV/1", (decimal?)100m, (decimal?)23m), (sprzedaz.DowodSprzedazy, sprzedaz.K_19, sprzedaz.K_20));
+            var zakup = plik.Ewidencja.ZakupWiersz.Single();
+            Assert.Equal(("FZ/7", (decimal?)200m, (decimal?)46m), (zakup.DowodZakupu, zakup.K_42, zakup.K_43));
+            var poz = plik.Deklaracja.PozycjeSzczegolowe;
+            // Output tax 23 against input tax 46: nothing to pay, a surplus of 23 carried forward.
+            Assert.Equal((23, 46, 0, 23, 23), (poz.P_38, poz.P_48, poz.P_51, poz.P_53, poz.P_62));
+        }
+
+        [Fact]
+        public void JpkV7_WithoutTheTaxOfficeCodeStoresNothing()
+        {
+            RegistersV7(taxOffice: false);
+            using var f = new F_JPK_V7_Add(1);
+            var boxes = AddV7(f);
+
+            Assert.Contains(boxes, b => b.Contains("Brak kodu urzędu skarbowego"));
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            Assert.Equal(0, Declarations());
+        }
+
+        /// <summary>The file of V7 with a declaration part: a surplus of input tax (P_53 = 200) carried forward.</summary>
+        static JPK_V7M_2.JPK_V7M V7Nadwyzka()
+        {
+            var plik = V7(("FV/1/12", 435m, 100m));
+            plik.Deklaracja = new JPK_V7M_2.TDeklaracja
+            {
+                NaglowekDekl = new JPK_V7M_2.TNaglowekDekl(),
+                PozycjeSzczegolowe = new JPK_V7M_2.TPozycjeSzczegolowe { P_19 = 435, P_20 = 100, P_37 = 435, P_38 = 100, P_42 = 1304, P_43 = 300, P_48 = 300, P_51 = 0, P_53 = 200, P_62 = 200 },
+                Pouczenia = 1
+            };
+            return plik;
+        }
+
+        [Fact]
+        public void JpkV7Edit_TheEditedRefundIsWrittenBackIntoTheStoredFile()
+        {
+            int id = StoredV7(22, V7Nadwyzka());
+            using var f = new F_JPK_V7_Edit(1, id);
+            var boxes = Run(f, x =>
+            {
+                if (Find(x, "P_53").Text != "200")
+                    return false;
+                Find(x, "tbTelefon").Text = "221234567";
+                Find(x, "P_54").Text = "150";
+                ((RadioButton)Find(x, "ch56")).Checked = true;
+                return Click(x, "btnSave");
+            });
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={id}").Rows[0];
+            Assert.Equal("admin", row["Uzytkownik"]);
+            var plik = new lanroVio.XmlSerializer<JPK_V7M_2.JPK_V7M>().Deserialize(new StringReader((string)row["Zawartosc"]));
+            var poz = plik.Deklaracja.PozycjeSzczegolowe;
+            // 150 of the surplus of 200 refunded in 25 days, the rest carried forward; the rest of the file as it was.
+            Assert.Equal((150, (byte?)1, (byte?)null, 50), (poz.P_54, poz.P_56, poz.P_55, poz.P_62));
+            Assert.Equal((200, 100, 300), (poz.P_53, poz.P_38, poz.P_48));
+            Assert.Equal("221234567", plik.Podmiot1.OsobaNiefizyczna.Telefon);
+            Assert.Equal(("1471", (byte)1), (plik.Naglowek.KodUrzedu, plik.Naglowek.CelZlozenia.Value));
+            Assert.Single(plik.Ewidencja.SprzedazWiersz);
+        }
+
+        [Fact]
+        public void JpkV7Edit_AFileOfAnUnknownVersionIsNotOpenedNorChanged()
+        {
+            int id = StoredV7(20, V7Nadwyzka());
+            string before = (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={id}");
+            using var f = new F_JPK_V7_Edit(1, id);
+            var boxes = Run(f);
+
+            Assert.Contains(boxes, b => b.Contains("wersji 20 nie jest wspierana"));
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            Assert.Equal(before, (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={id}"));
+        }
+
         /// <summary>Unit 1's VAT-7 algorithm (sales at 23% into K_19/K_20, register 2's purchases into K_45/K_46) and two invoices of 202601.</summary>
         static void Registers(bool algorithm)
         {

@@ -220,8 +220,8 @@ namespace Suite.Tests
         public void CsvImportMakesCardsThroughTheAcceptanceProcedure()
         {
             Slowniki();
-            // A register that holds a card already (into an empty one the next number can't be read: Max(NrKolejny) is NULL).
-            Card(1200, 24);
+            // A unit with no card yet: the first imported card is number 1.
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwParametry (JK, DataStartu, RokS, MiesiacS, RokN, MiesiacN) VALUES ({JK}, '2025-01-01', 2025, 1, 2025, 1)");
             var plik = Path.Combine(Path.GetTempPath(), "teldaro_import.csv");
             File.WriteAllText(plik, "Rodzaj;Nazwa;Data;Wartosc;Stawka\nT15;Frezarka;15-01-2025;1200,00;24\n", System.Text.Encoding.GetEncoding("windows-1250"));
             using var f = new F_ImportCSV();
@@ -239,7 +239,7 @@ namespace Suite.Tests
             var k1 = CommonInfo.OpenSQLDataTable($"select UID, Nazwa, NrKolejny, InwStartu from stwKartoteka WHERE JK={JK} AND Rodzaj='T15'");
             Assert.Equal("Frezarka", Assert.Single(k1.Rows.Cast<DataRow>())["Nazwa"]);
             Assert.Equal(1200m, k1.Rows[0]["InwStartu"]);
-            Assert.Equal(2, k1.Rows[0]["NrKolejny"]);
+            Assert.Equal(1, k1.Rows[0]["NrKolejny"]);
             // The imported value is depreciated at the file's rate from the month after acceptance.
             var uid = (Guid)k1.Rows[0]["UID"];
             Run(2025, 2);
@@ -428,6 +428,57 @@ namespace Suite.Tests
                 Assert.Equal(3966.66m, decimal.Parse(Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNetto").Text.Replace(" ", ""), System.Globalization.CultureInfo.CurrentCulture));
                 f.Close();
             }
+        }
+
+        // The unit's address and tax office, which the JPK_ST_KR file takes; kodU empty: no office linked.
+        static void Jednostka(string kodU)
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksWojewodztwa WHERE IDWojewodztwa=915");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksWojewodztwa (IDWojewodztwa, Nazwa) VALUES (915, 'mazowieckie')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksUrzedyWykaz WHERE ID=9015");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fksUrzedyWykaz (ID, Nazwa, KodU) VALUES (9015, 'US Test', '{kodU}')");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM fksJednKalk WHERE JK={JK}");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fksJednKalk (JK, Nazwa, NazwaFirmy, NIP, IDKraju, Miasto, KodPocztowy, Powiat, GminaDzielnica, UrzSkarbowyID, IDWojewodztwa) VALUES ({JK}, 'T', 'Firma ST', '525-000-00-01', 'PL', 'Radom', '26-600', 'Radom', 'Radom', 9015, 915)");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblDeklaracje WHERE Modul='P88-STW' AND JK={JK}");
+        }
+
+        // Saves the JPK_ST_KR file of January to the last run for P88-JPK, as the button does; gives the message boxes met.
+        static List<string> JpkST()
+        {
+            using var f = new TorsaTec.F_STW_JPK_ST();
+            return Answering(() => { f.Show(); Call(f, "SaveIt", true); });
+        }
+
+        [Fact]
+        public void JpkStFileListsEachCardWithItsValueAndDepreciationAndIsStoredForSending()
+        {
+            var uid = Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwParametry SET Metody=2 WHERE JK={JK}");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwDokumenty (UID, UID_stwKartoteka, DataDokumentu, NumerDokumentu, DataOperacji, TypOperacji, Zinw) VALUES ('{Guid.NewGuid()}', '{uid}', '2025-01-15', 'OT/1', '2025-01-15', 'P', 1200)");
+            Run(2025, 3);
+            Jednostka("1471");
+            Assert.Empty(JpkST());
+            var d = Assert.Single(CommonInfo.OpenSQLDataTable($"select Okres, Zawartosc from tblDeklaracje WHERE Modul='P88-STW' AND JK={JK}").Rows.Cast<DataRow>());
+            // January to the last run (March 2025).
+            Assert.Equal("2025-01-01 - 2025-03-31", d["Okres"]);
+            var xml = System.Xml.Linq.XDocument.Parse((string)d["Zawartosc"]);
+            System.Xml.Linq.XNamespace ns = TorsaTec.JPK_ST.Ns;
+            Assert.Equal("1471", xml.Root.Element(ns + "Naglowek").Element(ns + "KodUrzedu").Value);
+            var st = Assert.Single(xml.Root.Elements(ns + "ST_KR"));
+            string E(string n) => st.Element(ns + n)?.Value;
+            Assert.Equal(new[] { "ST/1", "2025-01-15", "OT/1", "Ploter", "L", "M" }, new[] { E("E_1"), E("E_4"), E("E_5"), E("E_7"), E("E_9_1"), E("E_17") });
+            // Value 1200, February and March depreciated at 24.00 each: the costs of the period and to date.
+            Assert.Equal(new[] { 1200m, 48m, 48m }, new[] { "E_12", "E_19", "E_20" }.Select(n => decimal.Parse(E(n), System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        [Fact]
+        public void JpkStFileOfAUnitWithoutItsTaxOfficeIsNotMade()
+        {
+            Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwParametry SET Metody=2 WHERE JK={JK}");
+            Jednostka("");
+            Assert.Equal(new[] { "Uzupełnij kod urzędu skarbowego w słowniku jednostki księgowej" }, JpkST());
+            Assert.Empty(CommonInfo.OpenSQLDataTable($"select ID from tblDeklaracje WHERE Modul='P88-STW' AND JK={JK}").Rows);
         }
 
         [Fact]

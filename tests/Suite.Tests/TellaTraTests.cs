@@ -192,6 +192,27 @@ namespace Suite.Tests
             Assert.Empty(Application.OpenForms.OfType<TellaTra::FRPrintingForm.F_PrintFR>());
         }
 
+        [Fact]
+        public void Parameters_MailingTabSavesTheSmtpSettingsForTheModuleAndTheSession()
+        {
+            // As Program > Parametry opens it: the mailing tab chosen (it loads on its first selection), the server typed in, Save.
+            using var f = new TellaTra::TellaTra.F_Parametry();
+            f.Show();
+            var tabs = Wszystkie(f).OfType<TabControl>().Single();
+            tabs.SelectedTab = Field<TabPage>(f, "tabMailing");
+            Assert.Equal(true, f.GetType().GetField("tabMailingLoaded", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            Field<TextBox>(f, "tbEMail").Text = "kadry@example.test";
+            Field<TextBox>(f, "tbSMTPSerwer").Text = "localhost";
+            Field<TextBox>(f, "tbSMTPPort").Text = "2525";
+            ((Button)Wszystkie(f).Single(c => c.Name == "btnSave")).PerformClick();
+
+            Assert.Equal("localhost", FormSettingStore.GetSysVarsText("TELLATRA", "Mailing", "SMPTServer", CommonInfo.ConnectionString));
+            Assert.Equal("2525", FormSettingStore.GetSysVarsText("TELLATRA", "Mailing", "SMTPPort", CommonInfo.ConnectionString));
+            Assert.Equal("kadry@example.test", FormSettingStore.GetSysVarsText("TELLATRA", "Mailing", "Email", CommonInfo.ConnectionString));
+            Assert.Equal("localhost", CommonInfo.SMTPSerwer);
+            Assert.Equal(2525, CommonInfo.SMTPPort);
+        }
+
         static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
 
         [Fact]

@@ -505,6 +505,58 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Discount_OfTheCustomerForAnItemComesBeforeItsGeneralDiscountOnTheLines()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Rodzaj, Aktualny) SELECT 960, 'Bar Rabat', 'BAR', '123-456-32-18', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=960)");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblUpustyKlienta WHERE IDOdbiorcy=960");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblUpustyKlienta (UID, IDOdbiorcy, WK, Indeks, UpustProcent) VALUES ('u960-piwo', 960, 1, 'PIWO', 10), ('u960', 960, NULL, NULL, 5)");
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", true);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "2");
+                Sprzedaj(f, "MLEKO", "1");
+            }, box => { if (box is ZalneVo::ZalneVo.F_ZmienKlienta) Pole<TextBox>(box, "tbIDPlatnika").Text = "960"; });
+
+            var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Upust FROM tblDokSprzSzcz WHERE ID_DokSprz={id} ORDER BY LP");
+            Assert.Equal(new[] { "PIWO 10", "MLEKO 5" }, lines.Rows.Cast<DataRow>().Select(r => $"{r["Indeks"]} {Convert.ToDecimal(r["Upust"]):0}"));
+        }
+
+        [Fact]
+        public void CashSettlement_ListsTheCashiersReceiptsOfTheDayWithTheirGrossTotal()
+        {
+            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "P88-OBROT"), "RozliczKas.frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "MLEKO", "2");
+                Sprzedaj(f, "PIWO", "1");
+            });
+
+            // As PrintItRozliczenie opens it (no register section given: on the sales documents), for today and this login.
+            using var p = new ZalneVo::FRPrintingForm.F_PrintFR(ZalneVo::FRPrintingForm.F_PrintFR.zest.RozliczKas);
+            var boxes = ZOknem(p, () =>
+            {
+                Wywolaj(p, "F_PrintFR_Load", p, EventArgs.Empty);
+                Pole<CheckBox>(p, "chbShowPreviewTable").Checked = false;
+                Wywolaj(p, "btnPreview_Click", null, EventArgs.Empty);
+            });
+            Assert.DoesNotContain(boxes, b => b.Contains("Błąd"));
+            foreach (var podglad in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) podglad.Close();
+
+            var row = Pole<DataTable>(p, "qSzczegoly").Select($"ID={id}").Single();
+            Assert.Equal("PPA", row["Typ"]);
+            Assert.Equal(2 * 3.99m + 4.50m, Convert.ToDecimal(row["Kwota"]));
+        }
+
+        [Fact]
         public void Invoice_IsPrintedFromItsTemplateWithTheBuyerAndLines()
         {
             Hurtownia();

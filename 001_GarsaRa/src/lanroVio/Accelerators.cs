@@ -18,6 +18,9 @@ namespace lanroVio
         Filter,
         Search,
         InsertDict,
-        SpecialFunct
+        SpecialFunct,
+        // 018's pickers (F_PozycjeDoWyboru) edit the current cell or open the item's card with these; no key is bound to them here.
+        EditCell,
+        ShowKardDetailsInEditMode
     }
 }

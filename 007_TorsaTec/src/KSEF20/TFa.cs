@@ -45,7 +45,7 @@ namespace KSEF20
         public TFaPlatnosc Platnosc { get; set; }
     }
 
-    public class TFaAdnotacje
+    public partial class TFaAdnotacje
     {
         /// <summary>1 = split payment (mechanizm podzielonej płatności), 2 = none.</summary>
         public byte P_18A { get; set; } = 2;

@@ -172,9 +172,11 @@ UPDATE tblRejestrP_UzytkDW SET DataPrzek = NULL WHERE ID = @UDW_ID_POP", conn);
                 daKor.Fill(dtKor);
 
                 // The handler is attached to the new BindingSource on each load. The old source is
-                // dropped together with its subscription, so the handler does not fire twice.
-                bsKor.PositionChanged += new EventHandler(this.bsKor_PositionChanged);
+                // dropped together with its subscription, so the handler does not fire twice. It is
+                // attached after the data (Mono's BindingSource raises PositionChanged while the list
+                // is being set, when Current throws); the end of LoadData calls it anyway.
                 bsKor.DataSource = dtKor;
+                bsKor.PositionChanged += new EventHandler(this.bsKor_PositionChanged);
             }
             catch (SqlException err)
             {

@@ -40,7 +40,7 @@ namespace KSEF20
         public byte? PlatnoscInna { get; set; }
     }
 
-    public class TFaDaneFaKorygowanej
+    public partial class TFaDaneFaKorygowanej
     {
         [XmlElement(DataType = "date")]
         public DateTime? DataWystFaKorygowanej { get; set; }
@@ -49,7 +49,7 @@ namespace KSEF20
     }
 
     /// <summary>One row of the invoice.</summary>
-    public class TFaFaWiersz
+    public partial class TFaFaWiersz
     {
         public string Indeks { get; set; }
         public string P_7 { get; set; }
@@ -68,13 +68,13 @@ namespace KSEF20
         public byte? StanPrzed { get; set; }
     }
 
-    public class TFaWarunkiTransakcji
+    public partial class TFaWarunkiTransakcji
     {
         [XmlElement("Zamowienia")]
         public List<TFaZamowienia> Zamowienia { get; set; }
     }
 
-    public class TFaZamowienia
+    public partial class TFaZamowienia
     {
         public string NrZamowienia { get; set; }
     }

@@ -99,8 +99,8 @@ namespace ElteTec
 
             // Any stored value other than "Nazwa", compared without regard to case, selects the
             // article-card code as the supplier item code; a missing setting defaults to "Nazwa".
-            TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierItemCode", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap.SupplierItemCodeNazwa : TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap.SupplierItemCodeIDArtKarKh;
-            TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap descrItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierDescrItem", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap.SupplierDescrItemNazwa : TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap.SupplierDescrItemNazwaIndeksu;
+            TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierItemCode", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap.Nazwa : TorsaTec.P88Obrot_HelpersClass.EDISupplierItemCodeMap.Indeks;
+            TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap descrItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierDescrItem", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap.Nazwa : TorsaTec.P88Obrot_HelpersClass.EDIDescrItemCodeMap.Opis;
 
             using (FolderBrowserDialog openFileDialog = new())
             {

@@ -229,7 +229,7 @@ namespace ElteTec
           // A sales correction first asks for an issue document code (type 2), and a purchase
           // correction asks for a receipt code (type 1). Cancelling aborts. The chosen code
           // replaces kodDok for this list afterwards.
-          using (F_DokMag_ListaKodow frDokMagListaKodow = new F_DokMag_ListaKodow(this.nrMag, (short) 2))
+          using (F_DokMag_ListaKodow frDokMagListaKodow = new F_DokMag_ListaKodow(this.nrMag, (short) 2, (short) -1, string.Empty))
           {
             if (frDokMagListaKodow.ShowDialog() == DialogResult.Cancel)
               return;
@@ -246,7 +246,7 @@ namespace ElteTec
             MsgBox.Show("We wskazanym dokumencie wszystkie przychody z tej dostawy zostały już rozchodowane, nie ma możliwości zrobienia korekty");
             return;
           }
-          using (F_DokMag_ListaKodow frDokMagListaKodow = new F_DokMag_ListaKodow(this.nrMag, (short) 1))
+          using (F_DokMag_ListaKodow frDokMagListaKodow = new F_DokMag_ListaKodow(this.nrMag, (short) 1, (short) -1, string.Empty))
           {
             if (frDokMagListaKodow.ShowDialog() == DialogResult.Cancel)
               return;
@@ -257,7 +257,7 @@ namespace ElteTec
         // ID takes priority, and any combination not matched falls through to manual creation.
         if (ID_Dok == -1 && IdZam != Guid.Empty)
         {
-          frmDokMagSzcz = new F_DokMagSzcz(this.nrMag, this.kodDok, this.rokObr, currentId, typZam == "W" ? F_DokMagSzcz.TypTworzeniaDok.wZamowienia : F_DokMagSzcz.TypTworzeniaDok.zZamowienia);
+          frmDokMagSzcz = new F_DokMagSzcz(this.nrMag, this.kodDok, this.rokObr, currentId, typZam == "W" ? F_DokMagSzcz.TypTworzeniaDok.zamowienieWlasne : F_DokMagSzcz.TypTworzeniaDok.zamowienieKlienta);
           frmDokMagSzcz.SetGUIDZam4Clone = IdZam;
         }
         else if (ID_Dok != -1 && typKlonu == F_DokMagLista.typKlonowania.bufor)
@@ -324,7 +324,7 @@ namespace ElteTec
               KSEF20.Faktura_v3 fakturaV3 = (KSEF20.Faktura_v3) xmlSerializer.Deserialize((TextReader) stringReader);
               for (int index = 0; index < fakturaV3.Fa.FaWiersz.Count; ++index)
               {
-                KSEF20.TFaWiersz faWiersz = fakturaV3.Fa.FaWiersz[index];
+                KSEF20.TFaFaWiersz faWiersz = fakturaV3.Fa.FaWiersz[index];
                 DataRow row = dtListaPoz.NewRow();
                 row["LP"] = (object) faWiersz.NrWierszaFa;
                 row["IndeksKlienta"] = (object) faWiersz.Indeks;

@@ -1,3 +1,4 @@
+extern alias ObroNoExe;
 #pragma warning disable 1591
 
 namespace ElteTec
@@ -50,12 +51,12 @@ namespace ElteTec
 
                             if (f == null)
                             {
-                                f = new TorsaTec.F_NaleznosciObrot();
+                                f = new ObroNoExe::TorsaTec.F_NaleznosciObrot();
                                 f.MdiParent = this.MdiParent;
 
                                 if (this.bs.Current != null)
                                 {
-                                    ((F_NaleznosciObrot)f).IDKlienta = Convert.ToInt32(
+                                    ((ObroNoExe::TorsaTec.F_NaleznosciObrot)f).IDKlienta = Convert.ToInt32(
                                         ((System.Data.DataRowView)this.bs.Current)["IDPlatnika"]);
                                 }
 
@@ -72,12 +73,12 @@ namespace ElteTec
 
                         if (f == null)
                         {
-                            f = new TorsaTec.F_NaleznosciFK();
+                            f = new ObroNoExe::TorsaTec.F_NaleznosciFK();
                             f.MdiParent = this.MdiParent;
 
                             if (this.bs.Current != null)
                             {
-                                ((F_NaleznosciFK)f).IDKlienta = Convert.ToInt32(
+                                ((ObroNoExe::TorsaTec.F_NaleznosciFK)f).IDKlienta = Convert.ToInt32(
                                     ((System.Data.DataRowView)this.bs.Current)["IDPlatnika"]);
                             }
 
@@ -277,7 +278,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                 if (frm1.ShowDialog() == DialogResult.OK)
                 {
                     string nowytyp;
-                    using (F_DokSprzedazy_WybierzTyp frm2 = new F_DokSprzedazy_WybierzTyp((this.cbTypDok.SelectedValue as string) ?? string.Empty))
+                    using (F_DokSprzedazy_WybierzTyp frm2 = new F_DokSprzedazy_WybierzTyp((this.cbTypDok.SelectedValue as string) ?? string.Empty, 0))
                     {
                         if (frm2.ShowDialog() == DialogResult.OK)
                         {

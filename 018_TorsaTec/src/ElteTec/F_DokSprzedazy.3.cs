@@ -1,9 +1,15 @@
+extern alias ObroNoExe;
+extern alias SyrorixExe;
 using TorsaTec;
 using System;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using static TorsaTec.P88Obrot_HelpersClass;
+using ZalneVo;
+using F_RejestrVATsp = ObroNoExe::TorsaTec.F_RejestrVATsp;
+using F_RejestrVATspWplaty = ObroNoExe::TorsaTec.F_RejestrVATspWplaty;
+using F_Noty_Add = SyrorixExe::TorsaTec.F_Noty_Add;
 
 namespace ElteTec
 {
@@ -343,7 +349,7 @@ namespace ElteTec
 						{
 							// The warehouse and document code come from the picker dialog, and the
 							// current system year is used for the document.
-							F_DokMagSzcz frmDokMagSzcz = new F_DokMagSzcz(frm.CurrNrMag, frm.CurrKodDok, lanroVio.CommonInfo.CurrentStringContext, -1, item.Name.Contains("mnukor") ? F_DokMagSzcz.TypTworzeniaDok.korektaDoFvWybr : F_DokMagSzcz.TypTworzeniaDok.wzDoFv);
+							F_DokMagSzcz frmDokMagSzcz = new F_DokMagSzcz(frm.CurrNrMag, frm.CurrKodDok, lanroVio.CommonInfo.CurrentStringContext, -1, item.Name.Contains("mnukor") ? F_DokMagSzcz.TypTworzeniaDok.dokumentWZKorDoFa : F_DokMagSzcz.TypTworzeniaDok.dokumentWZDoFa);
 
 							frmDokMagSzcz.ListaPozycji = dtToInsert;
 							// The invoice ID is taken from the current binding row, not from the

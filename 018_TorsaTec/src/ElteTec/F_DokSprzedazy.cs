@@ -8,6 +8,7 @@ using sellaVex;
 using lanroVio;
 using Microsoft.Identity.Client;
 using TorsaTec;
+using ZalneVo;
 
 namespace ElteTec
 {

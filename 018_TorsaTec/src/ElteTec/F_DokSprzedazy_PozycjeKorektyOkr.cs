@@ -12,6 +12,81 @@ namespace ElteTec
 {
     public partial class F_DokSprzedazy_PozycjeKorektyOkr : Form
     {
+        private readonly int _IDKorekty;
+        private readonly bool _indObceNaFa;
+        private FormSettingStore frmSettings;
+        private DataTable dt;
+        private DataTable dtDetail;
+        private DataTable dtKorInfo = new DataTable();
+        private DataTable dtSelectedItems = new DataTable();
+        private DataTable dtTypKlasPoz;
+        private DataTable tslKartMag;
+        private BindingSource bs = new BindingSource();
+        private BindingSource bsDetail = new BindingSource();
+        private SqlDataAdapter da;
+        private SqlDataAdapter daDetail;
+        private Color currentColor;
+        private Color alternativeColor;
+
+        /// <summary>The document types a correction may correct (the list's correction type's KorektaDo).</summary>
+        public string KorektaDo { get; set; }
+
+        /// <summary>
+        /// idKorekty -1: lines for new corrections, with the client, dates and terms entered here (the list's "add
+        /// corrections"); otherwise lines to add to that correction, whose client and period are read from it.
+        /// </summary>
+        public F_DokSprzedazy_PozycjeKorektyOkr(int idKorekty, bool indObceNaFa)
+        {
+            InitializeComponent();
+            _IDKorekty = idKorekty;
+            _indObceNaFa = indObceNaFa;
+            frmSettings = new FormSettingStore(Name);
+            panKlientInfo.Visible = _IDKorekty == -1;
+            if (_IDKorekty != -1)
+            {
+                using (SqlCommand cmd = new SqlCommand("select DS.IDPlatnika, DS.IDOdbiorcy, DS.DataWystawienia, DS.DataWystawieniaKor AS DataOd, DS.DataDostawyKor AS DataDo, TD.KorektaDo from tblDokSprz DS LEFT JOIN dbo.Fn_TypyDokSprz() TD ON TD.Typ = DS.Typ WHERE DS.ID = @ID", CommonInfo.Conn))
+                {
+                    cmd.Parameters.AddWithValue("@ID", _IDKorekty);
+                    using (SqlDataAdapter daKor = new SqlDataAdapter(cmd))
+                    {
+                        daKor.Fill(dtKorInfo);
+                    }
+                }
+                if (dtKorInfo.Rows.Count > 0)
+                {
+                    dtpDataWystawienia.Value = (DateTime)dtKorInfo.Rows[0]["DataWystawienia"];
+                    KorektaDo = dtKorInfo.Rows[0]["KorektaDo"] as string;
+                }
+            }
+            chbWyrownajDoFa.Checked = frmSettings.GetSettingValue("WyrownajTermin", "N") == "T";
+            chbDolaczNrFa.Checked = frmSettings.GetSettingValue("DodajNrFak", "N") == "T";
+            chbDopiszListeKorekt.Checked = frmSettings.GetSettingValue("DopiszListeKorekt", "N") == "T";
+            OpenKartMag();
+            OpenTypKlasPoz();
+        }
+
+        /// <summary>The lines chosen (all or the selected ones).</summary>
+        public DataTable ListaPozycjiDoKorekty => dtSelectedItems;
+        public int IDPlatnika => tbIDPlatnika.TextAsInt();
+        public DateTime DataWystawienia => (DateTime)dtpDataWystawienia.Value;
+        public DateTime DataDostawy => (DateTime)dtpDataDostawy.Value;
+        public string SposobZaplaty => cbSposobZaplaty.SelectedValue as string ?? cbSposobZaplaty.Text;
+        public int IloscDni => tbDniZapl.TextAsInt();
+        public bool IloscDniWyrowanie => chbWyrownajDoFa.Checked;
+        public bool DodajNumerFakturyKorygowanej => chbDolaczNrFa.Checked;
+        public bool DodajDoOpisuKorekty => chbDopiszListeKorekt.Checked;
+        public string Opis => tbOpis.Text;
+        public string PrzyczynaKorekty => cbPrzyczynaKorekty.Text;
+        /// <summary>The class of the correction's lines, from the combo the form shows.</summary>
+        public string KlasPozKor
+        {
+            get
+            {
+                var cb = panKlientInfo.Visible ? cbTypKlasPozycji : cbTypKlasPozycji2;
+                return cb.SelectedItem == null ? string.Empty : cb.SelectedValue as string ?? string.Empty;
+            }
+        }
+
         /// <summary>
         /// Rebuilds the line grid. With withClear false and rows already loaded, the new lines are
         /// appended to the existing table, so the earlier result stays and later loads add to it.

@@ -1,3 +1,5 @@
+extern alias ObroNoExe;
+extern alias SyrorixExe;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -118,10 +120,10 @@ namespace ElteTec
         {
             if (lanroVio.CommonInfo.LoginHasAppsRights("S", false, true))
             {
-                TorsaTec.F_Noty frm = (TorsaTec.F_Noty)lanroVio.CommonInfo.FindFormOpen("F_Noty");
+                SyrorixExe::TorsaTec.F_Noty frm = (SyrorixExe::TorsaTec.F_Noty)lanroVio.CommonInfo.FindFormOpen("F_Noty");
                 if (frm == null)
                 {
-                    frm = new TorsaTec.F_Noty();
+                    frm = new SyrorixExe::TorsaTec.F_Noty();
                     frm.MdiParent = this;
                     frm.Show();
                 }
@@ -247,7 +249,7 @@ namespace ElteTec
             {
                 // -1 is passed to the constructor here; what it selects is decided by
                 // F_RejestrVATkp.
-                frm = new TorsaTec.F_RejestrVATkp(-1);
+                frm = new ObroNoExe::TorsaTec.F_RejestrVATkp(-1);
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -273,7 +275,7 @@ namespace ElteTec
             Form frm = lanroVio.CommonInfo.FindFormOpen("F_RejestrVATkpWplaty");
             if (frm == null)
             {
-                frm = new TorsaTec.F_RejestrVATkpWplaty();
+                frm = new ObroNoExe::TorsaTec.F_RejestrVATkpWplaty();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -300,7 +302,7 @@ namespace ElteTec
             Form frm = lanroVio.CommonInfo.FindFormOpen("F_RejestrVATsp");
             if (frm == null)
             {
-                frm = new TorsaTec.F_RejestrVATsp();
+                frm = new ObroNoExe::TorsaTec.F_RejestrVATsp();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -325,7 +327,7 @@ namespace ElteTec
             Form frm = lanroVio.CommonInfo.FindFormOpen("F_RejestrVATspWplaty");
             if (frm == null)
             {
-                frm = new TorsaTec.F_RejestrVATspWplaty();
+                frm = new ObroNoExe::TorsaTec.F_RejestrVATspWplaty();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -354,10 +356,10 @@ namespace ElteTec
             // Unlike most commands here, the lookup is by type, and an open window is brought
             // forward and then reloaded with -1 and false, while a new one is shown without an
             // explicit BringToFront.
-            TorsaTec.F_JK_BankiWlasne_Rej frm = lanroVio.CommonInfo.FindFormOpen<TorsaTec.F_JK_BankiWlasne_Rej>();
+            ObroNoExe::TorsaTec.F_JK_BankiWlasne_Rej frm = lanroVio.CommonInfo.FindFormOpen<ObroNoExe::TorsaTec.F_JK_BankiWlasne_Rej>();
             if (frm == null)
             {
-                frm = new TorsaTec.F_JK_BankiWlasne_Rej();
+                frm = new ObroNoExe::TorsaTec.F_JK_BankiWlasne_Rej();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -845,7 +847,7 @@ namespace ElteTec
             if (frm != null) frm.Close();
 
             // iJk.Value is safe to read because the HasValue check above returns early otherwise.
-            TorsaTec.F_Pracownicy FormaDoDost = new TorsaTec.F_Pracownicy(lanroVio.CommonInfo.CurrentStringContext, iJk.Value);
+            SyrorixExe::TorsaTec.F_Pracownicy FormaDoDost = new SyrorixExe::TorsaTec.F_Pracownicy(lanroVio.CommonInfo.CurrentStringContext, iJk.Value);
             FormaDoDost.MdiParent = this;
             FormaDoDost.Show();
         }

@@ -1,3 +1,5 @@
+extern alias ObroNoExe;
+extern alias SyrorixExe;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -269,10 +271,10 @@ namespace ElteTec
         /// <param name="e"></param>
         private void mnuAdministracja_Slowniki_Rej_TypyDok_Click(object sender, EventArgs e)
         {
-            TorsaTec.F_SEK_TypyDok f_ = lanroVio.CommonInfo.FindFormOpen<TorsaTec.F_SEK_TypyDok>();
+            ObroNoExe::TorsaTec.F_SEK_TypyDok f_ = lanroVio.CommonInfo.FindFormOpen<ObroNoExe::TorsaTec.F_SEK_TypyDok>();
             if (f_ == null)
             {
-                f_ = new TorsaTec.F_SEK_TypyDok();
+                f_ = new ObroNoExe::TorsaTec.F_SEK_TypyDok();
                 f_.MdiParent = this;
                 f_.Show();
             }
@@ -353,13 +355,13 @@ namespace ElteTec
                 return;
             }
 
-            TorsaTec.F_JK_PlanKont f_ = lanroVio.CommonInfo.FindFormOpen<TorsaTec.F_JK_PlanKont>();
+            SyrorixExe::TorsaTec.F_JK_PlanKont f_ = lanroVio.CommonInfo.FindFormOpen<SyrorixExe::TorsaTec.F_JK_PlanKont>();
             if (f_ == null)
             {
                 // The JK value is narrowed to Int16 for the constructor, so it must fit in that
                 // range. It is only passed when the form is first created. An already open window
                 // keeps the JK it was built with, even if the current context has changed since.
-                f_ = new TorsaTec.F_JK_PlanKont(Convert.ToInt16(tmpJK), lanroVio.CommonInfo.CurrentStringContext, string.Empty);
+                f_ = new SyrorixExe::TorsaTec.F_JK_PlanKont(Convert.ToInt16(tmpJK), lanroVio.CommonInfo.CurrentStringContext, string.Empty);
                 f_.MdiParent = this;
                 f_.Show();
             }

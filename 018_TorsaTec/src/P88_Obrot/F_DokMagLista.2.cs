@@ -1,3 +1,4 @@
+extern alias ObroNoExe;
 using Microsoft.Win32; // potrzebne do używania reigestru
 
 using System;
@@ -207,7 +208,7 @@ namespace ElteTec
         /// </summary>
         /// <param name="noMessages">true - gdy nie chcemy komunikatów o powodzie blokady</param>
         /// <returns></returns>
-        private bool DocIsLocked(bool noMessages)
+        private bool DocIsLocked(bool noMessages = false)
         {
             // With no current row the document is treated as not locked.
             if (bs.Current == null)
@@ -348,8 +349,8 @@ namespace ElteTec
             Form f = CommonInfo.FindFormOpen("F_RejestrVATkp");
             if (f == null)
             {
-                f = new TorsaTec.F_RejestrVATkp(-1);
-                ((TorsaTec.F_RejestrVATkp)f).SetIDOnLoad(IDRejestrVATkp);
+                f = new ObroNoExe::TorsaTec.F_RejestrVATkp(-1);
+                ((ObroNoExe::TorsaTec.F_RejestrVATkp)f).SetIDOnLoad(IDRejestrVATkp);
                 f.MdiParent = MdiParent;
                 f.Show();
             }
@@ -367,7 +368,7 @@ namespace ElteTec
             // one. Otherwise the existing entry is opened unchanged.
             int IDRejestrVATkp = rowv["ID_RejestrP"] == DBNull.Value ? -1 : Convert.ToInt32(rowv["ID_RejestrP"]);
             int iDDok = Convert.ToInt32(rowv["ID"]);
-            using (var f = new TorsaTec.F_RejestrVATkp_AddFull(IDRejestrVATkp, _JK, rokObr))
+            using (var f = new ObroNoExe::TorsaTec.F_RejestrVATkp_AddFull(IDRejestrVATkp, _JK, rokObr))
             {
                 if (IDRejestrVATkp == -1)
                 {

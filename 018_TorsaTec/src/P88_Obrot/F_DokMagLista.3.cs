@@ -1,3 +1,4 @@
+extern alias ObroNoExe;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -482,7 +483,7 @@ namespace ElteTec
         
         private void btnAddFromRejestZak_Click(object sender, EventArgs e)
         {
-            using (var f_Rejestr = new TorsaTec.F_RejestrVATkp(-1))
+            using (var f_Rejestr = new ObroNoExe::TorsaTec.F_RejestrVATkp(-1))
             {
                 f_Rejestr.CurRokObr = rokObr;
                 f_Rejestr.UstawTylkoNiePobraneDoPZ();

@@ -236,7 +236,7 @@ namespace ElteTec
 		/// IDKorekty and id2Clone when they are not used. An empty typFa on a new document asks the
 		/// user for the type first.
 		/// </summary>
-		private void AddEdit(bool addNew, string typFa, int IDKorekty, int id2Clone, bool cloneCustomerOnly = false)
+		private void AddEdit(bool addNew, string typFa, int IDKorekty = -1, int id2Clone = -1, bool cloneCustomerOnly = false)
 		{
 			// A user who passes this rights check may not add documents, but may still open
 			// existing ones for editing.

@@ -84,8 +84,15 @@ namespace ElteTec
 		private Int32 nrZamowienia = -1;
 		private readonly bool _indObceNaFa;
 		private readonly bool _wagaNaFa;
+		private Microsoft.Data.SqlClient.SqlDataAdapter da;
+		private Microsoft.Data.SqlClient.SqlDataAdapter daDetail;
+		private DataTable dtDetailVAT = new DataTable();
+		private decimal _saldoNal;
+		private byte _liczTermOd;
+		private byte _ustalonyDzienZapl;
+		private DateTime dataWystawienia;
 
-		public F_DokSprzedazySzcz(Int16 NrMag, string TypFa, String RokObr, Int32 ID)
+		public F_DokSprzedazySzcz(Int16 NrMag, string TypFa, String RokObr, Int32 ID = -1)
 		{
 			InitializeComponent();
 

@@ -25,7 +25,7 @@ namespace ElteTec
         /// ładowanie pozycji dokumentu sprzedaży
         /// (tabela tblDokSprz i pochodne + sumaryczne wartości towarów)
         /// </summary>
-        private void LoadDetailData(int IDDok, int IDPoz)
+        private void LoadDetailData(int IDDok, int IDPoz = -1)
         {
             bool bOK = false;
 
@@ -247,7 +247,7 @@ namespace ElteTec
         /// Loads the free-form extra notes for the document, the rows with Typ=0, in ID order. The
         /// grid is bound only when the query succeeded.
         /// </summary>
-        private void LoadDodInfoData(int IDDok, int IDPoz)
+        private void LoadDodInfoData(int IDDok, int IDPoz = -1)
         {
             bool bOK = false;
             dtDodInfo = new System.Data.DataTable();
@@ -337,7 +337,7 @@ namespace ElteTec
         /// Loads the linked contracts, the Typ=1 rows of the same notes table. Klucz holds the
         /// contract date as text and Wartosc holds the contract number.
         /// </summary>
-        private void LoadUmowyData(int IDDok, int IDPoz)
+        private void LoadUmowyData(int IDDok, int IDPoz = -1)
         {
             dtUmowy = new System.Data.DataTable();
             bsUmowy = new BindingSource();

@@ -182,8 +182,8 @@ INNER JOIN tblKlienci KLO ON KLO.IDODbiorcy = SP.IDOdbiorcy
 
 		void DodajPozycjeIndeksow()
 		{
-			// Lines can be added only while this user holds the record lock.
-			if (this.docIsLocked != LockType.RecordByMe)
+			// Lines can be added only while the document isn't locked.
+			if (this.docIsLocked != LockType.none)
 			{
 				return;
 			}

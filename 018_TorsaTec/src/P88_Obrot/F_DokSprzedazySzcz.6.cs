@@ -4,6 +4,7 @@ using sellaVex;
 using lanroVio;
 using TorsaTec;
 using ProgInfo;
+using ZalneVo;
 
 using System;
 using System.Data;
@@ -252,16 +253,16 @@ namespace ElteTec
 
         private void ReloadListaDok()
         {
-            // The list form is updated in place without activating it, so focus stays on this
+            // The list form is updated in place (keeping its filter) without activating it, so focus stays on this
             // screen.
-            CommonInfo.FindFormOpen<F_DokSprzedazy>()?.LoadData(id, formActivated: false);
+            CommonInfo.FindFormOpen<F_DokSprzedazy>()?.LoadData(id, true);
         }
 
         private static void ReloadListaDokMag()
         {
             foreach (var f in System.Windows.Forms.Application.OpenForms)
             {
-                (f as F_DokMagLista)?.LoadData();
+                (f as F_DokMagLista)?.LoadData(-1, true);
             }
         }
 
@@ -542,27 +543,9 @@ namespace ElteTec
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                // The server type is shown before every export so the user knows whether the test
-                // or production system will be used.
-                var serverType = ObrotParams.KSEFIsDemo == "T" ? "TEST" : "PROD";
-                MsgBox.Show("Typ serwera: " + serverType);
-
-                // An open KSeF form is closed so the new one shows only this invoice.
-                var form = CommonInfo.FindFormOpen<F_KSeF_Faktury>();
-                if (form != null)
-                {
-                    form.Close();
-                }
-
-                form = CommonInfo.CreateForm(new F_KSeF_Faktury());
-                ((F_KSeF_Faktury)form).SetFakturaID(id);
-                if (wyslijNaBramke)
-                {
-                    // The gateway send runs before the form is shown. The buffer option only opens
-                    // the form.
-                    await ((F_KSeF_Faktury)form).EksportujFaktureDoKSeFAsync(false);
-                }
-                form.Show();
+                // The invoice goes through the program's KSeF client (SendToKsef), to the environment of the KSEFEnv
+                // setting that the button's label names; the KSeF window of another version (F_KSeF_Faktury) isn't here.
+                await SendToKsef(wyslijNaBramke);
             }
             catch (Exception ex)
             {

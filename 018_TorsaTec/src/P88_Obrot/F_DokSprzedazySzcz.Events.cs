@@ -191,7 +191,7 @@ public partial class F_DokSprzedazySzcz
         {
             try
             {
-                using (F_CheckVATWLActivity checkVATWL = new(nip))
+                using (F_CheckVATWLActivity checkVATWL = new(nip, 0))
                 {
                     if (checkVATWL.ShowDialog() == DialogResult.OK)
                     {
@@ -659,7 +659,7 @@ public partial class F_DokSprzedazySzcz
         {
             // For a locked document, a correction, FWD or FEX invoice must be dated strictly after
             // the lock date. An issue date equal to dataBlokady is rejected.
-            if (docIsLocked != DokSprzStates.Normal && dataBlokady != null)
+            if (docIsLocked != LockType.none && dataBlokady != null)
             {
                 if (korekta || typFa is "FWD" or "FEX")
                 {
@@ -683,7 +683,7 @@ public partial class F_DokSprzedazySzcz
     {
         // The delivery date is checked against the lock date only for non-corrections, the reverse
         // of the issue-date rule. A delivery date equal to the lock date is rejected.
-        if (docIsLocked != DokSprzStates.Normal && dataBlokady != null && !korekta)
+        if (docIsLocked != LockType.none && dataBlokady != null && !korekta)
         {
             e.Cancel = dataBlokady.Value >= Convert.ToDateTime(dtpDataDostawy.Value);
         }

@@ -423,6 +423,14 @@ namespace ElteTec
             if (e.RowIndex >= 0) // ignore row header and header row
             {
                 string emailBuyer = (dgMain.Rows[e.RowIndex].DataBoundItem as DataRowView)["Fakt_EMAIL"] as string ?? string.Empty;
+                // Mono paints a cell again whenever its value is set, even to the same picture, so the picture is set only
+                // when the row's mark changes (the cell's Tag keeps the mark shown).
+                DataGridViewCell cellEMAIL = dgMain[dgcEMAIL.Index, e.RowIndex];
+                if (Equals(cellEMAIL.Tag, string.IsNullOrEmpty(emailBuyer)))
+                {
+                    return;
+                }
+                cellEMAIL.Tag = string.IsNullOrEmpty(emailBuyer);
                 if (string.IsNullOrEmpty(emailBuyer))
                 {
                     dgMain[dgcEMAIL.Index, e.RowIndex].Value = imgList.Images["imgEmpty"];

@@ -1,3 +1,5 @@
+extern alias ObroNoExe;
+extern alias SyrorixExe;
 using System;
 using System.Data;
 using System.Linq;
@@ -558,7 +560,7 @@ namespace ElteTec
                             Form frm = CommonInfo.FindFormOpen(nameF);
                             if (frm == null)
                             {
-                                frm = new F_NaleznosciObrot();
+                                frm = new ObroNoExe::TorsaTec.F_NaleznosciObrot();
                                 frm.MdiParent = this;
                                 frm.Show();
                             }
@@ -571,7 +573,7 @@ namespace ElteTec
                             Form frm = CommonInfo.FindFormOpen(nameF);
                             if (frm == null)
                             {
-                                frm = new F_NaleznosciFK();
+                                frm = new ObroNoExe::TorsaTec.F_NaleznosciFK();
                                 frm.MdiParent = this;
                                 frm.Show();
                             }
@@ -597,7 +599,7 @@ namespace ElteTec
                     Form frm = CommonInfo.FindFormOpen(nameF);
                     if (frm == null)
                     {
-                        frm = new F_AnalizaPlatnosci();
+                        frm = new ObroNoExe::TorsaTec.F_AnalizaPlatnosci();
                         frm.MdiParent = this;
                         frm.Show();
                     }
@@ -621,7 +623,7 @@ namespace ElteTec
                     Form frm = CommonInfo.FindFormOpen(nameF);
                     if (frm == null)
                     {
-                        frm = new F_AnalizaNaleznosci();
+                        frm = new ObroNoExe::TorsaTec.F_AnalizaNaleznosci();
                         frm.MdiParent = this;
                         frm.Show();
                     }
@@ -648,7 +650,7 @@ namespace ElteTec
                         // The reminders form is bound to the reporting period active when it first
                         // opens; choosing another period later does not rebind an already open
                         // window.
-                        frm = new F_Monity(CommonInfo.CurrentStringContext);
+                        frm = new SyrorixExe::TorsaTec.F_Monity(CommonInfo.CurrentStringContext, Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}")), -1);
                         frm.MdiParent = this;
                         frm.Show();
                     }

@@ -963,7 +963,7 @@ namespace TorsaTec
                             {
                                 decimal cena;
                                 string VAT = dr["VAT"] as string ?? string.Empty;
-                                if (frm.GetTypCeny == F_ZmianaCen.TypCeny.Netto)
+                                if (frm.GetTypCeny == F_ZmianaCen.TypCeny.CenaNetto)
                                     cena = (decimal)dr["CenaZbytuNetto"];
                                 else
                                     cena = (decimal)dr["CenaZbytuBrutto"];
@@ -1019,7 +1019,7 @@ namespace TorsaTec
                                 // price is derived from it using the row's VAT rate, so the net
                                 // and gross prices stay consistent.
                                 decimal cenaNetto, cenaBrutto;
-                                if (frm.GetTypCeny == F_ZmianaCen.TypCeny.Netto)
+                                if (frm.GetTypCeny == F_ZmianaCen.TypCeny.CenaNetto)
                                 {
                                     cenaNetto = cena;
                                     cenaBrutto = CommonInfo.CalculateGrossValue(cenaNetto, VAT, false);

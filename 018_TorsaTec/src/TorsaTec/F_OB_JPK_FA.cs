@@ -627,9 +627,9 @@ namespace TorsaTec
                     // minus previous net. For example, net 100 with a previous net of 80 gives 20,
                     // and for a new invoice with a previous value of 0 it gives the full 100.
                     decimal wartosc = (bool)dtNaglowek.Rows[0]["ZawszeOdBrutto"] ? (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["WartoscZVATBylo"] : (decimal)dtVAT.Rows[ic]["Wartosc"] - (decimal)dtVAT.Rows[ic]["WartoscBylo"];
-                    // The tax amount is always gross minus net of the current state, never a
-                    // difference against the previous values. For example, 123 - 100 = 23.
-                    decimal kwotaPodatku = (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["Wartosc"];
+                    // The tax amount is the change of gross less the change of net: for a new
+                    // invoice 123 - 100 = 23, for a correction from net 100 to 80 at 23 % -4.60.
+                    decimal kwotaPodatku = (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["WartoscZVATBylo"] - ((decimal)dtVAT.Rows[ic]["Wartosc"] - (decimal)dtVAT.Rows[ic]["WartoscBylo"]);
 
                     // For export documents the whole base goes to P_13_5 whatever the rate, and
                     // the rate-based switch below is not used.
@@ -1088,7 +1088,7 @@ namespace TorsaTec
                     SumaFaktury = (decimal)dtVAT.Rows[ic]["SumaFaktury"];
 
                     decimal wartosc = (bool)dtNaglowek.Rows[0]["ZawszeOdBrutto"] ? (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["WartoscZVATBylo"] : (decimal)dtVAT.Rows[ic]["Wartosc"] - (decimal)dtVAT.Rows[ic]["WartoscBylo"];
-                    decimal kwotaPodatku = (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["Wartosc"];
+                    decimal kwotaPodatku = (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["WartoscZVATBylo"] - ((decimal)dtVAT.Rows[ic]["Wartosc"] - (decimal)dtVAT.Rows[ic]["WartoscBylo"]);
                     // This is the tax in the warehouse currency. It is written to the P_14_xW
                     // fields only when walutaObca is set.
                     decimal kwotaPodatkuW = (decimal)dtVAT.Rows[ic]["WartoscZVATWalMag"] - (decimal)dtVAT.Rows[ic]["WartoscWalMag"];
@@ -1549,7 +1549,7 @@ namespace TorsaTec
                     SumaFaktury = (decimal)dtVAT.Rows[ic]["SumaFaktury"];
 
                     decimal wartosc = (bool)dtNaglowek.Rows[0]["ZawszeOdBrutto"] ? (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["WartoscZVATBylo"] : (decimal)dtVAT.Rows[ic]["Wartosc"] - (decimal)dtVAT.Rows[ic]["WartoscBylo"];
-                    decimal kwotaPodatku = (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["Wartosc"];
+                    decimal kwotaPodatku = (decimal)dtVAT.Rows[ic]["WartoscZVAT"] - (decimal)dtVAT.Rows[ic]["WartoscZVATBylo"] - ((decimal)dtVAT.Rows[ic]["Wartosc"] - (decimal)dtVAT.Rows[ic]["WartoscBylo"]);
                     // This is the tax in the warehouse currency. It is written to the P_14_xW
                     // fields only when walutaObca is set.
                     decimal kwotaPodatkuW = (decimal)dtVAT.Rows[ic]["WartoscZVATWalMag"] - (decimal)dtVAT.Rows[ic]["WartoscWalMag"];

@@ -340,7 +340,7 @@ namespace TorsaTec
                             FROM tblDokMag DM
                             INNER JOIN tslKodyDok KD ON KD.Nr_Mag = DM.Nr_Mag AND KD.KodDok = DM.KodDok
                             INNER JOIN tblKlienci KL ON KL.IDODbiorcy = DM.IDOdbiorcy
-                            WHERE DM.Nr_Mag={(short)cbMagazyn.SelectedValue} AND DM.DataWystawienia BETWEEN '{dtpOdDnia.Value:yyyyMMdd}' AND '{dtpDoDnia.Value:yyyyMMdd}' AND KD.FnDok=13 AND (DT.Nr_MagPMM IS NULL AND DT.Z_Nr_Mag IS NULL)", false);
+                            WHERE DM.Nr_Mag={(short)cbMagazyn.SelectedValue} AND DM.DataWystawienia BETWEEN '{dtpOdDnia.Value:yyyyMMdd}' AND '{dtpDoDnia.Value:yyyyMMdd}' AND KD.FnDok=13 AND (DM.Nr_MagPMM IS NULL AND DM.Z_Nr_Mag IS NULL)", false);
                 if (tablica.Rows.Count > 0)
                 {
                     JPK_MAG.JPKRW JPKRW = new JPK_MAG.JPKRW();
@@ -541,6 +541,12 @@ namespace TorsaTec
             // the last day of February, and January 1 rolls back to December of the prior year.
             dtpOdDnia.Value = new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1);
             dtpDoDnia.Value = ((DateTime)dtpOdDnia.Value).AddMonths(1).AddDays(-1);
+
+            // The warehouses to choose from, the current one chosen.
+            cbMagazyn.DisplayMember = "Nazwa";
+            cbMagazyn.ValueMember = "Nr_Mag";
+            cbMagazyn.DataSource = lanroVio.CommonInfo.OpenSQLDataTable("SELECT Nr_Mag, Nazwa FROM tslMagazyn ORDER BY Nr_Mag", false);
+            cbMagazyn.SelectedValue = Convert.ToInt16(lanroVio.CommonInfo.CurrentIDContext);
 
             cbWersjaJPK.SelectedIndex = 0;
         }

@@ -985,12 +985,12 @@ ORDER BY KO.GTU ", false);
                         // The stored record is tagged with the variant, the form variant, the
                         // filing purpose and the period dates.
                         iRecID = RENRONEX_JPK.P88JPKHelperClass.SaveXMLToDatabase(RENRONEX_JPK.P88Modules.OBROT, strPathTMP, _JK, "J", "JPK_V7K", stJPKVAT7K.Naglowek.WariantFormularza, Convert.ToSByte(stJPKVAT7K.Naglowek.CelZlozenia.Value),
-                            _DataOd, _DataDo, true);
+                            _DataOd, _DataDo, true, false);
                     }
                     else
                     {
                         iRecID = RENRONEX_JPK.P88JPKHelperClass.SaveXMLToDatabase(RENRONEX_JPK.P88Modules.OBROT, strPathTMP, _JK, "J", "JPK_V7", stJPKVAT.Naglowek.WariantFormularza, Convert.ToSByte(stJPKVAT.Naglowek.CelZlozenia.Value),
-                            _DataOd, _DataDo, true);
+                            _DataOd, _DataDo, true, false);
                     }
                 }
 

@@ -15,6 +15,7 @@ namespace TorsaTec
 	
 
 	using TalnoNor;
+	using JPK_V7M_3;
 
 	public partial class F_OB_JPK_V7 : System.Windows.Forms.Form
 	{

@@ -43,7 +43,8 @@ namespace TorsaTec
             // switch in SaveIt and the values set by UstawWersje.
             DataTable dt = new DataTable();
             DataColumn c;
-            c = new DataColumn("ID", typeof(byte));
+            // int, as UstawWersje sets SelectedValue (Mono's combo box finds a value only of the column's own type).
+            c = new DataColumn("ID", typeof(int));
             dt.Columns.Add(c);
             c = new DataColumn("Nazwa", typeof(string));
             dt.Columns.Add(c);

@@ -968,7 +968,7 @@ namespace TorsaTec
 			
 			string sdefaultField = string.Empty;
 			string operFilter = string.Empty;
-			FilterOperand? operand = null;
+			FilterDefinition.Operators? operand = null;
 
 			FilterDefinitionBuilder defFilters = lanroVio.FilterDefinition.Builder();
 
@@ -1008,7 +1008,7 @@ namespace TorsaTec
 				if (operFilter != string.Empty)
 					try
 					{
-						operand = Enum.Parse<FilterOperand>(operFilter);
+						operand = Enum.Parse<FilterDefinition.Operators>(operFilter);
 					}
 					catch { }
 

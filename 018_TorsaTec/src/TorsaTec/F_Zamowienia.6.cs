@@ -430,7 +430,7 @@ UPDATE tblZamowieniaSzcz SET IloscZrealizowana = IloscZamawiana WHERE MainUID='{
 
             if (btnSettings_WlaczWysylajPowiadomienia.Checked)
             {
-              P88Obrot_HelpersClass.SendOrderConf(currUID, true);
+              P88Obrot_HelpersClass.SendOrderConf(currUID, true, false);
             }
 
             if (isProducionType)

@@ -50,7 +50,7 @@ namespace TorsaTec
                 return;
             }
             // The modal form is disposed once ShowDialog returns.
-            using (RENRONEX_Obrot.F_DokMagSzcz_Add_ZBuf testFrm = new RENRONEX_Obrot.F_DokMagSzcz_Add_ZBuf(ID, ""))
+            using (P88_Obrot.F_DokMagSzcz_Add_ZBuf testFrm = new P88_Obrot.F_DokMagSzcz_Add_ZBuf(ID, ""))
             {
                 // The "Nr" column must hold a boxed int, or this cast throws.
                 testFrm.NrZam = (int)rec["Nr"];

@@ -607,7 +607,7 @@ namespace TorsaTec
             {
                 Decimal price = P88Obrot_HelpersClass.BiezacaCenaZbytu(
                     Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(cbWK.SelectedValue),
-                    tbIndeks.Text, _IDPlatnika, _dataZam, _waluta);
+                    tbIndeks.Text, _IDPlatnika, _dataZam, _waluta, string.Empty);
                 drv["UpustProcent"] = P88Obrot_HelpersClass.BiezacyUpust(Convert.ToInt16(cbWK.SelectedValue),
                     tbIndeks.Text, _IDPlatnika);
                 // Without a selected customer index, the price stays per our unit.

@@ -153,7 +153,7 @@ namespace TorsaTec
             // list.
             if (bs.Current is DataRowView)
             {
-                F_PrintFR fPrnt = new F_PrintFR(chbAnalizujZleceniaSzcz.Checked ?  F_PrintFR.zest.ZapotrzebowanieNaMatZam : F_PrintFR.zest.ZapotrzebowanieNaMat);
+                F_PrintFR fPrnt = new F_PrintFR(chbAnalizujZleceniaSzcz.Checked ?  F_PrintFR.zest.ZestMat_1BrakiMatZam : F_PrintFR.zest.ZestMat_1ZapMat);
                 fPrnt.MdiParent = this.MdiParent as Form;
                 // DefaultView.ToTable hands the report only the rows passing the current filter.
                 fPrnt.DaneSzczegolowe = ((DataTable)bs.DataSource).DefaultView.ToTable();
@@ -449,9 +449,10 @@ namespace TorsaTec
                         }
                     }
                 }
-                // Open purchase orders are applied only in the aggregate view. Per-order rows are
+                // Open purchase orders are applied only in the aggregate view, and not when only the
+                // current stock counts (the "Zamówione" column is shown only then). Per-order rows are
                 // not merged by index, so a single quantity could not be spread across them.
-                if (_tylkoBiezStan == true && !chbAnalizujZleceniaSzcz.Checked)
+                if (!_tylkoBiezStan && !chbAnalizujZleceniaSzcz.Checked)
                 {
                     tsl1 = new DataTable();
                     sqlCommand = @"select Wk, Indeks, SUM(IlZam-IlZreal) AS Ilosc from tblZamowieniaWlasne ZW

@@ -11,6 +11,15 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using KSEF20;
+// The FA(3) body classes under the names the KSEF20 model (common/TorsaTec) gives them.
+using TFaWiersz = KSEF20.TFaFaWiersz;
+using TDaneFaKorygowanej = KSEF20.TFaDaneFaKorygowanej;
+using TAdnotacje = KSEF20.TFaAdnotacje;
+using FakturaFAPlatnosc = KSEF20.TFaPlatnosc;
+using TFaTerminyPlatnosci = KSEF20.TFaTerminPlatnosci;
+using TZaplataCzesciowa = KSEF20.TFaZaplataCzesciowa;
+using TWarunkiTransakcji = KSEF20.TFaWarunkiTransakcji;
+using TZamowienia = KSEF20.TFaZamowienia;
 
 namespace TorsaTec
 {

@@ -134,6 +134,21 @@ namespace lanroVio
 
         public FilterDefinition SelectedField => cbField.SelectedItem as FilterDefinition;
 
+        private FilterDefinition.Operators? _operand;
+
+        /// <summary>The operator chosen first (where the field allows it); after OK, the one used.</summary>
+        public FilterDefinition.Operators? DefaultFieldOperand
+        {
+            get => _operand;
+            set { _operand = value; SelectOperand(); }
+        }
+
+        private void SelectOperand()
+        {
+            int i = SelectedField == null || _operand == null ? -1 : Array.IndexOf(SelectedField.AllowedOperators(), _operand.Value);
+            if (i >= 0) cbOperator.SelectedIndex = i;
+        }
+
         public string GetFiter() => _filter;
 
         protected override void OnLoad(EventArgs e)
@@ -162,6 +177,7 @@ namespace lanroVio
             cbOperator.Items.Clear();
             foreach (var op in def.AllowedOperators()) cbOperator.Items.Add(OperatorNames[op]);
             cbOperator.SelectedIndex = 0;
+            SelectOperand();
             tbValue.Visible = def.Type == FilterDefinition.FieldTypes.String || def.Type == FilterDefinition.FieldTypes.Number;
             dtpValue.Visible = def.Type == FilterDefinition.FieldTypes.Date;
             chbValue.Visible = def.Type == FilterDefinition.FieldTypes.Boolean;
@@ -181,6 +197,7 @@ namespace lanroVio
                 return;
             }
             _filter = filter;
+            _operand = op;
             DialogResult = DialogResult.OK;
         }
 

@@ -129,6 +129,9 @@ namespace lanroVio
         public static bool Contains(this string text, string value, bool caseSensitive)
             => text.IndexOf(value, caseSensitive ? StringComparison.Ordinal : StringComparison.CurrentCultureIgnoreCase) >= 0;
 
+        /// <summary>The text without its last character (a list built with a trailing separator); empty stays empty.</summary>
+        public static string RemoveLastChar(this string text) => string.IsNullOrEmpty(text) ? text : text.Substring(0, text.Length - 1);
+
         public static string FormatIt(this string format, params object[] args) => string.Format(format, args);
         public static string FormatString(this string format, params object[] args) => string.Format(format, args);
 

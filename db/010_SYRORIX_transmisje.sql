@@ -1,0 +1,17 @@
+-- 010 SYRORIX, imports (issue 15): the voucher types the import windows (F_TransObrotXML, F_TransDekrety, F_TransBank, ...)
+-- and the voucher forms offer (F_TypyDowKs, F_TypyDowKs_Add: its register NRej, posting scheme SK, automatic voucher),
+-- and the unit's mark of the VAT-7 box 45 the trade import reads.
+IF OBJECT_ID('fksTypyDow') IS NULL
+CREATE TABLE fksTypyDow (
+    Typ nvarchar(10) NOT NULL PRIMARY KEY,
+    Nazwa nvarchar(100) NULL,
+    NRej int NULL,
+    SK nvarchar(10) NULL,
+    DowodAut bit NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fksJednKalk') AND name = 'k45')
+    ALTER TABLE fksJednKalk ADD K45 bit NULL
+GO

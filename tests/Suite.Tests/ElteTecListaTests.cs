@@ -1,0 +1,316 @@
+extern alias EltePrg;
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using System.Xml.Linq;
+using lanroVio;
+using Xunit;
+using F_DokSprzedazy = EltePrg::ElteTec.F_DokSprzedazy;
+using F_DokSprzedazy_Cykliczne = EltePrg::ElteTec.F_DokSprzedazy_Cykliczne;
+using F_OB_JPK_FA = EltePrg::TorsaTec.F_OB_JPK_FA;
+using F_OB_JPK_MAG = EltePrg::TorsaTec.F_OB_JPK_MAG;
+using F_OB_JPK_V7 = EltePrg::TorsaTec.F_OB_JPK_V7;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("ElteTecLista", DisableParallelization = true)]
+    public class ElteTecListaCollection : ICollectionFixture<ElteTecListaTests.Baza>
+    {
+    }
+
+    /// <summary>018 ElteTec: the sales list and its satellites (corrections, recurring invoices), JPK_V7 and JPK_MAG, on the database stand-in.</summary>
+    [Collection("ElteTecLista")]
+    public class ElteTecListaTests
+    {
+        /// <summary>A database of its own (eltelista), made from db/*.sql, as the admin login in warehouse 1 (as the start leaves CommonInfo).</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "eltelista";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=eltelista;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.CurrentStringContext = "R2026";
+                Sql("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('R2026', 0, '20260201', '20261231')");
+                Sql("INSERT INTO fksUrzedyWykaz (ID, KodU, Nazwa) VALUES (1, '1471', 'US Warszawa')");
+                Sql("UPDATE fksJednKalk SET NazwaFirmy='Elte Testowa Sp. z o.o.', NIP='525-000-00-25', EMAIL='biuro@elte.test', UrzSkarbowyID=1, OsobaFizyczna=0 WHERE JK=1");
+                Sql("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, JK, NazwaFirmy, NIP, IDKraju, Kod_Pocztowy, Miasto, Ulica, NrDomu, Wojewodztwo, Powiat, Gmina, Poczta, KodUrzedu, MaskaFaktury) " +
+                    "VALUES (1, 'Centrala', 1, 'Elte Testowa Sp. z o.o.', '525-000-00-25', 'PL', '00-001', 'Warszawa', 'Prosta', '1', 'mazowieckie', 'Warszawa', 'Warszawa', 'Warszawa', '1471', 'FVA/<NR>/<RRRR>')");
+                Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, IDKraju, Rodzaj, Aktualny, SposobZaplaty) VALUES (960, 'Odbiorca Hurtowy', 'ODB', '123-456-32-18', 'Polna 1', '00-950', 'Warszawa', 'PL', 'F', 1, 'przelew')");
+                Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+                Sql("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) VALUES (1, 'Towary', 0)");
+                Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) VALUES (1, 'SRUBA', 'Śruba M8', 'szt', '23')");
+                Sql("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 14 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        static void Sql(string sql) => Assert.NotEqual(-1, CommonInfo.ExecuteNonQuerySQL(sql));
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+
+        /// <summary>Runs action with the form shown; every message box that comes up meanwhile is answered (a question with No) and its text kept.</summary>
+        static List<string> WithForm(Form f, Action action, Func<Form, bool> handle = null, DialogResult yes = DialogResult.No)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && answered.Add(b)).ToList())
+                {
+                    if (handle != null && handle(box)) continue;
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    boxes.Add(text ?? box.Text);
+                    box.DialogResult = text != null && text.Contains("?") ? yes : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            f.Show();
+            Application.DoEvents();
+            action();
+            Application.DoEvents();
+            return boxes;
+        }
+
+        static Type Helper => typeof(F_OB_JPK_V7).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+
+        /// <summary>A sales invoice (FVA) of ilosc x cena at 23 % to customer 960, made by the program's own helper; its ID.</summary>
+        static int SalesInvoice(DateTime day, string nr, decimal ilosc, decimal cena)
+        {
+            int id = (int)Helper.GetMethod("TworzNaglowekFaktury").Invoke(null, new object[] { "R2026", (short)1, "FVA", nr, day, day, 960, 960,
+                "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1 });
+            Assert.True(id > 0);
+            Assert.Equal(string.Empty, Helper.GetMethod("TworzPozycjeFaktury").Invoke(null, new object[] { (short)1, 960, day, string.Empty, false, id, (short)1, (short)1, "SRUBA",
+                string.Empty, string.Empty, ilosc, cena, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty }));
+            return id;
+        }
+
+        static List<string> FileJpkV7(int rok, int mies)
+        {
+            using var f = new F_OB_JPK_V7();
+            return WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbRok").Text = rok.ToString();
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbMies").Text = mies.ToString();
+                f.UstawWersje(mies, rok);
+                Call(f, "SaveIt", true);
+            });
+        }
+
+        [Fact]
+        public void JpkV7_TheMonthsSalesAreFiledWithTheirTaxInTheDeclaration()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            Sql("DELETE FROM tblDeklaracje");
+            SalesInvoice(new DateTime(2026, 3, 10), "FVA/1/2026", 2m, 100m);
+            var boxes = FileJpkV7(2026, 3);
+            var row = CommonInfo.OpenSQLDataTable("SELECT Modul, TypDok, Typ, Okres, Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", boxes));
+            Assert.Equal("P88-OBROT", row["Modul"]);
+            Assert.Equal("JPK_V7", row["Typ"]);
+            Assert.Equal("2026-03-01 - 2026-03-31", row["Okres"]);
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            var wiersz = xml.Descendants().Single(e => e.Name.LocalName == "SprzedazWiersz");
+            Assert.Equal("FVA/1/2026", (string)wiersz.Elements().Single(e => e.Name.LocalName == "DowodSprzedazy"));
+            Assert.Equal(200m, Kwota(wiersz, "K_19"));
+            Assert.Equal(46m, Kwota(wiersz, "K_20"));
+            Assert.Equal("1471", (string)xml.Descendants().First(e => e.Name.LocalName == "KodUrzedu"));
+        }
+
+        static decimal Kwota(XElement parent, string name) =>
+            decimal.Parse((string)parent.Elements().Single(e => e.Name.LocalName == name), System.Globalization.CultureInfo.InvariantCulture);
+
+        [Fact]
+        public void JpkV7_WithoutTheUnitsEmailNothingIsFiled()
+        {
+            Sql("DELETE FROM tblDeklaracje");
+            SalesInvoice(new DateTime(2026, 4, 10), "FVA/2/2026", 1m, 10m);
+            Sql("UPDATE fksJednKalk SET EMAIL=NULL WHERE JK=1");
+            try
+            {
+                var boxes = FileJpkV7(2026, 4);
+                Assert.Contains(boxes, b => b.Contains("EMAIL"));
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDeklaracje")));
+            }
+            finally
+            {
+                Sql("UPDATE fksJednKalk SET EMAIL='biuro@elte.test' WHERE JK=1");
+            }
+        }
+
+        /// <summary>A warehouse document of the code (with its function FnDok) in warehouse 1: ilosc of SRUBA at the record price cena.</summary>
+        static void WarehouseDocument(short kodDok, short fnDok, string nr, DateTime day, decimal ilosc, decimal cena)
+        {
+            Sql($"INSERT INTO tslKodyDok (Nr_Mag, KodDok, Rodzaj, FnDok) SELECT 1, {kodDok}, 1, {fnDok} WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok={kodDok})");
+            using var cmd = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, IDOdbiorcy, RokObr) VALUES (1, @Kod, @Nr, @Data, 960, 'R2026')", CommonInfo.Conn);
+            cmd.Parameters.AddWithValue("@Kod", kodDok);
+            cmd.Parameters.AddWithValue("@Nr", nr);
+            cmd.Parameters.AddWithValue("@Data", day);
+            cmd.ExecuteNonQuery();
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            Sql($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaEwid) VALUES ({id}, 1, 1, 'SRUBA', {ilosc.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {cena.ToString(System.Globalization.CultureInfo.InvariantCulture)})");
+        }
+
+        static List<string> FileJpkMag(DateTime from, DateTime to)
+        {
+            using var f = new F_OB_JPK_MAG();
+            return WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOdDnia").Value = from;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDoDnia").Value = to;
+                Call(f, "SaveIt", true);
+            });
+        }
+
+        [Fact]
+        public void JpkMag_TheMonthsReceiptsAndInternalIssuesAreFiled()
+        {
+            Sql("DELETE FROM tblDokMagSzcz");
+            Sql("DELETE FROM tblDokMag");
+            Sql("DELETE FROM tblDeklaracje");
+            WarehouseDocument(1, 1, "PZ/1/2026", new DateTime(2026, 5, 4), 10m, 2.5m);
+            WarehouseDocument(13, 13, "RW/1/2026", new DateTime(2026, 5, 6), 4m, 2.5m);
+            var boxes = FileJpkMag(new DateTime(2026, 5, 1), new DateTime(2026, 5, 31));
+            var row = CommonInfo.OpenSQLDataTable("SELECT Typ, Okres, Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", boxes));
+            Assert.Equal("JPK_MAG", row["Typ"]);
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            XNamespace ns = "http://jpk.mf.gov.pl/wzor/2016/03/09/03093/";
+            Assert.Equal(ns + "JPK", xml.Root.Name);
+            Assert.Equal("(0001) Centrala", (string)xml.Root.Element(ns + "Magazyn"));
+            Assert.Equal("25.00", (string)xml.Root.Element(ns + "PZ").Element(ns + "PZCtrl").Element(ns + "SumaPZ"));
+            Assert.Equal("01-SRUBA", (string)xml.Root.Element(ns + "PZ").Element(ns + "PZWiersz").Element(ns + "KodTowaruPZ"));
+            Assert.Equal("10.00", (string)xml.Root.Element(ns + "RW").Element(ns + "RWCtrl").Element(ns + "SumaRW"));
+            XNamespace etd = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/";
+            Assert.Equal("5250000025", (string)xml.Descendants(etd + "NIP").Single());
+        }
+
+        [Fact]
+        public void JpkMag_AMonthWithoutDocumentsFilesNothing()
+        {
+            Sql("DELETE FROM tblDeklaracje");
+            var boxes = FileJpkMag(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
+            Assert.Contains(boxes, b => b.Contains("nie było żadnych dokumentów"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDeklaracje")));
+        }
+
+        static DataTable Lista(F_DokSprzedazy f) => (DataTable)((BindingSource)f.GetType().GetField("bs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).DataSource;
+
+        [Fact]
+        public void SalesList_ShowsTheYearsInvoicesNarrowsThemToAMonthAndDeletesOne()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            SalesInvoice(new DateTime(2026, 3, 10), "FVA/3/2026", 1m, 10m);
+            int kwiecien = SalesInvoice(new DateTime(2026, 4, 10), "FVA/4/2026", 1m, 10m);
+            using var f = new F_DokSprzedazy();
+            // the EDI column asks for its function licence, which stays refused
+            List<string> boxes = WithForm(f, () => { }).Where(b => !b.Contains("EDIConnector")).ToList();
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(new[] { "FVA/4/2026", "FVA/3/2026" }, Lista(f).Rows.Cast<DataRow>().Select(r => (string)r["NrDokum"]));
+
+            var miesiac = Field<ComboBox>(f, "cbMiesiac");
+            miesiac.SelectedIndex = miesiac.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["Rok"]) == 2026 && Convert.ToInt32(r["NrMiesiaca"]) == 4);
+            f.LoadData(-1, false);
+            Assert.Equal("FVA/4/2026", Lista(f).Rows.Cast<DataRow>().Single()["NrDokum"]);
+
+            boxes = WithForm(f, () => Call(f, "DeleteIt"), yes: DialogResult.Yes);
+            Assert.Contains(boxes, b => b.Contains("usunąć"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID={kwiecien}")));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprzSzcz WHERE ID_DokSprz={kwiecien}")));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokSprz")));
+        }
+
+        [Fact]
+        public void SalesList_AnInvoiceSentToKSeFIsNotDeleted()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            int id = SalesInvoice(new DateTime(2026, 3, 12), "FVA/5/2026", 1m, 10m);
+            Sql($"UPDATE tblDokSprz SET NrKSeF='5250000025-20260312-0A1B2C3D4E5F-61' WHERE ID={id}");
+            using var f = new F_DokSprzedazy();
+            WithForm(f, () => { });
+            var boxes = WithForm(f, () => Call(f, "DeleteIt"), yes: DialogResult.Yes);
+            Assert.Contains(boxes, b => b.Contains("KSeF"));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID={id}")));
+        }
+
+        static List<string> RecurringInvoices(DateTime day, F_DokSprzedazy_Cykliczne f)
+        {
+            return WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWystawienia").Value = day;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDostawy").Value = day;
+                Field<ComboBox>(f, "cbSposobyZaplat").Text = "przelew";
+                Call(f, "RefreshIt");
+                Call(f, "Generuj");
+            });
+        }
+
+        [Fact]
+        public void RecurringInvoices_AreMadeOncePerCycleFromTheCustomersItems()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            Sql("DELETE FROM tblKlienciStaleIndeksy");
+            Sql("INSERT INTO tblKlienciStaleIndeksy (UID, IDOdbiorcy, WK, Indeks, Ilosc, Cena, Cykliczny, DataOd, Opis) VALUES ('6d1c7a52-3f0e-4b8e-9a43-0c2b8f5d7e11', 960, 1, 'SRUBA', 3, 12.5, 1, '20260101', 'Abonament <MIES>')");
+            using (var f = new F_DokSprzedazy_Cykliczne("R2026", 1, "FVA", "FVA"))
+            {
+                var boxes = RecurringInvoices(new DateTime(2026, 6, 10), f);
+                Assert.True(f.ListaPozycji.Rows.Count == 1, string.Join("\n", boxes));
+            }
+            var fa = CommonInfo.OpenSQLDataTable("SELECT ID, Typ, IDPlatnika, DataWystawienia FROM tblDokSprz").Rows.Cast<DataRow>().Single();
+            Assert.Equal("FVA", fa["Typ"]);
+            Assert.Equal(960, Convert.ToInt32(fa["IDPlatnika"]));
+            var poz = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={fa["ID"]}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "SRUBA", 3m, 12.5m }, new object[] { poz["Indeks"], Convert.ToDecimal(poz["Ilosc"]), Convert.ToDecimal(poz["Cena"]) });
+            Assert.Equal(new DateTime(2026, 6, 10), Convert.ToDateTime(CommonInfo.ReturnSingleValueFromSQL("SELECT DataStanu FROM tblKlienciStaleIndeksy")));
+
+            // Within the month the item was invoiced in, the customer is no more due.
+            using (var f = new F_DokSprzedazy_Cykliczne("R2026", 1, "FVA", "FVA"))
+            {
+                RecurringInvoices(new DateTime(2026, 6, 30), f);
+                Assert.Null(f.ListaPozycji?.Rows.Count > 0 ? f.ListaPozycji : null);
+            }
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokSprz")));
+        }
+
+        [Fact]
+        public void JpkFa_ACorrectionIsFiledWithItsChangeOfBaseAndTax()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            Sql("DELETE FROM tblDeklaracje");
+            var day = new DateTime(2026, 7, 3);
+            int fa = SalesInvoice(day, "FVA/7/2026", 4m, 100m);
+            int poz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokSprzSzcz WHERE ID_DokSprz={fa}"));
+            int kor = (int)Helper.GetMethod("TworzNaglowekFaktury").Invoke(null, new object[] { "R2026", (short)1, "KFA", "KFA/1/2026", day.AddDays(5), day.AddDays(5), 960, 960,
+                "przelew", -1, day.AddDays(19), false, string.Empty, false, string.Empty, fa, "FVA/7/2026", day, day, "rabat", string.Empty, -1 });
+            Assert.Equal(string.Empty, Helper.GetMethod("TworzPozycjeFaktury").Invoke(null, new object[] { (short)1, 960, day.AddDays(5), string.Empty, false, kor, (short)1, (short)1, "SRUBA",
+                string.Empty, string.Empty, 4m, 90m, 0m, "23", 4m, 100m, 0m, "23", poz, fa, string.Empty }));
+            using var f = new F_OB_JPK_FA();
+            var boxes = WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOdDnia").Value = new DateTime(2026, 7, 8);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDoDnia").Value = new DateTime(2026, 7, 31);
+                var version = Field<ComboBox>(f, "cbWersjaJPK");
+                version.SelectedIndex = version.Items.IndexOf("4");
+                Call(f, "SaveIt", true);
+            });
+            var row = CommonInfo.OpenSQLDataTable("SELECT Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", boxes));
+            var faktura = XDocument.Parse((string)row["Zawartosc"]).Descendants().Single(e => e.Name.LocalName == "Faktura");
+            Assert.Equal("KFA/1/2026", (string)faktura.Elements().Single(e => e.Name.LocalName == "P_2A"));
+            Assert.Equal(-40m, Kwota(faktura, "P_13_1"));
+            Assert.Equal(-9.2m, Kwota(faktura, "P_14_1"));
+        }
+    }
+}

@@ -1,0 +1,207 @@
+extern alias EltePrg;
+using System.Data;
+using System.Diagnostics;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Xml.Linq;
+using KSeF.Client.Core;
+using lanroVio;
+using Xunit;
+using KsefEnvironment = EltePrg::ElteTec.KsefEnvironment;
+using P88KSeFClient = EltePrg::ElteTec.P88KSeFClient;
+
+namespace Suite.Tests
+{
+    /// <summary>018 ElteTec: the sales invoice, its FA(3) file sent to KSeF and its EDI INVOICE file, on the database stand-in
+    /// (the eltetec database of ElteTecTests.Baza).</summary>
+    public class ElteTecSprzTests : IClassFixture<ElteTecSprzTests.Baza>
+    {
+        /// <summary>A database of its own (eltetec_sprz), made from db/*.sql, as the admin login (as the start leaves CommonInfo).</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = RepoDir(), UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "eltetec_sprz";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=eltetec_sprz;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        static readonly Type Helper = typeof(P88KSeFClient).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+
+        /// <summary>Calls the program's helper; a message box it shows (e.g. an SQL error) is closed and fails the test.</summary>
+        static object Invoke(string method, params object[] args)
+        {
+            var boxes = new List<string>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => before.Add(b)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            object result = Helper.GetMethod(method).Invoke(null, args);
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            return result;
+        }
+
+        static object Err(object errInfo, string field) => errInfo.GetType().GetField(field)?.GetValue(errInfo) ?? errInfo.GetType().GetProperty(field).GetValue(errInfo);
+
+        static string RepoDir()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            return dir.FullName;
+        }
+
+        /// <summary>The seller's warehouse, a buyer with an item, and a sales invoice of 2 x 100.00 at 23 % made by the program's helper.</summary>
+        static int Invoice(string nr, DateTime day)
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Centrala' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET NazwaFirmy='Elte Testowa Sp. z o.o.', NIP='525-000-00-25', IDKraju='PL', Kod_Pocztowy='00-001', Miasto='Warszawa', Ulica='Prosta', NrDomu='1' WHERE Nr_Mag=1");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, IDKraju, Rodzaj, Aktualny) SELECT 961, 'Hurtownia Sprzedaż', 'HSP', '123-456-32-18', 'Polna 1', '00-950', 'Warszawa', 'PL', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=961)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) SELECT 'R{day.Year}', 1, '{day.Year}0101', '{day.Year}1231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='R{day.Year}')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Towary', 0 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'SRUBA', 'Śruba M8', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='SRUBA')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 0 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslSposobyZaplat SET KSeF=6 WHERE Nazwa='przelew'");
+            CommonInfo.CurrentIDContext = (short)1;
+            CommonInfo.CurrentStringContext = $"R{day.Year}";
+            int id = (int)Invoke("TworzNaglowekFaktury", $"R{day.Year}", (short)1, "FVA", nr, day, day, 961, 961,
+                "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1);
+            Assert.True(id > 0);
+            Assert.Equal(string.Empty, Invoke("TworzPozycjeFaktury", (short)1, 961, day, string.Empty, false, id, (short)1, (short)1, "SRUBA",
+                string.Empty, string.Empty, 2m, 100m, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty));
+            return id;
+        }
+
+        /// <summary>The KSeF service's stand-in on a free port of this machine, the address in the client's setting.</summary>
+        static Process KsefService()
+        {
+            var probe = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string url = $"http://localhost:{port}/ksef/";
+            Environment.SetEnvironmentVariable("KSEF_API_URL", url);
+            var psi = new ProcessStartInfo("mono", $"stubs/KSeF.Client/Service/bin/Debug/KsefService.exe \"{Path.Combine(Path.GetTempPath(), "ksef-" + port)}\"")
+            { WorkingDirectory = RepoDir(), UseShellExecute = false, RedirectStandardInput = true };  // it stops at the end of its input
+            psi.EnvironmentVariables["KSEF_API_URL"] = url;
+            var service = Process.Start(psi);
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using var c = new TcpClient("localhost", port);
+                    return service;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            service.Kill();
+            throw new TimeoutException("KSeF stand-in did not start");
+        }
+
+        [Fact]
+        public async Task KSeF_TheInvoiceIsExportedAsFA3AndSentForAKSeFNumber()
+        {
+            int id = Invoice("FVS/1/2026", new DateTime(2026, 1, 12));
+            object err = Invoke("KSeFExportInvoice_v3", id, Path.GetTempPath(), true);
+            Assert.True((int)Err(err, "ErrNo") == 0, (string)Err(err, "ErrMsg"));
+            int declaration = Convert.ToInt32(Err(err, "ObjectID"));
+            Assert.Equal(declaration, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID_Deklaracji FROM tblDokSprz WHERE ID={id}")));
+
+            var xml = XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={declaration}"));
+            XNamespace ns = "http://crd.gov.pl/wzor/2025/06/25/13775/";
+            Assert.Equal(ns + "Faktura", xml.Root.Name);
+            Assert.Equal("5250000025", (string)xml.Root.Element(ns + "Podmiot1").Descendants(ns + "NIP").Single());
+            var fa = xml.Root.Element(ns + "Fa");
+            Assert.Equal("FVS/1/2026", (string)fa.Element(ns + "P_2"));
+            Assert.Equal("2026-01-12", (string)fa.Element(ns + "P_1"));
+            Assert.Equal("VAT", (string)fa.Element(ns + "RodzajFaktury"));
+            Assert.Equal(246m, decimal.Parse((string)fa.Element(ns + "P_15"), System.Globalization.CultureInfo.InvariantCulture));
+            var line = fa.Elements(ns + "FaWiersz").Single();
+            Assert.Equal("23", (string)line.Element(ns + "P_12"));
+
+            using var service = KsefService();
+            try
+            {
+                using var ksef = await P88KSeFClient.Create(KsefEnvironment.Test);
+                ksef.Initialize(CommonInfo.LoginName, "5250000025");
+                await ksef.Authenticate();
+                var (_, invoice) = await ksef.SendAndGetInvoice(declaration, null);
+                Assert.Equal(200, invoice.Status.Code);
+                Assert.True(KsefNumberValidator.IsValid(invoice.KsefNumber, out string message), message);
+                Assert.StartsWith("5250000025-20", invoice.KsefNumber);
+                Assert.Equal(invoice.KsefNumber, CommonInfo.ReturnSingleValueFromSQL($"SELECT UPO FROM tblDeklaracje WHERE ID={declaration}"));
+            }
+            finally
+            {
+                service.Kill();
+            }
+
+            // an invoice KSeF took is not exported again
+            err = Invoke("KSeFExportInvoice_v3", id, Path.GetTempPath(), true);
+            Assert.Equal(1, (int)Err(err, "ErrNo"));
+        }
+
+        static object EdiExport(int id, string folder)
+        {
+            var codes = Helper.GetNestedType("EDISupplierItemCodeMap");
+            var descriptions = Helper.GetNestedType("EDIDescrItemCodeMap");
+            return Invoke("EDIExportInvoice", id, Enum.Parse(codes, "Indeks"), Enum.Parse(descriptions, "Nazwa"), false, true, true, false, folder);
+        }
+
+        [Fact]
+        public void EDI_BehindItsFunctionLicenceTheInvoiceIsWrittenAsAnINVOICEFile()
+        {
+            // the function licence stays in force: without it the program offers no EDI export
+            Assert.False(LicHelpersClass.CheckLic4Function("EDIConnector", false, string.Empty));
+
+            int id = Invoice("FVS/2/2026", new DateTime(2026, 1, 13));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET ILN='5900000000018' WHERE Nr_Mag=1");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKlienci SET ILN='5900000000025' WHERE IDOdbiorcy=961");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET KodKreskowy='5901234123457' WHERE Indeks='SRUBA'");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslJednostkaMiary SET JednMN='PCE' WHERE JM='szt'");
+            string folder = Path.Combine(Path.GetTempPath(), "edi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            object err = EdiExport(id, folder);
+            // 10000: no customer order number, which this caller allows
+            Assert.True((int)Err(err, "ErrNo") is 0 or 10000, (string)Err(err, "ErrMsg"));
+
+            var xml = XDocument.Load(Path.Combine(folder, "Dok_FVS_2_2026_20260113.xml"));
+            Assert.Equal("Document-Invoice", xml.Root.Name.LocalName);
+            Assert.Equal("FVS/2/2026", (string)xml.Root.Element("Invoice-Header").Element("InvoiceNumber"));
+            Assert.Equal("5250000025", (string)xml.Root.Element("Invoice-Parties").Element("Seller").Element("TaxID"));
+            var item = xml.Root.Element("Invoice-Lines").Elements("Line").Single().Element("Line-Item");
+            Assert.Equal("5901234123457", (string)item.Element("EAN"));
+            Assert.Equal("200.00", (string)item.Element("NetAmount"));
+            Assert.Equal("246.00", (string)xml.Root.Element("Invoice-Summary").Element("TotalGrossAmount"));
+        }
+
+        [Fact]
+        public void EDI_WithoutTheSellersILNNoFileIsWritten()
+        {
+            int id = Invoice("FVS/3/2026", new DateTime(2026, 1, 14));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET ILN=NULL WHERE Nr_Mag=1");
+            string folder = Path.Combine(Path.GetTempPath(), "edi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            object err = EdiExport(id, folder);
+            Assert.Equal(3, (int)Err(err, "ErrNo"));
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+    }
+}

@@ -1,0 +1,287 @@
+extern alias EltePrg;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using lanroVio;
+using Xunit;
+using F_PlanProd_Add = EltePrg::TorsaTec.F_PlanProd_Add;
+using F_StanyMag = EltePrg::TorsaTec.F_StanyMag;
+using F_ZamowieniaWlasne = EltePrg::TorsaTec.F_ZamowieniaWlasne;
+using F_ZamowieniaWlasne_Szcz = EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz;
+using F_ZamowieniaWlasne_Szcz_Add = EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz_Add;
+using F_ZapotrzebowanieMat = EltePrg::TorsaTec.F_ZapotrzebowanieMat;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("ElteTecZam", DisableParallelization = true)]
+    public class ElteTecZamCollection : ICollectionFixture<ElteTecZamTests.Baza>
+    {
+    }
+
+    /// <summary>018 ElteTec: orders to suppliers, material requirements and the production plan, on the database stand-in.</summary>
+    [Collection("ElteTecZam")]
+    public class ElteTecZamTests
+    {
+        /// <summary>A database of its own (elteteczam), made from db/*.sql, as the admin login; a warehouse, a supplier, items and a recipe tree.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "elteteczam";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=elteteczam;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = (short)1;
+                foreach (var sql in new[]
+                {
+                    "INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Centrala' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)",
+                    "INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) VALUES (970, 'Młyn Dostawca', 'MLYN', 'F', 1)",
+                    "INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')",
+                    "INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')",
+                    "INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Towary', 0 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)",
+                    "INSERT INTO tslVAT (VAT) SELECT '23' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT='23')",
+                    "INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) VALUES (1, 'CHLEB', 'Chleb', 'szt', '23'), (1, 'CIASTO', 'Ciasto', 'kg', '23'), (1, 'MAKA', 'Mąka', 'kg', '23')",
+                    // a loaf (made by 2) takes 1.6 kg of dough; a kg of dough takes 0.625 kg of flour
+                    "INSERT INTO tblReceptury (UID, WK, Indeks, Nr, DataZalozenia, NaIlosc) VALUES ('a0000000-0000-0000-0000-000000000001', 1, 'CHLEB', 1, '20200101', 2), ('a0000000-0000-0000-0000-000000000002', 1, 'CIASTO', 1, '20200101', 1)",
+                    "INSERT INTO tblRecepturySzcz (UID, UID_MainTab, Typ, Lp, WK, Indeks, Ilosc) VALUES ('b0000000-0000-0000-0000-000000000001', 'a0000000-0000-0000-0000-000000000001', 0, 1, 1, 'CIASTO', 1.6), ('b0000000-0000-0000-0000-000000000002', 'a0000000-0000-0000-0000-000000000002', 0, 1, 1, 'MAKA', 0.625)",
+                    "INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_ValueI) VALUES ('', 'ZamState', 'S1', 'Przyjęte', 1)",
+                    "INSERT INTO tslOdbWew (Nazwa) VALUES ('Piekarnia')",
+                })
+                    CommonInfo.ExecuteNonQuerySQL(sql);
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+
+        /// <summary>
+        /// Runs action with the form shown; a dialog that comes up meanwhile goes to onDialog when it takes it (returns
+        /// true), else it is answered as a message box (a question with No) and its text kept.
+        /// </summary>
+        static List<string> WithForm(Form f, Action action, Func<Form, bool> onDialog = null)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b is not F_ProgressForm && answered.Add(b)).ToList())
+                {
+                    if (onDialog != null && onDialog(box)) continue;
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    boxes.Add(text ?? box.Text);
+                    box.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            f.Show();
+            Application.DoEvents();
+            action();
+            Application.DoEvents();
+            return boxes;
+        }
+
+        static void Clear(string tables)
+        {
+            foreach (var t in tables.Split(' ')) CommonInfo.ExecuteNonQuerySQL("DELETE FROM " + t);
+        }
+
+        [Fact]
+        public void OwnOrder_AnOrderToASupplierIsSavedWithItsLineAndListed()
+        {
+            Clear("tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
+            using var lista = new F_ZamowieniaWlasne(1);
+            lista.Show();
+            Application.DoEvents();
+            using var f = new F_ZamowieniaWlasne_Szcz(Guid.Empty, Guid.Empty);
+            bool saved = false;
+            var boxes = WithForm(f, () =>
+            {
+                Field<TextBox>(f, "tbIDDostawcy").Text = "970";
+                saved = f.SaveHdrData();
+            }, box =>
+            {
+                // the first line's dialog, which a new order opens at once
+                if (box is not F_ZamowieniaWlasne_Szcz_Add add) return false;
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<TextBox>(add, "tbIndeks").Text = "MAKA";
+                Field<TextBox>(add, "tbIlosc").Text = 250m.ToString();
+                Field<TextBox>(add, "tbCena").Text = 2.4m.ToString();
+                Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                Call(add, "SaveData");
+                return true;
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.True(saved);
+            var hdr = CommonInfo.OpenSQLDataTable("SELECT UID, Nr, IDDostawcy, Archiwum, Uzytkownik FROM tblZamowieniaWlasne").Rows.Cast<DataRow>().Single();
+            Assert.Equal(970, Convert.ToInt32(hdr["IDDostawcy"]));
+            Assert.Equal(Convert.ToInt32(DateTime.Now.ToString("yyyyMM") + "0001"), Convert.ToInt32(hdr["Nr"]));
+            Assert.Equal("admin", hdr["Uzytkownik"]);
+            var line = CommonInfo.OpenSQLDataTable("SELECT UIDMain, WK, Indeks, IlZam, IlZreal, CenaReal, VAT FROM tblZamowieniaWlasneSzcz").Rows.Cast<DataRow>().Single();
+            Assert.Equal(hdr["UID"], line["UIDMain"]);
+            Assert.Equal("MAKA", line["Indeks"]);
+            Assert.Equal(250m, Convert.ToDecimal(line["IlZam"]));
+            Assert.Equal(0m, Convert.ToDecimal(line["IlZreal"]));
+            Assert.Equal(2.4m, Convert.ToDecimal(line["CenaReal"]));
+            // the open list is refreshed on the save and when the order's window closes: it shows the order with its value
+            f.Close();
+            var bs = Field<BindingSource>(lista, "bs");
+            Assert.Equal(1, bs.Count);
+            Assert.Equal(600m, Convert.ToDecimal(((DataRowView)bs.Current)["Wartosc"]));
+        }
+
+        [Fact]
+        public void OwnOrder_AnUnknownSupplierIsRefused()
+        {
+            Clear("tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
+            using var f = new F_ZamowieniaWlasne_Szcz(Guid.Empty, Guid.Empty);
+            bool saved = true;
+            var boxes = WithForm(f, () =>
+            {
+                Field<TextBox>(f, "tbIDDostawcy").Text = "971";
+                saved = f.SaveHdrData();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.False(saved);
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblZamowieniaWlasne")));
+        }
+
+        [Fact]
+        public void OwnOrder_ANumberAnotherOrderHasIsRefused()
+        {
+            Clear("tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasne (UID, Nr, IDDostawcy, DataZam, Archiwum) VALUES ('c0000000-0000-0000-0000-000000000001', 202601001, 970, '20260101', 0)");
+            using var f = new F_ZamowieniaWlasne_Szcz(Guid.Empty, Guid.Empty);
+            bool saved = true;
+            var boxes = WithForm(f, () =>
+            {
+                Field<TextBox>(f, "tbIDDostawcy").Text = "970";
+                Field<TextBox>(f, "tbNrZam").Text = "202601001";
+                saved = f.SaveHdrData();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.False(saved);
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblZamowieniaWlasne")));
+        }
+
+        [Fact]
+        public void Requirements_TheFlourForTheOpenOrdersComesThroughBothRecipes()
+        {
+            Clear("tblZamowieniaSzcz tblZamowienia tblZamowieniaWlasneSzcz tblZamowieniaWlasne tblDokMagSzcz tblDokMag");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('a0000000-0000-0000-0000-000000000001', 1, '20260105', 3, 970, 1), ('a0000000-0000-0000-0000-000000000002', 2, '20260106', 3, 970, 3)");
+            // 10 loaves to make (12 ordered, 2 sent) on the accepted order; the other order's state isn't asked for
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('a0000000-0000-0000-0000-000000000001', 1, 'CHLEB', 12, 2), ('a0000000-0000-0000-0000-000000000002', 1, 'CHLEB', 100, 0)");
+            // 3 kg of flour already ordered from the mill, not yet received
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasne (UID, Nr, IDDostawcy, DataZam, Archiwum) VALUES ('c0000000-0000-0000-0000-000000000001', 1, 970, '20260101', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasneSzcz (UID, UIDMain, WK, Indeks, IlZam, IlZreal) VALUES ('c0000000-0000-0000-0000-000000000002', 'c0000000-0000-0000-0000-000000000001', 1, 'MAKA', 3, 0)");
+            using var f = new F_ZapotrzebowanieMat();
+            var boxes = WithForm(f, () =>
+            {
+                Field<CheckBox>(f, "chbPokazSkl").Checked = true;
+                Call(f, "Nalicz");
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var rows = ((DataTable)Field<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>().ToList();
+            var maka = Assert.Single(rows);
+            Assert.Equal("MAKA", maka["Indeks"]);
+            // 10 loaves: 8 kg of dough, 5 kg of flour; 3 kg ordered, none in stock
+            Assert.Equal(5m, Convert.ToDecimal(maka["Ilosc"]));
+            Assert.Equal(3m, Convert.ToDecimal(maka["IloscZam"]));
+            Assert.Equal(-2m, Convert.ToDecimal(maka["Brak"]));
+        }
+
+        [Fact]
+        public void Requirements_FlourStillOnOrderDoesNotLetAnOrderGoOnWhenOnlyStockCounts()
+        {
+            Clear("tblZamowieniaSzcz tblZamowienia tblZamowieniaWlasneSzcz tblZamowieniaWlasne tblDokMagSzcz tblDokMag");
+            var uid = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('{uid}', 3, '20260105', 3, 970, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('{uid}', 1, 'CHLEB', 10, 0)");
+            // 6 kg ordered from the mill would cover the 5 kg, but none is in stock
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasne (UID, Nr, IDDostawcy, DataZam, Archiwum) VALUES ('c0000000-0000-0000-0000-000000000001', 1, 970, '20260101', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasneSzcz (UID, UIDMain, WK, Indeks, IlZam, IlZreal) VALUES ('c0000000-0000-0000-0000-000000000002', 'c0000000-0000-0000-0000-000000000001', 1, 'MAKA', 6, 0)");
+            // as the order list asks before it moves an order on: the window closes with OK only when the stock covers it
+            using var f = new F_ZapotrzebowanieMat(uid, true) { CloseWhenStockIsOk = true };
+            var boxes = WithForm(f, () => { });
+            Assert.Contains(boxes, b => b.Contains("braki"));
+            Assert.Equal(DialogResult.Cancel, f.DialogResult);
+        }
+
+        [Fact]
+        public void Stock_AnItemsStockInTheWarehouseIsListedWithWhatIsOnOrder()
+        {
+            Clear("tblDokMagSzcz tblDokMag tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, NrDokum, DataWystawienia) VALUES (1, 'PZ/1/2026', '20260110')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            // two deliveries of flour, 40 kg at 2.00 and 10 kg at 3.00, of which 15 kg were issued
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, WK, Indeks, Ilosc, Stan, CenaEwid) VALUES ({id}, 1, 'MAKA', 40, 25, 2), ({id}, 1, 'MAKA', 10, 10, 3)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasne (UID, Nr, IDDostawcy, DataZam, Archiwum) VALUES ('c0000000-0000-0000-0000-000000000001', 1, 970, '20260101', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasneSzcz (UID, UIDMain, WK, Indeks, IlZam, IlZreal) VALUES ('c0000000-0000-0000-0000-000000000002', 'c0000000-0000-0000-0000-000000000001', 1, 'MAKA', 6, 1)");
+            using var f = new F_StanyMag();
+            var boxes = WithForm(f, () =>
+            {
+                Field<CheckBox>(f, "chbBezZamDost").Checked = false;
+                f.LoadData(-1, string.Empty, false);
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = ((DataTable)Field<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("MAKA", row["Indeks"]);
+            Assert.Equal(35m, Convert.ToDecimal(row["Stan"]));
+            Assert.Equal(5m, Convert.ToDecimal(row["IloscZamDos"]));
+        }
+
+        static (bool saved, F_PlanProd_Add f, List<string> boxes) PlanRow(DateTime od, DateTime @do)
+        {
+            Clear("tblPP_PlanProd");
+            var f = new F_PlanProd_Add(-1);
+            f.SetDefValues(1, "CHLEB", 40m, od, true);
+            var boxes = WithForm(f, () =>
+            {
+                var cb = Field<ComboBox>(f, "cbIDOdbWew");
+                cb.SelectedIndex = cb.Items.Count - 1;
+                Field<DateTimePicker>(f, "dtpDataDo").Value = @do;
+                Call(f, "SaveData");
+            });
+            return (f.DialogResult == DialogResult.OK, f, boxes);
+        }
+
+        [Fact]
+        public void ProductionPlan_ARowIsSavedForTheDepartment()
+        {
+            var (saved, f, boxes) = PlanRow(new DateTime(2026, 2, 2), new DateTime(2026, 2, 4));
+            using (f)
+            {
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.True(saved);
+                var row = CommonInfo.OpenSQLDataTable("SELECT PP.ID, OW.Nazwa, PP.WK, PP.Indeks, PP.IloscPlan, PP.DataOd, PP.DataDo, PP.Uzytkownik FROM tblPP_PlanProd PP JOIN tslOdbWew OW ON OW.IDOdbWew = PP.IDOdbWew").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Piekarnia", row["Nazwa"]);
+                Assert.Equal("CHLEB", row["Indeks"]);
+                Assert.Equal(40m, Convert.ToDecimal(row["IloscPlan"]));
+                Assert.Equal(new DateTime(2026, 2, 4), Convert.ToDateTime(row["DataDo"]).Date);
+                Assert.Equal(Convert.ToInt32(row["ID"]), f.CurrID);
+            }
+        }
+
+        [Fact]
+        public void ProductionPlan_AnEndBeforeTheStartIsRefused()
+        {
+            var (saved, f, boxes) = PlanRow(new DateTime(2026, 2, 4), new DateTime(2026, 2, 2));
+            using (f)
+            {
+                Assert.False(saved);
+                Assert.Contains(boxes, b => b.Contains("Nie wszystkie pola"));
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblPP_PlanProd")));
+            }
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System.Data;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+using static Suite.Tests.SyrorixTests;
+
+namespace Suite.Tests
+{
+    /// <summary>010 SYRORIX (issues 12, 13): the journal, the copy of entries, the payments-in/out analysis and a customer's settlements
+    /// through db/010_SYRORIX_analizy.sql, in fiscal year 2026 of unit 1.</summary>
+    [Collection("Syrorix")]
+    public class SyrorixAnalizyTests
+    {
+        static readonly Guid Konto201 = Guid.NewGuid(), Konto700 = Guid.NewGuid();
+
+        /// <summary>Empties the books and adds batch 1 (approved, voucher FV1: invoice FV/1 of customer 7, 201 Wn 123 / 700 Ma 123) and
+        /// batch 2 (open, voucher PK1 with the entries given); returns the voucher PK1.</summary>
+        static Guid Books(params (string konto, int strona, decimal kwota, string faktura)[] pk1)
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES ('{Konto201}', 1, '2026', '201', 'Odbiorcy', 0), ('{Konto700}', 1, '2026', '700', 'Sprzedaż', 0)");
+            var d1 = Guid.NewGuid();
+            var d2 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{d1}', 1, 1, '202601', '20260131'), ('{d2}', 2, 1, '202601', NULL)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d1}', '{d1}', 1, 'FV1', '20260110'), ('{d2}', '{d2}', 1, 'PK1', '20260120')");
+            Entry(d1, 1, "201", 1, 123m, "FV/1");
+            Entry(d1, 2, "700", 0, 123m, null);
+            int lp = 0;
+            foreach (var (konto, strona, kwota, faktura) in pk1)
+                Entry(d2, ++lp, konto, strona, kwota, faktura);
+            return d2;
+        }
+
+        static void Entry(Guid dow, int lp, string konto, int strona, decimal kwota, string faktura) =>
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, lp, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia) VALUES ('{dow}', '{(konto == "700" ? Konto700 : Konto201)}', {lp}, '{konto}', {strona}, {kwota.ToString(System.Globalization.CultureInfo.InvariantCulture)}, "
+                + (faktura == null ? "NULL, NULL, NULL)" : $"7, '{faktura}', '20260110')"));
+
+        [Fact]
+        public void Journal_ListsAPeriodsPositionsAndTheEntriesStillWithout()
+        {
+            Books(("201", 0, 23m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET PozDziennika=5 WHERE Konto='201' AND Strona=1");
+            using var f = new F_Dziennik();
+            Field<ComboBox>(f, "cbRodzajDziennika").SelectedIndex = 0;
+            f.LoadData(string.Empty);
+            var r = Field<DataTable>(f, "dt").Select("OkrSpr='202601'").Single();
+            Assert.Equal(5L, Convert.ToInt64(r["nrOd"]));
+            Assert.Equal(1, Convert.ToInt32(r["ilPozD"]));
+            Assert.Contains("1", (string)r["Op1"]);
+            Assert.Contains("1", (string)r["Op2"]);
+        }
+
+        static List<string> Copy(Guid dow, string skad, string dokad, string co, bool przeciwne)
+        {
+            using var f = new F_Dekret_KD(dow);
+            return Run(f, "F_Dekret_KD", () => f.ShowDialog(),
+                x =>
+                {
+                    Field<TextBox>(x, "tbKontoS").Text = skad;
+                    Field<TextBox>(x, "tbKontoD").Text = dokad;
+                    Field<TextBox>(x, "tbTresc").Text = string.Empty;
+                    Field<CheckBox>(x, "chZatw").Checked = true;
+                    Field<RadioButton>(x, co).Checked = true;
+                    Field<RadioButton>(x, przeciwne ? "D1" : "D0").Checked = true;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                },
+                x => { x.Close(); return true; });
+        }
+
+        [Fact]
+        public void CopyOfEntries_ADebitBalanceGoesOnTheTargetAccountsOppositeSide()
+        {
+            var pk1 = Books();
+            Copy(pk1, "20", "85", "S4", true);
+            var t = CommonInfo.OpenSQLDataTable($"SELECT Konto, Strona, Kwota, Tresc FROM fktDowodyKsSzcz WHERE UID_fktDowodyKs='{pk1}'");
+            var r = Assert.Single(t.Rows.Cast<DataRow>());
+            Assert.Equal("851", r["Konto"]);
+            Assert.Equal(0, Convert.ToInt32(r["Strona"]));
+            Assert.Equal(123m, Convert.ToDecimal(r["Kwota"]));
+            Assert.Contains("202601", (string)r["Tresc"]);
+        }
+
+        [Fact]
+        public void CopyOfEntries_ACreditBalanceOfADebitAccountCopiesNothing()
+        {
+            var pk1 = Books();
+            Copy(pk1, "201", "851", "S5", false);
+            Assert.Equal(0, Count($"SELECT COUNT(*) FROM fktDowodyKsSzcz WHERE UID_fktDowodyKs='{pk1}'"));
+        }
+
+        [Fact]
+        public void PaymentsAnalysis_AnUnpaidInvoiceIsAReceivableOfItsMonthAndAPaidOneIsNone()
+        {
+            foreach (bool zaplacona in new[] { false, true })
+            {
+                if (zaplacona) Books(("201", 0, 123m, "FV/1"), ("700", 1, 123m, null)); else Books();
+                using var f = new F_AnWplWyd("2026", 1);
+                f.Show();
+                Invoke(f, "F_StanyKont_Shown");
+                var dt = (DataTable)((BindingSource)Field<DataGridView>(f, "dgMain").DataSource).DataSource;
+                Assert.Equal(zaplacona ? 0m : 123m, Convert.ToDecimal(dt.Select("Okres='202601'").Single()["Wn"]));
+                Assert.Equal(zaplacona ? 0m : 123m, Convert.ToDecimal(dt.Select("Okres='R A Z E M'").Single()["Wn"]));
+                Assert.Equal(0m, Convert.ToDecimal(dt.Select("Okres='BO'").Single()["Wn"]));
+            }
+        }
+
+        /// <summary>The account balances of 202601 with sub-account 201-1 (Wn 10 in the open batch) under 201.</summary>
+        static F_StanyKont Balances()
+        {
+            Books(("201-1", 1, 10m, null));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '201-1', 'Odbiorca 1', 0)");
+            var f = new F_StanyKont();
+            f.Show();
+            f.LoadData(string.Empty, Guid.Empty, 0);
+            return f;
+        }
+
+        [Fact]
+        public void AccountBalances_AnAccountSumsItsSubAccountsAndUnfoldsToThem()
+        {
+            using var f = Balances();
+            var dt = Field<DataTable>(f, "dt");
+            Assert.Equal(new[] { "201", "700" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["Konto"]));
+            var r201 = dt.Rows[0];
+            Assert.Equal((133m, 133m, "+"), (Convert.ToDecimal(r201["WnO"]), Convert.ToDecimal(r201["WnS"]), (string)r201["Rozw"]));
+            Assert.Equal(123m, Convert.ToDecimal(dt.Rows[1]["MaS"]));
+
+            f.LoadData(string.Empty, (Guid)r201["UID"], 1);
+            dt = Field<DataTable>(f, "dt");
+            Assert.Equal(new[] { "201", "201-1", "700" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["Konto"]));
+            Assert.Equal(10m, Convert.ToDecimal(dt.Rows[1]["WnS"]));
+        }
+
+        [Fact]
+        public void AccountBalances_TheMarkedAccountsAreTotalledApart()
+        {
+            using var f = Balances();
+            var konto700 = (Guid)Field<DataTable>(f, "dt").Rows[1]["UID"];
+            f.LoadData(string.Empty, konto700, 3);
+            var razem = Field<DataTable>(f, "dt1").Rows.Cast<DataRow>().ToDictionary(r => Convert.ToInt32(r["Lp"]));
+            Assert.Equal((133m, 123m), (Convert.ToDecimal(razem[2]["WnS"]), Convert.ToDecimal(razem[2]["MaS"])));
+            Assert.Equal((0m, 123m), (Convert.ToDecimal(razem[3]["WnS"]), Convert.ToDecimal(razem[3]["MaS"])));
+        }
+
+        [Fact]
+        public void AccountTurnovers_APeriodsTurnoversAndTheBalanceFromTheYearsStart()
+        {
+            using var f = Balances();
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202602'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202602', '20260201', '20260228')");
+            using var k = new F_StanyKonta("201", "2026", 1);
+            k.Show();
+            k.Ustaw("201", "2026", 1);
+            var dt = Field<DataTable>(k, "dt");
+            var okresy = dt.Rows.Cast<DataRow>().ToDictionary(r => (string)r["OkrSpr"]);
+            Assert.Equal((133m, 0m, 133m), (Convert.ToDecimal(okresy["202601"]["KwotaWn"]), Convert.ToDecimal(okresy["202601"]["KwotaMa"]), Convert.ToDecimal(okresy["202601"]["WnMaR"])));
+            Assert.Equal((0m, 133m), (Convert.ToDecimal(okresy["202602"]["WnMaO"]), Convert.ToDecimal(okresy["202602"]["WnMaR"])));
+        }
+
+        [Fact]
+        public void MultiColumnReports_TheCheckAddsTheMissingCellsAndLevelsACellReadingAnother()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fkrSprDef_Komorka; DELETE FROM fkrSprDef_Wiersz; DELETE FROM fkrSprDef_Kolumna; DELETE FROM fkrSprDef_Nazwa");
+            Guid spr = Guid.NewGuid(), w2 = Guid.NewGuid(), k1 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Nazwa (UID, JK, NrSpr, Nazwa) VALUES ('{spr}', 1, 5, 'Koszty')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Wiersz (UID, UID_SprDef, RokObr, Wiersz, Nazwa) VALUES (NEWID(), '{spr}', '2026', 1, 'Razem'), ('{w2}', '{spr}', '2026', 2, 'Podwojone')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Kolumna (UID, UID_SprDef, RokObr, Kolumna, Nazwa) VALUES ('{k1}', '{spr}', '2026', 1, 'Rok'), (NEWID(), '{spr}', '2026', 2, 'Okres')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Komorka (UID_Wiersz, UID_Kolumna, Algorytm) VALUES ('{w2}', '{k1}', 'W(1,1)*2')");
+            using var f = new F_ZestW_Def("2026", 1, Guid.Empty);
+            Run(f, "F_ZestW_Def", () => f.ShowDialog(), x => { Invoke(x, "btnSprSpr_Click"); return true; }, x => { x.Close(); return true; });
+
+            Assert.Equal(4, Count("SELECT COUNT(*) FROM fkrSprDef_Komorka"));
+            Assert.Equal(1, Count($"SELECT Poziom FROM fkrSprDef_Komorka WHERE UID_Wiersz='{w2}' AND UID_Kolumna='{k1}'"));
+            Assert.Equal(0, Count($"SELECT MAX(Poziom) FROM fkrSprDef_Komorka WHERE NOT (UID_Wiersz='{w2}' AND UID_Kolumna='{k1}')"));
+        }
+
+        [Fact]
+        public void CustomerSettlements_OnlyUnsettledShowsTheOpenInvoiceAlone()
+        {
+            Books(("201", 1, 50m, "FV/2"), ("201", 0, 123m, "FV/1"));
+            foreach (var (pozycje, faktury) in new[] { ((byte)0, "FV/1 FV/1 FV/2"), ((byte)3, "FV/2") })
+            {
+                using var f = new F_NalZob_Kontr(1, "2026", 7, pozycje, false, "", "", false);
+                f.LoadData(0, Guid.Empty);
+                var dt = Field<DataTable>(f, "dt");
+                Assert.Equal(faktury, string.Join(" ", dt.Rows.Cast<DataRow>().Select(r => (string)r["Faktura"]).OrderBy(x => x)));
+            }
+        }
+    }
+}
