@@ -4,7 +4,7 @@
 CREATE TABLE tslMagazyn (
     Nr_Mag smallint NOT NULL PRIMARY KEY,
     Nazwa nvarchar(50) NOT NULL,
-    JK int NULL,
+    JK smallint NULL,
     MetodaRozchodu int NOT NULL DEFAULT 0,
     LiczycWStu bit NOT NULL DEFAULT 0,
     MaskaDokMag nvarchar(50) NULL,

@@ -9,7 +9,7 @@ CREATE TABLE fktPlanKont (
     RokObr varchar(4) NOT NULL,
     Konto nvarchar(30) NOT NULL,
     Nazwa nvarchar(200) NULL,
-    Sprawozd bit NOT NULL DEFAULT 0,
+    Sprawozd smallint NOT NULL DEFAULT 0,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL
 )
@@ -20,19 +20,68 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKon
     ALTER TABLE fktPlanKont ADD Syntetyka bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'waluta')
-    ALTER TABLE fktPlanKont ADD Waluta bit NULL
+    ALTER TABLE fktPlanKont ADD Waluta bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'obiektewid')
-    ALTER TABLE fktPlanKont ADD ObiektEwid bit NULL
+    ALTER TABLE fktPlanKont ADD ObiektEwid bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'zlecenia')
-    ALTER TABLE fktPlanKont ADD Zlecenia bit NULL
+    ALTER TABLE fktPlanKont ADD Zlecenia bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'typjn')
     ALTER TABLE fktPlanKont ADD TypJN nvarchar(5) NULL
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'rozrachunki')
-    ALTER TABLE fktPlanKont ADD Rozrachunki smallint NULL
+    ALTER TABLE fktPlanKont ADD Rozrachunki smallint NOT NULL DEFAULT 0
+GO
+-- The rest of an account's card (F_JK_PlanKont_Add writes it, F_JK_PlanKont shows it).
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'wprow')
+    ALTER TABLE fktPlanKont ADD Wprow bit NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'fifo')
+    ALTER TABLE fktPlanKont ADD Fifo bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'fifok')
+    ALTER TABLE fktPlanKont ADD FifoK bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'rozksieguj')
+    ALTER TABLE fktPlanKont ADD Rozksieguj bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'saldo')
+    ALTER TABLE fktPlanKont ADD Saldo tinyint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'kontonbo')
+    ALTER TABLE fktPlanKont ADD KontoNBO nvarchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'typbo')
+    ALTER TABLE fktPlanKont ADD TypBO tinyint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'ap')
+    ALTER TABLE fktPlanKont ADD AP bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'kosztb')
+    ALTER TABLE fktPlanKont ADD KosztB varchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'sposobb')
+    ALTER TABLE fktPlanKont ADD SposobB bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'stronab')
+    ALTER TABLE fktPlanKont ADD StronaB bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'kolwn')
+    ALTER TABLE fktPlanKont ADD KolWn tinyint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'kolma')
+    ALTER TABLE fktPlanKont ADD KolMa tinyint NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'znacznikjpks12_1')
+    ALTER TABLE fktPlanKont ADD ZnacznikJPKS12_1 varchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'znacznikjpks12_2')
+    ALTER TABLE fktPlanKont ADD ZnacznikJPKS12_2 varchar(30) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktPlanKont') AND name = 'znacznikjpks12_3')
+    ALTER TABLE fktPlanKont ADD ZnacznikJPKS12_3 varchar(30) NULL
 GO
 
 -- Public holidays (F_DniSw) and the date of Easter Sunday of a year (Gauss's rule, Gregorian calendar).

@@ -21,7 +21,7 @@ CREATE OR REPLACE FUNCTION fk_Dziennik_brak(p_jk integer, p_rokobr varchar, p_ok
                INNER JOIN fktdowodyks d ON ds.uid_fktdowodyks = d.uid
                INNER JOIN fktpaczki p ON d.uid_fktpaczki = p.uid
                INNER JOIN fktplankont k ON k.uid = ds.uid_fktplankont
-               WHERE p.jk = p_jk AND k.sprawozd = (p_rodzaj = 1)) e ON e.okrspr = o.symbol
+               WHERE p.jk = p_jk AND (k.sprawozd = 1) = (p_rodzaj = 1)) e ON e.okrspr = o.symbol
     GROUP BY o.symbol, o.dataod
     ORDER BY o.dataod
 $$;
@@ -184,9 +184,41 @@ BEGIN
 END $$;
 GO
 
+-- Interest tables (F_Odsetki): a table's symbol and name, and its yearly rates (per cent) from a day on.
+IF OBJECT_ID('fksTabOdsWykaz') IS NULL
+CREATE TABLE fksTabOdsWykaz (
+    Symbol nvarchar(10) NOT NULL PRIMARY KEY,
+    Nazwa nvarchar(100) NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+IF OBJECT_ID('fksTabOdsStopy') IS NULL
+CREATE TABLE fksTabOdsStopy (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    Symbol nvarchar(10) NOT NULL,
+    DataOd datetime NOT NULL,
+    Stopa money NOT NULL DEFAULT 0,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+
+-- The interest on an amount owed from a day (not counted) to another at a table's rates: each day at the yearly rate in
+-- force on it, over 365 days, rounded to the grosz.
+CREATE OR REPLACE FUNCTION fk_Odsetki_Kwota(p_tab varchar, p_kwota numeric, p_od date, p_do date) RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT COALESCE(round(SUM(p_kwota * s.stopa / 100
+        * GREATEST(LEAST(p_do, COALESCE(s.dalej - 1, p_do)) - GREATEST(p_od + 1, s.dataod::date) + 1, 0) / 365), 2), 0)
+    FROM (SELECT stopa::numeric AS stopa, dataod, (LEAD(dataod) OVER (ORDER BY dataod))::date AS dalej
+          FROM fkstabodsstopy WHERE symbol = p_tab) s
+$$;
+GO
+
 -- A customer's settlement entries of a unit's fiscal year (F_NalZob_Kontr; F_NalZob_Kontr_Konto for one account, p_uidk):
 -- every entry of the customer as a line of its own (Lp 1, keyed by UID_R), p_pozycje 3 only those of invoices not yet
--- settled. The interest arguments (tables, always, compute) and the mode are taken as given; no interest is computed here.
+-- settled. With p_liczods 1 each invoice still owed (its debits above its credits) gets a line (Lp 2) of the interest on
+-- that balance from its date to today, at the rates of table p_tabods (p_tabodsu, the statutory one, when p_zawszeu is 1 or
+-- no table is given). The mode (p_co) is taken as given.
 CREATE OR REPLACE FUNCTION fkn_NalZob_Kontr(p_idkontr integer, p_jk integer, p_rokobr varchar, p_zatw integer, p_pozycje integer,
     p_tabods varchar = '', p_tabodsu varchar = '', p_zawszeu integer = 0, p_liczods integer = 0, p_co integer = 0, p_uidk varchar = NULL)
     RETURNS TABLE (UID_R uuid, UID_fktDowodyKsSzcz uuid, UID_ROR uuid, UID_fktRejestr uuid, IDSekr integer, Lp smallint, WSK varchar,
@@ -201,7 +233,7 @@ CREATE OR REPLACE FUNCTION fkn_NalZob_Kontr(p_idkontr integer, p_jk integer, p_r
         0::numeric, 0::numeric, ''::varchar, ds.konto::varchar,
         CASE WHEN ds.strona = 1 THEN ds.kwotaw END, CASE WHEN ds.strona = 0 THEN ds.kwotaw END,
         NULL::numeric, NULL::varchar, NULL::timestamp, NULL::varchar, NULL::varchar, NULL::timestamp, d.typ::varchar,
-        d.nrdow::varchar, p.nrpaczki, d.datadow, d.dataks, CASE WHEN p.datazatw IS NULL THEN '' ELSE 'T' END::varchar,
+        d.nrdow::varchar, p.nrpaczki, d.datadow, d.dataks, CASE WHEN p.datazatw IS NULL THEN '' ELSE 'V' END::varchar,
         k.nazwa::varchar, ds.tresc::varchar, ds.kwota
     FROM fktdowodyksszcz ds
     INNER JOIN fktdowodyks d ON ds.uid_fktdowodyks = d.uid
@@ -214,8 +246,57 @@ CREATE OR REPLACE FUNCTION fkn_NalZob_Kontr(p_idkontr integer, p_jk integer, p_r
       AND (COALESCE(p_uidk, '') IN ('', '00000000-0000-0000-0000-000000000000') OR ds.uid_fktplankont = p_uidk::uuid)
       AND (p_pozycje <> 3 OR EXISTS (SELECT 1 FROM fk_Rozrachunki_Otwarte(p_jk, p_rokobr, p_zatw, 0, ds.konto, p_idkontr) z
                                      WHERE z.faktura = ds.faktura AND z.konto = ds.konto))
-    ORDER BY ds.konto, ds.faktura, d.datadow, ds.lp
+    UNION ALL
+    SELECT gen_random_uuid(), NULL::uuid, NULL::uuid, NULL::uuid, NULL::integer, 2::smallint, ' '::varchar,
+        ''::varchar, ''::varchar, ''::varchar, x.faktura::varchar, x.data, NULL::timestamp, NULL::timestamp, x.ods, 0::numeric,
+        0::numeric, 0::numeric, ''::varchar, x.konto::varchar, NULL::numeric, NULL::numeric, NULL::numeric, NULL::varchar,
+        NULL::timestamp, NULL::varchar, NULL::varchar, NULL::timestamp, 'O'::varchar, ''::varchar, NULL::integer,
+        current_date::timestamp, NULL::timestamp, ''::varchar, NULL::varchar, ('Odsetki do ' || to_char(current_date, 'DD-MM-YYYY'))::varchar, x.ods
+    FROM (SELECT ds.konto, ds.faktura, MIN(ds.datawystawienia) AS data,
+                 fk_Odsetki_Kwota(CASE WHEN p_zawszeu = 1 OR COALESCE(p_tabods, '') = '' THEN p_tabodsu ELSE p_tabods END,
+                     SUM(CASE WHEN ds.strona = 1 THEN ds.kwota ELSE -ds.kwota END), MIN(ds.datawystawienia)::date, current_date) AS ods
+          FROM fktdowodyksszcz ds
+          INNER JOIN fktdowodyks d ON ds.uid_fktdowodyks = d.uid
+          INNER JOIN fktpaczki p ON d.uid_fktpaczki = p.uid
+          INNER JOIN fksokresyspraw o ON o.symbol = p.okrspr
+          INNER JOIN tblokresyspraw r ON r.symbol = p_rokobr AND o.datado BETWEEN r.dataod AND r.datado
+          WHERE p_liczods = 1 AND p.jk = p_jk AND ds.idkontrahenta = p_idkontr AND ds.faktura IS NOT NULL
+            AND (p_zatw = 0 OR p.datazatw IS NOT NULL)
+            AND (COALESCE(p_uidk, '') IN ('', '00000000-0000-0000-0000-000000000000') OR ds.uid_fktplankont = p_uidk::uuid)
+          GROUP BY ds.konto, ds.faktura
+          HAVING SUM(CASE WHEN ds.strona = 1 THEN ds.kwota ELSE -ds.kwota END) > 0) x
+    WHERE x.ods > 0
+    ORDER BY 20, 11, 32, 6
 $$;
+GO
+
+-- The settlement entries of one account (F_Rozrachunki_Konto; p_uidk its card in the chart) and its sub-accounts in a
+-- unit's fiscal year, a line each (Lp 1, keyed by UID_R) with its customer; p_pozycje 3 only those of invoices not yet
+-- settled. Zatw is V for an approved batch. The mode (p_co) is taken as given. (PL/pgSQL: tblKlienci comes with a later script.)
+CREATE OR REPLACE FUNCTION fkn_Rozrachunki_Konto(p_uidk uuid, p_jk integer, p_rokobr varchar, p_zatw integer, p_pozycje integer, p_co integer = 0)
+    RETURNS TABLE (UID_R uuid, UID_fktDowodyKsSzcz uuid, UID_ROR uuid, Lp smallint, WSK varchar, Faktura varchar, Wn numeric, Ma numeric,
+        WnW numeric, MaW numeric, Kurs numeric, NrTabeli varchar, Waluta varchar, Konto varchar, Tresc varchar, NrDow varchar,
+        NrPaczki integer, DataDow timestamp, DataKs timestamp, Zatw varchar, IDKontrahenta integer, NazwaK varchar, NazwaROR varchar,
+        UID_tblPracownicy uuid)
+    LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT ds.uid, ds.uid, NULL::uuid, 1::smallint, ' '::varchar, ds.faktura::varchar,
+        CASE WHEN ds.strona = 1 THEN ds.kwota ELSE 0 END, CASE WHEN ds.strona = 0 THEN ds.kwota ELSE 0 END,
+        CASE WHEN ds.strona = 1 THEN ds.kwotaw END, CASE WHEN ds.strona = 0 THEN ds.kwotaw END, NULL::numeric, NULL::varchar, NULL::varchar,
+        ds.konto::varchar, ds.tresc::varchar, d.nrdow::varchar, p.nrpaczki, d.datadow, d.dataks,
+        CASE WHEN p.datazatw IS NULL THEN '' ELSE 'V' END::varchar, ds.idkontrahenta, c.nazwa_firmy::varchar, ds.tresc::varchar, NULL::uuid
+    FROM fktplankont k
+    INNER JOIN fktdowodyksszcz ds ON ds.konto = k.konto OR ds.konto LIKE k.konto || '-%'
+    INNER JOIN fktdowodyks d ON ds.uid_fktdowodyks = d.uid
+    INNER JOIN fktpaczki p ON d.uid_fktpaczki = p.uid AND p.jk = k.jk
+    INNER JOIN fksokresyspraw o ON o.symbol = p.okrspr
+    INNER JOIN tblokresyspraw r ON r.symbol = p_rokobr AND o.datado BETWEEN r.dataod AND r.datado
+    LEFT JOIN tblklienci c ON c.idodbiorcy = ds.idkontrahenta
+    WHERE k.uid = p_uidk AND k.jk = p_jk AND (p_zatw = 0 OR p.datazatw IS NOT NULL)
+      AND (p_pozycje <> 3 OR EXISTS (SELECT 1 FROM fk_Rozrachunki_Otwarte(p_jk, p_rokobr, p_zatw, 0, ds.konto, ds.idkontrahenta) z
+                                     WHERE z.faktura = ds.faktura AND z.konto = ds.konto))
+    ORDER BY c.nazwa_firmy, ds.faktura, d.datadow, ds.lp;
+END $$;
 GO
 
 -- Multi-column reports (F_ZestW_Def): a row's and a column's marks (left out of the calculation, coloured) and the cells of a
@@ -425,7 +506,7 @@ BEGIN
     SELECT datado INTO v_do FROM fksokresyspraw WHERE symbol = p_okrspr;
     DELETE FROM "#obrotykont";
     INSERT INTO "#obrotykont" (lp, uid, konto, nazwa, sprawozd, typ, nz, wnb, mab, wnn, man, wno, mao, wns, mas, rozw, poziom, g, z, w)
-    SELECT 1, k.uid, k.konto, k.nazwa, CASE WHEN k.sprawozd THEN 'P' ELSE 'B' END,
+    SELECT 1, k.uid, k.konto, k.nazwa, CASE WHEN k.sprawozd = 1 THEN 'P' ELSE 'B' END,
         CASE WHEN strpos(k.konto, '-') = 0 THEN 'S' ELSE 'A' END, '',
         COALESCE(SUM(CASE WHEN e.bo AND e.strona = 1 THEN e.kwota END), 0), COALESCE(SUM(CASE WHEN e.bo AND e.strona = 0 THEN e.kwota END), 0),
         COALESCE(SUM(CASE WHEN NOT e.bo AND e.strona = 1 THEN e.kwota END), 0), COALESCE(SUM(CASE WHEN NOT e.bo AND e.strona = 0 THEN e.kwota END), 0),
@@ -441,7 +522,7 @@ BEGIN
                INNER JOIN tblokresyspraw r ON r.symbol = p_rokobr AND o.datado BETWEEN r.dataod AND r.datado
                WHERE p.jk = p_jk AND o.datado <= v_do AND (p_zatw = 0 OR p.datazatw IS NOT NULL)) e
         ON e.konto = k.konto OR e.konto LIKE k.konto || '-%'
-    WHERE k.jk = p_jk AND k.rokobr = p_rokobr AND k.konto LIKE COALESCE(p_maska, '') || '%' AND k.sprawozd = (p_sprawozd = 1)
+    WHERE k.jk = p_jk AND k.rokobr = p_rokobr AND k.konto LIKE COALESCE(p_maska, '') || '%' AND (k.sprawozd = 1) = (p_sprawozd = 1)
     GROUP BY k.uid, k.konto, k.nazwa, k.sprawozd;
     UPDATE "#obrotykont" SET wns = GREATEST(wnb + wnn - mab - man, 0), mas = GREATEST(mab + man - wnb - wnn, 0) WHERE lp = 1;
     UPDATE "#obrotykont" a SET g = true, rozw = '+'

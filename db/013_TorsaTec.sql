@@ -139,7 +139,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKlienci
     ALTER TABLE tblKlienci ADD Uzytkownik nvarchar(50) NULL
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKlienci') AND name = 'uid')
-    ALTER TABLE tblKlienci ADD UID nvarchar(38) NULL
+    ALTER TABLE tblKlienci ADD UID nvarchar(38) NULL DEFAULT CONCAT('{', NEWID(), '}')
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKlienci') AND name = 'odsetki')
     ALTER TABLE tblKlienci ADD Odsetki bit NULL DEFAULT 0
@@ -718,4 +718,9 @@ INSERT INTO tslVAT (VAT) SELECT '8' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE
 INSERT INTO tslVAT (VAT) SELECT '5' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = '5')
 INSERT INTO tslVAT (VAT) SELECT '0' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = '0')
 INSERT INTO tslVAT (VAT) SELECT 'zw' WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT = 'zw')
+GO
+
+-- The sales export (F_TransmisjaSprzedazy) lists the warehouses with their organisational-unit code (OE), which it writes as MagOE.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'oe')
+    ALTER TABLE tslMagazyn ADD OE nvarchar(50) NULL
 GO

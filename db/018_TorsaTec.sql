@@ -161,7 +161,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz
     ALTER TABLE tblDokSprz ADD ID_Deklaracji int NULL
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'edi')
-    ALTER TABLE tblDokSprz ADD EDI bit NULL
+    ALTER TABLE tblDokSprz ADD EDI bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'proccelna')
     ALTER TABLE tblDokSprz ADD ProcCelna bit NULL

@@ -162,6 +162,22 @@ LANGUAGE sql STABLE AS $$
 $$;
 GO
 
+-- A triangular transaction (TransTroj), customs procedure (ProcCelna) and voucher transfer (TransBonu) are codes 0-2 (tinyint:
+-- the editor saves them so, JPK_V7 and the branch transfer read 1 and 2), not flags (the change of a column's type is
+-- PostgreSQL's, in a procedure run and dropped, as db/018_TorsaTec_main.sql does).
+CREATE OR REPLACE FUNCTION sp_DokSprz_KodyTinyint() RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.columns WHERE table_name = 'tbldoksprz' AND column_name = 'transtroj' AND data_type = 'boolean') THEN
+        ALTER TABLE tbldoksprz ALTER COLUMN transtroj TYPE tinyint USING transtroj::int::smallint::tinyint,
+            ALTER COLUMN proccelna TYPE tinyint USING proccelna::int::smallint::tinyint, ALTER COLUMN transbonu TYPE tinyint USING transbonu::int::smallint::tinyint;
+    END IF;
+END $$;
+GO
+EXEC sp_DokSprz_KodyTinyint
+GO
+DROP FUNCTION sp_DokSprz_KodyTinyint
+GO
+
 -- A sales document (018's view, widened for the KSeF and EDI exports): its declaration (the KSeF file), the payer's,
 -- recipient's, delivery place's and factor's details, own bank accounts, the order, the warehouse documents it invoices,
 -- the payment method's KSeF code and the rate.
@@ -176,8 +192,8 @@ CREATE OR REPLACE FUNCTION sp_DokSprz_Widok(id integer) RETURNS TABLE (ID intege
     Platnik_IDKraju varchar, Platnik_NIP varchar, Platnik_IDUKlienta varchar, Platnik_UID varchar,
     Odbiorca_Akronim varchar, Odbiorca_Nazwa varchar, Odbiorca_Ulica varchar, Odbiorca_KodPoczt varchar, Odbiorca_Miasto varchar,
     Odbiorca_IDKraju varchar, Odbiorca_UID varchar, Wartosc numeric, KwotaVAT numeric, WartoscZVAT numeric, Uzytkownik varchar,
-    PodatnikUE boolean, PP boolean, ZawszeOdBrutto boolean, NrKSeF varchar, PodmPow boolean, ProcCelna boolean, TransBonu boolean,
-    TransTroj boolean, VATMarzaTur boolean,
+    PodatnikUE boolean, PP boolean, ZawszeOdBrutto boolean, NrKSeF varchar, PodmPow boolean, ProcCelna tinyint, TransBonu tinyint,
+    TransTroj tinyint, VATMarzaTur boolean,
     ID_Deklaracji integer, TypKor varchar, NrKSeFKor varchar, IDMiejscaDost integer, DataZaliczki timestamp, KwotaZaliczki numeric,
     Platnosc_Faktor integer, SposobZapl_KSeF smallint, SposobZapl_Zapl boolean, Kurs numeric, GrupaVAT boolean, MK boolean,
     NIP_BEZ varchar, IDWewn varchar, Platnik_EMail varchar, Platnik_Telefon varchar, Platnik_ILN varchar, Platnik_JST boolean,
@@ -199,7 +215,7 @@ LANGUAGE sql STABLE AS $$
         o.akronim::varchar, o.nazwa_firmy::varchar, o.ulica::varchar, o.kod_pocztowy::varchar, o.miasto::varchar, o.idkraju::varchar,
         o.uid::varchar, v.n, v.kv, v.b, d.uzytkownik::varchar,
         COALESCE(p.podatnikue, false), d.pp, COALESCE(t.zawszeodbrutto, false), d.nrksef::varchar, COALESCE(kp.podmpow, false),
-        COALESCE(d.proccelna, false), COALESCE(d.transbonu, false), COALESCE(d.transtroj, false), COALESCE(d.vatmarzatur, false),
+        COALESCE(d.proccelna, 0)::smallint::tinyint, COALESCE(d.transbonu, 0)::smallint::tinyint, COALESCE(d.transtroj, 0)::smallint::tinyint, COALESCE(d.vatmarzatur, false),
         d.id_deklaracji, d.typkor::varchar, d.nrksefkor::varchar, d.idmiejscadost, d.datazaliczki, d.kwotazaliczki,
         d.platnosc_faktor, sz.ksef::smallint, COALESCE(sz.zapl, false), COALESCE(kw.kurs / NULLIF(kw.przelicznik, 0), 1),
         COALESCE(p.grupavat, false), COALESCE(p.mk, false),
@@ -291,4 +307,63 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'rozost')
     ALTER TABLE tblDokSprz ADD RozOst bit NULL
+GO
+
+-- A sales document's line (013_TorsaTec.sql's, with its parameters in the order the editor's line dialog passes them:
+-- EXEC sp_DokSprzSzcz_Add @ID_DokSprz, @LP, @WK, @Indeks, @Ilosc, @IloscBylo, @IndeksKlienta, ...; 013's helper names them).
+DROP FUNCTION IF EXISTS sp_DokSprzSzcz_Add(integer, smallint, smallint, varchar, varchar, numeric, numeric, numeric, numeric, numeric,
+    numeric, varchar, varchar, varchar, varchar, integer, integer, timestamp, varchar);
+GO
+CREATE OR REPLACE FUNCTION sp_DokSprzSzcz_Add(id_doksprz integer, lp integer, wk integer, indeks varchar, ilosc numeric, iloscbylo numeric,
+    indeksklienta varchar, cena numeric, cenabylo numeric, upust numeric, upustbylo numeric, vat varchar, vatbylo varchar,
+    opis varchar, symbol_klaspozdokum varchar, idpozkor integer, idfazr integer, aktualizacja timestamp, uzytkownik varchar,
+    OUT id integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+BEGIN
+    IF COALESCE(lp, 0) = 0 THEN
+        lp := (SELECT COALESCE(MAX(s.lp), 0) + 1 FROM tbldoksprzszcz s WHERE s.id_doksprz = id_doksprz);
+    END IF;
+    INSERT INTO tbldoksprzszcz (id_doksprz, lp, wk, indeks, indeksklienta, ilosc, iloscbylo, cena, cenabylo, upust, upustbylo, vat, vatbylo,
+        opis, symbol_klaspozdokum, idpozkor, idfazr, aktualizacja, uzytkownik)
+    VALUES (id_doksprz, lp, wk, indeks, NULLIF(indeksklienta, ''), ilosc, NULLIF(iloscbylo, 0), cena, NULLIF(cenabylo, 0), COALESCE(upust, 0),
+        upustbylo, vat, vatbylo, opis, symbol_klaspozdokum, idpozkor, idfazr, aktualizacja, uzytkownik)
+    RETURNING tbldoksprzszcz.id INTO id;
+END $$;
+GO
+
+-- A line changed in the editor's line dialog (its ID first, then as sp_DokSprzSzcz_Add).
+CREATE OR REPLACE FUNCTION sp_DokSprzSzcz_Update(id integer, id_doksprz integer, lp integer, wk integer, indeks varchar, ilosc numeric,
+    iloscbylo numeric, indeksklienta varchar, cena numeric, cenabylo numeric, upust numeric, upustbylo numeric, vat varchar, vatbylo varchar,
+    opis varchar, symbol_klaspozdokum varchar, idpozkor integer, idfazr integer, aktualizacja timestamp, uzytkownik varchar)
+    RETURNS void LANGUAGE sql AS $$
+    UPDATE tbldoksprzszcz SET id_doksprz = $2, lp = $3, wk = $4, indeks = $5, ilosc = $6, iloscbylo = NULLIF($7, 0), indeksklienta = NULLIF($8, ''),
+        cena = $9, cenabylo = NULLIF($10, 0), upust = COALESCE($11, 0), upustbylo = $12, vat = $13, vatbylo = $14, opis = $15,
+        symbol_klaspozdokum = $16, idpozkor = $17, idfazr = $18, aktualizacja = $19, uzytkownik = $20
+    WHERE tbldoksprzszcz.id = $1
+$$;
+GO
+
+-- A saved invoice header changed in the editor (EXEC sp_DokSprz_Update @ID, then the insert's columns in its order).
+CREATE OR REPLACE FUNCTION sp_DokSprz_Update(id integer, rokobr varchar, nr_mag integer, typ varchar, nrdokum varchar, datawystawienia timestamp,
+    datadostawy timestamp, datafisk timestamp, datazaliczki timestamp, kwotazaliczki numeric, id_fazal integer, idplatnika integer,
+    idodbiorcy integer, idmiejscadost integer, terminzaplaty timestamp, sposobzaplaty varchar, id_bankiwlasne integer, id_bankiwlasne2 integer,
+    platnosc_faktor integer, typkor varchar, id_doksprzkor integer, nrdokumkor varchar, nrksefkor varchar, datawystawieniakor timestamp,
+    datadostawykor timestamp, przyczkor varchar, idwaluty varchar, id_kursywalut integer, kodkierrozchodu varchar, id_zamowienia integer,
+    opis varchar, zatw boolean, kodrodzajutransportu varchar, kodtransakcjiwewn varchar, kodwarunkowdostaw varchar,
+    wardostawy_miejsce varchar, transtroj integer, proccelna integer, sw boolean, ee boolean, transbonu integer, waganetto numeric,
+    wagabrutto numeric, pp boolean, rozost boolean, aktualizacja timestamp, uzytkownik varchar) RETURNS void LANGUAGE sql AS $$
+    UPDATE tbldoksprz SET rokobr = $2, nr_mag = $3, typ = $4, nrdokum = $5, datawystawienia = $6, datadostawy = $7, datafisk = $8,
+        datazaliczki = $9, kwotazaliczki = $10, id_fazal = $11, idplatnika = $12, idodbiorcy = $13, idmiejscadost = $14, terminzaplaty = $15,
+        sposobzaplaty = $16, id_bankiwlasne = $17, id_bankiwlasne2 = $18, platnosc_faktor = $19, typkor = $20, id_doksprzkor = $21,
+        nrdokumkor = $22, nrksefkor = $23, datawystawieniakor = $24, datadostawykor = $25, przyczkor = $26, idwaluty = $27,
+        id_kursywalut = $28, kodkierrozchodu = $29, id_zamowienia = $30, opis = $31, zatw = $32, kodrodzajutransportu = $33,
+        kodtransakcjiwewn = $34, kodwarunkowdostaw = $35, wardostawy_miejsce = $36, transtroj = $37, proccelna = $38, sw = $39, ee = $40,
+        transbonu = $41, waganetto = $42, wagabrutto = $43, pp = $44, rozost = $45, aktualizacja = $46, uzytkownik = $47
+    WHERE tbldoksprz.id = $1
+$$;
+GO
+
+-- A correction note written from the sales list corrects an invoice (F_Noty_Add.SetDefValues) in place of a voucher.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblNoty') AND name = 'id_doksprz')
+    ALTER TABLE tblNoty ADD ID_DokSprz int NULL
 GO

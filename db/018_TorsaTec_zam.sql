@@ -114,7 +114,7 @@ GO
 -- Customer orders (012 makes the table with the columns its labels read): the state of an order and the ordered and
 -- realised quantities of a line, which the material requirements and the schedules read.
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblZamowienia') AND name = 'status')
-    ALTER TABLE tblZamowienia ADD Status smallint NOT NULL DEFAULT (1)
+    ALTER TABLE tblZamowienia ADD Status int NOT NULL DEFAULT (1)
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblZamowieniaSzcz') AND name = 'ilosczamawiana')
     ALTER TABLE tblZamowieniaSzcz ADD IloscZamawiana decimal(18,3) NOT NULL DEFAULT (0)
@@ -324,4 +324,57 @@ LANGUAGE sql STABLE AS $$
     WHERE s.mainuid::text = p_mainuid
     ORDER BY s.pozzam, s.id
 $$;
+GO
+
+-- An order line's Ilosc (012's table) is none of the editor's columns (it writes IloscZamawiana): it may stay empty, else
+-- the line dialog's table refuses the new row (the change of a column is PostgreSQL's, in a function run and dropped).
+CREATE OR REPLACE FUNCTION sp_ZamowieniaSzcz_IloscNull() RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    ALTER TABLE tblzamowieniaszcz ALTER COLUMN ilosc DROP NOT NULL;
+END $$;
+GO
+EXEC sp_ZamowieniaSzcz_IloscNull
+GO
+DROP FUNCTION sp_ZamowieniaSzcz_IloscNull
+GO
+
+-- The customer orders' list (F_Zamowienia: EXEC pp_tblZamowienia @Status, @Data, @Wartosc, @Filtr): the orders dated from
+-- @Data on, of one status (NULL: all), each with its status name, customer and delivery place, due date and net and gross
+-- values (@Wartosc asks for them when the value column shows; they are counted always here); @Filtr is the list's extra
+-- condition on these columns, as the filter dialog builds it. The columns keep the names' case the list's grid binds to.
+-- (The view is made by a function run and dropped, as db/018_TorsaTec_main.sql changes a column: the stand-in's script runner
+-- folds quoted names in plain statements.)
+CREATE OR REPLACE FUNCTION sp_ZamowieniaLista_Widok() RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE 'CREATE OR REPLACE VIEW vw_ZamowieniaLista AS
+    SELECT z.uid AS "UID", z.nr AS "Nr", z.nrzamklienta AS "NrZamKlienta", z.data AS "Data", z.terminrealizacji AS "TerminRealizacji",
+        z.idodbiorcy AS "IDOdbiorcy", z.datapotwreal AS "DataPotwReal", z.status AS "Status", z.idmiejscadost AS "IDMiejscaDost", z.symbwl
+        AS "SymbWl", z.zrodlo AS "Zrodlo", z.uwagi AS "Uwagi", z.kontaktowyemail AS "KontaktowyEmail", z.telefon AS "Telefon",
+        z.emailstatus AS "EmailStatus", z.dok_koddok AS "Dok_KodDok", z.dok_nrmag AS "Dok_NrMag", z.waluta AS "Waluta", z.sposobzaplaty AS
+        "SposobZaplaty", z.terminzapldni AS "TerminZaplDni", z.uid_pracownika AS "UID_Pracownika", z.datazak AS "DataZak", z.id_spedytora
+        AS "ID_Spedytora", z.nrawizo AS "NrAwizo", z.kosztwysylkiodbiorca AS "KosztWysylkiOdbiorca", z.pobranie AS "Pobranie", z.nrpakietu
+        AS "NrPakietu", z.przeznaczenie AS "Przeznaczenie", z.faktura AS "Faktura", z.pakowanie AS "Pakowanie", z.statusprzedzmiana AS
+        "StatusPrzedZmiana", z.aktualizacja AS "Aktualizacja", z.uzytkownik AS "Uzytkownik",
+        sv.var_valuet::varchar AS "StatusNazwa", o.akronim::varchar AS "Odbiorca_Akronim", o.nazwa_firmy::varchar AS "Odbiorca_NazwaFirmy",
+        o.ulica::varchar AS "Odbiorca_Ulica", o.miasto::varchar AS "Miasto", m.akronim::varchar AS "MiejDost_Akronim", m.miasto::varchar AS "MiejDost_Miasto",
+        z.data + z.terminrealizacji * interval ''1 day'' AS "TerminReal", w.netto AS "WartoscNetto", w.brutto AS "WartoscBrutto"
+    FROM tblzamowienia z
+    LEFT JOIN tblklienci o ON o.idodbiorcy = z.idodbiorcy
+    LEFT JOIN tblklienci m ON m.idodbiorcy = z.idmiejscadost
+    LEFT JOIN toolsysvars sv ON sv.var_group = ''ZamState'' AND sv.var_valuei = z.status
+    LEFT JOIN LATERAL (SELECT SUM(Fn_CenaPrzeliczona(s.cenazbytunetto, NULL, s.upustprocent, s.ilosczamawiana, NULL)) AS netto,
+                              SUM(Fn_CenaPrzeliczona(s.cenazbytunetto, NULL, s.upustprocent, s.ilosczamawiana, s.vat)) AS brutto
+                       FROM tblzamowieniaszcz s WHERE s.mainuid = z.uid) w ON true';
+END $$;
+GO
+EXEC sp_ZamowieniaLista_Widok
+GO
+DROP FUNCTION sp_ZamowieniaLista_Widok
+GO
+CREATE OR REPLACE FUNCTION pp_tblZamowienia(p_status integer, p_data timestamp, p_wartosc integer, p_filtr varchar)
+    RETURNS SETOF vw_ZamowieniaLista LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY EXECUTE 'SELECT * FROM vw_ZamowieniaLista v WHERE v."Data" >= $2 AND ($1 IS NULL OR v."Status" = $1)'
+        || CASE WHEN COALESCE(p_filtr, '') = '' THEN '' ELSE ' AND (' || p_filtr || ')' END USING p_status, p_data;
+END $$;
 GO

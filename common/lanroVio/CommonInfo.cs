@@ -362,7 +362,7 @@ public static partial class CommonInfo
     /// <summary>The open form of that name, or null; a minimised one is restored unless restore is false.</summary>
     public static Form FindFormOpen(string formName, bool restore = true)
     {
-        foreach (Form f in Application.OpenForms)
+        foreach (Form f in OpenForms())
             if (string.Equals(f.Name, formName, StringComparison.OrdinalIgnoreCase) || f.GetType().Name == formName)
                 return Restore(f, restore);
         return null;
@@ -370,7 +370,17 @@ public static partial class CommonInfo
 
     /// <summary>The open form of type T, or null.</summary>
     public static T FindFormOpen<T>(bool restore = true) where T : Form
-        => Application.OpenForms.OfType<T>().Select(f => (T)Restore(f, restore)).FirstOrDefault();
+        => OpenForms().OfType<T>().Select(f => (T)Restore(f, restore)).FirstOrDefault();
+
+    /// <summary>
+    /// The open forms now. A form of another thread (SplashInfoThread's notice) comes and goes while the list is read:
+    /// Mono's Application changes it under a lock on the list itself, so it is copied under that lock.
+    /// </summary>
+    private static List<Form> OpenForms()
+    {
+        lock (Application.OpenForms)
+            return Application.OpenForms.Cast<Form>().ToList();
+    }
 
     private static Form Restore(Form f, bool restore)
     {
@@ -381,7 +391,7 @@ public static partial class CommonInfo
     /// <summary>Shows the form as a child of the program's MDI window (or alone when there is none) and hands it back.</summary>
     public static T CreateForm<T>(T form) where T : Form
     {
-        Form mdi = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsMdiContainer);
+        Form mdi = OpenForms().FirstOrDefault(f => f.IsMdiContainer);
         if (mdi != null && !form.Modal) form.MdiParent = mdi;
         form.Show();
         form.BringToFront();

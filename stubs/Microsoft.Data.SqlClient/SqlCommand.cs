@@ -289,7 +289,17 @@ namespace Microsoft.Data.SqlClient
         {
             var cmd = Build(ToRun() ?? "SELECT NULL LIMIT 0");
             if (cmd.Connection != _connection.Inner) behavior |= CommandBehavior.CloseConnection;
-            return new SqlDataReader(cmd.ExecuteReader(behavior), cmd, CommandText);
+            var r = cmd.ExecuteReader(behavior);
+            // A procedure whose result set takes its columns from the data (010's fk_SprDef_*) gives back a holdable cursor: its rows.
+            if (cmd.Connection == _connection.Inner && r.FieldCount == 1 && r.GetDataTypeName(0) == "refcursor" && r.Read())
+            {
+                string cursor = r.GetString(0);
+                r.Dispose();
+                cmd.Parameters.Clear();
+                cmd.CommandText = "FETCH ALL FROM \"" + cursor.Replace("\"", "\"\"") + "\"";
+                r = cmd.ExecuteReader(behavior);
+            }
+            return new SqlDataReader(r, cmd, CommandText);
         });
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
 
@@ -480,6 +490,7 @@ namespace Microsoft.Data.SqlClient
             if (v == DBNull.Value || v.GetType() == to) return v;
             if (v is string s && s.Trim().Length == 0 && to != typeof(bool)) return DBNull.Value;
             if (v is string b && to == typeof(bool) && (b == "0" || b == "1")) return b == "1";
+            if (v is string d && to == typeof(DateTime) && DateTime.TryParseExact(d.Trim(), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var day)) return day; // SQL Server's unseparated date
             return System.Convert.ChangeType(v is Enum ? System.Convert.ToInt64(v) : v, to, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
@@ -534,21 +545,41 @@ namespace Microsoft.Data.SqlClient
         private bool[] _tinyint;
         private Dictionary<string, string> _spelled;
 
-        internal SqlDataReader(NpgsqlDataReader reader, NpgsqlCommand cmd, string text) { _r = reader; _cmd = cmd; _text = text; _tinyint = Tinyints(reader, cmd.Connection); }
+        internal SqlDataReader(NpgsqlDataReader reader, NpgsqlCommand cmd, string text) { _r = reader; _cmd = cmd; _text = text; _tinyint = Tinyints(reader, cmd.Connection, text); }
 
         /// <summary>Which columns of a table are tinyint (the setup's domain over smallint, which PostgreSQL sends as smallint),
         /// asked once a table on a connection of its own (this one is reading).</summary>
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<(string, uint), HashSet<short>> TinyintColumns = new System.Collections.Concurrent.ConcurrentDictionary<(string, uint), HashSet<short>>();
 
-        /// <summary>For each column of the current result, whether it is a tinyint column of a table; null when none is.</summary>
-        internal static bool[] Tinyints(NpgsqlDataReader r, NpgsqlConnection connection)
+        /// <summary>Tinyint columns of the table functions, by function name (a function's result names no table).</summary>
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<(string, string), HashSet<string>> TinyintFunctionColumns = new System.Collections.Concurrent.ConcurrentDictionary<(string, string), HashSet<string>>();
+
+        /// <summary>For each column of the current result, whether it is a tinyint column of a table or of a table function
+        /// the text selects from; null when none is.</summary>
+        internal static bool[] Tinyints(NpgsqlDataReader r, NpgsqlConnection connection, string text = null)
         {
             bool[] tinyint = null;
             for (int i = 0; i < r.FieldCount; i++)
             {
                 if (r.GetDataTypeOID(i) != 21) continue;
                 var col = r.GetColumnSchema()[i];
-                if (col.TableOID == 0) continue;
+                if (col.TableOID == 0)
+                {
+                    var f = text == null ? null : Regex.Match(text, @"\bFROM\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\(", RegexOptions.IgnoreCase);
+                    if (f == null || !f.Success) continue;
+                    var fcols = TinyintFunctionColumns.GetOrAdd((connection.Database, f.Groups[1].Value.ToLowerInvariant()), n =>
+                    {
+                        using var c = (NpgsqlConnection)((ICloneable)connection).Clone();
+                        c.Open();
+                        var q = new NpgsqlCommand("SELECT a.n FROM pg_proc p, unnest(p.proargnames, p.proallargtypes, p.proargmodes) a(n, t, m) WHERE p.proname = @f AND a.m = 't' AND a.t = to_regtype('tinyint')", c);
+                        q.Parameters.AddWithValue("f", n.Item2);
+                        var set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                        using (var x = q.ExecuteReader()) while (x.Read()) set.Add(x.GetString(0));
+                        return set;
+                    });
+                    if (fcols.Contains(col.ColumnName)) (tinyint ??= new bool[r.FieldCount])[i] = true;
+                    continue;
+                }
                 if (!TinyintColumns.TryGetValue((connection.Database, col.TableOID), out var cols))
                     using (var c = (NpgsqlConnection)((ICloneable)connection).Clone())
                     {
@@ -580,7 +611,7 @@ namespace Microsoft.Data.SqlClient
         public override object this[int ordinal] => GetValue(ordinal);
         public override object this[string name] => GetValue(_r.GetOrdinal(name));
         public override bool Read() => Run(() => _r.Read());
-        public override bool NextResult() => Run(() => { bool next = _r.NextResult(); _tinyint = Tinyints(_r, _cmd.Connection); return next; });
+        public override bool NextResult() => Run(() => { bool next = _r.NextResult(); _tinyint = Tinyints(_r, _cmd.Connection, _text); return next; });
         public override void Close() { _r.Close(); _cmd.Dispose(); }
         /// <summary>The columns' schema. A result joining several tables gets no key and only nullable columns, as SQL Server
         /// gives an adapter filling with AddWithKey no primary key for joins (an outer-joined row may be missing).</summary>

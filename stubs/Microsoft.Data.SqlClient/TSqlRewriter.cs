@@ -64,12 +64,14 @@ namespace Microsoft.Data.SqlClient
             Convert(t);
             TypeContexts(t);
             Split(t);
+            UpdateAlias(t);
             Exec(t);
             Aliases(t);
             Top(t);
             Output(t);
             Apply(t);
             Concat(t);
+            Pivot(t);
             var sb = new StringBuilder();
             foreach (var x in t) sb.Append(x.Text);
             return sb.ToString();
@@ -218,7 +220,7 @@ namespace Microsoft.Data.SqlClient
                 if (cases > 0) continue;
                 if (x.Is("END") || x.Is("ELSE") || k > start && (IsIf(t, k) || IsBlock(t, k) || x.Is("WHILE"))) break;
                 if (single && x.Is(";")) break;
-                if (single && k > start && x.Kind == K.Word && Heads.Contains(x.Text) && (t[k - 1].Text.Contains("\n") || split && t[start].Is("DECLARE"))
+                if (single && k > start && x.Kind == K.Word && Heads.Contains(x.Text) && (t[k - 1].Text.Contains("\n") || split && (t[start].Is("DECLARE") || t[start].Is("SET") && t[Next(t, start)].Kind == K.Var))
                     && !(x.Is("SELECT") && (t[start].Is("INSERT") || t[start].Is("CREATE") || t[start].Is("ALTER") || Regex.IsMatch(t[Prev(t, k)].Text, "^(AS|UNION|ALL|EXCEPT|INTERSECT|FOR)$", RegexOptions.IgnoreCase)))
                     && !(x.Is("SET") && (t[start].Is("UPDATE") || t[start].Is("ALTER")))) break;
             }
@@ -295,6 +297,9 @@ namespace Microsoft.Data.SqlClient
                     // ISNULL(x, 0 or 1) also on a bit (boolean) x: the setup's isnull function; else COALESCE.
                     var a = Args(t, nx, Close(t, nx));
                     x.Text = a.Count == 2 && Regex.IsMatch(Text(t, a[1].Item1, a[1].Item2).Trim(), "^[01]$") ? "isnull" : "COALESCE";
+                    // ISNULL(column, -1) keeps the column's type as T-SQL does (smallint stays smallint): the number goes as an untyped literal.
+                    var n = a.Count == 2 ? Text(t, a[1].Item1, a[1].Item2).Trim() : null;
+                    if (n != null && x.Text == "COALESCE" && Regex.IsMatch(n, @"^-\s*\d+$") && !Text(t, a[0].Item1, a[0].Item2).Trim().StartsWith("@")) { Drop(t, a[1].Item1, a[1].Item2); Set(t, a[1].Item1, K.Str, "'" + n.Replace(" ", "") + "'"); }
                 }
                 else if (x.Is("COUNT") && IsAt(t, nx, "(")) // SQL Server's COUNT is int (COUNT_BIG bigint): CAST(COUNT(..) [OVER (..)] AS int)
                 {
@@ -320,6 +325,9 @@ namespace Microsoft.Data.SqlClient
                 else if (x.Is("WITH") && (IsAt(t, nx, "CHECK") || IsAt(t, nx, "NOCHECK")) && IsAt(t, Next(t, nx), "ADD")) Drop(t, i, nx); // ALTER TABLE t WITH CHECK ADD CONSTRAINT: PostgreSQL checks the rows
                 else if (x.Is("CHECK") && IsAt(t, nx, "CONSTRAINT")) x.Text = "VALIDATE"; // ALTER TABLE t CHECK CONSTRAINT c
                 else if (x.Is("WITH") && IsAt(t, nx, "(") && Hints.Contains(t[Next(t, nx)].Text)) Drop(t, i, Close(t, nx));
+                else if (x.Is("WITH") && nx >= 0 && t[nx].Kind == K.Word && IsAt(t, Next(t, nx), "AS") && IsAt(t, Next(t, Next(t, nx)), "(")
+                    && t.GetRange(Next(t, Next(t, nx)), Close(t, Next(t, Next(t, nx))) - Next(t, Next(t, nx))).Exists(y => y.Is(t[nx].Text)))
+                    x.Text = "WITH RECURSIVE"; // a CTE that reads itself
                 else if (x.Is("(") && nx >= 0 && Hints.Contains(t[nx].Text) && IsAt(t, Next(t, nx), ")")) Drop(t, i, Next(t, nx));
                 else if (x.Is("SET") && nx >= 0 && t[nx].Kind == K.Word && Regex.IsMatch(t[nx].Text, "^(NOCOUNT|ANSI_NULLS|ANSI_PADDING|ANSI_WARNINGS|QUOTED_IDENTIFIER|ARITHABORT|XACT_ABORT|DATEFORMAT|LANGUAGE|DEADLOCK_PRIORITY|IDENTITY_INSERT)$", RegexOptions.IgnoreCase))
                 {
@@ -334,6 +342,7 @@ namespace Microsoft.Data.SqlClient
                 {
                     int n = Next(t, nx);
                     Drop(t, nx, n >= 0 && t[n].Kind == K.Word && !Heads.Contains(t[n].Text) && !t[n].Is("END") && !t[n].Is("ELSE") ? n : nx);
+                    if (x.Is("BEGIN") && !IsAt(t, Next(t, i), ";")) t.Insert(i + 1, new T(K.Sym, ";")); // BEGIN TRAN<newline>INSERT ...: two statements
                 }
                 else if (x.Is("GO") && (Prev(t, i) < 0 || t[i - 1].Text.Contains("\n")) && (nx < 0 || t[i + 1].Text.Contains("\n"))) Set(t, i, K.Sym, ";");
                 else if (x.Is("CLUSTERED") || x.Is("NONCLUSTERED")) Set(t, i, K.Space, "");
@@ -551,14 +560,68 @@ namespace Microsoft.Data.SqlClient
                 if (x.Is("IF") && !IsIf(t, i)) continue;
                 var head = t[start];
                 int p = Prev(t, i);
+                // WITH cte AS (...) SELECT/INSERT/UPDATE/DELETE: one statement, headed by the one after the CTEs.
+                if (head.Text.StartsWith("WITH", StringComparison.OrdinalIgnoreCase) && t[p].Is(")") && (x.Is("SELECT") || x.Is("INSERT") || x.Is("UPDATE") || x.Is("DELETE"))) { start = i; continue; }
                 bool after = p >= 0 && (t[p].Is(")") || t[p].Kind != K.Word && t[p].Kind != K.Sym || t[p].Kind == K.Word && !Regex.IsMatch(t[p].Text, "^(UNION|ALL|EXCEPT|INTERSECT|AS|INTO|THEN|ELSE|BEGIN|END|FOR|ON|IF|EXISTS|DELETE|UPDATE|INSERT|TRIGGER)$", RegexOptions.IgnoreCase));
                 bool split = x.Is("SELECT") ? after && ((head.Is("INSERT") && values) || head.Is("UPDATE") || head.Is("DELETE") || head.Is("SELECT") || head.Is("SET") || head.Is("EXEC") || head.Is("EXECUTE") || head.Is("CREATE") || head.Is("DROP") || head.Is("ALTER"))
                     : x.Is("SET") ? after && !head.Is("UPDATE") && !head.Is("ALTER")
                     : x.Is("UPDATE") || x.Is("DELETE") ? after && !head.Is("CREATE") && !t[p].Is("ON")
                     : x.Is("EXEC") || x.Is("EXECUTE") ? after && !(head.Is("INSERT") && !values) // INSERT INTO t EXEC proc: one statement
-                    : after && !head.Is("CREATE") && !(head.Is("ALTER") && x.Is("ALTER"));
+                    : after && !head.Is("CREATE") && !(head.Is("ALTER") && x.Is("ALTER"))
+                        && !(head.Is("ALTER") && x.Is("DROP") && (IsAt(t, Next(t, i), "CONSTRAINT") || IsAt(t, Next(t, i), "COLUMN"))); // ALTER TABLE t DROP CONSTRAINT c
                 if (split) { t.Insert(p + 1, new T(K.Sym, ";")); i++; start = i; values = false; }
                 else if (x.Is("EXEC") || x.Is("EXECUTE")) values = true; // the rows of INSERT ... EXEC, as VALUES
+            }
+        }
+
+        /// <summary>UPDATE a SET a.c = ... FROM t a [INNER] JOIN u ON cond ... [WHERE w] as PostgreSQL's UPDATE t a SET c = ... FROM u ...
+        /// WHERE (cond) AND (w); with no join, UPDATE t a SET ... [WHERE w]. Other forms stay.</summary>
+        private static void UpdateAlias(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("UPDATE")) continue;
+                int a = Next(t, i), set = Next(t, a);
+                if (a < 0 || !IsAt(t, set, "SET")) continue;
+                int from = -1, end = t.Count, d = 0;
+                var clauses = new List<int>(); // JOIN and WHERE of the FROM at depth 0
+                for (int k = set; k < t.Count; k++)
+                {
+                    if (t[k].Is("(")) d++;
+                    else if (t[k].Is(")")) { if (d-- == 0) { end = k; break; } }
+                    else if (d == 0 && t[k].Is(";")) { end = k; break; }
+                    else if (d == 0 && from < 0 && t[k].Is("FROM")) from = k;
+                    else if (d == 0 && from >= 0 && (t[k].Is("JOIN") || t[k].Is("WHERE") || t[k].Is("ON") || t[k].Is("LEFT") || t[k].Is("RIGHT") || t[k].Is("FULL") || t[k].Is("CROSS") || t[k].Is(","))) clauses.Add(k);
+                }
+                if (from < 0) continue;
+                int tbl = Next(t, from), al = Next(t, tbl);
+                if (IsAt(t, al, "AS")) al = Next(t, al);
+                if (tbl < 0 || al < 0 || al >= end || t[tbl].Kind != K.Word && t[tbl].Kind != K.Quoted || !string.Equals(t[al].Text, t[a].Text, StringComparison.OrdinalIgnoreCase)) continue;
+                int j = Next(t, al);
+                if (IsAt(t, j, "INNER")) j = Next(t, j);
+                int on = clauses.Count > 1 && t[clauses[0]].Is("JOIN") && t[clauses[1]].Is("ON") ? clauses[1] : -1;
+                if (!(j < 0 || j >= end || t[j].Is("WHERE") || t[j].Is("JOIN") && on > 0) || clauses.Exists(k => k > j && (t[k].Is("LEFT") || t[k].Is("RIGHT") || t[k].Is("FULL") || t[k].Is(",")))) continue;
+                int condEnd = clauses.Find(k => k > on && on > 0 && !t[k].Is("ON")), where = clauses.Find(k => t[k].Is("WHERE"));
+                if (condEnd > 0 && t[condEnd].Is("JOIN") && IsAt(t, Prev(t, condEnd), "INNER")) condEnd = Prev(t, condEnd);
+                if (condEnd <= 0) condEnd = end;
+                var n = new List<T> { new T(K.Word, "UPDATE"), new T(K.Space, " "), t[tbl], new T(K.Space, " "), t[a], new T(K.Space, " ") };
+                for (int k = set; k < from; k++) // the columns set, without the alias
+                    if (!(t[k].Is(t[a].Text) && IsAt(t, Next(t, k), ".") && (IsAt(t, Prev(t, k), "SET") || IsAt(t, Prev(t, k), ",")))) n.Add(t[k]);
+                    else k = Next(t, k);
+                if (on > 0)
+                {
+                    n.Add(new T(K.Word, " FROM"));
+                    n.AddRange(t.GetRange(j + 1, on - j - 1)); // the joined table
+                    n.AddRange(t.GetRange(condEnd, (where > 0 ? where : end) - condEnd)); // further joins
+                    n.Add(new T(K.Word, " WHERE ("));
+                    n.AddRange(t.GetRange(on + 1, Math.Min(condEnd, where > 0 ? where : end) - on - 1));
+                    n.Add(new T(K.Sym, ")"));
+                    if (where > 0) { n.Add(new T(K.Word, " AND (")); n.AddRange(t.GetRange(where + 1, end - where - 1)); n.Add(new T(K.Sym, ")")); }
+                }
+                else if (where > 0) n.AddRange(t.GetRange(where, end - where));
+                t.RemoveRange(i, end - i);
+                t.InsertRange(i, n);
+                i += n.Count - 1;
             }
         }
 
@@ -721,6 +784,53 @@ namespace Microsoft.Data.SqlClient
                 int alias = Next(t, Close(t, open));
                 if (IsAt(t, alias, "AS")) alias = Next(t, alias);
                 if (alias >= 0) t[alias].Text += " ON true";
+            }
+        }
+
+        /// <summary>(subquery) A PIVOT (AGG(v) FOR c IN ([x], [y])) P as (SELECT g.., AGG(CASE WHEN c = 'x' THEN v END) AS "x", ..
+        /// FROM (subquery) A GROUP BY g..) P: the grouping columns g are the subquery's result columns but v and c.</summary>
+        private static void Pivot(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("PIVOT") || !IsAt(t, Next(t, i), "(")) continue;
+                int alias = Prev(t, i), close = IsAt(t, Prev(t, alias), "AS") ? Prev(t, Prev(t, alias)) : Prev(t, alias), open = close;
+                if (!IsAt(t, close, ")")) continue;
+                for (int d = 0; open >= 0; open--) { if (t[open].Is(")")) d++; else if (t[open].Is("(") && --d == 0) break; }
+                int select = Next(t, open), from = -1, po = Next(t, i), pc = Close(t, po), forAt = -1, inAt = -1;
+                if (open < 0 || !IsAt(t, select, "SELECT")) continue;
+                for (int k = select, d = 0; k < close; k++)
+                {
+                    if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                    else if (d == 0 && t[k].Is("FROM")) { from = k; break; }
+                }
+                for (int k = po + 1, d = 0; k < pc; k++)
+                {
+                    if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--;
+                    else if (d == 0 && t[k].Is("FOR")) forAt = k; else if (d == 0 && t[k].Is("IN")) inAt = k;
+                }
+                int agg = Next(t, po), ao = Next(t, agg), io = Next(t, inAt);
+                if (from < 0 || forAt < 0 || inAt < 0 || !IsAt(t, ao, "(") || !IsAt(t, io, "(")) continue;
+                string value = Text(t, ao + 1, Close(t, ao) - 1).Trim(), column = Text(t, forAt + 1, inAt - 1).Trim();
+                Func<string, string> last = s => s.Substring(s.LastIndexOf('.') + 1).Trim('"').ToLowerInvariant();
+                var groups = new List<string>();
+                foreach (var a in Args(t, select, from))
+                {
+                    int n = t[a.Item2].Kind == K.Space ? Prev(t, a.Item2) : a.Item2;
+                    if (n < 0 || t[n].Kind != K.Word && t[n].Kind != K.Quoted) { groups = null; break; }
+                    if (last(t[n].Text) != last(value) && last(t[n].Text) != last(column)) groups.Add(t[n].Text);
+                }
+                if (groups == null) continue;
+                var cols = new List<string>(groups);
+                foreach (var a in Args(t, io, Close(t, io)))
+                {
+                    string x = Text(t, a.Item1, a.Item2).Trim();
+                    cols.Add(t[agg].Text + "(CASE WHEN " + column + " = '" + x.Trim('"').Replace("'", "''") + "' THEN " + value + " END) AS " + (x.StartsWith("\"") ? x : Name(x).Text));
+                }
+                string text = "(SELECT " + string.Join(", ", cols) + " FROM " + Text(t, open, alias) + (groups.Count > 0 ? " GROUP BY " + string.Join(", ", groups) : "") + ")";
+                Drop(t, open, pc);
+                Set(t, open, K.Word, text);
+                i = pc;
             }
         }
 

@@ -114,6 +114,10 @@ CREATE OR REPLACE FUNCTION object_id(name text, kind text DEFAULT NULL) RETURNS 
   SELECT coalesce(to_regclass(n)::oid::int, (SELECT p.oid::int FROM pg_proc p WHERE p.proname = split_part(n, '.', array_length(string_to_array(n, '.'), 1)) LIMIT 1))
   FROM (SELECT CASE WHEN m LIKE '#%' THEN '"' || m || '"' ELSE m END AS n
         FROM (SELECT regexp_replace(lower(replace(replace(name, '[', ''), ']', '')), '^(tempdb\.[a-z_]*\.|dbo\.)', '') AS m) y) x $$;
+-- COL_LENGTH: the column's defined length in bytes (a varchar's n, else its type's size), NULL when table or column isn't there.
+CREATE OR REPLACE FUNCTION col_length(tab text, col text) RETURNS smallint LANGUAGE sql STABLE AS $$
+  SELECT (CASE WHEN a.atttypmod > 4 THEN a.atttypmod - 4 ELSE t.typlen END)::smallint FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid
+  WHERE a.attrelid = to_regclass(regexp_replace(lower(replace(replace(tab, '[', ''), ']', '')), '^dbo\.', '')) AND a.attname = lower(col) AND NOT a.attisdropped $$;
 CREATE OR REPLACE FUNCTION schema_id(name text DEFAULT 'dbo') RETURNS integer LANGUAGE sql STABLE AS $$
   SELECT oid::int FROM pg_namespace WHERE nspname = CASE lower(name) WHEN 'dbo' THEN 'public' ELSE lower(name) END $$;
 CREATE OR REPLACE FUNCTION object_name(integer) RETURNS text LANGUAGE sql STABLE AS

@@ -242,5 +242,15 @@ namespace Suite.Tests
             Assert.Equal((5m, 0m, 2m, 3m), uz["T16U1"]);
             Assert.Equal((0m, 2m, 0m, 2m), uz["T16U2"]);
         }
+
+        [Fact]
+        public void GroupStockMenuSavesItsReportAsPdf()
+        {
+            Doc(Card("T16A", "WK013", "00000096", 30m), 1, 2, null, "T16U1", "2025-03-01");
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "mnuZestawienia_StanWypIloscGrupa_Click", main, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "braronix_menu.pdf"), boxes);
+            Assert.Contains("T16A", text);
+        }
     }
 }

@@ -67,6 +67,18 @@ namespace Suite.Tests
         /// <summary>The seller's warehouse, a buyer with an item, and a sales invoice of 2 x 100.00 at 23 % made by the program's helper.</summary>
         static int Invoice(string nr, DateTime day)
         {
+            Records(day);
+            int id = (int)Invoke("TworzNaglowekFaktury", $"R{day.Year}", (short)1, "FVA", nr, day, day, 961, 961,
+                "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1);
+            Assert.True(id > 0);
+            Assert.Equal(string.Empty, Invoke("TworzPozycjeFaktury", (short)1, 961, day, string.Empty, false, id, (short)1, (short)1, "SRUBA",
+                string.Empty, string.Empty, 2m, 100m, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty));
+            return id;
+        }
+
+        /// <summary>The seller's warehouse, a buyer, an item and the year of day, as the start leaves the context.</summary>
+        static void Records(DateTime day)
+        {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Centrala' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
             CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET NazwaFirmy='Elte Testowa Sp. z o.o.', NIP='525-000-00-25', IDKraju='PL', Kod_Pocztowy='00-001', Miasto='Warszawa', Ulica='Prosta', NrDomu='1' WHERE Nr_Mag=1");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, IDKraju, Rodzaj, Aktualny) SELECT 961, 'Hurtownia Sprzedaż', 'HSP', '123-456-32-18', 'Polna 1', '00-950', 'Warszawa', 'PL', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=961)");
@@ -76,14 +88,120 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'SRUBA', 'Śruba M8', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='SRUBA')");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 0 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
             CommonInfo.ExecuteNonQuerySQL("UPDATE tslSposobyZaplat SET KSeF=6 WHERE Nazwa='przelew'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslBankiWlasne (ID, NrMag, Nazwa, Konto, IDWaluty, Domyslny) SELECT 1, 1, 'Bank Centrala', '11 1020 1026 0000 1102 0123 4567', 'PLN', 1 WHERE NOT EXISTS (SELECT 1 FROM tslBankiWlasne WHERE ID=1)");
             CommonInfo.CurrentIDContext = (short)1;
             CommonInfo.CurrentStringContext = $"R{day.Year}";
-            int id = (int)Invoke("TworzNaglowekFaktury", $"R{day.Year}", (short)1, "FVA", nr, day, day, 961, 961,
-                "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1);
-            Assert.True(id > 0);
-            Assert.Equal(string.Empty, Invoke("TworzPozycjeFaktury", (short)1, 961, day, string.Empty, false, id, (short)1, (short)1, "SRUBA",
-                string.Empty, string.Empty, 2m, 100m, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty));
-            return id;
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        [Fact]
+        public void Editor_ANewInvoiceIsSavedWithItsLineAndVAT()
+        {
+            // a past year: the editor dates the invoice on its last day (a Wednesday), so no day-off question comes up
+            Records(new DateTime(2025, 12, 31));
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var f = new EltePrg::ElteTec.F_DokSprzedazySzcz((short)1, "FVA", "R2025");
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokSprzedazySzcz_Add add)
+                    {
+                        // the first line's dialog, which a new invoice opens at once: 2 x 100.00 at 23 %, saved, then closed
+                        add.BeginInvoke(new Action(() =>
+                        {
+                        Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                        Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                        Field<TextBox>(add, "tbIlosc").Text = 2m.ToString();
+                        Field<TextBox>(add, "tbCena").Text = 100m.ToString();
+                        Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                        add.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, null);
+                        add.DialogResult = DialogResult.Cancel;
+                        }));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "tbIDPlatnika").Text = "961";
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "961";
+                Field<ComboBox>(f, "cbSposobZaplaty").SelectedValue = "przelew";
+                var save = f.GetType().GetMethod("SaveHdrData", BindingFlags.NonPublic | BindingFlags.Instance);
+                save.Invoke(f, null);
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+
+                // the saved invoice, its line, and its VAT by rate
+                int id = Field<int>(f, "id");
+                var hdr = CommonInfo.OpenSQLDataTable($"SELECT Typ, NrDokum, IDPlatnika FROM tblDokSprz WHERE ID={id}").Rows[0];
+                Assert.Equal("FVA", hdr["Typ"]);
+                Assert.Equal(961, Convert.ToInt32(hdr["IDPlatnika"]));
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena, VAT FROM tblDokSprzSzcz WHERE ID_DokSprz={id}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("SRUBA", line["Indeks"]);
+                Assert.Equal(2m, Convert.ToDecimal(line["Ilosc"]));
+                var vat = CommonInfo.OpenSQLDataTable($"exec sp_DokSprzSzcz_VAT {id}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("23", vat["VAT"]);
+                Assert.Equal(200m, Convert.ToDecimal(vat["Wartosc"]));
+                Assert.Equal(46m, Convert.ToDecimal(vat["KwotaVAT"]));
+
+                // saved again with a description: the header is updated in place
+                Field<TextBox>(f, "tbOpis").Text = "Dostawa 1/2";
+                save.Invoke(f, null);
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal("Dostawa 1/2", CommonInfo.ReturnSingleValueFromSQL($"SELECT Opis FROM tblDokSprz WHERE ID={id}"));
+                Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE NrDokum='{hdr["NrDokum"]}'")));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Note_ACorrectionNoteOfAnInvoiceIsSavedWithIt()
+        {
+            // as the sales list's "nota korygująca" opens it: the year, the warehouse, the invoice's payer and the invoice
+            int id = Invoice("FVS/4/2026", new DateTime(2026, 1, 15));
+            using var f = new TorsaTec.F_Noty_Add(-1, "R2026", 1);
+            f.SetDefValues(new DateTime(2026, 1, 20), 961, id);
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>()) { f };
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => seen.Add(b)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            f.Show();
+            try
+            {
+                Field<TextBox>(f, "tbTrescPrzed").Text = "Nabywca: Hurtownia Sprzedaz";
+                Field<TextBox>(f, "tbTrescPo").Text = "Nabywca: Hurtownia Sprzedaż";
+                f.GetType().GetMethod("Zapisz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                var note = CommonInfo.OpenSQLDataTable($"SELECT ID_DokSprz, IDODbiorcy, TrescPo FROM tblNoty WHERE ID={f.CurrID}").Rows[0];
+                Assert.Equal(id, Convert.ToInt32(note["ID_DokSprz"]));
+                Assert.Equal(961, Convert.ToInt32(note["IDODbiorcy"]));
+            }
+            finally
+            {
+                f.Close();
+            }
         }
 
         /// <summary>The KSeF service's stand-in on a free port of this machine, the address in the client's setting.</summary>
@@ -135,6 +253,20 @@ namespace Suite.Tests
             Assert.Equal(246m, decimal.Parse((string)fa.Element(ns + "P_15"), System.Globalization.CultureInfo.InvariantCulture));
             var line = fa.Elements(ns + "FaWiersz").Single();
             Assert.Equal("23", (string)line.Element(ns + "P_12"));
+            // <Fa>'s, <Adnotacje>'s and <FaWiersz>'s elements come in the FA(3) schema's sequence
+            void InSequence(XElement parent, string names)
+            {
+                var positions = parent.Elements().Select(e => names.Split(' ').ToList().IndexOf(e.Name.LocalName)).ToList();
+                Assert.DoesNotContain(-1, positions);
+                Assert.Equal(positions.OrderBy(p => p), positions);
+            }
+            InSequence(fa, "KodWaluty P_1 P_1M P_2 WZ P_6 OkresFa P_13_1 P_14_1 P_14_1W P_13_2 P_14_2 P_14_2W P_13_3 P_14_3 P_14_3W P_13_4 P_14_4 P_14_4W P_13_5 P_14_5 " +
+                "P_13_6_1 P_13_6_2 P_13_6_3 P_13_7 P_13_8 P_13_9 P_13_10 P_13_11 P_15 KursWalutyZ Adnotacje RodzajFaktury PrzyczynaKorekty TypKorekty DaneFaKorygowanej " +
+                "OkresFaKorygowanej NrFaKorygowany Podmiot1K Podmiot2K P_15ZK KursWalutyZK ZaliczkaCzesciowa FP TP DodatkowyOpis FakturaZaliczkowa ZwrotAkcyzy FaWiersz " +
+                "Rozliczenie Platnosc WarunkiTransakcji Zamowienie");
+            InSequence(fa.Element(ns + "Adnotacje"), "P_16 P_17 P_18 P_18A Zwolnienie NoweSrodkiTransportu P_23 PMarzy");
+            InSequence(line, "NrWierszaFa UU_ID P_6A P_7 Indeks GTIN PKWiU CN PKOB P_8A P_8B P_9A P_9B P_10 P_11 P_11A P_11Vat P_12 P_12_XII P_12_Zal_15 " +
+                "KwotaAkcyzy GTU Procedura KursWaluty StanPrzed");
 
             using var service = KsefService();
             try

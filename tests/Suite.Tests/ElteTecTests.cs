@@ -5,9 +5,12 @@ using System.Diagnostics;
 using System.Reflection;
 using lanroVio;
 using Xunit;
+using F_CennikSzcz_Add = EltePrg::TorsaTec.F_CennikSzcz_Add;
 using F_KlasPozDokum_Add = EltePrg::ElteTec.F_KlasPozDokum_Add;
 using F_OB_JPK_FA = EltePrg::TorsaTec.F_OB_JPK_FA;
 using F_Zlecenia = EltePrg::ElteTec.F_Zlecenia;
+using F_DokSprzedazy_PozycjeKorektyOkr = EltePrg::ElteTec.F_DokSprzedazy_PozycjeKorektyOkr;
+using F_ZamowieniaHarmonogram = EltePrg::TorsaTec.F_ZamowieniaHarmonogram;
 using F_Zlecenia_Szcz = EltePrg::ElteTec.F_Zlecenia_Szcz;
 
 namespace Suite.Tests
@@ -102,8 +105,8 @@ namespace Suite.Tests
             return boxes;
         }
 
-        /// <summary>A warehouse with its company and address, a buyer, an item and the year's period; a sales invoice of 2 x 100.00 at 23 % made by the program's helper.</summary>
-        static string SalesInvoice(DateTime day)
+        /// <summary>A warehouse with its company and address, a buyer, an item and the year's period.</summary>
+        static void MasterData(DateTime day)
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Centrala' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
             CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET NazwaFirmy='Elte Testowa Sp. z o.o.', NIP='525-000-00-25', IDKraju='PL', Kod_Pocztowy='00-001', Miasto='Warszawa', Ulica='Prosta', NrDomu='1', Wojewodztwo='mazowieckie', Powiat='Warszawa', Gmina='Warszawa', KodUrzedu='1471' WHERE Nr_Mag=1");
@@ -114,6 +117,12 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'SRUBA', 'Śruba M8', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='SRUBA')");
             CommonInfo.CurrentIDContext = (short)1;
             CommonInfo.CurrentStringContext = $"R{day.Year}";
+        }
+
+        /// <summary>The master data and a sales invoice of 2 x 100.00 at 23 % made by the program's helper.</summary>
+        static string SalesInvoice(DateTime day)
+        {
+            MasterData(day);
             var helper = typeof(F_OB_JPK_FA).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
             string nr = $"FVA/{day:MMdd}/{day.Year}";
             int id = (int)helper.GetMethod("TworzNaglowekFaktury").Invoke(null, new object[] { $"R{day.Year}", (short)1, "FVA", nr, day, day, 960, 960,
@@ -141,6 +150,9 @@ namespace Suite.Tests
         public void JpkFa_TheMonthsSalesInvoiceIsFiledInAJPK_FA4()
         {
             var day = new DateTime(2025, 3, 10);
+            // the month's only invoice (other tests make theirs on the same day)
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDokSprzSzcz WHERE ID_DokSprz IN (SELECT ID FROM tblDokSprz WHERE DataWystawienia BETWEEN '20250301' AND '20250331')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDokSprz WHERE DataWystawienia BETWEEN '20250301' AND '20250331'");
             string nr = SalesInvoice(day);
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
             var boxes = FileJpkFa(new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
@@ -214,6 +226,71 @@ namespace Suite.Tests
                 Assert.False(saved);
                 Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslNryZlecen")));
             }
+        }
+
+        /// <summary>A customer's price entered as F_DokSprzedazySzcz_Add opens the price-list entry (type KL, the payer, a net price).</summary>
+        static List<string> CustomerPrice(decimal netto)
+        {
+            using var f = new F_CennikSzcz_Add(Guid.Empty, 1, "SRUBA") { SetTypCennika = "KL", SetIDPlatnika = 960, CenaZbytuNetto = netto };
+            // as a click on Zapisz: the focus on the button, then the save
+            return WithForm(f, () => { Field<Button>(f, "btnSave").Focus(); Call(f, "SaveData"); });
+        }
+
+        [Fact]
+        public void PriceList_ACustomersPriceIsSavedUnderAGuidAndIsTheSalePrice()
+        {
+            MasterData(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblCennik");
+            // the price-list entry reads the item with its assortment (the group markups)
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslAsortyment (Nazwa) SELECT 'Złączne' WHERE NOT EXISTS (SELECT 1 FROM tslAsortyment WHERE Nazwa='Złączne')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET Asortyment=(SELECT MIN(Asortyment) FROM tslAsortyment WHERE Nazwa='Złączne') WHERE Indeks='SRUBA'");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuNetto, CenaZbytuBrutto) VALUES ('{Guid.NewGuid()}', 'Centralny', 1, 'SRUBA', '20200101', 150, 184.50)");
+            var boxes = CustomerPrice(120m);
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT UID, IDOdbiorcy, CenaZbytuNetto FROM tblCennik WHERE Typ='Dla klienta'").Rows.Cast<DataRow>().Single();
+            Assert.IsType<Guid>(row["UID"]);
+            Assert.Equal(960, Convert.ToInt32(row["IDOdbiorcy"]));
+            // 013's helper (the sales line's price) takes the customer's own price before the central one, and the central one for another customer.
+            var helper = typeof(F_OB_JPK_FA).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass").GetMethod("BiezacaCenaZbytu");
+            Assert.Equal(120m, helper.Invoke(null, new object[] { (short)1, (short)1, "SRUBA", 960, DateTime.Today, string.Empty, string.Empty }));
+            Assert.Equal(150m, helper.Invoke(null, new object[] { (short)1, (short)1, "SRUBA", 961, DateTime.Today, string.Empty, string.Empty }));
+        }
+
+        [Fact]
+        public void OrdersSchedule_AnOrdersOpenQuantityStandsUnderItsDueDay()
+        {
+            MasterData(DateTime.Today);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblZamowieniaSzcz");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblZamowienia");
+            var uid = Guid.NewGuid();
+            // ordered today, due in 2 days: 10 ordered, 4 delivered
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('{uid}', 1, '{DateTime.Today:yyyyMMdd}', 2, 960, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('{uid}', 1, 'SRUBA', 10, 4)");
+            using var f = new F_ZamowieniaHarmonogram();
+            // the window loads when it is shown (PIVOT of the days into columns yyyyMMdd)
+            var boxes = WithForm(f, () => { });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single(r => (string)r["Indeks"] == "SRUBA");
+            Assert.Equal(6m, Convert.ToDecimal(row[DateTime.Today.AddDays(2).ToString("yyyyMMdd")]));
+            Assert.Equal(DBNull.Value, row[DateTime.Today.ToString("yyyyMMdd")]);
+        }
+
+        [Fact]
+        public void PeriodCorrection_TheLinesOfTheCustomersInvoicesInThePeriodAreListed()
+        {
+            string nr = SalesInvoice(new DateTime(2025, 4, 10)); // April: the JPK_FA tests count March's and May's invoices
+            // as the sales list's "add corrections" opens it: lines for a new correction of FVA invoices
+            using var f = new F_DokSprzedazy_PozycjeKorektyOkr(-1, false) { KorektaDo = "FVA" };
+            var boxes = WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOkresOd").Value = new DateTime(2025, 4, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOkresDo").Value = new DateTime(2025, 4, 30);
+                Field<TextBox>(f, "tbIDPlatnika").Text = "960";
+                Field<CheckBox>(f, "chbUwzgledniajWszystkichOdb").Checked = true;
+                f.LoadData(true);
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList(); // its progress window aside
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Contains(Field<DataTable>(f, "dt").Rows.Cast<DataRow>(), r => (string)r["NrDokum"] == nr && (string)r["Indeks"] == "SRUBA");
         }
     }
 }

@@ -11,6 +11,9 @@ using F_ZamowieniaWlasne = EltePrg::TorsaTec.F_ZamowieniaWlasne;
 using F_ZamowieniaWlasne_Szcz = EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz;
 using F_ZamowieniaWlasne_Szcz_Add = EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz_Add;
 using F_ZapotrzebowanieMat = EltePrg::TorsaTec.F_ZapotrzebowanieMat;
+using F_Zamowienia = EltePrg::TorsaTec.F_Zamowienia;
+using F_Zamowienia_Szcz = EltePrg::TorsaTec.F_Zamowienia_Szcz;
+using F_Zamowienia_Szcz_Add = EltePrg::TorsaTec.F_Zamowienia_Szcz_Add;
 
 namespace Suite.Tests
 {
@@ -94,6 +97,52 @@ namespace Suite.Tests
         static void Clear(string tables)
         {
             foreach (var t in tables.Split(' ')) CommonInfo.ExecuteNonQuerySQL("DELETE FROM " + t);
+        }
+
+        [Fact]
+        public void CustomerOrder_AnOrderIsSavedWithItsLineAndListed()
+        {
+            Clear("tblZamowieniaSzcz tblZamowienia");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Rodzaj, Nazwa) SELECT 1, 20, 2, 'Sprzedaż' WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE KodDok=20)");
+            using var lista = new F_Zamowienia();
+            using var f = new F_Zamowienia_Szcz(Guid.Empty);
+            bool saved = false;
+            var boxes = WithForm(f, () =>
+            {
+                lista.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "970";
+                saved = f.SaveHdrData();
+            }, box =>
+            {
+                // the first line's dialog, which a new order opens at once: filled and saved after the tick, then closed
+                if (box == lista) return true;
+                if (box is not F_Zamowienia_Szcz_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                    Field<TextBox>(add, "tbIndeks").Text = "CHLEB";
+                    add.ValidateChildren();  // the item's data come in as the user leaves its field
+                    Field<TextBox>(add, "tbIloscZamawiana").Text = 40m.ToString();
+                    Field<TextBox>(add, "tbCenaNetto").Text = 5m.ToString();
+                    Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                    // the line's sales document code: under Mono an empty one fails its binding (the empty text is not read as NULL)
+                    Field<TextBox>(add, "tbKodDok").Text = "20";
+                    Call(add, "SaveData");
+                    add.DialogResult = DialogResult.Cancel;
+                }));
+                return true;
+            });
+            f.Close();
+            lista.Close();
+            Assert.True(saved && boxes.Count == 0, string.Join("\n", boxes));
+            var order = CommonInfo.OpenSQLDataTable("SELECT UID, Nr, IDOdbiorcy FROM tblZamowienia").Rows.Cast<DataRow>().Single();
+            Assert.Equal(970, Convert.ToInt32(order["IDOdbiorcy"]));
+            var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, IloscZamawiana, CenaZbytuNetto FROM tblZamowieniaSzcz WHERE MainUID='{order["UID"]}'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("CHLEB", line["Indeks"]);
+            Assert.Equal(40m, Convert.ToDecimal(line["IloscZamawiana"]));
+            // the list the editor refreshes shows the order
+            Assert.Contains(Field<BindingSource>(lista, "bs").List.Cast<DataRowView>(), r => Convert.ToInt32(r["Nr"]) == Convert.ToInt32(order["Nr"]));
         }
 
         [Fact]

@@ -69,11 +69,12 @@ public class GarsaRaTests
         string target = "h17_" + Guid.NewGuid().ToString("N");
         try
         {
-            // The parts' functions, procedures and triggers in db/ are written in PostgreSQL's dialect, which the wizard's
-            // T-SQL function stubs can't replay on the stand-in: the run here builds the tables and views.
+            // The parts' functions, procedures, triggers and views in db/ are written in PostgreSQL's dialect (018's one view is
+            // made by a function), which the wizard's T-SQL stubs can't replay on the stand-in: the run here builds the tables.
             template.Functions.Clear();
             template.Procedures.Clear();
             template.Triggers.Clear();
+            template.Views.Clear();
             // The wizard's run on a database that isn't there yet: created, then built from the template.
             var plan = services.Compare(template, target);
             // The populate step seeds tables of the sales and warehouse parts (tslKodyDok, ...) that db/ doesn't hold yet: left out here.
@@ -199,6 +200,145 @@ public class GarsaRaTests
             foreach (var db in new[] { src, dst })
                 Sql("master", "DROP DATABASE IF EXISTS " + db + " WITH (FORCE)");
             Directory.Delete(backup, true);
+        }
+    }
+
+    [Fact]
+    public void Wizard_adds_a_connection_and_its_issues_dialog_sends_a_check_to_the_SQL_editor_then_skips_and_enables_steps()
+    {
+        string cs = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
+        string src = "h7i_" + Guid.NewGuid().ToString("N"), dst = "h7j_" + Guid.NewGuid().ToString("N");
+        string list = Path.Combine(Path.GetTempPath(), src + ".xml");
+        object Sql(string db, string sql)
+        {
+            using var c = new Microsoft.Data.SqlClient.SqlConnection(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = db }.ConnectionString);
+            c.Open();
+            return new Microsoft.Data.SqlClient.SqlCommand(sql, c).ExecuteScalar();
+        }
+        const string core = "CREATE TABLE toolSysVersion (ID int IDENTITY(1,1) PRIMARY KEY, NrGlowny int, NrPodrzedny_1 int, NrPodrzedny_2 int, DEL bit, Aktualizacja varchar(30));" +
+            "CREATE TABLE toolSysLicencja (NazwaMod varchar(50) PRIMARY KEY, NrLicencji varchar(50), TypLic char(1), DataLic datetime, NumerWersji varchar(20));" +
+            "CREATE TABLE toolSysUzytkownicy (Login varchar(50) PRIMARY KEY, Nazwa varchar(100), Typ char(1));" +
+            "CREATE TABLE tblUmowy (ID int IDENTITY(1,1) PRIMARY KEY, Nazwa varchar(100) NOT NULL);";
+        string oldVars = Environment.GetEnvironmentVariable("LANROVIO_CONNECTIONS");
+        try
+        {
+            Sql("master", "CREATE DATABASE " + src);
+            Sql("master", "CREATE DATABASE " + dst);
+            Sql(src, core + "CREATE UNIQUE INDEX IX_tblUmowy_Nazwa ON tblUmowy (Nazwa);" +
+                "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2026, 2, 0, 0, '01.02.2026');" +
+                "INSERT INTO toolSysUzytkownicy VALUES ('admin', 'Administrator', 'A')");
+            Sql(dst, core + "CREATE TABLE tblStara (ID int PRIMARY KEY);" +
+                "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2025, 6, 0, 0, '01.06.2025');" +
+                "INSERT INTO tblUmowy (Nazwa) VALUES ('Najem'), ('Najem')");
+            new SchemaServices(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = src }.ConnectionString)
+                .Export(src, new Version(2026, 2, 0)).Save(GarsaRa.F_Main.TemplatePath);
+            var cfg = lanroVio.ConnectionStringConfig.Create();
+            cfg.Connections.Add(new lanroVio.ConnectionString { Name = src, DataSource = "localhost", InitialCatalog = src, UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("admin", 2) });
+            cfg.LastConnection = src;
+            cfg.SaveToFile(list);
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", list);
+
+            var boxes = new List<string>();
+            var issues = new List<string>();
+            string editorSql = null, editorResult = null;
+            int phase = 1;
+            var seen = new HashSet<Form>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (_, _) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && seen.Add(x)).ToList())
+                {
+                    if (f is lanroVio.F_Login login)
+                    {
+                        All(login).Single(x => x.Name == "tbLogin").Text = "admin";
+                        All(login).Single(x => x.Name == "tbPassword").Text = "admin";
+                        ((Button)All(login).Single(x => x.Name == "btnOK")).PerformClick();
+                    }
+                    else if (f is dbKonfig.F_NewConnection conn)
+                    {
+                        conn.NazwaPolaczenia = dst;
+                        conn.BazaDanych = dst;
+                        conn.Serwer = "localhost";
+                        conn.Login = "admin";
+                        conn.Haslo = "admin";
+                        ((Button)All(conn).Single(x => x.Name == "btnTestConnection")).PerformClick();
+                        ((Button)All(conn).Single(x => x.Name == "btnSave")).PerformClick();
+                    }
+                    else if (f is GarsaRa.Modyfikator.ModyfikatorIssues dialog)
+                    {
+                        var rows = All(dialog).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (GarsaRa.Modyfikator.MigrationIssueRow)r.DataBoundItem).ToList();
+                        issues.AddRange(rows.Select(r => $"{phase}:{r.StepId}:{r.Action}"));
+                        foreach (var r in rows)
+                            r.Action = phase == 1 ? (r.CanDisableStep ? GarsaRa.Modyfikator.MigrationIssueAction.SqlEditor : r.Action)
+                                : r.CanEnableStep ? GarsaRa.Modyfikator.MigrationIssueAction.Enable : GarsaRa.Modyfikator.MigrationIssueAction.Skip;
+                        phase++;
+                        ((Button)All(dialog).Single(x => x.Name == "btnContinue")).PerformClick();
+                    }
+                    else if (f is SolbeVan.F_ADM_EdytorSQL editor)
+                    {
+                        editorSql = All(editor).OfType<TextBox>().Single().Text;
+                        All(editor).OfType<Button>().Single().PerformClick();
+                        var grid = All(editor).OfType<DataGridView>().Single();
+                        editorResult = grid.Rows.Count > 0 ? Convert.ToString(grid.Rows[0].Cells[0].Value) : "";
+                        editor.Close();
+                    }
+                    else
+                    {
+                        var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string;
+                        boxes.Add(text ?? f.Text);
+                        f.DialogResult = text != null && text.Contains("?") ? DialogResult.Yes : DialogResult.OK;
+                    }
+                }
+            };
+            answer.Start();
+            RichTextBox log = null;
+            void Wait(Func<bool> done)
+            {
+                for (var end = DateTime.Now.AddSeconds(120); !done() && DateTime.Now < end;) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.True(done(), string.Join(" | ", boxes.Concat(issues)) + " | " + log?.Text);
+            }
+
+            using var main = new GarsaRa.F_Main(false);
+            main.Show();
+            var next = (Button)All(main).Single(x => x.Name == "btnNext");
+            next.PerformClick();
+            // The target database isn't on the list: added with F_NewConnection, it comes in checked.
+            ((Button)All(main).Single(x => x.Name == "btnAdd")).PerformClick();
+            var databases = All(main).OfType<CheckedListBox>().Single();
+            for (int i = 0; i < databases.Items.Count; i++)
+                databases.SetItemChecked(i, databases.Items[i].ToString() == dst);
+            Assert.Single(databases.CheckedItems);
+            next.PerformClick();
+            next.PerformClick();
+            next.PerformClick();
+            next.PerformClick();
+            Assert.Equal("&Wykonaj", next.Text);
+            log = All(main).OfType<RichTextBox>().Single();
+            // First run: the duplicate check of the new unique index goes to the SQL editor, which ends the run.
+            next.PerformClick();
+            Wait(() => log.Text.Contains("Operacja anulowana - edytor SQL"));
+            Assert.Contains("tblUmowy", editorSql, StringComparison.OrdinalIgnoreCase);
+            Assert.Equal("Najem", editorResult); // the duplicated value, from the sample query made of the check
+            Assert.Equal(1, Convert.ToInt32(Sql(dst, "SELECT COUNT(*) FROM information_schema.tables WHERE table_name = 'tblstara'")));
+            // Second run: the index is skipped, the drop of the table the template lacks is enabled.
+            next.PerformClick();
+            Wait(() => next.Text == "&Zakończ");
+            Assert.Contains("1:drop-table:tblstara:None", issues, StringComparer.OrdinalIgnoreCase);
+            Assert.Contains("2:drop-table:tblstara:None", issues, StringComparer.OrdinalIgnoreCase);
+            Assert.Contains(issues, x => x.StartsWith("2:create-index:", StringComparison.OrdinalIgnoreCase) && x.EndsWith(":Skip"));
+            Assert.Equal(0, Convert.ToInt32(Sql(dst, "SELECT COUNT(*) FROM information_schema.tables WHERE table_name = 'tblstara'")));
+            Assert.Equal(2, Convert.ToInt32(Sql(dst, "SELECT COUNT(*) FROM tblUmowy WHERE Nazwa = 'Najem'")));
+            Assert.Equal(2026, Convert.ToInt32(Sql(dst, "SELECT NrGlowny FROM toolSysVersion WHERE DEL = 0")));
+            main.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", oldVars);
+            File.Delete(list);
+            File.Delete(GarsaRa.F_Main.TemplatePath);
+            Npgsql.NpgsqlConnection.ClearAllPools();
+            foreach (var db in new[] { src, dst })
+                Sql("master", "DROP DATABASE IF EXISTS " + db + " WITH (FORCE)");
         }
     }
 

@@ -473,6 +473,9 @@ namespace Suite.Tests
                 Assert.Equal(idKl, Pole<int>(dodaj, "_IDOdbiorcy"));
                 Assert.Equal(nrKSeF, Pole<string>(dodaj, "_ksefNumber"));
                 Assert.Contains("FV/KSEF/1", (string)Scalar($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={Pole<int>(dodaj, "_ID_Deklaracji")}"));
+                // The KSeF number stays in its masked box and the marker list (tinyint) matches the row's marker.
+                Assert.Equal(nrKSeF, Pole<MaskedTextBox>(dodaj, "mtbNrKSeF").Text);
+                Assert.Equal((byte)0, Pole<ComboBox>(dodaj, "cbOznKSeF").SelectedValue);
             }
             finally
             {

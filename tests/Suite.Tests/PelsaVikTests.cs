@@ -19,8 +19,12 @@ namespace Suite.Tests
         /// <summary>A database of its own (pelsavik), made from db/*.sql, as the admin login.</summary>
         public sealed class Baza : IDisposable
         {
+            readonly string ustawienia = FormSettingStore.SettingsFile;
+
             public Baza()
             {
+                // A settings file of the class's own: test hosts running side by side write the shared one at once.
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "pelsavik-" + Guid.NewGuid().ToString("N") + ".settings.xml");
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
@@ -32,7 +36,12 @@ namespace Suite.Tests
                 CommonInfo.LoginName = "admin";
             }
 
-            public void Dispose() => CommonInfo.Conn?.Close();
+            public void Dispose()
+            {
+                CommonInfo.Conn?.Close();
+                File.Delete(FormSettingStore.SettingsFile);
+                FormSettingStore.SettingsFile = ustawienia;
+            }
         }
 
         static F_Main MainWithMask(string mask)
@@ -162,7 +171,10 @@ namespace Suite.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Visible && b.Modal).ToList())
+                List<Form> otwarte;
+                // Copied under the lock Mono's Application takes while a form of another thread comes or goes.
+                lock (Application.OpenForms) otwarte = Application.OpenForms.Cast<Form>().ToList();
+                foreach (var box in otwarte.Where(b => b.Visible && b.Modal && !b.InvokeRequired))
                 {
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
                     box.DialogResult = DialogResult.OK;
@@ -173,7 +185,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Settings, Lokalne tab: warehouse, default customer and barcode mask typed, then Zapisz.</summary>
-        static (F_Parametry f, List<string> boxes) Ustawienia(string klient, string maska)
+        static (F_Parametry f, List<string> boxes) Ustawienia(string klient, string maska, Action<F_Parametry> teZmiany = null)
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Główny' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj, Aktualny) SELECT 700, 'Odbiorca Sp. z o.o.', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=700)");
@@ -190,6 +202,7 @@ namespace Suite.Tests
             Pole<ComboBox>(f, "cbKodDok").SelectedIndex = 0;
             Pole<Control>(f, "tbIDPlatnika").Text = klient;
             Pole<Control>(f, "tbMaskaKodu").Text = maska;
+            teZmiany?.Invoke(f);
             typeof(F_Parametry).GetMethod("SaveIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
             Application.DoEvents();
             return (f, boxes);
@@ -218,6 +231,95 @@ namespace Suite.Tests
             using var main = new F_Main(new string[0]);
             typeof(F_Main).GetMethod("LoadSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             Assert.NotEqual("<KK8>", main.GetMaskaKodu);
+        }
+
+        /// <summary>
+        /// The scale stand-in (stubs/Scale) on a pseudo-terminal linked as WAGA in the working folder, the port the settings
+        /// name; what lies on it is the number in the file.
+        /// </summary>
+        static Process Waga(string plik)
+        {
+            // Mono's serial port opens a pseudo-terminal only with the preload library of stubs/FiscalPrinter (ptymodem.c).
+            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptymodem.so"), "Run the tests with LD_PRELOAD=<repo>/stubs/FiscalPrinter/bin/Debug/libptymodem.so");
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            var p = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs/Scale/bin/Debug/Scale.exe")}\" \"{Path.Combine(Environment.CurrentDirectory, "WAGA")}\" \"{plik}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        [Fact]
+        public void Scale_TestedInTheSettingsWeighsTheQuantityOfThePrompt()
+        {
+            string plik = Path.GetTempFileName();
+            File.WriteAllText(plik, "1.250");
+            var ustawienia = new FormSettingStore();
+            using var waga = Waga(plik);
+            try
+            {
+                // Settings, Lokalne tab: the scale's port chosen and tested (the test turns "use the scale" on), then Zapisz.
+                string status = null;
+                var (f, boxes) = Ustawienia("700", "<KK13>", p =>
+                {
+                    Pole<ComboBox>(p, "cbCOMPortsScale").Text = "WAGA";
+                    Pole<Button>(p, "btnScaleTest").PerformClick();
+                    status = Pole<TextBox>(p, "tbScaleSts").Text;
+                });
+                using (f)
+                    Assert.True(f.DialogResult == DialogResult.OK, string.Join(" | ", boxes));
+                Assert.Contains("prawidłową odpowiedż ENQ", status);
+                Assert.Contains("1.250", status);
+                Assert.Equal("T", ustawienia.GetGlobalAppSettingValue("UseScale"));
+                Assert.Equal("WAGA", ustawienia.GetGlobalAppSettingValue("ScalePort"));
+
+                // The quantity prompt with the scale: Waga reads what lies on it, to the unit's three decimals.
+                File.WriteAllText(plik, "2.375");
+                using var q = new F_PodajIlosc(0m, -1m, 3, false, false, true);
+                q.Show();
+                Pole<Button>(q, "btnWeight").PerformClick();
+                Assert.Equal(2.375m, q.PodajIlosc);
+            }
+            finally
+            {
+                waga.Kill();
+                ustawienia.SetGlobalAppSettingValue("UseScale", "N");
+                ustawienia.SetGlobalAppSettingValue("ScalePort", string.Empty);
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
+        public void Scale_TestOnAPortWithNoScaleTurnsTheScaleOff()
+        {
+            using var f = new F_Parametry();
+            f.Show();
+            Application.DoEvents();
+            Pole<TabControl>(f, "tabCtrl").SelectedTab = Pole<TabPage>(f, "tabLokalne");
+            Application.DoEvents();
+            Pole<CheckBox>(f, "chbUzyjWagi").Checked = true;
+            Pole<ComboBox>(f, "cbCOMPortsScale").Text = "BRAKWAGI";
+            Pole<Button>(f, "btnScaleTest").PerformClick();
+            Assert.Equal("Nie otwarto portu BRAKWAGI", Pole<TextBox>(f, "tbScaleSts").Text);
+            Assert.False(Pole<CheckBox>(f, "chbUzyjWagi").Checked);
+        }
+
+        [Fact]
+        public void MailTemplate_OpensInTheEditorIsEditedAsTextAndSaved()
+        {
+            // As a print window's "Edytuj szablon" opens it: the template of its module's Szablony folder.
+            CommonInfo.ModuleName = "PELSAVIK";
+            string szablon = Path.Combine(CommonInfo.GetFilesPath("Szablony", CommonInfo.ModuleName), "Oferta.html");
+            Directory.CreateDirectory(Path.GetDirectoryName(szablon));
+            File.WriteAllText(szablon, "<html><body><p>Szanowni Państwo,</p></body></html>");
+            using var f = new F_HTMLEditor("Oferta");
+            f.Show();
+            Application.DoEvents();
+            var tekst = (TextBox)f.Controls.Find("tbHtml", true).Single();
+            Assert.Equal("<html><body><p>Szanowni Państwo,</p></body></html>", tekst.Text);
+            tekst.Text = tekst.Text.Replace("Państwo,", "Państwo @@nazwisko@@,");
+            Pole<ToolStripMenuItem>(f, "mnuFile_Save").PerformClick();
+            Assert.Equal("<html><body><p>Szanowni Państwo @@nazwisko@@,</p></body></html>", File.ReadAllText(szablon));
         }
 
         [Fact]

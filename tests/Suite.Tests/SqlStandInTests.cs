@@ -43,6 +43,15 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void BeginTransactionOnItsOwnLineIsAStatementOfItsOwn()
+        {
+            using var c = Open();
+            new SqlCommand("CREATE TABLE #tran (a int)", c).ExecuteNonQuery();
+            new SqlCommand("SET XACT_ABORT ON;\r\n    BEGIN TRANSACTION\r\n    INSERT INTO #tran (a) VALUES (@a)\r\n    COMMIT TRANSACTION", c) { Parameters = { new SqlParameter("@a", 7) } }.ExecuteNonQuery();
+            Assert.Equal(7, System.Convert.ToInt32(Scalar(c, null, "SELECT a FROM #tran")));
+        }
+
+        [Fact]
         public void ParameterisedInsertReturnsScopeIdentityAndRollbackRemovesTheRow()
         {
             using var c = Open();
@@ -312,6 +321,35 @@ ORDER BY B.Grupa, B.Symbol", 1, new DateTime(2026, 1, 31), "", "", 0, 0, "", -1)
             Assert.True(lanroVio.CommonInfo.OpenSQLDataTable(sql, out DataTable second));
             Assert.Equal(first.Rows.Count, second.Rows.Count);
             Assert.Contains("IloscSp", second.Columns.Cast<DataColumn>().Select(col => col.ColumnName));
+        }
+
+        [Fact]
+        public void PivotWithALiteralListAndOneLineSetBatchRun()
+        {
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            foreach (var (name, value, day) in new[] { ("A", 2, "20260101"), ("A", 3, "20260101"), ("B", 4, "20260102"), ("C", 5, "20251231") })
+                new SqlCommand(string.Format("INSERT INTO toolSysVars (JK, NazwaMod, VAR_Group, VAR_Name, VAR_ValueI, Updated) VALUES (1, 'TEST', 'PIV', '{0}', {1}, '{2}')", name, value, day), c, t).ExecuteNonQuery();
+            // The shape of 018's orders schedule (F_ZamowieniaHarmonogram): day columns named yyyyMMdd; a row outside the list stays, empty.
+            var dt = new DataTable();
+            new SqlDataAdapter(new SqlCommand(@"SELECT PIV.*, (SELECT COUNT(*) FROM toolSysVars V WHERE V.VAR_Name = PIV.VAR_Name AND V.VAR_Group = 'PIV') AS Ile FROM
+                (select CONVERT(VARCHAR(8), TV.Updated, 112) AS DataReal, TV.VAR_Name, SUM(TV.VAR_ValueI) AS Ilosc FROM toolSysVars TV
+                 WHERE TV.VAR_Group = 'PIV' GROUP BY TV.Updated, TV.VAR_Name) A
+                PIVOT (SUM(A.Ilosc) FOR DataReal IN ([20260101],[20260102])) PIV ORDER BY VAR_Name", c, t)).Fill(dt);
+            Assert.Equal(new[] { "A", "B", "C" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["VAR_Name"]));
+            Assert.Equal(5m, Convert.ToDecimal(dt.Rows[0]["20260101"]));
+            Assert.Equal(DBNull.Value, dt.Rows[0]["20260102"]);
+            Assert.Equal(4m, Convert.ToDecimal(dt.Rows[1]["20260102"]));
+            Assert.Equal(DBNull.Value, dt.Rows[2]["20260101"]);
+            Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["Ile"]));
+            // 018's period correction (F_DokSprzedazy_PozycjeKorektyOkr): its variables set on one line.
+            var cmd = new SqlCommand(@"DECLARE @DataOd DATETIME
+DECLARE @Grupa VARCHAR(10)
+SET @DataOd='20260101' SET @Grupa = @GrupaParam
+select COUNT(*) FROM toolSysVars WHERE VAR_Group = @Grupa AND Updated >= @DataOd", c, t);
+            cmd.Parameters.AddWithValue("@GrupaParam", "PIV");
+            Assert.Equal(3, Convert.ToInt32(cmd.ExecuteScalar()));
+            t.Rollback();
         }
     }
 }

@@ -189,5 +189,45 @@ namespace Suite.Tests
                 Assert.Equal(faktury, string.Join(" ", dt.Rows.Cast<DataRow>().Select(r => (string)r["Faktura"]).OrderBy(x => x)));
             }
         }
+
+        [Fact]
+        public void CustomerSettlements_AnInvoiceStillOwedEarnsInterestAtTheTablesRate()
+        {
+            Books(("201", 0, 23m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktDowodyKsSzcz SET DataWystawienia='{DateTime.Today.AddDays(-100):yyyyMMdd}' WHERE Faktura='FV/1'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTabOdsStopy; DELETE FROM fksTabOdsWykaz; INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('U', 'Ustawowe'); "
+                + "INSERT INTO fksTabOdsStopy (Symbol, DataOd, Stopa) VALUES ('U', '20200101', 10)");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            using var f = new F_NalZob_Kontr(1, "2026", 7, 0, false, "U", "", false);
+            typeof(F_NalZob_Kontr).GetField("_LiczOds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, true);
+            f.LoadData(0, Guid.Empty);
+            var ods = Field<DataTable>(f, "dt").Select("Lp=2").Single();
+            Assert.Equal("FV/1", ods["Faktura"]);
+            Assert.Equal(2.74m, Convert.ToDecimal(ods["Wn"])); // 100 owed for 100 days at 10 % a year
+        }
+
+        [Fact]
+        public void AccountSettlements_OnlyUnsettledShowsTheOpenInvoiceAndAnApprovedEntryIsMarked()
+        {
+            Books(("201", 1, 50m, "FV/2"), ("201", 0, 123m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Rozrachunki=1 WHERE Konto='201'");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            foreach (var (pozycje, faktury) in new[] { ((byte)0, "FV/1 FV/1 FV/2"), ((byte)3, "FV/2") })
+            {
+                using var f = new F_Rozrachunki_Konto(1, "2026", "201", pozycje, false);
+                try
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var dt = Field<DataTable>(f, "dt");
+                    Assert.Equal(faktury, string.Join(" ", dt.Rows.Cast<DataRow>().Select(r => (string)r["Faktura"]).OrderBy(x => x)));
+                    Assert.Equal(pozycje == 0 ? 1 : 0, dt.Select("Zatw='V'").Length);
+                    Assert.Empty(boxes);
+                }
+                finally { f.Close(); }
+            }
+        }
     }
 }

@@ -79,6 +79,22 @@ namespace Suite.Tests
             return boxes;
         }
 
+        /// <summary>A message box (an SQL error the forms report) would wait for ever: each one is closed and its text kept.</summary>
+        internal static System.Windows.Forms.Timer WatchBoxes(List<string> boxes)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         internal static void Invoke(object form, string method) =>
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
@@ -344,6 +360,41 @@ namespace Suite.Tests
             {
                 CommonInfo.ExecuteNonQuerySQL("UPDATE fksOkresySpraw SET DataBlokady=NULL WHERE Symbol='202601'");
             }
+        }
+
+        [Fact]
+        public void ChartOfAccounts_TreeHangsEachAccountUnderTheOneASegmentShorter()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktPlanKont WHERE JK=1 AND RokObr='2026'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki) VALUES (NEWID(), 1, '2026', '201', 'a', 0, 0), (NEWID(), 1, '2026', '201-01', 'b', 0, 0), (NEWID(), 1, '2026', '201-01-005', 'c', 0, 0), (NEWID(), 1, '2026', '700', 'd', 0, 0)");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            using var f = new TorsaTec.F_JK_PlanKont(1, "2026", string.Empty);
+            try
+            {
+                f.Show();
+                f.LoadData(Guid.Empty);
+                var dt = Field<DataTable>(f, "dt");
+                DataRow Row(string konto) => dt.Select($"Konto='{konto}'").Single();
+                Assert.Equal(0, Convert.ToInt32(Row("201")["ParentID"]));
+                Assert.Equal(Row("201")["ID"], Row("201-01")["ParentID"]);
+                Assert.Equal(Row("201-01")["ID"], Row("201-01-005")["ParentID"]);
+                Assert.Equal(0, Convert.ToInt32(Row("700")["ParentID"]));
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void UserReportPrintSavesItsReportAsPdf()
+        {
+            CommonInfo.ModuleName = "SYRORIX";
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktKwerendy (NazwaMod, JK, Nazwa, Kwerenda) VALUES ('SYRORIX', 1, 'Zestawienie zestawień', 'SELECT ''Zestawienie: '' + Nazwa AS Opis FROM fktKwerendy WHERE NazwaMod=''SYRORIX''')");
+            using var list = new LordaTo.F_ZestDef_Lista();
+            list.Show();
+            list.LoadData(Convert.ToInt64(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(Lp) FROM fktKwerendy")));
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => typeof(LordaTo.F_ZestDef_Lista).GetMethod("PrintIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, null), Path.Combine(Path.GetTempPath(), "syrorix_zestdef.pdf"), new List<string>());
+            Assert.Contains("Zestawienie: Zestawienie", text);
         }
     }
 }

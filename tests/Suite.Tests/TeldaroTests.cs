@@ -516,5 +516,16 @@ namespace Suite.Tests
             Assert.Equal(6, Convert.ToInt32(row["MiesiacN"]));
             Assert.Equal("LX", row["S_Roz"]);
         }
+
+        [Fact]
+        public void CardsMenuSavesItsReportAsPdf()
+        {
+            Card(1200, 24);
+            CommonInfo.ModuleName = "TELDARO";
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "mnuZestawienia_KartA_Click", main, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "teldaro_karty.pdf"), boxes);
+            Assert.Contains("Ploter", text);
+        }
     }
 }

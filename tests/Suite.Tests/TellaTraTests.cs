@@ -2,6 +2,7 @@ extern alias TellaTra;
 using System.Data;
 using System.Diagnostics;
 using System.Reflection;
+using Microsoft.Data.SqlClient;
 using lanroVio;
 using Xunit;
 
@@ -216,6 +217,66 @@ namespace Suite.Tests
         static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
 
         [Fact]
+        public void Banks_AddedFromAnEmptyDictionaryEditedAndDeletedThroughTheList()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsBanki");
+            // As Administracja > Słowniki > Banki opens it: in the main window, for the unit of the session.
+            using var main = new Form { IsMdiContainer = true };
+            main.Show();
+            var f = new TellaTra::TellaTra.F_Banki(1) { MdiParent = main };
+            f.Show();
+            Application.DoEvents();
+            var boxes = new List<string>();
+            string shown = null;
+            Action<Form> fill = null;
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                {
+                    if (d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) is string text)
+                    { boxes.Add(text); d.DialogResult = text.StartsWith("Czy na pewno") ? DialogResult.Yes : DialogResult.OK; }
+                    else if (d is TellaTra::TellaTra.F_Banki_Add && fill != null)
+                    {
+                        // The dialog as the user sees it: the proposed symbol read off its box, the name typed, then Save.
+                        shown = Field<TextBox>(d, "tbSymbol").Text;
+                        fill(d);
+                        fill = null;
+                        d.BeginInvoke((Action)(() => Field<Button>(d, "btnSave").PerformClick()));
+                    }
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x != main).ToList()) d.Close();
+            };
+            timer.Start();
+            try
+            {
+                fill = d => { Field<Control>(d, "tbNazwa").Text = "Bank Spółdzielczy"; Field<Control>(d, "tbKonto").Text = "PL61109010140000071219812874"; };
+                Field<ToolStripButton>(f, "btnAdd").PerformClick();
+                Assert.Equal("1", shown);
+                Assert.Equal("1", f.CurSymbol);
+                Assert.Equal("PL61109010140000071219812874", CommonInfo.ReturnSingleValueFromSQL("SELECT Konto FROM kdsBanki WHERE JK=1 AND Symbol='1'"));
+
+                fill = d => Field<Control>(d, "tbNazwa").Text = "Bank Polski";
+                Field<ToolStripButton>(f, "btnEdit").PerformClick();
+                Assert.Equal("1", shown);
+                Assert.Equal("Bank Polski", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM kdsBanki WHERE JK=1 AND Symbol='1'"));
+
+                Field<ToolStripButton>(f, "btnDelete").PerformClick();
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM kdsBanki")));
+                Assert.Equal(0, Field<DataGridView>(f, "dgMain").Rows.Count);
+            }
+            finally
+            {
+                timer.Stop();
+                f.Close();
+                main.Close();
+            }
+            Assert.Equal(new[] { "Czy na pewno chcesz usunąć tą pozycję?" }, boxes);
+        }
+
+        [Fact]
         public void ZusRia_ExportsADocumentForEachPersonWhoLeftWithTheWayTheContractEnded()
         {
             foreach (var t in new[] { "kdtStanowiska", "kdtUbezpieczenia", "kdtAdresy", "tblPracownicy", "kdsSposobyRozwiazaniaUmowy", "kdsParametry" })
@@ -259,6 +320,129 @@ namespace Suite.Tests
             Assert.DoesNotContain("85020212345", xml);
             Assert.Contains("art. 30 par. 1 pkt 2 KP", xml);
             Assert.Contains("5260000000", xml);
+            // The KEDU the schema classes hold (5.5) is the file's default namespace, as Płatnik reads it.
+            Assert.Matches("<KEDU [^>]*xmlns=\"http://www.zus.pl/2022/KEDU_5_5\"", xml);
+        }
+
+        [Fact]
+        public void Pit11_ABatchFiledForTheYearIsSplitPerPersonAndItsMassMailStaysBehindItsLicence()
+        {
+            PayrollList();
+            var rok = DateTime.Now.Year - 1;
+            // A PIT-11Z batch filed for the year: Nowak (listed, with an e-mail) and a stranger.
+            var batch = new TellaTra::PIT1129_40.DeklaracjaZ();
+            foreach (var pesel in new[] { "70010112345", "80010112345" })
+                batch.Pozycja.Add(new TellaTra::PIT1129_40.TPozycja
+                {
+                    KodUrzeduP = "1471",
+                    Podmiot2 = new TellaTra::PIT1129_40.TPodmiot2 { OsobaFizyczna = new TellaTra::PIT1129_40.TOsobaFizyczna1 { PESEL = pesel, Nazwisko = pesel == "80010112345" ? "Nowak" : "Obcy", ImiePierwsze = "Jan" } }
+                });
+            var sw = new StringWriter();
+            new XmlSerializer<TellaTra::PIT1129_40.DeklaracjaZ>().Serialize(sw, batch);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            using (var cmd = new SqlCommand("INSERT INTO tblDeklaracje (Modul, JK, DataW, Typ, Wersja, Okres, Zawartosc, Status, RefID) VALUES ('RENRONEX-ZALROLIO', 1, GETDATE(), 'PIT-11Z', 29, @Okres, @Z, 200, 'REF-1')", CommonInfo.Conn))
+            {
+                cmd.Parameters.AddWithValue("@Okres", rok.ToString());
+                cmd.Parameters.AddWithValue("@Z", sw.ToString());
+                cmd.ExecuteNonQuery();
+            }
+
+            // Any message box (an SQL error, say) is answered and kept, so the test fails instead of waiting.
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                    if (d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) is string text) { boxes.Add(text); d.DialogResult = DialogResult.OK; }
+            };
+            timer.Start();
+            // As Płace > Wysyłka PIT11 opens it: last year, everyone with an e-mail (not only those who agreed).
+            using var f = new TellaTra::TellaTra.F_PL_WysylkaPIT11();
+            f.Show();
+            Application.DoEvents();
+            Field<CheckBox>(f, "chbWysylka").Checked = false;
+            var grid = Field<DataGridView>(f, "dgMain");
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            // Kowalska has no PESEL and no form: only Nowak stays, with his part of the batch as a PIT-11 of its own.
+            var row = (DataRowView)Assert.Single(grid.Rows.Cast<DataGridViewRow>()).DataBoundItem;
+            Assert.Equal("Nowak Jan", row["Osoba"]);
+            Assert.Equal("REF-1", row["RefID"]);
+            var own = (TellaTra::PIT1129_40.Deklaracja)new XmlSerializer<TellaTra::PIT1129_40.Deklaracja>().Deserialize(new StringReader((string)row["Zawartosc"]));
+            Assert.Equal("80010112345", own.Podmiot2.OsobaFizyczna.PESEL);
+            Assert.Equal("1471", own.Naglowek.KodUrzedu);
+
+            // Printing and mailing them stays behind the PITMassMail function licence (in force: no activation here).
+            grid.Rows[0].Selected = true;
+            string asked = null;
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.OfType<F_LicFunctionActivator>().ToList()) { asked = d.Text; d.DialogResult = DialogResult.Cancel; }
+            };
+            try { Call(f, "PrintIt"); }
+            finally { timer.Stop(); }
+            Assert.Equal("Aktywacja funkcji PITMassMail", asked);
+            Assert.Empty(Application.OpenForms.OfType<TellaTra::FRPrintingForm.F_PrintFR>());
+        }
+
+        [Fact]
+        public void ChangePassword_RefusesADifferentRepeatThenOpensTheNextLoginWithTheNewOne()
+        {
+            // A login of its own (a PostgreSQL role, made as setup.sh makes the suite's), so the shared ones keep their passwords.
+            var psi = new ProcessStartInfo("su", "postgres -c \"psql -q -v ON_ERROR_STOP=1\"") { UseShellExecute = false, RedirectStandardInput = true };
+            using (var psql = Process.Start(psi))
+            {
+                psql.StandardInput.WriteLine("DROP ROLE IF EXISTS kadrowa; CREATE ROLE kadrowa LOGIN PASSWORD 'stare';");
+                psql.StandardInput.Close();
+                psql.WaitForExit();
+                Assert.Equal(0, psql.ExitCode);
+            }
+            var cs = new SqlConnectionStringBuilder(CommonInfo.ConnectionString) { UserID = "kadrowa", Password = "stare" }.ConnectionString;
+            // As Program > Zmień hasło opens it, for the login of the session.
+            using var f = new F_ChangePassword("kadrowa", cs);
+            f.Show();
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x.Visible).ToList())
+                {
+                    var text = d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string;
+                    boxes.Add(text ?? d.Text);
+                    d.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                void Type(string old, string @new, string again)
+                {
+                    Wszystkie(f).OfType<TextBox>().Single(t => t.Name == "tbOld").Text = old;
+                    Wszystkie(f).OfType<TextBox>().Single(t => t.Name == "tbNew").Text = @new;
+                    Wszystkie(f).OfType<TextBox>().Single(t => t.Name == "tbRepeat").Text = again;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+                Type("stare", "nowe1", "nowe2");
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Type("stare", "nowe1", "nowe1");
+            }
+            finally { timer.Stop(); }
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(new[] { "Nowe hasło i jego powtórzenie różnią się.", "Hasło zostało zmienione." }, boxes);
+            using var next = new SqlConnection(new SqlConnectionStringBuilder(cs) { Password = "nowe1" }.ConnectionString);
+            next.Open();
+        }
+
+        [Fact]
+        public void UserReportPrintSavesItsReportAsPdf()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsJednostki (JK, Symbol, Nazwa) SELECT 1, 'PDF', 'Dział druku' WHERE NOT EXISTS (SELECT 1 FROM kdsJednostki WHERE Symbol='PDF')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktKwerendy (NazwaMod, JK, Nazwa, Kwerenda) VALUES ('TELLATRA', 1, 'Działy PDF', 'SELECT Symbol, Nazwa FROM kdsJednostki ORDER BY Symbol')");
+            using var list = new TellaTra::LordaTo.F_ZestDef_Lista();
+            list.Show();
+            list.LoadData(Convert.ToInt64(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(Lp) FROM fktKwerendy")));
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(TellaTra::TellaTra.F_Main).Assembly, () => Call(list, "PrintIt"), Path.Combine(Path.GetTempPath(), "tellatra_zestdef.pdf"), boxes);
+            Assert.Contains("druku", text);
         }
     }
 }

@@ -208,8 +208,8 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Towary', 0 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'MLEKO', 'Mleko 1l', 'szt', '5' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='MLEKO')");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'PIWO', 'Piwo 0,5l', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='PIWO')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) SELECT 'c-mleko', 'Centralny', 1, 'MLEKO', '20200101', 3.99 WHERE NOT EXISTS (SELECT 1 FROM tblCennik WHERE UID='c-mleko')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) SELECT 'c-piwo', 'Centralny', 1, 'PIWO', '20200101', 4.50 WHERE NOT EXISTS (SELECT 1 FROM tblCennik WHERE UID='c-piwo')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) SELECT '00000000-0000-0000-0000-0000000000a1', 'Centralny', 1, 'MLEKO', '20200101', 3.99 WHERE NOT EXISTS (SELECT 1 FROM tblCennik WHERE UID='00000000-0000-0000-0000-0000000000a1')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) SELECT '00000000-0000-0000-0000-0000000000a2', 'Centralny', 1, 'PIWO', '20200101', 4.50 WHERE NOT EXISTS (SELECT 1 FROM tblCennik WHERE UID='00000000-0000-0000-0000-0000000000a2')");
             CommonInfo.CurrentIDContext = (short)1;
             GalvaRa.FiscalParams.UseFiscalPrinter = false;
 
@@ -582,6 +582,139 @@ namespace Suite.Tests
 
             Assert.Contains(podglad, l => l.Contains("Hurtownia Testowa") && l.Contains("123-456-32-18"));
             Assert.Contains(podglad, l => l.Contains("PIWO") && l.Contains("Piwo 0,5l"));
+        }
+    
+
+        /// <summary>The collector folder of the settings with the transfer programs' stand-in as download.exe and upload.exe, and the port.</summary>
+        static string Kolektor(string port)
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            string folder = Path.Combine(Path.GetTempPath(), "zalnevo-kolektor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "Pamiec"));
+            foreach (var name in new[] { "download.exe", "upload.exe" })
+                File.Copy(Path.Combine(dir.FullName, "stubs/CipherLab/bin/Debug/CipherLab.exe"), Path.Combine(folder, name));
+            var settings = new FormSettingStore("F_KolektorCipherLab");
+            settings.SetSettingValue("Kolektor", folder);
+            settings.SetSettingValue("Port", port);
+            return folder;
+        }
+
+        static void Wyslij(Form box)
+        {
+            if (box is ZalneVo::TorsaTec.F_KolektorCipherLab k) Pole<Button>(k, "btnSave").PerformClick();
+        }
+
+        [Fact]
+        public void Collector_ScannedItemsComeIntoTheReceiptThroughTheTransferProgramAndNothingWithoutAPort()
+        {
+            using var f = OknoSprzedazy();
+            try
+            {
+                // What was scanned with the collector: name, code, quantity, price.
+                File.WriteAllText(Path.Combine(Kolektor(""), "Pamiec", "download.txt"), "Mleko 1l,MLEKO,3,3.99\r\n");
+                int id = -1;
+                List<string> boxes = ZOknem(f, () =>
+                {
+                    Wywolaj(f, "LoadData", -1, false);
+                    Wywolaj(f, "AddNewDoc", false);
+                    id = BiezacyDokument(f);
+                    Wywolaj(f, "btnImportKolektor_Click", null, EventArgs.Empty);
+                }, Wyslij);
+                // No port set: the transfer program finds no collector and nothing comes in.
+                Assert.Contains("Nie udało się zaimportować pliku", boxes);
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprzSzcz WHERE ID_DokSprz={id}")));
+
+                File.WriteAllText(Path.Combine(Kolektor("COM1"), "Pamiec", "download.txt"), "Mleko 1l,MLEKO,3,3.99\r\n");
+                boxes = ZOknem(f, () => Wywolaj(f, "btnImportKolektor_Click", null, EventArgs.Empty), Wyslij);
+                Assert.DoesNotContain("Nie udało się zaimportować pliku", boxes);
+                var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={id}");
+                var line = Assert.Single(lines.Rows.Cast<DataRow>());
+                Assert.Equal("MLEKO", line["Indeks"]);
+                Assert.Equal(3m, Convert.ToDecimal(line["Ilosc"]));
+                Assert.Equal(3.99m, Convert.ToDecimal(line["Cena"]));
+            }
+            finally
+            {
+                foreach (var x in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList()) x.Close();
+            }
+        }
+
+        [Fact]
+        public void Collector_GetsTheItemsWithTheirPricesInItsFixedWidthFieldsFromTheMenu()
+        {
+            using var f = OknoSprzedazy();
+            string folder = Kolektor("COM1");
+            var boxes = ZOknem(f, () => Wywolaj(f, "mnuUstawienia_EksportKolektor_Click", null, EventArgs.Empty), Wyslij);
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            var sent = File.ReadAllLines(Path.Combine(folder, "Pamiec", "upload.txt"));
+            // Name in 16 characters, code in 13, gross price, quantity (1 in a sale without stock).
+            Assert.Contains("Mleko 1l        ,MLEKO        ,3.99 ,1.00", sent);
+            Assert.Contains("Piwo 05l        ,PIWO         ,4.50 ,1.00", sent);
+        }
+    
+
+        [Fact]
+        public void SalesExport_OfAPeriodWithNoDocumentsWritesNoFile()
+        {
+            using var f = OknoSprzedazy();
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblOkresySpraw SET SposobLiczeniaFa=0, SposobLiczeniaPar=0, FakturyEksportowe=0");
+            string plik = Path.Combine(Path.GetTempPath(), "zalnevo-faktury-" + Guid.NewGuid().ToString("N") + ".xml");
+            // Ustawienia > Eksport sprzedaży with its default period, the last month (a receipt is sold today); Save.
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                Sprzedaj(f, "PIWO", "2");
+                Wywolaj(f, "mnuUstawienia_EksportSprzedazy_Click", null, EventArgs.Empty);
+            }, box =>
+            {
+                if (box is ZalneVo::TorsaTec.F_TransmisjaSprzedazy t) Pole<Button>(t, "btnSave").PerformClick();
+                else if (box.AcceptButton != null && Wszystkie(box).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                {
+                    nazwa.Text = plik;
+                    ((Button)box.AcceptButton).PerformClick();
+                }
+            });
+            Assert.Contains("Brak danych do wyeksportowania w podanym okresie", boxes);
+            Assert.False(File.Exists(plik));
+        }
+
+        [Fact]
+        public void PriceListImport_ReadsTheChosenFileAndRefusesAListForACustomerNotHere()
+        {
+            using var f = OknoSprzedazy();
+            string plik = Path.Combine(Path.GetTempPath(), "zalnevo-cennik-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(plik, "<P88XMLCennik><NaDzien>2026-01-01</NaDzien><TypCennika>Dla klienta</TypCennika><IDKlienta>99999</IDKlienta></P88XMLCennik>");
+            // Ustawienia > Import cen z pliku: Yes to the warning, the file chosen in the open dialog.
+            var boxes = ZOknem(f, () => Wywolaj(f, "mnuUstawienia_ImportCenZPliku_Click", null, EventArgs.Empty), box =>
+            {
+                if ((box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string)?.Contains("kontynuować?") == true)
+                    box.DialogResult = DialogResult.Yes;
+                else if (box.AcceptButton != null && Wszystkie(box).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                {
+                    nazwa.Text = plik;
+                    ((Button)box.AcceptButton).PerformClick();
+                }
+            });
+            Assert.Contains("Cennik dedykowany dla nieistniejącego klienta o ID: 99999, import nie jest możliwy", boxes);
+        }
+
+        static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
+
+        [Fact]
+        public void HourlySalesMenuSavesItsReportAsPdf()
+        {
+            using var f = OknoSprzedazy();
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                Sprzedaj(f, "MLEKO", "1");
+            });
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(ZalneVo::ZalneVo.F_Main).Assembly, () => Wywolaj(f, "mnuUstawienia_RozkladDokWgGodzin_Click", f, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "zalnevo_godziny.pdf"), boxes);
+            Assert.Contains("PPA", text);
         }
     }
 }

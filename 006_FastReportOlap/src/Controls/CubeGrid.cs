@@ -45,14 +45,8 @@ namespace FastReport.Olap.Controls
             get { return cube; }
             set
             {
-                if (cube == value)
-                    return;
-                if (cube != null)
-                    cube.AlertEventHandler -= CubeAlert;
-                cube = value;
-                if (cube != null)
-                    cube.AlertEventHandler += CubeAlert;
-                FullUpdate();
+                if (SourceLink.Set(ref cube, value, c => c.AlertEventHandler -= CubeAlert, c => c.AlertEventHandler += CubeAlert))
+                    FullUpdate();
             }
         }
 
@@ -66,14 +60,8 @@ namespace FastReport.Olap.Controls
             get { return filterManager; }
             set
             {
-                if (filterManager == value)
-                    return;
-                if (filterManager != null)
-                    filterManager.AlertEventHandler -= FiltersAlert;
-                filterManager = value;
-                if (filterManager != null)
-                    filterManager.AlertEventHandler += FiltersAlert;
-                FullUpdate();
+                if (SourceLink.Set(ref filterManager, value, f => f.AlertEventHandler -= FiltersAlert, f => f.AlertEventHandler += FiltersAlert))
+                    FullUpdate();
             }
         }
 
@@ -140,15 +128,8 @@ namespace FastReport.Olap.Controls
             get { return grid; }
             set
             {
-                if (grid != value)
-                {
-                    if (grid != null)
-                        grid.Change -= gridChange;
-                    grid = value;
-                    if (grid != null)
-                        grid.Change += gridChange;
+                if (SourceLink.Set(ref grid, value, g => g.Change -= gridChange, g => g.Change += gridChange))
                     UpdateState();
-                }
             }
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FastReport.Olap.Export;
 using FastReport.Olap.Slice;
 using FastReport.Olap.Types;
+using FastReport.Olap.Utils;
 
 namespace FastReport.Olap.Controls
 {
@@ -51,14 +52,8 @@ namespace FastReport.Olap.Controls
             get { return slice; }
             set
             {
-                if (slice == value)
-                    return;
-                if (slice != null)
-                    slice.AlertEventHandler -= SliceAlert;
-                slice = value;
-                if (slice != null)
-                    slice.AlertEventHandler += SliceAlert;
-                FullUpdate(SliceAlerts.Load);
+                if (SourceLink.Set(ref slice, value, s => s.AlertEventHandler -= SliceAlert, s => s.AlertEventHandler += SliceAlert))
+                    FullUpdate(SliceAlerts.Load);
             }
         }
 
@@ -225,14 +220,8 @@ namespace FastReport.Olap.Controls
             get { return slice; }
             set
             {
-                if (slice == value)
-                    return;
-                if (slice != null)
-                    slice.AlertEventHandler -= SliceAlert;
-                slice = value;
-                if (slice != null)
-                    slice.AlertEventHandler += SliceAlert;
-                zone.FullUpdate();
+                if (SourceLink.Set(ref slice, value, s => s.AlertEventHandler -= SliceAlert, s => s.AlertEventHandler += SliceAlert))
+                    zone.FullUpdate();
             }
         }
 

@@ -881,10 +881,6 @@ namespace FastReport.Olap.Controls
     }
 
     /// <summary>
-    /// Children are created here, not in the constructor. By this point the designer has set
-    /// properties such as Grid, and subclass ToolItems can run.
-    /// </summary>
-    /// <summary>
     /// A toolbar made in code (no BeginInit/EndInit) gets its buttons when it is shown.
     /// </summary>
     protected override void OnHandleCreated(EventArgs e)
@@ -897,6 +893,10 @@ namespace FastReport.Olap.Controls
       }
     }
 
+    /// <summary>
+    /// Children are created here, not in the constructor. By this point the designer has set
+    /// properties such as Grid, and subclass ToolItems can run.
+    /// </summary>
     public void EndInit()
     {
       this.container.SubItems.Clear();

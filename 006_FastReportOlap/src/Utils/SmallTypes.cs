@@ -41,6 +41,25 @@ namespace FastReport.Olap.Utils
             Total = total;
         }
     }
+
+    /// <summary>
+    /// A control that follows a source (slice, cube, filters, grid) moves its handler from the old source to the new one.
+    /// </summary>
+    internal static class SourceLink
+    {
+        /// <summary>Sets the source; false when it stays the same.</summary>
+        internal static bool Set<T>(ref T source, T value, Action<T> detach, Action<T> attach) where T : class
+        {
+            if (source == value)
+                return false;
+            if (source != null)
+                detach(source);
+            source = value;
+            if (source != null)
+                attach(source);
+            return true;
+        }
+    }
 }
 
 namespace FastReport.Olap.Cloud

@@ -552,7 +552,8 @@ namespace TorsaTec
             {
                 // bez oznaczenia: numer edytowalny, z maska
                 mtbNrKSeF.Enabled = true;
-                mtbNrKSeF.Mask = _KSEFmask;
+                // Mono's MaskedTextBox drops its text when given a mask, even the one it holds (the designer's).
+                if (mtbNrKSeF.Mask != _KSEFmask) mtbNrKSeF.Mask = _KSEFmask;
             }
         }
 

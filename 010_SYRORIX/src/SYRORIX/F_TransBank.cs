@@ -126,8 +126,8 @@ namespace SYRORIX
                 MsgBox.Show("Nie ustawiono prawidłowu wszystkich wymaganych pól");
                 return;
             }
-            // Users with the "T" right, or a locked period, cannot import.
-            if (CommonInfo.LoginHasAppsRights("T")) return;
+            // Users with only read access to "T", or a locked period, cannot import.
+            if (CommonInfo.LoginHasAppsRights("T", true)) return;
             if (_Blokada) return;
 
             // An empty method is rejected unless the selected row is a plug-in method.
@@ -1557,7 +1557,7 @@ namespace SYRORIX
             xPP.Checked = (frmSettings.GetSettingValue("xPP", "0") == "1");
             xPPf.Checked = (frmSettings.GetSettingValue("xPPf", "0") == "1");
 
-            if (CommonInfo.LoginHasAppsRights("T"))
+            if (CommonInfo.LoginHasAppsRights("T", true))
             {
                 _Blokada = true;
                 btnSave.Enabled = false;

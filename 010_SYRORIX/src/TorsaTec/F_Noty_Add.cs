@@ -7,7 +7,7 @@ using lanroVio;
 namespace TorsaTec
 {
     /// <summary>
-    /// A correction note (tblNoty): its date, customer, the voucher it corrects and the text before and
+    /// A correction note (tblNoty): its date, customer, the voucher (or sales invoice) it corrects and the text before and
     /// after the correction; a new note (ID -1) takes the next number of the fiscal year. The saved
     /// note's ID is in CurrID.
     /// </summary>
@@ -66,13 +66,14 @@ namespace TorsaTec
             if (r["DataWystawienia"] != DBNull.Value) dtpData.Value = (DateTime)r["DataWystawienia"];
             tbOdbiorca.Text = Convert.ToString(r["IDODbiorcy"]);
             if (r["UID_fktDowodyKs"] != DBNull.Value) _UIDDowodu = (Guid)r["UID_fktDowodyKs"];
+            if (r["ID_DokSprz"] != DBNull.Value) _IDDokSprz = Convert.ToInt32(r["ID_DokSprz"]);
             tbTrescPrzed.Text = Convert.ToString(r["TrescPrzed"]);
             tbTrescPo.Text = Convert.ToString(r["TrescPo"]);
         }
 
         private void Zapisz()
         {
-            if (!int.TryParse(tbOdbiorca.Text, out int idOdb) || _UIDDowodu == Guid.Empty)
+            if (!int.TryParse(tbOdbiorca.Text, out int idOdb) || (_UIDDowodu == Guid.Empty && _IDDokSprz < 0))
             {
                 sellaVex.MsgBox.Show("Nota wymaga odbiorcy i dowodu księgowego", "Uwaga");
                 return;
@@ -83,8 +84,8 @@ namespace TorsaTec
                 return;
             }
             string sql = CurrID < 0
-                ? @"INSERT INTO tblNoty (JK, RokObr, NrKolejny, DataWystawienia, IDODbiorcy, UID_fktDowodyKs, TrescPrzed, TrescPo, Aktualizacja, Uzytkownik)
-                    SELECT @JK, @Rok, ISNULL(MAX(NrKolejny),0)+1, @Data, @Odb, @Dow, @Przed, @Po, @Akt, @Uz FROM tblNoty WHERE JK=@JK AND RokObr=@Rok; SELECT SCOPE_IDENTITY()"
+                ? @"INSERT INTO tblNoty (JK, RokObr, NrKolejny, DataWystawienia, IDODbiorcy, UID_fktDowodyKs, ID_DokSprz, TrescPrzed, TrescPo, Aktualizacja, Uzytkownik)
+                    SELECT @JK, @Rok, ISNULL(MAX(NrKolejny),0)+1, @Data, @Odb, @Dow, @DokSprz, @Przed, @Po, @Akt, @Uz FROM tblNoty WHERE JK=@JK AND RokObr=@Rok; SELECT SCOPE_IDENTITY()"
                 : "UPDATE tblNoty SET DataWystawienia=@Data, IDODbiorcy=@Odb, UID_fktDowodyKs=@Dow, TrescPrzed=@Przed, TrescPo=@Po, Aktualizacja=@Akt, Uzytkownik=@Uz WHERE ID=@ID; SELECT @ID";
             using var c = new SqlCommand(sql, CommonInfo.Conn);
             c.Parameters.AddWithValue("@ID", CurrID);
@@ -92,7 +93,8 @@ namespace TorsaTec
             c.Parameters.AddWithValue("@Rok", _RokObr ?? string.Empty);
             c.Parameters.AddWithValue("@Data", dtpData.Value.Date);
             c.Parameters.AddWithValue("@Odb", idOdb);
-            c.Parameters.AddWithValue("@Dow", _UIDDowodu);
+            c.Parameters.AddWithValue("@Dow", _UIDDowodu == Guid.Empty ? DBNull.Value : _UIDDowodu);
+            c.Parameters.AddWithValue("@DokSprz", _IDDokSprz < 0 ? DBNull.Value : _IDDokSprz);
             c.Parameters.AddWithValue("@Przed", tbTrescPrzed.Text.Trim());
             c.Parameters.AddWithValue("@Po", tbTrescPo.Text.Trim());
             c.Parameters.AddWithValue("@Akt", DateTime.Now);

@@ -887,7 +887,8 @@ namespace PelsaVik
         private void tbMagazyn_Validated(object sender, EventArgs e)
         {
             errorProv.SetError(tbMagazyn, string.Empty);
-            if (tbMagazyn.TextAsInt() != Convert.ToInt32(tbMagazyn.Tag))
+            // Compared as text, as the save does: with no warehouse set yet the Tag is empty.
+            if (tbMagazyn.Text != Convert.ToString(tbMagazyn.Tag))
             {
                 OtworzKodyDok();
             }

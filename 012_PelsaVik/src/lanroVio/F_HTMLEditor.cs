@@ -14,12 +14,12 @@ namespace lanroVio
         // ReSharper disable once InconsistentNaming
         private readonly String _templateNamePath;
         // Under Mono the WebBrowser has no engine (Document null, DocumentText reads back empty):
-        // the HTML put into the editor is then kept here and read in its place.
-        private string _editorHtml = string.Empty;
+        // the HTML is then edited as text in a text box put in the browser's place.
+        private TextBox _tbHtml;
         private string EditorHtml
         {
-            get { return _doc != null ? HTMLEditor.DocumentText : _editorHtml; }
-            set { HTMLEditor.DocumentText = _editorHtml = value; }
+            get { return _tbHtml?.Text ?? HTMLEditor.DocumentText; }
+            set { if (_tbHtml != null) _tbHtml.Text = value; else HTMLEditor.DocumentText = value; }
         }
 
         public F_HTMLEditor(String templateName)
@@ -40,12 +40,21 @@ namespace lanroVio
 
         private void F_HTMLEditor_Load(object sender, EventArgs e)
         {
-            EditorHtml = "<html><body></body></html>";
+            const string emptyHtml = "<html><body></body></html>";
+            EditorHtml = emptyHtml;
             // The cast yields null when the browser exposes no MSHTML document. Every handler then
             // does nothing, because each one reaches _doc through "?.".
             _doc = HTMLEditor.Document?.DomDocument as IHTMLDocument2;
             // Design mode makes the body editable, and the execCommand calls act on it.
             _doc?.designMode = "On";
+            if (_doc == null)
+            {
+                _tbHtml = new TextBox { Name = "tbHtml", Multiline = true, AcceptsReturn = true, AcceptsTab = true, WordWrap = false,
+                    ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 10f), Text = emptyHtml };
+                tabHTMLEditor.Controls.Add(_tbHtml);
+                _tbHtml.BringToFront();
+                HTMLEditor.Visible = false;
+            }
 
              _formSettings = new FormSettingStore(Name);
 
@@ -66,9 +75,9 @@ namespace lanroVio
         {
             if (_doc == null)
             {
-                // No engine: the template is kept as the body, so that saving does not empty it.
+                // No engine: the template is put into the text box as it stands.
                 if (File.Exists(_templateNamePath))
-                    _editorHtml = File.ReadAllText(_templateNamePath);
+                    EditorHtml = File.ReadAllText(_templateNamePath);
                 return;
             }
 
@@ -145,8 +154,8 @@ namespace lanroVio
                 oC.collapse(false);
                 oC.select();
             }
-            else if (_doc == null)
-                _editorHtml += File.ReadAllText(dlgOpen.FileName); // no engine: pasted at the end
+            else if (_tbHtml != null)
+                _tbHtml.SelectedText = File.ReadAllText(dlgOpen.FileName); // no engine: pasted at the caret
         }
 
         private void mnuFile_Save_Click(object sender, EventArgs e)

@@ -220,7 +220,7 @@ namespace TorsaTec {
                                     // A DBNull price or quantity is written as zero instead of
                                     // failing the cast.
                                     Decimal cena = dtDaneKolektora.Rows[p][2] == DBNull.Value ? Decimal.Zero : (Decimal)dtDaneKolektora.Rows[p][2];
-                                    Decimal ilosc = dtDaneKolektora.Rows[p][3] == DBNull.Value ? Decimal.Zero : (Decimal)dtDaneKolektora.Rows[p][3];
+                                    Decimal ilosc = dtDaneKolektora.Rows[p][3] == DBNull.Value ? Decimal.Zero : Convert.ToDecimal(dtDaneKolektora.Rows[p][3]);
                                     // The price field is padded to at least 5 characters. In cents
                                     // mode 4.99 becomes "499  " (Math.Round rounds a half to even,
                                     // so 1234.5 cents becomes 1234). Without cents mode it becomes

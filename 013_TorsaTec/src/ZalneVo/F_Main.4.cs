@@ -277,8 +277,7 @@ namespace ZalneVo
 			// one.
 			if (!typedPath.Equals(Path.GetDirectoryName(OFD.FileName), StringComparison.CurrentCultureIgnoreCase))
 				formSettings.SetGlobalAppSettingValue("XMLImpFldr", Path.GetDirectoryName(OFD.FileName));
-			// The import receives typedPath, which is the folder read before the dialog.
-			P88Obrot_HelpersClass.ImportCennikaXML(typedPath, DetalParams.walutaDomyslna);
+			P88Obrot_HelpersClass.ImportCennikaXML(OFD.FileName, DetalParams.walutaDomyslna);
 		}
 		private void mnuUstawienia_EksportSprzedazy_Click(object sender, EventArgs e)
 		{

@@ -228,7 +228,7 @@ namespace TellaTra
 
                     // The values were written straight into the row, so bound controls must be
                     // refreshed to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -245,8 +245,8 @@ namespace TellaTra
             // dl is the length of the longest symbol for this JK, so the search below looks only
             // among codes of at least that length. A NULL result (no rows) becomes 0 and is raised
             // to 1.
-            int dl = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(
-                string.Format("select MAX(LEN(Symbol)) FROM kdsBanki WHERE JK={0}", _JK)));
+            int dl = CommonInfo.ReturnSingleValueFromSQL<int>(
+                string.Format("select MAX(LEN(Symbol)) FROM kdsBanki WHERE JK={0}", _JK));
 
             if (dl < 1) dl = 1;
 

@@ -217,7 +217,7 @@ namespace TellaTra
                     drv["Aktualizacja"] = DateTime.Now;
                     // The values were written straight into the row and not through the text
                     // boxes, so the bindings must be refreshed before the boxes show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -240,7 +240,7 @@ namespace TellaTra
             var gap = 5;
             // The longest code length, with a floor of 1 so that an empty table still gives a
             // one-character pattern.
-            var defaultNumericLength = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsEtaty"));
+            var defaultNumericLength = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM kdsEtaty");
             if (defaultNumericLength < 1)
                 defaultNumericLength = 1;
             // One underscore per character, followed by %, so the pattern only matches codes at

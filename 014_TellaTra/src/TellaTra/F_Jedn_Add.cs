@@ -153,7 +153,7 @@ public partial class F_Jedn_Add : Form
 				drv["Aktualizacja"] = DateTime.Now;
 				// Pushes the values set directly on the row back into the bound text boxes, which
 				// do not refresh on their own.
-				bs.ResetCurrentItem();
+				bs.ResetBindings(false);
 			}
 			else
 			{
@@ -167,7 +167,7 @@ public partial class F_Jedn_Add : Form
 	{
 		// Suggested codes are at least as long as the longest existing symbol in this JK, with a
 		// floor of two characters.
-		int num = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select MAX(LEN(Symbol)) FROM kdsJednostki WHERE JK={_JK}"));
+		int num = CommonInfo.ReturnSingleValueFromSQL<int>($"select MAX(LEN(Symbol)) FROM kdsJednostki WHERE JK={_JK}");
 		if (num < 2)
 		{
 			num = 2;

@@ -192,7 +192,7 @@ namespace TellaTra
                     this.drv["Aktualizacja"] = DateTime.Now;
                     // The user and time were set on the row directly, so the bound read-only boxes
                     // are refreshed to show them.
-                    this.bs.ResetCurrentItem();
+                    this.bs.ResetBindings(false);
                 }
                 else
                 {
@@ -212,7 +212,7 @@ namespace TellaTra
         {
             int max_len = 6;
             
-            int len = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(@"select MAX(LEN(Symbol)) FROM kdsKategorieZaszeregowania"));
+            int len = CommonInfo.ReturnSingleValueFromSQL<int>(@"select MAX(LEN(Symbol)) FROM kdsKategorieZaszeregowania");
             // An empty table gives no MAX, so the length never drops below 1.
             if (len < 1)
                 len = 1;

@@ -190,7 +190,7 @@ namespace TellaTra
 					drv["Uzytkownik"] = CommonInfo.LoginName;
 					drv["Aktualizacja"] = DateTime.Now;
 					// Pushes the values set directly on the row into the bound text boxes.
-					bs.ResetCurrentItem();
+					bs.ResetBindings(false);
 				}
 				else
 				{
@@ -205,7 +205,7 @@ namespace TellaTra
 		{
 			// Length of the longest existing symbol for this JK, never less than 2, so the LIKE
 			// pattern of that many underscores matches only symbols at least that long.
-			int nLen = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(string.Format(@"select MAX(LEN(Symbol)) FROM kdsKomorkiKosztow WHERE JK={0}",_JK)));
+			int nLen = CommonInfo.ReturnSingleValueFromSQL<int>(string.Format(@"select MAX(LEN(Symbol)) FROM kdsKomorkiKosztow WHERE JK={0}",_JK));
 			if (nLen < 2)
 				nLen = 2;
 			string sSpecName = new string('_', nLen);

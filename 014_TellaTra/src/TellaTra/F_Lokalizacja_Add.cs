@@ -195,9 +195,9 @@ namespace TellaTra
           drv["JK"] = _JK;
           drv["Uzytkownik"] = CommonInfo.LoginName;
           drv["Aktualizacja"] = DateTime.Now;
-          // ResetCurrentItem makes the bound controls show the user and timestamp written straight
+          // ResetBindings makes the bound controls show the user and timestamp written straight
           // into the row view.
-          bs.ResetCurrentItem();
+          bs.ResetBindings(false);
         }
         else
         {
@@ -216,7 +216,7 @@ namespace TellaTra
     {
       // The longest symbol length is clamped to between 2 and 10. For example, a longest symbol of
       // 3 gives mask "___", which matches symbols of at least 3 characters.
-      int maxLen = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(string.Format("select MAX(LEN(Symbol)) FROM kdsLokalizacja WHERE JK={0}", _JK)));
+      int maxLen = CommonInfo.ReturnSingleValueFromSQL<int>(string.Format("select MAX(LEN(Symbol)) FROM kdsLokalizacja WHERE JK={0}", _JK));
       if (maxLen < 2)
         maxLen = 2;
       string maska = new string('_', maxLen);

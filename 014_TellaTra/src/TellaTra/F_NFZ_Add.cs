@@ -190,7 +190,7 @@ namespace TellaTra
                 drv["Aktualizacja"] = DateTime.Now;
                 // AddNew's row does not show the stamped values in the bound boxes until the
                 // current item is refreshed.
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
             else
             {
@@ -210,8 +210,8 @@ namespace TellaTra
             const int maxlength = 1;
             int length;
 
-            length = Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(
-                "select MAX(LEN(Symbol)) FROM kdsKasyChorych"));
+            length = lanroVio.CommonInfo.ReturnSingleValueFromSQL<int>(
+                "select MAX(LEN(Symbol)) FROM kdsKasyChorych");
 
             // An empty table makes MAX return null, read here as 0, so the length is raised to 1.
             if (length < 1)

@@ -308,7 +308,7 @@ namespace TellaTra
 					// schema version in one query. With the checkbox set, only rows with
 					// Status=200 are included. Matching is then done in memory for each person.
 					System.Data.DataTable Deklaracje = CommonInfo.OpenSQLDataTable(
-						$"select ID, Zawartosc, RefID, Typ from tblDeklaracje where Modul='RENRONEX-ZALROLIO' AND JK={CommonInfo.CurrentIDContext} {(chbTylkoStatus200.Checked ? " and Status=200 " : String.Empty)} AND Typ LIKE 'PIT-11%' AND Okres={tbRok.TextAsInt()} AND Wersja={wersja} ORDER BY DataW DESC");
+						$"select ID, Zawartosc, RefID, Typ from tblDeklaracje where Modul='RENRONEX-ZALROLIO' AND JK={CommonInfo.CurrentIDContext} {(chbTylkoStatus200.Checked ? " and Status=200 " : String.Empty)} AND Typ LIKE 'PIT-11%' AND Okres='{tbRok.TextAsInt()}' AND Wersja={wersja} ORDER BY DataW DESC");
 
 					
 					// This shows the number of listed people, not the number of declarations

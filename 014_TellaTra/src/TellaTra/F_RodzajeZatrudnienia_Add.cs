@@ -197,7 +197,7 @@ public partial class F_RodzajeZatrudnienia_Add : Form
                 drv["Aktualizacja"] = DateTime.Now;
                 // The values above were set on the row in code, so the bound text boxes are
                 // refreshed to show them.
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
 
             }
             else

@@ -217,7 +217,7 @@ namespace TellaTra
                     drv["Aktualizacja"] = DateTime.Now;
                     // This pushes the values set in code to the bound controls, which do not see
                     // changes made directly on the row view.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -237,8 +237,8 @@ namespace TellaTra
         /// </summary>
         private static string FindNew()
         {
-            int ls = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(
-                            string.Format("select MAX(LEN(Symbol)) FROM kdsSposobyRozwiazaniaUmowy")));
+            int ls = CommonInfo.ReturnSingleValueFromSQL<int>(
+                            string.Format("select MAX(LEN(Symbol)) FROM kdsSposobyRozwiazaniaUmowy"));
             if (ls < 2) ls = 2;
             string str_symb = new('_', ls);
             // The pattern holds only underscores built here, so formatting it into the SQL text

@@ -266,7 +266,7 @@ namespace TellaTra
 
                     // The values above were written straight into the row, so the bound controls
                     // are refreshed here to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -284,8 +284,8 @@ namespace TellaTra
         /// </summary>
         private static string FindNew()
         {
-            var maxLen = Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(
-                $"select MAX(LEN(Symbol)) FROM kdsStanowiska"));
+            var maxLen = lanroVio.CommonInfo.ReturnSingleValueFromSQL<int>(
+                $"select MAX(LEN(Symbol)) FROM kdsStanowiska");
 
             // An empty table gives MAX = NULL, which converts to 0. The floor of 2 then applies.
             if (maxLen < 2)

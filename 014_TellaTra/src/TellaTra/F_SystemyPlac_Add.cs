@@ -170,7 +170,7 @@ namespace TellaTra
                     drv["Aktualizacja"] = DateTime.Now;
                     // The values were written to the row directly, so the bound text boxes only
                     // show them after this refresh.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -187,7 +187,7 @@ namespace TellaTra
             string sqlCommand = "select MAX(Symbol) FROM kdsSystemyPlac";
             // The result goes through Convert.ToInt16 and is then cast, so once the largest code
             // reaches 32767 the cast wraps the suggestion to -32768.
-            return (short)(System.Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL(sqlCommand)) + 1);
+            return (short)(CommonInfo.ReturnSingleValueFromSQL<short>(sqlCommand) + 1);
         }
 
         private void F_SystemyPlac_Add_Load(object sender, EventArgs e)

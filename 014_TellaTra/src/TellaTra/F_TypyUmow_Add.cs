@@ -187,9 +187,9 @@ namespace TellaTra
 
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    // ResetCurrentItem is needed because values written straight to drv are not
+                    // ResetBindings is needed because values written straight to drv are not
                     // shown in the bound boxes until the binding refreshes.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace TellaTra
         private static string FindNew()
         {
             int newIDLength = 3;
-            int maxLen = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsTypyUmow"));
+            int maxLen = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM kdsTypyUmow");
             if (maxLen < 1) maxLen = 1;
             string symb = new string('_', maxLen);
             // The pattern is maxLen underscores, so only symbols at least that long are

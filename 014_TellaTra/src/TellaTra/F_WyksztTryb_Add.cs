@@ -171,7 +171,7 @@ namespace TellaTra
                     drv["Aktualizacja"] = DateTime.Now; ;
                     // Values set directly on the DataRowView do not refresh the bound text boxes
                     // until the current item is reset.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -187,7 +187,7 @@ namespace TellaTra
         {
             int iDefLength = 1;
             //Suwak nie zawsze jest równy ilości cyfr w symbolu. przyjmijmy, że minimum to jedna cyfra, ale gdy istnieje np. 13 - to tylko 1 cyfra, to niech generuje 13
-            int iLength = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsWyksztTryb"));//musi być 1
+            int iLength = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM kdsWyksztTryb");//musi być 1
             if (iLength < 1) iLength = 1;
 
             // Each '_' matches exactly one character in LIKE, so with a longest symbol of 3 the

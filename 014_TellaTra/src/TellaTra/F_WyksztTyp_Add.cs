@@ -185,7 +185,7 @@ namespace TellaTra
                     drv["Aktualizacja"] = DateTime.Now;
 
                     // Pushes the values set directly on the row into the bound text boxes.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -203,7 +203,7 @@ namespace TellaTra
             #region //Bazowo propozycja na bazie istniejących w sprawdzanej tabeli.
             int mindlugosc = 2;
 
-            int dlugoscMax = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsWyksztTyp"));
+            int dlugoscMax = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM kdsWyksztTyp");
             // An empty table gives MAX of NULL, which converts to 0, so the search falls back to
             // the minimum length.
             if (dlugoscMax < 1) dlugoscMax = mindlugosc;

@@ -232,7 +232,7 @@ namespace TellaTra {
                     drv["Aktualizacja"] = DateTime.Now;
                     // The user and timestamp were written straight into the row, so the bound
                     // controls are refreshed to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 } else {
                     // edytor
                     drv = bs.Current as DataRowView;
@@ -251,7 +251,7 @@ namespace TellaTra {
             int maxLen = 6;
 
             // A result below 1 is raised to 1 so the LIKE filter below has at least one character.
-            int iMaxSymbolLen = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsWyksztalcenie"));
+            int iMaxSymbolLen = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM kdsWyksztalcenie");
             if ( iMaxSymbolLen < 1 ) {
                 iMaxSymbolLen = 1;
             }

@@ -161,7 +161,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
                     // The values were set through the row view, not the text boxes, so the bound
                     // controls are refreshed to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -38,26 +38,32 @@ namespace KSEF20
         public bool ShouldSerializeTP() => TP.HasValue;
         public bool ShouldSerializeTypKorekty() => TypKorekty.HasValue;
 
+        [XmlElement(Order = 3)]
         public string P_1M { get; set; }
 
-        [XmlElement("WZ")]
+        [XmlElement("WZ", Order = 5)]
         public List<string> WZ { get; set; }
 
+        [XmlElement(Order = 7)]
         public TOkresFa OkresFa { get; set; }
 
+        [XmlElement(Order = 27)]
         public decimal? P_13_11 { get; set; }
 
         /// <summary>1 the correction takes effect at the corrected invoice's date, 2 at its own, 3 otherwise.</summary>
+        [XmlElement(Order = 34)]
         public byte? TypKorekty { get; set; }
 
+        [XmlElement(Order = 36)]
         public string OkresFaKorygowanej { get; set; }
 
-        [XmlElement("DodatkowyOpis")]
+        [XmlElement("DodatkowyOpis", Order = 39)]
         public List<TDodatkowyOpis> DodatkowyOpis { get; set; }
 
-        [XmlElement("FakturaZaliczkowa")]
+        [XmlElement("FakturaZaliczkowa", Order = 40)]
         public List<TFakturaZaliczkowa> FakturaZaliczkowa { get; set; }
 
+        [XmlElement(Order = 44)]
         public TZamowienie Zamowienie { get; set; }
     }
 
@@ -73,18 +79,25 @@ namespace KSEF20
     /// <summary>Annotations: flags are 1 for yes and 2 for no.</summary>
     public partial class TFaAdnotacje
     {
+        [XmlElement(Order = 1)]
         public byte P_16 { get; set; } = 2;
 
+        [XmlElement(Order = 2)]
         public byte P_17 { get; set; } = 2;
 
+        [XmlElement(Order = 3)]
         public byte P_18 { get; set; } = 2;
 
+        [XmlElement(Order = 5)]
         public TZwolnienie Zwolnienie { get; set; }
 
+        [XmlElement(Order = 6)]
         public TNoweSrodkiTransportu NoweSrodkiTransportu { get; set; }
 
+        [XmlElement(Order = 7)]
         public byte P_23 { get; set; } = 2;
 
+        [XmlElement(Order = 8)]
         public TPMarzy PMarzy { get; set; }
     }
 
@@ -195,14 +208,19 @@ namespace KSEF20
         public bool ShouldSerializeStanPrzed() => StanPrzed.HasValue;
         public bool ShouldSerializeKursWaluty() => KursWaluty.HasValue;
 
+        [XmlElement(Order = 1)]
         public int NrWierszaFa { get; set; }
 
+        [XmlElement(Order = 6)]
         public string GTIN { get; set; }
 
+        [XmlElement(Order = 7)]
         public string PKWiU { get; set; }
 
+        [XmlElement(Order = 8)]
         public string CN { get; set; }
 
+        [XmlElement(Order = 24)]
         public decimal? KursWaluty { get; set; }
     }
 
@@ -214,14 +232,16 @@ namespace KSEF20
         public bool ShouldSerializePlatnoscInna() => PlatnoscInna.HasValue;
         public bool ShouldSerializeZnacznikZaplatyCzesciowej() => ZnacznikZaplatyCzesciowej.HasValue;
 
+        [XmlElement(Order = 3)]
         public byte? ZnacznikZaplatyCzesciowej { get; set; }
 
+        [XmlElement(Order = 8)]
         public string OpisPlatnosci { get; set; }
 
-        [XmlElement("RachunekBankowy")]
+        [XmlElement("RachunekBankowy", Order = 9)]
         public List<TRachunekBankowy> RachunekBankowy { get; set; }
 
-        [XmlElement("RachunekBankowyFaktora")]
+        [XmlElement("RachunekBankowyFaktora", Order = 10)]
         public List<TRachunekBankowy> RachunekBankowyFaktora { get; set; }
     }
 

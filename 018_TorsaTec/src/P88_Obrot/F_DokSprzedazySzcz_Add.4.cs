@@ -454,6 +454,8 @@ namespace ElteTec
 
         private void tbIloscBylo_Validating(object sender, CancelEventArgs e)
         {
+            if (!gbBylo.Visible)
+                return;
             e.Cancel = tbIloscBylo.TextLength == 0 || cbWK.SelectedItem == null;
             if (e.Cancel)
             {

@@ -527,7 +527,7 @@ namespace TorsaTec
                     drv["WazneOd"] = DateTime.Now.Date;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the bound controls of a new row empty
                 }
                 else
                 {

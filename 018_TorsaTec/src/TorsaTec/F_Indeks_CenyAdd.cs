@@ -84,7 +84,7 @@ INSERT INTO tblCennik (UID, Typ, WK, Indeks, IDOdbiorcy, Nr_Mag, SymbolRynku, Wa
 VALUES (@NowyUID, @Typ, @WK, @Indeks, @IDOdbiorcy, @Nr_Mag, @SymbolRynku, @Dzis, NULL, @Netto, @Brutto, @Waluta, GETDATE(), @Uzytkownik)", CommonInfo.Conn))
                 {
                     cmd.Parameters.AddWithValue("@UID", row["UID"]);
-                    cmd.Parameters.AddWithValue("@NowyUID", Guid.NewGuid().ToString());
+                    cmd.Parameters.AddWithValue("@NowyUID", Guid.NewGuid());
                     cmd.Parameters.AddWithValue("@Typ", row["Typ"]);
                     cmd.Parameters.AddWithValue("@WK", _wk);
                     cmd.Parameters.AddWithValue("@Indeks", _indeks);

@@ -405,7 +405,7 @@ ORDER BY o.Nazwisko,o.Imie,o.NrEto";
                                 System.Xml.Serialization.XmlSerializerNamespaces nspace = new System.Xml.Serialization.XmlSerializerNamespaces();
                                 // The empty prefix makes the KEDU namespace the default one, so
                                 // elements are written without a prefix.
-                                nspace.Add("", "http://www.zus.pl/2021/KEDU_5_3");
+                                nspace.Add("", "http://www.zus.pl/2022/KEDU_5_5");
                                 lanroVio.XmlSerializer<KEDU> ser = new lanroVio.XmlSerializer<KEDU>();
                                 ser.Serialize(sw, kedu, nspace);
                                 sw.Flush();

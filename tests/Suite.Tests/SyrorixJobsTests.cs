@@ -1,0 +1,179 @@
+using System.Data;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+using static Suite.Tests.SyrorixTests;
+
+namespace Suite.Tests
+{
+    /// <summary>010 SYRORIX: the month settlement (issue 12, Program > Rozliczenie miesiąca, db/010_SYRORIX_rozlmies.sql) and a cash
+    /// report file into the books (issue 15, Transmisje > F_TransKasaBankXML, db/010_SYRORIX_kasa.sql), in period 202601 of unit 1.</summary>
+    [Collection("Syrorix")]
+    public class SyrorixJobsTests
+    {
+        [Fact]
+        public void MonthSettlement_WantsAVoucherTypeThenPostsTheGoodsVarianceByItsRule()
+        {
+            // Goods bought 1000 at record price with a variance of 100 (340 Ma), 600 of them sold (731 Wn / 330 Ma);
+            // the OCET rule: O (340) - Ork (731) * O / (RK (330) + S (330 Ma)) = 100 - 600 * 100 / (400 + 600) = 40, 340 Wn / 731 Ma.
+            var p = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktRozlOdchylen; DELETE FROM fktRozlMies; DELETE FROM fksNumeracjaDow");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr) VALUES ('{p}', 1, 1, '202601')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow) VALUES ('{p}', '{p}', 1, 'PZ1')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota) VALUES ('{p}', 1, '330', 1, 1000), ('{p}', 2, '340', 0, 100), ('{p}', 3, '731', 1, 600), ('{p}', 4, '330', 0, 600)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRozlOdchylen (UID, JK, Typ, Lp, KontoO, StronaO, TrescO, KontoP, StronaP, TrescP, Konto1, Konto2, KontoR, KontoZ) VALUES ('{Guid.NewGuid()}', 1, 1, 1, '340', 1, 'Odchylenia', '731', 0, 'Odchylenia', '340', '330', '731', '330')");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_RozlMies();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<TabControl>(f, "tC").SelectedTab = Field<TabPage>(f, "tP1");
+                Field<CheckBox>(f, "chOCET1").Checked = true;
+                Field<ComboBox>(f, "cbTypD").SelectedItem = null;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Podaj typ dowodów ???" }, boxes);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM fktRozlMies"));
+
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Powstał dokument: 01-PK-1 (paczka: 2)", boxes.Last());
+                Assert.True(f.IsDisposed || !f.Visible);
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, p.Opis FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE d.NrDow = '01-PK-1' ORDER BY ds.lp");
+            Assert.Equal("340 1 40,731 0 40", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.##}")));
+            Assert.Equal("Rozliczenie miesiąca", dt.Rows[0]["Opis"]);
+        }
+
+        [Fact]
+        public void CashReportFile_WantsTheFileThenBooksEachPositionAgainstTheCashAccount()
+        {
+            var p = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='KP'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('KP', 'Kasa')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '100', 'Kasa', 0), (NEWID(), 1, '2026', '201', 'Odbiorcy', 0)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Rozrachunki=1 WHERE Konto='201'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy=70 OR NIP LIKE '123%'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, NIP, Ulica, Kod_Pocztowy, Miasto) VALUES (70, 'Odbiorca', '1234567890', 'Długa 1', '80-001', 'Gdańsk')");
+            int klienci = Count("SELECT COUNT(*) FROM tblKlienci");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, Opis) VALUES ('{p}', 1, 1, '202601', 'Kasa')");
+
+            // The cash report file: a payment in of 123.45 from a customer (201 Ma, a settlement account, so the customer is looked up:
+            // the card with its NIP, written otherwise), the cash account 100 taking the other side.
+            var plik = Path.Combine(Path.GetTempPath(), $"kasa-{Guid.NewGuid()}.xml");
+            var kb = new TorsaTec.P88XMLKasaBank { OkresOd = new DateTime(2026, 1, 15), OkresDo = new DateTime(2026, 1, 15) };
+            kb.rejestr = new TorsaTec.P88XMLKasaBank.Rejestr
+            {
+                JK = 1, NazwaRej = "Kasa główna", KontoKsieg = "100",
+                Raporty = new List<TorsaTec.P88XMLKasaBank.Raport> { new TorsaTec.P88XMLKasaBank.Raport { NrRej = "RK/1", DataOd = new DateTime(2026, 1, 15), DataDo = new DateTime(2026, 1, 15),
+                    Pozycje = new List<TorsaTec.P88XMLKasaBank.PozycjaRaportu> { new TorsaTec.P88XMLKasaBank.PozycjaRaportu { Lp = 1, NrDokKas = "KP/1", NrDokumentu = "FV/1",
+                        DataOperacji = new DateTime(2026, 1, 15), OpisOperacji = "Wpłata za FV/1", Kwota = 123.45m, Konto = "201", Strona = 0,
+                        Kontrahent = new TorsaTec.P88XMLNabywca { Nazwa = "Odbiorca", NIP = "123-456-78-90", Ulica = "Długa 1", KodPocztowy = "80-001", Miasto = "Gdańsk" } } } } }
+            };
+            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLKasaBank>().Serialize(w, kb);
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransKasaBankXML(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbSposob").SelectedIndex = 0;
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "KP";
+                Field<ComboBox>(f, "cbPaczki").SelectedValue = p;
+                Field<CheckBox>(f, "chNal").Checked = false;
+                Field<CheckBox>(f, "chRap").Checked = false;
+                Field<CheckBox>(f, "ch54").Checked = false;
+                Field<TextBox>(f, "tbPlik").Text = string.Empty;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Podaj plik do wczytania ???" }, boxes);
+
+                Field<TextBox>(f, "tbPlik").Text = plik;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Dow.ksiegowy: KP-1-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                File.Delete(plik);
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.UID_fktPlanKont, ds.IDKontrahenta FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'KP-1-1' ORDER BY ds.lp");
+            Assert.Equal("201 0 123.45,100 1 123.45", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+            Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => r["UID_fktPlanKont"] == DBNull.Value);
+            Assert.Equal(70, Convert.ToInt32(dt.Rows[0]["IDKontrahenta"]));
+            Assert.Equal(klienci, Count("SELECT COUNT(*) FROM tblKlienci"));
+        }
+
+        [Fact]
+        public void BankStatementFile_WantsAVoucherTypeThenBooksEachOperationByItsRuleAgainstTheBankAccount()
+        {
+            // A P88XML_WB statement of the own account (ledger account 130): a payment in matched by the rule "FV" of credits
+            // (201, Ma) and a bank charge matched by the rule of debits, which names no side (Wn for a debit, db/010_SYRORIX_bank.sql).
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fksNumeracjaDow; DELETE FROM fktTransmisjaWyc_par; DELETE FROM fktTransmisjaWyc_alg; DELETE FROM fksBankiWlasne WHERE JK=1");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='WB'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('WB', 'Wyciąg bankowy')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '130', 'Bank', 0), (NEWID(), 1, '2026', '201', 'Odbiorcy', 0), (NEWID(), 1, '2026', '402', 'Usługi', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, RK, KontoK) VALUES (90, 1, 'Bank', 'PL61 1090 1014 0000 0712 1981 2874', 'R', '130')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransmisjaWyc_par (JK, Nazwa, Typ) VALUES (1, 'Wyciągi XML', 'P88XML_WB')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransmisjaWyc_alg (JK, Lp, Typ, Konto, Strona, Oper1) VALUES (1, 1, 1, '201', 0, 'FV'), (1, 2, 3, '402', NULL, NULL)");
+
+            var plik = Path.Combine(Path.GetTempPath(), $"wyciag-{Guid.NewGuid()}.xml");
+            var wb = new TorsaTec.P88XML_WB { OkresOd = new DateTime(2026, 1, 20), OkresDo = new DateTime(2026, 1, 20), Wyciag = new List<TorsaTec.RENRONEX_Wyciag> {
+                new TorsaTec.RENRONEX_Wyciag { Rachunek = "PL61109010140000071219812874", NumerWyc = "1/2026", DataWyc = new DateTime(2026, 1, 20), Operacja = new List<TorsaTec.RENRONEX_WB_Operacja> {
+                    new TorsaTec.RENRONEX_WB_Operacja { Pozycja = 1, DataOperacji = new DateTime(2026, 1, 20), Kwota = 100m, Strona = "C", Kontrahent = "Odbiorca", TrescOperacji = "Zapłata FV/7" },
+                    new TorsaTec.RENRONEX_WB_Operacja { Pozycja = 2, DataOperacji = new DateTime(2026, 1, 20), Kwota = 20m, Strona = "D", TrescOperacji = "Opłata za rachunek" } } } } };
+            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XML_WB>().Serialize(w, wb);
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransBank(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbSposob").SelectedIndex = 0;
+                Field<ComboBox>(f, "cbTypD").SelectedIndex = -1;
+                Field<ComboBox>(f, "cbTypD").Text = string.Empty;
+                Field<CheckBox>(f, "xPP").Checked = false;
+                Field<CheckBox>(f, "x54").Checked = false;
+                Field<TextBox>(f, "tbPlik").Text = plik;
+                Invoke(f, "btnSave1_Click");
+                Assert.Equal(new[] { "Podaj typ dowodów ???" }, boxes);
+
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "WB";
+                Invoke(f, "btnSave1_Click");
+                Assert.Equal("Dow.ksiegowy: 01-WB-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                File.Delete(plik);
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.UID_fktPlanKont FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = '01-WB-1' ORDER BY ds.lp");
+            Assert.Equal("201 0 100,130 1 100,402 1 20,130 0 20", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.##}")));
+            Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => r["UID_fktPlanKont"] == DBNull.Value);
+        }
+    }
+}
