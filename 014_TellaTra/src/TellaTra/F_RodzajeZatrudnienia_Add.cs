@@ -215,8 +215,8 @@ public partial class F_RodzajeZatrudnienia_Add : Form
     {
         int intMaxLength = 3;
 
-        // On an empty table the length is 0, which falls back to 3 below.
-        int lenMax = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select ISNULL(MAX(LEN(Symbol)),0) FROM kdsRodzajeZatrudnienia"));
+        // On an empty table MAX returns no value, which reads as 0 and falls back to 3 below.
+        int lenMax = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM kdsRodzajeZatrudnienia");
         if (lenMax < 1)
         {
             lenMax = 3;

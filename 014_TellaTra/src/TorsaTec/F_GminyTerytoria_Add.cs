@@ -176,8 +176,8 @@ namespace TorsaTec
         private static string FindNew()
         {
             int MaksLen = 3;
-            // On an empty table the length is 0, which the check below replaces with the default length of 3.
-            int currLen = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select ISNULL(MAX(LEN(Symbol)),0) FROM tslGminyTerytoria"));
+            // On an empty table MAX returns NULL, which reads as 0; the check below replaces it with the default length of 3.
+            int currLen = CommonInfo.ReturnSingleValueFromSQL<int>("select MAX(LEN(Symbol)) FROM tslGminyTerytoria");
 
             if (currLen < 1)
                 currLen = 3;
