@@ -724,3 +724,47 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslMagazyn') AND name = 'oe')
     ALTER TABLE tslMagazyn ADD OE nvarchar(50) NULL
 GO
+
+-- The sales export (F_TransmisjaSprzedazy) also reads, through sp_DokSprz_Widok and sp_DokSprzSzcz_Widok (018's, widened),
+-- the document's Intrastat codes and its JPK marks EE (telecom services) and SW (distance sale), and the item's sensitive-goods
+-- mark (split payment); made here, before 018's views name them.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'kodrodzajutransportu')
+    ALTER TABLE tblDokSprz ADD KodRodzajuTransportu varchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'kodtransakcjiwewn')
+    ALTER TABLE tblDokSprz ADD KodTransakcjiWewn varchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'kodwarunkowdostaw')
+    ALTER TABLE tblDokSprz ADD KodWarunkowDostaw varchar(10) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'ee')
+    ALTER TABLE tblDokSprz ADD EE bit NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'towarwrazliwy')
+    ALTER TABLE tblKartOp ADD TowarWrazliwy bit NOT NULL DEFAULT 0
+GO
+
+-- The item import (F_ImportIndeksow) and the price-list import write an item with its identifier, its assortment's path and
+-- name as in the file, the required HDI mark, and who changed it when.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'uid')
+    ALTER TABLE tblKartOp ADD UID uniqueidentifier NULL DEFAULT NEWID()
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'asortnamepath')
+    ALTER TABLE tblKartOp ADD AsortNamePath nvarchar(255) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'asortymentnazwa')
+    ALTER TABLE tblKartOp ADD AsortymentNazwa nvarchar(100) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'wymaganehdi')
+    ALTER TABLE tblKartOp ADD WymaganeHDI smallint NOT NULL DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'aktualizacja')
+    ALTER TABLE tblKartOp ADD Aktualizacja datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'uzytkownik')
+    ALTER TABLE tblKartOp ADD Uzytkownik nvarchar(50) NULL
+GO
+-- The stock cards' KartProdFK mark, which the item and price-list imports write and the discounts' form reads.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKartMag') AND name = 'kartprodfk')
+    ALTER TABLE tslKartMag ADD KartProdFK bit NOT NULL DEFAULT 0
+GO

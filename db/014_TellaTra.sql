@@ -139,7 +139,7 @@ CREATE TABLE kdsEtaty (
 CREATE TABLE kdsSposobyRozwiazaniaUmowy (
     Symbol varchar(10) NOT NULL PRIMARY KEY,
     Nazwa varchar(100) NOT NULL,
-    Typ smallint NOT NULL DEFAULT 0,
+    Typ tinyint NOT NULL DEFAULT 0,
     KodZUS varchar(10) NULL,
     PodstZUS varchar(10) NULL,
     Aktualizacja datetime NULL,

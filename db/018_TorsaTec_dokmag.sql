@@ -31,7 +31,7 @@ BEGIN
         dm.idmiejscadost, dm.id_zamowienia, za.nrzamklienta::varchar, za.data, dm.nrawizo,
         aw.data, aw.plandatadost, aw.oczdatadost, mg.nrjednkodujacej::varchar,
         dm.idwaluty::varchar, kw.kurs, kw.przelicznik, kw.nrtabeli::varchar, kw.dzien, dm.nrfaktury::varchar,
-        dm.datafaktury, dm.nrksef::varchar, dm.oznksef, dm.nrwz::varchar, dm.sposobzaplaty::varchar, dm.terminzaplaty,
+        dm.datafaktury, dm.nrksef::varchar, dm.oznksef::smallint, dm.nrwz::varchar, dm.sposobzaplaty::varchar, dm.terminzaplaty,
         dm.kodrodzajutransportu::varchar, dm.kodtransakcjiwewn::varchar, dm.kodwarunkowdostaw::varchar, dm.oe::varchar,
         oe.nazwa::varchar, dm.opis, dm.przyg_przez::varchar, dm.przyg_data, dm.zatw
     FROM tbldokmag dm

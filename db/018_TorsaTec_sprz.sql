@@ -141,20 +141,23 @@ CREATE OR REPLACE FUNCTION sp_DokSprzSzcz_Widok(id integer, tryb integer = 0) RE
     Upust numeric, CenaReal numeric, VAT varchar, Wartosc numeric, WartoscZVAT numeric, IloscBylo numeric, CenaBylo numeric,
     UpustBylo numeric, VATBylo varchar, WartoscBylo numeric, WartoscZVATBylo numeric, Opis varchar, IDPozKor integer,
     CenaRealBylo numeric, OpisPoz varchar, KodKreskowy varchar, KodKreskowyOpZb varchar, KodKreskOpZb varchar, IloscWOpakZb numeric,
-    SprzOpZb boolean, GTU varchar, KWiU varchar, KodPCN varchar, JednMN varchar, Kurs numeric)
+    SprzOpZb boolean, GTU varchar, KWiU varchar, KodPCN varchar, JednMN varchar, Kurs numeric,
+    TowarWrazliwy boolean, Asortyment_Nazwa varchar, IDKrajuPochTowaru varchar, IloscKG numeric, IloscKGBylo numeric)
 LANGUAGE sql STABLE AS $$
     SELECT s.id, s.id_doksprz, s.lp, s.wk, s.indeks::varchar, s.indeksklienta::varchar, k.nazwa::varchar, k.jm::varchar, j.precyzja,
         s.ilosc, s.cena, s.upust, ROUND(s.cena * (1 - s.upust / 100), 2), s.vat::varchar, w.netto, w.brutto,
         COALESCE(s.iloscbylo, 0), s.cenabylo, s.upustbylo, s.vatbylo::varchar, b.netto, b.brutto, s.opis::varchar, s.idpozkor,
         ROUND(COALESCE(s.cenabylo, 0) * (1 - COALESCE(s.upustbylo, 0) / 100), 2), s.opis::varchar, k.kodkreskowy::varchar,
         k.kodkreskowyopzb::varchar, k.kodkreskowyopzb::varchar, k.iloscwopakzb, false, k.gtu::varchar, NULL::varchar, NULL::varchar,
-        j.jednmn::varchar, COALESCE(kw.kurs / NULLIF(kw.przelicznik, 0), 1)
+        j.jednmn::varchar, COALESCE(kw.kurs / NULLIF(kw.przelicznik, 0), 1),
+        COALESCE(k.towarwrazliwy, false), a.nazwa::varchar, k.idkrajupochtowaru::varchar, NULL::numeric, NULL::numeric
     FROM tbldoksprzszcz s
     JOIN tbldoksprz d ON d.id = s.id_doksprz
     LEFT JOIN Fn_TypyDokSprz() t ON t.typ = d.typ
     LEFT JOIN tblkartop k ON k.wk = s.wk AND k.indeks = s.indeks
     LEFT JOIN tsljednostkamiary j ON j.jm = k.jm
     LEFT JOIN tslkursywalut kw ON kw.id = d.id_kursywalut
+    LEFT JOIN tslasortyment a ON a.asortyment = k.asortyment
     CROSS JOIN LATERAL Fn_WartoscPozycji(s.cena, s.upust, s.ilosc, s.vat, COALESCE(t.zawszeodbrutto, false)) w
     CROSS JOIN LATERAL Fn_WartoscPozycji(s.cenabylo, s.upustbylo, s.iloscbylo, COALESCE(s.vatbylo, s.vat), COALESCE(t.zawszeodbrutto, false)) b
     WHERE s.id_doksprz = $1
@@ -204,12 +207,14 @@ CREATE OR REPLACE FUNCTION sp_DokSprz_Widok(id integer) RETURNS TABLE (ID intege
     Faktor_BankNazwa varchar, Faktor_BankKonto varchar, Faktor_SWIFT varchar,
     Bank_Nazwa varchar, Bank_Konto varchar, Bank_SWIFT varchar, Bank_Wal varchar,
     Bank_Nazwa2 varchar, Bank_Konto2 varchar, Bank_SWIFT2 varchar, Bank_Wal2 varchar,
-    NrZamowienia integer, NrZamKlienta varchar, DataZamowienia timestamp, ListaWZ varchar)
+    NrZamowienia integer, NrZamKlienta varchar, DataZamowienia timestamp, ListaWZ varchar,
+    Przelicznik integer, NrTabeli varchar, DataTabeli timestamp, KodRodzajuTransportu varchar, KodTransakcjiWewn varchar,
+    KodWarunkowDostaw varchar, EE boolean, SW boolean)
 LANGUAGE sql STABLE AS $$
     SELECT d.id, d.rokobr::varchar, d.nr_mag, d.typ::varchar, t.nazwa, t.korekta, d.nrdokum::varchar, d.datawystawienia, d.datadostawy,
         d.terminzaplaty, d.sposobzaplaty::varchar, d.idplatnika, d.idodbiorcy, d.idwaluty::varchar, d.opis::varchar, d.zatw, d.datafisk,
         d.nrwydrfisk, d.kodkierrozchodu::varchar, NULL::varchar, d.id_doksprzkor, d.nrdokumkor::varchar, d.datawystawieniakor,
-        d.datadostawykor, d.przyczkor::varchar, m.nazwa::varchar, m.iln::varchar, NULL::varchar,
+        d.datadostawykor, d.przyczkor::varchar, m.nazwa::varchar, m.iln::varchar, m.oe::varchar,
         p.akronim::varchar, p.nazwa_firmy::varchar, p.ulica::varchar, p.kod_pocztowy::varchar, p.miasto::varchar, p.idkraju::varchar,
         p.nip::varchar, p.id_uklienta::varchar, p.uid::varchar,
         o.akronim::varchar, o.nazwa_firmy::varchar, o.ulica::varchar, o.kod_pocztowy::varchar, o.miasto::varchar, o.idkraju::varchar,
@@ -228,7 +233,9 @@ LANGUAGE sql STABLE AS $$
         b1.nazwa::varchar, b1.konto::varchar, b1.swift::varchar, b1.idwaluty::varchar,
         b2.nazwa::varchar, b2.konto::varchar, b2.swift::varchar, b2.idwaluty::varchar,
         z.nr, z.nrzamklienta::varchar, z.data,
-        (SELECT string_agg(dm.nrdokum, ', ' ORDER BY dm.nrdokum) FROM tbldokmag dm WHERE dm.id_doksprz = d.id)::varchar
+        (SELECT string_agg(dm.nrdokum, ', ' ORDER BY dm.nrdokum) FROM tbldokmag dm WHERE dm.id_doksprz = d.id)::varchar,
+        kw.przelicznik, kw.nrtabeli::varchar, kw.dzien, d.kodrodzajutransportu::varchar, d.kodtransakcjiwewn::varchar,
+        d.kodwarunkowdostaw::varchar, COALESCE(d.ee, false), d.sw
     FROM tbldoksprz d
     LEFT JOIN tblklienci kp ON kp.idodbiorcy = d.idplatnika
     LEFT JOIN Fn_TypyDokSprz() t ON t.typ = d.typ

@@ -306,7 +306,7 @@ namespace TELDARO
 
                     }
 
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -748,7 +748,7 @@ namespace TELDARO
                         lblNazwaSTW.Text = (string)drv["Nazwa"];
                         cbRodzaj.Text = (string)drv["Rodzaj"];
                         // Pushes the row changes back to the bound controls.
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
 
                         btnSave.Focus();
                     }

@@ -586,7 +586,7 @@ namespace TELDARO
                     }
                     // Values were written directly to drv, so the bound controls must be refreshed
                     // to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

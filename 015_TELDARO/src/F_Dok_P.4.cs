@@ -255,7 +255,7 @@ namespace TELDARO
                 return;
             this.drv["Numer"] = str;
             // Resetting the current item refreshes every bound control from drv, not only tbNumer.
-            this.bs.ResetCurrentItem();
+            this.bs.ResetBindings(false);
         }
 
         private void btnNr_Click(object sender, EventArgs e)

@@ -337,7 +337,7 @@ namespace TELDARO
                     }
                     // Pushes the values set directly on the row to the bound controls, which
                     // otherwise would still show the empty new row.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -700,7 +700,7 @@ namespace TELDARO
                     cbRodzaj.Text = (string)drvf["Rodzaj"];
                     // Refreshes the bound fields after the row's asset key changed. Focus is then
                     // moved to the sequence number so its validation runs for the chosen asset.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                     tbNrKolejny.Focus();
                 }
             }

@@ -396,9 +396,9 @@ namespace TELDARO
                             _UIDk = Guid.Empty;
                         }
                     }
-                    // ResetCurrentItem pushes the values written straight into the row out to the
-                    // bound controls.
-                    bs.ResetCurrentItem();
+                    // The values written straight into the row go out to the bound controls
+                    // (Mono's ResetCurrentItem doesn't refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -467,13 +467,15 @@ namespace TELDARO
                 var miesAkt = (short)((DateTime)drv["DataOperacji"]).Month;
                 var rokAkt = (short)((DateTime)drv["DataOperacji"]).Year;
 
-                // Each depreciation column adds the regular charge and the change, with IsNull
-                // turning a missing part into 0. A period with only one of the two still counts.
+                // The value is the card's own plus its changes (as the card window shows it). Each
+                // depreciation column adds the regular charge and the change, with IsNull turning a
+                // missing part into 0. A period with only one of the two still counts.
                 var dto =
-                    CommonInfo.OpenSQLDataTable($@"select InwAkt=SUM(ZmInw),InwAkt1=SUM(ZmInw1),InwAkt2=SUM(ZmInw2),
+                    CommonInfo.OpenSQLDataTable($@"select InwAkt=ISNULL(SUM(ZmInw),0)+ISNULL(k.WartInwUm,0),InwAkt1=ISNULL(SUM(ZmInw1),0)+ISNULL(k.WartInwUm1,0),InwAkt2=ISNULL(SUM(ZmInw2),0)+ISNULL(k.WartInwUm2,0),
                     Umorzenie=SUM(IsNull(Umorzenie,0)+IsNull(ZmUm,0)),Umorzenie1=SUM(IsNull(Umorzenie1,0)+IsNull(ZmUm1,0)),
                     Umorzenie2=SUM(IsNull(Umorzenie2,0)+IsNull(ZmUm2,0))
-                    from  stwNaliczenia  where (UID_stwKartoteka = '{_UIDk}') and ((Rok<{rokAkt}) or ((Rok={rokAkt}) and (Miesiac<={miesAkt})))");
+                    from stwKartoteka k LEFT OUTER JOIN stwNaliczenia n ON n.UID_stwKartoteka=k.UID and ((Rok<{rokAkt}) or ((Rok={rokAkt}) and (Miesiac<={miesAkt})))
+                    where (k.UID = '{_UIDk}') GROUP BY k.WartInwUm,k.WartInwUm1,k.WartInwUm2");
 
                 if (dto.Rows.Count > 0)
                 {
@@ -751,7 +753,7 @@ namespace TELDARO
 
                         // The bindings are refreshed before the values are recalculated, so the
                         // displayed row matches the newly chosen asset.
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
                         tbNrKolejny.Focus();
                         AktualneWartosci();
                     }

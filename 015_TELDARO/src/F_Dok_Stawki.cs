@@ -58,9 +58,9 @@ namespace TELDARO
                             drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                             drv["Aktualizacja"] = System.DateTime.Now;
 
-                            // ResetCurrentItem pushes the values set in code back to the bound
+                            // ResetBindings pushes the values set in code back to the bound
                             // controls before the edit is committed.
-                            bs.ResetCurrentItem();
+                            bs.ResetBindings(false);
                             bs.EndEdit();
                             // Update runs the one stored-procedure command for both new and
                             // changed rows. Each parameter reads the row's Current version.
@@ -409,7 +409,7 @@ namespace TELDARO
                         }
                     }
 
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -861,7 +861,7 @@ namespace TELDARO
                 }
 
                 // Refreshes the bound controls, because these writes bypass them.
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
         }
  
@@ -1009,7 +1009,7 @@ namespace TELDARO
                         cbRodzaj.Text = (string)gg["Rodzaj"];
 
                         OstatnieDane();
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
                         btnSave.Focus();
                     }
                 }

@@ -324,7 +324,7 @@ namespace TELDARO
                     }
                     // Fields were written straight to the row view, so the bound controls are told
                     // to reread them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -757,7 +757,7 @@ namespace TELDARO
                         tbNumer.Text = (string)dr["Numer"];
                         lblNazwaSTW.Text = (string)dr["Nazwa"];
                         cbRodzaj.Text = (string)dr["Rodzaj"];
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
                         AktualneWartosci();
                         btnSave.Focus();
                     }

@@ -255,7 +255,7 @@ namespace TELDARO;
                 panSzcz.Enabled = true;
                 LoadDetailData(-1);
                 drv.BeginEdit();
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
         }
         // A filled DataZatw marks an approved count; the lock is set on every load, so it also
@@ -275,7 +275,7 @@ namespace TELDARO;
         if (id == -1)
         {
             drv["NrInw"] = GenerateNewNumber();
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         if (docIsLocked)
@@ -713,7 +713,7 @@ namespace TELDARO;
     private void btnNr_Click(object sender, EventArgs e)
     {
         drv["NrInw"] = GenerateNewNumber();
-        bs.ResetCurrentItem();
+        bs.ResetBindings(false);
     }
     private void dgMain_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
     {

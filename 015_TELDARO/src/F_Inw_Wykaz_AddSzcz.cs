@@ -167,7 +167,7 @@ VALUES (@ID_stwInwWykaz, @Lp, @Rodzaj, @Numer, @NrKolejny, @Ilosc, @Uzytkownik, 
                     this.drv["Ilosc"] = 1;
                     // Values set through the row view do not reach the bound controls until the
                     // current item is reset.
-                    this.bs.ResetCurrentItem();
+                    this.bs.ResetBindings(false);
                 }
                 else
                 {
@@ -400,7 +400,7 @@ VALUES (@ID_stwInwWykaz, @Lp, @Rodzaj, @Numer, @NrKolejny, @Ilosc, @Uzytkownik, 
                     this.lblNazwaSTW.Text = (string)selectedRow["Nazwa"];
                     // The row was changed directly, so the bindings are refreshed to show the
                     // picked asset.
-                    this.bs.ResetCurrentItem();
+                    this.bs.ResetBindings(false);
                     this.btnSave.Focus();
                 }
             }

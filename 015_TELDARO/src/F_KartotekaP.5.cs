@@ -468,10 +468,10 @@ namespace TELDARO
         {
             if (e.KeyCode == Keys.Delete)
             {
-                // The Delete key clears SK to DBNull. ResetCurrentItem then refreshes the bound
+                // The Delete key clears SK to DBNull. ResetBindings then refreshes the bound
                 // controls, because the value was written straight to the row.
                 drv["SK"] = DBNull.Value;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
         }
 

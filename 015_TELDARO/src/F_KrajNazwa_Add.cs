@@ -201,9 +201,9 @@ namespace TELDARO
                     drv["IDKraju"] = _IDKraju;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    // ResetCurrentItem pushes the values written straight into drv back to the
+                    // ResetBindings pushes the values written straight into drv back to the
                     // bound text boxes.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

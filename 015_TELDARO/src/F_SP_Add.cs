@@ -194,7 +194,7 @@ namespace TELDARO
                     drv["Aktualizacja"] = DateTime.Now;
                     // Pushes the user and time set directly on drv out to the bound read-only
                     // boxes, which would otherwise still show the blank new row.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -131,7 +131,7 @@ namespace TELDARO
                     drv["JK"] = _JK;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -144,7 +144,7 @@ namespace TELDARO
                     // The existing header row is put into edit mode so that changes to the bound
                     // name can later be committed by bs.EndEdit in SaveHdrData.
                     drv.BeginEdit();
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
             }
         }

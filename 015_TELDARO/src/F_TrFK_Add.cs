@@ -247,8 +247,8 @@ namespace TELDARO
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // The values were set directly on the row view and not through the controls.
-                    // ResetCurrentItem makes the bound boxes show them.
-                    bs.ResetCurrentItem();
+                    // ResetBindings makes the bound boxes show them.
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -190,7 +190,7 @@ namespace TELDARO
                     drv["Uzytkownik"] = CommonInfo.LoginName;
 					drv["Aktualizacja"] = DateTime.Now;
 					// Refreshes the bound controls after the row was changed directly in code.
-					bs.ResetCurrentItem();
+					bs.ResetBindings(false);
 				}
 				else
 				{

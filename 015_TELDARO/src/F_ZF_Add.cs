@@ -174,13 +174,13 @@ namespace TELDARO
 
                 if (_ZF.Length == 0)
                 {
-                    // The new row gets the current user and time. ResetCurrentItem refreshes the
+                    // The new row gets the current user and time. ResetBindings refreshes the
                     // bound controls so they show them.
                     bs.AddNew();
                     drv = bs.Current as DataRowView;
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
 
                 else

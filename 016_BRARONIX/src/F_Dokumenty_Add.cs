@@ -608,10 +608,10 @@ WHERE (Uz_dokad='{0}' OR Uz_skad='{0}') AND UID_Kartoteka='{1}'",
                 if (frm2.ShowDialog() == DialogResult.OK)
                 {
                     OpenUzytkownicy();
-                    // The new holder is stored as the target holder, and ResetCurrentItem
+                    // The new holder is stored as the target holder, and ResetBindings
                     // refreshes the bound controls.
                     drv["Uz_Dokad"] = frm2.CurrSymbol;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
            }
         }

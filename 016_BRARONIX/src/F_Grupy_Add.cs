@@ -189,7 +189,7 @@ namespace BRARONIX
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     // Refreshes the bound text boxes so the preset user shows before any field is
                     // touched.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else // edycja
                 {

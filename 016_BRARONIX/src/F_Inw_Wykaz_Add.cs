@@ -236,13 +236,13 @@ WHERE ID=@ID", da.SelectCommand.Connection);
                     // BeginEdit keeps the header row in edit mode, so the bound controls change it
                     // until bs.EndEdit in SaveHdrData.
                     drv.BeginEdit();
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
             }
             if (id == -1)
             {
                 drv["NrInw"] = GenerateNewNumber();
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
 
             chbMore_CheckedChanged(null, EventArgs.Empty);
@@ -767,7 +767,7 @@ VALUES (@ID_ewInwWykaz, @Lp, @Grupa, @Symbol, @KodKresk, @Ilosc, @Poprawione, @U
         private void btnNr_Click(object sender, EventArgs e)
         {
             drv["NrInw"] = GenerateNewNumber();
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         /// <summary>

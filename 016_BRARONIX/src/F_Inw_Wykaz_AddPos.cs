@@ -226,14 +226,14 @@ namespace BRARONIX
                     drv["Ilosc"] = 0.0m;
                     drv["Aktualizacja"] = DateTime.Now;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
                     drv = (DataRowView)bs.Current;
                     // The edit opened here is committed by bs.EndEdit in SaveData.
                     drv.BeginEdit();
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                     // The name and unit labels of an existing line are filled from the catalogue.
                     SetSymbolInfo(drv["Symbol"] as string ?? string.Empty);
                 }
@@ -338,7 +338,7 @@ namespace BRARONIX
         {
             // This overwrites any Lp the user typed with the next free number.
             drv["LP"] = GetNewLP();
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void F_Inw_Wykaz_AddPos_KeyDown(object sender, KeyEventArgs e)

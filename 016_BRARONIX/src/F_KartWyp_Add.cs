@@ -268,7 +268,7 @@ public class F_KartWyp_Add : Form
 
             // Values were written straight into drv, bypassing the controls. This pushes them out
             // to the bound controls.
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
     }
 
@@ -281,7 +281,7 @@ public class F_KartWyp_Add : Form
             // The list is reloaded first so that the new unit exists among the items before it is
             // selected.
             drv!["JM"] = newDlgJM.CurrJM;
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
     }
 
@@ -294,7 +294,7 @@ public class F_KartWyp_Add : Form
             // is assigned after the reload, so it can match an item.
             OpenGrupy(drv!["Grupa"] as string ?? string.Empty);
             drv!["Grupa"] = newDlgGrupy.CurrSymbol;
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
     }
 

@@ -85,8 +85,8 @@ namespace BRARONIX
                     // find no match.
                     OpenLokalizacje();
                     drv["Lokalizacja"] = dlg.CurrLokalizacja;
-                    // ResetCurrentItem pushes the changed row value back to the bound controls.
-                    bs.ResetCurrentItem();
+                    // ResetBindings pushes the changed row value back to the bound controls.
+                    bs.ResetBindings(false);
                 }
             }
         }

@@ -186,7 +186,7 @@ namespace BRARONIX
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     // Refreshes the bound text boxes so the defaults written straight into the row
                     // appear at once.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

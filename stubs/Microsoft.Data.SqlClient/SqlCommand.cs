@@ -68,7 +68,8 @@ namespace Microsoft.Data.SqlClient
                 cmd.Connection.Open();
             }
             foreach (SqlParameter p in _parameters)
-                if (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) cmd.Parameters.Add(p.ToNpgsql());
+                if (_locals != null && _locals.ContainsKey("@" + p.ParameterName.TrimStart('@'))) continue; // set in the batch: its value there
+                else if (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) cmd.Parameters.Add(p.ToNpgsql());
                 // An output parameter named as a plain argument (EXEC proc @a, @ID with no OUTPUT) passes its value, as T-SQL does.
                 else if (p.Direction == ParameterDirection.Output && Regex.IsMatch(cmd.CommandText, "@" + Regex.Escape(p.ParameterName.TrimStart('@')) + @"\b", RegexOptions.IgnoreCase))
                 {
@@ -77,7 +78,7 @@ namespace Microsoft.Data.SqlClient
                     cmd.Parameters.Add(np);
                 }
             if (_locals != null)
-                foreach (var p in _locals.Values) if (!_parameters.Contains(p.ParameterName)) cmd.Parameters.Add(p.ToNpgsql());
+                foreach (var p in _locals.Values) cmd.Parameters.Add(p.ToNpgsql());
             // Text met more than once (a column's @NIP and REPLACE(@NIP, ...)) goes as varchar: PostgreSQL deduces no single type for "unknown" there.
             foreach (NpgsqlParameter np in cmd.Parameters)
                 if (np.NpgsqlDbType == NpgsqlDbType.Unknown && Regex.Matches(cmd.CommandText, "@" + Regex.Escape(np.ParameterName.TrimStart('@')) + @"\b", RegexOptions.IgnoreCase).Count > 1)
@@ -105,7 +106,9 @@ namespace Microsoft.Data.SqlClient
                 {
                     if (pending != null) NonQuery(pending);
                     pending = Local(s) ? null : s;
-                });
+                },
+                _parameters.Cast<SqlParameter>().Any(p => p.Direction == ParameterDirection.Input
+                    && Regex.IsMatch(CommandText, @"\b(SELECT|SET)\s+@" + Regex.Escape(p.ParameterName.TrimStart('@')) + @"\s*=", RegexOptions.IgnoreCase)));
             string text = walked ? pending ?? "SELECT NULL LIMIT 0" : CommandText;
             // SELECT @out = expr (e.g. SCOPE_IDENTITY() after an INSERT) for an output parameter: a column of its name.
             if (!walked)
@@ -139,7 +142,9 @@ namespace Microsoft.Data.SqlClient
             for (int k = 0; k < vars.Count; k++)
             {
                 var (name, type, expr) = vars[k];
-                if (!_locals.TryGetValue(name, out var p)) _locals[name] = p = new SqlParameter(name, LocalType(type)) { Value = DBNull.Value };
+                if (!_locals.TryGetValue(name, out var p))
+                    _locals[name] = p = _parameters.Contains(name) ? new SqlParameter(name, _parameters[name].SqlDbType) { Value = _parameters[name].Value } // a parameter the batch sets
+                        : new SqlParameter(name, LocalType(type)) { Value = DBNull.Value };
                 if (row != null) p.Value = row[k];
                 else if (expr != null) p.Value = Scalar("SELECT " + expr) ?? DBNull.Value;
             }

@@ -84,8 +84,9 @@ namespace Microsoft.Data.SqlClient
         /// <summary>T-SQL control flow in a batch: IF cond stmt [ELSE stmt] and BEGIN ... END. PostgreSQL has it only inside
         /// DO blocks, where CREATE DATABASE can't run, so the client walks it: test asks the server for each condition met on
         /// the way, run gets each run of plain statements on the chosen path, in order (both T-SQL, to be rewritten).
-        /// False, with nothing run, when the batch has no such control flow or is a module (CREATE PROCEDURE, FUNCTION, TRIGGER).</summary>
-        public static bool Walk(string sql, Func<string, bool> test, Action<string> run)
+        /// False, with nothing run, when the batch has no such control flow or is a module (CREATE PROCEDURE, FUNCTION, TRIGGER).
+        /// assigns: the batch sets a parameter (SELECT @p = SCOPE_IDENTITY()), so it is walked statement by statement.</summary>
+        public static bool Walk(string sql, Func<string, bool> test, Action<string> run, bool assigns = false)
         {
             if (string.IsNullOrEmpty(sql)) return false;
             var t = Tokenize(sql);
@@ -101,6 +102,7 @@ namespace Microsoft.Data.SqlClient
                 else if (d == 0 && (IsIf(t, k) || IsBlock(t, k) || t[k].Is("WHILE"))) flow = true;
                 else if (d == 0 && t[k].Is("DECLARE") && (t[Math.Max(0, Next(t, k))].Kind == K.Var || IsAt(t, Next(t, Next(t, k)), "CURSOR"))) flow = split = true;
             }
+            if (assigns) flow = split = true; // a parameter set in the batch (SELECT @p = ...): a local variable of it
             if (!flow) return false;
             int i = 0;
             Block(t, ref i, true, false, split, test, run);
@@ -209,19 +211,21 @@ namespace Microsoft.Data.SqlClient
                 return;
             }
             int start = i, k = i, depth = 0, cases = 0;
+            bool values = false;
             for (; k < t.Count; k++)
             {
                 var x = t[k];
                 if (x.Is("(")) { depth++; continue; }
                 if (x.Is(")")) { depth--; continue; }
                 if (depth != 0 || x.Kind == K.Space) continue;
+                if (x.Is("VALUES")) values = true;
                 if (x.Is("CASE")) { cases++; continue; }
                 if (x.Is("END") && cases > 0) { cases--; continue; }
                 if (cases > 0) continue;
                 if (x.Is("END") || x.Is("ELSE") || k > start && (IsIf(t, k) || IsBlock(t, k) || x.Is("WHILE"))) break;
                 if (single && x.Is(";")) break;
                 if (single && k > start && x.Kind == K.Word && Heads.Contains(x.Text) && (t[k - 1].Text.Contains("\n") || split && (t[start].Is("DECLARE") || t[start].Is("SET") && t[Next(t, start)].Kind == K.Var))
-                    && !(x.Is("SELECT") && (t[start].Is("INSERT") || t[start].Is("CREATE") || t[start].Is("ALTER") || Regex.IsMatch(t[Prev(t, k)].Text, "^(AS|UNION|ALL|EXCEPT|INTERSECT|FOR)$", RegexOptions.IgnoreCase)))
+                    && !(x.Is("SELECT") && (t[start].Is("INSERT") && !values || t[start].Is("CREATE") || t[start].Is("ALTER") || Regex.IsMatch(t[Prev(t, k)].Text, "^(AS|UNION|ALL|EXCEPT|INTERSECT|FOR)$", RegexOptions.IgnoreCase)))
                     && !(x.Is("SET") && (t[start].Is("UPDATE") || t[start].Is("ALTER")))) break;
             }
             string text = Text(t, start, k - 1);
@@ -332,8 +336,8 @@ namespace Microsoft.Data.SqlClient
                 else if (x.Is("SET") && nx >= 0 && t[nx].Kind == K.Word && Regex.IsMatch(t[nx].Text, "^(NOCOUNT|ANSI_NULLS|ANSI_PADDING|ANSI_WARNINGS|QUOTED_IDENTIFIER|ARITHABORT|XACT_ABORT|DATEFORMAT|LANGUAGE|DEADLOCK_PRIORITY|IDENTITY_INSERT)$", RegexOptions.IgnoreCase))
                 {
                     int e = Next(t, nx);
-                    if (t[nx].Is("IDENTITY_INSERT")) e = Next(t, Next(t, e));
                     while (e >= 0 && Next(t, e) >= 0 && t[Next(t, e)].Is(".")) e = Next(t, Next(t, e));
+                    if (t[nx].Is("IDENTITY_INSERT")) e = Next(t, e); // SET IDENTITY_INSERT [dbo.]table ON|OFF
                     Drop(t, i, e < 0 ? t.Count - 1 : e);
                     int semi = Next(t, i);
                     if (IsAt(t, semi, ";")) Set(t, semi, K.Space, "");
@@ -350,6 +354,7 @@ namespace Microsoft.Data.SqlClient
                 else if ((x.Is("ON") || x.Is("TEXTIMAGE_ON")) && nx >= 0 && t[nx].Text == "\"primary\"") Drop(t, i, nx);
                 else if (x.Is("CREATE") && IsAt(t, nx, "TABLE") && Next(t, nx) >= 0 && t[Next(t, nx)].Text.StartsWith("\"#")) x.Text = "CREATE TEMP";
                 else if (x.Is("INTO") && nx >= 0 && t[nx].Text.StartsWith("\"#") && Prev(t, i) >= 0 && !t[Prev(t, i)].Is("INSERT")) x.Text = "INTO TEMP";
+                else if (x.Is("DELETE") && !IsAt(t, Prev(t, i), "ON") && nx >= 0 && (t[nx].Kind == K.Word || t[nx].Kind == K.Quoted) && !t[nx].Is("FROM") && !t[nx].Is("TOP") && !IsAt(t, Next(t, nx), "FROM") && !IsAt(t, Next(t, nx), ".")) x.Text = "DELETE FROM"; // DELETE table [WHERE ...]
                 else if (x.Is("IDENTITY") && !IsAt(t, Prev(t, i), "SET"))
                 {
                     if (IsAt(t, nx, "("))

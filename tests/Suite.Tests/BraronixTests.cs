@@ -82,6 +82,7 @@ namespace Suite.Tests
             Exec($"DELETE FROM ewInwWykaz WHERE JK={JK}");
             Exec("DELETE FROM ewGrupy WHERE Grupa LIKE 'T16%'");
             Exec("DELETE FROM ewUzytkownicy WHERE Uz LIKE 'T16%'");
+            Exec("DELETE FROM ewLokalizacja WHERE Lokalizacja LIKE 'T16%'");
             Exec("INSERT INTO ewGrupy (Grupa, Nazwa) VALUES ('T16A', 'Elektronarzędzia')");
             Exec("INSERT INTO ewUzytkownicy (Uz, Nazwa, Osoba) VALUES ('T16U1', 'Magazyn', 'Nowak'), ('T16U2', 'Warsztat', 'Kowalski')");
         }
@@ -97,6 +98,15 @@ namespace Suite.Tests
             // A prefix no card has yet starts its own series.
             Assert.Equal("ZZ001", BRARONIXHelperClass.GenerateNewSymbol("ZZ"));
             Assert.Equal("00000043", BRARONIXHelperClass.GenerateNewEAN());
+            // The new card's window, as the list opens it, shows them.
+            var symbol = BRARONIXHelperClass.GenerateNewSymbol(string.Empty);
+            using (var f = new F_KartWyp_Add(Guid.Empty))
+            {
+                f.Show();
+                Assert.Equal(symbol, ((Control)Field(f, "tbSymbol")).Text);
+                Assert.Equal("00000043", ((Control)Field(f, "tbKodKreskowy")).Text);
+                f.Close();
+            }
         }
 
         [Fact]
@@ -251,6 +261,142 @@ namespace Suite.Tests
             var boxes = new List<string>();
             var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "mnuZestawienia_StanWypIloscGrupa_Click", main, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "braronix_menu.pdf"), boxes);
             Assert.Contains("T16A", text);
+        }
+        /// <summary>Runs the action answering each box that comes up (with the answer given) and each save dialog (with the
+        /// file given); gives the boxes' texts.</summary>
+        static List<string> Answering(Action action, DialogResult answer = DialogResult.Cancel, string file = null)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b.Visible && answered.Add(b)).ToList())
+                {
+                    if (box.GetType().GetField("owner", Ukryte)?.GetValue(box) is FileDialog dlg)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Ukryte).GetValue(dlg)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Ukryte).GetValue(dlg)).PerformClick();
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", Ukryte)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            action();
+            return boxes;
+        }
+
+        [Fact]
+        public void GroupsDictionaryAddsRenamesAndDeletesThroughItsProcedures()
+        {
+            void Grupa(string symbol, string nowy, string nazwa, params string[] boxes)
+            {
+                using var f = new F_Grupy_Add(symbol);
+                f.Show();
+                ((gnCommonControls.gnTextBoxCtrl)Field(f, "tbSymbol")).Text = nowy;
+                ((gnCommonControls.gnTextBoxCtrl)Field(f, "tbNazwa")).Text = nazwa;
+                Assert.Equal(boxes, Answering(() => Call(f, "SaveData")));
+            }
+            Grupa("", "T16B", "Pomiarowe");
+            // The name of another group is refused.
+            Grupa("", "T16C", "Elektronarzędzia", "Nie wszystkie pola zostały prawidłowo wypełnione");
+            var card = Card("T16B", "PM001", "00000101", 5m);
+            // Renamed: its card goes with it.
+            Grupa("T16B", "T16C", "Pomiarowe");
+            Assert.Equal("T16C", CommonInfo.ReturnSingleValueFromSQL($"SELECT Grupa FROM ewKartoteki WHERE UID='{card}'"));
+            // Deleted from the list while a card uses it: only marked as no longer current; without cards: gone.
+            using (var f = new F_Grupy())
+            {
+                f.Show();
+                f.LoadData("T16C");
+                Assert.Equal(new[] { "Czy na pewno chcesz usunąć tą pozycje?" }, Answering(() => Call(f, "DeleteIt"), DialogResult.Yes));
+                Exec($"DELETE FROM ewKartoteki WHERE UID='{card}'");
+                f.LoadData("T16A");
+                Assert.NotEmpty(Answering(() => Call(f, "DeleteIt"), DialogResult.Yes));
+                f.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT Aktualne FROM ewGrupy WHERE Grupa='T16C'")));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM ewGrupy WHERE Grupa='T16A'")));
+        }
+
+        [Fact]
+        public void HoldersAndLocationsAreAddedOnceEach()
+        {
+            using (var f = new F_Uzytkownicy_Add(string.Empty))
+            {
+                f.Show();
+                var tb = f.Controls.OfType<gnCommonControls.gnTextBoxCtrl>().ToList();
+                tb[0].Text = "T16U1";
+                tb[1].Text = "Hala";
+                Assert.Equal(new[] { "Taki symbol już istnieje" }, Answering(() => Call(f, "SaveData")));
+                tb[0].Text = "T16U3";
+                tb[2].Text = "Wiśniewski";
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal("Wiśniewski", CommonInfo.ReturnSingleValueFromSQL("SELECT Osoba FROM ewUzytkownicy WHERE Uz='T16U3'"));
+            foreach (var (nazwa, boxes) in new[] { ("T16 Magazyn A", 0), ("T16 Magazyn A", 1) })
+                using (var f = new F_Lokalizacja_Add(string.Empty))
+                {
+                    f.Show();
+                    ((gnCommonControls.gnTextBoxCtrl)Field(f, "tbNazwa")).Text = nazwa;
+                    Assert.Equal(boxes, Answering(() => Call(f, "SaveData")).Count);
+                }
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM ewLokalizacja WHERE Lokalizacja='T16 Magazyn A' AND JK={JK}")));
+        }
+
+        [Fact]
+        public void DocumentListIsExportedToCsvAsShown()
+        {
+            var card = Card("T16A", "WK020", "00000111", 3m);
+            Doc(card, 1, 4, null, "T16U1");
+            var csv = Path.Combine(Path.GetTempPath(), "braronix-dok-" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                using var f = new F_Dokumenty();
+                f.Show();
+                f.LoadData(Guid.Empty);
+                Assert.Empty(Answering(() => Call(f, "btnExportToCSV_Click", f, EventArgs.Empty), file: csv));
+                f.Close();
+                var wiersz = File.ReadAllLines(csv).Single(l => l.Contains("WK020"));
+                Assert.Contains("D/1", wiersz);
+            }
+            finally
+            {
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void ParametersKeepTheMailSettingsTheStartReads()
+        {
+            string Var(string name) => FormSettingStore.GetSysVarsText("BRARONIX", "Mailing", name, CommonInfo.ConnectionString, string.Empty);
+            var przed = new[] { "Email", "SMTPPort" }.Select(Var).ToArray();
+            try
+            {
+                using (var f = new F_Parametry())
+                {
+                    f.Show();
+                    var boxes = (TextBox[])Field(f, "boxes");
+                    boxes[0].Text = "biuro@firma.test";
+                    boxes[2].Text = "abc";
+                    Assert.Equal(new[] { "Port musi być liczbą" }, Answering(() => Call(f, "SaveData")));
+                    Assert.Equal(przed[1], Var("SMTPPort"));
+                    boxes[2].Text = "587";
+                    Assert.Empty(Answering(() => Call(f, "SaveData")));
+                }
+                Assert.Equal("biuro@firma.test", Var("Email"));
+                using (var f = new F_Parametry())
+                    Assert.Equal("587", ((TextBox[])Field(f, "boxes"))[2].Text);
+            }
+            finally
+            {
+                FormSettingStore.SetSysVarsText("BRARONIX", "Mailing", "Email", "", CommonInfo.ConnectionString, przed[0]);
+                FormSettingStore.SetSysVarsText("BRARONIX", "Mailing", "SMTPPort", "", CommonInfo.ConnectionString, przed[1]);
+            }
         }
     }
 }

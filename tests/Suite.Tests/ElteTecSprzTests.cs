@@ -168,6 +168,111 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Grid_ALineDeletedFromTheInvoicesGridIsDeletedThroughItsAdapter()
+        {
+            // the invoice's grid writes its changes through its own adapter (sp_DokSprzSzcz_Del); the grid adds no rows itself
+            int id = Invoice("FVS/5/2026", new DateTime(2026, 1, 19));
+            Assert.Equal(string.Empty, Invoke("TworzPozycjeFaktury", (short)1, 961, new DateTime(2026, 1, 19), string.Empty, false, id, (short)2, (short)1, "SRUBA",
+                string.Empty, string.Empty, 3m, 100m, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty));
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var f = new EltePrg::ElteTec.F_DokSprzedazySzcz((short)1, "FVS", "R2026", id);
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && seen.Add(b)).ToList())
+                {
+                    string text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text;
+                    // the question before the delete is answered yes; any other box fails the test
+                    if (text.StartsWith("Czy na pewno chcesz usunąć")) box.DialogResult = DialogResult.Yes;
+                    else { boxes.Add(text); box.DialogResult = DialogResult.No; }
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var bs = Field<BindingSource>(f, "bsDetail");
+                Assert.Equal(2, bs.Count);
+                bs.Position = 1;
+                f.GetType().GetMethod("btnDelete_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Ilosc FROM tblDokSprzSzcz WHERE ID_DokSprz={id}").Rows.Cast<DataRow>().Single();
+                Assert.Equal(2m, Convert.ToDecimal(line["Ilosc"]));
+                Assert.Equal(1, Field<BindingSource>(f, "bsDetail").Count);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Correction_TheEditorTakesTheCorrectedInvoicesLinesWithTheirBeforeValues()
+        {
+            // as the sales list's "korekta" opens the editor: a KFA with the corrected invoice's ID
+            int id = Invoice("FVS/6/2026", new DateTime(2026, 1, 20));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE tblDokSprz SET ID_BankiWlasne=1 WHERE ID={id}");  // as the editor saves an invoice paid by transfer
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var f = new EltePrg::ElteTec.F_DokSprzedazySzcz((short)1, "KFA", "R2026");
+            f.SetIDKorekty = id;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && seen.Add(b)).ToList())
+                {
+                    if (box is lanroVio.F_LogWindow) continue;
+                    if (box.GetType().Name == "F_DokSprzedazy_PozycjeKorekty")
+                    {
+                        // all the corrected invoice's lines are chosen
+                        box.BeginInvoke(new Action(() =>
+                        {
+                            Field<DataGridView>(box, "dgMain").SelectAll();
+                            box.GetType().GetMethod("btnChoose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { null, EventArgs.Empty });
+                        }));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("961", Field<TextBox>(f, "tbIDPlatnika").Text);
+                var save = f.GetType().GetMethod("SaveHdrData", BindingFlags.NonPublic | BindingFlags.Instance);
+                // without its reason the correction is not saved
+                save.Invoke(f, null);
+                Application.DoEvents();
+                Assert.Contains("Przyczyna korekty jest wymagana", Assert.Single(boxes));
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID_DokSprzKor={id}")));
+                boxes.Clear();
+                Field<ComboBox>(f, "cbPrzyczynaKorekty").Text = "Zwrot towaru";
+                save.Invoke(f, null);
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                int kor = Field<int>(f, "id");
+                var hdr = CommonInfo.OpenSQLDataTable($"SELECT Typ, ID_DokSprzKor, PrzyczKor FROM tblDokSprz WHERE ID={kor}").Rows[0];
+                Assert.Equal("KFA", hdr["Typ"]);
+                Assert.Equal("Zwrot towaru", hdr["PrzyczKor"]);
+                Assert.Equal(id, Convert.ToInt32(hdr["ID_DokSprzKor"]));
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, IloscBylo, CenaBylo FROM tblDokSprzSzcz WHERE ID_DokSprz={kor}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("SRUBA", line["Indeks"]);
+                Assert.Equal(2m, Convert.ToDecimal(line["IloscBylo"]));
+                Assert.Equal(100m, Convert.ToDecimal(line["CenaBylo"]));
+            }
+            finally
+            {
+                f.Close();
+                foreach (var log in Application.OpenForms.OfType<lanroVio.F_LogWindow>().ToList()) log.Close();
+            }
+        }
+
+        [Fact]
         public void Note_ACorrectionNoteOfAnInvoiceIsSavedWithIt()
         {
             // as the sales list's "nota korygująca" opens it: the year, the warehouse, the invoice's payer and the invoice
@@ -200,6 +305,48 @@ namespace Suite.Tests
             }
             finally
             {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Note_ACorrectionNoteIsPrintedWithItsInvoiceAndCustomer()
+        {
+            // as the sales list prints a note just saved: the print window of NotaKor1 with the note's ID, its preview
+            int id = Invoice("FVS/7/2026", new DateTime(2026, 1, 21));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblNoty (JK, RokObr, NrKolejny, DataWystawienia, IDODbiorcy, TrescPrzed, TrescPo, ID_DokSprz) VALUES (1, 'R2026', 77, '20260122', 961, 'Nabywca: Hurtownia', 'Nabywca: Hurtownia Sprzedaż', {id})");
+            int note = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblNoty"));
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var f = new EltePrg::FRPrintingForm.F_PrintFR(EltePrg::FRPrintingForm.F_PrintFR.zest.NotaKor1) { CurrID = note };
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b is not F_ProgressForm && b.GetType().Namespace != "FastReport" && seen.Add(b)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Field<CheckBox>(f, "chbShowPreviewTable").Checked = false;
+                f.GetType().GetMethod("btnPreview_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                var printed = (List<string>)typeof(FastReport.Report).GetProperty("PreparedLines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<FastReport.Report>(f, "frReport"));
+                Assert.Equal("Nota korygująca", printed[0]);
+                Assert.Contains("Dane: qNaglowek (1)", printed);
+                var row = printed[printed.IndexOf("Dane: qNaglowek (1)") + 2];
+                Assert.Contains("Nabywca: Hurtownia Sprzedaż", row);
+                Assert.Contains("FVS/7/2026", row);
+                Assert.Contains("123-456-32-18", row);
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) open.Close();
                 f.Close();
             }
         }
@@ -322,6 +469,50 @@ namespace Suite.Tests
             Assert.Equal("5901234123457", (string)item.Element("EAN"));
             Assert.Equal("200.00", (string)item.Element("NetAmount"));
             Assert.Equal("246.00", (string)xml.Root.Element("Invoice-Summary").Element("TotalGrossAmount"));
+        }
+
+        [Fact]
+        public void EDI_AWZWithAnAdviceIsWrittenAsADESADVFile()
+        {
+            // a WZ of the customer's order ZK/77 sent under advice 2601160001, as the warehouse list's export hands it on
+            var day = new DateTime(2026, 1, 16);
+            Records(day);
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET ILN='5900000000018', NrJednKodujacej='5901234' WHERE Nr_Mag=1");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKlienci SET ILN='5900000000025', ID_UKlienta='HS' WHERE IDOdbiorcy=961");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET KodKreskowyOpZb='5901234123457', IloscWOPakZb=10 WHERE Indeks='SRUBA'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblAwizo WHERE NrAwizo=2601160001");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, PlanDataDost) VALUES (2601160001, '20260116', 961, '20260119')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblZamowienia WHERE Nr=7701");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowienia (UID, Nr, NrZamKlienta, Data, IDOdbiorcy) VALUES (NEWID(), 7701, 'ZK/77', '20260110', 961)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, IDOdbiorcy, RokObr, ID_Zamowienia, NrAwizo) VALUES (1, 200, 'WZ/1/2026', '20260116', 961, 'R2026', 7701, 2601160001)");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, Lp, WK, Indeks, Ilosc) VALUES ({id}, 1, 1, 'SRUBA', 30)");
+            string folder = Path.Combine(Path.GetTempPath(), "edi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            var codes = Helper.GetNestedType("EDISupplierItemCodeMap");
+            var descriptions = Helper.GetNestedType("EDIDescrItemCodeMap");
+            Assert.Equal(string.Empty, Invoke("EDIExportDesadv", id, Enum.Parse(codes, "Indeks"), Enum.Parse(descriptions, "Nazwa"), false, folder));
+
+            var xml = XDocument.Load(Path.Combine(folder, "Desadv_2601160001_20260116.xml"));
+            Assert.Equal("Desadv", xml.Root.Name.LocalName);
+            var header = xml.Root.Element("DesadvHeader");
+            Assert.Equal("HS2601160001", (string)header.Element("DesadvNumber"));
+            Assert.Equal("2026-01-19", (string)header.Element("PlannedDeliveryDate"));
+            Assert.Equal("WZ/1/2026", (string)header.Element("ReferenceDocs").Element("DeliveryDocument").Element("DocID"));
+            Assert.Equal("ZK/77", (string)header.Element("ReferenceDocs").Element("OrderAtBuyer").Element("DocID"));
+            Assert.Equal("5900000000018", (string)xml.Root.Element("DesadvParty").Element("SellerParty").Element("ILN"));
+            var item = xml.Root.Element("DesadvDetail").Element("Packaging").Element("LineItems").Element("Item");
+            Assert.Equal("SRUBA", (string)item.Element("SellerItemID"));
+            Assert.Equal("5901234123457", (string)item.Element("EAN"));
+            Assert.Equal(30m, decimal.Parse((string)item.Element("QuantityValue"), System.Globalization.CultureInfo.InvariantCulture));
+
+            // without the customer's order number no file is written
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblDokMag SET ID_Zamowienia=NULL WHERE ID=" + id);
+            Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            Assert.StartsWith("Brak numeru zamówienia", (string)Invoke("EDIExportDesadv", id, Enum.Parse(codes, "Indeks"), Enum.Parse(descriptions, "Nazwa"), false, folder));
+            Assert.Empty(Directory.GetFiles(folder));
         }
 
         [Fact]

@@ -332,5 +332,56 @@ namespace Suite.Tests
                 Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblPP_PlanProd")));
             }
         }
+   
+
+
+        [Fact]
+        public void OrderConfirmation_AStatusMarkedForMailSendsTheCustomerAMessage()
+        {
+            // the SMTP stand-in on a free port of this machine, as the program's mail settings name it
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string folder = Path.Combine(Path.GetTempPath(), "zamconf-" + Guid.NewGuid().ToString("N"));
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            using var smtp = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs", "SmtpServer", "bin", "Debug", "SmtpServer.exe")}\" {port} \"{folder}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            smtp.StandardOutput.ReadLine();
+            try
+            {
+                CommonInfo.SMTPSerwer = "127.0.0.1";
+                CommonInfo.SMTPPort = port;
+                CommonInfo.SMTPEmail = "biuro@example.com";
+                Clear("tblZamowieniaSzcz tblZamowienia");
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysVars WHERE VAR_Group='ZamState' AND VAR_ValueI=3");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_ValueI, Property) VALUES ('', 'ZamState', 'S3', 'W realizacji', 3, 'M')");
+                var uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, NrZamKlienta, Data, TerminRealizacji, IDOdbiorcy, Status, KontaktowyEmail) VALUES ('{uid}', 501, 'ZK/501', '20260112', 14, 970, 3, 'zakupy@example.com')");
+                var helper = typeof(F_Zamowienia).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+                using var host = new Form();
+                var boxes = WithForm(host, () => helper.GetMethod("SendOrderConf").Invoke(null, new object[] { uid, true, false }));
+                host.Close();
+                Assert.Empty(boxes);
+                var eml = Assert.Single(Directory.GetFiles(folder));
+                using var message = MimeKit.MimeMessage.Load(eml);
+                Assert.Equal("zakupy@example.com", message.To.Mailboxes.Single().Address);
+                Assert.Equal("Zmiana stanu zamówienia nr 501 ZK/501", message.Subject);
+
+                // a status not marked for mail sends nothing
+                CommonInfo.ExecuteNonQuerySQL("UPDATE toolSysVars SET Property=NULL WHERE VAR_Group='ZamState' AND VAR_ValueI=3");
+                helper.GetMethod("SendOrderConf").Invoke(null, new object[] { uid, true, false });
+                Assert.Single(Directory.GetFiles(folder));
+            }
+            finally
+            {
+                CommonInfo.SMTPSerwer = string.Empty;
+                CommonInfo.SMTPEmail = string.Empty;
+                smtp.Kill();
+                smtp.WaitForExit(5000);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
     }
 }

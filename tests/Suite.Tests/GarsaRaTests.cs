@@ -120,7 +120,7 @@ public class GarsaRaTests
                 "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2026, 1, 0, 0, '01.01.2026');" +
                 "INSERT INTO toolSysUzytkownicy VALUES ('admin', 'Administrator', 'A')");
             Sql(dst, core + "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2025, 6, 0, 0, '01.06.2025');" +
-                "INSERT INTO toolSysLicencja VALUES ('OBRONO', 'L-1', 'B', '20260101', '2025.6.0')");
+                "INSERT INTO toolSysLicencja VALUES ('OBRONO', 'L-1', 'B', '20260101', '2025.6.0'), ('KADRY', 'D-1', 'D', '20200101', '2025.6.0')");
             var cfg = lanroVio.ConnectionStringConfig.Create();
             foreach (var db in new[] { src, dst })
                 cfg.Connections.Add(new lanroVio.ConnectionString { Name = db, DataSource = "localhost", InitialCatalog = db, UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("admin", 2) });
@@ -179,6 +179,12 @@ public class GarsaRaTests
             var versions = All(main).OfType<DataGridView>().Single();
             Assert.Equal("2025.6.0", versions.Rows[0].Cells[1].Value);
             next.PerformClick();
+            // The module overview: a full licence (B/O) and a demo past its 30 days, under the database.
+            var modules = All(main).OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text.Trim(' ', '+', '-')))).ToList();
+            Assert.Equal(dst, modules[0].Split('|')[0]);
+            Assert.Contains("KADRY|D-1|DEMO|01-01-2020|ważność minęła: 31-01-2020", modules);
+            Assert.Contains(modules, m => m.StartsWith("OBRONO|L-1|B/O|01-01-2026|"));
             next.PerformClick();
             Assert.Equal("&Wykonaj", next.Text);
             next.PerformClick();
@@ -200,6 +206,109 @@ public class GarsaRaTests
             foreach (var db in new[] { src, dst })
                 Sql("master", "DROP DATABASE IF EXISTS " + db + " WITH (FORCE)");
             Directory.Delete(backup, true);
+        }
+    }
+
+    [Fact]
+    public void Generator_asks_before_dropping_a_column_of_the_old_template_then_saves_raises_the_version_and_writes_update_ini()
+    {
+        string cs = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
+        string src = "h7g_" + Guid.NewGuid().ToString("N");
+        string list = Path.Combine(Path.GetTempPath(), src + ".xml");
+        object Sql(string db, string sql)
+        {
+            using var c = new Microsoft.Data.SqlClient.SqlConnection(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = db }.ConnectionString);
+            c.Open();
+            return new Microsoft.Data.SqlClient.SqlCommand(sql, c).ExecuteScalar();
+        }
+        string oldVars = Environment.GetEnvironmentVariable("LANROVIO_CONNECTIONS");
+        try
+        {
+            Sql("master", "CREATE DATABASE " + src);
+            Sql(src, "CREATE TABLE toolSysVersion (ID int IDENTITY(1,1) PRIMARY KEY, NrGlowny int, NrPodrzedny_1 int, NrPodrzedny_2 int, DEL bit, Aktualizacja varchar(30));" +
+                "CREATE TABLE toolSysUzytkownicy (Login varchar(50) PRIMARY KEY, Nazwa varchar(100), Typ char(1));" +
+                "CREATE TABLE tblUmowy (ID int PRIMARY KEY, Uwagi varchar(100));" +
+                "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2026, 1, 0, 0, '01.01.2026');" +
+                "INSERT INTO toolSysUzytkownicy VALUES ('admin', 'Administrator', 'A')");
+            // The template of the last release still has tblUmowy.Uwagi, which the database has lost since.
+            new SchemaServices(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = src }.ConnectionString)
+                .Export(src, new Version(2026, 1, 0)).Save(GarsaRa.F_Main.TemplatePath);
+            Sql(src, "ALTER TABLE tblUmowy DROP COLUMN Uwagi");
+            var cfg = lanroVio.ConnectionStringConfig.Create();
+            cfg.Connections.Add(new lanroVio.ConnectionString { Name = src, DataSource = "localhost", InitialCatalog = src, UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("admin", 2) });
+            cfg.LastConnection = src;
+            cfg.SaveToFile(list);
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", list);
+
+            var boxes = new List<string>();
+            List<string> viewer = null;
+            var seen = new HashSet<Form>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (_, _) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && seen.Add(x)).ToList())
+                {
+                    if (f is lanroVio.F_Login login)
+                    {
+                        All(login).Single(x => x.Name == "tbLogin").Text = "admin";
+                        All(login).Single(x => x.Name == "tbPassword").Text = "admin";
+                        ((Button)All(login).Single(x => x.Name == "btnOK")).PerformClick();
+                    }
+                    else if (f is TemplateInfoForm info)
+                    {
+                        viewer = Nodes(All(info).OfType<TreeView>().Single().Nodes).Select(n => n.Text).ToList();
+                        info.Close();
+                    }
+                    else
+                    {
+                        var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string;
+                        boxes.Add(text ?? f.Text);
+                        // The first question is refused, the second one taken.
+                        f.DialogResult = text == null || !text.Contains("?") ? DialogResult.OK : boxes.Count(b => b.Contains("?")) == 1 ? DialogResult.No : DialogResult.Yes;
+                    }
+                }
+            };
+            answer.Start();
+            RichTextBox log = null;
+            void Wait(Func<bool> done)
+            {
+                for (var end = DateTime.Now.AddSeconds(120); !done() && DateTime.Now < end;) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.True(done(), string.Join(" | ", boxes) + " | " + log?.Text);
+            }
+
+            using var main = new GarsaRa.F_Main(true);
+            main.Show();
+            var next = (Button)All(main).Single(x => x.Name == "btnNext");
+            ((CheckBox)All(main).Single(x => x.Name == "cbVersion")).Checked = true;
+            ((NumericUpDown)All(main).Single(x => x.Name == "nudVersionMinor")).Value = 2;
+            next.PerformClick();
+            log = All(main).OfType<RichTextBox>().Single();
+            next.PerformClick();
+            Wait(() => log.Text.Contains("Operacja anulowana"));
+            Assert.Equal("Istnieją niebezpieczne zmiany względem schematu z pliku. Czy kontynuować?", Assert.Single(boxes));
+            bool Uwagi() => DatabaseSchema.Load(GarsaRa.F_Main.TemplatePath).Tables.Single(x => x.Name == "tblumowy").Columns.Any(x => x.Name == "uwagi");
+            Assert.True(Uwagi());
+            Assert.Equal(2026001, Convert.ToInt32(Sql(src, "SELECT NrGlowny * 1000 + NrPodrzedny_1 FROM toolSysVersion WHERE DEL = 0")));
+
+            next.PerformClick();
+            Wait(() => next.Text == "&Zakończ");
+            Assert.Contains("Schemat bazy danych został pomyślnie zapisany.", boxes);
+            Assert.False(Uwagi());
+            Assert.Equal("2026.2.0 / 2026.1.0", Sql(src, "SELECT CONCAT(a.NrGlowny, '.', a.NrPodrzedny_1, '.', a.NrPodrzedny_2, ' / ', b.NrGlowny, '.', b.NrPodrzedny_1, '.', b.NrPodrzedny_2) FROM toolSysVersion a, toolSysVersion b WHERE a.DEL = 0 AND b.DEL = 1"));
+            Assert.Contains("DBVersion=2026.002.000", File.ReadAllLines(lanroVio.CommonInfo.GetFilesPath("update.ini")));
+
+            // The viewer, from the entry that stands in for the system menu under Mono, shows the saved template.
+            main.ContextMenuStrip.Items[2].PerformClick();
+            Assert.Contains(viewer, n => n.Contains("tblumowy"));
+            main.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", oldVars);
+            File.Delete(list);
+            File.Delete(GarsaRa.F_Main.TemplatePath);
+            Npgsql.NpgsqlConnection.ClearAllPools();
+            Sql("master", "DROP DATABASE IF EXISTS " + src + " WITH (FORCE)");
         }
     }
 
@@ -339,6 +448,101 @@ public class GarsaRaTests
             Npgsql.NpgsqlConnection.ClearAllPools();
             foreach (var db in new[] { src, dst })
                 Sql("master", "DROP DATABASE IF EXISTS " + db + " WITH (FORCE)");
+        }
+    }
+
+    [Fact]
+    public void Wizard_edits_a_listed_connection_which_saves_only_after_a_good_test_and_goes_back_to_the_list()
+    {
+        var db = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value).InitialCatalog;
+        string list = Path.Combine(Path.GetTempPath(), "h7e_" + Guid.NewGuid().ToString("N") + ".xml");
+        string oldVars = Environment.GetEnvironmentVariable("LANROVIO_CONNECTIONS");
+        try
+        {
+            new DatabaseSchema { Version = new Version(2026, 1, 0), CreatedAt = DateTimeOffset.Now, Apps = [], ChangeTracking = new DatabaseChangeTrackingSchema { RetentionPeriod = 2, RetentionUnit = ChangeTrackingRetentionUnit.Days }, Tables = [], Indexes = [], Constraints = [],
+                ForeignKeys = [], Views = [], Procedures = [], Functions = [], Triggers = [] }.Save(GarsaRa.F_Main.TemplatePath);
+            // The login's entry, and one whose password is out of date and database still to be named.
+            var cfg = lanroVio.ConnectionStringConfig.Create();
+            cfg.Connections.Add(new lanroVio.ConnectionString { Name = "Biuro", DataSource = "localhost", InitialCatalog = db, UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("admin", 2) });
+            cfg.Connections.Add(new lanroVio.ConnectionString { Name = "Magazyn", DataSource = "localhost", InitialCatalog = "stara", UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("stare", 2) });
+            cfg.LastConnection = "Biuro";
+            cfg.SaveToFile(list);
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", list);
+
+            var boxes = new List<string>();
+            string shown = null;
+            var seen = new HashSet<Form>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (_, _) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && seen.Add(x)).ToList())
+                {
+                    if (f is lanroVio.F_Login login)
+                    {
+                        All(login).Single(x => x.Name == "tbLogin").Text = "admin";
+                        All(login).Single(x => x.Name == "tbPassword").Text = "admin";
+                        ((Button)All(login).Single(x => x.Name == "btnOK")).PerformClick();
+                    }
+                    else if (f is dbKonfig.F_NewConnection conn)
+                    {
+                        shown = $"{conn.Text}|{conn.NazwaPolaczenia}|{conn.Haslo}|{conn.BazaDanych}";
+                        // After this tick (its own box must be answered): the old password is tried and refused, then mended.
+                        conn.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                var save = (Button)All(conn).Single(x => x.Name == "btnSave");
+                                ((Button)All(conn).Single(x => x.Name == "btnTestConnection")).PerformClick();
+                                save.PerformClick();
+                                boxes.Add("save after a refused test: " + conn.DialogResult);
+                                conn.Haslo = "admin";
+                                conn.BazaDanych = db;
+                                ((Button)All(conn).Single(x => x.Name == "btnTestConnection")).PerformClick();
+                                save.PerformClick();
+                            }
+                            finally { if (conn.DialogResult == DialogResult.None) conn.DialogResult = DialogResult.Cancel; }
+                        }));
+                    }
+                    else
+                    {
+                        boxes.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            answer.Start();
+
+            using var main = new GarsaRa.F_Main(false);
+            main.Show();
+            var next = (Button)All(main).Single(x => x.Name == "btnNext");
+            next.PerformClick();
+            var databases = All(main).OfType<CheckedListBox>().Single();
+            databases.SelectedIndex = 1;
+            ((Button)All(main).Single(x => x.Name == "btnEdit")).PerformClick();
+            Assert.Equal("Edycja połączenia|Magazyn|stare|stara", shown);
+            Assert.Contains(boxes, b => b.StartsWith("Nie udało się nawiązać połączenia"));
+            Assert.Contains("save after a refused test: None", boxes);
+            // With no database ticked the step doesn't let the wizard on.
+            for (int i = 0; i < databases.Items.Count; i++)
+                databases.SetItemChecked(i, false);
+            next.PerformClick();
+            Assert.Equal("Nie wybrano bazy danych", boxes.Last());
+            Assert.Empty(All(main).Where(x => x.Name == "tbPath"));
+            databases.SetItemChecked(1, true);
+            next.PerformClick();
+            // The wizard went on, and the list file holds the edited entry.
+            Assert.Single(All(main).Where(x => x.Name == "tbPath"));
+            var saved = lanroVio.ConnectionStringConfig.LoadFromFile(list).Connections;
+            Assert.Equal(new[] { "Biuro", "Magazyn" }, saved.Select(x => x.Name));
+            Assert.Equal(db, saved[1].InitialCatalog);
+            Assert.Equal("admin", lanroVio.ConnectionString.DecodeLicLine(saved[1].Password, 2));
+            main.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", oldVars);
+            File.Delete(list);
+            File.Delete(GarsaRa.F_Main.TemplatePath);
         }
     }
 

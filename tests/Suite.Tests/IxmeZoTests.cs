@@ -38,11 +38,18 @@ namespace Suite.Tests
         /// <summary>The database, a warehouse with the program's document codes, an employee with an RFID code and a tool.</summary>
         public sealed class Narzedziownia : IDisposable
         {
+            readonly string ustawienia = FormSettingStore.SettingsFile;
+
             public Narzedziownia()
             {
-                using (var setup = Process.Start(new ProcessStartInfo("bash", "stubs/db/setup.sh") { WorkingDirectory = Root, UseShellExecute = false }))
+                // A settings file of the class's own: test hosts running side by side write the shared one at once.
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "ixmezo-" + Guid.NewGuid().ToString("N") + ".settings.xml");
+                BezKomunikatow();
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = Root, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "ixmezo";
+                using (var setup = Process.Start(psi))
                     setup.WaitForExit();
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=suite;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=ixmezo;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";
@@ -67,7 +74,13 @@ namespace Suite.Tests
                 Exec($"INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Wycofany) VALUES (1, '{Narzedzie}', 'Wiertło 8 mm', 'szt', '23', 0)");
             }
 
-            public void Dispose() => CommonInfo.Conn?.Close();
+            public void Dispose()
+            {
+                BezKomunikatow();
+                CommonInfo.Conn?.Close();
+                File.Delete(FormSettingStore.SettingsFile);
+                FormSettingStore.SettingsFile = ustawienia;
+            }
         }
 
         static void Exec(string sql) => CommonInfo.ExecuteNonQuerySQL(sql);
@@ -90,19 +103,20 @@ namespace Suite.Tests
         static List<string> UsunOstatniZakup()
         {
             var boxes = new List<string>();
+            var przed = new HashSet<Form>(Otwarte());
             using var f = new F_ListaDok(310, "202601", true);
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             var answered = new HashSet<Form>();
             bool usunieto = false;
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && !b.InvokeRequired && answered.Add(b)).ToList())
+                foreach (var box in Nowe(przed).Where(b => b != f && answered.Add(b)).ToList())
                 {
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text;
                     boxes.Add(text);
                     box.DialogResult = text.EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
                 }
-                if (usunieto && !Application.OpenForms.Cast<Form>().Any(b => b != f && b.Visible && !b.InvokeRequired))
+                if (usunieto && !Nowe(przed).Any(b => b != f && b.Visible))
                     f.Close();
             };
             f.Shown += (s, e) => f.BeginInvoke(new Action(() =>
@@ -122,13 +136,14 @@ namespace Suite.Tests
         static List<string> Ruch(short kodDok, short kodKoresp, bool rozchod, int ilosc)
         {
             var boxes = new List<string>();
+            var przed = new HashSet<Form>(Otwarte());
             using var f = new F_WydaniePrzyjecie(kodDok, kodKoresp, rozchod, false, -1);
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             var answered = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
                 // Only this thread's dialogs are answered: the "Dodano" notice runs on a thread of its own and closes itself.
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && !b.InvokeRequired && answered.Add(b)).ToList())
+                foreach (var box in Nowe(przed).Where(b => b != f && answered.Add(b)).ToList())
                 {
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
                     box.DialogResult = DialogResult.OK;
@@ -150,7 +165,7 @@ namespace Suite.Tests
             timer.Tick += (s, e) =>
             {
                 // Closed with its exit button, which checks no field.
-                if (zapisano && !Application.OpenForms.Cast<Form>().Any(b => b != f && b.Visible && !b.InvokeRequired))
+                if (zapisano && !Nowe(przed).Any(b => b != f && b.Visible))
                 {
                     zapisano = false;
                     ((Button)f.Controls.Find("btnExit", true).Single()).PerformClick();
@@ -158,7 +173,21 @@ namespace Suite.Tests
             };
             timer.Start();
             f.ShowDialog();
+            BezKomunikatow();
             return boxes;
+        }
+
+        /// <summary>
+        /// Waits (at most 6 s) until the "Dodano" notices have closed themselves. Each runs on a thread of its own, and under
+        /// Mono the windows of both threads share one X connection: a window of this thread that scrolls a text while the
+        /// notice's loop reads the events can wait for ever for its expose event (seen: the purchase's line editor, filling
+        /// its VAT combo box in Load, hung in XIfEvent while a notice of the test before was still up; without this wait the
+        /// test host also crashed in 1 of 4 runs of the class).
+        /// </summary>
+        static void BezKomunikatow()
+        {
+            for (var end = DateTime.Now.AddSeconds(6); DateTime.Now < end && Otwarte().OfType<F_SplashInfoMsg>().Any(); )
+                Thread.Sleep(100);
         }
 
         static decimal NaStanie() => Liczba($"SELECT SUM(DS.Stan) FROM tblDokMagSzcz DS JOIN tblDokMag DM ON DM.ID=DS.ID_DokMag WHERE DM.Nr_Mag={Mag} AND DS.Indeks='{Narzedzie}' AND DS.ID_Dostawy IS NULL");
@@ -229,6 +258,266 @@ namespace Suite.Tests
 
         static List<string> Pokaz(Func<List<string>> ruch) => ruch();
 
+        /// <summary>
+        /// The forms open now. The "Dodano" notice (SplashInfoThread) opens and closes its form on a thread of its own while
+        /// the list is read: Mono's Application changes the list under a lock on itself, so it is copied under that lock.
+        /// </summary>
+        static List<Form> Otwarte()
+        {
+            lock (Application.OpenForms)
+                return Application.OpenForms.Cast<Form>().ToList();
+        }
+
+        /// <summary>Forms of this thread that the test opened (not those open before it, nor the notice's of its own thread).</summary>
+        static IEnumerable<Form> Nowe(HashSet<Form> przed) => Otwarte().Where(b => !przed.Contains(b) && !b.InvokeRequired);
+
+        /// <summary>Closes what the test opened and left, so that no later test meets it.</summary>
+        static void Zamknij(HashSet<Form> przed)
+        {
+            foreach (var form in Nowe(przed).Reverse())
+            {
+                form.DialogResult = DialogResult.Cancel;
+                if (!form.Modal) form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The main window as after the login and the choice of the year (its splash answered), shown past the login (the
+        /// stock card it reads back from the settings is kept): the stock and find windows read its buttons' codes.
+        /// </summary>
+        static F_Main OknoGlowne(HashSet<Form> przed)
+        {
+            new FormSettingStore("F_Main").SetGlobalAppSettingValue("StoreCodeList", "PN;700|ZN;701|PZ;310");
+            P88ObrNarzSettings.BrakRoku = false;
+            F_Main main = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Nowe(przed).Where(b => b != main && b.Visible).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            main = new F_Main(new string[0]);
+            typeof(F_Main).GetField("_loggedIn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
+            short wk = P88ObrNarzSettings.WK;
+            main.Show();
+            P88ObrNarzSettings.WK = wk;
+            return main;
+        }
+
+        [Fact]
+        public void FindToolShowsTheStoresStockAndWhoHoldsTheIssuedOnes()
+        {
+            Zakup(3);
+            Ruch(700, 701, true, 2);
+            decimal wStorze = NaStanie(), trzyma = UPracownika();
+
+            var przed = new HashSet<Form>(Otwarte());
+            try
+            {
+                // As the main window's "Znajdź narzędzie": the tool's code typed in, Szukaj.
+                using var main = OknoGlowne(przed);
+                using var f = new F_ZnajdzNarz();
+                f.Show();
+                f.Controls.Find("tbIdentyfikatorNarzedzia", true).Single().Text = Narzedzie;
+                ((Button)f.Controls.Find("btnSearch", true).Single()).PerformClick();
+
+                var wiersze = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(wStorze, Convert.ToDecimal(wiersze.Single(r => Convert.ToInt32(r["Status"]) == 1)["Stan"]));
+                var pobrane = wiersze.Single(r => Convert.ToInt32(r["Status"]) == 2);
+                Assert.Equal(Pracownik, Convert.ToInt32(pobrane["IDODbiorcy"]));
+                Assert.Equal("Kowalski Jan", pobrane["Nazwa"]);
+                Assert.Equal(trzyma, Convert.ToDecimal(pobrane["Stan"]));
+            }
+            finally { Zamknij(przed); }
+        }
+
+        [Fact]
+        public void ToolStockIsExportedToCsvWithTheStoresStock()
+        {
+            Zakup(2);
+            var csv = Path.Combine(Path.GetTempPath(), "ixmezo-stany-" + Guid.NewGuid().ToString("N") + ".csv");
+            var przed = new HashSet<Form>(Otwarte());
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Nowe(przed).Where(b => b.Modal && b.Visible && answered.Add(b)).ToList())
+                {
+                    // The save dialog is answered with the file's name, as a user types it; other boxes are kept and cancelled.
+                    if (box.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is FileDialog dlg)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).Text = csv;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).PerformClick();
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.Cancel;
+                }
+            };
+            try
+            {
+                // As the main window's "Stany narzędzi", then its "Eksportuj dane do CSV".
+                using var main = OknoGlowne(przed);
+                using var f = new F_StanyNarz();
+                f.Show(main);
+                f.LoadData();
+                var stan = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Indeks"] == Narzedzie)["StanNarz"];
+                timer.Start();
+                Call(f, "btnExportToCSV_Click", null, EventArgs.Empty);
+                timer.Stop();
+
+                Assert.Empty(boxes);
+                var wiersze = File.ReadAllLines(csv).Select(l => l.Split(';')).ToList();
+                int kolumna = Array.IndexOf(wiersze[0], "Stan w narz.");
+                var wiersz = wiersze.Single(w => w.Contains(Narzedzie));
+                Assert.Contains("Wiertło 8 mm", wiersz);
+                Assert.Equal(Convert.ToDecimal(stan), decimal.Parse(wiersz[kolumna]));
+            }
+            finally
+            {
+                timer.Stop();
+                Zamknij(przed);
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void ToolsHeldByAnEmployeeListTheIssuedOnesLessTheReturned()
+        {
+            Zakup(4);
+            Ruch(700, 701, true, 3);
+            Ruch(701, 700, false, 1);
+            decimal trzyma = UPracownika();
+
+            var przed = new HashSet<Form>(Otwarte());
+            try
+            {
+                // As the main window's "Stan u pracownika": the employee's number typed in and left, Szukaj.
+                using var main = OknoGlowne(przed);
+                using var f = new F_StanNarzWyp(700, 701, false);
+                f.Show(main);
+                ((ComboBox)f.Controls.Find("cbSzukajTyp", true).Single()).SelectedIndex = 0;
+                var pracownik = f.Controls.Find("tbIdentyfikatorPracownika", true).Single();
+                pracownik.Text = Pracownik.ToString();
+                Assert.True((bool)Call(f, "SprawdzKlienta"));
+                ((Button)f.Controls.Find("btnSearch", true).Single()).PerformClick();
+
+                var wiersz = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Indeks"] == Narzedzie).ToList();
+                Assert.Equal(trzyma, wiersz.Sum(r => Convert.ToDecimal(r["Stan"])));
+                Assert.Equal("Wiertło 8 mm", wiersz[0]["Nazwa"]);
+            }
+            finally { Zamknij(przed); }
+        }
+
+        [Fact]
+        public void PurchaseOfAToolSavesItsLineAndTheToolShowsInTheStock()
+        {
+            decimal przed = NaStanie();
+            var otwarte = new HashSet<Form>(Otwarte());
+            var boxes = new List<string>();
+            ElteTec.F_DokMagSzcz f = null;
+            ElteTec.F_DokMagSzcz_Add pozycja = null;
+            F_Main main = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var answered = new HashSet<Form>();
+            var doKiedy = DateTime.MaxValue;
+            timer.Tick += (s, e) =>
+            {
+                // A line editor still open after half a minute is closed (and the test fails) rather than left waiting.
+                if (pozycja != null && pozycja.Visible && DateTime.Now > doKiedy)
+                {
+                    boxes.Add("Edytor pozycji pozostał otwarty");
+                    pozycja.DialogResult = DialogResult.Cancel;
+                }
+                foreach (var box in Nowe(otwarte).Where(b => b != f && b != main && b.Visible && answered.Add(b)).ToList())
+                {
+                    if (box is ElteTec.F_DokMagSzcz_Add add)
+                    {
+                        // The line editor on the saved header: the tool typed in and left, the quantity and price, Save;
+                        // the editor comes back as a blank new line and is left with its exit button.
+                        pozycja = add;
+                        doKiedy = DateTime.Now.AddSeconds(30);
+                        add.BeginInvoke(new Action(() =>
+                        {
+                          try
+                          {
+                            ((ComboBox)add.Controls.Find("cbWK", true).Single()).SelectedValue = (short)1;
+                            var indeks = add.Controls.Find("tbIndeks", true).Single();
+                            indeks.Text = Narzedzie;
+                            indeks.Focus();
+                            add.Controls.Find("tbIlosc", true).Single().Focus();
+                            add.Controls.Find("tbIlosc", true).Single().Text = "4";
+                            add.Controls.Find("tbCena", true).Single().Text = "40";
+                            ((ComboBox)add.Controls.Find("cbVAT", true).Single()).SelectedValue = "23";
+                            ((Button)add.Controls.Find("btnSave", true).Single()).PerformClick();
+                            ((Button)add.Controls.Find("btnExit", true).Single()).PerformClick();
+                          }
+                          catch (Exception ex)
+                          {
+                              boxes.Add("Edytor pozycji: " + ex.Message);
+                              add.DialogResult = DialogResult.Cancel;
+                          }
+                        }));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.Cancel;
+                }
+            };
+            try
+            {
+                main = OknoGlowne(otwarte);
+                timer.Start();
+                decimal WNarzedziowni()
+                {
+                    using var stany = new F_StanyNarz();
+                    stany.LoadData();
+                    var wiersz = ((System.Data.DataTable)Field(stany, "dt")).Rows.Cast<System.Data.DataRow>().SingleOrDefault(r => (string)r["Indeks"] == Narzedzie);
+                    return wiersz == null ? 0m : Convert.ToDecimal(wiersz["StanNarz"]);
+                }
+                decimal wNarzedziowni = WNarzedziowni();
+
+                // As the main window's "Zakup" opens a new one, then its Load and Shown; the supplier is typed in and the header saved.
+                f = new ElteTec.F_DokMagSzcz(Mag, 310, "202601", -1, ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie);
+                int id;
+                using (f)
+                {
+                    foreach (var m in new[] { "F_DokMagSzcz_Load", "F_DokMagSzcz_Shown" })
+                        typeof(ElteTec.F_DokMagSzcz).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                    Assert.Equal("Magazyn nr: 0017 -> Przychód - kod dokumentu: 310 ", f.Controls.Find("lblInfo", true).Single().Text);
+                    var drv = (System.Data.DataRowView)typeof(ElteTec.F_DokMagSzcz).GetField("drv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    f.Controls.Find("tbIDOdbiorcy", true).Single().Text = Pracownik.ToString();
+                    drv["IDOdbiorcy"] = Pracownik;
+                    f.Controls.Find("btnSaveHdrData", true).Single().Tag = 1;
+                    typeof(ElteTec.F_DokMagSzcz).GetMethod("SaveHdrData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+
+                    Assert.NotNull(pozycja);
+                    Assert.Empty(boxes);
+                    id = Convert.ToInt32(drv["ID"]);
+                    var dok = CommonInfo.OpenSQLDataTable($"SELECT KodDok, IDOdbiorcy, NrDokum FROM tblDokMag WHERE ID={id}").Rows[0];
+                    Assert.Equal(310, Convert.ToInt32(dok["KodDok"]));
+                    Assert.Equal(Pracownik, Convert.ToInt32(dok["IDOdbiorcy"]));
+                    Assert.StartsWith("PZ/", (string)dok["NrDokum"]);
+                }
+                var linia = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Stan, CenaEwid, ID_Dostawy FROM tblDokMagSzcz WHERE ID_DokMag={id}").Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(Narzedzie, linia["Indeks"]);
+                Assert.Equal(4m, Convert.ToDecimal(linia["Stan"]));
+                Assert.Equal(40m, Convert.ToDecimal(linia["CenaEwid"]));
+                Assert.Equal(przed + 4, NaStanie());
+
+                // The stock window, as the main window's "Stany narzędzi" opens it, shows the bought tools in the store.
+                Assert.Equal(wNarzedziowni + 4, WNarzedziowni());
+            }
+            finally
+            {
+                timer.Stop();
+                main?.Dispose();
+                Zamknij(otwarte);
+            }
+        }
+
         [Fact]
         public void PrintMenuOfIssuesListsTheIssuedToolsOfThePeriod()
         {
@@ -238,13 +527,14 @@ namespace Suite.Tests
             Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 700, '202601', 'PN/LUTY', '20260203', {Pracownik})");
 
             // As the "Pobranie" entry of the print menu: the report for the issue code, the period chosen on the form.
+            var przed = new HashSet<Form>(Otwarte());
             var f = new PrintFR(PrintFR.zest.ZestMag_1ZestDokSzcz) { stringParam_1 = "700" };
             var boxes = new List<string>();
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             var answered = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && !b.InvokeRequired && answered.Add(b)).ToList())
+                foreach (var box in Nowe(przed).Where(b => b != f && answered.Add(b)).ToList())
                 {
                     if (box.GetType().Namespace == "FastReport") { box.Close(); continue; } // the preview
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
@@ -269,8 +559,8 @@ namespace Suite.Tests
             }
             finally
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) open.Close();
                 f.Dispose();
+                Zamknij(przed);
             }
         }
 
@@ -300,5 +590,27 @@ namespace Suite.Tests
 
         static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        [Fact]
+        public void IssuesPrintMenuSavesItsReportAsPdf()
+        {
+            var przed = new HashSet<Form>(Otwarte());
+            var main = OknoGlowne(przed);
+            try
+            {
+                // An issue on the working date, which the report's default period (from the month's first day) takes in.
+                Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 700, '202601', 'PN/PDF', '{P88ObrNarzSettings.DataBiezaca:yyyyMMdd}', {Pracownik})");
+                Exec($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaEwid, Stan) VALUES ((SELECT MAX(ID) FROM tblDokMag WHERE Nr_Mag={Mag}), 1, 1, '{Narzedzie}', 1, 40, 0)");
+                var boxes = new List<string>();
+                var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "cmsPrint_Pobranie_Click", Field(main, "cmsPrint_Pobranie"), EventArgs.Empty), Path.Combine(Path.GetTempPath(), "ixmezo_pobranie.pdf"), boxes);
+                Assert.Contains("PN/PDF", text);
+            }
+            finally
+            {
+                Zamknij(przed);
+                Exec($"DELETE FROM tblDokMagSzcz WHERE ID_DokMag IN (SELECT ID FROM tblDokMag WHERE NrDokum='PN/PDF')");
+                Exec("DELETE FROM tblDokMag WHERE NrDokum='PN/PDF'");
+            }
+        }
     }
 }

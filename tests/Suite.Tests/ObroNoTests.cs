@@ -12,10 +12,12 @@ using F_UzytkownicySek = ObroNo::ObroNo.F_UzytkownicySek;
 using F_HistoriaObiegu = ObroNo::ObroNo.F_HistoriaObiegu;
 using F_JK_BankiWlasne_RejSzcz_Add = ObroNo::TorsaTec.F_JK_BankiWlasne_RejSzcz_Add;
 using F_RejestrP_Add = ObroNo::ObroNo.F_RejestrP_Add;
+using F_RejestrP = ObroNo::ObroNo.F_RejestrP;
 using F_DokFirmy = ObroNo::ObroNo.F_DokFirmy;
 using F_ImportRRObrot = ObroNo::ObroNo.F_ImportRRObrot;
 using F_ToDoList = ObroNo::ObroNo.F_ToDoList;
 using F_AnalizaPlatnosci = ObroNo::TorsaTec.F_AnalizaPlatnosci;
+using F_AnalizaNaleznosci = ObroNo::TorsaTec.F_AnalizaNaleznosci;
 using F_Przelewy_Zapis = ObroNo::TorsaTec.F_Przelewy_Zapis;
 using F_RejestrVATkp = ObroNo::TorsaTec.F_RejestrVATkp;
 using F_RejestrVATkp_AddFull = ObroNo::TorsaTec.F_RejestrVATkp_AddFull;
@@ -54,7 +56,7 @@ namespace Suite.Tests
         static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
 
         /// <summary>Runs action; every message box that comes up meanwhile is answered (a question with No) and its text kept.</summary>
-        static List<string> ZKomunikatami(Action action, DialogResult pytanie = DialogResult.No)
+        static List<string> ZKomunikatami(Action action, DialogResult pytanie = DialogResult.No, Func<Form, bool> inne = null)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
@@ -64,6 +66,7 @@ namespace Suite.Tests
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(b => !open.Contains(b) && answered.Add(b)).ToList())
                 {
+                    if (inne != null && inne(box)) continue; // a window the test answers itself
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
                     boxes.Add(text ?? box.Text);
                     box.DialogResult = text != null && text.Contains("?") ? pytanie : DialogResult.OK;
@@ -210,7 +213,7 @@ namespace Suite.Tests
         public void IncomingLetterWithAScannedPage_IsSavedForTheChosenSecretariatUser()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM [obrono_DocImg].dbo.tblRejestrP_Images"); // the pages' database outlives the test database
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'PIS', 'Pismo', 1)");
+            int idPis = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'PIS', 'Pismo', 1); SELECT SCOPE_IDENTITY()"));
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Del) VALUES (1, 'Sekretariat', 1, 0), (1, 'Były dział', 1, 1)");
             try
             {
@@ -223,10 +226,10 @@ namespace Suite.Tests
                 Assert.DoesNotContain("Były dział", nazwy);
                 doKogo.SelectedIndex = nazwy.IndexOf("Sekretariat");
                 var typDok = (ComboBox)f.Controls.Find("cbTypDok", true).Single();
-                typDok.SelectedIndex = 0;
+                typDok.SelectedValue = idPis;
                 f.Controls.Find("tbDokument", true).Single().Text = "Pismo 77";
                 f.Controls.Find("tbNazwa", true).Single().Text = "Jan Nowak";
-                f.Controls.Find("tbPozDz", true).Single().Text = "1";
+                f.Controls.Find("tbPozDz", true).Single().Text = "61";
 
                 var strony = new DataTable();
                 strony.Columns.Add("Page", typeof(int));
@@ -246,6 +249,19 @@ namespace Suite.Tests
             {
                 CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa IN ('Sekretariat', 'Były dział')"); // the other tests count the users
             }
+        }
+
+        [Fact]
+        public void IncomingRegistersPrintSavesItsReportAsPdfThroughTheProgramsOwnPrintWindow()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, Nazwa) VALUES (1, '202601', 41, CAST(GETDATE() AS date), 'Pismo do PDF', 'Nadawca PDF')");
+            using var lista = new F_RejestrP();
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_RejestrP).Assembly,
+                () => typeof(F_RejestrP).GetMethod("btnPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty }),
+                Path.Combine(Path.GetTempPath(), "obrono_rejestrp.pdf"), boxes);
+            Assert.Contains("Pismo do PDF", text);
+            Assert.Empty(boxes);
         }
 
         [Fact]
@@ -334,6 +350,53 @@ namespace Suite.Tests
                 CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk WHERE ID={idSek}");
             }
         }
+        [Fact]
+        public void LetterForwardedFromTheToDoList_GoesToTheChosenUserWhoCanReturnIt()
+        {
+            int idA = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Del) VALUES (1, 'Sekretariat A', 1, 0); SELECT SCOPE_IDENTITY()"));
+            int idB = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Del) VALUES (1, 'Dział B', 1, 0); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrUzytk2Login (ID_Uzytkownika, LoginName, Domyslny) VALUES ({idA}, 'admin', 1), ({idB}, 'jan', 1)");
+            int idDok = Convert.ToInt32(Scalar("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument) VALUES (1, '202601', 51, '20260105', 'Pismo 51'); SELECT SCOPE_IDENTITY()"));
+            var przekaz = typeof(F_ToDoList).Assembly.GetType("ObroNo.P88SekretariatHelperClass").GetMethod("Przekaz_Dokument");
+            string otwarte = $"SELECT ID_Uzytkownika, ID_UzPrzek FROM tblRejestrP_UzytkDW WHERE ID_RejestrP={idDok} AND DataPrzek IS NULL";
+            try
+            {
+                Assert.True((bool)przekaz.Invoke(null, new object[] { idDok, idA, -1 }));
+                // admin (A) forwards it to B, chosen in the users' list; no description is added.
+                using (var f = new F_ToDoList())
+                {
+                    Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text);
+                    var boxes = ZKomunikatami(Pole<ToolStripButton>(f, "btnForward").PerformClick, inne: w =>
+                    {
+                        if (w is not F_UzytkownicySek uzytkownicy) return false;
+                        uzytkownicy.bs.Position = uzytkownicy.bs.Find("ID", idB);
+                        uzytkownicy.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    Assert.Equal(new[] { "Nie dodano opisu korespondencji, czy chcesz teraz dopisać?" }, boxes);
+                }
+                var doB = CommonInfo.OpenSQLDataTable(otwarte).Rows.Cast<DataRow>().Single();
+                Assert.Equal((idB, idA), (Convert.ToInt32(doB["ID_Uzytkownika"]), Convert.ToInt32(doB["ID_UzPrzek"])));
+
+                // jan (B) sends it back to A, who passed it on.
+                CommonInfo.LoginName = "jan";
+                using (var f = new F_ToDoList())
+                {
+                    Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text);
+                    Assert.Equal(idDok, (int)((DataRowView)Pole<BindingSource>(f, "bsKor").Current)["ID"]);
+                    Assert.Equal(new[] { "Nie dodano opisu korespondencji, czy chcesz teraz dopisać?" }, ZKomunikatami(Pole<ToolStripButton>(f, "btnReturn").PerformClick));
+                }
+                var doA = CommonInfo.OpenSQLDataTable(otwarte).Rows.Cast<DataRow>().Single();
+                Assert.Equal((idA, idB), (Convert.ToInt32(doA["ID_Uzytkownika"]), Convert.ToInt32(doA["ID_UzPrzek"])));
+            }
+            finally
+            {
+                CommonInfo.LoginName = "admin";
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk2Login WHERE ID_Uzytkownika IN ({idA}, {idB})");
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk WHERE ID IN ({idA}, {idB})");
+            }
+        }
+
             [Fact]
         public void PayablesAgeing_ShowsWhatIsLeftToPayByMonthAndByDueDay()
         {
@@ -359,6 +422,37 @@ namespace Suite.Tests
             Assert.Equal(new[] { (new DateTime(2026, 3, 20), 300M), (new DateTime(2026, 3, 25), 100M) },
                 dni.Select(r => ((DateTime)r["TerminZaplaty"], Convert.ToDecimal(r["DoZaplaty"]))));
         }
+        [Fact]
+        public void ReceivablesAgeing_ShowsWhatIsLeftToCollectByMonthDueDayAndInvoice()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202604', 0, '20260401', '20260430')");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy) VALUES ('Odbiorca Należności'); SELECT SCOPE_IDENTITY()"));
+            int idFs = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrVATsp (JK, RokObr, IDPlatnika, NrDokumentu, TerminZaplaty, Kwota, KwotaVAT) VALUES (1, '202604', {idKl}, 'FS/1/2026', '20260415', 600, 112); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, KwotaVAT, DataWplaty) VALUES ({idFs}, 250, 0, '20260410')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVATsp (JK, RokObr, IDPlatnika, NrDokumentu, TerminZaplaty, Kwota, KwotaVAT) VALUES (1, '202604', {idKl}, 'FS/2/2026', '20260420', 80, 15)");
+
+            using var f = new F_AnalizaNaleznosci();
+            Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text); // no message besides the form
+            Pole<ToolStripComboBox>(f, "tscbOkresSpraw").ComboBox.SelectedValue = "202604";
+            f.LoadData();
+            var kwiecien = (DataRowView)Pole<DataGridView>(f, "dgMiesiac").Rows.Cast<DataGridViewRow>().Single().DataBoundItem;
+            Assert.Equal(4, Convert.ToInt32(kwiecien["Miesiac"]));
+            Assert.Equal(430M, Convert.ToDecimal(kwiecien["DoZaplaty"]));
+
+            var zakladki = Pole<TabControl>(f, "tabCtrl");
+            zakladki.SelectedTab = Pole<TabPage>(f, "tabPgMonth");
+            f.LoadData();
+            var dni = Pole<DataGridView>(f, "dgDni").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).ToList();
+            Assert.Equal(new[] { (new DateTime(2026, 4, 15), 350M), (new DateTime(2026, 4, 20), 80M) },
+                dni.Select(r => ((DateTime)r["TerminZaplaty"], Convert.ToDecimal(r["DoZaplaty"]))));
+
+            zakladki.SelectedTab = Pole<TabPage>(f, "tabPgSzczegolowo");
+            f.LoadData();
+            var faktura = (DataRowView)Pole<DataGridView>(f, "dgWDniu").Rows.Cast<DataGridViewRow>().Single().DataBoundItem;
+            Assert.Equal(("FS/1/2026", "Odbiorca Należności", 350M, 112M),
+                ((string)faktura["NrDokumentu"], (string)faktura["Nazwa_Firmy"], Convert.ToDecimal(faktura["DoZaplaty"]), Convert.ToDecimal(faktura["DoZaplVAT"])));
+        }
+
             [Fact]
         public void TransfersAreWrittenToAnElixirFileFromTheChosenOwnAccount()
         {
@@ -427,7 +521,9 @@ namespace Suite.Tests
                     catch (HttpRequestException) { Thread.Sleep(100); }
                 }
                 Assert.NotNull(nrKSeF);
-                int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ) VALUES ('Dostawca KSeF', '526-025-02-74', '5260250274'); SELECT SCOPE_IDENTITY()"));
+                int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ, Aktualny, Rodzaj) VALUES ('Dostawca KSeF', '526-025-02-74', '5260250274', 1, 'F'); SELECT SCOPE_IDENTITY()"));
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew', 0)");
+                int idTyp = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZ', 'Faktura zakupu', 1, 1, 1); SELECT SCOPE_IDENTITY()"));
                 CommonInfo.CompanyVatID = "123-456-32-18";
                 CommonInfo.CompanyInternalID = string.Empty;
 
@@ -458,6 +554,7 @@ namespace Suite.Tests
                             Ctl<Button>(f, "btnOK").PerformClick();
                             continue;
                         }
+                        if (f.GetType().Name == "F_RejestrVATkp_AddSzcz") { f.DialogResult = DialogResult.Cancel; continue; } // the VAT lines' editor after the first save
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
                         boxes.Add(text ?? f.Text);
                         f.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
@@ -476,6 +573,17 @@ namespace Suite.Tests
                 // The KSeF number stays in its masked box and the marker list (tinyint) matches the row's marker.
                 Assert.Equal(nrKSeF, Pole<MaskedTextBox>(dodaj, "mtbNrKSeF").Text);
                 Assert.Equal((byte)0, Pole<ComboBox>(dodaj, "cbOznKSeF").SelectedValue);
+
+                // Saved: one entry in both registers, with its KSeF number and the stored invoice.
+                Ctl<ComboBox>(dodaj, "cbTypDok").SelectedValue = idTyp;
+                Ctl<Button>(dodaj, "btnSave").PerformClick();
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                var zapis = CommonInfo.OpenSQLDataTable($"SELECT P.Dokument, P.Kontrahent, V.NrKSeF, V.ID_Deklaracji FROM tblRejestrP P JOIN tblRejestrVAT V ON V.ID_RejestrP = P.ID WHERE P.Dokument = 'FV/KSEF/1'").Rows;
+                Assert.Equal(1, zapis.Count);
+                Assert.Equal(idKl, Convert.ToInt32(zapis[0]["Kontrahent"]));
+                Assert.Equal(nrKSeF, zapis[0]["NrKSeF"]);
+                Assert.Equal(Pole<int>(dodaj, "_ID_Deklaracji"), Convert.ToInt32(zapis[0]["ID_Deklaracji"]));
             }
             finally
             {

@@ -126,24 +126,41 @@ namespace Suite.Tests
             Assert.Equal(3m, f.PodajIlosc);
         }
 
+        [Fact]
+        public void OnScreenKeyboard_OpensOnADoubleClickOfTheCodeAndTypesIntoIt()
+        {
+            using var main = MainWithMask("<KK13>");
+            typeof(F_Main).GetProperty("UseOnScreenKbd").SetValue(main, true);
+            using var f = new F_StworzEtykiete();
+            typeof(F_StworzEtykiete).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, main);
+            f.Show();
+            var kod = Pole<TextBox>(f, "tbKod");
+            kod.Text = string.Empty;
+            typeof(F_StworzEtykiete).GetMethod("tbKod_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { kod, null });
+            var kbd = CommonInfo.FindFormOpen<F_Keyboard>();
+            Assert.NotNull(kbd);
+            foreach (var key in new[] { "5", "9", "Shift", "a", "←", "0" })
+                kbd.Controls.OfType<Button>().Single(b => b.Text == key).PerformClick();
+            Assert.Equal("590", kod.Text);
+            kbd.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            Assert.Null(CommonInfo.FindFormOpen<F_Keyboard>());
+        }
+
         static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
-        [Fact]
-        public void ProductLabel_FindsTheProductByEanAndSendsTheFilledTemplateToThePrinter()
+        /// <summary>The label screen with the product ETK-1 found by its EAN and the template Paleta chosen.</summary>
+        static F_StworzEtykiete EtykietaTowaru(F_Main main)
         {
             CommonInfo.ModuleName = "PELSAVIK";
-            var printers = Path.Combine(Path.GetTempPath(), "pelsavik-labels");
-            if (Directory.Exists(printers)) Directory.Delete(printers, true);
-            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKartOp WHERE Indeks='ETK-1'");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, KodKreskowy, OpZb_IloscNaWarstwie, OpZb_IloscWarstwNaPal, DniWaznosciTowaru) " +
                                           "VALUES (1, 'ETK-1', 'Mleko 2%', 'szt', '5901234123457', 12, 4, 10)");
+            foreach (var prn in Directory.GetFiles(CommonInfo.GetFilesPath("Wydruki", "PELSAVIK", "Etykiety"), "*.prn")) File.Delete(prn);
             File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "PELSAVIK", "Etykiety"), "Paleta.epl"),
                 "N\nA10,10,0,3,1,1,N,\"<Nazwa>\"\nB10,50,0,E30,2,4,60,B,\"<KodKreskowy>\"\nA10,130,0,2,1,1,N,\"<IloscNaPal> <NrPartii>\"\nP1\n");
 
-            using var main = MainWithMask("<KK13>");
-            using var f = new F_StworzEtykiete();
+            var f = new F_StworzEtykiete();
             typeof(F_StworzEtykiete).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, main);
             f.Show();
             Application.DoEvents();
@@ -151,6 +168,18 @@ namespace Suite.Tests
             typeof(F_StworzEtykiete).GetMethod("SearchIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
             Assert.Equal("ETK-1", Pole<TextBox>(f, "tbKod").Text);
             Pole<ComboBox>(f, "cbLabels").Text = "Paleta";
+            return f;
+        }
+
+        [Fact]
+        public void ProductLabel_FindsTheProductByEanAndSendsTheFilledTemplateToThePrinter()
+        {
+            var printers = Path.Combine(Path.GetTempPath(), "pelsavik-labels");
+            if (Directory.Exists(printers)) Directory.Delete(printers, true);
+            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
+
+            using var main = MainWithMask("<KK13>");
+            using var f = EtykietaTowaru(main);
             // The printer list holds the installed printers (none here): one is added as if it were installed.
             var printer = Pole<ComboBox>(f, "cbPrinters");
             printer.SelectedIndex = printer.Items.Add("Zebra test");
@@ -164,9 +193,37 @@ namespace Suite.Tests
             Assert.Contains("\"000048 00000077\"", text);
         }
 
+        [Fact]
+        public void ProductLabel_WithNoPrinterPrintsNothingAndToFileWritesAPrnFileACopy()
+        {
+            var boxes = new List<string>();
+            using var timer = Odpowiadaj(boxes);
+            using var main = MainWithMask("<KK13>");
+            using var f = EtykietaTowaru(main);
+            var printer = Pole<ComboBox>(f, "cbPrinters");
+            printer.SelectedIndex = -1;
+            printer.Text = string.Empty;
+            var nrPalety = Pole<TextBox>(f, "tbNrPalety");
+            nrPalety.Text = "5";
+            var print = typeof(F_StworzEtykiete).GetMethod("PrintIt", BindingFlags.NonPublic | BindingFlags.Instance);
+            print.Invoke(f, new object[] { false });
+            Assert.Equal(new[] { "Nie wybrano drukarki do wydruku etykiety" }, boxes);
+            Assert.Equal("5", nrPalety.Text);
 
-        /// <summary>Answers every modal box with OK, keeping its text, until disposed.</summary>
-        static System.Windows.Forms.Timer Odpowiadaj(List<string> boxes)
+            // "Do pliku", two copies: Paleta.prn and Paleta1.prn beside the template, and the pallet number goes on by one.
+            printer.SelectedIndex = printer.Items.Add("Zebra test");
+            Pole<CheckBox>(f, "chbDoPliku").Checked = true;
+            Pole<NumericUpDown>(f, "nudIleKopii").Value = 2;
+            print.Invoke(f, new object[] { false });
+            var dir = CommonInfo.GetFilesPath("Wydruki", "PELSAVIK", "Etykiety");
+            Assert.Equal(new[] { "Paleta.prn", "Paleta1.prn" }, Directory.GetFiles(dir, "*.prn").Select(Path.GetFileName).OrderBy(x => x));
+            Assert.Contains("\"Mleko 2%\"", File.ReadAllText(Path.Combine(dir, "Paleta1.prn")));
+            Assert.Equal("Wydrukowano do pliku: " + Path.Combine(dir, "Paleta1.prn"), boxes.Last());
+            Assert.Equal("6", nrPalety.Text);
+        }
+
+        /// <summary>Answers every modal box with OK, keeping its text, until disposed (zanimOK: what the user does before OK).</summary>
+        static System.Windows.Forms.Timer Odpowiadaj(List<string> boxes, Action zanimOK = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -177,6 +234,7 @@ namespace Suite.Tests
                 foreach (var box in otwarte.Where(b => b.Visible && b.Modal && !b.InvokeRequired))
                 {
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    zanimOK?.Invoke();
                     box.DialogResult = DialogResult.OK;
                 }
             };
@@ -219,6 +277,37 @@ namespace Suite.Tests
             typeof(F_Main).GetMethod("LoadSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             Assert.Equal("(01)<KO13>", main.GetMaskaKodu);
             Assert.Equal("5901234567890", main.DecodeIt("(01)5901234567890").KodKreskowyOpZb);
+        }
+
+        [Fact]
+        public void Settings_MailTabSavesTheSmtpServerAndAccountThatShowAgainOnTheNextOpening()
+        {
+            CommonInfo.ModuleName = "PELSAVIK";
+            void Poczta(F_Parametry p)
+            {
+                Pole<TabControl>(p, "tabCtrl").SelectedTab = Pole<TabPage>(p, "tabMailing");
+                Application.DoEvents();
+            }
+            var (f, boxes) = Ustawienia("700", "<KK13>", p =>
+            {
+                Poczta(p);
+                Pole<Control>(p, "tbEMail").Text = "magazyn@example.com";
+                Pole<Control>(p, "tbSMTPSerwer").Text = "localhost";
+                Pole<Control>(p, "tbSMTPPort").Text = "2525";
+                Pole<CheckBox>(p, "chbReqAuth").Checked = true;
+                Pole<Control>(p, "tbSMTPAccount").Text = "magazyn";
+                Pole<Control>(p, "tbSMTPPassword").Text = "tajne";
+            });
+            using (f)
+                Assert.True(f.DialogResult == DialogResult.OK, string.Join(" | ", boxes));
+            Assert.Equal("2525", FormSettingStore.GetSysVarsText("PELSAVIK", "Mailing", "SMTPPort", CommonInfo.ConnectionString, string.Empty));
+
+            using var g = new F_Parametry();
+            g.Show();
+            Application.DoEvents();
+            Poczta(g);
+            Assert.Equal("magazyn@example.com|localhost|2525|True|magazyn|tajne", string.Join("|", Pole<Control>(g, "tbEMail").Text, Pole<Control>(g, "tbSMTPSerwer").Text,
+                Pole<Control>(g, "tbSMTPPort").Text, Pole<CheckBox>(g, "chbReqAuth").Checked, Pole<Control>(g, "tbSMTPAccount").Text, Pole<Control>(g, "tbSMTPPassword").Text));
         }
 
         [Fact]
@@ -284,6 +373,44 @@ namespace Suite.Tests
             {
                 waga.Kill();
                 ustawienia.SetGlobalAppSettingValue("UseScale", "N");
+                ustawienia.SetGlobalAppSettingValue("ScalePort", string.Empty);
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
+        public void Scale_DifferenceWeighingTakesTheSecondWeightOffTheFirst()
+        {
+            string plik = Path.GetTempFileName();
+            File.WriteAllText(plik, "1.250");
+            var ustawienia = new FormSettingStore();
+            using var waga = Waga(plik);
+            try
+            {
+                // Settings, Lokalne tab: the scale on WAGA with "ważenie różnicowe" ticked, then Zapisz.
+                var (f, boxes) = Ustawienia("700", "<KK13>", p =>
+                {
+                    Pole<ComboBox>(p, "cbCOMPortsScale").Text = "WAGA";
+                    Pole<CheckBox>(p, "chbUzyjWagi").Checked = true;
+                    Pole<CheckBox>(p, "chbWagaRozn").Checked = true;
+                });
+                using (f)
+                    Assert.True(f.DialogResult == DialogResult.OK, string.Join(" | ", boxes));
+
+                // 1.250 kg weighed; at the prompt the goods are taken off and the container (0.200 kg) put back, then OK.
+                var pytania = new List<string>();
+                using var timer = Odpowiadaj(pytania, () => File.WriteAllText(plik, "0.200"));
+                using var q = new F_PodajIlosc(0m, -1m, 3, false, false, true);
+                q.Show();
+                Pole<Button>(q, "btnWeight").PerformClick();
+                Assert.Equal("Połóż ponownie pojemnik po odmierzeniu towaru i naciśnij OK", Assert.Single(pytania));
+                Assert.Equal(1.050m, q.PodajIlosc);
+            }
+            finally
+            {
+                waga.Kill();
+                ustawienia.SetGlobalAppSettingValue("UseScale", "N");
+                ustawienia.SetGlobalAppSettingValue("UseDiffWeight", "N");
                 ustawienia.SetGlobalAppSettingValue("ScalePort", string.Empty);
                 File.Delete(plik);
             }
@@ -359,18 +486,21 @@ namespace Suite.Tests
             typeof(F_KonwertujEtykiete).GetMethod("DecodeLabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
             Pole<TextBox>(f, "tbNrZam").Text = "501";
             typeof(F_KonwertujEtykiete).GetMethod("PrepareData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            // Two pallets of the line: one label each, numbered on from the last one.
+            Pole<TextBox>(f, "tbIloscPalet").Text = "2";
             var printer = Pole<ComboBox>(f, "cbPrinters");
             printer.SelectedIndex = printer.Items.Add("Zebra test");
             typeof(F_KonwertujEtykiete).GetMethod("PrintLabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false, false });
             timer.Stop();
 
             var job = Directory.GetFiles(Path.Combine(printers, "Zebra test"), "*.prn");
-            Assert.True(job.Length == 1, string.Join(" | ", boxes));
-            var text = File.ReadAllText(job[0]);
+            Assert.True(job.Length == 2, string.Join(" | ", boxes));
+            var text = string.Concat(job.Select(File.ReadAllText));
             Assert.Contains("\"Odbiorca Sp. z o.o.\"", text);
             Assert.Contains("\"00059012341200000425\"", text);
+            Assert.Contains("\"00059012341200000432\"", text);
             Assert.Contains("\"SSCC-1 060\"", text);
-            Assert.Equal(42, FormSettingStore.GetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", CommonInfo.ConnectionString, 0));
+            Assert.Equal(43, FormSettingStore.GetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", CommonInfo.ConnectionString, 0));
         }
     }
 }

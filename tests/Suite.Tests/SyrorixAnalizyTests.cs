@@ -208,6 +208,60 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Receivables_TheBatchsPaymentsAreLinkedToTheInvoiceAndTheListOpensTheCustomersCard()
+        {
+            // FV/1 of customer 7 (201 Wn 123); the open batch pays 100 of it with the customer but no invoice number and 23 with
+            // the number but no customer: "Połączyć w należnościach" (fk_NalZob_PP, as the imports run it) fills in the other.
+            var pk1 = Books(("201", 0, 100m, "FV/1"), ("201", 0, 23m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktDowodyKsSzcz SET Faktura=NULL WHERE lp=1 AND UID_fktDowodyKs='{pk1}'; UPDATE fktDowodyKsSzcz SET IDKontrahenta=NULL WHERE lp=2 AND UID_fktDowodyKs='{pk1}'");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Rozrachunki=1 WHERE Konto='201'; DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7')");
+            CommonInfo.ExecuteNonQuerySQL($"EXEC fk_NalZob_PP '{pk1}'");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_NalZob("2026", 1);
+            try
+            {
+                f.Show();
+                var bs = Field<BindingSource>(f, "bs");
+                bs.Position = bs.Find("IDOdbiorcy", 7);
+                typeof(F_NalZob).GetMethod("Karta", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+                Application.DoEvents();
+                var karta = Application.OpenForms.OfType<F_NalZob_Kontr>().Single();
+                Assert.Equal("FV/1 FV/1 FV/1", string.Join(" ", Field<DataTable>(karta, "dt").Rows.Cast<DataRow>().Select(r => r["Faktura"] as string)));
+                Assert.Empty(boxes);
+            }
+            finally
+            {
+                foreach (var k in Application.OpenForms.OfType<F_NalZob_Kontr>().ToList()) k.Close();
+                f.Close();
+            }
+            using var otwarte = new F_NalZob_Kontr(1, "2026", 7, 3, false, "", "", false);
+            otwarte.LoadData(0, Guid.Empty);
+            Assert.Empty(Field<DataTable>(otwarte, "dt").Rows);
+        }
+
+        [Fact]
+        public void RegisterCheck_ListsTheVatGroupsByRegisterKindAndADoubleClickLeavesOneOutOfTheCheck()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 2)");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_ZgodnRej();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var grupa = Field<DataTable>(f, "dt2").Rows.Cast<DataRow>().Single();
+                Assert.Equal(("Zakup", "23 - Zakup 23%", false), ((string)grupa["Typ"], (string)grupa["Nazwa"], Convert.ToBoolean(grupa["BezKontroli"])));
+                Invoke(f, "dgMain2_DoubleClick");
+                Assert.True(Convert.ToBoolean(Field<DataTable>(f, "dt2").Rows[0]["BezKontroli"]));
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void AccountSettlements_OnlyUnsettledShowsTheOpenInvoiceAndAnApprovedEntryIsMarked()
         {
             Books(("201", 1, 50m, "FV/2"), ("201", 0, 123m, "FV/1"));

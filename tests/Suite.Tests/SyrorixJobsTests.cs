@@ -175,5 +175,26 @@ namespace Suite.Tests
             Assert.Equal("201 0 100,130 1 100,402 1 20,130 0 20", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.##}")));
             Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => r["UID_fktPlanKont"] == DBNull.Value);
         }
+
+        [Fact]
+        public void VatGroups_AreListedUnderTheChosenRegisterKindAndThePurchaseListHoldsThePurchaseKindsOnly()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 2), ('S', 'Sprzedaż 23%', 1)");
+            var f = new TorsaTec.F_GrupyVAT(false);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var rodzaje = Field<ComboBox>(f, "cbTypRej");
+                Assert.Equal(9, rodzaje.Items.Count);
+                rodzaje.SelectedIndex = 1;
+                Assert.Equal("Zakup", rodzaje.Text);
+                Invoke(f, "btnRefresh_Click");
+                Assert.Equal("23", Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single()["GVat"]);
+            }
+            finally { f.Close(); }
+            using var zakupy = new TorsaTec.F_GrupyVAT(true);
+            Assert.Equal(new[] { 2, 3, 4, 7 }, Field<DataTable>(zakupy, "dtTypR").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Typ"])));
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace Suite.Tests
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != dialog && answered.Add(f)).ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != dialog && !Driven.Contains(f.GetType()) && answered.Add(f)).ToList())
                 {
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
                     box.DialogResult = DialogResult.OK;
@@ -83,6 +83,9 @@ namespace Suite.Tests
             Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), "the dialog did not finish");
             return boxes;
         }
+
+        /// <summary>The forms a test drives itself, which Run doesn't answer.</summary>
+        static readonly HashSet<Type> Driven = new HashSet<Type>();
 
         static Control Find(Form f, string name) => f.Controls.Find(name, true).Single();
 
@@ -120,6 +123,205 @@ namespace Suite.Tests
             }
             if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202512'")) == 0)
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202512', '20251201', '20251231')");
+        }
+
+        /// <summary>
+        /// Unit 1's entries: cash (100) 300.50 debit and 100.00 credit, sales (700) 200.50 credit in January 2026, cash 40.00
+        /// debit in December 2025; the balance sheet's construction for the fiscal year 202601: Lp 1 the balance of 100, Lp 2 the
+        /// sum of row 1.
+        /// </summary>
+        static void Statement()
+        {
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM fksSprFinW; DELETE FROM fksSprFinU; DELETE FROM fksSprFin; DELETE FROM fkrZest_k; DELETE FROM fkrZest_w;
+                DELETE FROM fkrZest; DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs");
+            foreach (var (data, konto, strona, kwota) in new[] { ("20260115", "100", 1, "300.50"), ("20260115", "100", 0, "100"), ("20260115", "700", 0, "200.50"), ("20251210", "100", 1, "40") })
+            {
+                Guid uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, DataKs) VALUES ('{uid}', '{Guid.NewGuid()}', 1, '{data}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota) VALUES ('{uid}', '{konto}', {strona}, {kwota})");
+            }
+            Guid aktywa = Guid.NewGuid(), suma = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest (UID, JK, Zestawienie, RokObr, Lp, Poziom, Nazwa) VALUES ('{aktywa}', 1, 1, '202601', 1, 0, 'Aktywa')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest_k (UID_fkrZest, Konto, Typ, Znak, Dotyczy) VALUES ('{aktywa}', '100', 'S', '+', 0)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest (UID, JK, Zestawienie, RokObr, Lp, Poziom, Nazwa) VALUES ('{suma}', 1, 1, '202601', 2, 1, 'Suma bilansowa')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest_w (UID_fkrZest, Znak, Wiersz) VALUES ('{suma}', '+', 1)");
+        }
+
+        [Fact]
+        public void Statement_TheBalanceSheetIsCountedFromTheEntriesAndTheXmlCarriesTheStatementsAmounts()
+        {
+            Statement();
+            using var f = new F_SprawozdaniaXML(1, "202601");
+            string xml = null;
+            // SYRORIX's own report window (each program has an FRPrintingForm.F_PrintFR of its own).
+            var okno = typeof(F_SprawozdaniaXML).Assembly.GetType("FRPrintingForm.F_PrintFR");
+            Driven.Add(okno);
+            var sf = new Func<Form, TabControl>(x => (TabControl)Find(x, "SF"));
+            List<string> boxes;
+            try
+            {
+                boxes = Run(f, x =>
+                {
+                    if (!x.Visible)
+                        return false;
+                    sf(x).SelectedTab = (TabPage)Find(x, "tabBilans");
+                    return Click(x, "Nalicz1");
+                }, x =>
+                {
+                    sf(x).SelectedTab = (TabPage)Find(x, "tabPodatek");
+                    var dg = (DataGridView)Find(x, "dgPodatek");
+                    ((DataRowView)dg.Rows[0].DataBoundItem)["KA0"] = 1234.5m;
+                    sf(x).SelectedTab = (TabPage)Find(x, "tabWprowadzenie");
+                    Click(x, "btnSaveW");
+                    return Click(x, "btnPrint");
+                }, x =>
+                {
+                    // The print hands the statement's XML to the report window.
+                    var druk = Application.OpenForms.Cast<Form>().SingleOrDefault(o => o.GetType() == okno);
+                    if (druk == null)
+                        return false;
+                    xml = (string)okno.GetProperty("CurrXMLstring").GetValue(druk);
+                    druk.Close();
+                    return Click(x, "btnClose");
+                });
+            }
+            finally
+            {
+                Driven.Clear();
+            }
+
+            Assert.Empty(boxes);
+            var w = CommonInfo.OpenSQLDataTable("SELECT Lp, KwotaA, KwotaB FROM fksSprFinW WHERE Zestawienie=1 ORDER BY Lp");
+            // Cash at the end of January: 40 + 300.50 - 100; a year earlier (to 31.12.2025): 40. Lp 2 sums row 1.
+            Assert.Equal(new[] { (240.50m, 40m), (240.50m, 40m) }, w.Rows.Cast<DataRow>().Select(r => ((decimal)r["KwotaA"], (decimal)r["KwotaB"])));
+            var doc = XDocument.Parse(xml);
+            Assert.Equal("2026-01-31", doc.Descendants().First(e => e.Name.LocalName == "OkresDo").Value);
+            var pid1 = doc.Descendants().Single(e => e.Name.LocalName == "P_ID_1");
+            Assert.Equal("1234.50", pid1.Elements().Single(e => e.Name.LocalName == "RB").Value);
+        }
+
+        /// <summary>
+        /// Controlling report 1000 of unit 1 for the fiscal year 202601: line 1 the costs of the period (401), line 2 twice line
+        /// 1 plus the debit balance of 401-01 from the opening; an opening batch (401-01 1000.00 debit) and one of 202601
+        /// (401-01 300.00 debit, 401-02 50.00 credit).
+        /// </summary>
+        static void Controlling()
+        {
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM fkrZest_p; DELETE FROM fkrZest_Nazwa; DELETE FROM fkrZest; DELETE FROM fktDowodyKsSzcz;
+                DELETE FROM fktDowodyKs; DELETE FROM fktPaczki");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fkrZest_Nazwa (JK, Zestawienie, Nazwa) VALUES (1, 1000, 'Koszty')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fkrZest (JK, Zestawienie, RokObr, Lp, Nazwa, Algorytm) VALUES (1, 1000, '202601', 1, 'Koszty okresu', 'WnO(401*)-MaO(401*)')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fkrZest (JK, Zestawienie, RokObr, Lp, Nazwa, Algorytm) VALUES (1, 1000, '202601', 2, 'Razem', 'W(1)*2 + SaldoWn(401-01)')");
+            foreach (var (nr, bo, konto, strona, kwota) in new[] { (1, 1, "401-01", 1, "1000"), (2, 0, "401-01", 1, "300"), (2, 0, "401-02", 0, "50") })
+            {
+                Guid paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, BO) VALUES ('{paczka}', {nr}, 1, '202601', {bo})");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK) VALUES ('{dowod}', '{paczka}', 1)");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota) VALUES ('{dowod}', '{konto}', {strona}, {kwota})");
+            }
+        }
+
+        [Fact]
+        public void Controlling_ThePeriodIsCountedByTheLinesAlgorithmsAndShownAgainstThePlan()
+        {
+            Controlling();
+            using (var n = new F_ContrW_Nalicz(1000, "202601", 1))
+                Assert.Empty(Run(n, x => Click(x, "BNalicz")));
+
+            string rokObr = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            try
+            {
+                using var f = new F_ContrW();
+                var wartosci = new List<decimal>();
+                var boxes = Run(f, x =>
+                {
+                    var dg = (DataGridView)Find(x, "dgMain");
+                    if (dg.Rows.Count < 2)
+                        return false;
+                    wartosci.AddRange(dg.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(((DataRowView)r.DataBoundItem)["W1"])));
+                    return Click(x, "btnExit");
+                });
+
+                Assert.Empty(boxes);
+                // Line 1: 300 - 50 of the period; line 2: twice line 1 and the balance of 401-01 with the opening, 1000 + 300.
+                Assert.Equal(new[] { 250m, 1800m }, wartosci);
+            }
+            finally
+            {
+                CommonInfo.CurrentStringContext2 = rokObr;
+            }
+        }
+
+        [Fact]
+        public void ControllingDefinition_ANewLineIsStoredAndTheLevelsOfTheLinesReadingOthersAreSetOnClosing()
+        {
+            Controlling();
+            string rokObr = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            Driven.Add(typeof(F_ContrA_AddA));
+            using var drive = new System.Windows.Forms.Timer { Interval = 100 };
+            drive.Tick += (s, e) =>
+            {
+                var a = Application.OpenForms.OfType<F_ContrA_AddA>().FirstOrDefault(x => x.Visible);
+                if (a == null)
+                    return;
+                drive.Stop();
+                Find(a, "tbNazwa").Text = "Udział";
+                Find(a, "tbAlg").Text = "W(1)*100/W(2)";
+                if (!Click(a, "btnSave") || a.Visible)
+                    a.Close();
+            };
+            try
+            {
+                using var f = new F_ContrA();
+                var boxes = Run(f, x =>
+                {
+                    if (((DataGridView)Find(x, "dgMain")).Rows.Count == 0)
+                        return false;
+                    ((TabControl)Find(x, "tC1")).SelectedTab = (TabPage)Find(x, "tpW");
+                    drive.Start();
+                    x.Controls.Find("tpW", true).Single().Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
+                        .Single(i => i.Name == "btnAddW").PerformClick();
+                    return true;
+                }, x =>
+                {
+                    x.Close();
+                    return true;
+                });
+
+                Assert.Empty(boxes);
+                var linie = CommonInfo.OpenSQLDataTable("SELECT Lp, Nazwa, Algorytm, Poziom FROM fkrZest WHERE Zestawienie=1000 ORDER BY Lp").Rows.Cast<DataRow>()
+                    .Select(r => (Convert.ToInt32(r["Lp"]), (string)r["Nazwa"], Convert.ToInt32(r["Poziom"]))).ToList();
+                // Line 3 reads lines 1 and 2, line 2 reads line 1.
+                Assert.Equal(new[] { (1, "Koszty okresu", 0), (2, "Razem", 1), (3, "Udział", 2) }, linie);
+            }
+            finally
+            {
+                Driven.Clear();
+                CommonInfo.CurrentStringContext2 = rokObr;
+            }
+        }
+
+        [Fact]
+        public void ControllingPlan_ThePlanOfAPeriodIsStoredForTheLine()
+        {
+            Controlling();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fkrZest_p (UID_fkrZest) SELECT UID FROM fkrZest WHERE Zestawienie=1000 AND Lp=1");
+            Guid uid = (Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT p.UID FROM fkrZest_p p INNER JOIN fkrZest z ON z.UID=p.UID_fkrZest WHERE z.Lp=1");
+            using var f = new F_ContrP_Edit(uid, "202601");
+            var boxes = Run(f, x =>
+            {
+                if (!x.Visible)
+                    return false;
+                Find(x, "tbPlan1").Text = "500";
+                Find(x, "tbKorekta1").Text = "-20";
+                return Click(x, "btnSave");
+            }, x => !x.Visible || Click(x, "btnExit"));
+
+            Assert.Empty(boxes);
+            var p = CommonInfo.OpenSQLDataTable($"SELECT P1, K1, Uzytkownik FROM fkrZest_p WHERE UID='{uid}'").Rows[0];
+            Assert.Equal((500m, -20m, "admin"), (Convert.ToDecimal(p["P1"]), Convert.ToDecimal(p["K1"]), (string)p["Uzytkownik"]));
         }
 
         [Fact]
@@ -539,6 +741,41 @@ namespace Suite.Tests
             Assert.Contains(boxes, b => b.Contains("Brak algorytmu VAT-7"));
             Assert.Equal(0, Declarations());
             Assert.Equal(-1, f.CurrID);
+        }
+
+        [Fact]
+        public void Vat7_TheReturnIsCountedFromTheRegistersByTheAlgorithmWithTheTaxCarriedForward()
+        {
+            Registers(algorithm: false);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksUrzedyWykaz WHERE ID=91; INSERT INTO fksUrzedyWykaz (ID, KodU, Nazwa) VALUES (91, '1471', 'US Test')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET UrzSkarbowyID=91, NIP='111-222-33-44', NazwaFirmy='Firma', OsobaFizyczna=0 WHERE JK=1");
+            // Sales at 23% (register 1) into P19/P20, purchases (register 2) into P42/P43, the tax carried from the last period into
+            // P39, the input tax (lines 2 and 3) into P48, the tax due (1 - 4) into P51 and the surplus (4 - 1) into P53.
+            foreach (var (lp, k, v, typ, rejestry, suma, zp, dodatnia) in new[] { (1, "19", "20", 0, "'1'", "NULL", 0, 0), (2, "42", "43", 0, "'2'", "NULL", 0, 0),
+                (3, "NULL", "39", 2, "NULL", "NULL", 1, 0), (4, "NULL", "48", 2, "NULL", "'+2+3'", 0, 0), (5, "NULL", "51", 2, "NULL", "'+1-4'", 0, 1), (6, "NULL", "53", 2, "NULL", "'+4-1'", 0, 1) })
+                CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, K, V, Typ, Rejestry, Suma, ZP, Dodatnia)
+                    VALUES (1, '7', 20, {lp}, {k}, {v}, {typ}, {rejestry}, {suma}, {zp}, {dodatnia})");
+            using var f = new F_Vat7_Add(1);
+            var boxes = Run(f, x =>
+            {
+                if (!x.Visible)
+                    return false;
+                Find(x, "tbRok").Text = "2026";
+                Find(x, "tbMies").Text = "1";
+                ((ComboBox)Find(x, "cbOkrOd")).SelectedValue = "202601";
+                ((ComboBox)Find(x, "cbOkrDo")).SelectedValue = "202601";
+                Find(x, "tbKwota").Text = "10";
+                return Click(x, "btnSave");
+            }, x => x.DialogResult == DialogResult.OK || Click(x, "btnExit"));
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM tblDeklaracje").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("VAT-7", "26M01"), ((string)row["Typ"], (string)row["Okres"]));
+            var poz = XDocument.Parse((string)row["Zawartosc"]).Descendants().Single(e => e.Name.LocalName == "PozycjeSzczegolowe").Elements()
+                .ToDictionary(e => e.Name.LocalName, e => e.Value);
+            Assert.Equal(("100", "23", "200", "46", "10", "56", "33"), (poz["P_19"], poz["P_20"], poz["P_42"], poz["P_43"], poz["P_39"], poz["P_48"], poz["P_53"]));
+            Assert.False(poz.ContainsKey("P_51"));
         }
 
         [Fact]

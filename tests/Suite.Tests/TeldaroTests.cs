@@ -28,6 +28,8 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwNaliczenia WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwStawki WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwDzierzawy WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwUzytkownicy WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stw_slUzytkownicy WHERE JK={JK}");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwOstTransFK WHERE JK={JK}");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stw_slSKk WHERE SK IN (SELECT SK FROM stw_slSK WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stw_slSK WHERE JK={JK}");
@@ -198,8 +200,8 @@ namespace Suite.Tests
             Assert.Equal(new[] { 24.00m, 48.00m, 48.00m }, Umorzenie(uid));
         }
 
-        /// <summary>Runs the action answering every message box that comes up (No where it asks); gives their texts.</summary>
-        static List<string> Answering(Action action)
+        /// <summary>Runs the action answering every message box that comes up (No, unless another answer is given); gives their texts.</summary>
+        static List<string> Answering(Action action, DialogResult answer = DialogResult.No)
         {
             var boxes = new List<string>();
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -208,7 +210,7 @@ namespace Suite.Tests
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible).ToList())
                 {
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
-                    box.DialogResult = DialogResult.No;
+                    box.DialogResult = answer;
                 }
             };
             timer.Start();
@@ -526,6 +528,220 @@ namespace Suite.Tests
             var boxes = new List<string>();
             var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "mnuZestawienia_KartA_Click", main, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "teldaro_karty.pdf"), boxes);
             Assert.Contains("Ploter", text);
+        }
+
+        static void ClosePrints()
+        {
+            foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+        }
+
+        [Fact]
+        public void DisposalDocumentTakesTheCardOutOfTheRegisterFromItsDate()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            // A disposal method added in its dictionary, as the menu's window adds it.
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slSR WHERE SR='T15'");
+            using (var sr = new F_SR())
+            using (var okno = sr.OknoEdycji(null))
+            {
+                okno["SR"].Text = "T15";
+                okno["Nazwa"].Text = "Sprzedaż";
+                Assert.True(okno.Zapisz());
+            }
+            using (var f = new F_Dok_Roz(Guid.Empty, uid, true, false))
+            {
+                f.Show();
+                // A new document is dated today.
+                Assert.Equal(DateTime.Today, Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWystawienia").Value);
+                Field<ComboBox>(f, "cbSR").SelectedValue = "T15";
+                // April is not run yet: the document is refused.
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataRozchodu").Value = new DateTime(2025, 4, 10);
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, Answering(() => Call(f, "SaveData")));
+                Assert.Empty(CommonInfo.OpenSQLDataTable($"select UID from stwDokumenty WHERE UID_stwKartoteka='{uid}'").Rows);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataRozchodu").Value = new DateTime(2025, 3, 10);
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+                ClosePrints();
+            }
+            var k = CommonInfo.OpenSQLDataTable($"select DataRozchodu, SR from stwKartoteka WHERE UID='{uid}'").Rows[0];
+            Assert.Equal(new DateTime(2025, 3, 10), (DateTime)k["DataRozchodu"]);
+            Assert.Equal("T15", k["SR"]);
+            Assert.Equal("R", CommonInfo.ReturnSingleValueFromSQL($"select TypOperacji from stwDokumenty WHERE UID_stwKartoteka='{uid}'"));
+            // Nothing more is depreciated after the month of disposal.
+            Run(2025, 5);
+            Assert.Equal(new[] { 24.00m, 24.00m }, Umorzenie(uid));
+        }
+
+        [Fact]
+        public void ModernisationRaisesTheValueDepreciatedFromTheNextMonth()
+        {
+            // The document form reads back the amounts it shows, grouped as the program's Polish settings group them.
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            try
+            {
+                var uid = Card(1200, 24);
+                Run(2025, 3);
+                using (var f = new F_Dok_Roz1(Guid.Empty, uid, 'M', false, false))
+                {
+                    f.Show();
+                    Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataRozchodu").Value = new DateTime(2025, 3, 5);
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw").Text = "600";
+                    Assert.Empty(Answering(() => Call(f, "SaveData")));
+                    ClosePrints();
+                }
+                var d = CommonInfo.OpenSQLDataTable($"select TypOperacji, Zinw from stwDokumenty WHERE UID_stwKartoteka='{uid}'").Rows[0];
+                Assert.Equal("M", d["TypOperacji"]);
+                Assert.Equal(600m, d["Zinw"]);
+                // From April 24% a year of 1800.
+                Run(2025, 4);
+                Assert.Equal(new[] { 24.00m, 24.00m, 36.00m }, Umorzenie(uid));
+                // A partial disposal may take no more than the 1800 the card now stands at.
+                foreach (var (wart, boxes) in new[] { ("-2000", 1), ("-300", 0) })
+                    using (var f = new F_Dok_Roz1(Guid.Empty, uid, 'C', false, false))
+                    {
+                        f.Show();
+                        Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataRozchodu").Value = new DateTime(2025, 4, 30);
+                        Assert.Equal("1 800,00", Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInwA").Text.Trim());
+                        Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw").Text = wart;
+                        Assert.Equal(boxes, Answering(() => Call(f, "SaveData")).Count);
+                        ClosePrints();
+                    }
+                Assert.Equal(-300m, CommonInfo.ReturnSingleValueFromSQL($"select Zinw from stwDokumenty WHERE UID_stwKartoteka='{uid}' AND TypOperacji='C'"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void PlaceChangeDocumentMovesTheCardToAUserOfTheDictionary()
+        {
+            var uid = Card(1200, 24);
+            foreach (var (uz, nazwa) in new[] { ("H1", "Hala 1"), ("B2", "Biuro 2") })
+                using (var f = new F_UZ_Add(string.Empty))
+                {
+                    f.Show();
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbSP").Text = uz;
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNazwa").Text = nazwa;
+                    Assert.Empty(Answering(() => Call(f, "SaveData")));
+                }
+            Form ZmM(DateTime data, string uz, out List<string> boxes)
+            {
+                var f = new F_Dok_ZmM(Guid.Empty, uid, false);
+                f.Show();
+                Assert.Equal(DateTime.Today, Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWystawienia").Value);
+                Field<ComboBox>(f, "cbUZ").SelectedValue = uz;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataUz").Value = data;
+                boxes = Answering(() => Call(f, "SaveData"));
+                ClosePrints();
+                return f;
+            }
+            using (ZmM(new DateTime(2025, 1, 15), "H1", out var b)) Assert.Empty(b);
+            using (ZmM(new DateTime(2025, 2, 1), "B2", out var b)) Assert.Empty(b);
+            // A second change on the same day is refused.
+            using (var f3 = ZmM(new DateTime(2025, 2, 1), "H1", out var b))
+                Assert.Equal("Tak data zmiany miejsca użytkowania już jest ???", Field<ErrorProvider>(f3, "errorProv").GetError(Field<gnCommonControls.gnDateTimePicker>(f3, "dtpDataUz")));
+            var rows = CommonInfo.OpenSQLDataTable($"select Uz from stwUzytkownicy WHERE UID_stwKartoteka='{uid}' ORDER BY DataUz").Rows.Cast<DataRow>().Select(r => (string)r[0]);
+            Assert.Equal(new[] { "H1", "B2" }, rows);
+        }
+
+        [Fact]
+        public void CostCardSumsTheMonthsRunOnTheSchemesAccounts()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSK (JK, Nazwa) VALUES ({JK}, 'Maszyny')");
+            var sk = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(SK) FROM stw_slSK WHERE JK={JK}"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwKartoteka SET SK={sk} WHERE UID='{uid}'");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSKk (SK, Lp, Konto, Strona, Alg, Tresc, tOE) VALUES ({sk}, 1, '401', 'Wn', 'A', 'Amortyzacja', 0), ({sk}, 2, '071', 'Ma', 'U', 'Umorzenie', 0)");
+            using var f = new F_KartKosztow();
+            Assert.Empty(Answering(() => { f.Show(); Application.DoEvents(); }));
+            var rows = Field<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).ToDictionary(r => (string)r["Konto"]);
+            Assert.Equal(new[] { "071", "401" }, rows.Keys.OrderBy(x => x));
+            Assert.Equal(24.00m, rows["401"]["A2"]);
+            Assert.Equal(48.00m, rows["401"]["AA"]);
+            f.Close();
+        }
+
+        [Fact]
+        public void SchemeCopyTakesAllItsLinesUnderTheNewName()
+        {
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSK (JK, Nazwa) VALUES ({JK}, 'Maszyny')");
+            var sk = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(SK) FROM stw_slSK WHERE JK={JK}"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSKk (SK, Lp, Konto, Strona, Alg, Wsk, TylkoG, tOE) VALUES ({sk}, 1, '401', 'Wn', 'A', NULL, NULL, 1), ({sk}, 2, '072', 'Ma', 'U', 50, '8', 0)");
+            using var f = new F_Schemat_kopia(sk);
+            f.Show();
+            var nazwa = (TextBox)f.Controls.Cast<Control>().Single(c => c is TextBox);
+            Assert.Equal("Kopia - Maszyny", nazwa.Text);
+            nazwa.Text = " ";
+            Assert.Equal(new[] { "Podaj nazwę schematu" }, Answering(() => Call(f, "Copy")));
+            nazwa.Text = "Maszyny 2";
+            Assert.Empty(Answering(() => Call(f, "Copy")));
+            Assert.Equal("Maszyny 2", CommonInfo.ReturnSingleValueFromSQL($"select Nazwa from stw_slSK WHERE SK={f.CurrSK} AND JK={JK}"));
+            var lines = CommonInfo.OpenSQLDataTable($"select Lp, Konto, Strona, Alg, Wsk, TylkoG, tOE from stw_slSKk WHERE SK={f.CurrSK} ORDER BY Lp").Rows.Cast<DataRow>()
+                .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToArray();
+            Assert.Equal(new[] { "1 401 Wn A   True", "2 072 Ma U 50.00 8 False" }, lines);
+        }
+        [Fact]
+        public void DocumentListDeletesTheLastDocumentAndTakesItsEffectBack()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            var prz = Guid.NewGuid();
+            var roz = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwDokumenty (UID, UID_stwKartoteka, DataDokumentu, NumerDokumentu, DataOperacji, TypOperacji, Zinw) VALUES ('{prz}', '{uid}', '2025-01-15', 'OT/1', '2025-01-15', 'P', 1200)");
+            CommonInfo.ExecuteNonQuerySQL($"EXEC st_DokRoz 0, '{roz}', '{uid}', '2025-03-10', 'LT/1', NULL, '2025-03-10', 'R', NULL, NULL, NULL, NULL, NULL, NULL, NULL, '2025-03-10', 'admin'");
+            Assert.NotNull(CommonInfo.ReturnSingleValueFromSQL($"select DataRozchodu from stwKartoteka WHERE UID='{uid}'") as DateTime?);
+            using var f = new F_WDokPR(Guid.Empty);
+            f.Show();
+            Application.DoEvents();
+            List<string> Usun(Guid dok, DialogResult answer = DialogResult.No)
+            {
+                f.LoadData(dok);
+                var dg = Field<DataGridView>(f, "dgMain");
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(r => (Guid)((DataRowView)r.DataBoundItem)["UID"] == dok).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                return Answering(() => Call(f, "DeleteIt"), answer);
+            }
+            // The acceptance stays (the card goes only with it); the disposal goes and the card is back in the register.
+            Assert.Equal(new[] { "Nie można usunąć dokumentu przychodu !!!" }, Usun(prz));
+            Assert.Equal(new[] { "Czy na pewno chcesz usunąć tą pozycję?" }, Usun(roz, DialogResult.Yes));
+            f.Close();
+            Assert.Equal(new[] { "P" }, CommonInfo.OpenSQLDataTable($"select TypOperacji from stwDokumenty WHERE UID_stwKartoteka='{uid}'").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(DBNull.Value, CommonInfo.ReturnSingleValueFromSQL($"select DataRozchodu from stwKartoteka WHERE UID='{uid}'"));
+        }
+        [Fact]
+        public void ForeignNameOfACardIsListedForItsCountry()
+        {
+            var uid = Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKraje WHERE IDKraju='QT'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKraje (IDKraju, Nazwa) VALUES ('QT', 'Testowo')");
+            try
+            {
+                using (var f = new F_KrajNazwa_Add(uid, Guid.Empty, "QT"))
+                {
+                    f.Show();
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNazwa").Text = "Plotter";
+                    Assert.Empty(Answering(() => Call(f, "SaveData")));
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+                using var lista = new F_KrajNazwa();
+                lista.Show();
+                Application.DoEvents();
+                var kraj = Field<ComboBox>(lista, "cbK");
+                kraj.SelectedValue = "QT";
+                Call(lista, "cbK_Leave", kraj, EventArgs.Empty);
+                var row = (DataRowView)Assert.Single(Field<DataGridView>(lista, "dgMain").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                Assert.Equal("Ploter", row["Nazwa"]);
+                Assert.Equal("Plotter", row["NazwaObca"]);
+                lista.Close();
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM stwKartotekaObceNazwy WHERE IDKraju='QT'");
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKraje WHERE IDKraju='QT'");
+            }
         }
     }
 }

@@ -277,6 +277,123 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ContractEndWays_NewEntryIsSavedWithTheKindChosenInItsList()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsSposobyRozwiazaniaUmowy WHERE Symbol='WYG'");
+            // The add dialog as the list opens it for a new entry: symbol and name typed, the kind chosen, Save.
+            using var f = new TellaTra::TellaTra.F_SposobyRozwUmowy_Add(string.Empty);
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x.Visible).ToList())
+                { boxes.Add(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string ?? d.Text); d.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(0, Field<ComboBox>(f, "cbTyp").SelectedIndex);
+                Field<Control>(f, "tbSymbol").Text = "WYG";
+                Field<Control>(f, "tbNazwa").Text = "Wygaśnięcie umowy";
+                Field<ComboBox>(f, "cbTyp").SelectedIndex = 2;
+                Call(f, "SaveData");
+            }
+            finally
+            {
+                timer.Stop();
+                f.Close();
+            }
+            Assert.Empty(boxes);
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT Typ FROM kdsSposobyRozwiazaniaUmowy WHERE Symbol='WYG'")));
+        }
+
+        [Fact]
+        public void PpkPlugIn_RegisteredForTheModuleIsListedAndOpensWithTheUnitAndLogin()
+        {
+            // A PPK export plug-in: the type the menu looks for, writing what it was given beside itself.
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlugIns", "RENRONEX-ZalroLio");
+            Directory.CreateDirectory(folder);
+            string dll = Path.Combine(folder, "PPKTest.dll");
+            var wynik = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll" }, dll),
+                @"namespace TellaTra_PlugIns { public class F_EksportPPK : System.Windows.Forms.Form {
+                    public F_EksportPPK(short jk, string sciezka, string polaczenie, string login) {
+                        System.IO.File.WriteAllText(System.IO.Path.ChangeExtension(sciezka, ""txt""), jk + ""|"" + login);
+                        Shown += (s, e) => DialogResult = System.Windows.Forms.DialogResult.OK; } } }");
+            Assert.False(wynik.Errors.HasErrors);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysPlugIns");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysPlugIns (NazwaMod, PlugInName, PlugInDescr, PlugInReg) VALUES ('RENRONEX-ZalroLio', 'PPKTest', 'Eksport do PPK', 'PlugIn_EksportPPK'), ('RENRONEX-ZalroLio', 'BrakPliku', 'Bez pliku', 'PlugIn_EksportPPK')");
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            // The splash screen of the start is closed; a message box is kept and answered.
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && !(x is TellaTra::TellaTra.F_Main) && !x.GetType().Namespace.StartsWith("TellaTra_PlugIns")).ToList())
+                { if (d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) is string t) boxes.Add(t); d.Close(); }
+            };
+            timer.Start();
+            TellaTra::TellaTra.F_Main main = null;
+            try
+            {
+                main = new TellaTra::TellaTra.F_Main();
+                Call(main, "LoadPlugins_Inne");
+                var menu = Field<ToolStripMenuItem>(main, "mnuInne_TransmisjeDoPPK");
+                // Only the plug-in whose file is there is listed.
+                var item = Assert.Single(menu.DropDownItems.Cast<ToolStripItem>());
+                Assert.Equal("Eksport do PPK", item.Text);
+                item.PerformClick();
+                Assert.Empty(boxes);
+                Assert.Equal("1|admin", File.ReadAllText(Path.ChangeExtension(dll, "txt")));
+            }
+            finally
+            {
+                timer.Stop();
+                main?.Dispose();
+                File.Delete(Path.ChangeExtension(dll, "txt"));
+            }
+        }
+
+        [Fact]
+        public void Communes_ExportedToXmlAreReadBackIntoAnEmptyDictionary()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslGminy");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslGminy (Symbol, Nazwa) VALUES ('146501', 'Warszawa'), ('126101', 'Kraków')");
+            string plik = Path.Combine(Path.GetTempPath(), "tellatra-gminy-" + Guid.NewGuid().ToString("N") + ".xml");
+            using var f = new TellaTra::TorsaTec.F_Gminy();
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            // A message box is kept and answered; the file dialog gets the file's name.
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x.Visible).ToList())
+                {
+                    if (d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) is string t) { boxes.Add(t); d.Close(); }
+                    else if (d.AcceptButton != null && Wszystkie(d).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                    { nazwa.Text = plik; ((Button)d.AcceptButton).PerformClick(); }
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Call(f, "btnXML_Click", null, EventArgs.Empty);
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslGminy");
+                Call(f, "btnWczytXML_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                timer.Stop();
+                f.Close();
+                File.Delete(plik);
+            }
+            Assert.Equal(new[] { "Plik został zapisany" }, boxes);
+            Assert.Equal("Kraków", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tslGminy WHERE Symbol='126101'"));
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslGminy")));
+        }
+
+        [Fact]
         public void ZusRia_ExportsADocumentForEachPersonWhoLeftWithTheWayTheContractEnded()
         {
             foreach (var t in new[] { "kdtStanowiska", "kdtUbezpieczenia", "kdtAdresy", "tblPracownicy", "kdsSposobyRozwiazaniaUmowy", "kdsParametry" })

@@ -681,6 +681,53 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void SalesExport_WritesTheReceiptOfThePeriodWithItsBuyerLinesAndVAT()
+        {
+            using var f = OknoSprzedazy();
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblOkresySpraw SET SposobLiczeniaFa=0, SposobLiczeniaPar=0, FakturyEksportowe=0");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKlienci SET Akronim='DETAL' WHERE IDOdbiorcy=900");
+            string plik = Path.Combine(Path.GetTempPath(), "zalnevo-faktury-" + Guid.NewGuid().ToString("N") + ".xml");
+            int id = -1;
+            // A receipt sold today; Ustawienia > Eksport sprzedaży for today, Save, the file named in the save dialog.
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "2");
+                Wywolaj(f, "mnuUstawienia_EksportSprzedazy_Click", null, EventArgs.Empty);
+            }, box =>
+            {
+                if (box is ZalneVo::TorsaTec.F_TransmisjaSprzedazy t)
+                {
+                    Pole<gnCommonControls.gnDateTimePicker>(t, "dtpOdDnia").Value = DateTime.Today;
+                    Pole<gnCommonControls.gnDateTimePicker>(t, "dtpDoDnia").Value = DateTime.Today;
+                    Pole<Button>(t, "btnSave").PerformClick();
+                }
+                else if (box.AcceptButton != null && Wszystkie(box).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                {
+                    nazwa.Text = plik;
+                    ((Button)box.AcceptButton).PerformClick();
+                }
+            });
+            try
+            {
+                Assert.True(File.Exists(plik), string.Join(" | ", boxes));
+                string nr = (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokSprz WHERE ID={id}");
+                var fa = System.Xml.Linq.XDocument.Load(plik).Descendants("Faktura").Single(x => (string)x.Element("NrDokumentu") == nr);
+                Assert.Equal("DETAL", (string)fa.Element("Nabywca").Element("Akronim"));
+                Assert.Equal("PIWO", (string)fa.Descendants("PozycjaFaktury").Single().Element("Indeks"));
+                var vat = fa.Descendants("PodliczenieVAT").Single();
+                Assert.Equal(9.00m, (decimal)vat.Element("Brutto"));
+                Assert.Equal(1.68m, (decimal)vat.Element("Vat"));
+            }
+            finally
+            {
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
         public void PriceListImport_ReadsTheChosenFileAndRefusesAListForACustomerNotHere()
         {
             using var f = OknoSprzedazy();
@@ -698,6 +745,42 @@ namespace Suite.Tests
                 }
             });
             Assert.Contains("Cennik dedykowany dla nieistniejącego klienta o ID: 99999, import nie jest możliwy", boxes);
+        }
+
+        [Fact]
+        public void ItemImport_AddsTheItemsOfTheFileWithTheirAssortmentAndUpdatesAChangedOne()
+        {
+            using var f = OknoSprzedazy();
+            string plik = Path.Combine(Path.GetTempPath(), "zalnevo-indeksy-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(plik, "<P88XMLIndeksy><Data>2026-01-01</Data><JednostkiMiary><JednostkiMiary><JM>szt</JM><Nazwa>sztuka</Nazwa><Precyzja>0</Precyzja></JednostkiMiary></JednostkiMiary>"
+                + "<KartotekiMagazynowe /><StawkiVAT /><Asortymenty><Asortyment><Asortyment>7</Asortyment><Typ>T</Typ><Nazwa>Nabiał</Nazwa><ProwadzDateWaznosci>1</ProwadzDateWaznosci><NadrzEANOpak>0</NadrzEANOpak></Asortyment></Asortymenty>"
+                + "<Kartoteki><Kartoteka><UID>00000000-0000-0000-0000-0000000000b1</UID><WK>1</WK><Indeks>SER</Indeks><Nazwa>Ser żółty</Nazwa><JM>szt</JM><VAT>5</VAT><Asortyment>7</Asortyment><AsortymentSciezka>/</AsortymentSciezka><AsortymentNazwa>Nabiał</AsortymentNazwa><WymaganeHDI>0</WymaganeHDI><Wycofany>0</Wycofany></Kartoteka>"
+                + "<Kartoteka><WK>1</WK><Indeks>KEFIR</Indeks><Nazwa>Kefir 0,5l</Nazwa><JM>szt</JM><VAT>5</VAT><Asortyment>7</Asortyment><AsortymentSciezka>/</AsortymentSciezka><AsortymentNazwa>Nabiał</AsortymentNazwa><WymaganeHDI>0</WymaganeHDI><Wycofany>0</Wycofany></Kartoteka></Kartoteki></P88XMLIndeksy>");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Asortyment) SELECT 1, 'KEFIR', 'Kefir', 'szt', '5', 7 WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='KEFIR')");
+            try
+            {
+                // Ustawienia > Import indeksów: Save, Yes to the warning, the file chosen in the open dialog.
+                var boxes = ZOknem(f, () => Wywolaj(f, "mnuUstawienia_ImportIndeksow_Click", null, EventArgs.Empty), box =>
+                {
+                    if (box is ZalneVo::TorsaTec.F_ImportIndeksow imp) Pole<Button>(imp, "btnSave").PerformClick();
+                    else if ((box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string)?.Contains("kontynuować?") == true)
+                        box.DialogResult = DialogResult.Yes;
+                    else if (box.AcceptButton != null && Wszystkie(box).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                    {
+                        nazwa.Text = plik;
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                });
+                Assert.DoesNotContain(boxes, b => b.StartsWith("Błąd"));
+                var ser = CommonInfo.OpenSQLDataTable("SELECT k.Nazwa, k.VAT, a.Nazwa AS Asort FROM tblKartOp k JOIN tslAsortyment a ON a.Asortyment = k.Asortyment WHERE k.Indeks='SER'").Rows[0];
+                Assert.Equal("Ser żółty", ser["Nazwa"]);
+                Assert.Equal("Nabiał", ser["Asort"]);
+                Assert.Equal("Kefir 0,5l", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tblKartOp WHERE Indeks='KEFIR'"));
+            }
+            finally
+            {
+                File.Delete(plik);
+            }
         }
 
         static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));

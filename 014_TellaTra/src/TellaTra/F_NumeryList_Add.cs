@@ -272,7 +272,7 @@ namespace TellaTra
             }
             else
             {
-                e.Cancel = Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(*) FROM kdsNumeryListPlac where JK={0} AND (Numer={1} AND Symbol<>{2})", _JK, tbNumer.TextAsInt(), _numer))) > 0;
+                e.Cancel = Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(*) FROM kdsNumeryListPlac where JK={0} AND (Numer={1} AND Numer<>{2})", _JK, tbNumer.TextAsInt(), _numer))) > 0;
 
                 if (e.Cancel)
 		        {

@@ -193,6 +193,22 @@ namespace FRPrintingForm
 						this.frReport.SetParameterValue("Duplikat", this.chbDuplikat.Checked);
 						this.frReport.SetParameterValue("DuplikatZDnia", this.dtpDuplikat.Value);
 						break;
+					case F_PrintFR.zest.NotaKor1:
+						// The correction note its callers name by CurrID: the note's texts, its customer and the sales document it corrects.
+						using (var cmd = new Microsoft.Data.SqlClient.SqlCommand(@"SELECT NT.*, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.NIP, DS.NrDokum, DS.DataWystawienia AS DataWystDokSprz FROM tblNoty NT
+LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS ON DS.ID = NT.ID_DokSprz WHERE NT.ID = @ID", CommonInfo.Conn))
+						{
+							cmd.Parameters.AddWithValue("@ID", this.currID);
+							this.qNaglowek = new DataTable();
+							new Microsoft.Data.SqlClient.SqlDataAdapter(cmd).Fill(this.qNaglowek);
+						}
+						if (this.qNaglowek.Rows.Count > 0)
+						{
+							this.reportFriendlyName = "Nota_" + Convert.ToString(this.qNaglowek.Rows[0]["NrKolejny"]);
+							flag = true;
+						}
+						this.frReport.RegisterData(this.qNaglowek, "qNaglowek");
+						break;
 					case F_PrintFR.zest.KSeF:
 						// The e-invoices the caller hands over (ObjectToPrint), one report a pass.
 						if (this.ObjectToPrint is System.Collections.IList faktury && faktury.Count > 0)
