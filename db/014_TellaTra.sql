@@ -307,6 +307,50 @@ CREATE TABLE kdsParametry (
     Imie varchar(30) NULL,
     DataUr datetime NULL
 );
+-- Access to employee data (F_OgrPrac): a login limited in a unit to the organisational units, cost cells (J1, K1: LIKE
+-- patterns) and payroll list (L1) given; a login with no row sees everyone (F_WyborOsob).
+CREATE TABLE kdsOgrDostep (
+    ID bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JK smallint NOT NULL,
+    Uz varchar(20) NOT NULL,
+    Jedn varchar(50) NULL,
+    Komorka varchar(50) NULL,
+    Lista varchar(10) NULL,
+    J1 varchar(50) NULL,
+    K1 varchar(50) NULL,
+    L1 smallint NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(20) NULL
+);
+-- Insurance parameters (F_ParUbezp) per month: the contribution rates and limits; the accident rate (SklWy) per unit.
+CREATE TABLE kdsParUbezpieczen (
+    Rok smallint NOT NULL,
+    Miesiac tinyint NOT NULL,
+    SklEm money NULL,
+    SklEm1 money NULL,
+    SklRe money NULL,
+    SklRe1 money NULL,
+    SklCh money NULL,
+    SklZdr money NULL,
+    SklZdr_p money NULL,
+    FP money NULL,
+    FG money NULL,
+    FEP money NULL,
+    MaxPodst money NULL,
+    MaxMiesPodstCH money NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(20) NULL,
+    PRIMARY KEY (Rok, Miesiac)
+);
+CREATE TABLE kdsParUbezpieczenJK (
+    JK smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Miesiac tinyint NOT NULL,
+    SklWy money NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(20) NULL,
+    PRIMARY KEY (JK, Rok, Miesiac)
+);
 
 -- Payslips of a payroll list (F_PL_ZalvobexWyplat and its report PL_PasekWyplat1): one row a person on the list (UID: his
 -- place on it, UIDp: the person), with his e-mail address and consent to e-mailed payslips, the list, and his pay

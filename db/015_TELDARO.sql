@@ -281,7 +281,9 @@ CREATE TABLE stwDokumenty_Images (
     UID_stwDokumenty uniqueidentifier NOT NULL,
     Page int NULL,
     Image varbinary(max) NULL,
-    Type nvarchar(10) NULL
+    Type nvarchar(10) NULL,
+    Uzytkownik nvarchar(50) NULL,
+    Aktualizacja datetime NULL
 )
 GO
 
@@ -996,7 +998,8 @@ CREATE TABLE stwInwWykaz (
     Uz nvarchar(5) NULL,
     Lokalizacja nvarchar(100) NULL,
     Aktualizacja datetime NULL,
-    Uzytkownik nvarchar(50) NULL
+    Uzytkownik nvarchar(50) NULL,
+    DataZatw datetime NULL
 )
 GO
 CREATE TABLE stwInwSpis (

@@ -110,7 +110,7 @@ namespace gnCommonControls
             set
             {
                 if (string.IsNullOrEmpty(value)) Value = null;
-                else base.Text = value;
+                else Value = DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); // as Windows' picker (Mono's reads only its own format)
             }
         }
 
@@ -138,6 +138,7 @@ namespace gnCommonControls
                 ShowFormat();
             }
             base.OnValueChanged(eventargs);
+            if (Type.GetType("Mono.Runtime") != null) OnTextChanged(EventArgs.Empty); // Windows' picker raises it with the value, Mono's doesn't (a binding of Text waits for it)
         }
 
         protected override void OnCloseUp(EventArgs eventargs)

@@ -38,6 +38,9 @@ namespace KSeF.Client.Core.Models.Sessions
 
         public string KsefNumber { get; set; }
 
+        /// <summary>SHA-256 of the invoice file as sent, in Base64 (the verification link's hash).</summary>
+        public string InvoiceHash { get; set; }
+
         public DateTime InvoicingDate { get; set; }
 
         public OperationStatusInfo Status { get; set; } = new();

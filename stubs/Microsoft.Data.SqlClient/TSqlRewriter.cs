@@ -543,7 +543,7 @@ namespace Microsoft.Data.SqlClient
             bool max = sized && IsAt(t, Next(t, open), "MAX");
             bool keepSize = sized && !max && (pg == "varchar" || pg == "char");
             if (sized && !keepSize) Drop(t, open, Close(t, open));
-            Set(t, i, K.Word, max ? "text" : pg);
+            Set(t, i, K.Word, max && pg != "bytea" ? "text" : pg);
         }
 
         /// <summary>T-SQL runs statements one after another without a semicolon; PostgreSQL needs it.</summary>
@@ -736,7 +736,7 @@ namespace Microsoft.Data.SqlClient
                 for (; k < t.Count; k++)
                 {
                     if (t[k].Is("(")) d++;
-                    else if (t[k].Is(")")) { if (d-- == 0) break; }
+                    else if (t[k].Is(")") || t[k].Kind == K.Sym && t[k].Text.StartsWith(") AS ")) { if (d-- == 0) break; } // a subquery Aliases named
                     else if (d == 0 && t[k].Is(";")) break;
                 }
                 if (k < t.Count) t.Insert(k, new T(K.Word, " LIMIT " + count + " "));

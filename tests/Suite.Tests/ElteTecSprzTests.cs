@@ -437,6 +437,79 @@ namespace Suite.Tests
             Assert.Equal(1, (int)Err(err, "ErrNo"));
         }
 
+        [Fact]
+        public async Task KSeF_TheSentInvoicesPrintoutCarriesItsVerificationLink()
+        {
+            // as the sales list prints a sent invoice from its FA(3) file: the link (QR code) is qr.ksef.mf.gov.pl/invoice/NIP/issue date/hash
+            int id = Invoice("FVS/8/2026", new DateTime(2026, 1, 23));
+            int declaration = Convert.ToInt32(Err(Invoke("KSeFExportInvoice_v3", id, Path.GetTempPath(), true), "ObjectID"));
+            using (var service = KsefService())
+            {
+                try
+                {
+                    using var ksef = await P88KSeFClient.Create(KsefEnvironment.Test);
+                    ksef.Initialize(CommonInfo.LoginName, "5250000025");
+                    await ksef.Authenticate();
+                    var (_, sent) = await ksef.SendAndGetInvoice(declaration, null);
+                    CommonInfo.ExecuteNonQuerySQL($"UPDATE tblDokSprz SET NrKSeF='{sent.KsefNumber}' WHERE ID={id}");
+                }
+                finally
+                {
+                    service.Kill();
+                }
+            }
+            string file = (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={declaration}");
+            string hash;
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+                hash = Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(file))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b is not EltePrg::ElteTec.F_DokSprzedazy && b is not EltePrg::FRPrintingForm.F_PrintFR && b is not F_ProgressForm && b.GetType().Namespace != "FastReport" && seen.Add(b)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            using var f = new EltePrg::ElteTec.F_DokSprzedazy();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var bs = Field<BindingSource>(f, "bs");
+                bs.Position = bs.List.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["ID"]) == id);
+                f.GetType().GetMethod("btnPrint_DrukujWizKSeF_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.True(boxes.All(b => b.Contains("EDIConnector")), string.Join("\n", boxes));
+                var print = Application.OpenForms.OfType<EltePrg::FRPrintingForm.F_PrintFR>().Single();
+                var printed = (List<string>)typeof(FastReport.Report).GetProperty("PreparedLines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<FastReport.Report>(print, "frReport"));
+                Assert.Contains(printed, l => l.Contains("https://qr.ksef.mf.gov.pl/invoice/5250000025/23-01-2026/" + hash));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport" || x is EltePrg::FRPrintingForm.F_PrintFR).ToList()) open.Close();
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public async Task KSeF_ALoginWhoseCertificateIsOnlyInTheDatabaseIsAskedToImportIt()
+        {
+            // the database keeps a login certificate of "certuser" that is not in the user's store: no sign-in, the send offers the import
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKSeFCertyfikaty WHERE Login='certuser'");
+            var insert = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblKSeFCertyfikaty (Login, Typ, Certyfikat, Odcisk) VALUES ('certuser', 'Login', @Pfx, '00112233445566778899AABBCCDDEEFF00112233')", CommonInfo.Conn);
+            insert.Parameters.AddWithValue("@Pfx", new byte[] { 0x30, 0x82 });
+            insert.ExecuteNonQuery();
+            using var ksef = await P88KSeFClient.Create(KsefEnvironment.Test);
+            ksef.Initialize("certuser", "5250000025");
+            var ex = await Assert.ThrowsAsync<EltePrg::ElteTec.KsefCertificateNotFoundException>(() => ksef.Authenticate());
+            Assert.True(ex.ExistsInDatabase);
+        }
+
         static object EdiExport(int id, string folder)
         {
             var codes = Helper.GetNestedType("EDISupplierItemCodeMap");

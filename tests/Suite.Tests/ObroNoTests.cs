@@ -252,6 +252,197 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void OutgoingLetter_GetsTheNextNumberOfItsMaskWithTheDepartmentsSymbolAndIsSaved()
+        {
+            int idDz = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, SymDok, Del) VALUES (1, 'Kancelaria', 'KAN', 0); SELECT SCOPE_IDENTITY()"));
+            int idU = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Inicjaly, Del) VALUES (1, 'Ewa Kancelaria', {idDz}, 'EK', 0); SELECT SCOPE_IDENTITY()"));
+            int idTyp = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'WYCH', 'Pismo wychodzące', 0); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrW (JK, RokObr, PozDz, DataPrz, Dokument, Arch) VALUES (1, '202602', 1, '20260203', '2026.02.KAN.00004', 0)");
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            var cul = (System.Globalization.CultureInfo)kultura.Clone(); // dd-MM-yyyy, as the program's start sets it
+            cul.DateTimeFormat.DateSeparator = "-";
+            cul.DateTimeFormat.ShortDatePattern = "dd-MM-yyyy";
+            Thread.CurrentThread.CurrentCulture = cul;
+            try
+            {
+                using var f = new ObroNo::ObroNo.F_RejestrW_Add(-1, "202602", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), -1);
+                var boxes = ZKomunikatami(f.Show);
+                Assert.Equal(new[] { f.Text }, boxes);
+                var drv = Pole<DataRowView>(f, "drv");
+                Assert.Equal(2, Convert.ToInt32(drv["PozDz"])); // the next position of the year
+                Assert.Equal(DateTime.Today, Ctl<gnCommonControls.gnDateTimePicker>(f, "dtpDataPrz").Value);
+                Ctl<ComboBox>(f, "cbDoKogo").SelectedValue = idU;
+                Ctl<ComboBox>(f, "cbTypDok").SelectedValue = idTyp;
+                Ctl<gnCommonControls.gnDateTimePicker>(f, "dtpDataPrz").Value = new DateTime(2026, 2, 10);
+                Assert.Equal(new DateTime(2026, 2, 10), drv["DataPrz"]);
+                Ctl<TextBox>(f, "tbNazwa").Text = "Urząd Gminy";
+                boxes = ZKomunikatami(() => typeof(ObroNo::ObroNo.F_RejestrW_Add).GetMethod("btnDokument_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                Assert.Equal("2026.02.KAN.00005", Ctl<TextBox>(f, "tbDokument").Text);
+                boxes.AddRange(ZKomunikatami(() => typeof(ObroNo::ObroNo.F_RejestrW_Add).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null)));
+                Assert.Empty(boxes);
+                var pismo = CommonInfo.OpenSQLDataTable($"SELECT Dokument, Nazwa, ID_Uzytkownika, DataPrz FROM tblRejestrW WHERE ID={f.CurrID}").Rows[0];
+                Assert.Equal(new DateTime(2026, 2, 10), pismo["DataPrz"]);
+                Assert.Equal("2026.02.KAN.00005", pismo["Dokument"]);
+                Assert.Equal("Urząd Gminy", pismo["Nazwa"]);
+                Assert.Equal(idU, Convert.ToInt32(pismo["ID_Uzytkownika"]));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa IN ('Kancelaria', 'Ewa Kancelaria')");
+            }
+        }
+
+        [Fact]
+        public void EnvelopeOfAnOutgoingLetter_IsSavedAsPdfWithItsAddress()
+        {
+            int idTyp = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'KOP', 'List', 0); SELECT SCOPE_IDENTITY()"));
+            int idU = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, Del) VALUES (1, 'Kancelaria kopert', 1); SELECT SCOPE_IDENTITY()"));
+            using var lista = new ObroNo::ObroNo.F_RejestrW();
+            var boxes = ZKomunikatami(lista.Show);
+            string okres = Pole<ToolStripComboBox>(lista, "tscbOkresSpraw").Text;
+            int id = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrW (JK, RokObr, PozDz, DataPrz, Dokument, ID_TypDok, ID_Uzytkownika, Nazwa, Ulica, Kod_Pocztowy, Miasto, Arch) VALUES (1, '{okres}', 1, CAST(GETDATE() AS date), 'Pismo kopertowe', {idTyp}, {idU}, 'Starostwo Powiatowe', 'Rynek 3', '34-100', 'Wadowice', 0); SELECT SCOPE_IDENTITY()"));
+            lista.LoadData(id);
+            Application.DoEvents();
+            var grid = Ctl<DataGridView>(lista, "dgMain");
+            Assert.Equal(id, (int)((DataRowView)grid.CurrentRow.DataBoundItem)["ID"]);
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_RejestrP).Assembly,
+                () => typeof(ObroNo::ObroNo.F_RejestrW).GetMethod("mnuPopUp_PrintEnvelope_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty }),
+                Path.Combine(Path.GetTempPath(), "obrono_koperta.pdf"), boxes);
+            lista.Close();
+            Assert.Contains("Starostwo Powiatowe", text);
+            Assert.Contains("Wadowice", text);
+            Assert.Empty(boxes.Where(b => b != lista.Text));
+        }
+
+        [Fact]
+        public void SalesDocumentWithAPaymentOnEntry_IsSavedWithThePaymentBooked()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew 30 dni', 0)");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy) VALUES ('Sklep Pod Lipą', 'Lipowa 5', 'Bochnia', '32-700'); SELECT SCOPE_IDENTITY()"));
+            using var f = new ObroNo::TorsaTec.F_RejestrVATsp_Add(-1, 1, "202604");
+            var boxes = ZKomunikatami(f.Show);
+            Assert.Equal(DateTime.Today, Ctl<gnCommonControls.gnDateTimePicker>(f, "dtpTerminZaplaty").Value); // the new document's defaults are shown
+            Ctl<TextBox>(f, "tbIDPlatnika").Text = idKl.ToString();
+            Ctl<TextBox>(f, "tbNrDokumentu").Text = "FS/4/2026";
+            Ctl<ComboBox>(f, "cbSposobyZaplat").SelectedValue = "przelew 30 dni";
+            Ctl<TextBox>(f, "tbKwota").Text = "1230.00";
+            Ctl<TextBox>(f, "tbKwotaVAT").Text = "230.00";
+            Ctl<TextBox>(f, "tbZaplacono").Text = "500.00";
+            Ctl<TextBox>(f, "tbZaplVAT").Text = "0.00";
+            boxes.AddRange(ZKomunikatami(() => typeof(ObroNo::TorsaTec.F_RejestrVATsp_Add).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null)));
+            Assert.Equal(new[] { f.Text }, boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var dok = CommonInfo.OpenSQLDataTable($"SELECT IDPlatnika, Kwota, KwotaVAT, SposobZaplaty, TerminZaplaty FROM tblRejestrVATsp WHERE ID={f.CurrID}").Rows[0];
+            Assert.Equal(idKl, Convert.ToInt32(dok["IDPlatnika"]));
+            Assert.Equal(1230.00M, Convert.ToDecimal(dok["Kwota"]));
+            Assert.Equal("przelew 30 dni", dok["SposobZaplaty"]);
+            Assert.Equal(DateTime.Today, dok["TerminZaplaty"]);
+            Assert.Equal(500.00M, Convert.ToDecimal(Scalar($"SELECT SUM(Kwota) FROM tblRejestrVATspWplaty WHERE ID_RejestrVATsp={f.CurrID}")));
+        }
+
+        [Fact]
+        public void PurchaseInvoiceChosenInTheRegister_BecomesATransferToItsSuppliersAccount()
+        {
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy, Aktualny) VALUES ('Hurtownia Przelew', 'Składowa 9', 'Tarnów', '33-100', 1); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tslBanki (UID_MainTab, Domyslny, Nazwa, Konto) SELECT UID, 1, 'Bank H', '27 1140 2004 0000 3002 0135 5387' FROM tblKlienci WHERE IDOdbiorcy={idKl}");
+            int idTyp = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR) VALUES (1, 'FZP', 'Faktura do zapłaty', 1, 1); SELECT SCOPE_IDENTITY()"));
+            int idP = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, DataDok, Kontrahent, Nazwa, ID_TypDok) VALUES (1, '202601', 91, '20260120', 'FZ/91/2026', '20260118', {idKl}, 'Hurtownia Przelew', {idTyp}); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, SposobZaplaty, TerminZaplaty, Kwota, Wymagalny) VALUES ({idP}, 'przelew', '20260201', 615.00, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatSzcz (ID_RejestrVAT, VAT, Kwota, KwotaVAT, GrupaVAT) VALUES ({idP}, '23', 500.00, 115.00, 'A')");
+            FormSettingStore.SetUsersVarsText(CommonInfo.ModuleName, CommonInfo.LoginName, "Przelewy", "Konto", CommonInfo.ConnectionString, "61 1090 1014 0000 0712 1981 2874");
+            try
+            {
+                using var rejestr = new F_RejestrVATkp();
+                var okres = Pole<ToolStripComboBox>(rejestr, "tscbOkresSpraw"); // loaded without showing, as the KSeF test does
+                okres.ComboBox.BindingContext = rejestr.BindingContext;
+                typeof(F_RejestrVATkp).GetMethod("F_RejestrVATkp_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty });
+                okres.ComboBox.SelectedValue = "202601";
+                var grid = Pole<DataGridView>(rejestr, "dgMain");
+                typeof(F_RejestrVATkp).GetMethod("F_RejestrVATkp_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty }); // the list and the user's own account
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]) == idP).Selected = true;
+                var boxes = ZKomunikatami(() => typeof(F_RejestrVATkp).GetMethod("mnuPopUp_WyeksportujPrzelewTradycyjny_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty }));
+                var przelew = CommonInfo.OpenSQLDataTable($"SELECT Kwota, Konto, KontoZ, Tresc1, DataPrzelewu FROM tblPrzelewy WHERE IDKontrahenta={idKl}").Rows;
+                Assert.True(przelew.Count == 1, string.Join(" | ", boxes));
+                Assert.Equal(615.00M, Convert.ToDecimal(przelew[0]["Kwota"]));
+                Assert.Equal("27 1140 2004 0000 3002 0135 5387", przelew[0]["Konto"]);
+                Assert.Equal("61 1090 1014 0000 0712 1981 2874", przelew[0]["KontoZ"]);
+                Assert.Contains("FZ/91/2026", (string)przelew[0]["Tresc1"]);
+                Assert.Equal(true, Convert.ToBoolean(Scalar($"SELECT Przel FROM tblRejestrVat WHERE ID_RejestrP={idP}")));
+            }
+            finally
+            {
+                FormSettingStore.SetUsersVarsText(CommonInfo.ModuleName, CommonInfo.LoginName, "Przelewy", "Konto", CommonInfo.ConnectionString, string.Empty);
+            }
+        }
+
+        [Fact]
+        public void PurchaseRegisterPrintSavesItsReportAsPdfWithTheInvoicesOfThePeriod()
+        {
+            int idP = Convert.ToInt32(Scalar("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, Nazwa) VALUES (1, '202601', 42, CAST(GETDATE() AS date), 'FZ/DRUK/1', 'Dostawca Druk'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, SposobZaplaty, TerminZaplaty, Kwota, Wymagalny) VALUES ({idP}, 'przelew', CAST(GETDATE() AS date), 123.00, 1)");
+            using var rejestr = new F_RejestrVATkp();
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_RejestrP).Assembly,
+                () => typeof(F_RejestrVATkp).GetMethod("btnPrint_RejZak_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty }),
+                Path.Combine(Path.GetTempPath(), "obrono_rejestrvat.pdf"), boxes);
+            Assert.Contains("FZ/DRUK/1", text);
+            Assert.Contains("Dostawca Druk", text);
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void KSeFNumberWithAWrongChecksum_IsRefusedInThePurchaseInvoiceForm()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202605', 0, '20260501', '20260531')");
+            try
+            {
+                using var f = new F_RejestrVATkp_AddFull(-1, 1, "202605");
+                ZKomunikatami(f.Show);
+                Ctl<ComboBox>(f, "cbOznKSeF").SelectedValue = (byte)0; // an invoice of KSeF: its number is required
+                var nr = Ctl<MaskedTextBox>(f, "mtbNrKSeF");
+                var sprawdz = typeof(F_RejestrVATkp_AddFull).GetMethod("mtbNrKSeF_Validating", BindingFlags.NonPublic | BindingFlags.Instance);
+                string poczatek = "5260250274-20260510-0123456789AB";
+                string dobra = KSeF.Client.Core.KsefNumberValidator.Checksum(poczatek);
+                nr.Text = poczatek + "-" + (dobra == "00" ? "01" : "00");
+                var zle = new System.ComponentModel.CancelEventArgs();
+                sprawdz.Invoke(f, new object[] { nr, zle });
+                Assert.True(zle.Cancel, nr.Text);
+                Assert.Equal("Niepoprawna suma kontrolna numeru KSeF.", Pole<ErrorProvider>(f, "errorProv").GetError(nr));
+                nr.Text = poczatek + "-" + dobra;
+                var dobrze = new System.ComponentModel.CancelEventArgs();
+                sprawdz.Invoke(f, new object[] { nr, dobrze });
+                Assert.False(dobrze.Cancel, nr.Text);
+                f.Close();
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblOkresySpraw WHERE Symbol = '202605'");
+            }
+        }
+
+        [Fact]
+        public void SettingsSaveTheDocumentNumberMaskThatTheOutgoingRegisterReads()
+        {
+            try
+            {
+                using var f = new ObroNo::ObroNo.F_Parametry();
+                var boxes = ZKomunikatami(f.Show);
+                var maska = Ctl<TextBox>(f, "tbMaskaNrDok");
+                Assert.Equal("<R4>.<MC>.<SD>.<N5>", maska.Text); // none saved yet: the default
+                maska.Text = "<SD>/<N3>/<R4>";
+                boxes.AddRange(ZKomunikatami(Ctl<Button>(f, "btnSave").PerformClick));
+                Assert.Empty(boxes.Where(b => b != f.Text));
+                Assert.Equal("<SD>/<N3>/<R4>", FormSettingStore.GetSysVarsText("OBRONO", "Parametry", "MaskaNrDok", CommonInfo.ConnectionString, string.Empty));
+            }
+            finally
+            {
+                FormSettingStore.SetSysVarsText("OBRONO", "Parametry", "MaskaNrDok", "Maska numerowania dokumentów", CommonInfo.ConnectionString, "<R4>.<MC>.<SD>.<N5>");
+            }
+        }
+
+        [Fact]
         public void IncomingRegistersPrintSavesItsReportAsPdfThroughTheProgramsOwnPrintWindow()
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, Nazwa) VALUES (1, '202601', 41, CAST(GETDATE() AS date), 'Pismo do PDF', 'Nadawca PDF')");
@@ -317,6 +508,47 @@ namespace Suite.Tests
             finally
             {
                 CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa = 'Księgowość RR'");
+            }
+        }
+        [Fact]
+        public void FarmerInvoicesOfTheOlderWarehouseSystem_AreFiledWithTheirNetValueAndTax()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) VALUES (72, 'Skup stary')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Nazwa, Rodzaj, FnDok, VatRyczalt) VALUES (72, 6, 'Faktura RR', 1, 1, '7')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR) VALUES (1, 'RRS', 'Faktura RR (stary)', 1, 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrUzytk (JK, Nazwa, Del) VALUES (1, 'Księgowość RRS', 0)");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy) VALUES ('Anna Sadownik', 'Polna 2', 'Grójec', '05-600'); SELECT SCOPE_IDENTITY()"));
+            var uid = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokTrans (UID, Nr_Mag, KodDok, Nr_Dokum, Nr_Faktury, Data_Wystawienia, IDOdbiorcy, SposobZaplaty) VALUES ('{uid}', 72, 6, 14, 'RR/14/2026', '20260115', {idKl}, 'gotówka')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokTransSzcz (UID_MainTab, WK, Indeks, IloscBrutto, Cena, UpustProcent, VAT) VALUES ('{uid}', 1, 'JABLKA', 10, 100, 0, '7'), ('{uid}', 1, 'GRUSZKI', 5, 40, 10, '7')");
+            try
+            {
+                using var f = new F_ImportRRObrot("202601");
+                var boxes = ZKomunikatami(f.Show);
+                Ctl<RadioButton>(f, "rbStary").Checked = true;
+                Ctl<ComboBox>(f, "cbMagazyn").SelectedValue = (short)72;
+                typeof(F_ImportRRObrot).GetMethod("Open_tslKodyDok", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null); // as choosing the warehouse does
+                Ctl<ComboBox>(f, "cbKodDok").SelectedValue = (short)6;
+                Ctl<ComboBox>(f, "cbDoKogo").SelectedIndex = ((DataTable)Ctl<ComboBox>(f, "cbDoKogo").DataSource).AsEnumerable().ToList().FindIndex(r => (string)r["Nazwa"] == "Księgowość RRS");
+                Ctl<ComboBox>(f, "cbTypDok").SelectedValue = Convert.ToInt32(Scalar("SELECT ID FROM tslRejestrTD WHERE Symbol='RRS'"));
+                Ctl<DateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 1, 1);
+                Ctl<DateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 1, 31);
+                boxes.AddRange(ZKomunikatami(Ctl<Button>(f, "btnSave").PerformClick));
+                Assert.Empty(boxes.Where(b => b != f.Text));
+
+                var rej = CommonInfo.OpenSQLDataTable("SELECT P.Nazwa, P.Kontrahent, P.DataDok, V.Kwota, V.TerminZaplaty, S.Kwota AS Netto, S.KwotaVAT, S.VAT FROM tblRejestrP P JOIN tblRejestrVat V ON V.ID_RejestrP = P.ID JOIN tblRejestrVatSzcz S ON S.ID_RejestrVAT = P.ID WHERE P.Dokument = 'RR/14/2026'").Rows;
+                Assert.Equal(1, rej.Count);
+                Assert.Equal("Anna Sadownik", rej[0]["Nazwa"]);
+                Assert.Equal(idKl, Convert.ToInt32(rej[0]["Kontrahent"]));
+                Assert.Equal(new DateTime(2026, 1, 15), Convert.ToDateTime(rej[0]["TerminZaplaty"])); // no due date: the issue date
+                Assert.Equal(1180.00M, Convert.ToDecimal(rej[0]["Netto"]));
+                Assert.Equal(82.60M, Convert.ToDecimal(rej[0]["KwotaVAT"]));
+                Assert.Equal(1262.60M, Convert.ToDecimal(rej[0]["Kwota"]));
+                Assert.Equal("7", ((string)rej[0]["VAT"]).Trim());
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa = 'Księgowość RRS'");
             }
         }
             [Fact]

@@ -800,5 +800,183 @@ namespace Suite.Tests
             Assert.Equal("24", (string)XDocument.Parse((string)row["Zawartosc"]).Root.Element(ns + "PozycjeSzczegolowe").Element(ns + "P_20"));
             Assert.Equal((DBNull.Value, DBNull.Value), (row["Status"], row["RefID"]));
         }
+
+        /// <summary>
+        /// Unit 1 with its address and tax office 1471, fiscal year 2025 with the chart 100 (and 100-01 under it), 700, 800 and, all
+        /// approved: the opening balance (100-01 Wn 1000 / 800 Ma 1000), November's FV/11 (100-01 Wn 40 / 700 Ma 40) and December's
+        /// FV/12 (100-01 Wn 300 / 700 Ma 300), its entries at the journal positions 3 and 4 when numbered.
+        /// </summary>
+        static void BooksKR(bool numbered)
+        {
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM tblDeklaracje; DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont;
+                DELETE FROM fksTypyDow WHERE Typ='FV'; DELETE FROM fksUrzedyWykaz WHERE ID=91; DELETE FROM fksWojewodztwa WHERE IDWojewodztwa=7");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksUrzedyWykaz (ID, KodU, Nazwa) VALUES (91, '1471', 'US Test')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksWojewodztwa (IDWojewodztwa, Nazwa) VALUES (7, 'mazowieckie')");
+            CommonInfo.ExecuteNonQuerySQL(@"UPDATE fksJednKalk SET UrzSkarbowyID=91, IDWojewodztwa=7, NIP='111-222-33-44', NazwaFirmy='Firma', Powiat='Warszawa',
+                GminaDzielnica='Mokotów', Miasto='Warszawa', Poczta='Warszawa', KodPocztowy='02-001', Ulica='Prosta', NrDomu='1' WHERE JK=1");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FV', 'Faktura sprzedaży')");
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2025'")) == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2025', 0, '20250101', '20251231')");
+            var konta = new Dictionary<string, Guid> { ["100"] = Guid.NewGuid(), ["100-01"] = Guid.NewGuid(), ["700"] = Guid.NewGuid(), ["800"] = Guid.NewGuid() };
+            foreach (var k in konta)
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES ('{k.Value}', 1, '2025', '{k.Key}', 'Konto {k.Key}', 0)");
+            int nr = 0;
+            foreach (var (bo, okres, dowod, data, wn, ma, kwota, poz) in new[] { (1, "202501", "BO", "20250101", "100-01", "800", 1000, "NULL"),
+                (0, "202511", "FV/11", "20251120", "100-01", "700", 40, "1"), (0, "202512", "FV/12", "20251215", "100-01", "700", 300, numbered ? "3" : "NULL") })
+            {
+                Guid paczka = Guid.NewGuid(), d = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw, Opis, BO) VALUES ('{paczka}', {++nr}, 1, '{okres}', '{data}', 'Paczka {nr}', {bo})");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, Typ, DataDow, DataOperacji, DataKs) VALUES ('{d}', '{paczka}', 1, '{dowod}', 'FV', '{data}', '{data}', '{data}')");
+                CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Konto, Strona, Kwota, Tresc, Uzytkownik, PozDziennika) VALUES
+                    ('{d}', '{konta[wn]}', '{wn}', 1, {kwota}, 'Sprzedaż', 'admin', {poz}), ('{d}', '{konta[ma]}', '{ma}', 0, {kwota}, 'Sprzedaż', 'admin', {(poz == "NULL" ? poz : poz + "+1")})");
+            }
+        }
+
+        [Fact]
+        public void JpkKr_TheApprovedEntriesGoIntoTheFileWithTheAccountsBalances()
+        {
+            BooksKR(numbered: true);
+            using var f = new F_JPK_KR_Add(1);
+            var boxes = AddJpk(f);
+
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={f.ID}").Rows[0];
+            Assert.Equal(("JPK_KR", "2025-12-01 - 2025-12-31"), ((string)row["Typ"], (string)row["Okres"]));
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            Func<XElement, string, string> pole = (e, n) => e.Elements().SingleOrDefault(c => c.Name.LocalName == n)?.Value;
+            var zois = xml.Root.Elements().Where(e => e.Name.LocalName == "ZOiS").ToDictionary(e => pole(e, "KodKonta"));
+            // 100 has an account under it, so only 100-01 stands for it; the balance is the opening one and the year's turnovers to December.
+            Assert.Equal(new[] { "100-01", "700", "800" }, zois.Keys.OrderBy(k => k));
+            var kasa = zois["100-01"];
+            Assert.Equal(("100", "-01", "Konto 100", "bilansowe"), (pole(kasa, "KodKategorii"), pole(kasa, "KodPodkategorii"), pole(kasa, "OpisKategorii"), pole(kasa, "TypKonta")));
+            Assert.Equal(new[] { 1000m, 300m, 340m, 1340m }, new[] { "BilansOtwarciaWinien", "ObrotyWinien", "ObrotyWinienNarast", "SaldoWinien" }
+                .Select(n => Kwota(pole(kasa, n))));
+            Assert.Equal(340m, Kwota(pole(zois["700"], "SaldoMa")));
+            Assert.Null(pole(zois["700"], "KodPodkategorii"));
+            // The journal and the account entries hold December's voucher only.
+            var dziennik = xml.Root.Elements().Where(e => e.Name.LocalName == "Dziennik").ToList();
+            Assert.Equal(new[] { "FV/12", "FV/12" }, dziennik.Select(e => pole(e, "NrDowoduKsiegowego")));
+            var ctrl = xml.Root.Elements().Single(e => e.Name.LocalName == "KontoZapisCtrl");
+            Assert.Equal(("2", "300.00", "300.00"), (pole(ctrl, "LiczbaWierszyKontoZapisj"), pole(ctrl, "SumaWinien"), pole(ctrl, "SumaMa")));
+            Assert.DoesNotContain(boxes, b => b.StartsWith("Brak") || b.Contains("Błąd") || b.Contains("Exception"));
+        }
+
+        [Fact]
+        public void JpkKr_AnEntryWithoutItsJournalPositionStoresNothing()
+        {
+            BooksKR(numbered: false);
+            using var f = new F_JPK_KR_Add(1);
+            var boxes = AddJpk(f);
+
+            Assert.Contains(boxes, b => b.Contains("bez naliczonego numeru dziennika"));
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            Assert.Equal(0, Declarations());
+        }
+
+        /// <summary>Runs the form of unit 1 for December 2025 (the period 202512 where it asks for one, its first bank account where it asks for
+        /// one); closes the summary it prints.</summary>
+        static List<string> AddJpk(Form f)
+        {
+            try
+            {
+                return Run(f, x =>
+                {
+                    if (((ComboBox)Find(x, "cbJedn")).Items.Count == 0)
+                        return false;
+                    if (x.Controls.Find("cbBank", true).FirstOrDefault() is ComboBox bank)
+                        bank.SelectedIndex = 0;
+                    if (x.Controls.Find("cbOkres", true).FirstOrDefault() is ComboBox okres)
+                        okres.SelectedValue = "202512";
+                    else
+                    {
+                        ((gnCommonControls.gnDateTimePicker)Find(x, "dtpDataOd")).Value = new DateTime(2025, 12, 1);
+                        ((gnCommonControls.gnDateTimePicker)Find(x, "dtpDataDo")).Value = new DateTime(2025, 12, 31);
+                    }
+                    return Click(x, "btnSave");
+                }, x => x.DialogResult == DialogResult.OK || Click(x, "btnExit"));
+            }
+            finally
+            {
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(p => p.GetType().Name == "F_PrintFR").ToList())
+                    p.Close();
+            }
+        }
+
+        [Fact]
+        public void JpkWb_TheBankAccountsApprovedEntriesOfTheRangeGoIntoTheStatement()
+        {
+            BooksKR(numbered: true);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksBankiWlasne WHERE JK=1; DELETE FROM tblKlienci");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, KontoK) VALUES (1, 1, 'Bank', '12 1020 0000', '130')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (Nazwa_Firmy) VALUES ('Kunde')");
+            int kunde = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(IDOdbiorcy) FROM tblKlienci"));
+            // The opening balance 500, November's 100 in, December's 200 in and 50 out, and 30 out in a batch not approved.
+            int nr = 10;
+            foreach (var (bo, zatw, data, przeciw, kwota) in new[] { (1, true, "20250101", "800", 500), (0, true, "20251120", "201", 100),
+                (0, true, "20251210", "201", 200), (0, true, "20251220", "402", -50), (0, false, "20251222", "402", -30) })
+            {
+                Guid paczka = Guid.NewGuid(), d = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw, BO) VALUES ('{paczka}', {++nr}, 1, '{data.Substring(0, 6)}', {(zatw ? "'" + data + "'" : "NULL")}, {bo})");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, Typ, DataDow, DataKs) VALUES ('{d}', '{paczka}', 1, 'WB/{nr}', 'FV', '{data}', '{data}')");
+                CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota, Tresc, IDKontrahenta) VALUES
+                    ('{d}', '130', {(kwota > 0 ? 1 : 0)}, {Math.Abs(kwota)}, 'Operacja {nr}', {kunde}), ('{d}', '{przeciw}', {(kwota > 0 ? 0 : 1)}, {Math.Abs(kwota)}, NULL, NULL)");
+            }
+            using var f = new F_JPK_WB_Add(1);
+            var boxes = AddJpk(f);
+
+            // The ledger account (720 with the batch not approved) differs from the statement (750): asked, and answered to go on.
+            Assert.Contains(boxes, b => b.StartsWith("Saldo konta: 720"));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={f.ID}").Rows[0];
+            Assert.Equal(("JPK_WB", "2025-12-01 - 2025-12-31"), ((string)row["Typ"], (string)row["Okres"]));
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            Func<XElement, string, string> pole = (e, n) => e.Elements().SingleOrDefault(c => c.Name.LocalName == n)?.Value;
+            Func<string, IEnumerable<XElement>> czesci = n => xml.Root.Elements().Where(e => e.Name.LocalName == n);
+            Assert.Equal("PL12 1020 0000", pole(xml.Root, "NumerRachunku"));
+            var salda = czesci("Salda").Single();
+            Assert.Equal((600m, 750m), (Kwota(pole(salda, "SaldoPoczatkowe")), Kwota(pole(salda, "SaldoKoncowe"))));
+            Assert.Equal(new[] { ("Kunde", "Operacja 13", 200m, 800m), ("Kunde", "Operacja 14", -50m, 750m) }, czesci("WyciagWiersz")
+                .Select(w => (pole(w, "NazwaPodmiotu"), pole(w, "OpisOperacji"), Kwota(pole(w, "KwotaOperacji")), Kwota(pole(w, "SaldoOperacji")))));
+            var ctrl = czesci("WyciagCtrl").Single();
+            Assert.Equal(("2", 50m, 200m), (pole(ctrl, "LiczbaWierszy"), Kwota(pole(ctrl, "SumaObciazen")), Kwota(pole(ctrl, "SumaUznan"))));
+        }
+
+        static decimal Kwota(string s) => decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
+
+        [Fact]
+        public void JpkKrPd_TheAccountsTheirCustomersSubLedgersAndTheJournalGoIntoTheFile()
+        {
+            BooksKR(numbered: true);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci; INSERT INTO tblKlienci (Nazwa_Firmy, IDKraju, NIP_BEZ) VALUES ('Kunde', 'DE', 'DE123456789')");
+            int kunde = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(IDOdbiorcy) FROM tblKlienci"));
+            // 700 is settled per customer, and Kunde's are its entries; the vouchers are numbered in the register of entries.
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Rozrachunki=2 WHERE Konto='700'");
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktDowodyKsSzcz SET IDKontrahenta={kunde} WHERE Konto='700'");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKs SET Uzytkownik='admin', NrEwid=CASE WHEN NrDow='FV/12' THEN 2 ELSE 1 END");
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202512'")) == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202512', '20251201', '20251231')");
+            using var f = new F_JPK_KR_PD_Add(1);
+            var boxes = AddJpk(f);
+
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable($"SELECT * FROM tblDeklaracje WHERE ID={f.ID}").Rows[0];
+            Assert.Equal("JPK_KR_PD", (string)row["Typ"]);
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            Func<XElement, string, string> pole = (e, n) => e.Elements().SingleOrDefault(c => c.Name.LocalName == n)?.Value;
+            var zois = xml.Descendants().Where(e => e.Name.LocalName == "ZOiS7").ToDictionary(e => pole(e, "S_1"));
+            // 100 holds 100-01's entries; Kunde's line of 700 stands under it with the period's 300 and the year's 340.
+            Assert.Equal(new[] { "100", "100-01", "700", "700-" + kunde, "800" }, zois.Keys.OrderBy(k => k, StringComparer.Ordinal));
+            Assert.Equal(("100", 1000m, 300m, 1340m, 1340m), (pole(zois["100-01"], "S_3"), Kwota(pole(zois["100-01"], "S_4")), Kwota(pole(zois["100-01"], "S_6")),
+                Kwota(pole(zois["100-01"], "S_8")), Kwota(pole(zois["100-01"], "S_10"))));
+            Assert.Equal(1340m, Kwota(pole(zois["100"], "S_10")));
+            Assert.Equal(("700", 300m, 340m), (pole(zois["700-" + kunde], "S_3"), Kwota(pole(zois["700-" + kunde], "S_7")), Kwota(pole(zois["700-" + kunde], "S_11"))));
+            // The journal holds December's voucher with its two entries, the customer's account with its number.
+            var dziennik = xml.Descendants().Where(e => e.Name.LocalName == "Dziennik").Single();
+            Assert.Equal(("FV/12", "admin"), (pole(dziennik, "D_4"), pole(dziennik, "D_9")));
+            Assert.Equal(new[] { "100-01", "700-" + kunde }, dziennik.Elements().Where(e => e.Name.LocalName == "KontoZapis").Select(e => pole(e, "Z_3")));
+            var ctrl = xml.Descendants().Single(e => e.Name.LocalName == "Ctrl");
+            Assert.Equal(("1", "2", 300m, 300m), (pole(ctrl, "C_1"), pole(ctrl, "C_3"), Kwota(pole(ctrl, "C_4")), Kwota(pole(ctrl, "C_5"))));
+            Assert.DoesNotContain(boxes, b => b.StartsWith("Brak") || b.Contains("Błąd") || b.Contains("Exception"));
+        }
     }
 }

@@ -24,6 +24,7 @@ namespace Suite.Tests
         {
             CommonInfo.CurrentIDContext = JK;
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwParametry WHERE JK={JK}");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwDokumenty_Images WHERE UID_stwDokumenty IN (SELECT UID FROM stwDokumenty WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK}))");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwDokumenty WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwNaliczenia WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
             CommonInfo.ExecuteNonQuerySQL($"DELETE FROM stwStawki WHERE UID_stwKartoteka IN (SELECT UID FROM stwKartoteka WHERE JK={JK})");
@@ -114,6 +115,24 @@ namespace Suite.Tests
             }
         }
 
+        // An acceptance document of a new card, filled in as the user does.
+        static void Wypelnij(F_Dok_P f)
+        {
+            Field<ComboBox>(f, "cbRodzaj").SelectedValue = "T15";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrKolejny").Text = "1";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNumer").Text = "T15 - 1";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNazwa").Text = "Tokarka";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrDok").Text = "OT/1/2025";
+            foreach (var c in new[] { "cbSP", "cbZF", "cbRW" }) Field<ComboBox>(f, c).SelectedValue = "T15";
+            Field<DateTimePicker>(f, "dtpDataPrzychodu").Value = new DateTime(2025, 1, 15);
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw").Text = "2400";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInwUm").Text = "2400";
+            // The cost method's value, which the form asks for while the unit's Metody can't be read (tinyint comes back as Int16).
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw1").Text = "2400";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInwUm1").Text = "2400";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbStawka").Text = "24";
+        }
+
         [Fact]
         public void AcceptanceDocumentMakesTheCardThatTheRunDepreciates()
         {
@@ -122,19 +141,7 @@ namespace Suite.Tests
             using (var f = new F_Dok_P(Guid.Empty, Guid.Empty, false))
             {
                 f.Show();
-                Field<ComboBox>(f, "cbRodzaj").SelectedValue = "T15";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrKolejny").Text = "1";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNumer").Text = "T15 - 1";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNazwa").Text = "Tokarka";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrDok").Text = "OT/1/2025";
-                foreach (var c in new[] { "cbSP", "cbZF", "cbRW" }) Field<ComboBox>(f, c).SelectedValue = "T15";
-                Field<DateTimePicker>(f, "dtpDataPrzychodu").Value = new DateTime(2025, 1, 15);
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw").Text = "2400";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInwUm").Text = "2400";
-                // The cost method's value, which the form asks for while the unit's Metody can't be read (tinyint comes back as Int16).
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw1").Text = "2400";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInwUm1").Text = "2400";
-                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbStawka").Text = "24";
+                Wypelnij(f);
                 Call(f, "SaveData");
                 foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Close();
             }
@@ -147,6 +154,49 @@ namespace Suite.Tests
             Run(2025, 2);
             // 24% a year of 2400 from the rates the document set: 48.00 in February.
             Assert.Equal(new[] { 48.00m }, Umorzenie(uid));
+        }
+
+        [Fact]
+        public void AcceptanceDocumentKeepsItsScannedPagesAndShowsThemAgain()
+        {
+            Slowniki();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwParametry (JK, DataStartu, RokS, MiesiacS, RokN, MiesiacN, S_Prz) VALUES ({JK}, '2025-01-01', 2025, 1, 2025, 1, 'OT')");
+            var strona = new byte[] { 0x25, 0x50, 0x44, 0x46 };
+            int stron = -1;
+            // The viewer is modal: a timer adds a page and takes it (OK), or, the second time, counts the pages and closes.
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var boxes = new List<string>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible && b.DialogResult == DialogResult.None).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+                var p = Application.OpenForms.OfType<TorsaTec.F_PodgladDok>().FirstOrDefault(x => x.Visible && x.DialogResult == DialogResult.Cancel && x.Tag == null);
+                if (p == null) return;
+                p.Tag = 1;
+                if (stron == -1) typeof(TorsaTec.F_PodgladDok).GetMethod("DodajStrone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { strona, "pdf" });
+                stron = p.ImageList().Rows.Count;
+                p.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            using (var f = new F_Dok_P(Guid.Empty, Guid.Empty, false))
+            {
+                f.Show();
+                Wypelnij(f);
+                Call(f, "btnScanDoc_Click", f, EventArgs.Empty);
+                Assert.Equal(2, Field<Button>(f, "btnScanDoc").Tag); // pages wait for the document
+                Call(f, "SaveData");
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+                var dok = CommonInfo.ReturnSingleValueFromSQL($"SELECT d.UID FROM stwDokumenty d JOIN stwKartoteka k ON k.UID=d.UID_stwKartoteka WHERE k.JK={JK}");
+                Assert.Equal(strona, CommonInfo.ReturnSingleValueFromSQL($"SELECT Image FROM stwDokumenty_Images WHERE UID_stwDokumenty='{dok}' AND Page=1"));
+                Assert.Equal(1, Field<Button>(f, "btnScanDoc").Tag);
+                stron = -2;
+                Call(f, "btnScanDoc_Click", f, EventArgs.Empty); // "Zobacz dokument": the viewer reads the stored page
+                Assert.Equal(1, stron);
+            }
+            Assert.Empty(boxes);
         }
 
         static decimal[] Amortyzacja(Guid uid) => CommonInfo.OpenSQLDataTable($"select Amortyzacja from stwNaliczenia WHERE UID_stwKartoteka='{uid}' ORDER BY Rok, Miesiac")
@@ -530,6 +580,83 @@ namespace Suite.Tests
             Assert.Contains("Ploter", text);
         }
 
+        [Fact]
+        public void CardsReportGoesOutByMailFromItsPrintWindow()
+        {
+            Card(1200, 24);
+            CommonInfo.ModuleName = "TELDARO";
+            // The SMTP stand-in on a free port of this machine, as the program's mail settings name it.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string folder = Path.Combine(Path.GetTempPath(), "teldaro-mail-" + Guid.NewGuid().ToString("N"));
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            using var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs", "SmtpServer", "bin", "Debug", "SmtpServer.exe")}\" {port} \"{folder}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            smtp.StandardOutput.ReadLine();
+            var szablon = CommonInfo.GetFilesPath("Szablony", CommonInfo.ModuleName, "Mailing.html");
+            bool bylSzablon = File.Exists(szablon);
+            if (!bylSzablon) File.WriteAllText(szablon, "<p>W załączeniu raport.</p>");
+            var boxes = new List<string>();
+            var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                CommonInfo.SMTPSerwer = "127.0.0.1";
+                CommonInfo.SMTPPort = port;
+                CommonInfo.SMTPEmail = "biuro@example.com";
+                Form print = null, mail = null;
+                var before = new HashSet<Form>(Application.OpenForms.Cast<Form>()); // windows earlier tests left open
+                using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    {
+                        if (print == null && f.GetType().Name == "F_PrintFR")
+                        {
+                            print = f; // the user clicks "e-mail"
+                            f.BeginInvoke((Action)((Button)f.GetType().GetField("btnSendEMAIL", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick);
+                        }
+                        else if (mail == null && f.GetType().Name == "F_SendMail")
+                        {
+                            mail = f; // types the recipient and sends
+                            f.Controls.Find("tbMailTo", true).Single().Text = "jan@example.com";
+                            f.BeginInvoke((Action)((Button)f.Controls.Find("btnWyslijLicencje", true).Single()).PerformClick);
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None)
+                        {
+                            var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text;
+                            boxes.Add(text);
+                            f.DialogResult = text.StartsWith("Czy chcesz wysłać raport PDF") ? DialogResult.Yes : DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                Call(main, "mnuZestawienia_KartA_Click", main, EventArgs.Empty);
+                for (int i = 0; i < 300 && !(Directory.Exists(folder) && Directory.GetFiles(folder).Length > 0 && boxes.Count >= 2); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(new[] { "Czy chcesz wysłać raport PDF na adres e-mail klienta:  - brak adresu - ", "E-Mail został wysłany" }, boxes);
+                using var message = MimeKit.MimeMessage.Load(Assert.Single(Directory.GetFiles(folder)));
+                Assert.Equal("jan@example.com", message.To.Mailboxes.Single().Address);
+                Assert.EndsWith(".pdf", message.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
+            }
+            finally
+            {
+                CommonInfo.SMTPSerwer = string.Empty;
+                CommonInfo.SMTPEmail = string.Empty;
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name is "F_PrintFR" or "F_SendMail").ToList()) f.Close();
+                main.Close();
+                if (!bylSzablon) File.Delete(szablon);
+                smtp.Kill();
+                smtp.WaitForExit(5000);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
         static void ClosePrints()
         {
             foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Close();
@@ -743,5 +870,47 @@ namespace Suite.Tests
                 CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKraje WHERE IDKraju='QT'");
             }
         }
-    }
+    
+        [Fact]
+        public void StocktakingSheetThroughItsFormListsTheCardsInStockOnItsDay()
+        {
+            Card(1200, 24);
+            using var lista = new F_Inw_Wykaz();
+            lista.Show();
+            Call(lista, "AddEdit", true);
+            var f = Application.OpenForms.OfType<F_Inw_Wykaz_Add>().Single();
+            try
+            {
+                Field<TextBox>(f, "tbKomisja").Text = "Jan Kowal";
+                Assert.Empty(Answering(() => Call(f, "SaveHdrData")));
+                var id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM stwInwWykaz WHERE JK={JK} AND Komisja='Jan Kowal'"));
+                Assert.Equal(1, Field<DataGridView>(lista, "dgMain").Rows.Count); // the list took the saved stocktake
+                // Generate the sheet from the register (Yes), then don't print it (No).
+                var answers = new Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.No });
+                var boxes = new List<string>();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible && b.DialogResult == DialogResult.None).ToList())
+                        {
+                            boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                            box.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.No;
+                        }
+                    };
+                    timer.Start();
+                    Call(f, "btnAdd_WszystkieZeStanem_Click", f, EventArgs.Empty);
+                }
+                Assert.Equal(2, boxes.Count);
+                var spis = CommonInfo.OpenSQLDataTable($"SELECT Rodzaj, Numer, NrKolejny, Ilosc FROM stwInwSpis WHERE ID_stwInwWykaz={id}");
+                Assert.Equal("ST/1", spis.Rows.Cast<DataRow>().Single()["Numer"]);
+                Assert.Equal(1, Field<DataGridView>(f, "dgMain").Rows.Count); // the sheet shows it
+            }
+            finally
+            {
+                f.Close();
+                lista.Close();
+            }
+        }
+}
 }

@@ -561,5 +561,194 @@ namespace Suite.Tests
             var text = SharedFormsTests.PdfFromMenu(typeof(TellaTra::TellaTra.F_Main).Assembly, () => Call(list, "PrintIt"), Path.Combine(Path.GetTempPath(), "tellatra_zestdef.pdf"), boxes);
             Assert.Contains("druku", text);
         }
+
+        /// <summary>Runs a list window's button with a timer that answers its boxes (their text kept in boxes) and hands each
+        /// dialog of type T to the next step, which fills it in; the step's Save is then clicked.</summary>
+        static void ThroughList<T>(Form list, string button, List<string> boxes, params Action<Form>[] steps) where T : Form
+        {
+            var left = new Queue<Action<Form>>(steps);
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x != list && x != list.MdiParent).ToList())
+                {
+                    if (d is T)
+                    {
+                        if (left.Count == 0 || d.Tag != null) continue;
+                        d.Tag = "";
+                        left.Dequeue()(d);
+                        d.BeginInvoke((Action)(() => { Field<Button>(d, "btnSave").PerformClick(); d.Tag = null; }));
+                    }
+                    else
+                    { boxes.Add(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string ?? d.Text); d.Close(); }
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != list && x != list.MdiParent).ToList())
+                    { d.AutoValidate = AutoValidate.Disable; d.Close(); }
+            };
+            timer.Start();
+            try { Field<ToolStripButton>(list, button).PerformClick(); }
+            finally { timer.Stop(); }
+        }
+
+        [Fact]
+        public void EmployeeDataAccess_AddedThroughTheListKeepsTheLoginsPatterns()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsOgrDostep");
+            // As Administracja > Ograniczenie dostępu do danych pracowników opens it, for the unit of the session.
+            using var main = new Form { IsMdiContainer = true };
+            main.Show();
+            var f = new TellaTra::TellaTra.F_OgrPrac(1) { MdiParent = main };
+            f.Show();
+            Application.DoEvents();
+            var boxes = new List<string>();
+            try
+            {
+                // First Save without a login (refused, the dialog stays), then with it.
+                ThroughList<TellaTra::TellaTra.F_OgrPrac_Add>(f, "btnAdd", boxes,
+                    d => { Field<Control>(d, "tbJedn").Text = "A*"; Field<Control>(d, "tbLista").Text = "3"; },
+                    d => Field<Control>(d, "tbUz").Text = "jan");
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+                using var r = CommonInfo.OpenSQLDataTable("SELECT JK, Jedn, J1, K1, L1, Uzytkownik FROM kdsOgrDostep WHERE Uz='jan'", false, null);
+                Assert.Equal(new object[] { (short)1, "A*", "A%", "%", (short)3, "admin" }, r.Rows.Cast<DataRow>().Single().ItemArray);
+                Assert.Equal("jan", Field<DataGridView>(f, "dgMain").CurrentRow.Cells["dgcUz"].Value);
+            }
+            finally
+            {
+                f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void InsuranceParameters_NextPeriodTakesTheLastRatesAndARepeatedPeriodIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsParUbezpieczen; DELETE FROM kdsParUbezpieczenJK");
+            CommonInfo.ExecuteNonQuerySQL(@"INSERT INTO kdsParUbezpieczen (Rok, Miesiac, SklEm, SklEm1, SklRe, SklRe1, SklCh, SklZdr, SklZdr_p, FP, FG, FEP, MaxPodst, MaxMiesPodstCH)
+                VALUES (2025, 12, 9.76, 9.76, 1.5, 6.5, 2.45, 9, 0, 2.45, 0.1, 1.5, 260190, 21682.5)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsParUbezpieczenJK (JK, Rok, Miesiac, SklWy) VALUES (1, 2025, 12, 1.67)");
+            // As Administracja > Parametry ubezpieczeń opens it, for the unit of the session.
+            using var main = new Form { IsMdiContainer = true };
+            main.Show();
+            var f = new TellaTra::TellaTra.F_ParUbezp { MdiParent = main };
+            f.Show();
+            Application.DoEvents();
+            var boxes = new List<string>();
+            string proposed = null;
+            try
+            {
+                // The new period is proposed as January of the next year with the last rates; first Save on the stored
+                // period (refused), then on the proposed one.
+                ThroughList<TellaTra::TellaTra.F_ParUbezp_Add>(f, "btnAdd", boxes,
+                    d =>
+                    {
+                        proposed = Field<Control>(d, "tbRok").Text + "/" + Field<Control>(d, "tbMiesiac").Text + " " + Field<Control>(d, "tbSklWy").Text;
+                        Field<Control>(d, "tbRok").Text = "2025"; Field<Control>(d, "tbMiesiac").Text = "12";
+                    },
+                    d => { Field<Control>(d, "tbRok").Text = "2026"; Field<Control>(d, "tbMiesiac").Text = "1"; Field<Control>(d, "tbSklWy").Text = 1.8m.ToString("N2"); });
+                Assert.Equal("2026/1 " + 1.67m.ToString("N2"), proposed);
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+                Assert.Equal(9.76m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT SklEm FROM kdsParUbezpieczen WHERE Rok=2026 AND Miesiac=1")));
+                Assert.Equal(1.8m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT SklWy FROM kdsParUbezpieczenJK WHERE JK=1 AND Rok=2026 AND Miesiac=1")));
+                Assert.Equal(2, Field<DataGridView>(f, "dgMain").Rows.Count);
+            }
+            finally
+            {
+                f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void TaxTable_AThresholdAddedInTheGridIsSavedAndARateOver100Refused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsTabelaPodatkowa");
+            // As Administracja > Tabela podatkowa opens it: Dodaj, the row typed in the grid, Zapisz.
+            using var main = new Form { IsMdiContainer = true };
+            main.Show();
+            var f = new TellaTra::TellaTra.F_TabPod { MdiParent = main };
+            f.Show();
+            Application.DoEvents();
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x != main && x.Visible).ToList())
+                { boxes.Add(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string ?? d.Text); d.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                Field<ToolStripButton>(f, "btnAdd").PerformClick();
+                var row = (DataRowView)Field<BindingSource>(f, "bs").Current;
+                row["Rok"] = 2026; row["PodstawaOd"] = 120000m; row["Stawka"] = 120m;
+                Assert.False(f.SaveData());
+                row["Stawka"] = 32m;
+                Assert.True(f.SaveData());
+            }
+            finally
+            {
+                timer.Stop();
+                f.Close();
+                main.Close();
+            }
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione (rok, podstawa, stawka 0-100)" }, boxes);
+            Assert.Equal(32m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT Stawka FROM kdsTabelaPodatkowa WHERE Rok=2026 AND PodstawaOd=120000")));
+            Assert.Equal("admin", CommonInfo.ReturnSingleValueFromSQL("SELECT Uzytkownik FROM kdsTabelaPodatkowa WHERE Rok=2026"));
+        }
+
+        [Fact]
+        public void LicenceAllocation_AssignsThisMachineToTheModule()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencjaWyk");
+            // As Administracja > Alokacja licencji opens it for an admin login.
+            using var f = new F_LicManagement(true);
+            f.Show();
+            Application.DoEvents();
+            Wszystkie(f).OfType<Button>().Single(b => b.Text == "Przypisz to stanowisko").PerformClick();
+            Assert.Equal(Environment.MachineName.ToUpperInvariant(), CommonInfo.ReturnSingleValueFromSQL("SELECT IDMaszyny FROM toolSysLicencjaWyk WHERE NazwaMod='TELLATRA'"));
+            Assert.Equal(1, Wszystkie(f).OfType<DataGridView>().Single().Rows.Count);
+        }
+
+        [Fact]
+        public void PostsAndPositions_NewEntriesAreSavedFromTheirAddDialogs()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsEtaty WHERE Symbol='P2'; DELETE FROM kdsStanowiska WHERE Symbol='KSG'");
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && !(x is TellaTra::TellaTra.F_Etaty_Add || x is TellaTra::TellaTra.F_Stanowiska_Add)).ToList())
+                { boxes.Add(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string ?? d.Text); d.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                // The add dialogs as their lists open them for a new entry: fields typed, Save.
+                using (var f = new TellaTra::TellaTra.F_Etaty_Add(string.Empty))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Field<Control>(f, "tbSymbol").Text = "P2";
+                    Field<Control>(f, "tbNazwa").Text = "Pół etatu";
+                    Field<Control>(f, "tbLicznik").Text = "1";
+                    Field<Control>(f, "tbMianownik").Text = "2";
+                    Call(f, "SaveData");
+                }
+                using (var f = new TellaTra::TellaTra.F_Stanowiska_Add(string.Empty))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Field<Control>(f, "tbSymbol").Text = "KSG";
+                    Field<Control>(f, "tbNazwa").Text = "Księgowa";
+                    Call(f, "SaveData");
+                }
+            }
+            finally { timer.Stop(); }
+            Assert.Empty(boxes);
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT Mianownik FROM kdsEtaty WHERE Symbol='P2'")));
+            Assert.Equal("Księgowa", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM kdsStanowiska WHERE Symbol='KSG'"));
+        }
     }
 }

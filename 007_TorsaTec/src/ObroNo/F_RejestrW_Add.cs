@@ -384,7 +384,7 @@ namespace ObroNo
                         dtTmpClone.Clear();
                     }
 
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {
@@ -486,7 +486,7 @@ namespace ObroNo
             String _lastNrDok = Convert.ToString(SekretariatData.Wyszukaj_OstatniNrDok(Convert.ToInt16(CommonInfo.CurrentIDContext), _rokObr, _search_maska));
 
             drv["Dokument"] = CommonInfo.GenerateNewNumber(_lastNrDok, _search_new_maska);
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void WyszukajNrKorPrzych()

@@ -355,7 +355,7 @@ namespace TorsaTec
                     btnWplaty.Enabled = false;
                     tbZaplacono.Enabled = !_bezWplaty;
                     tbZaplVAT.Enabled = !_bezWplaty;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {

@@ -672,7 +672,7 @@ namespace SYRORIX
                 SqlCommand cmdInsert = new SqlCommand(@"insert into tblDeklaracje
                         (Modul, JK, DataW, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Aktualizacja, Uzytkownik)
                         VALUES
-                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'NIE DOTYCZY', @Zawartosc, @Aktualizacja, @Uzytkownik)", CommonInfo.Conn);
+                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'NIE DOTYCZY', @Zawartosc, @Aktualizacja, @Uzytkownik) SELECT ID=SCOPE_IDENTITY()", CommonInfo.Conn);
 
                 string ColName = "Modul";
                 cmdInsert.Parameters.Add(new SqlParameter("@" + ColName, SqlDbType.VarChar));

@@ -826,7 +826,7 @@ namespace SYRORIX
                 Microsoft.Data.SqlClient.SqlCommand cmd1 = new Microsoft.Data.SqlClient.SqlCommand(@"insert into tblDeklaracje
                         (Modul, JK, DataW, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Aktualizacja, Uzytkownik)
                         VALUES
-                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'NIE DOTYCZY', @Zawartosc, @Aktualizacja, @Uzytkownik)", lanroVio.CommonInfo.Conn);
+                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'NIE DOTYCZY', @Zawartosc, @Aktualizacja, @Uzytkownik) SELECT ID=SCOPE_IDENTITY()", lanroVio.CommonInfo.Conn);
 
                 string sParam = "Modul";
                 cmd1.Parameters.Add(new Microsoft.Data.SqlClient.SqlParameter("@" + sParam, SqlDbType.VarChar));

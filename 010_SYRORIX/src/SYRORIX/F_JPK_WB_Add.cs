@@ -587,7 +587,7 @@ namespace SYRORIX
                 SqlCommand comm2 = new SqlCommand(@"insert into tblDeklaracje
                         (Modul, JK, DataW, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Aktualizacja, Uzytkownik)
                         VALUES
-                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'NIE DOTYCZY', @Zawartosc, @Aktualizacja, @Uzytkownik)", CommonInfo.Conn);
+                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'NIE DOTYCZY', @Zawartosc, @Aktualizacja, @Uzytkownik) SELECT ID=SCOPE_IDENTITY()", CommonInfo.Conn);
 
 
                 string tableColumnName = "Modul";

@@ -143,17 +143,19 @@ namespace ElteTec
             return reference;
         }
 
-        /// <summary>Writes KSeF's answer to the invoice's declaration: its reference, status code and KSeF number.</summary>
+        /// <summary>Writes KSeF's answer to the invoice's declaration: its reference, status code, KSeF number and the
+        /// invoice's hash (ZawartoscUPO), from which the printout's verification link (QR code) is built.</summary>
         private void Save(SessionInvoice invoice)
         {
             if (!declarationOfInvoice.TryGetValue(invoice.ReferenceNumber, out int declarationID))
             {
                 return;
             }
-            var command = new SqlCommand("UPDATE tblDeklaracje SET RefID = @RefID, Status = @Status, UPO = @UPO, Aktualizacja = GETDATE() WHERE ID = @ID", CommonInfo.Conn);
+            var command = new SqlCommand("UPDATE tblDeklaracje SET RefID = @RefID, Status = @Status, UPO = @UPO, ZawartoscUPO = @Hash, Aktualizacja = GETDATE() WHERE ID = @ID", CommonInfo.Conn);
             command.Parameters.AddWithValue("@RefID", invoice.ReferenceNumber);
             command.Parameters.AddWithValue("@Status", (short)invoice.Status.Code);
             command.Parameters.AddWithValue("@UPO", (object)invoice.KsefNumber ?? DBNull.Value);
+            command.Parameters.AddWithValue("@Hash", (object)invoice.InvoiceHash ?? DBNull.Value);
             command.Parameters.AddWithValue("@ID", declarationID);
             command.ExecuteNonQuery();
         }

@@ -160,6 +160,10 @@ namespace KSeF.Client.StandIn
         private string Receive((string Nip, List<SessionInvoice> Invoices) session, string sessionReference, string body)
         {
             var sent = new SessionInvoice { ReferenceNumber = Guid.NewGuid().ToString("N").ToUpperInvariant(), InvoicingDate = DateTime.Now };
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+            {
+                sent.InvoiceHash = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(body)));
+            }
             lock (invoices)
             {
                 sent.OrdinalNumber = session.Invoices.Count + 1;
