@@ -351,6 +351,39 @@ namespace Suite.Tests
             }
         }
 
+        [Fact]
+        public void Print_TheSalesListsSpecificationMenuSavesTheInvoiceAsPdf()
+        {
+            // issue 5: the sales list's print menu through 018's own F_PrintFR (its DokumentSprz1 template) to a PDF with the invoice
+            int id = Invoice("FVS/9/2026", new DateTime(2026, 1, 26));
+            var boxes = new List<string>();
+            string module = CommonInfo.ModuleName;
+            CommonInfo.ModuleName = "ELTETEC"; // as the start leaves it (the licence's module)
+            using var f = new EltePrg::ElteTec.F_DokSprzedazy();
+            try
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // the list's opening tells of the EDI function licence, which stays in force
+                    timer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b.Modal).ToList()) box.DialogResult = DialogResult.OK; };
+                    timer.Start();
+                    f.Show();
+                    Application.DoEvents();
+                }
+                var bs = Field<BindingSource>(f, "bs");
+                bs.Position = bs.List.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["ID"]) == id);
+                var text = SharedFormsTests.PdfFromMenu(f.GetType().Assembly, () => f.GetType().GetMethod("btnPrint_DrukujSpecyfikacje_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }),
+                    Path.Combine(Path.GetTempPath(), "eltetec_faktura.pdf"), boxes);
+                Assert.Contains("FVS/9/2026", text);
+                Assert.Contains("SRUBA", text);
+            }
+            finally
+            {
+                CommonInfo.ModuleName = module;
+                f.Close();
+            }
+        }
+
         /// <summary>The KSeF service's stand-in on a free port of this machine, the address in the client's setting.</summary>
         static Process KsefService()
         {
