@@ -252,7 +252,7 @@ IF OBJECT_ID('fktDowodyKs') IS NULL
 CREATE TABLE fktDowodyKs (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
     UID_fktPaczki uniqueidentifier NOT NULL,
-    JK smallint NOT NULL,
+    JK smallint NULL,
     NrDow nvarchar(30) NULL,
     Typ nvarchar(10) NULL,
     DataDow datetime NULL,

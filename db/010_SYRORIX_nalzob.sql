@@ -148,6 +148,22 @@ BEGIN
 END $$;
 GO
 
+-- The same called with literals, as F_TransDekrety, F_TransDekretyPodst and F_Dekret_ImportExcel do: their 22nd place (the
+-- issue date) takes 1 or a 'yyyyMMdd' text and the 23rd (Kontr) 1, which T-SQL converts to datetime and bit. The date is left
+-- unread, as above.
+CREATE OR REPLACE FUNCTION fkn_KontrH(p_id integer, p_2 varchar, p_nip varchar, p_pesel varchar, p_5 varchar, p_akronim varchar,
+    p_nazwa varchar, p_miasto varchar, p_ulica varchar, p_idkraju varchar, p_kodpocztowy varchar, p_statusklienta varchar,
+    p_typklienta varchar, p_14 varchar, p_15 varchar, p_16 varchar, p_17 varchar, p_typdow integer, p_nrdow varchar,
+    p_datawydania timestamp, p_wydajacy varchar, p_datawystawienia integer, p_kontr integer = 0)
+    RETURNS TABLE (IDOdbiorcy integer, NIP varchar, Nazwa varchar, Ulica varchar, Miasto varchar, Historia varchar, NipP varchar,
+        NazwaP varchar, UlicaP varchar, MiastoP varchar, PESEL varchar, PeselP varchar, Zmiany boolean)
+    LANGUAGE sql AS $$
+    SELECT * FROM fkn_KontrH(p_id, p_2, p_nip, p_pesel, p_5, p_akronim, p_nazwa, p_miasto, p_ulica, p_idkraju, p_kodpocztowy,
+        p_statusklienta, p_typklienta, p_14, p_15, p_16, p_17, p_typdow, p_nrdow, p_datawydania, p_wydajacy, NULL::timestamp,
+        COALESCE(p_kontr, 0) <> 0)
+$$;
+GO
+
 -- The same, where the import is told not to link corrections with the invoice they correct: fk_NalZob_PP links no
 -- correction with another invoice, so the two link alike.
 CREATE OR REPLACE FUNCTION fk_NalZob_PPf(p_uidp uuid) RETURNS void LANGUAGE plpgsql AS $$

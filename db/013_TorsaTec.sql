@@ -768,3 +768,12 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslKartMag') AND name = 'kartprodfk')
     ALTER TABLE tslKartMag ADD KartProdFK bit NOT NULL DEFAULT 0
 GO
+-- A gross price converted (receipt lines, ZalneVo's turnover of a loyalty card): times the rate, less the discount (%),
+-- times the quantity, with the VAT (a rate in %; zw, np and the like none) taken out of it, each part skipped when NULL;
+-- rounded to grosze.
+CREATE OR REPLACE FUNCTION Fn_CenaPrzeliczonaPar(p_cena numeric, p_kurs numeric, p_upust numeric, p_ilosc numeric, p_vat varchar)
+RETURNS numeric LANGUAGE sql AS $$
+    SELECT ROUND(p_cena * COALESCE(p_kurs, 1) * (1 - COALESCE(p_upust, 0) / 100) * COALESCE(p_ilosc, 1)
+        / (1 + CASE WHEN p_vat ~ '^[0-9]+([.,][0-9]+)?$' THEN replace(p_vat, ',', '.')::numeric ELSE 0 END / 100), 2)
+$$;
+GO

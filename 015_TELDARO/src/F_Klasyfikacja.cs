@@ -450,7 +450,7 @@ namespace TELDARO
 				// An empty prefix/namespace pair keeps the default xsi/xsd namespace declarations
 				// out of the root element.
 				ns.Add("", "");
-				XmlSerializer xs = new XmlSerializer(typeof(P88XMLKlasyfikacjaSTW));
+				XmlSerializer xs = new XmlSerializer<P88XMLKlasyfikacjaSTW>();
 				xs.Serialize(writer, xmlObj, ns);
 				writer.Flush();
 				MessageBox.Show("Plik został zapisany", "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -579,7 +579,7 @@ namespace TELDARO
 			try
 			{
 				P88XMLKlasyfikacjaSTW myPropos = new P88XMLKlasyfikacjaSTW();
-				XmlSerializer xs = new XmlSerializer(typeof(P88XMLKlasyfikacjaSTW));
+				XmlSerializer xs = new XmlSerializer<P88XMLKlasyfikacjaSTW>();
 				using FileStream xmlStream = new FileStream(xmlFileName, FileMode.Open);
 				XmlReader xrd = XmlReader.Create(xmlStream);
 				try

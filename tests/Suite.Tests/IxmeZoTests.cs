@@ -195,6 +195,50 @@ namespace Suite.Tests
         static decimal UPracownika() => Liczba($"SELECT SUM(DS.Ilosc) FROM tblDokMagSzcz DS JOIN tblDokMag DM ON DM.ID=DS.ID_DokMag WHERE DM.Nr_Mag={Mag} AND DM.KodDok IN (700, 701) AND DM.IDOdbiorcy={Pracownik} AND DS.Indeks='{Narzedzie}'");
 
         [Fact]
+        public void OnScreenNumPad_OpensOnADoubleClickOfTheQuantityOnlyWhenTheSettingIsOn()
+        {
+            // The test host runs a shadow copy of lanroVio.dll (with its .config) and Mono looks for the user32 stand-in beside it.
+            var kopia = Path.Combine(Path.GetDirectoryName(typeof(F_NumPad).Assembly.Location), "libuser32.so");
+            if (!File.Exists(kopia)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), kopia);
+            using var f = new F_WydaniePrzyjecie(700, 701, true, false, -1);
+            bool bezUstawienia = false;
+            string wpisano = null;
+            f.Shown += (s, e) => f.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    var ilosc = f.Controls.Find("tbIlosc", true).Single();
+                    var dwuklik = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dwuklik.Invoke(ilosc, new object[] { EventArgs.Empty });
+                    bezUstawienia = CommonInfo.FindFormOpen<F_NumPad>() == null;
+                    P88ObrNarzSettings.UseOnScreenKbd = true;
+                    // The employee read first (an empty one keeps the focus in its field), then the quantity field.
+                    f.Controls.Find("tbIdentyfikatorPracownika", true).Single().Text = "RFID-4711";
+                    ilosc.Focus();
+                    ilosc.Text = string.Empty;
+                    Cursor.Position = ilosc.PointToScreen(new System.Drawing.Point(5, 5));
+                    Application.DoEvents();
+                    dwuklik.Invoke(ilosc, new object[] { EventArgs.Empty });
+                    var pad = CommonInfo.FindFormOpen<F_NumPad>();
+                    Application.DoEvents();
+                    foreach (var key in new[] { "3", "< Kasuj", "2" })
+                        pad.Controls.OfType<Button>().Single(b => b.Text == key).PerformClick();
+                    wpisano = ilosc.Text;
+                }
+                finally
+                {
+                    P88ObrNarzSettings.UseOnScreenKbd = false;
+                    CommonInfo.FindFormOpen<F_NumPad>()?.Close();
+                    ((Button)f.Controls.Find("btnExit", true).Single()).PerformClick();
+                }
+            }));
+            f.ShowDialog();
+
+            Assert.True(bezUstawienia);
+            Assert.Equal("2", wpisano);
+        }
+
+        [Fact]
         public void ToolIssuedToAnEmployeeAndReturnedMovesTheStock()
         {
             Zakup(5);

@@ -170,15 +170,29 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void SendingStopsWithoutTheModulesLicence()
+        public void SendingFromTheFilingWindowStopsWithoutTheModulesLicenceAndKeepsTheProgramsModule()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencja WHERE NazwaMod='P88-JPK'");
+            CommonInfo.ModuleName = "SYRORIX";
+            CommonInfo.CurrentIDContext = 1;
             int id = Deklaracja("JPK_V7M", Jpk);
+            using var okno = new SYRORIX.F_SprXML(SYRORIX.F_SprXML.typSpr.JPK_V7);
+            var wyslij = (ToolStripButton)okno.GetType().GetField("btnSendToGate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+            var mozna = false;
+            okno.Shown += (s, e) => okno.BeginInvoke(new Action(() =>
+            {
+                okno.LoadData(id);
+                mozna = wyslij.Enabled;
+                wyslij.PerformClick();
+                okno.Close();
+            }));
 
-            var boxes = Pokaz(new JPKGate.F_SendStart(id, 2, "SYRORIX", "admin", CommonInfo.ConnectionString));
+            var boxes = Pokaz(okno);
 
+            Assert.True(mozna);
             Assert.Contains(boxes, b => b.StartsWith("Brak licencji dla modułu P88-JPK"));
             Assert.Equal(DBNull.Value, Pole(id, "RefID") ?? DBNull.Value);
+            Assert.Equal("SYRORIX", CommonInfo.ModuleName);
         }
     }
 }

@@ -423,6 +423,111 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void SuppliersVatStatus_IsCheckedOnTheWhiteListFromThePurchaseInvoiceFormAndKept()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            string url = $"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            using var lista = Process.Start(new ProcessStartInfo("mono", $"stubs/WhiteList/bin/Debug/WhiteList.exe {url} stubs/WhiteList/podatnicy.csv") { WorkingDirectory = dir.FullName, UseShellExecute = false, RedirectStandardOutput = true });
+            lista.StandardOutput.ReadLine(); // listening
+            GUSLib.BialaLista.AdresSerwisu = url;
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202607', 0, '20260701', '20260731')");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ, Aktualny) VALUES ('Przykładowa Spółka', '123-456-32-18', '1234563218', 1); SELECT SCOPE_IDENTITY()"));
+            try
+            {
+                using var f = new F_RejestrVATkp_AddFull(-1, 1, "202607");
+                ZKomunikatami(f.Show);
+                Ctl<Control>(f, "tbKlient").Text = idKl.ToString();
+                Ctl<gnCommonControls.gnDateTimePicker>(f, "dtpDataDok").Value = new DateTime(2026, 7, 10);
+                var boxes = ZKomunikatami(() => typeof(F_RejestrVATkp_AddFull).GetMethod("lblStatusVAT_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new LinkLabelLinkClickedEventArgs(null) }), inne: w =>
+                {
+                    if (w is not GUSLib.F_CheckVATWLActivity wl) return false;
+                    Ctl<Button>(wl, "btnExit").PerformClick(); // the answer shown: closed
+                    return true;
+                });
+                Assert.Empty(boxes);
+                Assert.Equal("VAT aktywny na dzień 10-07-2026", Ctl<LinkLabel>(f, "lblStatusVAT").Text);
+                var stan = CommonInfo.OpenSQLDataTable($"SELECT Typ, Stan, DataSpr, RefID FROM tblKlienciStatusVAT WHERE IDOdbiorcy={idKl}").Rows.Cast<DataRow>().Single();
+                Assert.Equal((0, 1, new DateTime(2026, 7, 10)), (Convert.ToInt32(stan["Typ"]), Convert.ToInt32(stan["Stan"]), (DateTime)stan["DataSpr"]));
+                Assert.False(string.IsNullOrEmpty(stan["RefID"] as string));
+                f.Close();
+            }
+            finally
+            {
+                lista.Kill();
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblOkresySpraw WHERE Symbol = '202607'");
+            }
+        }
+
+        [Fact]
+        public void SupplierAddedFromThePurchaseInvoiceForm_IsTakenFromTheBusinessRegisterAndSetOnTheInvoice()
+        {
+            using var rejestr = new GUSLibTests.StandIns();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202608', 0, '20260801', '20260831')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKraje (IDKraju, Nazwa) SELECT 'PL', 'Polska' WHERE NOT EXISTS (SELECT 1 FROM tslKraje WHERE IDKraju = 'PL')");
+            try
+            {
+                using var f = new F_RejestrVATkp_AddFull(-1, 1, "202608");
+                ZKomunikatami(f.Show);
+                var boxes = new List<string>();
+                var koniec = DateTime.Now.AddSeconds(60);
+                using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (_, _) =>
+                {
+                    foreach (var w in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                    {
+                        if (DateTime.Now > koniec) { boxes.Add("zamknięte po czasie: " + w.Text); w.DialogResult = DialogResult.Cancel; continue; } // never hang
+                        if (w is GUSLib.F_DaneZGUS g)
+                        {
+                            // Once the login gave a session: the REGON typed and Pobierz clicked.
+                            var status = Ctl<Control>(g, "lblStatus").Text;
+                            if (status.StartsWith("Błąd")) g.DialogResult = DialogResult.Cancel;
+                            else if (status.StartsWith("Ustanowiono") && g.Tag == null)
+                            {
+                                g.Tag = "szukam";
+                                Ctl<Control>(g, "tbNIP_REGON").Text = "140530229";
+                                g.BeginInvoke(new Action(Ctl<Button>(g, "btnCheckIt").PerformClick));
+                            }
+                        }
+                        else if (w.GetType().Name == "F_Klienci_Add")
+                        {
+                            if (w.Tag != null) continue;
+                            w.Tag = "z GUS"; // the card: filled from the register, given an acronym and saved
+                            w.BeginInvoke(new Action(() =>
+                            {
+                                w.GetType().GetMethod("btnPobierzZGUS_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { null, EventArgs.Empty });
+                                Pole<TextBox>(w, "tbAkronim").Text = "STOLARZ 7";
+                                w.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { true });
+                            }));
+                        }
+                        else if (w != f && w.Tag == null)
+                        {
+                            w.Tag = "odpowiedziano";
+                            var text = w.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(w) as string;
+                            boxes.Add(text ?? w.Text);
+                            w.DialogResult = text != null && text.StartsWith("Znalazłem firmę") ? DialogResult.Yes : DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                Ctl<Button>(f, "btnKlientAdd").PerformClick();
+                timer.Stop();
+                Assert.True(boxes.Count == 1 && boxes[0].StartsWith("Znalazłem firmę"), string.Join(" | ", boxes));
+                int idKl = Convert.ToInt32(Ctl<Control>(f, "tbKlient").Text);
+                var klient = CommonInfo.OpenSQLDataTable($"SELECT Nazwa_Firmy, Miasto, NIP_BEZ, REGON FROM tblKlienci WHERE IDOdbiorcy={idKl}").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "Jan Testowy Usługi Stolarskie", "Kraków", "7740073123", "140530229" }, klient.ItemArray);
+                f.Close();
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblOkresySpraw WHERE Symbol = '202608'");
+            }
+        }
+
+        [Fact]
         public void SettingsSaveTheDocumentNumberMaskThatTheOutgoingRegisterReads()
         {
             try
@@ -456,6 +561,82 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void IncomingRegistersReportGoesOutByMailFromTheProgramsOwnPrintWindow()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, Nazwa) VALUES (1, '202601', 43, CAST(GETDATE() AS date), 'Pismo do poczty', 'Nadawca poczty')");
+            // The SMTP stand-in on a free port of this machine, as the program's mail settings name it.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string folder = Path.Combine(Path.GetTempPath(), "obrono-mail-" + Guid.NewGuid().ToString("N"));
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            using var smtp = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs", "SmtpServer", "bin", "Debug", "SmtpServer.exe")}\" {port} \"{folder}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            smtp.StandardOutput.ReadLine();
+            var szablon = CommonInfo.GetFilesPath("Szablony", CommonInfo.ModuleName, "Mailing.html");
+            bool bylSzablon = File.Exists(szablon);
+            if (!bylSzablon) File.WriteAllText(szablon, "<p>W załączeniu raport.</p>");
+            using var lista = new F_RejestrP();
+            var boxes = new List<string>();
+            try
+            {
+                CommonInfo.SMTPSerwer = "127.0.0.1";
+                CommonInfo.SMTPPort = port;
+                CommonInfo.SMTPEmail = "sekretariat@example.com";
+                Form print = null, mail = null;
+                var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (_, _) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    {
+                        if (print == null && f.GetType().Name == "F_PrintFR")
+                        {
+                            print = f; // the user clicks "e-mail"
+                            f.BeginInvoke((Action)Pole<Button>(f, "btnSendEMAIL").PerformClick);
+                        }
+                        else if (mail == null && f.GetType().Name == "F_SendMail")
+                        {
+                            mail = f; // types the recipient and the subject (this report has no name of its own) and sends
+                            f.Controls.Find("tbMailTo", true).Single().Text = "urzad@example.com";
+                            f.Controls.Find("tbTytul", true).Single().Text = "Rejestr korespondencji";
+                            f.BeginInvoke((Action)((Button)f.Controls.Find("btnWyslijLicencje", true).Single()).PerformClick);
+                        }
+                        else if (f.Modal && f.DialogResult == DialogResult.None && f != print && f != mail)
+                        {
+                            var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text;
+                            boxes.Add(text);
+                            f.DialogResult = text.StartsWith("Czy chcesz wysłać raport PDF") ? DialogResult.Yes : DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(F_RejestrP).GetMethod("btnPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty });
+                for (int i = 0; i < 300 && !(Directory.Exists(folder) && Directory.GetFiles(folder).Length > 0 && boxes.Count >= 2); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(new[] { "Czy chcesz wysłać raport PDF na adres e-mail klienta:  - brak adresu - ", "E-Mail został wysłany" }, boxes);
+                using var message = MimeKit.MimeMessage.Load(Assert.Single(Directory.GetFiles(folder)));
+                Assert.Equal("urzad@example.com", message.To.Mailboxes.Single().Address);
+                Assert.Equal(("sekretariat@example.com", "Rejestr korespondencji"), (message.From.Mailboxes.Single().Address, message.Subject));
+                Assert.EndsWith(".pdf", message.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
+            }
+            finally
+            {
+                CommonInfo.SMTPSerwer = string.Empty;
+                CommonInfo.SMTPEmail = string.Empty;
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name is "F_PrintFR" or "F_SendMail").ToList()) f.Close();
+                if (!bylSzablon) File.Delete(szablon);
+                smtp.Kill();
+                smtp.WaitForExit(5000);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void CompanyDocumentsAreListedFromThePagesDatabaseWithTheirPageCount()
         {
             int id = Convert.ToInt32(Scalar("INSERT INTO [obrono_DocImg].dbo.tblDokWykaz (JK, Grupa, Nazwa, Lokalizacja) VALUES (1, 'Umowy', 'Umowa najmu', 'Szafa 1'); SELECT SCOPE_IDENTITY()"));
@@ -468,6 +649,173 @@ namespace Suite.Tests
             Assert.Equal("Umowa najmu", wiersz["Nazwa"]);
             Assert.Equal(2, Convert.ToInt32(wiersz["IleObrazow"]));
         }
+        [Fact]
+        public void CompanyDocumentAddedFromItsList_IsSavedWithItsPageInThePagesDatabase()
+        {
+            using var f = new F_DokFirmy();
+            Assert.DoesNotContain(ZKomunikatami(f.Show), b => b.StartsWith("Błąd"));
+            int? id = null;
+            var boxes = ZKomunikatami(() => typeof(F_DokFirmy).GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }), inne: w =>
+            {
+                if (w.GetType().Name != "F_DokFirmy_Add") return false;
+                Ctl<ComboBox>(w, "cbGrupa").Text = "Uchwały";
+                Ctl<TextBox>(w, "tbNazwa").Text = "Uchwała zarządu 3/2026";
+                Ctl<TextBox>(w, "tbLokalizacja").Text = "Segregator 2";
+                var strony = new DataTable(); // one scanned page, as the preview hands it on
+                strony.Columns.Add("Page", typeof(int));
+                strony.Columns.Add("Image", typeof(byte[]));
+                strony.Columns.Add("Type", typeof(string));
+                strony.Rows.Add(1, new byte[] { 0x25, 0x50, 0x44, 0x46 }, "pdf");
+                w.GetType().GetField("imgList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w, strony);
+                Ctl<Button>(w, "btnSave").PerformClick();
+                id = (int)w.GetType().GetProperty("CurrID").GetValue(w);
+                return true;
+            });
+            Assert.All(boxes, b => Assert.Equal("Proszę czekać...", b)); // the pages' progress, no message
+            Assert.NotNull(id);
+            var dok = CommonInfo.OpenSQLDataTable($"SELECT JK, Grupa, Nazwa, Lokalizacja, Uzytkownik FROM [obrono_DocImg].dbo.tblDokWykaz WHERE ID={id}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { (short)1, "Uchwały", "Uchwała zarządu 3/2026", "Segregator 2", "admin" }, new[] { Convert.ToInt16(dok["JK"]), dok["Grupa"], dok["Nazwa"], dok["Lokalizacja"], dok["Uzytkownik"] });
+            Assert.Equal(new byte[] { 0x25, 0x50, 0x44, 0x46 }, Scalar($"SELECT Image FROM [obrono_DocImg].dbo.tblDokWykaz_Images WHERE ID_DokWykaz={id} AND Page=1"));
+            var dt = (DataTable)typeof(F_DokFirmy).GetField("dt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Assert.Equal(1, Convert.ToInt32(dt.Select($"ID={id}").Single()["IleObrazow"])); // the list reloaded with it
+            f.Close();
+        }
+        /// <summary>Clicks Add in a dictionary list (as its menu opens it) and lets fill answer the edit window.</summary>
+        static List<string> DodajWSlowniku(Form lista, Action<Form> fill)
+        {
+            Exception blad = null;
+            var boxes = ZKomunikatami(() => typeof(F_Slownik).GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty }), inne: w =>
+            {
+                if (!w.Modal || w.GetType().Name.StartsWith("MessageBox")) return false;
+                try { fill(w); }
+                catch (Exception ex) { blad = ex; w.DialogResult = DialogResult.Cancel; } // never throw in the timer
+                return true;
+            });
+            if (blad != null) throw new Exception("in the edit window", blad);
+            return boxes;
+        }
+
+        [Fact]
+        public void ReportingPeriodOverlappingAnotherIsRefusedAndANewOneIsAddedToItsList()
+        {
+            using var lista = new ObroNo::ObroNo.F_OkresySpraw();
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            string blad = null;
+            var boxes = DodajWSlowniku(lista, w =>
+            {
+                Ctl<TextBox>(w, "tbSymbol").Text = "2030";
+                Ctl<DateTimePicker>(w, "dtpDataOd").Value = new DateTime(2026, 1, 15); // inside 202601
+                Ctl<DateTimePicker>(w, "dtpDataDo").Value = new DateTime(2030, 12, 31);
+                Ctl<Button>(w, "btnSave").PerformClick();
+                blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<DateTimePicker>(w, "dtpDataOd"));
+                Assert.NotEqual(DialogResult.OK, w.DialogResult);
+                Ctl<DateTimePicker>(w, "dtpDataOd").Value = new DateTime(2030, 1, 1);
+                Ctl<Button>(w, "btnSave").PerformClick();
+            });
+            Assert.Empty(boxes);
+            Assert.Equal("Data zawiera się w już istniejącym okresie", blad);
+            var okres = CommonInfo.OpenSQLDataTable("SELECT DataOd, DataDo, Domyslny FROM tblOkresySpraw WHERE Symbol = '2030'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((new DateTime(2030, 1, 1), new DateTime(2030, 12, 31), false), ((DateTime)okres["DataOd"], (DateTime)okres["DataDo"], Convert.ToBoolean(okres["Domyslny"])));
+            Assert.Equal("2030", lista.CurKlucz); // the list reloaded on it
+            lista.Close();
+        }
+
+        [Fact]
+        public void CostClassWithASymbolInUse_IsRefusedAndANewOneIsAddedForTheUnit()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslRejestrTKoszt (JK, Symbol, Nazwa, Nieaktywny) VALUES (1, 'MAT', 'Materiały', 0)");
+            using var lista = new ObroNo::TorsaTec.F_Rej_KlasKoszt();
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            string blad = null;
+            var boxes = DodajWSlowniku(lista, w =>
+            {
+                Ctl<Control>(w, "tbSymbol").Text = "MAT";
+                Ctl<Control>(w, "tbNazwa").Text = "Usługi obce";
+                Ctl<Control>(w, "tbKonto").Text = "402";
+                w.BeginInvoke(new Action(() => // out of the timer: the refusal's message box is answered by it
+                {
+                    Ctl<Button>(w, "btnSave").PerformClick();
+                    blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<Control>(w, "tbSymbol"));
+                    Ctl<Control>(w, "tbSymbol").Text = "USL";
+                    Ctl<Button>(w, "btnSave").PerformClick();
+                    if (w.Visible) w.DialogResult = DialogResult.Cancel; // never hang
+                }));
+            });
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal("Taki symbol dokumentu już istnieje", blad);
+            var klasa = CommonInfo.OpenSQLDataTable("SELECT ID, JK, Nazwa, Konto FROM tslRejestrTKoszt WHERE Symbol = 'USL'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 1, "Usługi obce", "402" }, new[] { Convert.ToInt32(klasa["JK"]), klasa["Nazwa"], klasa["Konto"] });
+            Assert.Equal(Convert.ToInt32(klasa["ID"]), Convert.ToInt32(lista.CurKlucz)); // the list reloaded on it
+            lista.Close();
+        }
+
+        [Fact]
+        public void OutgoingLetterType_IsAddedWithItsStampAndWeight()
+        {
+            using var lista = new ObroNo::ObroNo.F_TypKorWych();
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            var boxes = DodajWSlowniku(lista, w =>
+            {
+                Ctl<Control>(w, "tbSymbol").Text = "POL";
+                Ctl<Control>(w, "tbNazwa").Text = "List polecony";
+                Ctl<Control>(w, "tbZnaczek").Text = 7.10M.ToString("N2");
+                Ctl<Control>(w, "tbWaga").Text = 0.05M.ToString("N3");
+                w.BeginInvoke(new Action(Ctl<Button>(w, "btnSave").PerformClick));
+            });
+            Assert.Empty(boxes);
+            var typ = CommonInfo.OpenSQLDataTable("SELECT ID, JK, Nazwa, Znaczek, Waga FROM tslRejestrTK WHERE Symbol = 'POL'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((1, "List polecony", 7.10M, 0.050M), (Convert.ToInt32(typ["JK"]), (string)typ["Nazwa"], Convert.ToDecimal(typ["Znaczek"]), Convert.ToDecimal(typ["Waga"])));
+            Assert.Equal(Convert.ToInt32(typ["ID"]), Convert.ToInt32(lista.CurKlucz)); // the list reloaded on it
+            lista.Close();
+        }
+
+        [Fact]
+        public void SecretariatUser_IsAddedToTheChosenDepartment()
+        {
+            int idDz = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, SymDok, Del) VALUES (1, 'Księgowość', 'KS', 0); SELECT SCOPE_IDENTITY()"));
+            try
+            {
+                using var lista = new F_UzytkownicySek();
+                Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+                var boxes = DodajWSlowniku(lista, w =>
+                {
+                    Ctl<Control>(w, "tbNazwa").Text = "Anna Księgowa";
+                    Ctl<ComboBox>(w, "cbDzial").SelectedValue = idDz;
+                    Ctl<Control>(w, "tbInicjaly").Text = "AK";
+                    w.BeginInvoke(new Action(Ctl<Button>(w, "btnSave").PerformClick));
+                });
+                Assert.Empty(boxes);
+                var u = CommonInfo.OpenSQLDataTable("SELECT ID, JK, ID_Dzialu, Inicjaly FROM tblRejestrUzytk WHERE Nazwa = 'Anna Księgowa'").Rows.Cast<DataRow>().Single();
+                Assert.Equal((1, idDz, "AK"), (Convert.ToInt32(u["JK"]), Convert.ToInt32(u["ID_Dzialu"]), (string)u["Inicjaly"]));
+                Assert.Equal(Convert.ToInt32(u["ID"]), lista.CurID); // the list reloaded on it
+                lista.Close();
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrUzytk WHERE Nazwa IN ('Księgowość', 'Anna Księgowa')"); // the other tests count the users
+            }
+        }
+
+        [Fact]
+        public void IncomingDocumentType_IsAddedWithItsDirection()
+        {
+            using var lista = new ObroNo::TorsaTec.F_SEK_TypyDok();
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            var boxes = ZKomunikatami(() => typeof(ObroNo::TorsaTec.F_SEK_TypyDok).GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty }), inne: w =>
+            {
+                if (w.GetType().Name != "F_SEK_TypyDok_Add") return false;
+                Ctl<Control>(w, "tbSymbol").Text = "UMO";
+                Ctl<Control>(w, "tbNazwa").Text = "Umowa";
+                Ctl<ComboBox>(w, "cbKierunek").SelectedValue = (byte)1; // przychodzący
+                w.BeginInvoke(new Action(Ctl<Button>(w, "btnSave").PerformClick));
+                return true;
+            });
+            Assert.Empty(boxes);
+            var typ = CommonInfo.OpenSQLDataTable("SELECT JK, Nazwa, Kierunek FROM tslRejestrTD WHERE Symbol = 'UMO'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((1, "Umowa", 1), (Convert.ToInt32(typ["JK"]), (string)typ["Nazwa"], Convert.ToInt32(typ["Kierunek"])));
+            lista.Close();
+        }
+
             static T Ctl<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
         static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
@@ -653,6 +1001,56 @@ namespace Suite.Tests
             var dni = Pole<DataGridView>(f, "dgDni").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).ToList();
             Assert.Equal(new[] { (new DateTime(2026, 3, 20), 300M), (new DateTime(2026, 3, 25), 100M) },
                 dni.Select(r => ((DateTime)r["TerminZaplaty"], Convert.ToDecimal(r["DoZaplaty"]))));
+        }
+        [Fact]
+        public void InvoiceChosenInThePayablesAgeing_BecomesATransferAndItsPaymentIsBooked()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202606', 0, '20260601', '20260630')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew bankowy', 0)");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy, Aktualny) VALUES ('Hurtownia Wiekowania', 'Długa 4', 'Nowy Sącz', '33-300', 1); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tslBanki (UID_MainTab, Domyslny, Nazwa, Konto) SELECT UID, 1, 'Bank W', '27 1140 2004 0000 3002 0135 5387' FROM tblKlienci WHERE IDOdbiorcy={idKl}");
+            int idP = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrP (JK, RokObr, PozDz, Dokument, DataDok, Kontrahent, Nazwa) VALUES (1, '202606', 1, 'FZ/6/2026', '20260601', {idKl}, 'Hurtownia Wiekowania'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, Kwota, TerminZaplaty) VALUES ({idP}, 700, '20260615')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatWplaty (ID_RejestrVAT, Kwota, DataWplaty) VALUES ({idP}, 100, '20260605')");
+            FormSettingStore.SetUsersVarsText(CommonInfo.ModuleName, CommonInfo.LoginName, "Przelewy", "Konto", CommonInfo.ConnectionString, "61 1090 1014 0000 0712 1981 2874");
+            var ustawienia = new FormSettingStore(); // the program's settings (F_Parametry): not asked yet whether to group, payments recorded
+            foreach (var (klucz, wartosc) in new[] { ("GrupujPrzelewy", ""), ("ZaznaczajWplaty", "T"), ("PrzelewUstawBiezDate", "N"), ("UzyjNrKSeF", "N") })
+                ustawienia.SetGlobalAppSettingValue(klucz, wartosc);
+            try
+            {
+                using var f = new F_AnalizaPlatnosci();
+                Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text);
+                Pole<ToolStripComboBox>(f, "tscbOkresSpraw").ComboBox.SelectedValue = "202606";
+                f.LoadData();
+                var zakladki = Pole<TabControl>(f, "tabCtrl");
+                zakladki.SelectedTab = Pole<TabPage>(f, "tabPgMonth");
+                f.LoadData();
+                zakladki.SelectedTab = Pole<TabPage>(f, "tabPgSzczegolowo");
+                f.LoadData();
+                var grid = Pole<DataGridView>(f, "dgWDniu");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["ID"] == idP).Selected = true;
+                // Not grouped; the payment's way and date are confirmed in their dialog.
+                var boxes = ZKomunikatami(Pole<ToolStripButton>(f, "btnAddBankTransfer").PerformClick, inne: w =>
+                {
+                    if (w.GetType().Name != "F_WplatyTermin") return false;
+                    Ctl<ComboBox>(w, "cbSposobyZaplat").SelectedValue = "przelew bankowy";
+                    Ctl<Button>(w, "btnSave").PerformClick();
+                    return true;
+                });
+                Assert.Equal(new[] { "Czy grupować przelewy do jednej firmy w jeden?", "Informacja" }, boxes); // the question, then the notice "Dodano przelew do listy"
+                var przelew = CommonInfo.OpenSQLDataTable($"SELECT Kwota, Konto, KontoZ, Tresc1, DataPrzelewu FROM tblPrzelewy WHERE IDKontrahenta={idKl}").Rows.Cast<DataRow>().Single();
+                Assert.Equal((600M, "27 1140 2004 0000 3002 0135 5387", "61 1090 1014 0000 0712 1981 2874", new DateTime(2026, 6, 15)),
+                    (Convert.ToDecimal(przelew["Kwota"]), (string)przelew["Konto"], (string)przelew["KontoZ"], (DateTime)przelew["DataPrzelewu"]));
+                Assert.StartsWith("FZ/6/2026", (string)przelew["Tresc1"]);
+                Assert.True(Convert.ToBoolean(Scalar($"SELECT Przel FROM tblRejestrVat WHERE ID_RejestrP={idP}")));
+                Assert.Equal(700M, Convert.ToDecimal(Scalar($"SELECT SUM(Kwota) FROM tblRejestrVatWplaty WHERE ID_RejestrVAT={idP}"))); // paid in full
+                f.Close();
+            }
+            finally
+            {
+                FormSettingStore.SetUsersVarsText(CommonInfo.ModuleName, CommonInfo.LoginName, "Przelewy", "Konto", CommonInfo.ConnectionString, string.Empty);
+            }
         }
         [Fact]
         public void ReceivablesAgeing_ShowsWhatIsLeftToCollectByMonthDueDayAndInvoice()

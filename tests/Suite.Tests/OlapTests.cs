@@ -229,6 +229,54 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void XlsExportIsACompoundDocumentWhoseWorkbookHoldsTheValues()
+        {
+            // The slice toolbar's Save menu lists the registered exports (its static constructor registers them).
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SliceGridToolbar).TypeHandle);
+            List<ObjectInfo> registered = new List<ObjectInfo>();
+            RegisteredObjects.Objects.EnumItems(registered);
+            FastReport.Olap.Export.ExportBase export = (FastReport.Olap.Export.ExportBase)Activator.CreateInstance(registered.Single(o => o.Text == "Export,Xls").Object);
+            export.Slice = SalesSlice();
+            export.ShowProgress = false;
+            System.IO.MemoryStream xls = new System.IO.MemoryStream();
+            export.Export(xls);
+            byte[] f = xls.ToArray();
+            Assert.Equal(0xE11AB1A1E011CFD0UL, BitConverter.ToUInt64(f, 0));
+            int Int(byte[] b, int at) => BitConverter.ToInt32(b, at);
+            byte[] Chain(byte[] data, int offset, int[] table, int start, int size)
+            {
+                System.IO.MemoryStream o = new System.IO.MemoryStream();
+                for (int s = start; s >= 0; s = table[s]) o.Write(data, offset + s * size, size);
+                return o.ToArray();
+            }
+            int[] Ints(byte[] b) => Enumerable.Range(0, b.Length / 4).Select(i => Int(b, i * 4)).ToArray();
+            int[] fat = Enumerable.Range(0, Int(f, 44)).SelectMany(i => Ints(f.Skip(512 * (Int(f, 76 + 4 * i) + 1)).Take(512).ToArray())).ToArray();
+            byte[] dir = Chain(f, 512, fat, Int(f, 48), 512);
+            int e = Enumerable.Range(0, dir.Length / 128).Single(i => System.Text.Encoding.Unicode.GetString(dir, i * 128, 16) == "Workbook") * 128;
+            byte[] wb = Int(dir, e + 120) < Int(f, 56)
+                ? Chain(Chain(f, 512, fat, Int(dir, 116), 512), 0, Ints(Chain(f, 512, fat, Int(f, 60), 512)), Int(dir, e + 116), 64)
+                : Chain(f, 512, fat, Int(dir, e + 116), 512);
+            // BIFF records: BOF first; the strings of SST (UTF-16) are what LABELSST cells point to; values are NUMBER or RK.
+            Assert.Equal(0x0809, BitConverter.ToUInt16(wb, 0));
+            List<string> sst = new List<string>(), labels = new List<string>();
+            List<double> numbers = new List<double>();
+            for (int at = 0; at + 4 <= Int(dir, e + 120); at += 4 + BitConverter.ToUInt16(wb, at + 2))
+            {
+                int id = BitConverter.ToUInt16(wb, at), body = at + 4;
+                if (id == 0x00FC)
+                    for (int p = body + 8; p < body + BitConverter.ToUInt16(wb, at + 2); p += 3 + 2 * BitConverter.ToUInt16(wb, p))
+                        sst.Add(System.Text.Encoding.Unicode.GetString(wb, p + 3, 2 * BitConverter.ToUInt16(wb, p)));
+                if (id == 0x00FD) labels.Add(sst[Int(wb, body + 6)]);
+                if (id == 0x0203) numbers.Add(BitConverter.ToDouble(wb, body + 6));
+                if (id == 0x027E) numbers.Add((Int(wb, body + 6) & 2) != 0 ? Int(wb, body + 6) >> 2 : BitConverter.Int64BitsToDouble((long)(Int(wb, body + 6) & ~3) << 32));
+            }
+            Assert.Contains("North", labels);
+            Assert.Contains("South", labels);
+            Assert.Contains(18.0, numbers);
+            Assert.Contains(13.0, numbers);
+        }
+
+        [Fact]
         public void ACalculatedMeasureIsCompiledFromTheScriptAndFollowsItsSource()
         {
             DataTable t = new DataTable("Sales");

@@ -146,6 +146,38 @@ namespace Suite.Tests
             Assert.Null(CommonInfo.FindFormOpen<F_Keyboard>());
         }
 
+        [Fact]
+        public void OnScreenNumPad_OpensOnADoubleClickOfTheQuantityAndTypesIntoIt()
+        {
+            // The quantity prompt with the on-screen keyboard on; the double-click on the field points at it, so the prompt is
+            // the window in front when the pad opens, and the pad types there (user32 stand-in, stubs/User32).
+            using var f = new F_PodajIlosc(0m, -1m, 2, false, true);
+            // The test host runs a shadow copy of lanroVio.dll (with its .config) and Mono looks for the library beside it.
+            var kopia = Path.Combine(Path.GetDirectoryName(typeof(F_NumPad).Assembly.Location), "libuser32.so");
+            if (!File.Exists(kopia)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), kopia);
+            try
+            {
+                f.Show();
+                var ilosc = Pole<TextBox>(f, "tbIlosc");
+                ilosc.Text = string.Empty;
+                Cursor.Position = ilosc.PointToScreen(new Point(5, 5));
+                Application.DoEvents();
+                typeof(F_PodajIlosc).GetMethod("tbIlosc_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { ilosc, EventArgs.Empty });
+                var pad = CommonInfo.FindFormOpen<F_NumPad>();
+                Assert.NotNull(pad);
+                Application.DoEvents();
+                foreach (var key in new[] { "1", "2", "< Kasuj", "5", ",", "7" })
+                    pad.Controls.OfType<Button>().Single(b => b.Text == key).PerformClick();
+                Assert.Equal("15,7", ilosc.Text);
+                pad.Controls.OfType<Button>().Single(b => b.Text == "Zatwierdź").PerformClick();
+                Assert.Null(CommonInfo.FindFormOpen<F_NumPad>());
+            }
+            finally
+            {
+                CommonInfo.FindFormOpen<F_NumPad>()?.Close();
+            }
+        }
+
         static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         /// <summary>The label screen with the product ETK-1 found by its EAN and the template Paleta chosen.</summary>

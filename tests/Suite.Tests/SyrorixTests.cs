@@ -332,6 +332,30 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Vouchers_ANewVoucherIsSavedInItsBatchUnderItsNumber()
+        {
+            var p = ApprovedBatch(false);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktPaczki SET DataZatw=NULL WHERE UID='{p}'; DELETE FROM fktDowodyKs");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTypyDow; DELETE FROM fksNumeracjaDow; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('KP', 'Kasa')");
+            using var f = new F_Dokumenty_Add(p, Guid.Empty);
+            var boxes = Run(f, "F_Dokumenty_Add", () => f.ShowDialog(),
+                x =>
+                {
+                    if (Field<TextBox>(x, "tbNrDow").DataBindings.Count == 0)
+                        return false;
+                    Field<ComboBox>(x, "cbTyp").SelectedValue = "KP";
+                    Invoke(x, "cbTyp_Leave");
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x => { x.Close(); return true; });
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            // The voucher takes its batch's unit.
+            var d = CommonInfo.OpenSQLDataTable($"SELECT JK, Typ, NrDow FROM fktDowodyKs WHERE UID_fktPaczki='{p}'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((1, "KP", "KP-1-1"), (Convert.ToInt32(d["JK"]), (string)d["Typ"], (string)d["NrDow"]));
+        }
+
+        [Fact]
         public void Batches_TheUnitListSelectsTheCurrentUnit()
         {
             using var f = new F_Paczki();
@@ -383,6 +407,64 @@ namespace Suite.Tests
                 Assert.Empty(boxes);
             }
             finally { f.Close(); }
+        }
+
+        [Fact]
+        public void VatRates_ACountrysStandardRateIsStoredUnderItAndARateLeftEmptyIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslVAT WHERE IDKraju='DE'; DELETE FROM tslKraje WHERE IDKraju='DE'; INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('DE', 'Niemcy', 1)");
+            // Administracja > Stawki VAT: the list of Germany's rates adds one through F_VAT_Add (as its add button does).
+            using (var add = new TorsaTec.F_VAT_Add(string.Empty, "DE"))
+            {
+                var boxes = Run(add, "F_VAT_Add", () => add.ShowDialog(),
+                    x =>
+                    {
+                        Field<TextBox>(x, "tbStawka").Text = string.Empty;
+                        Invoke(x, "btnSave_Click");
+                        return true;
+                    },
+                    x =>
+                    {
+                        Field<TextBox>(x, "tbStawka").Text = "19";
+                        Field<CheckBox>(x, "chbPodpowiadac").Checked = true;
+                        Invoke(x, "btnSave_Click");
+                        return true;
+                    });
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            using var f = new TorsaTec.F_VAT("DE", true);
+            f.Show();
+            Application.DoEvents();
+            var rows = Field<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (DataRowView)r.DataBoundItem);
+            Assert.Equal(new[] { "19 DE True" }, rows.Select(r => $"{r["VAT"]} {r["IDKraju"]} {r["Podpowiadac"]}"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SettlementRegisters_ANewRegisterIsStoredUnderTheCustomersKindAndOneWithoutASymbolIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksWykazROR");
+            // Administracja > Rejestry rozrachunków: the list's add button opens F_ROR_Add with no symbol and no kind.
+            using var f = new F_ROR_Add(string.Empty, 0, string.Empty);
+            var boxes = Run(f, "F_ROR_Add", () => f.ShowDialog(),
+                x =>
+                {
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                },
+                x =>
+                {
+                    Field<gnCommonControls.gnTextBoxCtrl>(x, "tbSymbol").Text = "NH";
+                    Field<gnCommonControls.gnTextBoxCtrl>(x, "tbNazwa").Text = "Należności handlowe";
+                    Field<CheckBox>(x, "chbSumowac").Checked = true;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x => { x.Close(); return true; });
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var r = CommonInfo.OpenSQLDataTable("SELECT ROR, Rozrachunki, Nazwa, Domyslne FROM fksWykazROR").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("NH", 2, "Należności handlowe", true), ((string)r["ROR"], Convert.ToInt32(r["Rozrachunki"]), (string)r["Nazwa"], (bool)r["Domyslne"]));
         }
 
         [Fact]

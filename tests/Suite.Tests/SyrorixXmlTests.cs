@@ -902,15 +902,15 @@ namespace Suite.Tests
             }
         }
 
-        [Fact]
-        public void JpkWb_TheBankAccountsApprovedEntriesOfTheRangeGoIntoTheStatement()
+        /// <summary>BooksKR's, with the bank account 130 of unit 1 and its entries: the opening balance 500, November's 100 in,
+        /// December's 200 in and 50 out, and 30 out in a batch not approved.</summary>
+        static void BooksWB()
         {
             BooksKR(numbered: true);
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksBankiWlasne WHERE JK=1; DELETE FROM tblKlienci");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, KontoK) VALUES (1, 1, 'Bank', '12 1020 0000', '130')");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (Nazwa_Firmy) VALUES ('Kunde')");
             int kunde = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(IDOdbiorcy) FROM tblKlienci"));
-            // The opening balance 500, November's 100 in, December's 200 in and 50 out, and 30 out in a batch not approved.
             int nr = 10;
             foreach (var (bo, zatw, data, przeciw, kwota) in new[] { (1, true, "20250101", "800", 500), (0, true, "20251120", "201", 100),
                 (0, true, "20251210", "201", 200), (0, true, "20251220", "402", -50), (0, false, "20251222", "402", -30) })
@@ -921,6 +921,12 @@ namespace Suite.Tests
                 CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota, Tresc, IDKontrahenta) VALUES
                     ('{d}', '130', {(kwota > 0 ? 1 : 0)}, {Math.Abs(kwota)}, 'Operacja {nr}', {kunde}), ('{d}', '{przeciw}', {(kwota > 0 ? 0 : 1)}, {Math.Abs(kwota)}, NULL, NULL)");
             }
+        }
+
+        [Fact]
+        public void JpkWb_TheBankAccountsApprovedEntriesOfTheRangeGoIntoTheStatement()
+        {
+            BooksWB();
             using var f = new F_JPK_WB_Add(1);
             var boxes = AddJpk(f);
 
@@ -939,6 +945,134 @@ namespace Suite.Tests
                 .Select(w => (pole(w, "NazwaPodmiotu"), pole(w, "OpisOperacji"), Kwota(pole(w, "KwotaOperacji")), Kwota(pole(w, "SaldoOperacji")))));
             var ctrl = czesci("WyciagCtrl").Single();
             Assert.Equal(("2", 50m, 200m), (pole(ctrl, "LiczbaWierszy"), Kwota(pole(ctrl, "SumaObciazen")), Kwota(pole(ctrl, "SumaUznan"))));
+        }
+
+        [Fact]
+        public void JpkFiles_AStatementMadeInTheFilingsWindowPassesItsSchemaCheckAndOneWithoutItsTotalsFailsIt()
+        {
+            BooksWB();
+            // The start sets the module from its licence; the window lists the module's filings.
+            CommonInfo.ModuleName = "SYRORIX";
+            // The filings window as the Sprawozdania menu opens it for JPK_WB; its add button opens F_JPK_WB_Add.
+            using var f = new F_SprXML(F_SprXML.typSpr.JPK_WB);
+            Driven.Add(typeof(F_JPK_WB_Add));
+            Driven.Add(typeof(P88_JPK.F_WalidatorXML));
+            var bledy = new List<List<string>>();
+            Func<Form> okno = () => Application.OpenForms.Cast<Form>().LastOrDefault(o => o is F_JPK_WB_Add || o is P88_JPK.F_WalidatorXML);
+            Func<Form, bool> sprawdz = x =>
+            {
+                // The check runs when the validator is shown; its result line then holds text.
+                if (!(okno() is P88_JPK.F_WalidatorXML w) || w.Controls.OfType<Label>().Single().Text == "")
+                    return false;
+                bledy.Add(w.Errors.ToList());
+                w.Close();
+                return true;
+            };
+            List<string> boxes;
+            try
+            {
+                boxes = Run(f, x =>
+                {
+                    if (!x.Visible)
+                        return false;
+                    x.BeginInvoke(new Action(() => Click(x, "btnAdd")));
+                    return true;
+                }, x =>
+                {
+                    if (!(okno() is F_JPK_WB_Add a) || ((ComboBox)Find(a, "cbJedn")).Items.Count == 0)
+                        return false;
+                    ((ComboBox)Find(a, "cbBank")).SelectedIndex = 0;
+                    ((gnCommonControls.gnDateTimePicker)Find(a, "dtpDataOd")).Value = new DateTime(2025, 12, 1);
+                    ((gnCommonControls.gnDateTimePicker)Find(a, "dtpDataDo")).Value = new DateTime(2025, 12, 31);
+                    return Click(a, "btnSave");
+                }, x => okno() == null && ((DataGridView)Find(x, "dgMain")).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) == 1 && Click(x, "btnCheckXML"), sprawdz, x =>
+                {
+                    // The same file without its control totals.
+                    var xml = XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL("SELECT Zawartosc FROM tblDeklaracje"));
+                    xml.Root.Elements().Single(e => e.Name.LocalName == "WyciagCtrl").Remove();
+                    using (var cmd = new Microsoft.Data.SqlClient.SqlCommand("UPDATE tblDeklaracje SET Zawartosc=@Z", CommonInfo.Conn))
+                    {
+                        cmd.Parameters.AddWithValue("@Z", xml.ToString());
+                        cmd.ExecuteNonQuery();
+                    }
+                    return Click(x, "btnCheckXML");
+                }, sprawdz, x => Click(x, "btnExit"));
+            }
+            finally
+            {
+                Driven.Clear();
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(p => p.GetType().Name == "F_PrintFR" || p is P88_JPK.F_WalidatorXML).ToList())
+                    p.Close();
+            }
+
+            Assert.Contains(boxes, b => b.StartsWith("Saldo konta: 720"));
+            Assert.Equal("JPK_WB", (string)CommonInfo.ReturnSingleValueFromSQL("SELECT Typ FROM tblDeklaracje"));
+            Assert.Equal(2, bledy.Count);
+            Assert.Empty(bledy[0]);
+            Assert.Contains(bledy[1], b => b.Contains("WyciagCtrl"));
+        }
+
+        [Fact]
+        public void ViuDo_TheOssRegistersOfTheQuarterGoIntoTheReturnPerCountryAndRateAndAYearBefore2021IsRefused()
+        {
+            Books(taxOffice: true);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslVAT WHERE IDKraju IN ('DE', 'FR'); INSERT INTO tslVAT (VAT, IDKraju, Podpowiadac) VALUES ('19', 'DE', 1), ('7', 'DE', 0), ('20', 'FR', 1)");
+            // The OSS registers: 9 of goods, 10 of services.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (9, 'OSS towary', 9), (10, 'OSS usługi', 10); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (9, 'OSS T', 9), (10, 'OSS U', 10)");
+            int de = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblKlienci WHERE IDKraju='DE'"));
+            int fr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblKlienci WHERE IDKraju='FR'"));
+            // Goods to Germany at 19 and 7 %, services to France at 20 % in the first quarter, and more to France in April.
+            foreach (var (rej, klient, data, vat, netto, podatek) in new[] { (9, de, "20260110", "19", "100", "19"), (9, de, "20260301", "19", "50", "9.50"),
+                (9, de, "20260215", "7", "50", "3.50"), (10, fr, "20260320", "20", "200", "40"), (10, fr, "20260401", "20", "500", "100") })
+            {
+                Guid uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (UID, JK, NRej, IDKontrahenta, DataDostawy) VALUES ('{uid}', 1, {rej}, {klient}, '{data}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, KwotaW, KwotaWVAT) VALUES ('{uid}', '{vat}', {netto}, {podatek})");
+            }
+            // The filings window as the Sprawozdania menu opens it for VIU-DO; its add button opens F_VIUDO_Add.
+            CommonInfo.ModuleName = "SYRORIX";
+            using var f = new F_SprXML(F_SprXML.typSpr.VIUDO);
+            Driven.Add(typeof(F_VIUDO_Add));
+            Func<F_VIUDO_Add> okno = () => Application.OpenForms.OfType<F_VIUDO_Add>().FirstOrDefault();
+            List<string> boxes;
+            try
+            {
+                boxes = Run(f, x =>
+                {
+                    if (!x.Visible)
+                        return false;
+                    x.BeginInvoke(new Action(() => Click(x, "btnAdd")));
+                    return true;
+                }, x =>
+                {
+                    if (!(okno() is F_VIUDO_Add a) || Find(a, "tbRok").Text == "")
+                        return false;
+                    Find(a, "tbRok").Text = "2020";
+                    ((ComboBox)Find(a, "cbKwartal")).SelectedIndex = 0;
+                    return Click(a, "btnSave");
+                }, x =>
+                {
+                    Assert.Equal(0, Declarations());
+                    Find(okno(), "tbRok").Text = "2026";
+                    return Click(okno(), "btnSave");
+                }, x => okno() == null && ((DataGridView)Find(x, "dgMain")).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) == 1 && Click(x, "btnExit"));
+            }
+            finally
+            {
+                Driven.Clear();
+            }
+
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes.Where(b => !b.Contains("Ładowanie")));
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM tblDeklaracje").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("VIU-DO", "26K01", "D"), ((string)row["Typ"], (string)row["Okres"], (string)row["TypDok"]));
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            Func<string, IEnumerable<XElement>> czesci = n => xml.Descendants().Where(e => e.Name.LocalName == n);
+            Func<XElement, string, string> pole = (e, n) => e.Elements().Single(c => c.Name.LocalName == n).Value;
+            Assert.Equal(new[] { "DE GOODS STANDARD 19.00 178.50 28.50", "DE GOODS REDUCED 7.00 53.50 3.50", "FR SERVICES STANDARD 20.00 240.00 40.00" },
+                czesci("OSSVATReturnDetail").Select(d => $"{pole(d.Parent.Parent, "MSCONCountryCode")} {pole(d, "SupplyType")} {d.Elements().Single(c => c.Name.LocalName == "VATRate").Attribute("type").Value} {pole(d, "VATRate")} {pole(d, "TaxableAmount")} {pole(d, "VATAmount")}"));
+            Assert.Equal(new[] { "DE 32.00", "FR 40.00" }, czesci("MSCONBalance").Select(b => pole(b, "MSCONCountryCode") + " " + pole(b, "BalanceOfVATDue")));
+            Assert.Equal(("32.00", "40.00", "72.00"), (czesci("GrandTotalMSIDGoods").Single().Value, czesci("GrandTotalMSIDServices").Single().Value, czesci("TotalAmountOfVATDue").Single().Value));
+            Assert.Equal(("2026", "1", "1112223344"), (czesci("Rok").Single().Value, czesci("Kwartal").Single().Value, czesci("NIP").Single().Value));
         }
 
         static decimal Kwota(string s) => decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);

@@ -912,5 +912,184 @@ namespace Suite.Tests
                 lista.Close();
             }
         }
+
+        // A classification file as F_Klasyfikacja reads it: a group, a subgroup and a kind with its rate, in any order.
+        static string KlasyfikacjaXml(string kod) => $@"<?xml version=""1.0"" encoding=""utf-8""?>
+<!-- Klasyfikacja testowa -->
+<P88XMLKlasyfikacjaSTW>
+  <Typ>0</Typ>
+  <Klasyfikacje>
+    <Klasyfikacja><Poziom>3</Poziom><Symbol>Z10</Symbol><Nazwa>Tokarki</Nazwa><Stawka>14.00</Stawka></Klasyfikacja>
+    <Klasyfikacja><Poziom>1</Poziom><Symbol>Z</Symbol><Nazwa>Maszyny</Nazwa><Stawka /></Klasyfikacja>
+    <Klasyfikacja><Poziom>2</Poziom><Symbol>Z1</Symbol><Nazwa>Obrabiarki</Nazwa><Stawka /></Klasyfikacja>
+  </Klasyfikacje>
+  <KodFormularza Wersja=""2-0"" KodSystemowy=""{kod}"" />
+</P88XMLKlasyfikacjaSTW>";
+
+        // Clicks the classification window's button as the user does: a file dialog gets the file's name, the chooser of the
+        // files to download takes its first file, each message box is answered Yes; gives the boxes' texts.
+        static List<string> Klasyfikacja(F_Klasyfikacja f, string button, string plik)
+        {
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x.Visible).ToList())
+                {
+                    if (d.GetType().Name == "MessageBoxForm")
+                    {
+                        if (d.DialogResult != DialogResult.None) continue;
+                        boxes.Add(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string ?? d.Text);
+                        d.DialogResult = DialogResult.Yes;
+                    }
+                    else if (d is TorsaTec.F_ListaPlikow)
+                        ((Button)typeof(TorsaTec.F_Wybor).GetField("btnOK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).PerformClick();
+                    else if (d.AcceptButton != null && ZalneVoTests.Wszystkie(d).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                    { nazwa.Text = plik; ((Button)d.AcceptButton).PerformClick(); }
+                }
+            };
+            timer.Start();
+            Call(f, button, f, EventArgs.Empty);
+            return boxes;
+        }
+
+        static string[] KlasyfikacjaWBazie() => new[] { "SELECT Grupa, Nazwa FROM stw_slGrupa", "SELECT Podgrupa, Nazwa FROM stw_slPodgrupa", "SELECT Rodzaj, Nazwa, StawkaA FROM stw_slRodzaj" }
+            .SelectMany(q => CommonInfo.OpenSQLDataTable(q + " WHERE Typ=0").Rows.Cast<DataRow>())
+            .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).OrderBy(x => x, StringComparer.Ordinal).ToArray();
+
+        [Fact]
+        public void ClassificationImportedFromAnXmlFileReplacesTheFixedAssetOne()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slRodzaj WHERE Rodzaj IN ('Z10', 'Y10')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slRodzaj (Rodzaj, Nazwa, StawkaA, Typ) VALUES ('Y10', 'Stara', 10, 0)");
+            var plik = Path.Combine(Path.GetTempPath(), "teldaro-kst-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(plik, KlasyfikacjaXml("P88XML_KlasyfikacjaSTW"));
+            using var f = new F_Klasyfikacja();
+            try
+            {
+                f.Show();
+                Assert.Equal(new[] { "Definicja zawiera klasyfikację środków trwałych, czy kontynuować?" }, Klasyfikacja(f, "btnWczytXML_Click", plik));
+                Assert.Equal(new[] { "Z Maszyny", "Z1 Obrabiarki", "Z10 Tokarki 14.00" }, KlasyfikacjaWBazie());
+                var grupa = Assert.Single(Field<TreeView>(f, "tvMain").Nodes.Cast<TreeNode>());
+                Assert.Equal("Z10", grupa.Nodes[0].Nodes[0].Tag);
+            }
+            finally
+            {
+                f.Close();
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
+        public void ClassificationFileOfAnotherFormIsRefusedAndChangesNothing()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slRodzaj WHERE Rodzaj IN ('Z10', 'Y10')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slRodzaj (Rodzaj, Nazwa, StawkaA, Typ) VALUES ('Y10', 'Stara', 10, 0)");
+            var przed = KlasyfikacjaWBazie();
+            var plik = Path.Combine(Path.GetTempPath(), "teldaro-kst-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(plik, KlasyfikacjaXml("P88XML_PlanKont"));
+            using var f = new F_Klasyfikacja();
+            try
+            {
+                f.Show();
+                Assert.Equal(new[] { "Błędny kod formularza konstrukcji klasyfikacji STW" }, Klasyfikacja(f, "btnWczytXML_Click", plik));
+                Assert.Equal(przed, KlasyfikacjaWBazie());
+            }
+            finally
+            {
+                f.Close();
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
+        public void ClassificationExportedToXmlCarriesEachLevelAndRate()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slRodzaj WHERE Typ=0");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slPodgrupa WHERE Typ=0");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slGrupa WHERE Typ=0");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slGrupa (Grupa, Nazwa, Typ) VALUES ('Z', 'Maszyny', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slPodgrupa (Podgrupa, Nazwa, Typ) VALUES ('Z1', 'Obrabiarki', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slRodzaj (Rodzaj, Nazwa, StawkaA, Typ) VALUES ('Z10', 'Tokarki', 14, 0)");
+            var plik = Path.Combine(Path.GetTempPath(), "teldaro-kst-" + Guid.NewGuid().ToString("N") + ".xml");
+            using var f = new F_Klasyfikacja();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Plik został zapisany" }, Klasyfikacja(f, "btnXML_Click", plik));
+                var xml = System.Xml.Linq.XDocument.Load(plik).Root;
+                Assert.Equal("P88XML_KlasyfikacjaSTW", (string)xml.Element("KodFormularza").Attribute("KodSystemowy"));
+                Assert.Equal(new[] { "1 Z ", "2 Z1 ", "3 Z10 14.00" }, xml.Element("Klasyfikacje").Elements("Klasyfikacja")
+                    .Select(k => $"{k.Element("Poziom").Value} {k.Element("Symbol").Value} {k.Element("Stawka")?.Value}"));
+            }
+            finally
+            {
+                f.Close();
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
+        public void ClassificationDownloadedFromTheDictionaryServerIsImported()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slRodzaj WHERE Rodzaj IN ('Z10', 'Y10')");
+            CommonInfo.ModuleName = "TELDARO";
+            // The dictionary server stand-in on a free port of this machine, serving a folder with one classification file.
+            var folder = Path.Combine(Path.GetTempPath(), "teldaro-slowniki-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "TELDARO", "Slowniki", "KlasyfikacjaSTW"));
+            File.WriteAllText(Path.Combine(folder, "TELDARO", "Slowniki", "KlasyfikacjaSTW", "KST.xml"), KlasyfikacjaXml("P88XML_KlasyfikacjaSTW"));
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            using var serwer = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs", "SlownikiServer", "bin", "Debug", "SlownikiServer.exe")}\" {url} \"{folder}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            serwer.StandardOutput.ReadLine();
+            // The program's setting P88XMLSlownikiUri, as the test host's configuration doesn't carry it.
+            var adres = TorsaTec.P88XMLSlowniki.AdresSerwera;
+            TorsaTec.P88XMLSlowniki.AdresSerwera = url;
+            using var f = new F_Klasyfikacja();
+            try
+            {
+                f.Show();
+                Assert.Equal(new[] { "Definicja zawiera klasyfikację środków trwałych, czy kontynuować?" }, Klasyfikacja(f, "btnPobierzZInt_Click", null));
+                Assert.Equal(new[] { "Z Maszyny", "Z1 Obrabiarki", "Z10 Tokarki 14.00" }, KlasyfikacjaWBazie());
+            }
+            finally
+            {
+                TorsaTec.P88XMLSlowniki.AdresSerwera = adres;
+                f.Close();
+                serwer.Kill();
+                serwer.WaitForExit(5000);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void LedgerTransferListShowsALineAddedByHand()
+        {
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwParametry (JK, DataStartu, RokS, MiesiacS, RokN, MiesiacN, RokDoFK, MiesiacDoFK) VALUES ({JK}, '2025-01-01', 2025, 1, 2025, 3, 2025, 3)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwOstTransFK (UID, JK, Lp, Konto, Strona, Kwota) VALUES ('{Guid.NewGuid()}', {JK}, 1, '401', 'Wn', 24)");
+            using (var f = new F_TrFK_Add(Guid.Empty))
+            {
+                f.Show();
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbLP").Text = "2";
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbKonto").Text = "071";
+                Field<gnCommonControls.gnComboBoxCtrl>(f, "tbStrona").Text = "Ma";
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbKwota").Text = "24";
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbTresc").Text = "Umorzenie";
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            using var lista = new F_TrFK();
+            lista.Show();
+            Application.DoEvents();
+            Assert.Equal(new[] { "401 Wn 24.00", "071 Ma 24.00" }, Field<DataGridView>(lista, "dgMain").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem)
+                .Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}"));
+            lista.Close();
+        }
 }
 }

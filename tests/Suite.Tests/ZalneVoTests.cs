@@ -40,14 +40,14 @@ namespace Suite.Tests
             public void Dispose() => CommonInfo.Conn?.Close();
         }
 
-        static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        internal static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         /// <summary>
         /// Runs action with the form shown; every message box that comes up meanwhile is answered (a question with No)
         /// and its text kept; wypelnij fills a dialog (outside the timer, so it may open boxes of its own) and the dialog
         /// is answered at the next tick unless it closed itself.
         /// </summary>
-        static List<string> ZOknem(Form f, Action action, Action<Form> wypelnij = null)
+        internal static List<string> ZOknem(Form f, Action action, Action<Form> wypelnij = null)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
@@ -76,7 +76,7 @@ namespace Suite.Tests
             return boxes;
         }
 
-        static void Zapisz(F_Klienci_Add f) =>
+        internal static void Zapisz(F_Klienci_Add f) =>
             typeof(F_Klienci_Add).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
 
         [Fact]
@@ -196,7 +196,7 @@ namespace Suite.Tests
         /// the current year's period, retail customer 900, payment by cash, sale without warehouse documents; items MLEKO
         /// (5%) and PIWO (23%) with central gross prices.
         /// </summary>
-        static ZalneVo::ZalneVo.F_Main OknoSprzedazy()
+        internal static ZalneVo::ZalneVo.F_Main OknoSprzedazy()
         {
             int rok = DateTime.Now.Year;
             CommonInfo.ModuleName = "ZALNEVO";
@@ -227,11 +227,11 @@ namespace Suite.Tests
             return f;
         }
 
-        static object Wywolaj(object f, string name, params object[] args) =>
+        internal static object Wywolaj(object f, string name, params object[] args) =>
             f.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
 
         /// <summary>Types an item and its quantity into the line fields and adds the line, as the cashier does.</summary>
-        static void Sprzedaj(ZalneVo::ZalneVo.F_Main f, string indeks, string ilosc)
+        internal static void Sprzedaj(ZalneVo::ZalneVo.F_Main f, string indeks, string ilosc)
         {
             Pole<TextBox>(f, "tbIndeks").Text = indeks;
             Wywolaj(f, "SprawdzIndeks");
@@ -239,7 +239,7 @@ namespace Suite.Tests
             Wywolaj(f, "AddNewPos");
         }
 
-        static int BiezacyDokument(ZalneVo::ZalneVo.F_Main f) => (int)((DataRowView)Pole<BindingSource>(f, "bs").Current)["ID"];
+        internal static int BiezacyDokument(ZalneVo::ZalneVo.F_Main f) => (int)((DataRowView)Pole<BindingSource>(f, "bs").Current)["ID"];
 
         [Fact]
         public void Receipt_SoldFromTheSaleFormIsSavedWithItsLinesPricesAndTotal()
@@ -783,7 +783,7 @@ namespace Suite.Tests
             }
         }
 
-        static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
+        internal static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
 
         [Fact]
         public void HourlySalesMenuSavesItsReportAsPdf()

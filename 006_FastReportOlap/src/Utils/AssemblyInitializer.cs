@@ -25,6 +25,7 @@ namespace FastReport.Olap.Utils
                 RegisteredObjects.AddExport(typeof(Export.OoXML.Excel2007Export), "Files", "Export,Xlsx");
                 RegisteredObjects.AddExport(typeof(Export.Odf.ODFExport), "Files", "Export,Ods");
                 RegisteredObjects.AddExport(typeof(Export.Dbf.DBFExport), "Files", "Export,Dbf");
+                RegisteredObjects.AddExport(typeof(Export.BIFF8.Biff8Export), "Files", "Export,Xls");
             }
         }
     }

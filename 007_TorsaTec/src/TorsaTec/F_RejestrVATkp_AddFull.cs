@@ -427,7 +427,7 @@ namespace TorsaTec
                     // Only the contractor field is set here; bank accounts and _IDOdbiorcy are not
                     // refreshed for the new contractor.
                     drv["Kontrahent"] = dlg.CurrIDOdbiorcy;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
 
                     tbKlient.Focus();
                 }

@@ -751,6 +751,7 @@ namespace SYRORIX
                 return;
             int _ID = (int)((DataRowView)bs.Current)["ID"];
             var cs = CommonInfo.ConnectionString;
+            var modul = CommonInfo.ModuleName;
 
             try
             {
@@ -763,6 +764,11 @@ namespace SYRORIX
             catch (Exception ex)
             {
                 MessageBox.Show("Błąd: " + ex.Message);
+            }
+            finally
+            {
+                // F_SendStart names the core's module P88-JPK for its licence and files; this program's own comes back.
+                CommonInfo.ModuleName = modul;
             }
         }
 

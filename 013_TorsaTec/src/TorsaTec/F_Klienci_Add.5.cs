@@ -174,10 +174,10 @@ namespace TorsaTec
                     case Accelerators.Edit:
                         // Both combo box checks run without else, and a handled combo box does not
                         // stop the later tab checks from also running.
-                        if (cbTypKlienta.Focused && cbTypKlienta.SelectedItem != null)
-                            OtworzOknoTypyKlienta((string)cbTypKlienta.SelectedItem);
-                        if (cbStatusKlienta.Focused && cbStatusKlienta.SelectedItem != null)
-                            OtworzOknoStatusy((string)cbStatusKlienta.SelectedItem);
+                        if (cbTypKlienta.Focused && cbTypKlienta.SelectedValue != null)
+                            OtworzOknoTypyKlienta((string)cbTypKlienta.SelectedValue);
+                        if (cbStatusKlienta.Focused && cbStatusKlienta.SelectedValue != null)
+                            OtworzOknoStatusy((string)cbStatusKlienta.SelectedValue);
                         if (tabCtrl.SelectedTab == tabPlatnosc)
                         {
                             if (dgBanki.Focused || bindingNaviBanki.Focused || gbBankiKlienta.Focused)

@@ -37,6 +37,10 @@ HAVING SUM(CASE WHEN KD.Rodzaj=1 THEN -1 ELSE 1 END * DS.Ilosc)>0";
         public F_WydaniePrzyjecie(short kodDok, short kodDokKoresp, bool rozchod=false, bool wyszukajOdb=false, int domyslnyOdb=-1)
         {
             InitializeComponent();
+            // The setting "a double-click on an edit field opens the on-screen keyboard": the number pad for the quantity.
+            tbIlosc.DoubleClick += (s, e) => { if (P88ObrNarzSettings.UseOnScreenKbd) IxmeZoHelperClass.PokazKlawiature(tbIlosc, true); };
+            tbIdentyfikatorPracownika.DoubleClick += (s, e) => { if (P88ObrNarzSettings.UseOnScreenKbd) IxmeZoHelperClass.PokazKlawiature(tbIdentyfikatorPracownika, false); };
+            tbIdentyfikatorNarzedzia.DoubleClick += (s, e) => { if (P88ObrNarzSettings.UseOnScreenKbd) IxmeZoHelperClass.PokazKlawiature(tbIdentyfikatorNarzedzia, false); };
             
             _kodDok = kodDok;
             _kodDokKoresp = kodDokKoresp;

@@ -512,6 +512,7 @@ namespace TorsaTec
                         for (int j = 0; j < pozTable.Rows.Count; j++)
                         {
                             bnPos.AddNew();
+                            bnPos.Position = bnPos.Count - 1;  // the new row made current (Mono's BindingSource keeps the old position)
                             DataRowView rowPos = (DataRowView)bnPos.Current;
                             // Links the line to the header inserted above through orderUID.
                             rowPos["mainUID"] = orderUID;

@@ -300,7 +300,7 @@ namespace FastReport.Olap.Export.BIFF8
                             // The measure's own display format applies only to raw values, because
                             // percent and rank cells use other formats.
                             var format = (displayValueAs == DisplayValueAs.Value && cell.MeasureIndex >= 0) ? Slice.MeasuresContainer.GetMeasureField(cell.MeasureIndex).DisplayFormat : null;
-                            ushort style_id = styleCache.GetStyleId(cell.IsTotal || cell.IsGrandTotal ? CellStyles.Total : CellStyles.Number, cell.Alignment, format, usePercents);
+                            style_id = styleCache.GetStyleId(cell.IsTotal || cell.IsGrandTotal ? CellStyles.Total : CellStyles.Number, cell.Alignment, format, usePercents);
 
                             BIFF8_CellData cell_;
                             // Percent values are written as numbers, with the percentage coming

@@ -167,7 +167,7 @@ namespace FastReport.Olap.Export.BIFF8
         /// <param name="alignment">Выравнивание</param>
         /// <param name="format">Формат ячейки</param>
         /// <returns>Id вновь созданного/текущего тематического стиля</returns>
-        public ushort GetStyleId(int styleIndex, Alignment alignment, FormatBase format, bool isPercent)
+        public ushort GetStyleId(int styleIndex, Alignment alignment, FormatBase format, bool isPercent = false)
         {
             ushort res;
             for (int i = 0; i < styles.Count; i++)

@@ -221,7 +221,7 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                                                 dok.Klient.Miasto,
                                                 dok.Klient.KodPocztowy,
                                                 dok.Klient.Kraj,
-                                                dok.Klient.NIP,
+                                                dok.Klient.NIP ?? string.Empty,
                                                 dok.Klient.PESEL,
                                                 fax,
                                                 tel,

@@ -1,0 +1,273 @@
+extern alias ZalneVo;
+using System.Data;
+using System.Reflection;
+using lanroVio;
+using TorsaTec;
+using Xunit;
+using static Suite.Tests.ZalneVoTests;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("ZalneVoKlienci", DisableParallelization = true)]
+    public class ZalneVoKlienciCollection : ICollectionFixture<ZalneVoTests.Baza>
+    {
+    }
+
+    /// <summary>013's loyalty cards, the customer card's dictionaries and the scan dialog, on ZalneVoTests' database (zalnevo) and helpers.</summary>
+    [Collection("ZalneVoKlienci")]
+    public class ZalneVoKlienciTests
+    {
+        [Fact]
+        public void ScanDialog_HandsBackTheScannedPageAsAnImageFile()
+        {
+            // The dialog shown as a caller shows it (modal, over a window): Skanuj, then Zakończ.
+            using var host = new Form();
+            using var f = new ZalneVo::WIAScanLib.F_ScanImage();
+            string skaner = null;
+            var boxes = ZOknem(host, () => f.ShowDialog(host), box =>
+            {
+                if (box != f) return;
+                skaner = Pole<ComboBox>(f, "cbScanner").Text;
+                Pole<Button>(f, "btnScanIt").PerformClick();
+                Pole<Button>(f, "btnExit").PerformClick();
+            });
+            var pages = f.ImageList().ToList();
+            try
+            {
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                Assert.Equal("Skaner (stand-in)", skaner);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                string page = Assert.Single(pages);
+                using (var st = File.OpenRead(page)) using (var img = Image.FromStream(st)) Assert.Equal(new Size(827, 1169), img.Size);
+            }
+            finally
+            {
+                f.RemoveImageFiles();
+            }
+            Assert.False(File.Exists(pages[0]));
+        }
+
+        [Fact]
+        public void LoyaltyCard_TurnoverAboveTheThresholdGivesTheDiscountBeforeThePrintAndAnExpiredCardNone()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Rodzaj, Aktualny) SELECT 960, 'Stały Klient', 'STALY', '123-456-32-18', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=960)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienciKarty (IDOdbiorcy, Numer, DataOd, DataDo) VALUES (960, 'K-1', '20200101', '20201231')");
+            var p = typeof(ZalneVo::ZalneVo.DetalParams);
+            // Settings: loyalty cards on, turnover counted; above 10 a 5% discount, above 1000 a 10% one.
+            foreach (var (name, value) in new (string, object)[] { ("KSK", true), ("KSK_WyliczajObrot", true), ("KSK_PozObr_1", 10m), ("KSK_PozRab_1", 5m), ("KSK_PozObr_2", 1000m), ("KSK_PozRab_2", 10m) })
+                p.GetField(name).SetValue(null, value);
+            using var f = OknoSprzedazy();
+            try
+            {
+                int id = -1;
+                bool wyliczono = true;
+                // An invoice for the customer of 4 PIWO (18.00): with the card expired, no discount is worked out.
+                ZOknem(f, () =>
+                {
+                    Wywolaj(f, "LoadData", -1, false);
+                    Wywolaj(f, "AddNewDoc", true);
+                    id = BiezacyDokument(f);
+                    Sprzedaj(f, "PIWO", "4");
+                    wyliczono = (bool)Wywolaj(f, "SprawdzRabat");
+                }, box => { if (box is ZalneVo::ZalneVo.F_ZmienKlienta) Pole<TextBox>(box, "tbIDPlatnika").Text = "960"; });
+                Assert.False(wyliczono);
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblUpustyKlienta WHERE IDOdbiorcy=960")));
+
+                // The card made current: Print gives the customer the 5% discount on the lines and stops before printing.
+                CommonInfo.ExecuteNonQuerySQL("UPDATE tblKlienciKarty SET DataDo=NULL WHERE IDOdbiorcy=960");
+                var boxes = ZOknem(f, () => Wywolaj(f, "PrintIt"));
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                Assert.Equal(5m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT UpustProcent FROM tblUpustyKlienta WHERE IDOdbiorcy=960 AND WK IS NULL")));
+                Assert.Equal(5m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT Upust FROM tblDokSprzSzcz WHERE ID_DokSprz={id}")));
+                Assert.Null(CommonInfo.OpenSQLDataTable($"SELECT DataFisk FROM tblDokSprz WHERE ID={id}").Rows[0]["DataFisk"] as DateTime?);
+            }
+            finally
+            {
+                p.GetField("KSK").SetValue(null, false);
+                // The "discounts updated" notice runs on a thread of its own: wait for it to close.
+                for (var end = DateTime.Now.AddSeconds(6); DateTime.Now < end && Application.OpenForms.Cast<Form>().ToList().OfType<F_SplashInfoMsg>().Any();)
+                    Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void InvoiceFromWZ_TakesTheChosenIssueNotesLinesAtTheCurrentPricesAndLinksIt()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Rodzaj, Aktualny) SELECT 950, 'Hurtownia Testowa', 'HURT', '123-456-32-18', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=950)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, FnDok, Detal) SELECT 1, 201, 'WZ', 2, 0 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=201)");
+            using var f = OknoSprzedazy();
+            // Two documents (sale with warehouse documents), the issue notes' code 201.
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            settings.SetGlobalAppSettingValue("UseDocMag", "T");
+            settings.SetGlobalAppSettingValue("SaleCode", "201");
+            settings.SetGlobalAppSettingValue("SaleCorCode", "201");
+            try
+            {
+                int wz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblDokMag (Nr_Mag, RokObr, KodDok, NrDokum, DataWystawienia, IDOdbiorcy) VALUES (1, '{CommonInfo.CurrentStringContext}', 201, 'WZ/7/2026', '{DateTime.Today:yyyyMMdd}', 950); SELECT SCOPE_IDENTITY()"));
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, VAT) VALUES ({wz}, 1, 1, 'PIWO', 4, '23')");
+                var boxes = ZOknem(f, () =>
+                {
+                    Wywolaj(f, "UstawKodyDok");
+                    Wywolaj(f, "LoadData", -1, false);
+                    Wywolaj(f, "btnImportWZ_Click", null, EventArgs.Empty);
+                }, box => { if (box is ZalneVo::ZalneVo.F_ListaWzDoWyboru l) Pole<ToolStripButton>(l, "btnChoose").PerformClick(); });
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                int fa = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID_DokSprz FROM tblDokMag WHERE ID={wz}"));
+                var fv = CommonInfo.OpenSQLDataTable($"exec sp_DokSprz_Widok {fa}").Rows[0];
+                Assert.Equal("FVP", fv["Typ"]);
+                Assert.Equal("Hurtownia Testowa", fv["Platnik_Nazwa"]);
+                Assert.Equal(18.00m, Convert.ToDecimal(fv["WartoscZVAT"]));
+            }
+            finally
+            {
+                settings.SetGlobalAppSettingValue("UseDocMag", "N");
+                Wywolaj(f, "UstawKodyDok");
+            }
+        }
+
+        [Fact]
+        public void ClientStatus_AddedFromTheCustomerCardIsChosenThereAndAShortNameIsRefused()
+        {
+            // A name under 3 characters: the dialog says so and saves nothing.
+            using (var s = new F_StatusKlienta_Add(string.Empty))
+            {
+                var refused = ZOknem(s, () =>
+                {
+                    Pole<TextBox>(s, "tbSymbol").Text = "X";
+                    Pole<TextBox>(s, "tbOpis").Text = "XY";
+                    Pole<Button>(s, "btnSave").PerformClick();
+                });
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, refused);
+                Assert.NotEqual(DialogResult.OK, s.DialogResult);
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslStatusKlienta WHERE Symbol='X'")));
+            }
+
+            // The card's status button: a new status, saved, is chosen on the card.
+            using var f = new F_Klienci_Add(-1);
+            var boxes = ZOknem(f, () => Wywolaj(f, "btnStatus_Click", null, EventArgs.Empty), box =>
+            {
+                if (box is not F_StatusKlienta_Add s) return;
+                Pole<TextBox>(s, "tbSymbol").Text = "V";
+                Pole<TextBox>(s, "tbOpis").Text = "VIP";
+                Pole<Button>(s, "btnSave").PerformClick();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            Assert.Equal("VIP", CommonInfo.ReturnSingleValueFromSQL("SELECT Opis FROM tslStatusKlienta WHERE Symbol='V'"));
+            Assert.Equal("V", Pole<ComboBox>(f, "cbStatusKlienta").SelectedValue);
+        }
+
+        [Fact]
+        public void ClientType_ChosenOnTheCustomerCardIsEditedWithF4()
+        {
+            using var f = new F_Klienci_Add(-1);
+            var boxes = ZOknem(f, () =>
+            {
+                var typ = Pole<ComboBox>(f, "cbTypKlienta");
+                f.Activate();
+                typ.Focus();
+                Application.DoEvents();
+                Assert.True(typ.Focused);
+                Wywolaj(f, "F_Klienci_Add_KeyDown", f, new KeyEventArgs(Keys.F4));
+            }, box =>
+            {
+                if (box is not F_TypyKlientow_Add t) return;
+                Assert.Equal("D", Pole<TextBox>(t, "tbTypKlienta").Text);
+                Pole<TextBox>(t, "tbNazwa").Text = "detal";
+                Pole<Button>(t, "btnSave").PerformClick();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            Assert.Equal("detal", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tslTypyKlientow WHERE Typ_Klienta='D'"));
+            Assert.Equal("detal", Pole<ComboBox>(f, "cbTypKlienta").Text);
+        }
+
+        [Fact]
+        public void CreditLimits_OnTheCustomerCardShowTheCurrentOneAndAllWhenAsked()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 970, 'Kupiec Kredytowy', 'KUPIEC', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=970)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienciLimityKredytowe (IDOdbiorcy, LimitKredytowy, Waluta, DataOd, DataDo) VALUES (970, 1000, 'PLN', '20200101', '20201231'), (970, 5000, 'PLN', '20240101', NULL)");
+            using var f = new F_Klienci_Add(970);
+            decimal[] limity = null, wszystkie = null;
+            var boxes = ZOknem(f, () =>
+            {
+                var lista = Pole<DataGridView>(f, "dgvLimityKredytowe");
+                // The payment tab; then "Aktualne" switched to all.
+                Pole<TabControl>(f, "tabCtrl").SelectedTab = Pole<TabPage>(f, "tabPlatnosc");
+                Application.DoEvents();
+                limity = ((BindingSource)lista.DataSource).Cast<DataRowView>().Select(r => Convert.ToDecimal(r["LimitKredytowy"])).ToArray();
+                Pole<ToolStripButton>(f, "btnAktualneLK").PerformClick();
+                wszystkie = ((BindingSource)lista.DataSource).Cast<DataRowView>().Select(r => Convert.ToDecimal(r["LimitKredytowy"])).ToArray();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            Assert.Equal(new[] { 5000m }, limity);
+            Assert.Equal(new[] { 5000m, 1000m }, wszystkie);
+        }
+
+        [Fact]
+        public void CustomerDocument_KeepsThePagesAddedInTheViewerWhenSaved()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 980, 'Klient z Umową', 'UMOWA', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=980)");
+            byte[] strona;
+            using (var bmp = new Bitmap(20, 30))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                strona = ms.ToArray();
+            }
+            // A new document of the customer: its name, "Dodaj dokument" (a page added in the viewer, OK), Save.
+            using var f = new F_Klienci_Dok_Add(-1, 980);
+            var boxes = ZOknem(f, () =>
+            {
+                Pole<TextBox>(f, "tbNazwa").Text = "Umowa ramowa";
+                Wywolaj(f, "btnScanDoc_Click", f, EventArgs.Empty);
+                Assert.Equal(2, Pole<Button>(f, "btnScanDoc").Tag);
+                Wywolaj(f, "SaveData");
+            }, box =>
+            {
+                if (box is not F_PodgladDok p) return;
+                typeof(F_PodgladDok).GetMethod("DodajStrone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { strona, "png" });
+                Pole<ToolStripButton>(p, "btnOK").PerformClick();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tblKlienciDok WHERE IDOdbiorcy=980 AND Nazwa='Umowa ramowa'"));
+            Assert.Equal(strona, CommonInfo.ReturnSingleValueFromSQL($"SELECT Image FROM tblKlienciDok_Images WHERE ID_KlienciDok={id} AND Page=1"));
+        }
+
+        [Fact]
+        public void LegalForms_AreExportedToXmlFromTheCustomerCardsPickerAndTheChosenOneIsTaken()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslFormyPrawne (Kod, Nazwa) SELECT 'SA', 'Spółka akcyjna' WHERE NOT EXISTS (SELECT 1 FROM tslFormyPrawne WHERE Kod='SA')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslFormyPrawne (Kod, Nazwa) SELECT 'SJ', 'Spółka jawna' WHERE NOT EXISTS (SELECT 1 FROM tslFormyPrawne WHERE Kod='SJ')");
+            string plik = Path.Combine(Path.GetTempPath(), "zalnevo-formy-" + Guid.NewGuid().ToString("N") + ".xml");
+            using var f = new F_Klienci_Add(-1);
+            // The legal form's picker from the card: XML, the file named in the save dialog; then SJ chosen.
+            var boxes = ZOknem(f, () => Wywolaj(f, "Znajdz_FormaPrawna"), box =>
+            {
+                if (box is F_FormaPrawna fp)
+                {
+                    Pole<ToolStripButton>(fp, "btnXML").PerformClick();
+                    var bs = Pole<BindingSource>(fp, "bs");
+                    bs.Position = bs.Find("Kod", "SJ");
+                    Pole<ToolStripButton>(fp, "btnChoose").PerformClick();
+                }
+                else if (box.AcceptButton != null && Wszystkie(box).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown) is ComboBox nazwa)
+                {
+                    nazwa.Text = plik;
+                    ((Button)box.AcceptButton).PerformClick();
+                }
+            });
+            try
+            {
+                Assert.Contains("Plik został zapisany", boxes);
+                var xml = System.Xml.Linq.XDocument.Load(plik).Root;
+                Assert.Equal("P88XML_FormyPrawne", (string)xml.Element("KodFormularza").Attribute("KodSystemowy"));
+                Assert.Equal(new[] { "SA|Spółka akcyjna", "SJ|Spółka jawna" },
+                    xml.Element("ListaForm").Elements("FormaPrawna").Select(x => (string)x.Element("Kod") + "|" + (string)x.Element("Nazwa")));
+                Assert.Equal("SJ", Pole<TextBox>(f, "tbFormaPrawna").Text);
+            }
+            finally
+            {
+                File.Delete(plik);
+            }
+        }
+    }
+}
