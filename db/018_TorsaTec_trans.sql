@@ -38,3 +38,25 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'jm_ilosc')
     ALTER TABLE tblKartOp ADD JM_ilosc decimal(18,3) NULL
 GO
+
+-- The opening balance (Administracja → Funkcje specjalne → BO, F_ElteTecBO) sums the older system's documents
+-- (007's tblDokTrans/tblDokTransSzcz) per delivery: a line names the delivery it takes from (WybranaDostawaUID),
+-- whose batch data (price, batch number, dates) stand in tblKartStanB.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokTransSzcz') AND name = 'wybranadostawauid')
+    ALTER TABLE tblDokTransSzcz ADD WybranaDostawaUID uniqueidentifier NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokTransSzcz') AND name = 'nrzlecenia')
+    ALTER TABLE tblDokTransSzcz ADD NrZlecenia nvarchar(30) NULL
+GO
+IF OBJECT_ID('tblKartStanB') IS NULL
+CREATE TABLE tblKartStanB (
+    UID_MainTab uniqueidentifier NOT NULL PRIMARY KEY,
+    CenaZakupu decimal(18,4) NULL,
+    NrPartii nvarchar(30) NULL,
+    DataWaznosci datetime NULL,
+    NrZezwSanepidu nvarchar(30) NULL,
+    IDKrajuPochTowaru nvarchar(3) NULL,
+    Data_wystawienia datetime NULL,
+    Aktualizacja datetime NULL
+)
+GO

@@ -325,6 +325,9 @@ namespace Microsoft.Data.SqlClient
                 {
                     int a = Next(t, nx);
                     if (a >= 0 && t[a].Kind == K.Word) Set(t, a, K.Str, "'" + t[a].Text.ToLowerInvariant() + "'");
+                    // SQL Server's date 0 (1900-01-01) as DATEDIFF's start or DATEADD's date
+                    int z = x.Is("DATEDIFF") ? Next(t, Next(t, a)) : x.Is("DATEADD") ? Prev(t, Close(t, nx)) : -1;
+                    if (z >= 0 && t[z].Kind == K.Num && t[z].Text == "0" && IsAt(t, Prev(t, z), ",")) Set(t, z, K.Str, "'19000101'");
                 }
                 else if (x.Is("WITH") && (IsAt(t, nx, "CHECK") || IsAt(t, nx, "NOCHECK")) && IsAt(t, Next(t, nx), "ADD")) Drop(t, i, nx); // ALTER TABLE t WITH CHECK ADD CONSTRAINT: PostgreSQL checks the rows
                 else if (x.Is("CHECK") && IsAt(t, nx, "CONSTRAINT")) x.Text = "VALIDATE"; // ALTER TABLE t CHECK CONSTRAINT c

@@ -9,6 +9,10 @@ using Xunit;
 using F_DokMag_ImportParams = EltePrg::ElteTec.F_DokMag_ImportParams;
 using F_DokMagLista = EltePrg::ElteTec.F_DokMagLista;
 using F_DokSprzedazySzcz = EltePrg::ElteTec.F_DokSprzedazySzcz;
+using F_ElteTecBO = EltePrg::ElteTec.F_ElteTecBO;
+using F_TransmisjaCennika = EltePrg::ElteTec.F_TransmisjaCennika;
+using F_ImportSprzedazy = EltePrg::ElteTec.F_ImportSprzedazy;
+using F_TransmisjaSprzedazy = EltePrg::TorsaTec.F_TransmisjaSprzedazy;
 using F_Awiza_Add = EltePrg::ElteTec.F_Awiza_Add;
 using F_Main = EltePrg::ElteTec.F_Main;
 using F_TransmisjaDokumentow = EltePrg::ElteTec.F_TransmisjaDokumentow;
@@ -83,7 +87,7 @@ namespace Suite.Tests
                     var label = box.Controls.OfType<Label>().FirstOrDefault();
                     text = string.IsNullOrEmpty(text) || text == "Uwaga" ? label?.Text ?? text : text;
                     boxes.Add(text);
-                    box.DialogResult = text.StartsWith("Plik zawiera dokumenty z okresu") ? DialogResult.Yes : DialogResult.No;
+                    box.DialogResult = text.StartsWith("Plik zawiera dokumenty z okresu") || text.StartsWith("Procedura spowoduje") ? DialogResult.Yes : DialogResult.No;
                 }
             };
             timer.Start();
@@ -138,7 +142,7 @@ namespace Suite.Tests
 
                 // read in again: the document is there already and is not repeated
                 WithBoxes(file, () => read.Invoke(lista, new object[] { file, false }));
-                Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMag WHERE Nr_Mag=2")));
+                Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMag WHERE Nr_Mag=2 AND NrDokum='PZ/7/2026'")));
             }
             finally
             {
@@ -154,7 +158,8 @@ namespace Suite.Tests
         /// It holds the main menu's transfer to other systems (PlugIn_InneTransmisje) too, ElteTec_Plugins.F_EksportSprzedazy, which
         /// writes the arguments it is built with into WtyczkaElte.txt, and the sales invoice's line import (PlugIn_DokSprzSzcz),
         /// P88Obrot_Plugins.F_ImportPosFromExtApp, which writes the invoice it is given into WtyczkaElte.poz, and a carrier's waybill
-        /// (PlugIn_Shipment), P88Obrot_Plugins.F_Shipment, which writes the recipient and parcels into WtyczkaElte.lst and numbers it LP-0001.
+        /// (PlugIn_Shipment), P88Obrot_Plugins.F_Shipment, which writes the recipient and parcels into WtyczkaElte.lst and numbers it LP-0001,
+        /// prints its label (F_Label, a ZPL file WtyczkaElte.zpl) and cancels it (F_Void, the number into WtyczkaElte.void).
         /// </summary>
         static string PlugIn()
         {
@@ -202,6 +207,25 @@ namespace P88Obrot_Plugins
             Shown += (s, e) => DialogResult = DialogResult.OK;
         }
         public string ShipmentIDNumber() { return ""LP-0001""; }
+    }
+    public class F_Void : Form
+    {
+        public F_Void(string path, string connection, string number)
+        {
+            File.WriteAllText(Path.ChangeExtension(path, ""void""), number);
+            Shown += (s, e) => DialogResult = DialogResult.OK;
+        }
+    }
+    public class F_Label : Form
+    {
+        readonly string file;
+        public F_Label(string path, string connection, string number)
+        {
+            file = Path.ChangeExtension(path, ""zpl"");
+            File.WriteAllText(file, ""^XA^FD"" + number + ""^FS^XZ"");
+            Shown += (s, e) => DialogResult = DialogResult.OK;
+        }
+        public string LabelFile() { return file; }
     }
 }
 namespace ElteTec_Plugins
@@ -330,7 +354,7 @@ namespace ElteTec_Plugins
             string dll = PlugIn();
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysPlugIns");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysPlugIns (ID, NazwaMod, PlugInName, PlugInDescr, PlugInReg) VALUES (41, 'ELTETEC', 'WtyczkaElte', 'Kurier API', 'PlugIn_Shipment')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslPPSpedycja (Akronim, ID_PlugIn) VALUES ('Kurier API', 41)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslPPSpedycja (Akronim, ID_PlugIn) SELECT 'Kurier API', 41 WHERE NOT EXISTS (SELECT 1 FROM tslPPSpedycja WHERE Akronim='Kurier API')");
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, IDMiejscaDost, ID_Spedytor) SELECT 2612150001, '{DateTime.Today:yyyyMMdd}', 990, 990, ID FROM tslPPSpedycja WHERE Akronim='Kurier API'");
             File.Delete(Path.ChangeExtension(dll, "lst"));
             using var f = new F_Awiza_Add(2612150001);
@@ -352,5 +376,170 @@ namespace ElteTec_Plugins
                 f.Close();
             }
         }
+
+        [Fact]
+        public void PlugIns_TheCarriersPlugInPrintsTheLabelAndCancelsTheWaybill()
+        {
+            string dll = PlugIn();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysPlugIns");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysPlugIns (ID, NazwaMod, PlugInName, PlugInDescr, PlugInReg) VALUES (41, 'ELTETEC', 'WtyczkaElte', 'Kurier API', 'PlugIn_Shipment')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslPPSpedycja (Akronim, ID_PlugIn) SELECT 'Kurier API', 41 WHERE NOT EXISTS (SELECT 1 FROM tslPPSpedycja WHERE Akronim='Kurier API')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, IDMiejscaDost, ID_Spedytor, NrListu) SELECT 2612150002, '{DateTime.Today:yyyyMMdd}', 990, 990, ID, 'LP-0009' FROM tslPPSpedycja WHERE Akronim='Kurier API'");
+            File.Delete(Path.ChangeExtension(dll, "zpl"));
+            File.Delete(Path.ChangeExtension(dll, "void"));
+            using var f = new F_Awiza_Add(2612150002);
+            try
+            {
+                var boxes = WithBoxes(string.Empty, () =>
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    f.GetType().GetMethod("btnNrListuEtykieta_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.GetType().GetMethod("btnNrListuAnuluj_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                });
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal("^XA^FDLP-0009^FS^XZ", File.ReadAllText(Path.ChangeExtension(dll, "zpl")));
+                Assert.Equal("LP-0009", File.ReadAllText(Path.ChangeExtension(dll, "void")));
+                Assert.Equal(string.Empty, CommonInfo.ReturnSingleValueFromSQL("SELECT COALESCE(NrListu, '') FROM tblAwizo WHERE NrAwizo=2612150002"));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void OpeningBalance_TheOlderSystemsStockPerDeliveryBecomesAReceipt()
+        {
+            // the older system's documents: 10 received of a delivery at 4.25, 3 issued from it
+            string dostawa = Guid.NewGuid().ToString(), pz = Guid.NewGuid().ToString(), wz = Guid.NewGuid().ToString();
+            string day = DateTime.Today.ToString("yyyyMMdd");
+            foreach (var sql in new[]
+            {
+                "INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) VALUES (1, 2, 'WZ', 'Wydanie zewnętrzne', 2, 2)",
+                $"INSERT INTO tblDokTrans (UID, Nr_Mag, KodDok, Data_Wystawienia) VALUES ('{pz}', 1, 1, '{day}'), ('{wz}', 1, 2, '{day}')",
+                $"INSERT INTO tblDokTransSzcz (UID, UID_MainTab, WK, Indeks, IloscBrutto, WskaznikZmiany, WybranaDostawaUID) VALUES ('{dostawa}', '{pz}', 1, 'FARBA', 10, 1, '{dostawa}'), (NEWID(), '{wz}', 1, 'FARBA', 3, 1, '{dostawa}')",
+                $"INSERT INTO tblKartStanB (UID_MainTab, CenaZakupu, NrPartii, Data_wystawienia) VALUES ('{dostawa}', 4.25, 'P-1', '{day}')",
+            })
+                CommonInfo.ExecuteNonQuerySQL(sql);
+            using var f = new F_ElteTecBO();
+            try
+            {
+                const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+                var boxes = WithBoxes(string.Empty, () =>
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpDataDok", Hidden).GetValue(f)).Value = DateTime.Today;
+                    ((ComboBox)f.GetType().GetField("cbKodDok", Hidden).GetValue(f)).SelectedValue = (short)1;
+                    ((TextBox)f.GetType().GetField("tbKlient", Hidden).GetValue(f)).Text = "990";
+                    f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                });
+                Assert.True(boxes.Count == 2 && boxes[1].StartsWith("Powstał dokument nr"), string.Join("\n", boxes));
+                var doc = CommonInfo.OpenSQLDataTable("SELECT ID, IDOdbiorcy FROM tblDokMag WHERE Nr_Mag=1 AND Opis LIKE 'BO z%'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(990, Convert.ToInt32(doc["IDOdbiorcy"]));
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, CenaEwid, NrPartii FROM tblDokMagSzcz WHERE ID_DokMag={doc["ID"]}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("FARBA", line["Indeks"]);
+                Assert.Equal(7m, Convert.ToDecimal(line["Ilosc"]));
+                Assert.Equal(4.25m, Convert.ToDecimal(line["CenaEwid"]));
+                Assert.Equal("P-1", line["NrPartii"]);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Sales_AnInvoiceSentAsP88XMLIsImportedIntoTheBranch()
+        {
+            // yesterday's invoice of warehouse 1 (kept apart from today's documents of the other tests)
+            DateTime day = DateTime.Today.DayOfYear > 1 ? DateTime.Today.AddDays(-1) : DateTime.Today;
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblOkresySpraw SET SposobLiczeniaFa=0, SposobLiczeniaPar=0, FakturyEksportowe=0");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 0 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
+            var helper = typeof(F_Main).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+            int id = (int)helper.GetMethod("TworzNaglowekFaktury").Invoke(null, new object[] { CommonInfo.CurrentStringContext, (short)1, "FVA", "FV/5", day, day, 990, 990,
+                "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1 });
+            helper.GetMethod("TworzPozycjeFaktury").Invoke(null, new object[] { (short)1, 990, day, string.Empty, false, id, (short)1, (short)1, "FARBA", string.Empty, string.Empty,
+                6m, 20m, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty });
+            const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            string file = Path.Combine(Path.GetTempPath(), "Faktury_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                // Inne → Transmisja sprzedaży: that day, saved to a file
+                using (var f = new F_TransmisjaSprzedazy())
+                {
+                    var boxes = WithBoxes(file, () =>
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpOdDnia", Hidden).GetValue(f)).Value = day;
+                        ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpDoDnia", Hidden).GetValue(f)).Value = day;
+                        f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                    });
+                    Assert.True(File.Exists(file), string.Join("\n", boxes));
+                }
+                // Inne → Import faktur: the file into warehouse 2
+                using (var f = new F_ImportSprzedazy())
+                {
+                    var boxes = WithBoxes(file, () =>
+                    {
+                        f.Show();
+                        ((TextBox)f.GetType().GetField("tbPlik", Hidden).GetValue(f)).Text = file;
+                        ((NumericUpDown)f.GetType().GetField("nudMagazyn", Hidden).GetValue(f)).Value = 2;
+                        f.GetType().GetMethod("ImportIt", Hidden).Invoke(f, null);
+                    });
+                    Assert.True(boxes.All(b => b.StartsWith("Plik zawiera dokumenty z okresu")), string.Join("\n", boxes));
+                }
+                var doc = CommonInfo.OpenSQLDataTable("SELECT ID, IDPlatnika FROM tblDokSprz WHERE Nr_Mag=2 AND NrDokum='FV/5'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(990, Convert.ToInt32(doc["IDPlatnika"]));
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={doc["ID"]}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("FARBA", line["Indeks"]);
+                Assert.Equal(6m, Convert.ToDecimal(line["Ilosc"]));
+                Assert.Equal(20m, Convert.ToDecimal(line["Cena"]));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PriceList_TheBranchListSentAsP88XMLIsReadBack()
+        {
+            // the branch price list (Oddziałowy) of warehouse 1: the paint at 12.50
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET Asortyment=1 WHERE Indeks='FARBA'");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblCennik (UID, Typ, Nr_Mag, WK, Indeks, WazneOd, CenaZbytuNetto, CenaZbytuBrutto) VALUES ('{{{Guid.NewGuid()}}}', 'Oddziałowy', 1, 1, 'FARBA', '{DateTime.Today.AddDays(-30):yyyyMMdd}', 12.5, 15.38)");
+            string file = Path.Combine(Path.GetTempPath(), "Cennik_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                // Inne → Transmisja cennika: the first kind the list offers, of the current warehouse, to a file
+                using (var f = new F_TransmisjaCennika())
+                {
+                    var boxes = WithBoxes(file, () =>
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        f.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    });
+                    Assert.True(File.Exists(file), string.Join("\n", boxes));
+                }
+                Assert.Contains(XDocument.Load(file).Descendants(), e => e.Value == "FARBA");
+
+                // the list lost, then Inne → Import cennika reads the file back
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblCennik WHERE Typ='Oddziałowy'");
+                var helper = typeof(F_Main).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+                WithBoxes(file, () => Assert.True((bool)helper.GetMethod("ImportCennikaXML").Invoke(null, new object[] { file, "PLN" })));
+                var row = CommonInfo.OpenSQLDataTable("SELECT Nr_Mag, CenaZbytuNetto FROM tblCennik WHERE Typ='Oddziałowy' AND Indeks='FARBA'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(1, Convert.ToInt32(row["Nr_Mag"]));
+                Assert.Equal(12.5m, Convert.ToDecimal(row["CenaZbytuNetto"]));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
 }
 }

@@ -1220,5 +1220,119 @@ namespace Suite.Tests
                 service.Kill();
             }
         }
+
+        [Fact]
+        public void SecretariatUserLinkedToALogin_BecomesItsDefaultAndIsUnlinkedAgain()
+        {
+            bool modul = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM toolSysLicencja WHERE NazwaMod='OBRONO'")) == 0;
+            if (modul) CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysLicencja (NazwaMod) VALUES ('OBRONO')"); // the module row only, no licence
+            int idLog = Convert.ToInt32(Scalar("INSERT INTO toolSysUzytkownicy (Login, Nazwa, Typ) VALUES ('sekr1', 'Sekretariat 1', 'U'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO toolSysAppsAccess (IDLog, IDMod, SubModID, Dostep) SELECT {idLog}, IDMod, 1, 1 FROM toolSysLicencja WHERE NazwaMod='OBRONO'");
+            int idDz = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, SymDok, Del) VALUES (1, 'Sekretariat', 'SE', 0); SELECT SCOPE_IDENTITY()"));
+            int idU = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrUzytk (JK, Nazwa, ID_Dzialu, Del) VALUES (1, 'Ewa Sekretarz', {idDz}, 0); SELECT SCOPE_IDENTITY()"));
+            try
+            {
+                using var f = new ObroNo::ObroNo.F_LoginyUzytkownicy();
+                Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text);
+                var cb = Ctl<ComboBox>(f, "cbLogins");
+                cb.SelectedValue = "sekr1";
+                typeof(ObroNo::ObroNo.F_LoginyUzytkownicy).GetMethod("cbLogins_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { cb, EventArgs.Empty });
+                var dostepni = Ctl<DataGridView>(f, "dgDostepni");
+                dostepni.ClearSelection();
+                dostepni.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["ID"] == idU).Selected = true;
+                Ctl<Button>(f, "btnAddSelected").PerformClick();
+                Assert.False(Convert.ToBoolean(Scalar($"SELECT Domyslny FROM tblRejestrUzytk2Login WHERE LoginName='sekr1' AND ID_Uzytkownika={idU}")));
+                Assert.DoesNotContain(dostepni.Rows.Cast<DataGridViewRow>(), r => (int)((DataRowView)r.DataBoundItem)["ID"] == idU);
+
+                var wybrani = Ctl<DataGridView>(f, "dgWybrani");
+                Assert.Equal(1, wybrani.Rows.Count);
+                typeof(ObroNo::ObroNo.F_LoginyUzytkownicy).GetMethod("dgWybrani_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { wybrani, new DataGridViewCellEventArgs(wybrani.Columns["dgcwDomyslny"].Index, 0) });
+                Assert.True(Convert.ToBoolean(Scalar($"SELECT Domyslny FROM tblRejestrUzytk2Login WHERE LoginName='sekr1' AND ID_Uzytkownika={idU}")));
+
+                wybrani.Rows[0].Selected = true;
+                Ctl<Button>(f, "btnRemoveSelected").PerformClick();
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblRejestrUzytk2Login WHERE LoginName='sekr1'")));
+                f.Close();
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk2Login WHERE LoginName='sekr1'; DELETE FROM tblRejestrUzytk WHERE ID IN ({idDz}, {idU}); DELETE FROM toolSysAppsAccess WHERE IDLog={idLog}; DELETE FROM toolSysUzytkownicy WHERE ID={idLog}");
+                if (modul) CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencja WHERE NazwaMod='OBRONO'");
+            }
+        }
+
+        [Fact]
+        public void WhiteListOutOfReach_ShowsWhyAndKeepsNoStatusForTheSupplier()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            string adres = GUSLib.BialaLista.AdresSerwisu;
+            GUSLib.BialaLista.AdresSerwisu = $"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop(); // nothing listens there
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202609', 0, '20260901', '20260930')");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ, Aktualny) VALUES ('Spółka Bez Sieci', '123-456-32-18', '1234563218', 1); SELECT SCOPE_IDENTITY()"));
+            try
+            {
+                using var f = new F_RejestrVATkp_AddFull(-1, 1, "202609");
+                ZKomunikatami(f.Show);
+                Ctl<Control>(f, "tbKlient").Text = idKl.ToString();
+                Ctl<gnCommonControls.gnDateTimePicker>(f, "dtpDataDok").Value = new DateTime(2026, 9, 10);
+                string etykieta = Ctl<LinkLabel>(f, "lblStatusVAT").Text, info = null;
+                var boxes = ZKomunikatami(() => typeof(F_RejestrVATkp_AddFull).GetMethod("lblStatusVAT_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new LinkLabelLinkClickedEventArgs(null) }), inne: w =>
+                {
+                    if (w is not GUSLib.F_CheckVATWLActivity wl) return false;
+                    info = Ctl<TextBox>(wl, "tbInfo").Text;
+                    Ctl<Button>(wl, "btnExit").PerformClick();
+                    return true;
+                });
+                Assert.Empty(boxes);
+                Assert.StartsWith("Błąd: ", info);
+                Assert.Equal(etykieta, Ctl<LinkLabel>(f, "lblStatusVAT").Text);
+                Assert.Equal(0, Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM tblKlienciStatusVAT WHERE IDOdbiorcy={idKl}")));
+                f.Close();
+            }
+            finally
+            {
+                GUSLib.BialaLista.AdresSerwisu = adres;
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblOkresySpraw WHERE Symbol = '202609'");
+            }
+        }
+
+        [Fact]
+        public void CurrencyWithASymbolInUse_IsRefusedAndANewOneIsSavedToBeFetched()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslWaluta (IDWaluty, Nazwa, Pobierac) VALUES ('CZK', 'korona czeska', 0)");
+            using var lista = new F_Waluty();
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            string blad = null;
+            Exception wyjatek = null;
+            var boxes = ZKomunikatami(() => typeof(F_Waluty).GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty }), inne: w =>
+            {
+                if (w.GetType().Name != "F_Waluty_Add") return false;
+                w.BeginInvoke(new Action(() => // out of the timer: the refusal's message box is answered by it
+                {
+                    try
+                    {
+                        Ctl<Control>(w, "tbSymbol").Text = "CZK";
+                        Ctl<Control>(w, "tbNazwa").Text = "forint węgierski";
+                        Ctl<CheckBox>(w, "chbPoberac").Checked = true;
+                        Ctl<Button>(w, "btnSave").PerformClick();
+                        blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<Control>(w, "tbSymbol"));
+                        Ctl<Control>(w, "tbSymbol").Text = "HUF";
+                        Ctl<Button>(w, "btnSave").PerformClick();
+                    }
+                    catch (Exception ex) { wyjatek = ex; }
+                    if (w.Visible) w.DialogResult = DialogResult.Cancel; // never hang
+                }));
+                return true;
+            });
+            Assert.Null(wyjatek);
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal("Błędny lub potwórzony symbol waluty", blad);
+            var wal = CommonInfo.OpenSQLDataTable("SELECT Nazwa, Pobierac, Uzytkownik FROM tslWaluta WHERE IDWaluty = 'HUF'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("forint węgierski", true, "admin"), ((string)wal["Nazwa"], Convert.ToBoolean(wal["Pobierac"]), (string)wal["Uzytkownik"]));
+            Assert.Equal("HUF", ((DataRowView)Pole<BindingSource>(lista, "bs").Current)["IDWaluty"]); // the list reloaded on it
+            lista.Close();
+        }
     }
 }

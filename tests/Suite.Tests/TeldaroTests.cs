@@ -1089,7 +1089,141 @@ namespace Suite.Tests
             Application.DoEvents();
             Assert.Equal(new[] { "401 Wn 24.00", "071 Ma 24.00" }, Field<DataGridView>(lista, "dgMain").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem)
                 .Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}"));
+            // The totals line under the list sums each side (its cells are named dgc...1).
+            var razem = Field<DataGridView>(lista, "dgRazem").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("RAZEM 24.00 24.00", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1:0.00} {2:0.00}",
+                razem.Cells["dgcKonto1"].Value, razem.Cells["dgcKwotaWn1"].Value, razem.Cells["dgcKwotaM1"].Value));
             lista.Close();
+        }
+
+        [Fact]
+        public void ValueCorrectionFromTheMenuChangesTheCardTypedByItsKindAndNumberFromTheNextMonth()
+        {
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                Call(main, "mnuDokumenty_kor_Click", main, EventArgs.Empty);
+                var f = main.MdiChildren.OfType<F_Dok_Roz1>().Single();
+                Field<gnCommonControls.gnComboBoxCtrlEx>(f, "cbRodzaj").SelectedValue = "491";
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrKolejny").Text = "1";
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataRozchodu").Value = new DateTime(2025, 3, 5);
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbWartInw").Text = "300";
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbUmorzenie").Text = "30";
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+                ClosePrints();
+            }
+            finally
+            {
+                main.Close();
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+            var d = CommonInfo.OpenSQLDataTable($"select TypOperacji, NumerDokumentu, Zinw, Zum from stwDokumenty WHERE UID_stwKartoteka='{uid}'").Rows[0];
+            Assert.Equal("K", d["TypOperacji"]);
+            Assert.StartsWith("KW/", (string)d["NumerDokumentu"]);
+            Assert.Equal((300m, 30m), ((decimal)d["Zinw"], (decimal)d["Zum"]));
+            // From April 24% a year of 1500.
+            Run(2025, 4);
+            Assert.Equal(new[] { 24.00m, 24.00m, 30.00m }, Umorzenie(uid));
+        }
+
+        [Fact]
+        public void RecalculationRunsTheCardAgainFromTheMonthTypedWithItsRatesNow()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 4);
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE stwStawki SET StawkaA=36 WHERE UID_stwKartoteka='{uid}'");
+            // F_Przelicz is internal to the program: made as the card window makes it, through its constructor.
+            using (var f = (Form)Activator.CreateInstance(typeof(F_Parametry).Assembly.GetType("TELDARO.F_Przelicz"), uid))
+            {
+                f.Show();
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbMiesiacN").Text = "3";
+                Call(f, "tbMiesiacN_Leave", f, EventArgs.Empty);
+                Assert.Empty(Answering(() => Call(f, "btnOK_Click", f, EventArgs.Empty)));
+            }
+            Assert.Equal(new[] { 24.00m, 36.00m, 36.00m }, Umorzenie(uid));
+        }
+
+        [Fact]
+        public void SchemeEditorSavesANewSchemeByItsNameThenTakesItsLines()
+        {
+            using var f = new F_SchematySzcz(-1);
+            f.Show();
+            Assert.Equal(new[] { "Nie wszytskie pola zostały prawidłowo wypełnione" }, Answering(() => Call(f, "SaveHdrData")));
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrDokum").Text = "Maszyny";
+            Assert.Empty(Answering(() => Call(f, "SaveHdrData")));
+            var sk = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select SK from stw_slSK WHERE JK={JK} AND Nazwa='Maszyny'"));
+            // The line typed in the window the Add button opens.
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var a in Application.OpenForms.OfType<F_SchematySzcz_Add>().Where(a => a.Visible).ToList())
+                {
+                    timer.Stop();
+                    Field<TextBox>(a, "tbKonto").Text = "401";
+                    Field<ComboBox>(a, "cbStrona").SelectedItem = "Wn";
+                    Field<ComboBox>(a, "cbAlg").SelectedValue = "A";
+                    a.BeginInvoke((Action)(() => Call(a, "SaveData")));
+                }
+            };
+            timer.Start();
+            Assert.Empty(Answering(() => Call(f, "btnAdd_Click", f, EventArgs.Empty)));
+            Assert.Equal(new[] { $"{sk} 1 401 Wn A" }, CommonInfo.OpenSQLDataTable($"select SK, Lp, Konto, Strona, Alg from stw_slSKk WHERE SK={sk}").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { "401" }, Field<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["Konto"]));
+            f.Close();
+        }
+
+        [Fact]
+        public void CardsMonthAmountsAreCorrectedByHandInItsWindow()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            var marzec = (Guid)CommonInfo.ReturnSingleValueFromSQL($"select UID from stwNaliczenia WHERE UID_stwKartoteka='{uid}' AND Rok=2025 AND Miesiac=3");
+            using (var f = new F_KartotekaP_Nal(marzec))
+            {
+                f.Show();
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbUmorzenie").Text = "30";
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal(new[] { 24.00m, 30.00m }, Umorzenie(uid));
+            Assert.Equal(CommonInfo.LoginName, CommonInfo.ReturnSingleValueFromSQL($"select Uzytkownik from stwNaliczenia WHERE UID='{marzec}'"));
+        }
+
+        [Fact]
+        public void AcquisitionMethodIsSavedOnlyWithItsJpkSymbol()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slSP WHERE SP='T15'");
+            using var f = new F_SP_Add(string.Empty);
+            f.Show();
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbSP").Text = "T15";
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNazwa").Text = "Zakup";
+            var jpk = Field<gnCommonControls.gnComboBoxCtrlEx>(f, "cbSymbJPK");
+            jpk.SelectedIndex = -1;
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, Answering(() => Call(f, "SaveData")));
+            jpk.SelectedValue = "S";
+            Assert.Empty(Answering(() => Call(f, "SaveData")));
+            Assert.Equal("Zakup S", string.Join(" ", CommonInfo.OpenSQLDataTable("select Nazwa, SymbJPK from stw_slSP WHERE SP='T15'").Rows[0].ItemArray));
+        }
+
+        [Fact]
+        public void SchemeIsAssignedToTheCardsSelectedInItsWindow()
+        {
+            var uid = Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSK (JK, Nazwa) VALUES ({JK}, 'Maszyny')");
+            var sk = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(SK) FROM stw_slSK WHERE JK={JK}"));
+            using var f = new F_Schematy_Prz1(sk);
+            Assert.Empty(Answering(() => { f.Show(); Application.DoEvents(); }));
+            var grid = Field<DataGridView>(f, "dgMain");
+            Assert.Equal("Ploter", ((DataRowView)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem)["Nazwa"]);
+            grid.ClearSelection();
+            Assert.Equal(new[] { "Nie zaznaczono żadnego wiersza do aktualizacji" }, Answering(() => Call(f, "btnOK_Click", f, EventArgs.Empty)));
+            grid.Rows[0].Selected = true;
+            Assert.Empty(Answering(() => Call(f, "btnOK_Click", f, EventArgs.Empty)));
+            Assert.Equal(sk, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select SK from stwKartoteka WHERE UID='{uid}'")));
         }
 }
 }

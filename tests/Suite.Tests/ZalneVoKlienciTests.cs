@@ -269,5 +269,136 @@ namespace Suite.Tests
                 File.Delete(plik);
             }
         }
+
+        [Fact]
+        public void PriceCheck_ShowsTheItemsStockInTheWarehouseAndItsCurrentGrossPrice()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, FnDok, Detal) SELECT 1, 201, 'WZ', 2, 0 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=201)");
+            using var f = OknoSprzedazy();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) VALUES (1, 'SER', 'Ser żółty', 'szt', '5')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuBrutto) VALUES ('00000000-0000-0000-0000-0000000000c1', 'Centralny', 1, 'SER', '20200101', 12.50)");
+            // Two deliveries of SER into warehouse 1, with 5 and 2 left.
+            int pz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblDokMag (Nr_Mag, RokObr, KodDok, NrDokum, DataWystawienia) VALUES (1, '{CommonInfo.CurrentStringContext}', 101, 'PZ/1/2026', '{DateTime.Today:yyyyMMdd}'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, Stan, VAT) VALUES ({pz}, 1, 1, 'SER', 5, 5, '5'), ({pz}, 2, 1, 'SER', 3, 2, '5')");
+            // Sale with warehouse documents: the picker shows the stock.
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            settings.SetGlobalAppSettingValue("UseDocMag", "T");
+            settings.SetGlobalAppSettingValue("SaleCode", "201");
+            settings.SetGlobalAppSettingValue("SaleCorCode", "201");
+            F_WyborIndeksu picker = null;
+            try
+            {
+                Wywolaj(f, "UstawKodyDok");
+                // The picker as the start makes it (no refresh timer).
+                picker = new F_WyborIndeksu(Pole<bool>(f, "_tylkoSprzedaz"), true) { ShowPurchisePrice = Pole<bool>(f, "_showPurchisePrice") };
+                typeof(ZalneVo::ZalneVo.F_Main).GetField("frmWyborIndeksu", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, picker);
+                object stan = null, cena = null;
+                var boxes = ZOknem(f, () =>
+                {
+                    picker.WypelnijDaneStanow();
+                    Wywolaj(f, "btnSprawdzCeny_Click", null, EventArgs.Empty);
+                }, box =>
+                {
+                    if (box != picker) return;
+                    try
+                    {
+                        var row = ((BindingSource)Pole<DataGridView>(picker, "dgMain").DataSource).Cast<DataRowView>().First(r => (string)r["Indeks"] == "SER");
+                        stan = row["Stan"];
+                        cena = row["CenaZbytuBrutto"];
+                    }
+                    finally
+                    {
+                        Pole<ToolStripButton>(picker, "btnExit").PerformClick();
+                        if (!picker.IsDisposed) picker.Hide();
+                    }
+                });
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                Assert.Equal(7m, Convert.ToDecimal(stan));
+                Assert.Equal(12.50m, Convert.ToDecimal(cena));
+            }
+            finally
+            {
+                picker?.Dispose();
+                settings.SetGlobalAppSettingValue("UseDocMag", "N");
+                Wywolaj(f, "UstawKodyDok");
+            }
+        }
+
+        [Fact]
+        public void BufferDocument_ComesIntoTheReceiptAtTheCurrentPriceWithoutAnItemNotInTheDatabase()
+        {
+            using var f = OknoSprzedazy();
+            int buf = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("INSERT INTO tblDokMagBuf (Nr_Mag, Uzytkownik, Opis) VALUES (1, 'admin', 'Kolektor 1'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzczBuf (ID_DokMagBuf, Lp, WK, Indeks, Ilosc, Cena) VALUES ({buf}, 1, 1, 'PIWO', 3, 1.00), ({buf}, 2, 1, 'NIEMA', 1, 1.00)");
+            int id = -1;
+            string pytanie = null;
+            try
+            {
+                // A new receipt, "z bufora": the buffer chosen, the import of the good line agreed to.
+                var boxes = ZOknem(f, () =>
+                {
+                    Wywolaj(f, "LoadData", -1, false);
+                    Wywolaj(f, "AddNewDoc", false);
+                    id = BiezacyDokument(f);
+                    Wywolaj(f, "btnImportBufor_Click", null, EventArgs.Empty);
+                }, box =>
+                {
+                    if (box is ZalneVo::P88_Obrot.F_DokMagSzcz_Add_ZBuf z) Pole<ToolStripButton>(z, "btnChoose").PerformClick();
+                    else if (box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is string t && t.Contains("przeprowadzić import"))
+                    {
+                        pytanie = t;
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                });
+                Assert.Equal("Wystąpiły błędy (1), ale poprawnych jest 1, czy przeprowadzić import?", pytanie);
+                var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={id}");
+                var line = Assert.Single(lines.Rows.Cast<DataRow>());
+                Assert.Equal("PIWO", line["Indeks"]);
+                Assert.Equal(3m, Convert.ToDecimal(line["Ilosc"]));
+                Assert.Equal(4.50m, Convert.ToDecimal(line["Cena"]));
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokMagSzczBuf WHERE ID_DokMagBuf={buf}")));
+            }
+            finally
+            {
+                foreach (var log in Application.OpenForms.Cast<Form>().ToList().OfType<F_LogWindow>()) log.Close();
+            }
+        }
+
+        [Fact]
+        public void SalesByMinuteMenuSavesItsReportAsPdfWithTheReceiptsFiveMinuteSlot()
+        {
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "MLEKO", "1");
+            });
+            var czas = Convert.ToDateTime(CommonInfo.ReturnSingleValueFromSQL($"SELECT Aktualizacja FROM tblDokSprz WHERE ID={id}"));
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(ZalneVo::ZalneVo.F_Main).Assembly, () => Wywolaj(f, "mnuUstawienia_RozkladDokWgMinut_Click", f, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "zalnevo_minuty.pdf"), boxes);
+            Assert.Contains("PPA", text);
+            Assert.Contains(czas.AddMinutes(-(czas.Minute % 5)).ToString("HH:mm"), text);
+        }
+
+        [Fact]
+        public void Banks_AnAccountAddedOnTheCustomerCardIsSavedForTheCustomerAndListed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 990, 'Klient z Bankiem', 'BANKOWY', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=990)");
+            using var f = new F_Klienci_Add(990);
+            var boxes = ZOknem(f, () => Wywolaj(f, "btnAdd_Click", null, EventArgs.Empty), box =>
+            {
+                if (box is not F_Klienci_Banki_Add b) return;
+                Pole<Control>(b, "tbNazwa").Text = "Bank Polski";
+                Pole<Control>(b, "tbKonto").Text = "27 1140 2004 0000 3002 0135 5387";
+                Pole<Button>(b, "btnSave").PerformClick();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            var bank = CommonInfo.OpenSQLDataTable("SELECT B.Nazwa, B.Konto FROM tslBanki B INNER JOIN tblKlienci K ON K.UID=B.UID_MainTab WHERE K.IDOdbiorcy=990").Rows.Cast<DataRow>().Select(r => r["Nazwa"] + "|" + r["Konto"]);
+            Assert.Equal(new[] { "Bank Polski|27 1140 2004 0000 3002 0135 5387" }, bank);
+            Assert.Equal(new[] { "Bank Polski" }, ((BindingSource)Pole<DataGridView>(f, "dgBanki").DataSource).Cast<DataRowView>().Select(r => (string)r["Nazwa"]));
+        }
     }
 }

@@ -315,7 +315,7 @@ namespace Suite.Tests
         /// The fiscal printer stand-in (stubs/FiscalPrinter) on a pseudo-terminal linked as FISKAL in the working folder,
         /// the port the station's setting names; its receipts go to a folder of their own.
         /// </summary>
-        static Process DrukarkaFiskalna(string folder)
+        internal static Process DrukarkaFiskalna(string folder)
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
