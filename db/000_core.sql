@@ -108,7 +108,7 @@ CREATE TABLE fksJednKalk (
     WWW nvarchar(100) NULL,
     EMAIL nvarchar(100) NULL,
     UrzSkarbowyID int NULL,
-    NumDow int NULL DEFAULT (0),
+    NumDow tinyint NULL DEFAULT (0),
     Operacja int NULL DEFAULT (0),
     BazaCzynsze nvarchar(100) NULL,
     CzynszeFK1 int NULL,

@@ -103,8 +103,8 @@ CREATE TABLE tslKWIU (
 GO
 
 CREATE TABLE fksBankiWlasne (
-    ID int NOT NULL PRIMARY KEY,
-    JK int NOT NULL,
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JK smallint NOT NULL,
     Nazwa nvarchar(100) NOT NULL,
     Konto nvarchar(50) NOT NULL,
     SWIFT nvarchar(20) NULL,

@@ -170,7 +170,7 @@ CREATE TABLE tblRejestrVat (
     MK bit NOT NULL DEFAULT (0),
     VAT_RR bit NOT NULL DEFAULT (0),
     ID_tslBanki int NULL,
-    OkresDlaVAT nvarchar(10) NULL,
+    OkresDlaVAT datetime NULL,
     FakturaK nvarchar(100) NULL,
     DataWystawieniaK datetime NULL,
     DataSprzedazyK datetime NULL,

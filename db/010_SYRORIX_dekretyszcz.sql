@@ -40,6 +40,10 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'uid_fktmonity')
     ALTER TABLE fktDowodyKsSzcz ADD UID_fktMonity uniqueidentifier NULL
 GO
+-- A voucher's VAT register entry: the batch's voucher list marks one that carries a second (purchase) register 'P'.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'nrejp')
+    ALTER TABLE fktRejestr ADD NRejP smallint NULL
+GO
 IF OBJECT_ID('fktRozksiegowanie') IS NULL
 CREATE TABLE fktRozksiegowanie (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),

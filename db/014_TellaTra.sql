@@ -239,6 +239,7 @@ CREATE TABLE kdsSkladnikiPlac (
     LiczZUS bit NOT NULL DEFAULT 0,
     PoprzRok bit NOT NULL DEFAULT 0,
     NieobBezEm bit NOT NULL DEFAULT 0,
+    Kolejnosc int NULL,
     Aktualizacja datetime NULL,
     Uzytkownik varchar(20) NULL,
     PRIMARY KEY (JK, Symbol)

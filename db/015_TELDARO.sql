@@ -288,7 +288,8 @@ CREATE TABLE stwDokumenty_Images (
 GO
 
 -- Acceptance (OT): the card, its 'P' document, the rates from the acceptance date and the user from it, new or edited
--- (the card keeps its number; a card with no number takes the next one of its kind). The parameters take the names the CSV
+-- (the card keeps its number; a card with no number takes the next one of its kind). The 'P' document changes no value
+-- (Zinw 0): the documents list (stw_ZestDok) adds the card's value to it. The parameters take the names the CSV
 -- import passes them by (F_ImportCSV); in the body they are named through the function (st_dokprz.x).
 CREATE OR REPLACE FUNCTION st_DokPrz(jk integer, uid_stwkartoteka uuid, uid uuid, rodzaj varchar, nazwa varchar, charakterystyka varchar,
     numer varchar, nrkolejny integer, nfabr varchar, dataprodukcji timestamp, wartosczakupu numeric, zf varchar, sp varchar,
@@ -326,7 +327,7 @@ BEGIN
         odlinwestycja2 = EXCLUDED.odlinwestycja2, sp = EXCLUDED.sp, zf = EXCLUDED.zf, rw = EXCLUDED.rw, sk = EXCLUDED.sk, oe = EXCLUDED.oe,
         lokalizacja = EXCLUDED.lokalizacja, opis = EXCLUDED.opis, typ = EXCLUDED.typ, aktualizacja = EXCLUDED.aktualizacja, uzytkownik = EXCLUDED.uzytkownik;
     INSERT INTO stwdokumenty (uid, uid_stwkartoteka, datadokumentu, numerdokumentu, opis, dataoperacji, typoperacji, zinw, zinw1, zinw2, aktualizacja, uzytkownik)
-    VALUES (st_dokprz.uid, st_dokprz.uid_stwkartoteka, st_dokprz.datadokumentu, st_dokprz.numerdokumentu, st_dokprz.opis, st_dokprz.dataoperacji, 'P', st_dokprz.wartinwum, st_dokprz.wartinwum1, st_dokprz.wartinwum2, st_dokprz.aktualizacja, st_dokprz.uzytkownik)
+    VALUES (st_dokprz.uid, st_dokprz.uid_stwkartoteka, st_dokprz.datadokumentu, st_dokprz.numerdokumentu, st_dokprz.opis, st_dokprz.dataoperacji, 'P', 0, 0, 0, st_dokprz.aktualizacja, st_dokprz.uzytkownik)
     ON CONFLICT (uid) DO UPDATE SET datadokumentu = EXCLUDED.datadokumentu, numerdokumentu = EXCLUDED.numerdokumentu, opis = EXCLUDED.opis,
         dataoperacji = EXCLUDED.dataoperacji, zinw = EXCLUDED.zinw, zinw1 = EXCLUDED.zinw1, zinw2 = EXCLUDED.zinw2,
         aktualizacja = EXCLUDED.aktualizacja, uzytkownik = EXCLUDED.uzytkownik;
@@ -837,7 +838,18 @@ RETURNS TABLE (LP integer, Konto varchar, Strona varchar, Kwota numeric, KwotaWn
 LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 BEGIN
-    IF p_tryb = 2 THEN
+    IF p_tryb = 1 THEN
+        -- 1: the general ledger's transfer (010's F_TransSTW): the postings of the month p_mm (every month when empty) of year
+        -- p_rr (the books' year p_x when empty), summed by account, side (1 Wn, 0 Ma) and cost place, into #TransSTW, each on
+        -- the account of the chart of the books' year p_x.
+        EXECUTE 'INSERT INTO "#transstw" (lp, konto, strona, opis, kwota, uid_konta, rozrachunki, oe)
+            SELECT row_number() OVER (ORDER BY MIN(p.lp), p.konto, p.strona, p.oe), p.konto, CASE WHEN p.strona = ''Wn'' THEN 1 ELSE 0 END,
+                MIN(p.opis), SUM(p.kwota), MIN(k.uid::text)::uuid, MIN(k.rozrachunki), p.oe
+            FROM generate_series(COALESCE($3, 1), COALESCE($3, 12)) m(mm) CROSS JOIN LATERAL st_TransFK_Poz($1, $2, m.mm, NULL) p
+                LEFT JOIN fktplankont k ON k.jk = $1 AND k.rokobr = $4 AND k.konto = p.konto
+            GROUP BY p.konto, p.strona, p.oe'
+            USING p_jk, COALESCE(p_rr, NULLIF(regexp_replace(COALESCE(p_x, ''), '[^0-9]', '', 'g'), '')::integer), p_mm, p_x;
+    ELSIF p_tryb = 2 THEN
         DELETE FROM stwosttransfk WHERE jk = p_jk;
         INSERT INTO stwosttransfk (uid, jk, lp, konto, strona, kwota, opis, oe, aktualizacja)
         SELECT gen_random_uuid(), p_jk, row_number() OVER (ORDER BY MIN(p.lp), p.konto, p.strona, p.oe), p.konto, p.strona, SUM(p.kwota), MIN(p.opis), p.oe, now()
@@ -851,6 +863,27 @@ BEGIN
         FROM st_TransFK_Poz(p_jk, p_rr, p_mm, p_uid) p ORDER BY p.lp;
     END IF;
 END $$
+GO
+-- 010's F_TransSTW: the voucher p_nrdow of type p_typ in batch p_uidp of unit p_jk with the entries of #TransSTW (st_TransFK
+-- mode 1), in their order; an entry on a settlement account takes the customer p_kontr, the office p_urzad, the way and the
+-- date of payment; each takes the employee p_uidprac. With p_oe 1 an entry with a cost place takes the text p_trescoe, when given.
+CREATE OR REPLACE FUNCTION fk_TransSTW_zapDok(p_jk integer, p_uidd uuid, p_uidp uuid, p_typ varchar, p_datadow timestamp,
+    p_dataks timestamp, p_nrdow varchar, p_uidprac uuid, p_dataop timestamp, p_sposob varchar, p_kontr integer, p_urzad integer,
+    p_termin timestamp, p_oe integer, p_trescoe varchar) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    v_uid uuid := COALESCE(p_uidd, gen_random_uuid());
+BEGIN
+    INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, nrdow, typ, datadow, dataoperacji, dataks, aktualizacja, uzytkownik)
+    VALUES (v_uid, p_uidp, p_jk, p_nrdow, p_typ, p_datadow, p_dataop, p_dataks, now(), current_user);
+    EXECUTE 'INSERT INTO fktdowodyksszcz (uid_fktdowodyks, uid_fktplankont, lp, konto, strona, kwota, tresc, oe, uid_tblpracownicy,
+            idkontrahenta, idurzedu, sposobzaplaty, terminzaplaty, aktualizacja, uzytkownik)
+        SELECT $1, t.uid_konta, row_number() OVER (ORDER BY t.lp), t.konto, t.strona, t.kwota,
+            CASE WHEN $2 = 1 AND t.oe IS NOT NULL AND COALESCE($3, '''') <> '''' THEN $3 ELSE t.opis END, t.oe, $4,
+            CASE WHEN t.rozrachunki > 0 THEN $5 END, CASE WHEN t.rozrachunki > 0 THEN $6 END,
+            CASE WHEN t.rozrachunki > 0 THEN NULLIF($7, '''') END, CASE WHEN t.rozrachunki > 0 THEN $8 END, now(), current_user
+        FROM "#transstw" t ORDER BY t.lp'
+        USING v_uid, COALESCE(p_oe, 0), p_trescoe, p_uidprac, p_kontr, p_urzad, p_sposob, p_termin;
+END $$;
 GO
 -- The register for a period by method (summed by str_Zbiorcze; str_Kart in 015_TELDARO_jpk.sql puts the methods of a card
 -- side by side): each card of the unit in the

@@ -38,6 +38,17 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'jm_ilosc')
     ALTER TABLE tblKartOp ADD JM_ilosc decimal(18,3) NULL
 GO
+-- The item list's transfer (Inne → Transmisja indeksów) and the item form filter by an item's status.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'statustowaru')
+    ALTER TABLE tblKartOp ADD StatusTowaru nvarchar(50) NULL
+GO
+-- A price label (F_PrintLabel, from the stock list or the price list) prints an item's PKWiU code and capacity.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'kwiu')
+    ALTER TABLE tblKartOp ADD KWiU nvarchar(20) NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp') AND name = 'pojemnosc')
+    ALTER TABLE tblKartOp ADD Pojemnosc decimal(18,3) NULL
+GO
 
 -- The opening balance (Administracja → Funkcje specjalne → BO, F_ElteTecBO) sums the older system's documents
 -- (007's tblDokTrans/tblDokTransSzcz) per delivery: a line names the delivery it takes from (WybranaDostawaUID),

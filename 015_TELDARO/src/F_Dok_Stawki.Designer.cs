@@ -874,6 +874,7 @@ namespace TELDARO
             this.dtpDataA.Size = new System.Drawing.Size(104, 23);
             this.dtpDataA.TabIndex = 1;
             this.dtpDataA.Value = new System.DateTime(2019, 2, 12, 0, 0, 0, 0);
+            this.dtpDataA.Validating += new System.ComponentModel.CancelEventHandler(this.dtpDataA_Validating);
             // 
             // tbAktualizacja
             // 

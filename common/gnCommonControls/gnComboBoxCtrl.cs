@@ -26,6 +26,23 @@ namespace gnCommonControls
         [DefaultValue(false)] public bool AutoWidthDropDown { get; set; }
         [DefaultValue(DropDownAlignments.Left)] public DropDownAlignments DropDownAlignment { get; set; } = DropDownAlignments.Left;
 
+        /// <summary>
+        /// The chosen item's value. A value of another type is first converted to the type of the list's values, so a
+        /// bound 1 finds the item whose ID is true, as the DataView's Find matches it on Windows; Mono compares with Equals
+        /// and would choose nothing and write null back to the bound row.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get => base.SelectedValue;
+            set
+            {
+                var first = ValueMember.Length > 0 && Items.Count > 0 ? FilterItemOnProperty(Items[0], ValueMember) : null;
+                if (value is IConvertible && !(value is DBNull) && first is IConvertible && !(first is DBNull) && value.GetType() != first.GetType())
+                    try { value = Convert.ChangeType(value, first.GetType()); } catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { }
+                base.SelectedValue = value;
+            }
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             if (!ValidatingHandlers.Run(this, e)) base.OnValidating(e);

@@ -3,9 +3,11 @@
 // FISKAL in the program's working folder, and the setting names that). It answers DLE (on-line, paper) and ENQ (fiscal
 // mode, last command done, transaction open), reads the frames ESC P ... ESC \, keeps the receipt of $h (start; an invoice's has ten parameters), $l
 // (lines) and $e/$x (end; action 0 of $e cancels) as FOLDER/paragon_<number>.txt, answers #v (model and version) and
-// #s (number of the last receipt), and lists every other command in FOLDER/polecenia.log. An error query (0#n) gets no
-// answer: no error. The program that opens the port runs with LD_PRELOAD=libptymodem.so (see ptymodem.c).
-// Usage: mono FiscalPrinter.exe LINK [FOLDER (default ./fiscal-printer)] [CODEPAGE (default 1250)]
+// #s (the till's information: its seven VAT rates A-G, ZW as 100.00 and an unused one as 101.00, then the number of the
+// last receipt), and lists every other command in FOLDER/polecenia.log. An error query (0#n) gets no answer: no error.
+// RATES are the rates it is set up with, A first, '/' between (ZW exempt). The program that opens the port runs with
+// LD_PRELOAD=libptymodem.so (see ptymodem.c).
+// Usage: mono FiscalPrinter.exe LINK [FOLDER (default ./fiscal-printer)] [CODEPAGE (default 1250)] [RATES (default 23/8/5/0/ZW)]
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -37,6 +39,7 @@ namespace FiscalPrinterStub
         private static int _lastNo;
         private static List<string> _receipt;
         private static bool _lastOk = true;
+        private static string _rates;
 
         private static int Main(string[] args)
         {
@@ -44,6 +47,9 @@ namespace FiscalPrinterStub
             string link = Path.GetFullPath(args[0]);
             _folder = Path.GetFullPath(args.Length > 1 ? args[1] : "fiscal-printer");
             _enc = Encoding.GetEncoding(args.Length > 2 ? int.Parse(args[2]) : 1250);
+            var rates = (args.Length > 3 ? args[3] : "23/8/5/0/ZW").Split('/');
+            _rates = string.Join("/", Enumerable.Range(0, 7).Select(i => i >= rates.Length || rates[i].Length == 0 ? "101.00"
+                : rates[i].ToUpperInvariant() == "ZW" ? "100.00" : decimal.Parse(rates[i].Replace(',', '.'), CultureInfo.InvariantCulture).ToString("0.00", CultureInfo.InvariantCulture)));
             Directory.CreateDirectory(_folder);
             _lastNo = Directory.GetFiles(_folder, "paragon_*.txt").Select(f => int.Parse(Path.GetFileNameWithoutExtension(f).Substring(8))).DefaultIfEmpty(0).Max();
 
@@ -106,7 +112,12 @@ namespace FiscalPrinterStub
             {
                 case "#n": return; // error status: none
                 case "#v": Answer("1#vSTANDIN/2.00"); return;
-                case "#s": Answer($"1#X/{_lastNo}/0/0/"); return;
+                case "#s":
+                    // As the callers read it: eight parameters (mode and counters, none kept: 0), then the rates, the last
+                    // receipt's number, eight totals (not kept: 0) and the unique number (none) before the checksum.
+                    string info = $"0;0;0;0;0;0;0;0;2#X/{_rates}/{_lastNo}/0/0/0/0/0/0/0/0/";
+                    Answer(info + $"{_enc.GetBytes(info).Aggregate(255, (sum, x) => sum ^ x):X2}");
+                    return;
                 case "$h":
                     _receipt = new List<string> { pars.Split(';').Length > 5 ? "FAKTURA VAT" : "PARAGON FISKALNY", "Linie nagłówka: " + string.Join(" | ", Text(data).Split('\r').Where(s => s.Length > 0)) };
                     return;

@@ -221,6 +221,19 @@ namespace Microsoft.Data.SqlClient
                 }
                 catch (PostgresException) { throw SqlException.Of(15151, "Cannot alter the login '" + login.Groups["login"].Value + "', because it does not exist or you do not have permission."); }
             var cmd = Build(text);
+            // A lone EXEC proc counts the rows its statements write; its function stand-in returns those rows (a void one none).
+            if (Regex.IsMatch(text, @"^\s*EXEC(UTE)?\s+[^\s(@;][^;]*;?\s*$", RegexOptions.IgnoreCase))
+                try
+                {
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        if (r.FieldCount == 0 || (r.FieldCount == 1 && r.GetDataTypeName(0) == "void")) return r.RecordsAffected;
+                        int n = 0;
+                        while (r.Read()) n++;
+                        return n;
+                    }
+                }
+                finally { Done(cmd); }
             try { return cmd.ExecuteNonQuery(); } finally { Done(cmd); }
         }
 

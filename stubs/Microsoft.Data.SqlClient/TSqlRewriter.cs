@@ -27,6 +27,7 @@ namespace Microsoft.Data.SqlClient
             ["bit"] = "boolean", ["money"] = "numeric(19,4)", ["smallmoney"] = "numeric(10,4)",
             ["float"] = "double precision", ["uniqueidentifier"] = "uuid", ["varbinary"] = "bytea", ["binary"] = "bytea",
             ["image"] = "bytea", ["sql_variant"] = "text", ["sysname"] = "varchar(128)", ["rowversion"] = "bytea", ["timestamp"] = "bytea",
+            ["int"] = "int", ["tinyint"] = "tinyint", ["smallint"] = "smallint", ["bigint"] = "bigint",
         };
 
         private static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -256,7 +257,19 @@ namespace Microsoft.Data.SqlClient
                 else if (c == '"') { int e = s.IndexOf('"', i + 1); i = e < 0 ? n : e + 1; list.Add(Name(s.Substring(st + 1, i - st - 2))); }
                 else if (c == '#' && i + 1 < n && (char.IsLetter(s[i + 1]) || s[i + 1] == '#' || s[i + 1] == '_')) { i++; while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#')) i++; list.Add(Name(s.Substring(st, i - st))); }
                 else if (c == '@') { i++; while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++; list.Add(new T(K.Var, s.Substring(st, i - st))); }
-                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1]))) { while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++; list.Add(new T(K.Num, s.Substring(st, i - st))); }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
+                {
+                    while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++;
+                    // T-SQL ends a number at a word other than an exponent or hex (Anulowane=0ORDER BY): a space goes between.
+                    var num = Regex.Match(s.Substring(st, i - st), @"^(\d+\.?\d*|\.\d+)([A-Za-z_]\w*)$");
+                    if (num.Success && !Regex.IsMatch(num.Groups[2].Value, @"^([eE]\d*|[xX][0-9A-Fa-f]*)$"))
+                    {
+                        i = st + num.Groups[1].Length;
+                        list.Add(new T(K.Num, num.Groups[1].Value));
+                        list.Add(new T(K.Space, " "));
+                    }
+                    else list.Add(new T(K.Num, s.Substring(st, i - st)));
+                }
                 else if (char.IsLetter(c) || c == '_') { while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '$')) i++; list.Add(new T(K.Word, s.Substring(st, i - st))); }
                 else
                 {
@@ -571,6 +584,7 @@ namespace Microsoft.Data.SqlClient
                 // WITH cte AS (...) SELECT/INSERT/UPDATE/DELETE: one statement, headed by the one after the CTEs.
                 if (head.Text.StartsWith("WITH", StringComparison.OrdinalIgnoreCase) && t[p].Is(")") && (x.Is("SELECT") || x.Is("INSERT") || x.Is("UPDATE") || x.Is("DELETE"))) { start = i; continue; }
                 bool after = p >= 0 && (t[p].Is(")") || t[p].Kind != K.Word && t[p].Kind != K.Sym || t[p].Kind == K.Word && !Regex.IsMatch(t[p].Text, "^(UNION|ALL|EXCEPT|INTERSECT|AS|INTO|THEN|ELSE|BEGIN|END|FOR|ON|IF|EXISTS|DELETE|UPDATE|INSERT|TRIGGER)$", RegexOptions.IgnoreCase));
+                if (!after && t[p].Is("ALL") && IsAt(t, Prev(t, p), "TRIGGER")) after = true; // ALTER TABLE t DISABLE TRIGGER ALL ends there
                 bool split = x.Is("SELECT") ? after && ((head.Is("INSERT") && values) || head.Is("UPDATE") || head.Is("DELETE") || head.Is("SELECT") || head.Is("SET") || head.Is("EXEC") || head.Is("EXECUTE") || head.Is("CREATE") || head.Is("DROP") || head.Is("ALTER"))
                     : x.Is("SET") ? after && !head.Is("UPDATE") && !head.Is("ALTER")
                     : x.Is("UPDATE") || x.Is("DELETE") ? after && !head.Is("CREATE") && !t[p].Is("ON")
@@ -583,7 +597,7 @@ namespace Microsoft.Data.SqlClient
         }
 
         /// <summary>UPDATE a SET a.c = ... FROM t a [INNER] JOIN u ON cond ... [WHERE w] as PostgreSQL's UPDATE t a SET c = ... FROM u ...
-        /// WHERE (cond) AND (w); with no join, UPDATE t a SET ... [WHERE w]. Other forms stay.</summary>
+        /// WHERE (cond) AND (w); with no join, UPDATE t a SET ... [WHERE w]. UPDATE t SET t.c = ... FROM t a ... likewise. Other forms stay.</summary>
         private static void UpdateAlias(List<T> t)
         {
             for (int i = 0; i < t.Count; i++)
@@ -604,7 +618,10 @@ namespace Microsoft.Data.SqlClient
                 if (from < 0) continue;
                 int tbl = Next(t, from), al = Next(t, tbl);
                 if (IsAt(t, al, "AS")) al = Next(t, al);
-                if (tbl < 0 || al < 0 || al >= end || t[tbl].Kind != K.Word && t[tbl].Kind != K.Quoted || !string.Equals(t[al].Text, t[a].Text, StringComparison.OrdinalIgnoreCase)) continue;
+                // UPDATE t SET t.c = ... FROM t a JOIN ...: SQL Server updates the one t of the FROM, so as UPDATE t a.
+                bool named = tbl >= 0 && al >= 0 && al < end && t[al].Kind == K.Word && string.Equals(t[tbl].Text, t[a].Text, StringComparison.OrdinalIgnoreCase)
+                    && !Regex.IsMatch(t[al].Text, "^(INNER|JOIN|WHERE|LEFT|RIGHT|FULL|CROSS|OUTER)$", RegexOptions.IgnoreCase);
+                if (tbl < 0 || al < 0 || al >= end || t[tbl].Kind != K.Word && t[tbl].Kind != K.Quoted || !named && !string.Equals(t[al].Text, t[a].Text, StringComparison.OrdinalIgnoreCase)) continue;
                 int j = Next(t, al);
                 if (IsAt(t, j, "INNER")) j = Next(t, j);
                 int on = clauses.Count > 1 && t[clauses[0]].Is("JOIN") && t[clauses[1]].Is("ON") ? clauses[1] : -1;
@@ -612,9 +629,9 @@ namespace Microsoft.Data.SqlClient
                 int condEnd = clauses.Find(k => k > on && on > 0 && !t[k].Is("ON")), where = clauses.Find(k => t[k].Is("WHERE"));
                 if (condEnd > 0 && t[condEnd].Is("JOIN") && IsAt(t, Prev(t, condEnd), "INNER")) condEnd = Prev(t, condEnd);
                 if (condEnd <= 0) condEnd = end;
-                var n = new List<T> { new T(K.Word, "UPDATE"), new T(K.Space, " "), t[tbl], new T(K.Space, " "), t[a], new T(K.Space, " ") };
-                for (int k = set; k < from; k++) // the columns set, without the alias
-                    if (!(t[k].Is(t[a].Text) && IsAt(t, Next(t, k), ".") && (IsAt(t, Prev(t, k), "SET") || IsAt(t, Prev(t, k), ",")))) n.Add(t[k]);
+                var n = new List<T> { new T(K.Word, "UPDATE"), new T(K.Space, " "), t[tbl], new T(K.Space, " "), t[al], new T(K.Space, " ") };
+                for (int k = set; k < from; k++) // the columns set, without the alias (or table name)
+                    if (!((t[k].Is(t[a].Text) || t[k].Is(t[al].Text)) && IsAt(t, Next(t, k), ".") && (IsAt(t, Prev(t, k), "SET") || IsAt(t, Prev(t, k), ",")))) n.Add(t[k]);
                     else k = Next(t, k);
                 if (on > 0)
                 {

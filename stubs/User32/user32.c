@@ -1,4 +1,5 @@
-/* Stand-in for the two user32 calls of lanroVio.F_NumPad (GetForegroundWindow, SetForegroundWindow) under Mono on X11,
+/* Stand-in for the two user32 calls of lanroVio.F_NumPad (GetForegroundWindow, SetForegroundWindow), and the SendMessage
+   of ElteTec.F_HarmonogramWysylek, under Mono on X11,
    which has no user32. A window handle there is an X window id (a control's Handle is its X client window); Mono's
    X11 driver takes the active window from the root window's _NET_ACTIVE_WINDOW property (else the X input focus), and
    SendKeys types into the active form's focused control. Mapped by lanroVio.dll.config (dllmap User32.dll); built by
@@ -110,4 +111,13 @@ int SetForegroundWindow(void *hwnd)
     pSync(dpy, 0);
     read_queue();
     return 1;
+}
+
+/* SendMessage: the one message sent (ElteTec.F_HarmonogramWysylek) is WM_SETREDRAW, which only stops a grid's drawing while
+   it is filled and lets it draw again after; Mono's driver holds no such switch, and the caller refreshes the grid when it
+   is done, so the message is taken as processed (0, as Windows' controls answer it). */
+int SendMessage(void *hwnd, int msg, int wparam, long lparam)
+{
+    (void)hwnd; (void)msg; (void)wparam; (void)lparam;
+    return 0;
 }

@@ -10,8 +10,13 @@ CREATE OR REPLACE FUNCTION bool_ne_int(boolean, integer) RETURNS boolean LANGUAG
 CREATE OR REPLACE FUNCTION int_ne_bool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 <> ($1 <> 0)';
 -- tinyint: a domain over smallint (PostgreSQL sends its values as smallint; the stand-in's reader gives them as Byte).
 DO $$ BEGIN IF to_regtype('tinyint') IS NULL THEN CREATE DOMAIN tinyint AS smallint CHECK (VALUE BETWEEN 0 AND 255); END IF; END $$;
+-- a tinyint/smallint value assigns to a bit column as an int does.
+CREATE OR REPLACE FUNCTION bool_of_smallint(smallint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> 0';
+DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'smallint'::regtype AND casttarget = 'boolean'::regtype) THEN CREATE CAST (smallint AS boolean) WITH FUNCTION bool_of_smallint(smallint) AS ASSIGNMENT; END IF; END $$;
 -- + on strings joins them (textcat is PostgreSQL's ||).
 CREATE OR REPLACE FUNCTION text_plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
+-- ~ on a bit column inverts it (UPDATE t SET b = ~b), as on an int.
+CREATE OR REPLACE FUNCTION bool_bitnot(boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT NOT $1';
 DO $$
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'boolean'::regtype AND oprright = 'integer'::regtype) THEN
@@ -22,6 +27,9 @@ BEGIN
   END IF;
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 'text'::regtype AND oprright = 'text'::regtype) THEN
     CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = text_plus);
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~' AND oprleft = 0 AND oprright = 'boolean'::regtype) THEN
+    CREATE OPERATOR ~ (RIGHTARG = boolean, FUNCTION = bool_bitnot);
   END IF;
 END $$;
 

@@ -192,10 +192,12 @@ namespace Suite.Tests
             using (var f = new F_SearchForm
             {
                 KeyField = "IDOdbiorcy", Fields4Filter = new[] { "Nazwa firmy", "Termin" }, Fields4FilterType = new[] { "S", "D" },
-                FieldsNames = new[] { "Nazwa_firmy", "DATEADD(d, Termin, Data)" }, AlternativeFieldNames = new[] { "", "TerminReal" }
+                FieldsNames = new[] { "Nazwa_firmy", "DATEADD(d, Termin, Data)" }, AlternativeFieldNames = new[] { "", "TerminReal" },
+                AddOnFields = new[] { "Sposób zapłaty" }, AddOnFieldsNames = new[] { "KL.SposobZaplaty" }
             })
             {
-                Assert.Equal("Nazwa_firmy, DATEADD(d, Termin, Data) AS [TerminReal], IDOdbiorcy", f.BuildDisplayFields());
+                // Captions stay out of the SQL: the add-on's expression is selected.
+                Assert.Equal("Nazwa_firmy, DATEADD(d, Termin, Data) AS [TerminReal], IDOdbiorcy, KL.SposobZaplaty", f.BuildDisplayFields());
                 var pars = new List<Microsoft.Data.SqlClient.SqlParameter>();
                 Assert.Equal("Nazwa_firmy LIKE @p0", f.BuildSearchCondition(0, F_SearchForm.Operands.StartsWith, "A'B_", pars));
                 Assert.Equal("A'B[_]%", pars[0].Value);

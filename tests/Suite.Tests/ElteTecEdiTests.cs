@@ -182,5 +182,65 @@ namespace P88Obrot_Plugins
                 lista.Close();
             }
         }
+
+        [Fact]
+        public void P88XML_AListOfOrdersIsReadInAndAnUnknownItemStopsItWhenTheUserSaysNo()
+        {
+            static string List(string number, string indeks) => "<P88XMLListaZamowien><OkresOd>" + DateTime.Today.ToString("yyyy-MM-dd") + "</OkresOd><OkresDo>" + DateTime.Today.ToString("yyyy-MM-dd") + "</OkresDo><Zamowienia>" +
+                "<Zamowienie><UID>" + Guid.NewGuid() + "</UID><NrWewZam>0</NrWewZam><NrZamKlienta>" + number + "</NrZamKlienta>" +
+                "<Nabywca><ID>0</ID><UID>00000000-0000-0000-0000-000000000000</UID><Nazwa>Sieć Handlowa</Nazwa><NIP>525-000-09-80</NIP></Nabywca>" +
+                "<DataZamowienia>" + DateTime.Today.ToString("yyyy-MM-dd") + "</DataZamowienia><TerminDostawy>" + DateTime.Today.ToString("yyyy-MM-dd") + "</TerminDostawy><KosztWysylkiOdbiorca>false</KosztWysylkiOdbiorca>" +
+                "<Pozycje><Pozycja><WK>1</WK><Indeks>" + indeks + "</Indeks><Ilosc>7</Ilosc><Cena>1.10</Cena></Pozycja></Pozycje></Zamowienie></Zamowienia></P88XMLListaZamowien>";
+            const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            string file = Path.Combine(Path.GetTempPath(), "zam_p88_" + Guid.NewGuid().ToString("N") + ".xml");
+            var boxes = new List<string>();
+            using var lista = new F_Zamowienia();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // the list's one file dialog shows the same window each time: it is answered whenever it shows
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != lista && b.Modal && b.Visible && (b.GetType().GetField("owner", Hidden)?.GetValue(b) is FileDialog || seen.Add(b))).ToList())
+                {
+                    if (box.GetType().GetField("owner", Hidden)?.GetValue(box) is FileDialog dlg)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Hidden).GetValue(dlg)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Hidden).GetValue(dlg)).PerformClick();
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", Hidden)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            try
+            {
+                lista.Show();
+                Application.DoEvents();
+                var import = typeof(F_Zamowienia).GetMethod("btnImport_P88XML_Click", Hidden);
+                // an item the records don't hold: the user is asked and says no, nothing is saved
+                File.WriteAllText(file, List("P88/1", "KAWA"));
+                import.Invoke(lista, new object[] { null, EventArgs.Empty });
+                Assert.StartsWith("W zamówieniach są indeksy, których nie ma w bazie", boxes.Single());
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblZamowienia WHERE NrZamKlienta='P88/1'")));
+                // the water the records hold: the order comes in with its line
+                File.WriteAllText(file, List("P88/2", "WODA"));
+                import.Invoke(lista, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.True(boxes.Count == 1, string.Join("\n", boxes));
+                var order = CommonInfo.OpenSQLDataTable("SELECT UID, IDOdbiorcy FROM tblZamowienia WHERE NrZamKlienta='P88/2'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(980, Convert.ToInt32(order["IDOdbiorcy"]));
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, IloscZamawiana FROM tblZamowieniaSzcz WHERE MainUID='{order["UID"]}'").Rows.Cast<DataRow>().Single();
+                Assert.Equal("WODA", line["Indeks"]);
+                Assert.Equal(7m, Convert.ToDecimal(line["IloscZamawiana"]));
+            }
+            finally
+            {
+                File.Delete(file);
+                foreach (var log in Application.OpenForms.Cast<Form>().Where(x => x != lista && !seen.Contains(x)).ToList()) log.Close();
+                lista.Close();
+            }
+        }
+
 }
 }

@@ -168,6 +168,73 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Editor_OpenedFromTheSalesListInTheMainWindowSavesTheInvoiceWithItsLine()
+        {
+            // as the user goes: the main window's sales menu, the list's "add" of an FVA, the editor (an MDI child), its line, its save
+            // a past year: the editor dates the invoice on its last day (a Wednesday), so no day-off question comes up
+            Records(new DateTime(2025, 12, 31));
+            string module = CommonInfo.ModuleName;
+            CommonInfo.ModuleName = "ELTETEC";
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokSprzedazySzcz_Add add)
+                    {
+                        add.BeginInvoke(new Action(() =>
+                        {
+                            Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                            Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                            Field<TextBox>(add, "tbIlosc").Text = 2m.ToString();
+                            Field<TextBox>(add, "tbCena").Text = 100m.ToString();
+                            Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                            add.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, null);
+                            add.DialogResult = DialogResult.Cancel;
+                        }));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                main.Show();
+                main.GetType().GetMethod("mnuDokumenty_Sprzedaz_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                var lista = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokSprzedazy>().Single();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Field<ComboBox>(lista, "cbRokObrotowy").SelectedValue = CommonInfo.CurrentStringContext;
+                boxes.Clear();
+                lista.GetType().GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { true, "FVA", -1, -1, false });
+                var f = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokSprzedazySzcz>().Single();
+                Application.DoEvents();
+                Field<TextBox>(f, "tbIDPlatnika").Text = "961";
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "961";
+                Field<ComboBox>(f, "cbSposobZaplaty").SelectedValue = "przelew";
+                // the header's save of a new invoice opens the line dialog (modal; filled and closed by the timer above)
+                Field<Button>(f, "btnSaveHdrData").PerformClick();
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                int id = Field<int>(f, "id");
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc FROM tblDokSprzSzcz WHERE ID_DokSprz={id}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("SRUBA", line["Indeks"]);
+                Assert.Equal(961, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT IDPlatnika FROM tblDokSprz WHERE ID={id}")));
+            }
+            finally
+            {
+                CommonInfo.ModuleName = module;
+                foreach (var child in main.MdiChildren) child.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void Grid_ALineDeletedFromTheInvoicesGridIsDeletedThroughItsAdapter()
         {
             // the invoice's grid writes its changes through its own adapter (sp_DokSprzSzcz_Del); the grid adds no rows itself
@@ -273,38 +340,59 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void Note_ACorrectionNoteOfAnInvoiceIsSavedWithIt()
+        public void Note_TheSalesListsMenuSavesACorrectionNoteOfTheInvoice()
         {
-            // as the sales list's "nota korygująca" opens it: the year, the warehouse, the invoice's payer and the invoice
-            int id = Invoice("FVS/4/2026", new DateTime(2026, 1, 15));
-            using var f = new TorsaTec.F_Noty_Add(-1, "R2026", 1);
-            f.SetDefValues(new DateTime(2026, 1, 20), 961, id);
+            // as the user goes: a right click on the invoice in the list, "Wygeneruj notę korygującą", the note written and saved
+            int id = Invoice("FVS/11/2026", new DateTime(2026, 1, 27));
+            string module = CommonInfo.ModuleName;
+            CommonInfo.ModuleName = "ELTETEC";
             var boxes = new List<string>();
+            using var f = new EltePrg::ElteTec.F_DokSprzedazy();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>()) { f };
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => seen.Add(b)).ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && seen.Add(b)).ToList())
                 {
+                    if (box is TorsaTec.F_Noty_Add note)
+                    {
+                        note.BeginInvoke(new Action(() =>
+                        {
+                            Field<TextBox>(note, "tbTrescPrzed").Text = "Nabywca: Hurtownia Sprzedaz";
+                            Field<TextBox>(note, "tbTrescPo").Text = "Nabywca: Hurtownia Sprzedaż";
+                            Field<Button>(note, "btnOK").PerformClick();
+                        }));
+                        continue;
+                    }
                     boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
-                    box.DialogResult = DialogResult.OK;
+                    box.DialogResult = DialogResult.No;
                 }
             };
             timer.Start();
-            f.Show();
             try
             {
-                Field<TextBox>(f, "tbTrescPrzed").Text = "Nabywca: Hurtownia Sprzedaz";
-                Field<TextBox>(f, "tbTrescPo").Text = "Nabywca: Hurtownia Sprzedaż";
-                f.GetType().GetMethod("Zapisz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                var note = CommonInfo.OpenSQLDataTable($"SELECT ID_DokSprz, IDODbiorcy, TrescPo FROM tblNoty WHERE ID={f.CurrID}").Rows[0];
-                Assert.Equal(id, Convert.ToInt32(note["ID_DokSprz"]));
+                f.Show();
+                Application.DoEvents();
+                boxes.Clear();
+                var bs = Field<BindingSource>(f, "bs");
+                int row = bs.List.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["ID"]) == id);
+                bs.Position = row;
+                var grid = Field<DataGridView>(f, "dgMain");
+                int column = grid.Columns.Cast<DataGridViewColumn>().First(c => c != Field<DataGridViewColumn>(f, "dgcKSeFStatus")).Index;  // the KSeF status has a menu of its own
+                f.GetType().GetMethod("dgMain_CellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellMouseEventArgs(column, row, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
+                var menu = Field<ContextMenuStrip>(f, "cmsListaDokWZ");
+                menu.Close();
+                menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuNotaKor").PerformClick();
+                Application.DoEvents();
+                // the question whether to print the note at once (answered no) is the only box
+                Assert.True(boxes.Count == 1 && boxes[0].Contains("wydrukować notę"), string.Join("\n", boxes));
+                var note = CommonInfo.OpenSQLDataTable($"SELECT IDODbiorcy, TrescPo FROM tblNoty WHERE ID_DokSprz={id}").Rows.Cast<DataRow>().Single();
                 Assert.Equal(961, Convert.ToInt32(note["IDODbiorcy"]));
             }
             finally
             {
+                CommonInfo.ModuleName = module;
                 f.Close();
             }
         }

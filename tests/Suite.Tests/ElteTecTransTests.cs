@@ -16,6 +16,11 @@ using F_TransmisjaSprzedazy = EltePrg::TorsaTec.F_TransmisjaSprzedazy;
 using F_Awiza_Add = EltePrg::ElteTec.F_Awiza_Add;
 using F_Main = EltePrg::ElteTec.F_Main;
 using F_TransmisjaDokumentow = EltePrg::ElteTec.F_TransmisjaDokumentow;
+using F_TransmisjaZakupu = EltePrg::ElteTec.F_TransmisjaZakupu;
+using F_PrintLabel = EltePrg::ElteTec.F_PrintLabel;
+using F_TransmisjaIndeksow = EltePrg::ElteTec.F_TransmisjaIndeksow;
+using F_TransmisjaKasaBank = EltePrg::ElteTec.F_TransmisjaKasaBank;
+using F_ImportKasaBank = EltePrg::ElteTec.F_ImportKasaBank;
 
 namespace Suite.Tests
 {
@@ -87,7 +92,7 @@ namespace Suite.Tests
                     var label = box.Controls.OfType<Label>().FirstOrDefault();
                     text = string.IsNullOrEmpty(text) || text == "Uwaga" ? label?.Text ?? text : text;
                     boxes.Add(text);
-                    box.DialogResult = text.StartsWith("Plik zawiera dokumenty z okresu") || text.StartsWith("Procedura spowoduje") ? DialogResult.Yes : DialogResult.No;
+                    box.DialogResult = text.StartsWith("Plik zawiera") || text.StartsWith("Procedura spowoduje") ? DialogResult.Yes : DialogResult.No;
                 }
             };
             timer.Start();
@@ -538,6 +543,200 @@ namespace ElteTec_Plugins
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+
+        [Fact]
+        public void Purchases_TheRegistersInvoiceGoesByItsVATPeriodIntoTheFile()
+        {
+            // a purchase invoice received last month, put into this month's VAT (OkresDlaVAT)
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblOkresySpraw SET SposobLiczeniaFa=0, SposobLiczeniaPar=0, FakturyEksportowe=0");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKraje (IDKraju, Nazwa) SELECT 'PL', 'Polska' WHERE NOT EXISTS (SELECT 1 FROM tslKraje WHERE IDKraju='PL')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZ', 'Faktura zakupu', 1, 1, 1)");
+            int td = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tslRejestrTD"));
+            using (var cmd = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, DataDok, Kontrahent, ID_TypDok) VALUES (1, @Rok, 1, @Prz, 'FZ/11/2026', @Prz, 990, @TD)", CommonInfo.Conn))
+            {
+                cmd.Parameters.AddWithValue("@Rok", CommonInfo.CurrentStringContext);
+                cmd.Parameters.AddWithValue("@Prz", month.AddDays(-3));
+                cmd.Parameters.AddWithValue("@TD", td);
+                cmd.ExecuteNonQuery();
+            }
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblRejestrP"));
+            using (var cmd = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblRejestrVat (ID_RejestrP, IDWaluty, Kwota, SposobZaplaty, TerminZaplaty, OkresDlaVAT, OznKSeF) VALUES (@ID, 'PLN', 123, 'przelew', @Termin, @Okres, 0)", CommonInfo.Conn))
+            {
+                cmd.Parameters.AddWithValue("@ID", id);
+                cmd.Parameters.AddWithValue("@Termin", month.AddDays(11));
+                cmd.Parameters.AddWithValue("@Okres", month);
+                cmd.ExecuteNonQuery();
+            }
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatSzcz (ID_RejestrVAT, VAT, Kwota, KwotaVAT) VALUES ({id}, '23', 100, 23)");
+            const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            string file = Path.Combine(Path.GetTempPath(), "FakturyZak_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                // Inne → Transmisja rejestru zakupu, as the menu opens it with the warehouse's unit
+                using (var f = new F_TransmisjaZakupu((short)1))
+                {
+                    var boxes = WithBoxes(file, () =>
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        var od = (gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpOdDnia", Hidden).GetValue(f);
+                        // first the month before, which holds no invoice by its VAT period: nothing to send
+                        od.Value = month.Month > 1 ? month.AddDays(-3) : new DateTime(month.Year, 12, 31);
+                        ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpDoDnia", Hidden).GetValue(f)).Value = (DateTime)od.Value;
+                        f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                        Assert.False(File.Exists(file));
+                        od.Value = month;
+                        ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpDoDnia", Hidden).GetValue(f)).Value = DateTime.Today;
+                        f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                    });
+                    Assert.Equal(new[] { "Brak danych do wyeksportowania w podanym okresie" }, boxes.Take(1));
+                    Assert.True(File.Exists(file), string.Join("\n", boxes));
+                }
+                var xml = XDocument.Load(file);
+                Assert.Contains(xml.Descendants(), e => e.Value == "FZ/11/2026");
+                Assert.Contains(xml.Descendants(), e => e.Name.LocalName == "Akronim" && e.Value == "FARBY");
+                Assert.Contains(xml.Descendants(), e => e.Value == "123.00" || e.Value == "123");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+
+        [Fact]
+        public void CashBank_TheCashReportSentAsP88XMLPaysTheBranchsInvoiceOnce()
+        {
+            // the unit's cash register (RK 'K') with today's report: 50.00 paid in for invoice FV/9
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            foreach (var sql in new[]
+            {
+                "UPDATE fksJednKalk SET NazwaFirmy='Firma' WHERE JK=1 AND NazwaFirmy IS NULL",
+                "INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, RK, KontoK) VALUES (95, 1, 'Kasa sklepu', '-', 'K', '100'), (96, 1, 'Rozrachunki z centralą', '-', 'P', '240')",
+                $"INSERT INTO fktBankiWlasne_Rej (ID_fksBankiWlasne, RokObr, NrRej, DataOd, DataDo, SumaObrotow) VALUES (95, '{CommonInfo.CurrentStringContext}', 'RK/5', '{DateTime.Today:yyyyMMdd}', '{DateTime.Today:yyyyMMdd}', 50)",
+            })
+                CommonInfo.ExecuteNonQuerySQL(sql);
+            int rej = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM fktBankiWlasne_Rej"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktBankiWlasne_RejSzcz (ID_fktBankiWlasne_Rej, Lp, DataOp, TypDok, Rozrachunki, NrDokKas, Strona, Konto, Kwota, IDPlatnika, NrDokum, Opis) VALUES ({rej}, 1, '{DateTime.Today:yyyyMMdd}', 0, 2, 'KP/1', false, '201', 50, 990, 'FV/9', 'Wpłata za FV/9')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVATsp (JK, RokObr, Typ, IDPlatnika, NrDokumentu, Kwota) VALUES (1, '{CommonInfo.CurrentStringContext}', 'FV', 990, 'FV/9', 50)");
+            const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            string file = Path.Combine(Path.GetTempPath(), "RejKasaBank_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                // Inne → Transmisja kasa/bank, as the menu opens it with the warehouse's unit
+                using (var f = new F_TransmisjaKasaBank((short)1))
+                {
+                    var boxes = WithBoxes(file, () =>
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpOdDnia", Hidden).GetValue(f)).Value = month;
+                        ((gnCommonControls.gnDateTimePicker)f.GetType().GetField("dtpDoDnia", Hidden).GetValue(f)).Value = DateTime.Today;
+                        f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                    });
+                    Assert.True(File.Exists(file), string.Join("\n", boxes));
+                }
+                Assert.Contains(XDocument.Load(file).Descendants(), e => e.Value == "RK/5");
+
+                // Inne → Import zapłat: the file into the register of settlements with head office, twice
+                for (int i = 0; i < 2; i++)
+                    using (var f = new F_ImportKasaBank((short)1, CommonInfo.CurrentStringContext, -1))
+                    {
+                        var boxes = WithBoxes(file, () =>
+                        {
+                            f.Show();
+                            Application.DoEvents();
+                            ((TextBox)f.GetType().GetField("tbPlik", Hidden).GetValue(f)).Text = file;
+                            f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                        });
+                        Assert.Equal(i == 0 ? "Dopisanych raportów: 1, dopisanych ogółem pozycji: 1\nPominięto raportów: 0" : "Dopisanych raportów: 0, dopisanych ogółem pozycji: 0\nPominięto raportów: 1", boxes.Last());
+                    }
+                var paid = CommonInfo.OpenSQLDataTable("SELECT W.Kwota, S.NrDokKas, R.NrRej FROM tblRejestrVATspWplaty W JOIN fktBankiWlasne_RejSzcz S ON S.ID = W.ID_fktBankiWlasne_RejSzcz JOIN fktBankiWlasne_Rej R ON R.ID = S.ID_fktBankiWlasne_Rej WHERE R.ID_fksBankiWlasne = 96").Rows.Cast<DataRow>().Single();
+                Assert.Equal(50m, Convert.ToDecimal(paid["Kwota"]));
+                Assert.Equal("KP/1", paid["NrDokKas"]);
+                Assert.Equal("RK/5", paid["NrRej"]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+
+        [Fact]
+        public void Items_TheItemListGoesToAFileAndAnUnknownAcronymSendsNothing()
+        {
+            const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET Asortyment=1 WHERE Indeks='FARBA'"); // each item has its category
+            string file = Path.Combine(Path.GetTempPath(), "Indeksy_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                // Inne → Transmisja indeksów: first with an acronym no item has, then all items
+                using var f = new F_TransmisjaIndeksow();
+                var boxes = WithBoxes(file, () =>
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var akronim = (TextBox)f.GetType().GetField("tbAkronim", Hidden).GetValue(f);
+                    akronim.Text = "BRAK";
+                    f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Assert.False(File.Exists(file));
+                    akronim.Text = string.Empty;
+                    f.GetType().GetMethod("btnSave_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                });
+                Assert.Equal("Brak danych do wyeksportowania dla podanych kryteriów", boxes.FirstOrDefault());
+                Assert.True(File.Exists(file), string.Join("\n", boxes));
+                var xml = XDocument.Load(file);
+                Assert.Contains(xml.Descendants(), e => e.Value == "FARBA");
+                Assert.Contains(xml.Descendants(), e => e.Value == "Farba biała 1l");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+
+        [Fact]
+        public void Labels_APriceLabelOfTheItemGoesToThePrinterAndWithoutAPrinterNothingIsSent()
+        {
+            // the price label the stock list and the price list open for an item, from an EPL template in the label folder
+            const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET JM_sp_przelicznik=1.2, JM_ilosc=1 WHERE Indeks='FARBA'"); // 1.2 kg a litre, as the item form keeps it
+            string printers = Path.Combine(Path.GetTempPath(), "eltetec-labels-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
+            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "ELTETEC", "Etykiety", "EtykietaCenowa"), "Cena.epl"), "N\nA10,10,0,3,1,1,N,\"<Nazwa>\"\nA10,50,0,3,1,1,N,\"<Indeks>\"\nP<IleKopii>\n");
+            var boxes = new List<string>();
+            try
+            {
+                using var f = new F_PrintLabel(F_PrintLabel.TypWydruku.EtykietaCenowa, false) { SetWK = 1, SetIndeks = "FARBA" };
+                boxes = WithBoxes(string.Empty, () =>
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var labels = (ComboBox)f.GetType().GetField("cbLabels", Hidden).GetValue(f);
+                    labels.SelectedIndex = labels.Items.IndexOf("Cena");
+                    var printer = (ComboBox)f.GetType().GetField("cbPrinters", Hidden).GetValue(f);
+                    // no printer chosen: refused
+                    printer.SelectedIndex = -1;
+                    f.GetType().GetMethod("btnPrint_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                    // the printer list holds the installed printers (none here): one is added as if it were installed
+                    printer.SelectedIndex = printer.Items.Add("Zebra sklep");
+                    f.GetType().GetMethod("btnPrint_Click", Hidden).Invoke(f, new object[] { null, EventArgs.Empty });
+                });
+                Assert.Equal("Nie wybrano drukarki do wydruku etykiety", boxes.FirstOrDefault());
+                var job = File.ReadAllText(Directory.GetFiles(Path.Combine(printers, "Zebra sklep"), "*.prn").Single());
+                Assert.Contains("\"Farba biala 1l\"", job);
+                Assert.Contains("\"FARBA\"", job);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", null);
+                if (Directory.Exists(printers)) Directory.Delete(printers, true);
             }
         }
 

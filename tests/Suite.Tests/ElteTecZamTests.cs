@@ -336,6 +336,162 @@ namespace Suite.Tests
 
 
         [Fact]
+        public void SupplierOffers_TwoSuppliersPricesOfAnItemStandSideBySideAndAZeroPriceIsRefused()
+        {
+            // as the records menu opens it: the offers list, its "add" dialog (which stays open for the next offer), then the comparison
+            Clear("tblOfertyCenowe");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 975, 'Młyn Drugi', 'MLYN2', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=975)");
+            using var lista = new EltePrg::TorsaTec.F_OfertyCenowe();
+            string failure = null;
+            var boxes = WithForm(lista, () => Call(lista, "AddEdit", true), box =>
+            {
+                if (box is not EltePrg::TorsaTec.F_OfertyCenowe_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        foreach (var (odb, cena) in new[] { (970, 0m), (970, 2.50m), (975, 2.40m) })
+                        {
+                            Field<TextBox>(add, "tbIDDostawcy").Text = odb.ToString();
+                            Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                            Field<TextBox>(add, "tbIndeks").Text = "MAKA";
+                            Field<TextBox>(add, "tbCena").Text = cena.ToString();
+                            Call(add, "SaveData");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        add.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            Assert.True(failure == null, failure);
+            // the zero price: the dialog's own warning, and nothing saved for it
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblOfertyCenowe WHERE Indeks='MAKA'")));
+            Call(lista, "LoadDataAnaliza", (short)-1, string.Empty, false);
+            var row = Field<DataTable>(lista, "dtAnaliza").Rows.Cast<DataRow>().Single(r => (string)r["Indeks"] == "MAKA");
+            Assert.Equal(2.50m, Convert.ToDecimal(row["970"]));
+            Assert.Equal(2.40m, Convert.ToDecimal(row["975"]));
+            lista.Close();
+        }
+
+        [Fact]
+        public void CreditLimits_ALimitIsSavedAndListedAndAnOverlappingOneIsRefused()
+        {
+            // as the records menu opens it: the limits list, its "add" dialog twice (the second over the first one's period)
+            Clear("tblKlienciLimityKredytowe");
+            using var lista = new EltePrg::TorsaTec.F_LimityKred();
+            string failure = null;
+            var boxes = WithForm(lista, () => { Call(lista, "AddEdit", true); Call(lista, "AddEdit", true); }, box =>
+            {
+                if (box is not EltePrg::TorsaTec.F_LimityKred_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(add, "tbIDPlatnika").Text = "970";
+                        Field<TextBox>(add, "tbLimitKredytowy").Text = 5000m.ToString();
+                        Field<gnCommonControls.gnDateTimePicker>(add, "dtpDataOd").Value = new DateTime(2026, 1, 1);
+                        Field<gnCommonControls.gnDateTimePicker>(add, "dtpDataDo").Value = new DateTime(2026, 12, 31);
+                        Call(add, "SaveData");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            Assert.True(failure == null, failure);
+            // the second: the dialog's own warning (its period check), and nothing saved for it
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            var limit = CommonInfo.OpenSQLDataTable("SELECT IDOdbiorcy, LimitKredytowy, Waluta FROM tblKlienciLimityKredytowe").Rows.Cast<DataRow>().Single();
+            Assert.Equal(5000m, Convert.ToDecimal(limit["LimitKredytowy"]));
+            Field<gnCommonControls.gnDateTimePicker>(lista, "dtpDataNa").Value = new DateTime(2026, 6, 1);
+            lista.LoadData(Guid.Empty);
+            var row = Field<BindingSource>(lista, "bs").List.Cast<DataRowView>().Single();
+            Assert.Equal(970, Convert.ToInt32(row["IDODbiorcy"]));
+            lista.Close();
+        }
+
+        [Fact]
+        public void Locations_ALocationIsAddedWithItsStockAndARepeatedCodeIsRefused()
+        {
+            // as the records menu opens it: the warehouse's locations, "add" twice with the same code, then the location's stock
+            Clear("tblLokacje_Stany tblLokacje");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblLokacje_Stany (Nr_Mag, Lokacja, WK, Indeks, Ilosc) VALUES (1, 'A-01-01', 1, 'MAKA', 40)");
+            using var lista = new EltePrg::ElteTec.F_Lokacje();
+            string failure = null;
+            var boxes = WithForm(lista, () => { Call(lista, "AddEdit", true); Call(lista, "AddEdit", true); }, box =>
+            {
+                if (box is not EltePrg::ElteTec.F_Lokacje_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(add, "tbLokacja").Text = "A-01-01";
+                        Field<TextBox>(add, "tbNazwa").Text = "Regał A, półka 1";
+                        Call(add, "SaveData");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            Assert.True(failure == null, failure);
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            Assert.Equal("Regał A, półka 1", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tblLokacje WHERE Nr_Mag=1 AND Lokacja='A-01-01'"));
+            var row = (DataRowView)Field<BindingSource>(lista, "bs").Current;
+            Assert.Equal("A-01-01", row["Lokacja"]);
+            Assert.Equal(1, Convert.ToInt32(row["PozMag"]));
+            lista.LoadDetailData();
+            var stock = Field<DataTable>(lista, "dtDetail").Rows.Cast<DataRow>().Single();
+            Assert.Equal("MAKA", stock["Indeks"]);
+            lista.Close();
+        }
+
+        [Fact]
+        public void BalanceConfirmations_ACustomersInvoiceLessWhatWasPaidByTheDayIsOwed()
+        {
+            // the warehouse's unit: an invoice of 1000.00 in its sales register, 400.00 of it paid on 20 January
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag=1");
+            Clear("tblRejestrVATspWplaty tblRejestrVATsp");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVATsp (JK, IDPlatnika, NrDokumentu, DataWystawienia, Kwota, IDWaluty) VALUES (1, 970, 'FVS/1/2026', '20260110', 1000, 'PLN')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, DataWplaty) SELECT ID, 400, '20260120' FROM tblRejestrVATsp");
+            using var f = new EltePrg::TorsaTec.F_PotwierdzeniaSald();
+            var owed = new Dictionary<DateTime, decimal>();
+            var boxes = WithForm(f, () =>
+            {
+                foreach (var day in new[] { new DateTime(2026, 1, 15), new DateTime(2026, 1, 31) })
+                {
+                    Field<gnCommonControls.gnDateTimePicker>(f, "dtpNaDzien").Value = day;
+                    f.LoadData(-1, false);
+                    owed[day] = Convert.ToDecimal(Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["Kontrahent"]) == 970)["DoZaplNal"]);
+                }
+            });
+            f.Close();
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(1000m, owed[new DateTime(2026, 1, 15)]);
+            Assert.Equal(600m, owed[new DateTime(2026, 1, 31)]);
+        }
+
+        [Fact]
         public void OrderConfirmation_AStatusMarkedForMailSendsTheCustomerAMessage()
         {
             // the SMTP stand-in on a free port of this machine, as the program's mail settings name it
@@ -382,6 +538,173 @@ namespace Suite.Tests
                 smtp.WaitForExit(5000);
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void Stocktaking_ACountedLineIsSavedOnTheSheetAndARepeatedNumberIsRefused()
+        {
+            // as the documents menu opens it: the list, "add", the header saved, a counted line through the line dialog; then a
+            // second stocktaking under the same number
+            Clear("tblInwSpis tblInwWykaz");
+            CommonInfo.CurrentStringContext = "202601";
+            // stock is taken of the registers kept in the warehouse (TypKartoteki 1)
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 2, 'Surowce', 1 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=2)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 2, 'SOL', 'Sól', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE WK=2)");
+            using var lista = new EltePrg::ElteTec.F_Inw_Wykaz();
+            string failure = null;
+            var boxes = WithForm(lista, () =>
+            {
+                Call(lista, "AddEdit", true);
+                var add = Application.OpenForms.OfType<EltePrg::ElteTec.F_Inw_Wykaz_Add>().Single();
+                Field<TextBox>(add, "tbNrDokum").Text = "7";
+                Call(add, "SaveHdrData");
+                Call(add, "AddEdit", true);
+                Call(lista, "AddEdit", true);
+                add = Application.OpenForms.OfType<EltePrg::ElteTec.F_Inw_Wykaz_Add>().Single();
+                Field<TextBox>(add, "tbNrDokum").Text = "7";
+                Call(add, "SaveHdrData");
+                add.Close();
+            }, box =>
+            {
+                if (box is EltePrg::ElteTec.F_Inw_Wykaz_Add) return true;
+                if (box is not EltePrg::ElteTec.F_Inw_Wykaz_AddPos pos) return false;
+                pos.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(pos, "tbNrArkusza").Text = "1";
+                        Field<TextBox>(pos, "tbLP").Text = "1";
+                        Field<ComboBox>(pos, "cbWK").SelectedValue = (short)2;
+                        Field<TextBox>(pos, "tbIndeks").Text = "SOL";
+                        Field<TextBox>(pos, "tbIlosc").Text = 12.5m.ToString();
+                        Call(pos, "SaveData");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        pos.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            lista.Close();
+            Assert.True(failure == null, failure);
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            var inw = CommonInfo.OpenSQLDataTable("SELECT ID, NrInw, NrMag, RokObr FROM tblInwWykaz").Rows.Cast<DataRow>().Single();
+            Assert.Equal("202601", inw["RokObr"]);
+            var line = CommonInfo.OpenSQLDataTable($"SELECT NrArkusza, LP, Indeks, Ilosc_Fakt FROM tblInwSpis WHERE ID={inw["ID"]}").Rows.Cast<DataRow>().Single();
+            Assert.Equal("SOL", line["Indeks"]);
+            Assert.Equal(12.5m, Convert.ToDecimal(line["Ilosc_Fakt"]));
+        }
+
+        [Fact]
+        public void RecordPrice_AChangeIsBookedOnTheDaysDocumentAZeroPriceIsRefusedAndACsvLineIsImported()
+        {
+            // as the documents menu opens it: the item's changes, "add" with no price (refused), then with one; the CSV import of
+            // another change, whose line dated after the period is left out
+            Clear("tblDokMagSzcz tblDokMag");
+            CommonInfo.CurrentStringContext = "202601";
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok, IDOdbiorcy) SELECT 1, 16, 'ZC', 'Zmiana ceny', 1, 16, 970 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE KodDok=16)");
+            using var lista = new EltePrg::ElteTec.F_ZmianaCenyEwid();
+            string failure = null;
+            var prices = new Queue<string>(new[] { "0", 4.5m.ToString() });
+            var boxes = WithForm(lista, () =>
+            {
+                Field<ComboBox>(lista, "cbWK").SelectedValue = (short)1;
+                Field<TextBox>(lista, "tbIndeks").Text = "MAKA";
+                Call(lista, "AddEdit", true);
+            }, box =>
+            {
+                if (box is not EltePrg::ElteTec.F_ZmianaCenyEwid_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        while (prices.Count > 0 && add.Visible)
+                        {
+                            Field<TextBox>(add, "tbNowaCena").Text = prices.Dequeue();
+                            Call(add, "SaveData");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            Assert.True(failure == null, failure);
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wypełniono"), string.Join("\n", boxes));
+            var change = Field<BindingSource>(lista, "bs").List.Cast<DataRowView>().Single();
+            Assert.Equal(4.5m, Convert.ToDecimal(change["CenaEwid"]));
+            lista.Close();
+
+            string logged = null;
+            var csv = Path.GetTempFileName();
+            File.WriteAllLines(csv, new[] { "WK;Indeks;Cena;Data", "1;MAKA;5,20;20-01-2026", "1;CIASTO;3,00;10-02-2026" });
+            using var import = new EltePrg::ElteTec.F_ZmianaCenyEwid_Import(16);
+            try
+            {
+                boxes = WithForm(import, () =>
+                {
+                    Field<TextBox>(import, "tbSeparator").Text = ";";
+                    Field<CheckBox>(import, "chbNaglowek").Checked = true;
+                    Field<TextBox>(import, "tbPlik").Text = csv;
+                    Call(import, "LoadData");
+                    Call(import, "SaveIt");
+                }, box => box is F_LogWindow);
+            }
+            finally
+            {
+                foreach (var log in Application.OpenForms.OfType<F_LogWindow>().ToList())
+                {
+                    logged = string.Join("\n", Field<ListView>(log, "lvLog").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
+                    log.Close();
+                }
+                import.Close();
+                File.Delete(csv);
+            }
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Zakończono"), string.Join("\n", boxes));
+            // the line dated after the period (202601) is logged as refused
+            Assert.True(logged != null && logged.Split('\n').Count(l => l.Contains("poza dozwolonym okresem")) == 1 && logged.Contains("CIASTO;3,00;10-02-2026 Błąd"), logged);
+            var lines = CommonInfo.OpenSQLDataTable("SELECT Indeks, CenaEwid FROM tblDokMagSzcz ORDER BY ID").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { "MAKA:4.5", "MAKA:5.2" }, lines.Select(r => $"{r["Indeks"]}:{Convert.ToDecimal(r["CenaEwid"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}"));
+        }
+
+        [Fact]
+        public void ShippingSchedule_AnOrderDueTodayStandsInTheCarriersRow()
+        {
+            // as the schedule menu opens it: the grid is filled with its drawing held through user32's SendMessage (the stand-in)
+            Clear("tblZamowieniaSzcz tblZamowienia");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslPPSpedycja (Akronim) SELECT 'KURIER' WHERE NOT EXISTS (SELECT 1 FROM tslPPSpedycja WHERE Akronim='KURIER')");
+            var sped = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tslPPSpedycja WHERE Akronim='KURIER'"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKlienci SET Miasto='Kraków' WHERE IDOdbiorcy=970");
+            var uid = Guid.NewGuid();
+            using (var cmd = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, ID_Spedytora) VALUES (@UID, 41, @Data, 0, 970, @Sped)", CommonInfo.Conn))
+            {
+                cmd.Parameters.AddWithValue("@UID", uid);
+                cmd.Parameters.AddWithValue("@Data", DateTime.Now.Date);
+                cmd.Parameters.AddWithValue("@Sped", sped);
+                cmd.ExecuteNonQuery();
+            }
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana) VALUES ('{uid}', 1, 'MAKA', 25)");
+            // xunit runs a shadow copy of ElteTec.exe: the stand-in goes beside it, as the build puts it beside the program
+            var kopia = Path.Combine(Path.GetDirectoryName(typeof(EltePrg::ElteTec.F_HarmonogramWysylek).Assembly.Location), "libuser32.so");
+            if (!File.Exists(kopia)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), kopia);
+            using var f = new EltePrg::ElteTec.F_HarmonogramWysylek();
+            List<DataGridViewRow> rows = null;
+            var boxes = WithForm(f, () => rows = Field<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList());
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.True(rows.Count > 0, "no rows");
+            Assert.Contains(rows, r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).Contains("KURIER")));
+            f.Close();
         }
     }
 }

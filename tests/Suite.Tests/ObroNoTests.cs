@@ -19,6 +19,8 @@ using F_ToDoList = ObroNo::ObroNo.F_ToDoList;
 using F_AnalizaPlatnosci = ObroNo::TorsaTec.F_AnalizaPlatnosci;
 using F_AnalizaNaleznosci = ObroNo::TorsaTec.F_AnalizaNaleznosci;
 using F_Przelewy_Zapis = ObroNo::TorsaTec.F_Przelewy_Zapis;
+using F_Monity = ObroNo::TorsaTec.F_Monity;
+using F_Monity_AddAutoFK = ObroNo::TorsaTec.F_Monity_AddAutoFK;
 using F_RejestrVATkp = ObroNo::TorsaTec.F_RejestrVATkp;
 using F_RejestrVATkp_AddFull = ObroNo::TorsaTec.F_RejestrVATkp_AddFull;
 
@@ -1333,6 +1335,348 @@ namespace Suite.Tests
             Assert.Equal(("forint węgierski", true, "admin"), ((string)wal["Nazwa"], Convert.ToBoolean(wal["Pobierac"]), (string)wal["Uzytkownik"]));
             Assert.Equal("HUF", ((DataRowView)Pole<BindingSource>(lista, "bs").Current)["IDWaluty"]); // the list reloaded on it
             lista.Close();
+        }
+            [Fact]
+        public void PaymentMethodWithANameInUse_IsRefusedAndANewOneIsSavedWithItsKSeFForm()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, TekstNaFa, Zapl, SymbKSeF) VALUES ('gotówka', 'gotówka', 1, 1)");
+            using var lista = new F_SposobyZaplat(); // as the dictionaries menu opens it
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            lista.LoadData(string.Empty);
+            string blad = null;
+            Exception wyjatek = null;
+            var boxes = ZKomunikatami(() => typeof(F_SposobyZaplat).GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, EventArgs.Empty }), inne: w =>
+            {
+                if (w is not F_SposobyZaplat_Add) return false;
+                w.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Ctl<Control>(w, "tbNazwa").Text = "gotówka";
+                        Assert.Equal((byte)1, Ctl<ComboBox>(w, "cbSymbolKSeF").SelectedValue); // the new row's default KSeF form, shown
+                        Ctl<Button>(w, "btnSave").PerformClick();
+                        blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<Control>(w, "tbNazwa"));
+                        Ctl<Control>(w, "tbNazwa").Text = "przelew 14 dni";
+                        Ctl<ComboBox>(w, "cbSymbolKSeF").SelectedValue = (byte)6;
+                        Ctl<Button>(w, "btnSave").PerformClick();
+                    }
+                    catch (Exception ex) { wyjatek = ex; }
+                    if (w.Visible) w.DialogResult = DialogResult.Cancel; // never hang
+                }));
+                return true;
+            });
+            Assert.Null(wyjatek);
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal("Taki sposób płatności już istnieje", blad);
+            var sp = CommonInfo.OpenSQLDataTable("SELECT TekstNaFa, Zapl, SymbKSeF, Uzytkownik FROM tslSposobyZaplat WHERE Nazwa = 'przelew 14 dni'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("przelew 14 dni", false, 6, "admin"), ((string)sp["TekstNaFa"], Convert.ToBoolean(sp["Zapl"]), Convert.ToInt32(sp["SymbKSeF"]), (string)sp["Uzytkownik"]));
+            var biezacy = (DataRowView)Pole<BindingSource>(lista, "bs").Current; // the list reloaded on it, with its KSeF form
+            Assert.Equal(("przelew 14 dni", "6 - Przelew"), ((string)biezacy["Nazwa"], (string)biezacy["SymbolKSeFNazwa"]));
+            lista.Close();
+        }
+            /// <summary>Drives a dialog that the action opens: fill (on the dialog's own thread, so its message boxes are answered), then Cancel if still open.</summary>
+        static List<string> WOknie<T>(Action action, Action<T> fill, out Exception wyjatek) where T : Form
+        {
+            Exception ex0 = null;
+            var boxes = ZKomunikatami(action, DialogResult.Yes, w =>
+            {
+                if (w is not T okno) return false;
+                w.BeginInvoke(new Action(() =>
+                {
+                    try { fill(okno); }
+                    catch (Exception ex) { ex0 = ex; }
+                    if (w.Visible) w.DialogResult = DialogResult.Cancel; // never hang
+                }));
+                return true;
+            });
+            wyjatek = ex0;
+            return boxes;
+        }
+
+        static void Klik(object f, string handler) => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void PaymentOfAPurchaseInvoice_IsBookedFromTheRegisterListedWithThePaymentsAndDeleted()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew kp', 0)");
+            int idTyp = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR) VALUES (1, 'FZW', 'Faktura z wpłatą', 1, 1); SELECT SCOPE_IDENTITY()"));
+            int idP = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, DataDok, Kontrahent, Nazwa, ID_TypDok) VALUES (1, '202601', 77, '20260120', 'FZ/77/2026', '20260118', 0, 'Dostawca Wpłat', {idTyp}); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, SposobZaplaty, TerminZaplaty, Kwota, Wymagalny, Przel) VALUES ({idP}, 'przelew kp', '20260201', 615.00, 1, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatSzcz (ID_RejestrVAT, VAT, Kwota, KwotaVAT, GrupaVAT) VALUES ({idP}, '23', 500.00, 115.00, 'A')");
+            using var rejestr = new F_RejestrVATkp();
+            var okres = Pole<ToolStripComboBox>(rejestr, "tscbOkresSpraw");
+            okres.ComboBox.BindingContext = rejestr.BindingContext;
+            Klik(rejestr, "F_RejestrVATkp_Load");
+            okres.ComboBox.SelectedValue = "202601";
+            Klik(rejestr, "F_RejestrVATkp_Shown");
+            var grid = Pole<DataGridView>(rejestr, "dgMain");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]) == idP).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+
+            string blad = null;
+            var boxes = WOknie<ObroNo::TorsaTec.F_RejestrVATkpWplaty_Add>(() => Klik(rejestr, "mnuPopUp_NaniesWplate_Click"), w =>
+            {
+                Ctl<ComboBox>(w, "cbSposobyZaplat").SelectedValue = "przelew kp";
+                Ctl<Control>(w, "tbKwota").Text = "0.00";
+                Ctl<Button>(w, "btnSave").PerformClick(); // no amount: refused
+                blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<Control>(w, "tbKwota"));
+                Ctl<Control>(w, "tbKwota").Text = "200.00";
+                Ctl<Button>(w, "btnSave").PerformClick();
+            }, out var wyjatek);
+            Assert.Null(wyjatek);
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal("Kwota nie może być zero", blad);
+            var wp = CommonInfo.OpenSQLDataTable($"SELECT ID, Kwota, SposobZaplaty, Uzytkownik FROM tblRejestrVatWplaty WHERE ID_RejestrVAT={idP}").Rows.Cast<DataRow>().Single();
+            Assert.Equal((200.00M, "przelew kp", "admin"), (Convert.ToDecimal(wp["Kwota"]), (string)wp["SposobZaplaty"], (string)wp["Uzytkownik"]));
+            Assert.False(Convert.ToBoolean(Scalar($"SELECT Przel FROM tblRejestrVat WHERE ID_RejestrP={idP}"))); // a payment clears the transfer mark
+
+            using var lista = new ObroNo::TorsaTec.F_RejestrVATkpWplaty(); // as the register menu opens it
+            ZKomunikatami(lista.Show);
+            Pole<ToolStripComboBox>(lista, "tscbOkresSpraw").ComboBox.SelectedValue = "202601";
+            lista.LoadData(Convert.ToInt32(wp["ID"]));
+            var bs = Pole<BindingSource>(lista, "bs");
+            Assert.Equal("FZ/77/2026", ((DataRowView)bs.Current)["Dokument"]);
+            boxes = ZKomunikatami(() => Klik(lista, "btnDelete_Click"), DialogResult.Yes);
+            Assert.Equal(new[] { "Czy na pewno chcesz usunąć tą pozycję wpłaty?" }, boxes);
+            Assert.Equal(0, Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM tblRejestrVatWplaty WHERE ID_RejestrVAT={idP}")));
+            lista.Close();
+        }
+
+        [Fact]
+        public void PaymentOfASalesDocument_IsListedCorrectedWithinTheVatDueAndDeleted()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('gotówka sp', 1)");
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy) VALUES ('Kupiec Wpłat', 'Rynek 1', 'Bochnia', '32-700'); SELECT SCOPE_IDENTITY()"));
+            int idS = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrVATsp (JK, RokObr, NrDokumentu, IDPlatnika, Kwota, KwotaVAT, SposobZaplaty, DataWystawienia, TerminZaplaty) VALUES (1, '202601', 'FS/55/2026', {idKl}, 1230.00, 230.00, 'gotówka sp', '20260115', '20260115'); SELECT SCOPE_IDENTITY()"));
+            int idW = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, KwotaVAT, DataWplaty, SposobZaplaty) VALUES ({idS}, 100.00, 0, '20260116', 'gotówka sp'); SELECT SCOPE_IDENTITY()"));
+            using var lista = new ObroNo::TorsaTec.F_RejestrVATspWplaty(); // as the registers menu opens it
+            ZKomunikatami(lista.Show);
+            Pole<ToolStripComboBox>(lista, "tscbOkresSpraw").ComboBox.SelectedValue = "202601";
+            lista.LoadData(idW, false);
+            var bs = Pole<BindingSource>(lista, "bs");
+            Assert.Equal(("FS/55/2026", "Kupiec Wpłat"), ((string)((DataRowView)bs.Current)["NrDokumentu"], (string)((DataRowView)bs.Current)["Nazwa_Firmy"]));
+
+            string blad = null;
+            var boxes = WOknie<ObroNo::TorsaTec.F_RejestrVATspWplaty_Add>(() => Klik(lista, "btnEdit_Click"), w =>
+            {
+                Ctl<Control>(w, "tbKwota").Text = "300.00";
+                Ctl<Control>(w, "tbKwotaVAT").Text = "400.00"; // more VAT than the payment: refused
+                Ctl<Button>(w, "btnSave").PerformClick();
+                blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<Control>(w, "tbKwotaVAT"));
+                Ctl<Control>(w, "tbKwotaVAT").Text = "56.10";
+                Ctl<Button>(w, "btnSave").PerformClick();
+            }, out var wyjatek);
+            Assert.Null(wyjatek);
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.StartsWith("Wartość VAT nie może przekroczyć", blad);
+            var wp = CommonInfo.OpenSQLDataTable($"SELECT Kwota, KwotaVAT FROM tblRejestrVATspWplaty WHERE ID={idW}").Rows[0];
+            Assert.Equal((300.00M, 56.10M), (Convert.ToDecimal(wp["Kwota"]), Convert.ToDecimal(wp["KwotaVAT"])));
+
+            bs = Pole<BindingSource>(lista, "bs"); // reloaded on the corrected payment
+            Assert.Equal(idW, Convert.ToInt32(((DataRowView)bs.Current)["ID"]));
+            boxes = ZKomunikatami(() => Klik(lista, "btnDelete_Click"), DialogResult.Yes);
+            Assert.Equal(new[] { "Czy na pewno chcesz usunąć tą pozycję wpłaty?" }, boxes);
+            Assert.Equal(0, Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM tblRejestrVATspWplaty WHERE ID_RejestrVATsp={idS}")));
+            lista.Close();
+        }
+            [Fact]
+        public void TransferFormatReadFromItsXmlFile_IsSavedWithItsRowsAndASecondOfTheSameNameIsRefused()
+        {
+            var format = new P88XMLFormatPrzelewu
+            {
+                NazwaFormatu = "Bank Testowy CSV", FormatDaty = "yyyyMMdd", KodowanieZnakow = 2, Rozszerzenie = "csv",
+                SzczegolyFormatu = new List<XMLSzczegolyFormatu>
+                {
+                    new XMLSzczegolyFormatu { TypWiersza = 1, LpWiersza = 1, LpPozWiersz = 1, NazwaPola = "Kwota", ZnakiPoPolu = ";" },
+                    new XMLSzczegolyFormatu { TypWiersza = 1, LpWiersza = 1, LpPozWiersz = 2, NazwaPola = "Konto", IloscZnakow = 26, JakUzupelniac = "L", Znak = "0" },
+                },
+            };
+            string plik = Path.Combine(Path.GetTempPath(), "obrono_format.xml");
+            using (var w = File.Create(plik))
+                new XmlSerializer<P88XMLFormatPrzelewu>().Serialize(w, format);
+            using var lista = new F_PrzelewyFormat(Convert.ToInt16(CommonInfo.CurrentIDContext), -1); // as the dictionaries menu opens it
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            var czytaj = typeof(F_PrzelewyFormat).GetMethod("ReadFromXML", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Empty(ZKomunikatami(() => czytaj.Invoke(lista, new object[] { plik })));
+            var f = CommonInfo.OpenSQLDataTable("SELECT ID, JK, Modul, FormatDaty, PolskieZnaki, RozPlik FROM kdsTransBanki WHERE Format = 'Bank Testowy CSV'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((1, "OBRONO", "yyyyMMdd", 2, "csv"), (Convert.ToInt32(f["JK"]), (string)f["Modul"], (string)f["FormatDaty"], Convert.ToInt32(f["PolskieZnaki"]), (string)f["RozPlik"]));
+            var wiersze = CommonInfo.OpenSQLDataTable($"SELECT Pole, IloscZn, Jak FROM kdsTransBankiSzcz WHERE ID_kdsTransBanki={f["ID"]} ORDER BY Lp1").Rows;
+            Assert.Equal(new[] { "Kwota", "Konto" }, wiersze.Cast<DataRow>().Select(r => (string)r["Pole"]));
+            Assert.Equal((26, "L"), (Convert.ToInt32(wiersze[1]["IloscZn"]), (string)wiersze[1]["Jak"]));
+            Assert.Equal(Convert.ToInt32(f["ID"]), Convert.ToInt32(((DataRowView)Pole<BindingSource>(lista, "bs").Current)["ID"])); // the list shows it
+
+            var boxes = ZKomunikatami(() => czytaj.Invoke(lista, new object[] { plik }));
+            Assert.Equal(new[] { "Format o takiej nazwie już istnieje" }, boxes);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM kdsTransBanki WHERE Format = 'Bank Testowy CSV'")));
+            lista.Close();
+        }
+
+        [Fact]
+        public void TransfersToTheSameAccount_AreJoinedInTheTransfersListAndTransfersToAnotherAreRefused()
+        {
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy, Aktualny) VALUES ('Hurtownia Scal', 'Długa 3', 'Tarnów', '33-100', 1); SELECT SCOPE_IDENTITY()"));
+            int Przelew(string konto, decimal kwota, string tresc) => Convert.ToInt32(Scalar($"INSERT INTO tblPrzelewy (JK, Modul, A, Typ, UzZakl, IDKontrahenta, DataPrzelewu, Tresc1, Kwota, Konto, KontoZ, Waluta) VALUES (1, 'OBRONO', 0, 0, 'admin', {idKl}, '20260125', '{tresc}', {kwota.ToString(System.Globalization.CultureInfo.InvariantCulture)}, '{konto}', '61 1090 1014 0000 0712 1981 2874', 'PLN'); SELECT SCOPE_IDENTITY()"));
+            int p1 = Przelew("27 1140 2004 0000 3002 0135 5387", 100.00M, "FZ/1/2026"), p2 = Przelew("27 1140 2004 0000 3002 0135 5387", 50.50M, "FZ/2/2026"), p3 = Przelew("11 1020 0000 0000 0000 0000 0000", 20.00M, "FZ/3/2026");
+            using var lista = new F_Przelewy((short)CommonInfo.CurrentIDContext); // as the registers menu opens it
+            ZKomunikatami(lista.Show);
+            var grid = Pole<DataGridView>(lista, "dgMain");
+            void Zaznacz(params int[] ids)
+            {
+                grid.ClearSelection();
+                foreach (DataGridViewRow r in grid.Rows)
+                    if (ids.Contains(Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]))) r.Selected = true;
+            }
+            Zaznacz(p1, p3);
+            Assert.Equal(new[] { "Różne konta kontrahenta, nie można scalić" }, ZKomunikatami(() => Klik(lista, "btnJoin_Click")));
+            Assert.Equal(3, Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM tblPrzelewy WHERE IDKontrahenta={idKl}")));
+
+            Zaznacz(p1, p2);
+            Assert.Empty(ZKomunikatami(() => Klik(lista, "btnJoin_Click")));
+            var zostal = CommonInfo.OpenSQLDataTable($"SELECT Kwota, Tresc1 FROM tblPrzelewy WHERE IDKontrahenta={idKl} AND Konto LIKE '27%'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(150.50M, Convert.ToDecimal(zostal["Kwota"]));
+            Assert.Contains("FZ/1/2026", (string)zostal["Tresc1"]);
+            Assert.Contains("FZ/2/2026", (string)zostal["Tresc1"]);
+            lista.Close();
+        }
+            [Fact]
+        public void ExchangeRateWithoutAValue_IsRefusedAndOneTypedIsSavedForTheDayShown()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslWaluta (IDWaluty, Nazwa, Pobierac) VALUES ('SEK', 'korona szwedzka', 0)");
+            using var main = new Form { IsMdiContainer = true };
+            using var lista = new F_Waluty_Kursy("") { MdiParent = main }; // as the dictionaries menu opens it
+            main.Show();
+            Assert.DoesNotContain(ZKomunikatami(lista.Show), b => b != lista.Text);
+            string blad = null;
+            var boxes = WOknie<F_Waluty_Kursy_Add>(() => Klik(lista, "btnAdd_Click"), w =>
+            {
+                Assert.Equal("1.00", Ctl<Control>(w, "tbPrzelicznik").Text); // the new rate's defaults are shown
+                Ctl<ComboBox>(w, "cbSymbol").SelectedValue = "SEK";
+                Ctl<Control>(w, "tbNrTabeli").Text = "250/A/NBP/2026";
+                Ctl<Button>(w, "btnSave").PerformClick(); // no rate typed: refused
+                blad = Pole<ErrorProvider>(w, "errorProv").GetError(Ctl<Control>(w, "tbKurs"));
+                Ctl<Control>(w, "tbKurs").Text = "0.3912";
+                Ctl<Button>(w, "btnSave").PerformClick();
+            }, out var wyjatek);
+            Assert.Null(wyjatek);
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal("Kurs musi przyjąć wartość większą od zera", blad);
+            var kurs = CommonInfo.OpenSQLDataTable("SELECT ID, Dzien, Kurs, Przelicznik, NrTabeli FROM tslKursyWalut WHERE IDWaluty = 'SEK'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((DateTime.Today, 0.3912M, 1M, "250/A/NBP/2026"), (Convert.ToDateTime(kurs["Dzien"]).Date, Convert.ToDecimal(kurs["Kurs"]), Convert.ToDecimal(kurs["Przelicznik"]), (string)kurs["NrTabeli"]));
+            Assert.Equal(Convert.ToInt32(kurs["ID"]), Convert.ToInt32(((DataRowView)Pole<BindingSource>(lista, "bs").Current)["ID"])); // the list of the day shows it
+            lista.Close();
+            main.Close();
+        }
+            [Fact]
+        public void TransfersAreWrittenToTheBanksEuropeanXmlFileFromTheChosenOwnAccount()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto) VALUES (10, 1, 'Bank Walutowy', '92 1240 1037 1111 0010 2345 6789')");
+            CommonInfo.CompanyName = "Firma";
+            var przelewy = new DataTable();
+            foreach (var c in new[] { "Konto", "NazwaKlienta_1", "NazwaKlienta_2", "AdresKlienta_1", "AdresKlienta_2", "Tytul_1", "Tytul_2", "Tytul_3", "Tytul_4", "SWIFT", "IDKraju", "Waluta" })
+                przelewy.Columns.Add(c, typeof(string));
+            przelewy.Columns.Add("Kwota", typeof(decimal));
+            przelewy.Columns.Add("Termin", typeof(DateTime));
+            przelewy.Rows.Add("DE89 3704 0044 0532 0130 00", "Lieferant GmbH", "", "Hauptstr. 1", "10115 Berlin", "RE/88/2026", "", "", "", "COBADEFFXXX", "DE", "EUR", 234.56M, new DateTime(2026, 1, 22));
+            string plik = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "obrono_" + Guid.NewGuid().ToString("N"))).FullName, "przel.xml");
+
+            using var f = new F_Przelewy_Zapis(przelewy, true);
+            ZKomunikatami(f.Show);
+            Ctl<ComboBox>(f, "cbFormat").SelectedItem = "db Europejski XML";
+            Ctl<ComboBox>(f, "cbBank").SelectedValue = 10;
+            using var zapis = new System.Windows.Forms.Timer { Interval = 100 };
+            zapis.Tick += (_, _) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x != f);
+                if (dialog == null) return;
+                zapis.Stop();
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+                All(dialog).OfType<ComboBox>().First(x => x.Visible && x.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                All(dialog).OfType<Button>().Single(x => x.Text.Replace("&", "") == "Save").PerformClick();
+            };
+            zapis.Start();
+            Ctl<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var xml = System.Xml.Linq.XDocument.Parse(File.ReadAllText(plik, System.Text.Encoding.GetEncoding(Ctl<ComboBox>(f, "cbKodowanie").Text)).TrimStart('\uFEFF'));
+            var p = xml.Descendants("PRZELEW").Single();
+            Assert.Equal(("92124010371111001023456789", "DE89370400440532013000", "COBADEFFXXX", "DE", "Lieferant GmbH", "RE/88/2026"),
+                ((string)p.Element("RACH_OBC"), (string)p.Element("RACHUNEK"), (string)p.Element("BANK_SWIFT"), (string)p.Element("KRAJ"), (string)p.Element("NAZWA1"), (string)p.Element("TRESC1")));
+            Assert.Equal(234.56M.ToString("N2"), (string)p.Element("KWOTA"));
+        }
+
+        [Fact]
+        public void ReminderForAnOverdueReceivable_IsMadeSavedAndCancelled_AndASecondRunFindsNothing()
+        {
+            // An invoice of customer 971 due on 12 Jan 2026 and unpaid at the end of the period 202601.
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Ulica, Miasto, Aktualny) VALUES (971, 'Dłużnik Sp. z o.o.', 'DLUZ', 'Polna 7', 'Radom', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('U', 'Ustawowe'); INSERT INTO fksTabOdsStopy (Symbol, DataOd, Stopa) VALUES ('U', '20250101', 11.25)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{p}', 71, 1, '202601', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d}', '{p}', 1, 'FV/71', '20260105')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty) VALUES ('{d}', 1, '201', 1, 1230, 971, 'FV/71/2026', '20260105', '20260112')");
+
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            var monity = new F_Monity(string.Empty, Convert.ToInt16(CommonInfo.CurrentIDContext), -1); // as 007's Kartoteki > Monity does
+            var generatory = new HashSet<Form>();
+            Exception blad = null;
+            using var generator = new System.Windows.Forms.Timer { Interval = 100 };
+            generator.Tick += (_, _) =>
+            {
+                // The generator dialog: once its Shown has filled the lists, the user names the customer and saves;
+                // a dialog still open after that (nothing found) is closed.
+                var f = Application.OpenForms.OfType<F_Monity_AddAutoFK>().FirstOrDefault(x => !generatory.Contains(x));
+                if (f == null || Pole<DataTable>(f, "dtTabelaOds").Rows.Count == 0) return;
+                generatory.Add(f);
+                try
+                {
+                    Pole<Control>(f, "tbKlienci").Text = "971";
+                    f.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                }
+                catch (Exception ex) { blad = ex.InnerException ?? ex; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            using var straznik = new System.Windows.Forms.Timer { Interval = 30000 }; // a test never hangs on a dialog left open
+            straznik.Tick += (_, _) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) f.Close(); };
+            try
+            {
+                monity.Show();
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                generator.Start();
+                straznik.Start();
+                void Dodaj() => monity.GetType().GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monity, null);
+
+                var boxes = ZKomunikatami(Dodaj, DialogResult.No, b => b is F_Monity_AddAutoFK);
+                Assert.Null(blad);
+                Assert.Contains("Czy przejść do wysyłki / wydruku wygenerowanych monitów?", boxes);
+                var m = CommonInfo.OpenSQLDataTable("SELECT UID, Typ, Kwota, DataMonitu, Anulowane FROM fktMonity WHERE IDKontrahenta=971");
+                Assert.Equal(1, m.Rows.Count);
+                Assert.Equal(("W", 1230M, new DateTime(2026, 1, 31)), ((string)m.Rows[0]["Typ"], Convert.ToDecimal(m.Rows[0]["Kwota"]), (DateTime)m.Rows[0]["DataMonitu"]));
+                Guid uid = (Guid)m.Rows[0]["UID"];
+                Assert.Equal("FV/71/2026", Scalar($"SELECT Faktura FROM fktMonitySzcz WHERE UID_fktMonity='{uid}'"));
+                Assert.Equal(uid, (Guid)Scalar("SELECT UID_fktMonity FROM fktDowodyKsSzcz WHERE Faktura='FV/71/2026'"));
+                var bs = Pole<BindingSource>(monity, "bs");
+                Assert.Equal(uid, (Guid)((DataRowView)bs.Current)["UID"]);
+                Assert.Equal("Dłużnik Sp. z o.o.", ((DataRowView)bs.Current)["Nazwa_Firmy"]);
+
+                // Its status: cancelled by the context menu (answered Yes), it leaves the list of current reminders.
+                Pole<DataGridView>(monity, "dgMain").Rows[0].Selected = true;
+                ZKomunikatami(() => Klik(monity, "cmsZmienStatus_Click"), DialogResult.Yes);
+                Assert.True(Convert.ToBoolean(Scalar($"SELECT Anulowane FROM fktMonity WHERE UID='{uid}'")));
+                Assert.Equal(0, Pole<BindingSource>(monity, "bs").Count);
+
+                // A second run for the same customer: its invoice already has a reminder, so nothing is found and nothing saved.
+                boxes = ZKomunikatami(Dodaj, DialogResult.No, b => b is F_Monity_AddAutoFK);
+                Assert.Equal(new[] { "Brak danych dla wybranych parametrów" }, boxes);
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM fktMonity WHERE IDKontrahenta=971")));
+            }
+            finally
+            {
+                generator.Stop();
+                straznik.Stop();
+                foreach (var f in Application.OpenForms.OfType<F_Monity_AddAutoFK>().ToList()) f.Close();
+                monity.Close();
+                monity.Dispose();
+                CommonInfo.CurrentStringContext2 = rok;
+            }
         }
     }
 }

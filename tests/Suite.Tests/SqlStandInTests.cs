@@ -52,6 +52,31 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void TildeInvertsABitColumnAndANumberEndsBeforeAWord()
+        {
+            // F_Monity's status toggle and list filter, as it sends them.
+            using var c = Open();
+            new SqlCommand("CREATE TABLE #bity (Anulowane bit NOT NULL DEFAULT 0, n int)", c).ExecuteNonQuery();
+            new SqlCommand("INSERT INTO #bity (Anulowane, n) VALUES (0, 5)", c).ExecuteNonQuery();
+            new SqlCommand("UPDATE #bity SET Anulowane= ~Anulowane, n = ~n", c).ExecuteNonQuery();
+            Assert.Equal(-6, System.Convert.ToInt32(Scalar(c, null, "SELECT n FROM #bity WHERE Anulowane=1ORDER BY n")));
+        }
+
+        [Fact]
+        public void ExecOfAProcedureCountsTheRowsItWrites()
+        {
+            // F_Monity_AddAutoFK's first pass: no rows written means "Brak danych".
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            new SqlCommand(@"CREATE FUNCTION fk_zapis_test(n int) RETURNS TABLE (a int) LANGUAGE sql AS $$ SELECT g FROM generate_series(1, n) g $$;
+                CREATE FUNCTION fk_nic_test() RETURNS void LANGUAGE sql AS $$ SELECT 1 $$;", c, t).ExecuteNonQuery();
+            Assert.Equal(2, new SqlCommand("exec [dbo].[fk_zapis_test] 2", c, t).ExecuteNonQuery());
+            Assert.Equal(0, new SqlCommand("exec [dbo].[fk_zapis_test] 0", c, t).ExecuteNonQuery());
+            Assert.Equal(-1, new SqlCommand("EXEC fk_nic_test", c, t).ExecuteNonQuery());
+            t.Rollback();
+        }
+
+        [Fact]
         public void ParameterisedInsertReturnsScopeIdentityAndRollbackRemovesTheRow()
         {
             using var c = Open();
@@ -349,6 +374,24 @@ SET @DataOd='20260101' SET @Grupa = @GrupaParam
 select COUNT(*) FROM toolSysVars WHERE VAR_Group = @Grupa AND Updated >= @DataOd", c, t);
             cmd.Parameters.AddWithValue("@GrupaParam", "PIV");
             Assert.Equal(3, Convert.ToInt32(cmd.ExecuteScalar()));
+            t.Rollback();
+        }
+
+        [Fact]
+        public void UpdateOfATableNamedByItselfAndAliasedInTheFromUpdatesOnlyTheJoinedRows()
+        {
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            new SqlCommand("CREATE TABLE updk (IDO int, Nazwa varchar(20)); CREATE TABLE updz (ID int, IDO int, Nazwa varchar(20))", c, t).ExecuteNonQuery();
+            new SqlCommand("INSERT INTO updk VALUES (1, 'nowa'); INSERT INTO updk VALUES (2, 'druga'); INSERT INTO updz VALUES (7, 1, 'stara')", c, t).ExecuteNonQuery();
+            // The shape of 013's customer card history delete (F_Klienci_Add: the old name back from tblKlienciZmiany).
+            new SqlCommand(@"UPDATE updk SET
+    updk.Nazwa = ZM.Nazwa
+FROM
+    updk KL
+INNER JOIN updz ZM	ON KL.IDO = ZM.IDO AND ZM.ID=@ID", c, t) { Parameters = { new SqlParameter("@ID", 7) } }.ExecuteNonQuery();
+            Assert.Equal("stara", Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 1"));
+            Assert.Equal("druga", Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 2"));
             t.Rollback();
         }
     }

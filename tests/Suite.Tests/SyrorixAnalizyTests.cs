@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Data;
 using lanroVio;
 using SYRORIX;
@@ -282,6 +283,84 @@ namespace Suite.Tests
                 }
                 finally { f.Close(); }
             }
+        }
+
+        [Fact]
+        public void EntrySearch_AnAccountMaskFindsTheRangesEntriesAndAPrefixWithoutAWildcardFindsNone()
+        {
+            Books(("201", 0, 23m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKs SET DataKs=DataDow");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_WyszukiwanieDekr(1, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 1, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 1, 15);
+                foreach (var (maska, znalezione) in new[] { ("20*,7?0", "FV1 201 123 | FV1 700 -123"), ("20", "") })
+                {
+                    Field<MaskedTextBox>(f, "tbKonto").Text = maska;
+                    Invoke(f, "btnSzukaj_Click");
+                    Assert.Empty(boxes);
+                    Assert.Equal(znalezione, string.Join(" | ", Field<BindingSource>(f, "bs").Cast<DataRowView>()
+                        .Select(r => $"{r["NrDow"]} {r["Konto"]} {(r["KwotaWn"] is DBNull ? -(decimal)r["KwotaMa"] : (decimal)r["KwotaWn"]):0}").OrderBy(x => x)));
+                }
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void Settlements_ListsTheSettlementAccountsAndOnlyApprovedLeavesTheOpenBatchOut()
+        {
+            Books(("201", 0, 23m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Rozrachunki=5 WHERE Konto='201'");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_Rozrachunki("2026", 1, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (var (zatw, wynik) in new[] { (false, "201 123 23 100 1 5-Rozrachunki z pracownikami"), (true, "201 123 0 123 0 5-Rozrachunki z pracownikami") })
+                {
+                    Field<CheckBox>(f, "xZatw").Checked = zatw;
+                    f.GetType().GetMethod("Nalicz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+                    var r = Field<BindingSource>(f, "bs").Cast<DataRowView>().Single();
+                    Assert.Equal(wynik, $"{r["Konto"]} {r["Wn"]:0} {r["Ma"]:0} {r["SaldoWn"]:0} {r["Nz"]} {r["NazwaR"]}");
+                }
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void BuildingCosts_AnEntrysSplitOverABuildingIsListedAndOnlyApprovedLeavesTheOpenBatchOut()
+        {
+            Books(("201", 1, 50m, null));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKs SET DataKs=DataDow; DELETE FROM fktRozksiegowanieB; DELETE FROM fksRozksiegowanieB; DELETE FROM cztBudynki");
+            var budynek = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztBudynki (UID, NrEwid, Ulica, NrDomu, Kod, Miasto) VALUES ('{budynek}', 'B1', 'Polna', '3', '00-001', 'Warszawa'); INSERT INTO fksRozksiegowanieB (KosztB, Nazwa) VALUES ('EN', 'Energia')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRozksiegowanieB (UID_fktDowodyKsSzcz, UID_Budynku, KosztB, KwotaNetto, Vat, KwotaVat) SELECT ds.UID, '{budynek}', 'EN', 40, '23', 9.2 FROM fktDowodyKsSzcz ds WHERE ds.Kwota=50");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_KosztyBud("2026", string.Empty, 1);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (var (zatw, wynik) in new[] { (false, "EN - Energia|B1 - Polna 3, 00-001 Warszawa|PK1 49.20 50"), (true, "") })
+                {
+                    Field<CheckBox>(f, "xZatw").Checked = zatw;
+                    f.GetType().GetMethod("Nalicz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+                    Assert.Equal(wynik, string.Join(" / ", Field<BindingSource>(f, "bs").Cast<DataRowView>()
+                        .Select(r => $"{r["Koszt"]}|{r["Budynek"]}|{r["NrDow"]} {Convert.ToDecimal(r["KwotaBrutto"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)} {r["KwotaDow"]:0}")));
+                }
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
         }
     }
 }

@@ -249,5 +249,57 @@ namespace Suite.Tests
             using var zakupy = new TorsaTec.F_GrupyVAT(true);
             Assert.Equal(new[] { 2, 3, 4, 7 }, Field<DataTable>(zakupy, "dtTypR").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Typ"])));
         }
+
+        /// <summary>Administracja > voucher types (F_TypyDowKs_Add): a type already there is refused, a new one is stored.</summary>
+        [Fact]
+        public void VoucherTypes_ATypeAlreadyThereIsRefusedAndANewOneIsStored()
+        {
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTypyDow WHERE Typ='RK'");
+            using var f = new F_TypyDowKs_Add(string.Empty);
+            var boxes = Run(f, "F_TypyDowKs_Add", () => f.ShowDialog(), x =>
+            {
+                Field<TextBox>(x, "tbSymbol").Text = "PK";
+                Field<TextBox>(x, "tbNazwa").Text = "Raport kasowy";
+                Invoke(x, "btnSave_Click");
+                return true;
+            }, x =>
+            {
+                Field<TextBox>(x, "tbSymbol").Text = "RK";
+                Invoke(x, "btnSave_Click");
+                return true;
+            });
+            Assert.Equal("Nie wszystkie pola zostały prawidłowo wypełnione", boxes.First());
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal("Raport kasowy", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM fksTypyDow WHERE Typ='RK'"));
+            Assert.Equal("Polecenie księgowania", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM fksTypyDow WHERE Typ='PK'"));
+        }
+
+        /// <summary>Administracja > own bank accounts (F_BankiW_Add): the account number is wanted, then the account is stored with its ledger account.</summary>
+        [Fact]
+        public void OwnBankAccounts_WantTheNumberThenStoreTheAccountWithItsLedgerAccount()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksBankiWlasne WHERE Nazwa='Bank Spółdzielczy'");
+            using var f = new F_BankiW_Add(-1, 1);
+            var boxes = Run(f, "F_BankiW_Add", () => f.ShowDialog(), x =>
+            {
+                Field<TextBox>(x, "tbNazwa").Text = "Bank Spółdzielczy";
+                Field<TextBox>(x, "tbKonto").Text = string.Empty;
+                Invoke(x, "btnSave_Click");
+                return true;
+            }, x =>
+            {
+                Field<TextBox>(x, "tbKonto").Text = "PL61 1090 1014 0000 0712 1981 2874";
+                Field<TextBox>(x, "tbKontoK").Text = "131";
+                Invoke(x, "btnSave_Click");
+                return true;
+            });
+            Assert.Equal(new[] { "Konto musi być wypełnione", "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes.Take(2));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var r = CommonInfo.OpenSQLDataTable("SELECT ID, JK, RK, Konto, KontoK FROM fksBankiWlasne WHERE Nazwa='Bank Spółdzielczy'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((1, "R", "131"), (Convert.ToInt32(r["JK"]), (string)r["RK"], (string)r["KontoK"]));
+            Assert.Equal(Convert.ToInt32(r["ID"]), f.CurrID);
+        }
     }
 }

@@ -159,5 +159,345 @@ namespace SYRORIX_Plugins
             Assert.Equal("201 0 100,130 1 100,402 1 20,130 0 20", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
             Assert.Equal(("Zaplata /INV/FV/7", "FV/7", 7), ((string)dt.Rows[0]["Tresc"], (string)dt.Rows[0]["Faktura"], Convert.ToInt32(dt.Rows[0]["IDKontrahenta"])));
         }
+
+        /// <summary>The cash module's approved report into the books (F_TransKasa, db/010_SYRORIX_transkasa.sql).</summary>
+        [Fact]
+        public void CashTransfer_WantsATillThenBooksEachPositionAgainstTheTillsAccountAndMarksItBooked()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM tslKasa; DELETE FROM tblKasaRap; DELETE FROM tblKasaDok; DELETE FROM tblKasaDokSzcz");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='KP'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('KP', 'Kasa')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '100', 'Kasa', 0), (NEWID(), 1, '2026', '201', 'Odbiorcy', 0)");
+            // Till 1 (account 100), its approved report RK/1 of 15 January: a payment in of 50 from a customer (201 Ma).
+            Guid kasa = Guid.NewGuid(), rap = Guid.NewGuid(), dok = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tslKasa (UID, NrKasy, Nazwa, Konto) VALUES ('{kasa}', 1, 'Kasa główna', '100')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblKasaRap (UID, UID_Kasa, NrRap, DataOd, DataDo, DataZatw) VALUES ('{rap}', '{kasa}', 'RK/1', '20260115', '20260115', '20260115')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblKasaDok (UID, UID_KasaRap, lp, Symbol, NrDok, DataDok) VALUES ('{dok}', '{rap}', 1, 'KP', '1', '20260115')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblKasaDokSzcz (UID_KasaDok, lp, Napis, Kwota, Konto, Strona, NrFakt) VALUES ('{dok}', 1, 'Wpłata za FV/1', 50, '201', 0, 'FV/1')");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransKasa(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "KP";
+                Field<ComboBox>(f, "cbKasa").SelectedItem = null;
+                Field<CheckBox>(f, "chNal").Checked = false;
+                Field<CheckBox>(f, "ch54").Checked = false;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Podaj z jakiej kasy transmisja ???" }, boxes);
+
+                Field<ComboBox>(f, "cbKasa").SelectedValue = (short)1;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 1, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 1, 31);
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Dow.ksiegowy: KP-1-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.UID_fktPlanKont FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'KP-1-1' ORDER BY ds.lp");
+            Assert.Equal("201 0 50,100 1 50", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+            Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => r["UID_fktPlanKont"] == DBNull.Value);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM tblKasaDokSzcz WHERE IsNull(FK,0) = 0"));
+        }
+
+        /// <summary>The suite's own cash reports (fktBankiWlasne_Rej of a desk, RK 'K') into the books (F_TransKasaBank).</summary>
+        [Fact]
+        public void CashDeskReports_WantADeskThenBookEachPositionAgainstTheDesksAccount()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fksBankiWlasne WHERE JK=1; DELETE FROM fktBankiWlasne_RejSzcz; DELETE FROM fktBankiWlasne_Rej");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='KP'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('KP', 'Kasa')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '100', 'Kasa', 0), (NEWID(), 1, '2026', '402', 'Usługi', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, RK, KontoK) VALUES (91, 1, 'Kasa główna', '', 'K', '100')");
+            // The desk's approved report RK/2 of 20 January: an expense of 30 for a service (402 Wn).
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktBankiWlasne_Rej (ID_fksBankiWlasne, RokObr, NrRej, DataOd, DataDo, DataZatw) VALUES (91, '2026', 'RK/2', '20260120', '20260120', '20260120')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktBankiWlasne_RejSzcz (ID_fktBankiWlasne_Rej, Lp, DataOp, DataDok, NrDokKas, Strona, Konto, Kwota, Opis) SELECT ID, 1, '20260120', '20260120', 'KW/1', 1, '402', 30, 'Naprawa' FROM fktBankiWlasne_Rej");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransKasaBank(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "KP";
+                Field<ComboBox>(f, "cbKasa").SelectedItem = null;
+                Field<CheckBox>(f, "chNal").Checked = false;
+                Field<CheckBox>(f, "ch54").Checked = false;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Podaj z jakiej kasy transmisja ???" }, boxes);
+
+                Field<ComboBox>(f, "cbKasa").SelectedValue = 91;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 1, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 1, 31);
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Dow.ksiegowy: KP-1-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'KP-1-1' ORDER BY ds.lp");
+            Assert.Equal("402 1 30 Naprawa,100 0 30 Naprawa", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)} {r["Tresc"]}")));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktBankiWlasne_RejSzcz WHERE IsNull(FK,0) = 0"));
+        }
+
+        /// <summary>A pay component of the payroll lists (part 014) into the books by its rule (F_TransPlaceSkl, db/010_SYRORIX_place.sql).</summary>
+        [Fact]
+        public void PayComponents_WantAVoucherTypeThenBookEachPersonsAmountAndTheirSumByTheRule()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM kdsAlgorytmyTransSkl; DELETE FROM kdtListy_kwoty; DELETE FROM kdtListy_pozycje; DELETE FROM kdtListy_wykaz; DELETE FROM kdsSkladnikiPlac; DELETE FROM tblPracownicy WHERE NrEto IN (501, 502)");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '404', 'Wynagrodzenia', 0), (NEWID(), 1, '2026', '231', 'Rozrachunki z pracownikami', 0)");
+            // Base pay (ZAS) of two people on list 1 of January, paid out on the 28th: each on 404 Wn, their sum on 231 Ma.
+            Guid l = Guid.NewGuid(), p1 = Guid.NewGuid(), p2 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsSkladnikiPlac (JK, Symbol, Nazwa) VALUES (1, 'ZAS', 'Wynagrodzenie zasadnicze')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsAlgorytmyTransSkl (JK, Typ, Lp, Skladnik, Konto, Strona, Opis, KontoS, StronaS, OpisS) VALUES (1, 1, 1, 'ZAS', '404', 1, 'Płaca', '231', 0, 'Płace do wypłaty')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblPracownicy (UID, JK, NrEto, Nazwisko, Imie) VALUES ('{p1}', 1, 501, 'Nowak', 'Anna'), ('{p2}', 1, 502, 'Wrona', 'Jan')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_wykaz (UID, JK, Numer, Nazwa, Rok, Miesiac, DataWyplaty) VALUES ('{l}', 1, 1, 'Styczeń', 2026, 1, '20260128')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_pozycje (UID, UID_kdtListy_wykaz, UID_tblPracownicy) VALUES ('{p1}', '{l}', '{p1}'), ('{p2}', '{l}', '{p2}')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_kwoty (UID_kdtListy_pozycje, SkladnikPlac, Kwota) VALUES ('{p1}', 'ZAS', 3000), ('{p2}', 'ZAS', 2500)");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransPlaceSkl(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbJedn").SelectedValue = (short)1;
+                Field<ComboBox>(f, "cbTypD").SelectedItem = null;
+                Field<ComboBox>(f, "cbTypD").Text = string.Empty;
+                Field<TextBox>(f, "tbRod").Text = "2026";
+                Field<TextBox>(f, "tbMod").Text = "1";
+                Field<TextBox>(f, "tbRdo").Text = "2026";
+                Field<TextBox>(f, "tbMdo").Text = "1";
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWod").Value = new DateTime(2026, 1, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWdo").Value = new DateTime(2026, 1, 31);
+                Field<CheckBox>(f, "chSuma").Checked = true;
+                Field<CheckBox>(f, "chTylkoZatw").Checked = false;
+                Field<CheckBox>(f, "x54").Checked = false;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Podaj typ dowodów ???" }, boxes);
+
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'PK-1-1' ORDER BY ds.lp");
+            Assert.Equal("404 1 3000,404 1 2500,231 0 5500", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+        }
+
+        /// <summary>A file of vouchers' entries (P88XML_DEKRETY) into one voucher (F_TransDekretyPodst).</summary>
+        [Fact]
+        public void VoucherEntriesFile_WantsTheFileThenBooksItsEntriesInOneVoucher()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0); UPDATE fktPlanKont SET Wprow=1");
+
+            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
+            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
+            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m });
+            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 75m });
+            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
+
+            List<string> boxes;
+            using (var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty))
+                boxes = Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
+                {
+                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
+                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                    Field<TextBox>(x, "tbPlik").Text = string.Empty;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x =>
+                {
+                    Field<TextBox>(x, "tbPlik").Text = plik;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x => { x.Close(); return true; });
+            File.Delete(plik);
+            Assert.Equal("Podaj plik do wczytania ???", boxes.First());
+            Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'PK-1-1' ORDER BY ds.Strona DESC");
+            Assert.Equal("402 1 75,240 0 75", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+        }
+        /// <summary>A month's depreciation of the fixed-asset cards (part 015) into the books by their posting scheme (F_TransSTW;
+        /// st_TransFK mode 1 and fk_TransSTW_zapDok in db/015_TELDARO.sql).</summary>
+        [Fact]
+        public void FixedAssets_WantAPeriodThenBookTheMonthsDepreciationByTheCardsScheme()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM stwNaliczenia; DELETE FROM stwKartoteka; DELETE FROM stw_slSKk; DELETE FROM stw_slSK");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '401', 'Amortyzacja', 0), (NEWID(), 1, '2026', '071', 'Umorzenie', 0)");
+            // Card ST/1 of unit 1 on scheme "Maszyny" (401 Wn depreciation, 071 Ma write-down), 120 of it in January 2026.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO stw_slSK (JK, Nazwa) VALUES (1, 'Maszyny')");
+            var sk = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(SK) FROM stw_slSK WHERE JK=1"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slSKk (SK, Lp, Konto, Strona, Alg, Tresc, tOE) VALUES ({sk}, 1, '401', 'Wn', 'A', 'Amortyzacja', 0), ({sk}, 2, '071', 'Ma', 'U', 'Umorzenie', 0)");
+            var karta = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwKartoteka (UID, JK, Rodzaj, NrKolejny, Numer, Nazwa, DataPrzychodu, WartInwUm, SK) VALUES ('{karta}', 1, '491', 1, 'ST/1', 'Ploter', '20250115', 1440, {sk})");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwNaliczenia (UID, UID_stwKartoteka, Rok, Miesiac, Umorzenie, Amortyzacja) VALUES (NEWID(), '{karta}', 2026, 1, 120, 120)");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransSTW(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                Field<CheckBox>(f, "x54").Checked = false;
+                Field<TextBox>(f, "tbMod").Text = string.Empty;
+                Field<TextBox>(f, "tbRod").Text = string.Empty;
+                Invoke(f, "btnSaveZ_Click");
+                Assert.Equal(new[] { "Podaj okresu transmisji ???" }, boxes);
+
+                Field<TextBox>(f, "tbMod").Text = "1";
+                Field<TextBox>(f, "tbRod").Text = "2026";
+                Invoke(f, "btnSaveZ_Click");
+                Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'PK-1-1' AND d.Typ = 'PK' ORDER BY ds.lp");
+            Assert.Equal("401 1 120,071 0 120", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+        }
+        /// <summary>The trade module's approved sales invoices (parts 013/018) into the books by the invoice rules (F_TransObrot,
+        /// db/010_SYRORIX_transobrot.sql); an invoice transferred once is left out of the next run.</summary>
+        [Fact]
+        public void TradeTransfer_WantsAVoucherTypeThenBooksEachInvoiceByTheRulesOnce()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransObrot_alg; DELETE FROM fktTransObrot_wykS; DELETE FROM fktTransObrot_wyk; DELETE FROM tblDokSprzSzcz; DELETE FROM tblDokSprz; DELETE FROM tslMagazyn WHERE Nr_Mag=91");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='FS'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FS', 'Faktury sprzedaży')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '201', 'Odbiorcy', 0), (NEWID(), 1, '2026', '730', 'Sprzedaż', 0), (NEWID(), 1, '2026', '222', 'VAT należny', 0); UPDATE fktPlanKont SET Rozrachunki=1 WHERE Konto='201'");
+            // Rules: gross (3) on 201 Wn, net (1) on 730 Ma, VAT (2) on 222 Ma; invoice FVA 1/2026 of warehouse 91: 2 x 50 at 23%.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransObrot_alg (JK, Typ, Lp, Lp1, Konto, Strona, Algorytm) VALUES (1, 3, 1, 1, '201', 1, '3'), (1, 3, 2, 1, '730', 0, '1'), (1, 3, 3, 1, '222', 0, '2')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, JK) VALUES (91, 'Sklep', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokSprz (RokObr, Nr_Mag, Typ, NrDokum, DataWystawienia, DataDostawy, IDPlatnika, IDOdbiorcy, TerminZaplaty, SposobZaplaty, Zatw) VALUES ('2026', 91, 'FVA', 'FVA 1/2026', '20260115', '20260115', 7, 7, '20260129', 'przelew', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokSprzSzcz (ID_DokSprz, LP, WK, Indeks, Ilosc, Cena, VAT) SELECT ID, 1, 1, 'T1', 2, 50, '23' FROM tblDokSprz WHERE NrDokum='FVA 1/2026'");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            F_TransObrot f = null;
+            try
+            {
+                for (int proba = 0; proba < 2; proba++)
+                {
+                    f = new F_TransObrot(Guid.Empty, -1, string.Empty, string.Empty);
+                    f.Show();
+                    Application.DoEvents();
+                    Field<ComboBox>(f, "cbCo").Text = "FAKTURY";
+                    Field<ComboBox>(f, "cbMag").SelectedValue = (short)91;
+                    Field<CheckBox>(f, "xPP").Checked = false;
+                    Field<CheckBox>(f, "x54").Checked = false;
+                    Field<CheckBox>(f, "xMagOs").Checked = false;
+                    if (proba == 0)
+                    {
+                        Field<ComboBox>(f, "cbTypD").SelectedItem = null;
+                        Field<ComboBox>(f, "cbTypD").Text = string.Empty;
+                        Invoke(f, "btnSave_Click");
+                        Assert.Equal(new[] { "Podaj typ dowodów ???" }, boxes);
+                    }
+                    Field<ComboBox>(f, "cbTypD").SelectedValue = "FS";
+                    Invoke(f, "btnSave_Click");
+                    f.Close();
+                    CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+                    var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.Faktura, ds.IDKontrahenta FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'FS-1-1' ORDER BY ds.lp");
+                    Assert.Equal("201 1 123,730 0 100,222 0 23", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+                    Assert.Equal(("FVA 1/2026", 7), ((string)dt.Rows[0]["Faktura"], Convert.ToInt32(dt.Rows[0]["IDKontrahenta"])));
+                }
+                // The second run finds the invoice transferred and books nothing more.
+                Assert.Equal("Brak danych do transmisji ???", boxes.Last());
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKs"));
+            }
+            finally
+            {
+                if (f != null && !f.IsDisposed) f.Close();
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+            }
+        }
+        /// <summary>Okres menu: with another window open the period stays; with none F_WyborOkresu sets the period and its year.</summary>
+        [Fact]
+        public void PeriodMenu_WantsTheOtherWindowsClosedThenSetsThePickedPeriodAndItsYear()
+        {
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            foreach (var (okr, od, dO) in new[] { ("202601", "20260101", "20260131"), ("202602", "20260201", "20260228") })
+                if (Count($"SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='{okr}'") == 0)
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('{okr}', '{od}', '{dO}')");
+            // The year has its chart of accounts, so the new period asks nothing more.
+            if (Count("SELECT COUNT(*) FROM fktPlanKont WHERE JK=1 AND RokObr='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '010', 'Środki trwałe', 0)");
+            var main = (F_Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(F_Main));
+            var menu = new ToolStripMenuItem();
+            typeof(F_Main).GetField("mnuOkrSpr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, menu);
+            typeof(F_Main).GetField("formSettings", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, new FormSettingStore("F_Main"));
+            var okno = new[] { new Form(), new Form() };
+            try
+            {
+                List<string> boxes;
+                foreach (var o in okno) o.Show();
+                using (var t = WatchBoxes(boxes = new List<string>()))
+                    Invoke(main, "mnuOkrSpr_Click");
+                Assert.Equal(new[] { "Okres można ustawiać, gdy wszystkie okna są zamknięte" }, boxes);
+                Assert.Equal("202601", CommonInfo.CurrentStringContext);
+                foreach (var o in okno) o.Close();
+
+                boxes = Run(main, "F_WyborOkresu", () => Invoke(main, "mnuOkrSpr_Click"), x =>
+                {
+                    var bs = ((TorsaTec.F_Wybor)x).bs;
+                    bs.Position = bs.Find("Symbol", "202602");
+                    typeof(TorsaTec.F_Wybor).GetMethod("btnOK_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(x, new object[] { null, EventArgs.Empty });
+                    return true;
+                });
+                Assert.Equal(("202602", "2026", "&Okres: 202602"), (CommonInfo.CurrentStringContext, CommonInfo.CurrentStringContext2, menu.Text));
+            }
+            finally
+            {
+                foreach (var o in okno) if (!o.IsDisposed) o.Close();
+                CommonInfo.CurrentStringContext = "202601";
+                CommonInfo.CurrentStringContext2 = "2026";
+            }
+        }
     }
 }

@@ -438,6 +438,112 @@ namespace Suite.Tests
             Assert.Equal(DateTime.Now > new DateTime(2026, 1, 31) ? new DateTime(2026, 1, 31) : DateTime.Now.Date, ((DateTime)row["DataDo"]).Date);
         }
 
+        [Fact]
+        public void StatementConstruction_ANewPositionIsStoredAndListedAndOneWithoutItsNumberIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fkrZest WHERE Zestawienie=7");
+            var f = new F_SprawozdaniaXML_Konstr(7, "Bilans", 1, "202601", string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var boxes = SyrorixTests.Run(f, "F_SprawozdaniaXML_Konstr_Add",
+                    () => f.GetType().GetMethod("AddEdit1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true }),
+                    x =>
+                    {
+                        Find(x, "tbLp").Text = string.Empty;
+                        Find(x, "tbNazwa").Text = "Aktywa trwałe";
+                        return Click(x, "btnOK");
+                    },
+                    x =>
+                    {
+                        Find(x, "tbLp").Text = "1";
+                        return Click(x, "btnOK");
+                    });
+                Assert.Equal(new[] { "Podaj numer pozycji (Lp)" }, boxes);
+                var bs = (BindingSource)f.GetType().GetField("bsS1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                var r = bs.Cast<DataRowView>().Single();
+                Assert.Equal("1 Aktywa trwałe Każda 202601", $"{r["Lp"]} {r["Nazwa"]} {r["Wart"]} {r["RokObr"]}");
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void BudgetReports_ThePlansIncomeLineIsCountedFromItsAccountsOnlyApprovedLeavesTheOpenBatchOutAndAnExpenseLineGoesToRb28s()
+        {
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM fktBudzet_Konta; DELETE FROM fktBudzet_Plan; DELETE FROM fktBudzet_WykDoch;
+                DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki");
+            Guid doch = Guid.NewGuid(), wyd = Guid.NewGuid(), zatw = Guid.NewGuid(), otw = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktBudzet_Plan (UID, JK, RokObr, Dzial, Rozdzial, Paragraf, Kwota, DW, SP) VALUES
+                ('{doch}', 1, '202601', '750', '75023', '0830', 1000, 0, 0), ('{wyd}', 1, '202601', '750', '75023', '4210', 500, 1, 0)");
+            CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktBudzet_Konta (UID, UID_fktBudzet_Plan, Konto, Strona, Znak, Typ) VALUES
+                ('{Guid.NewGuid()}', '{doch}', '221', 1, '+', 4), ('{Guid.NewGuid()}', '{doch}', '221', 0, '+', 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{zatw}', 1, 1, '202601', '20260131'), ('{otw}', 2, 1, '202601', NULL)");
+            foreach (var (paczka, konto, strona, kwota) in new[] { (zatw, "221-1", 1, 300), (zatw, "221-1", 0, 120), (otw, "221-1", 0, 50), (zatw, "130", 0, 77) })
+            {
+                Guid uid = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, DataKs) VALUES ('{uid}', '{paczka}', 1, '20260115')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota) VALUES ('{uid}', '{konto}', {strona}, {kwota})");
+            }
+            var f = new F_Budzet_Rb27s("202601", "202601", 1);
+            var boxes = new List<string>();
+            using var timer = SyrorixTests.WatchBoxes(boxes);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (var (tylkoZatw, wynik) in new[] { (false, "750 75023 0830 1000 300 170 130 0 170"), (true, "750 75023 0830 1000 300 120 180 0 120") })
+                {
+                    ((CheckBox)Find(f, "chZatw")).Checked = tylkoZatw;
+                    f.GetType().GetMethod("btnNal_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    var r = CommonInfo.OpenSQLDataTable("SELECT * FROM fktBudzet_WykDoch WHERE JK=1 AND OkrSpr='202601'").Rows.Cast<DataRow>().Single();
+                    Assert.Equal(wynik, string.Join(" ", new[] { "Dzial", "Rozdzial", "Paragraf", "P4", "P5", "P7", "P9", "P11", "MM" }.Select(c => r[c] is decimal d ? d.ToString("0") : r[c].ToString())));
+                }
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+
+            // The expense line's Rb-28S: its plan, and nothing booked on it.
+            var w = new F_Budzet_Rb28s("202601", "202601", 1);
+            try
+            {
+                w.Show();
+                Application.DoEvents();
+                w.GetType().GetMethod("btnNal_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { null, EventArgs.Empty });
+                var r = CommonInfo.OpenSQLDataTable("SELECT * FROM fktBudzet_WykWyd WHERE JK=1 AND OkrSpr='202601'").Rows.Cast<DataRow>().Single();
+                Assert.Equal("4210 500 0", $"{r["Paragraf"]} {r["P4"]:0} {r["P6"]:0}");
+                Assert.Empty(boxes);
+            }
+            finally { w.Close(); }
+        }
+
+        /// <summary>Fills a line of the income-tax algorithm of unit 1, fiscal year 2026 (a correcting revenue line) and saves it.</summary>
+        static List<string> SaveTaxLine(string lp)
+        {
+            using var f = new F_WynFinAlg_Add(1, "2026", -1);
+            return Run(f, x =>
+            {
+                Find(x, "tbLp").Text = lp;
+                Find(x, "tbNazwa").Text = "Przychody niepodatkowe";
+                Find(x, "tbAlgorytm").Text = "SM(760)";
+                ((CheckBox)Find(x, "chTp2")).Checked = true;
+                ((CheckBox)Find(x, "chTk1")).Checked = true;
+                return Click(x, "btnSave");
+            }, x => x.Visible == false || Click(x, "btnExit"));
+        }
+
+        [Fact]
+        public void IncomeTaxAlgorithm_ALineIsStoredWithItsKindsAndOneWithoutItsNumberIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktPodA");
+            Assert.Empty(SaveTaxLine("3"));
+            var row = CommonInfo.OpenSQLDataTable("SELECT * FROM fktPodA").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 2026 3 2 1 SM(760) admin", $"{row["JK"]} {row["RokObr"]} {row["Lp"]} {row["Typ"]} {row["TypPK"]} {row["Algorytm"]} {row["Uzytkownik"]}");
+
+            Assert.Contains(SaveTaxLine(string.Empty), b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fktPodA")));
+        }
+
         /// <summary>Types a task into the grid of the budget tasks and saves it.</summary>
         static List<string> SaveTask(string symbol, string name)
         {

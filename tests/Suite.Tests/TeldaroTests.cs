@@ -142,6 +142,11 @@ namespace Suite.Tests
             {
                 f.Show();
                 Wypelnij(f);
+                // Without its document number the document is refused.
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrDok").Text = string.Empty;
+                Assert.StartsWith("Nie wszystkie pola zostały prawidłowo wypełnione", Assert.Single(Answering(() => Call(f, "SaveData"))));
+                Assert.Empty(CommonInfo.OpenSQLDataTable($"select UID from stwKartoteka WHERE JK={JK}").Rows);
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrDok").Text = "OT/1/2025";
                 Call(f, "SaveData");
                 foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Close();
             }
@@ -151,6 +156,8 @@ namespace Suite.Tests
             Assert.Equal(new DateTime(2025, 1, 15), (DateTime)k.Rows[0]["DataPrzychodu"]);
             var uid = (Guid)k.Rows[0]["UID"];
             Assert.Equal("P", CommonInfo.OpenSQLDataTable($"select TypOperacji from stwDokumenty WHERE UID_stwKartoteka='{uid}'").Rows[0][0]);
+            // The documents list shows the acceptance at the card's value.
+            Assert.Equal(2400m, Assert.Single(Report("stw_ZestDok", Guid.Empty, rok: 2025).Rows.Cast<DataRow>())["zinw"]);
             Run(2025, 2);
             // 24% a year of 2400 from the rates the document set: 48.00 in February.
             Assert.Equal(new[] { 48.00m }, Umorzenie(uid));
@@ -212,6 +219,10 @@ namespace Suite.Tests
             {
                 f.Show();
                 Field<gnCommonControls.gnTextBoxCtrl>(f, "tbKomu").Text = "Dzierżawca sp. z o.o.";
+                // A lease from before the card's acceptance is refused.
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2025, 1, 10);
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, Answering(() => Call(f, "SaveData")));
+                Assert.Equal("Dzierżawa przed przychodem środka trwałego???", Field<ErrorProvider>(f, "errorProv").GetError(Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd")));
                 Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2025, 2, 10);
                 Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2025, 3, 20);
                 Call(f, "SaveData");
@@ -241,8 +252,12 @@ namespace Suite.Tests
             using (var f = new F_Dok_Stawki(Guid.Empty, uid, false))
             {
                 f.Show();
-                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataA").Value = new DateTime(2025, 3, 1);
                 Field<gnCommonControls.gnTextBoxCtrl>(f, "tbStawka").Text = "48";
+                // The acceptance date already has its rate: refused.
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataA").Value = new DateTime(2025, 1, 15);
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, Answering(() => Call(f, "SaveData")));
+                Assert.Equal("Tak data obowiązywania już jest ???", Field<ErrorProvider>(f, "errorProv").GetError(Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataA")));
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataA").Value = new DateTime(2025, 3, 1);
                 Call(f, "SaveData");
             }
             Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select COUNT(*) from stwStawki WHERE UID_stwKartoteka='{uid}'")));
@@ -285,6 +300,9 @@ namespace Suite.Tests
             Field<CheckBox>(f, "chbNaglowek").Checked = true;
             Field<gnCommonControls.gnTextBoxCtrl>(f, "tbSeparator").Text = ";";
             Field<gnCommonControls.gnTextBoxCtrl>(f, "tbFormatDaty").Text = "dd-MM-yyyy";
+            // A file that isn't there is not read.
+            Field<gnCommonControls.gnTextBoxCtrl>(f, "tbPlikDok").Text = plik + ".brak";
+            Assert.Equal(new[] { "Nie ustawiono prawidłowo wszystkich wymaganych pozycji" }, Answering(() => Call(f, "LoadFromFile")));
             Field<gnCommonControls.gnTextBoxCtrl>(f, "tbPlikDok").Text = plik;
             Assert.Empty(Answering(() => { Call(f, "LoadFromFile"); Call(f, "SaveIt"); }));
             f.Close();
@@ -339,7 +357,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Runs a report of the program's F_PrintFR as its preview does (the template is a blank one) and gives its rows.</summary>
-        static DataTable Report(string zest, Guid doc, int id = 0)
+        static DataTable Report(string zest, Guid doc, int id = 0, int rok = 0)
         {
             var typ = typeof(F_Parametry).Assembly.GetType("FRPrintingForm.F_PrintFR");
             var f = (Form)Activator.CreateInstance(typ, Enum.Parse(typ.GetNestedType("zest"), zest));
@@ -347,6 +365,7 @@ namespace Suite.Tests
             {
                 f.Show();
                 Field<CheckBox>(f, "chbShowPreviewTable").Checked = false;
+                if (rok > 0) (Field<DateTimePicker>(f, "dtpNaDzien").Value, Field<DateTimePicker>(f, "dtpDoDnia").Value) = (new DateTime(rok, 1, 1), new DateTime(rok, 12, 31));
                 File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", CommonInfo.ModuleName), zest + ".frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
                 typ.GetProperty("CurrGUID").SetValue(f, doc);
                 typ.GetProperty("CurrID").SetValue(f, id);
@@ -839,6 +858,39 @@ namespace Suite.Tests
             Assert.Equal(DBNull.Value, CommonInfo.ReturnSingleValueFromSQL($"select DataRozchodu from stwKartoteka WHERE UID='{uid}'"));
         }
         [Fact]
+        public void DocumentListReprintsTheChosenDocumentOnTheReportOfItsKind()
+        {
+            var uid = Card(1200, 24);
+            Run(2025, 3);
+            var roz = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"EXEC st_DokRoz 0, '{roz}', '{uid}', '2025-03-10', 'LT/1', NULL, '2025-03-10', 'R', NULL, NULL, NULL, NULL, NULL, NULL, NULL, '2025-03-10', 'admin'");
+            using var f = new F_WDokPR(Guid.Empty);
+            f.Show();
+            Application.DoEvents();
+            f.LoadData(roz);
+            var dg = Field<DataGridView>(f, "dgMain");
+            dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(r => (Guid)((DataRowView)r.DataBoundItem)["UID"] == roz).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            var before = Application.OpenForms.Cast<Form>().ToList(); // windows earlier tests left open
+            Call(f, "btnPrint_Dokument_Click", f, EventArgs.Empty);
+            var print = Application.OpenForms.Cast<Form>().Single(x => x.GetType().Name == "F_PrintFR" && !before.Contains(x));
+            try
+            {
+                Assert.Equal("stw_DokRoz", Field<object>(print, "_iNrZest").ToString());
+                Field<CheckBox>(print, "chbShowPreviewTable").Checked = false;
+                File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", CommonInfo.ModuleName), "stw_DokRoz.frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
+                var typ = print.GetType();
+                Assert.Empty(Answering(() => Call(print, "LoadReport", Enum.Parse(typ.GetNestedType("TypWydruku", BindingFlags.NonPublic), "Preview"))));
+                Assert.Equal("LT/1", Assert.Single(Field<DataTable>(print, "qSzczegoly").Rows.Cast<DataRow>())["numerdokumentu"]);
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace == "FastReport").ToList()) open.Close();
+                ClosePrints();
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void ForeignNameOfACardIsListedForItsCountry()
         {
             var uid = Card(1200, 24);
@@ -1207,6 +1259,41 @@ namespace Suite.Tests
             jpk.SelectedValue = "S";
             Assert.Empty(Answering(() => Call(f, "SaveData")));
             Assert.Equal("Zakup S", string.Join(" ", CommonInfo.OpenSQLDataTable("select Nazwa, SymbJPK from stw_slSP WHERE SP='T15'").Rows[0].ItemArray));
+        }
+
+        [Fact]
+        public void SourceOfFinancingAddedFromTheMenuNeedsItsNameAndIsListed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM stw_slZF WHERE ZF='T20'");
+            var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                Call(main, "mnuSlowniki_ZF_Click", main, EventArgs.Empty);
+                var lista = main.MdiChildren.OfType<F_ZF>().Single();
+                // The add dialog: saved first without its name (refused), then with it; closed if it is still open after that.
+                int krok = 0;
+                using var dialog = new System.Windows.Forms.Timer { Interval = 150 };
+                dialog.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<F_ZF_Add>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    if (krok == 2) { f.Close(); return; }
+                    dialog.Stop();
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbSP").Text = "T20";
+                    if (krok++ == 1) Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNazwa").Text = "Dotacja";
+                    Call(f, "SaveData");
+                    dialog.Start();
+                };
+                dialog.Start();
+                var dodaj = lista.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Dodaj");
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, Answering(() => dodaj.PerformClick()));
+                Assert.Equal("T20", ((DataRowView)Field<BindingSource>(lista, "bs").Current)["ZF"]);
+            }
+            finally
+            {
+                main.Close();
+            }
+            Assert.Equal("Dotacja admin", string.Join(" ", CommonInfo.OpenSQLDataTable("select Nazwa, Uzytkownik from stw_slZF WHERE ZF='T20'").Rows[0].ItemArray));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 extern alias ZalneVo;
 using System.Data;
+using System.Diagnostics;
 using System.Reflection;
 using lanroVio;
 using TorsaTec;
@@ -200,6 +201,219 @@ namespace Suite.Tests
             Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
             Assert.Equal(new[] { 5000m }, limity);
             Assert.Equal(new[] { 5000m, 1000m }, wszystkie);
+        }
+
+        [Fact]
+        public void History_DeletingTheNewestChangePutsItsDataBackAndAUserMayNotDeleteAnOlderOne()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Ulica, Miasto, Kod_Pocztowy, Rodzaj, Aktualny) SELECT 990, 'Nowa Nazwa', 'ZMIANA', 'Nowa 2', 'Kraków', '30-001', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=990)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienciZmiany (IDOdbiorcy, DataDo, Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy) VALUES (990, '20240101', 'Pierwsza Nazwa', 'Stara 1', 'Łódź', '90-001'), (990, '20250101', 'Stara Nazwa', 'Stara 1', 'Warszawa', '00-950')");
+            using var f = new F_Klienci_Add(990);
+            var boxes = ZOknem(f, () =>
+            {
+                Pole<TabControl>(f, "tabCtrl").SelectedTab = Pole<TabPage>(f, "tabPg_Historia");
+                var bs = Pole<BindingSource>(f, "bsKlienciZmiany");
+                // A user: the older change (newer ones exist) is refused.
+                CommonInfo.LoginType = TypesOfLogin.User;
+                try
+                {
+                    bs.Position = 1;
+                    Pole<ToolStripButton>(f, "btnDeleteHistoria").PerformClick();
+                }
+                finally { CommonInfo.LoginType = TypesOfLogin.Admin; }
+                Assert.Equal(2, Pole<BindingSource>(f, "bsKlienciZmiany").Count);
+                // The newest one, confirmed: its data goes back on the customer.
+                bs.Position = 0;
+                Pole<ToolStripButton>(f, "btnDeleteHistoria").PerformClick();
+            }, box =>
+            {
+                if (box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is string text && text.StartsWith("Czy na pewno"))
+                    box.DialogResult = DialogResult.Yes;
+            });
+            Assert.Equal(new[] { "Istnieją zmiany po tej zmianie, usuń najpierw najświeższe zmiany lub poproś administratora, który może usunąć dowolne zmiany" }, boxes);
+            var row = CommonInfo.OpenSQLDataTable("SELECT Nazwa_Firmy, Miasto, Uzytkownik FROM tblKlienci WHERE IDOdbiorcy=990").Rows[0];
+            Assert.Equal("Stara Nazwa", row["Nazwa_Firmy"]);
+            Assert.Equal("Warszawa", row["Miasto"]);
+            Assert.Equal("admin", row["Uzytkownik"]);
+            Assert.Equal(new[] { "Pierwsza Nazwa" }, CommonInfo.OpenSQLDataTable("SELECT Nazwa_Firmy FROM tblKlienciZmiany WHERE IDOdbiorcy=990").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(1, Pole<BindingSource>(f, "bsKlienciZmiany").Count);
+        }
+
+        [Fact]
+        public void LoyaltyCardTab_AddsACardWithANumberOnlyAndDeletesIt()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 995, 'Klient z Kartą', 'KARTA', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=995)");
+            // A card with no number: the dialog says so and saves nothing.
+            using (var k = new F_Klienci_KSK_Add(995, -1))
+            {
+                var refused = ZOknem(k, () => Pole<Button>(k, "btnSave").PerformClick());
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, refused);
+                Assert.NotEqual(DialogResult.OK, k.DialogResult);
+            }
+            using var f = new F_Klienci_Add(995);
+            string[] karty = null;
+            var boxes = ZOknem(f, () =>
+            {
+                Pole<TabControl>(f, "tabCtrl").SelectedTab = Pole<TabPage>(f, "tabHandlowe");
+                Application.DoEvents();
+                // Dodaj: the card's number, Zapisz; then Usuń, confirmed.
+                Pole<ToolStripButton>(f, "btnAddKSK").PerformClick();
+                karty = Pole<BindingSource>(f, "bsKSK").Cast<DataRowView>().Select(r => (string)r["Numer"]).ToArray();
+                Pole<ToolStripButton>(f, "btnDelKSK").PerformClick();
+            }, box =>
+            {
+                if (box is F_Klienci_KSK_Add k)
+                {
+                    Pole<TextBox>(k, "tbNumer").Text = "K-995";
+                    Pole<Button>(k, "btnSave").PerformClick();
+                }
+                else if (box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is string text && text.StartsWith("Czy na pewno"))
+                    box.DialogResult = DialogResult.Yes;
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            Assert.Equal(new[] { "K-995" }, karty);
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienciKarty WHERE IDOdbiorcy=995")));
+            Assert.Equal(0, Pole<BindingSource>(f, "bsKSK").Count);
+        }
+
+        [Fact]
+        public void TotalDiscount_OfTheReceiptGoesOnEveryLineAndTheNewTotalIsShownFirst()
+        {
+            using var f = OknoSprzedazy();
+            int id = -1;
+            string poUpuscie = null;
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "2");
+                Sprzedaj(f, "MLEKO", "1");
+                // Upust: 10% typed, Przelicz shows the receipt after it, then it is given.
+                Wywolaj(f, "btnUpustTotal_Click", null, EventArgs.Empty);
+            }, box =>
+            {
+                if (box is not ZalneVo::ZalneVo.F_WyliczUpust u) return;
+                Pole<TextBox>(u, "tbWysokoscUpustu").Text = "10";
+                Pole<Button>(u, "btnRefresh").PerformClick();
+                poUpuscie = Pole<TextBox>(u, "tbRazemParagonPoUp").Text;
+                Pole<Button>(u, "btnSetDiscount").PerformClick();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            Assert.Equal(11.69m.ToString("N2"), poUpuscie);
+            var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Upust FROM tblDokSprzSzcz WHERE ID_DokSprz={id} ORDER BY LP");
+            Assert.Equal(new[] { "PIWO 10", "MLEKO 10" }, lines.Rows.Cast<DataRow>().Select(r => $"{r["Indeks"]} {Convert.ToDecimal(r["Upust"]):0}"));
+        }
+
+        [Fact]
+        public void CustomerDiscounts_AddedFromTheSaleFormAreSavedForTheBuyerOfTheDocument()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Rodzaj, Aktualny) SELECT 965, 'Bar Upust', 'UPUST', '123-456-32-18', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=965)");
+            using var f = OknoSprzedazy();
+            var boxes = ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", true);
+                // Upusty klienta: Dodaj, item PIWO of the goods file, 7%, Zapisz.
+                Wywolaj(f, "btnUpustyKlienta_Click", null, EventArgs.Empty);
+            }, box =>
+            {
+                if (box is ZalneVo::ZalneVo.F_ZmienKlienta) Pole<TextBox>(box, "tbIDPlatnika").Text = "965";
+                else if (box is ZalneVo::TorsaTec.F_Upusty u) Pole<ToolStripButton>(u, "btnAdd").PerformClick();
+                else if (box is ZalneVo::TorsaTec.F_Upusty_Add a)
+                {
+                    var wk = Pole<ComboBox>(a, "cbWK");
+                    wk.SelectedIndex = wk.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["WK"]) == 1);
+                    Pole<TextBox>(a, "tbIndeks").Text = "PIWO";
+                    Pole<TextBox>(a, "tbUpustProcent").Text = "7";
+                    Pole<Button>(a, "btnSave").PerformClick();
+                }
+            });
+            // The list answered when done (the add dialog closed itself on saving); no refusal, no SQL error.
+            Assert.Equal(new[] { "Upusty klientów (przypisane do płatnika/nabywcy)" }, boxes.Where(b => b.StartsWith("Upust") || b.StartsWith("Nie ") || b.Contains("exist")));
+            Assert.Equal(7m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT UpustProcent FROM tblUpustyKlienta WHERE IDOdbiorcy=965 AND Indeks='PIWO'")));
+        }
+
+        [Fact]
+        public void LicenceMenus_ReadAFileAndAssignThisMachineYetLeaveTheLicenceUnactivatedAndAUserOut()
+        {
+            string mod = Licence.ModuleOfProgram(), plik = Path.GetTempFileName();
+            File.WriteAllText(plik, mod + ";LIC-7;T;" + DateTime.Today.AddYears(1).ToString("yyyy-MM-dd"));
+            using var f = OknoSprzedazy();
+            var otwarte = new List<string>();
+            try
+            {
+                var boxes = ZOknem(f, () =>
+                {
+                    Pole<ToolStripMenuItem>(f, "mnuUstawienia_ObsLic").PerformClick();
+                    CommonInfo.LoginType = TypesOfLogin.User;
+                    try { Pole<ToolStripMenuItem>(f, "mnuUstawienia_AlokLic").PerformClick(); }
+                    finally { CommonInfo.LoginType = TypesOfLogin.Admin; }
+                    CommonInfo.ModuleName = mod;
+                    Pole<ToolStripMenuItem>(f, "mnuUstawienia_AlokLic").PerformClick();
+                    Pole<ToolStripMenuItem>(f, "mnuUstawienia_ZarzadzanieDostepem").PerformClick();
+                }, box =>
+                {
+                    otwarte.Add(box.GetType().Name);
+                    // Obsługa licencji: the file named, Wczytaj; Alokacja licencji: this machine assigned.
+                    if (box is F_ReadLicence r)
+                    {
+                        Wszystkie(r).OfType<TextBox>().Single(t => t.Name == "tbFile").Text = plik;
+                        Wszystkie(r).OfType<Button>().Single(b => b.Text == "Wczytaj").PerformClick();
+                    }
+                    else if (box is F_LicManagement m) Wszystkie(m).OfType<Button>().Single(b => b.Text == "Przypisz to stanowisko").PerformClick();
+                });
+                // The dialogs in the order of the menus (the user refused between them), each closed after its work.
+                Assert.Equal(new[] { "Wczytanie licencji", "Wczytano licencje: 1", "Tylko administratorzy mogą zarządzać alokacją licencji", "Przypisanie licencji " + mod, "Zarządzanie dostępem" }, boxes);
+                Assert.Contains("F_Uzytkownicy", otwarte);
+                Assert.Equal(Environment.MachineName.ToUpperInvariant(), CommonInfo.ReturnSingleValueFromSQL($"SELECT IDMaszyny FROM toolSysLicencjaWyk WHERE NazwaMod='{mod}'"));
+                // The licence is read and assigned, but not activated: the licence service (stand-in) gives no activation.
+                var lic = new Licence(CommonInfo.ConnectionString);
+                Assert.True(lic.LicenceIsValid(false), lic.LicError);
+                Assert.False(lic.LicenceIsActivated());
+            }
+            finally
+            {
+                CommonInfo.ModuleName = "ZALNEVO";
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM toolSysLicencja WHERE NazwaMod='{mod}'; DELETE FROM toolSysLicencjaWyk WHERE NazwaMod='{mod}'");
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
+        public void HelpMenus_ShowTheHelpFileAndStartTheRemoteHelpProgramFromTheFilesFolderTheSettingNames()
+        {
+            string cs = CommonInfo.ConnectionString, przed = FormSettingStore.GetSysVarsText("GLOBAL", "Pliki", "FilesRoot", cs, string.Empty);
+            string root = Path.Combine(Path.GetTempPath(), "zalnevo-pliki-" + Guid.NewGuid().ToString("N")), znacznik = Path.Combine(root, "uruchomiono");
+            Directory.CreateDirectory(Path.Combine(root, "Pomoc", "ZALNEVO"));
+            File.WriteAllText(Path.Combine(root, "Pomoc", "ZALNEVO", "Spis.txt"), "Sprzedaż detaliczna: spis treści");
+            // The quick-help program: here a script that leaves a mark.
+            File.WriteAllText(Path.Combine(root, "Pomoc", "RustDesk.exe"), "#!/bin/sh\ntouch '" + znacznik + "'\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(root, "Pomoc", "RustDesk.exe") + "\"").WaitForExit();
+            FormSettingStore.SetSysVarsText("GLOBAL", "Pliki", "FilesRoot", "Folder plików", cs, root);
+            using var f = OknoSprzedazy();
+            string pomoc = null;
+            try
+            {
+                var boxes = ZOknem(f, () =>
+                {
+                    Pole<ToolStripMenuItem>(f, "mnuUstawienia_Pomoc").PerformClick();
+                    Pole<ToolStripMenuItem>(f, "mnuUstawuienia_PomocZdalna").PerformClick();
+                    Pole<ToolStripMenuItem>(f, "mnuUstawienia_PomocRustDesk").PerformClick();
+                }, box => { if (box is ProgInfo.F_HelpWindow h) pomoc = Wszystkie(h).OfType<TextBox>().Single().Text; });
+                // The remote-help program is not in the folder: the menu says where it looked.
+                Assert.Equal(2, boxes.Count);
+                Assert.Equal("Pomoc - ZALNEVO", boxes[0]);
+                Assert.StartsWith("Brak pliku pomocy zdalnej w lokalizacji " + Path.Combine(root, "Pomoc"), boxes[1]);
+                Assert.Equal("Sprzedaż detaliczna: spis treści", pomoc);
+                for (var end = DateTime.Now.AddSeconds(10); DateTime.Now < end && !File.Exists(znacznik);) Thread.Sleep(100);
+                Assert.True(File.Exists(znacznik));
+            }
+            finally
+            {
+                FormSettingStore.SetSysVarsText("GLOBAL", "Pliki", "FilesRoot", "Folder plików", cs, przed);
+                Directory.Delete(root, true);
+            }
         }
 
         [Fact]

@@ -198,6 +198,9 @@ namespace Suite.Tests
         /// </summary>
         internal static ZalneVo::ZalneVo.F_Main OknoSprzedazy()
         {
+            // A notice of an earlier test (on a thread of its own) closes itself first.
+            for (var end = DateTime.Now.AddSeconds(6); DateTime.Now < end && Application.OpenForms.Cast<Form>().ToList().OfType<F_SplashInfoMsg>().Any();)
+                Thread.Sleep(100);
             int rok = DateTime.Now.Year;
             CommonInfo.ModuleName = "ZALNEVO";
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Sklep' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
@@ -315,11 +318,11 @@ namespace Suite.Tests
         /// The fiscal printer stand-in (stubs/FiscalPrinter) on a pseudo-terminal linked as FISKAL in the working folder,
         /// the port the station's setting names; its receipts go to a folder of their own.
         /// </summary>
-        internal static Process DrukarkaFiskalna(string folder)
+        internal static Process DrukarkaFiskalna(string folder, string stawki = "23/8/5/0/ZW")
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
-            var p = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs/FiscalPrinter/bin/Debug/FiscalPrinter.exe")}\" \"{Path.Combine(Environment.CurrentDirectory, "FISKAL")}\" \"{folder}\"")
+            var p = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs/FiscalPrinter/bin/Debug/FiscalPrinter.exe")}\" \"{Path.Combine(Environment.CurrentDirectory, "FISKAL")}\" \"{folder}\" 1250 {stawki}")
             { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadLine();
             GalvaRa.FiscalParams.UseFiscalPrinter = true;
@@ -329,6 +332,68 @@ namespace Suite.Tests
             GalvaRa.FiscalParams.FiscalVATValues = "23|8|5|0|ZW|N/A";
             GalvaRa.FiscalParams.DelayFiscComm = 50;
             return p;
+        }
+
+        [Fact]
+        public void Settings_VATRatesReadFromThePrinterAreKeptAndGiveTheReceiptLinesTheirLetters()
+        {
+            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptymodem.so"), "Run the tests with LD_PRELOAD=<repo>/stubs/FiscalPrinter/bin/Debug/libptymodem.so");
+            string folder = Path.Combine(Path.GetTempPath(), "zalnevo-stawki-" + Guid.NewGuid().ToString("N"));
+            using var f = OknoSprzedazy();
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            string status = null;
+            // A printer set up with 8% under A and 23% under B.
+            using (var drukarka = DrukarkaFiskalna(folder, "8/23/5/0/ZW"))
+            {
+                try
+                {
+                    GalvaRa.FiscalParams.FiscalVATValues = string.Empty;
+                    // Settings, Stanowisko tab: the printer tested (its rates read), then saved.
+                    using (var p = new ZalneVo::ZalneVo.F_Parametry())
+                    {
+                        var boxes = ZOknem(p, () =>
+                        {
+                            Pole<TabControl>(p, "tabCtrl").SelectedTab = Pole<TabPage>(p, "tabLokalne");
+                            Application.DoEvents();
+                            Pole<TextBox>(p, "tbMagazyn").Text = "1";
+                            Pole<TextBox>(p, "tbIDPlatnika").Text = "900";
+                            Pole<CheckBox>(p, "chbDrukarkaFiskalna").Checked = true;
+                            Pole<ComboBox>(p, "cbCOMPortMain").Text = "FISKAL";
+                            Pole<ComboBox>(p, "cbProtokol").SelectedItem = "PosnetThermal";
+                            Pole<ComboBox>(p, "cbKodowanie").SelectedItem = "Win1250";
+                            Pole<NumericUpDown>(p, "nudDelayTime").Value = 50;
+                            Pole<Button>(p, "btnTestMainPrinter").PerformClick();
+                            status = Pole<TextBox>(p, "tbPrinterStsMain").Text;
+                            p.GetType().GetMethod("SaveIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, null);
+                        });
+                        Assert.True(p.DialogResult == DialogResult.OK, string.Join(" | ", boxes));
+                    }
+                    Assert.Contains("Stawki VAT:\r\n8,00\r\n23,00\r\n5,00\r\n0,00\r\nZW\r\nN/A", status);
+                    Assert.Equal("8,00|23,00|5,00|0,00|ZW|N/A|N/A", settings.GetGlobalAppSettingValue("FiscalVATValues", string.Empty));
+
+                    // A receipt printed then: beer (23%) under B, milk (5%) under C.
+                    ZOknem(f, () =>
+                    {
+                        Wywolaj(f, "LoadData", -1, false);
+                        GalvaRa.FiscalParams.UseFiscalPrinter = false;
+                        Wywolaj(f, "AddNewDoc", false);
+                        GalvaRa.FiscalParams.UseFiscalPrinter = true;
+                        Sprzedaj(f, "PIWO", "2");
+                        Sprzedaj(f, "MLEKO", "1");
+                        Wywolaj(f, "PrintIt");
+                    });
+                }
+                finally
+                {
+                    drukarka.Kill();
+                    settings.SetGlobalAppSettingValue("UseFiscalPrinter", "N");
+                    settings.SetGlobalAppSettingValue("FiscalVATValues", string.Empty);
+                    GalvaRa.FiscalParams.UseFiscalPrinter = false;
+                }
+            }
+            var paragon = File.ReadAllLines(Path.Combine(folder, "paragon_000001.txt"));
+            Assert.Contains(paragon, l => l.StartsWith("1. Piwo 0,5l | ilość 2 | PTU B"));
+            Assert.Contains(paragon, l => l.StartsWith("2. Mleko 1l | ilość 1 | PTU C"));
         }
 
         [Fact]

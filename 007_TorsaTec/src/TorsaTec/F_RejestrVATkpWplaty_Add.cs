@@ -262,7 +262,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     // Pushes the values set directly on drv out to the bound controls.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {

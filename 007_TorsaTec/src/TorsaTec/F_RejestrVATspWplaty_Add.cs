@@ -237,7 +237,7 @@ namespace TorsaTec
         if ( _ID == -1 )
         {
           #region -dodanie nowego wiersza do tabeli-
-          // Defaults are set on the added row, and ResetCurrentItem then pushes them to the bound
+          // Defaults are set on the added row, and ResetBindings then pushes them to the bound
           // controls, which also fires the Format handler that loads the invoice totals.
           bs.AddNew();
           drv = ( bs.Current as DataRowView );
@@ -249,7 +249,7 @@ namespace TorsaTec
           drv[ "ID_RejestrVATsp" ] = _IDRej;
           drv[ "Aktualizacja" ] = DateTime.Now;
           drv[ "Uzytkownik" ] = CommonInfo.LoginName;
-          bs.ResetCurrentItem();
+          bs.ResetBindings( false ); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
           #endregion
         }
         else

@@ -700,6 +700,7 @@ namespace SYRORIX
             // Numbering runs before validation, so the count passed in is the number of entries in
             // the file.
             NumDow(count);
+            Nr_Dow += (Lp_Dow + 1).ToString();
 
             int lp_poz = 1;
             var LWblad = new F_LogWindow();

@@ -233,7 +233,7 @@ namespace SYRORIX
                                     num7 = Convert.ToInt32(dataTable.Rows[0]["KNrDow"]);
                             }
                             int num9 = num7 + 1;
-                            str1 = typ.Trim() + "-" + napis + "-" + num9.ToString();
+                            str1 = typ.Trim() + "-" + m1.ToString().Trim() + "-" + num9.ToString();
                         }
                         guid = Guid.NewGuid();
                         CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji, Typ, DataDow, NrDow, DataKs)\r\n                    Values( '{(object)guid}', '{(object)this.UIDp}', '{(DateTime)this.dtpDataOp.Value:yyyyMMdd}', '{typ}','{(DateTime)this.dtpDataDow.Value:yyyyMMdd}','{str1}', '{(DateTime)this.dtpDataKs.Value:yyyyMMdd}')");

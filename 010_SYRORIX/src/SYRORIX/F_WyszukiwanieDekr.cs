@@ -593,7 +593,7 @@ namespace SYRORIX
             sbDefaultSchoweane.AppendLine("dgcOE");
             sbDefaultSchoweane.AppendLine("dgcObiekt");
             sbDefaultSchoweane.AppendLine("dgcCecha");
-            sbDefaultSchoweane.AppendLine("dgcJm");
+            sbDefaultSchoweane.AppendLine("dgcJM");
             sbDefaultSchoweane.AppendLine("dgcIlosc");
             sbDefaultSchoweane.AppendLine("dgcPozDziennika");
             sbDefaultSchoweane.AppendLine("dgcROR");

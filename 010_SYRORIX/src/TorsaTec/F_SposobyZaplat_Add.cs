@@ -169,9 +169,9 @@ namespace TorsaTec
                     drv["Zapl"] = false;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    // ResetCurrentItem pushes the values set directly on the row back into the
+                    // ResetBindings pushes the values set directly on the row back into the
                     // bound controls, which would otherwise still show the blank new row.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else//edycja
                 {

@@ -266,7 +266,7 @@ namespace TorsaTec
         if (_ID == -1)
         {
           // A new record is added through the BindingSource so the bound controls show it at once;
-          // defaults are written afterwards and pushed to the controls by ResetCurrentItem.
+          // defaults are written afterwards and pushed to the controls by ResetBindings.
           bs.AddNew();
           drv = bs.Current as DataRowView;
           // defCurrency is null unless UstawWalute was called first; null is not string.Empty, so
@@ -280,7 +280,7 @@ namespace TorsaTec
           // Data wprowadzenia / aktualizacji.
           drv["Aktualizacja"] = DateTime.Now;
           drv["Wsk"] = 0;
-          bs.ResetCurrentItem();
+          bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
         }
         else
         {

@@ -210,7 +210,7 @@ namespace TorsaTec
 
                     // The values were set on the row directly, so the bound controls must be
                     // refreshed to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {

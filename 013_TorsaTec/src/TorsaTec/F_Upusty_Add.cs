@@ -264,7 +264,7 @@ namespace TorsaTec
                 
                 // An empty UID means a new record: a row is added with a fresh UID, the buyer
                 // passed in (only if positive), no group and no stock file, and current audit
-                // values. ResetCurrentItem pushes these direct row changes back to the bound
+                // values. ResetBindings pushes these direct row changes back to the bound
                 // controls.
                 if (this._UID == System.Guid.Empty)
                 {
@@ -277,7 +277,7 @@ namespace TorsaTec
                     this.drv["Asortyment"] = DBNull.Value;
                     this.drv["Uzytkownik"] = CommonInfo.LoginName;
                     this.drv["Aktualizacja"] = DateTime.Now;
-                    this.bs.ResetCurrentItem();
+                    this.bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {

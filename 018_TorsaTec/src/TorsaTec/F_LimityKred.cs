@@ -208,11 +208,10 @@ namespace TorsaTec
         if ((dgMain.SortedColumn == null) || (dgMain.SortedColumn == dgcIDOdbiorcy) ||
                     (dgMain.SortedColumn == dgcAkronim) || (dgMain.SortedColumn == dgcNazwa_Firmy))
         {
-          // The column name here differs from dgcIDOdbiorcy only in letter case. The grid looks
-          // names up without regard to case.
-          if (grupaCN != Convert.ToInt32(dgMain["dgcIDODbiorcy", i].Value))
+          // The column is named as declared: Mono's grid looks names up with their letter case.
+          if (grupaCN != Convert.ToInt32(dgMain["dgcIDOdbiorcy", i].Value))
           {
-            grupaCN = Convert.ToInt32(dgMain["dgcIDODbiorcy", i].Value);
+            grupaCN = Convert.ToInt32(dgMain["dgcIDOdbiorcy", i].Value);
             if (underGroupDefColor == Color.White)
               underGroupDefColor = Color.WhiteSmoke;
             else

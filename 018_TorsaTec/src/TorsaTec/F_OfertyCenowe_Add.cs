@@ -229,7 +229,8 @@ namespace TorsaTec
 				// value edits the loaded row.
 				if (_ID == -1)
 				{
-					bs.AddNew();
+					// The new row is made current: Mono's AddNew leaves the position on the row saved before.
+					bs.Position = bs.IndexOf(bs.AddNew());
 					drv = bs.Current as DataRowView;
 					if (_IDDostawcy != -1) drv["IDOdbiorcy"] = _IDDostawcy;
 					//Ustawienia domyślne

@@ -149,7 +149,8 @@ namespace lanroVio
             for (int i = 0; i < (FieldsNames ?? Fields4Filter ?? new string[0]).Length; i++)
                 Add(FieldExpr(i), AlternativeFieldNames != null && i < AlternativeFieldNames.Length ? AlternativeFieldNames[i] : null);
             if (AddKeyFieldToFields && !string.IsNullOrEmpty(KeyField)) Add(KeyField, null);
-            foreach (var f in AddOnFields ?? new string[0]) Add(f, null);
+            for (int i = 0; i < (AddOnFields ?? new string[0]).Length; i++)
+                Add(AddOnFieldsNames != null && i < AddOnFieldsNames.Length ? AddOnFieldsNames[i] : AddOnFields[i], null);
             foreach (var f in KeyFieldColDescr ?? new string[0]) if (!names.Contains(f)) Add(f, null);
             return string.Join(", ", cols);
         }
@@ -238,17 +239,29 @@ namespace lanroVio
             {
                 int i = FieldIndex(c.DataPropertyName);
                 if (i >= 0) c.HeaderText = Fields4Filter[i];
-                int a = AddOnFields == null ? -1 : Array.FindIndex(AddOnFields, f => string.Equals(f, c.DataPropertyName, StringComparison.OrdinalIgnoreCase));
-                if (a >= 0 && AddOnFieldsNames != null && a < AddOnFieldsNames.Length) c.HeaderText = AddOnFieldsNames[a];
-                if (string.Equals(c.DataPropertyName, KeyField, StringComparison.OrdinalIgnoreCase) && i < 0 && a < 0) c.Visible = KeyFieldVisble;
+                int a = -1;
+                for (int k = 0; a < 0 && k < (AddOnFields ?? new string[0]).Length; k++)
+                    if (string.Equals(ColumnName(AddOnFieldsNames != null && k < AddOnFieldsNames.Length ? AddOnFieldsNames[k] : AddOnFields[k]), c.DataPropertyName, StringComparison.OrdinalIgnoreCase)) a = k;
+                if (a >= 0) c.HeaderText = AddOnFields[a];
+                if (string.Equals(c.DataPropertyName, ColumnName(KeyField), StringComparison.OrdinalIgnoreCase) && i < 0 && a < 0) c.Visible = KeyFieldVisble;
             }
+        }
+
+        /// <summary>The result column of a select-list item: its alias, or the name after a table alias ("RP.ID" gives "ID").</summary>
+        private static string ColumnName(string expr)
+        {
+            if (string.IsNullOrEmpty(expr)) return expr;
+            int p = expr.LastIndexOf(" AS ", StringComparison.OrdinalIgnoreCase);
+            string name = p >= 0 ? expr.Substring(p + 4) : expr.Substring(expr.LastIndexOf('.') + 1);
+            return name.Trim().Trim('[', ']');
         }
 
         private void Choose()
         {
             var row = CurrentRow();
             if (row == null) return;
-            KeyValue = !string.IsNullOrEmpty(KeyField) && row.Row.Table.Columns.Contains(KeyField) && row[KeyField] != DBNull.Value ? row[KeyField] : null;
+            string key = ColumnName(KeyField);
+            KeyValue = !string.IsNullOrEmpty(key) && row.Row.Table.Columns.Contains(key) && row[key] != DBNull.Value ? row[key] : null;
             KeyDescr = string.Join(";", (KeyFieldColDescr ?? new string[0])
                 .Select(c => row.Row.Table.Columns.Contains(c) ? Convert.ToString(row[c]) : ""));
             DialogResult = DialogResult.OK;
