@@ -124,5 +124,34 @@ namespace Suite.Tests
             Assert.Contains(main.MdiChildren, f => f.GetType().FullName == "TorsaTec.F_JK_PlanKont" && f.GetType().Assembly.GetName().Name == "SYRORIX");
             Assert.Contains(main.MdiChildren, f => f.GetType().FullName == "TorsaTec.F_SEK_TypyDok" && f.GetType().Assembly.GetName().Name == "ObroNo");
         }
+
+        [Fact]
+        public void ReceivablesMenu_ListsTheOpenSalesDocumentsOfTheWarehousesUnit()
+        {
+            // warehouse 18 keeps its receivables in unit 1; a sales document of unit 1 for customer 7180, 40 of 100 paid
+            CommonInfo.CurrentIDContext = (short)18;
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 18, 'Magazyn główny' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=18)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag=18");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrVATsp WHERE IDPlatnika=7180");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVATsp (JK, IDPlatnika, NrDokumentu, DataWystawienia, TerminZaplaty, Kwota, KwotaVAT) VALUES (1, 7180, 'FS/7180', '20260105', '20260119', 100, 18.70)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, KwotaVAT) SELECT ID, 40, 7.48 FROM tblRejestrVATsp WHERE IDPlatnika=7180");
+            int tryb = EltePrg::ElteTec.ObrotParams.ProwadzNalZob;
+            EltePrg::ElteTec.ObrotParams.ProwadzNalZob = 1;
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            using var main = MainWindow();
+            try
+            {
+                Call(main, "mnuKartoteki_NalZob_Klient_Click", main, EventArgs.Empty);
+                var f = main.MdiChildren.Single(c => c.GetType().Name == "F_NaleznosciObrot");
+                f.GetType().GetProperty("IDKlienta").SetValue(f, 7180);
+                f.GetType().GetMethod("LoadData").Invoke(f, null);
+                var dt = Field<DataTable>(f, "dt");
+                Assert.Empty(boxes);
+                Assert.Equal("FS/7180", ((DataRow)Assert.Single(dt.Rows))["Dokument"]);
+                Assert.Equal(60m, Convert.ToDecimal(dt.Rows[0]["DoZaplNal"]));
+            }
+            finally { EltePrg::ElteTec.ObrotParams.ProwadzNalZob = tryb; }
+        }
     }
 }

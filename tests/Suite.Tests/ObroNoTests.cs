@@ -23,6 +23,7 @@ using F_Monity = ObroNo::TorsaTec.F_Monity;
 using F_Monity_AddAutoFK = ObroNo::TorsaTec.F_Monity_AddAutoFK;
 using F_RejestrVATkp = ObroNo::TorsaTec.F_RejestrVATkp;
 using F_RejestrVATkp_AddFull = ObroNo::TorsaTec.F_RejestrVATkp_AddFull;
+using F_NaleznosciFK = ObroNo::TorsaTec.F_NaleznosciFK;
 
 namespace Suite.Tests
 {
@@ -33,7 +34,7 @@ namespace Suite.Tests
 
     /// <summary>007 ObroNo (correspondence and registers) behind its licence check, on a database of its own made from db/*.sql.</summary>
     [Collection("ObroNo")]
-    public class ObroNoTests
+    public partial class ObroNoTests
     {
         public sealed class Baza : IDisposable
         {
@@ -1676,6 +1677,46 @@ namespace Suite.Tests
                 monity.Close();
                 monity.Dispose();
                 CommonInfo.CurrentStringContext2 = rok;
+            }
+        }
+
+        [Fact]
+        public void ReceivablesFromTheLedger_ShowWhatIsLeftOfTheCustomersInvoice_AndAnUnknownCustomerShowsNothing()
+        {
+            // Invoice FV/72 of customer 7201: 500 on the Wn side of account 201, 200 of it paid (Ma).
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Ulica, Miasto, Aktualny) VALUES (7201, 'Odbiorca Sp. z o.o.', 'ODB', 'Polna 8', 'Radom', 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{p}', 72, 1, '202601', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d}', '{p}', 1, 'FV/72', '20260105')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty) VALUES ('{d}', 1, '201', 1, 500, 7201, 'FV/72/2026', '20260105', '20260112')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty) VALUES ('{d}', 2, '201', 2, 200, 7201, 'FV/72/2026', '20260105', '20260112')");
+
+            var nal = new F_NaleznosciFK(); // as 018's sales documents open it for the payer shown
+            try
+            {
+                nal.IDKlienta = 7201;
+                var boxes = ZKomunikatami(() => { nal.Show(); for (int i = 0; i < 20; i++) Application.DoEvents(); }, DialogResult.No, b => b == nal);
+                Assert.Empty(boxes);
+                Assert.True(nal.Visible);
+                Assert.Equal("Odbiorca Sp. z o.o., Radom", Pole<Label>(nal, "lblIDODbiorcyInfo").Text);
+                var bs = Pole<BindingSource>(nal, "bs");
+                Assert.Equal(1, bs.Count);
+                var r = (DataRowView)bs.Current;
+                Assert.Equal(("N", "FV/72/2026", 300M), ((string)r["Typ"], (string)r["Faktura"], Convert.ToDecimal(r["Wn"])));
+                Assert.Equal(300M.ToString("N2"), Pole<Control>(nal, "tbSaldoWn").Text);
+
+                // A customer number nobody has: no name, no rows, balances back to zero.
+                nal.IDKlienta = 99999;
+                boxes = ZKomunikatami(() => Klik(nal, "btnRefresh_Click"));
+                Assert.Empty(boxes);
+                Assert.Equal(string.Empty, Pole<Label>(nal, "lblIDODbiorcyInfo").Text);
+                Assert.Equal(0, Pole<BindingSource>(nal, "bs").Count);
+                Assert.Equal(0M.ToString("N2"), Pole<Control>(nal, "tbSaldoWn").Text);
+            }
+            finally
+            {
+                nal.Close();
+                nal.Dispose();
             }
         }
     }

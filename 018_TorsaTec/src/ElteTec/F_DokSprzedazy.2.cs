@@ -51,7 +51,7 @@ namespace ElteTec
 
                             if (f == null)
                             {
-                                f = new ObroNoExe::TorsaTec.F_NaleznosciObrot();
+                                f = new ObroNoExe::TorsaTec.F_NaleznosciObrot { SetJK = Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={CommonInfo.CurrentIDContext}")) };
                                 f.MdiParent = this.MdiParent;
 
                                 if (this.bs.Current != null)

@@ -560,7 +560,7 @@ namespace ElteTec
                             Form frm = CommonInfo.FindFormOpen(nameF);
                             if (frm == null)
                             {
-                                frm = new ObroNoExe::TorsaTec.F_NaleznosciObrot();
+                                frm = new ObroNoExe::TorsaTec.F_NaleznosciObrot { SetJK = Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}")) };
                                 frm.MdiParent = this;
                                 frm.Show();
                             }
