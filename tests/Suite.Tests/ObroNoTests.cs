@@ -34,7 +34,7 @@ namespace Suite.Tests
 
     /// <summary>007 ObroNo (correspondence and registers) behind its licence check, on a database of its own made from db/*.sql.</summary>
     [Collection("ObroNo")]
-    public partial class ObroNoTests
+    public class ObroNoTests
     {
         public sealed class Baza : IDisposable
         {
