@@ -261,7 +261,7 @@ namespace Microsoft.Data.SqlClient
                 {
                     while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++;
                     // T-SQL ends a number at a word other than an exponent or hex (Anulowane=0ORDER BY): a space goes between.
-                    var num = Regex.Match(s.Substring(st, i - st), @"^(\d+\.?\d*|\.\d+)([A-Za-z_]\w*)$");
+                    var num = char.IsLetter(s[i - 1]) ? Regex.Match(s.Substring(st, i - st), @"^(\d+\.?\d*|\.\d+)([A-Za-z_]\w*)$") : Match.Empty;
                     if (num.Success && !Regex.IsMatch(num.Groups[2].Value, @"^([eE]\d*|[xX][0-9A-Fa-f]*)$"))
                     {
                         i = st + num.Groups[1].Length;

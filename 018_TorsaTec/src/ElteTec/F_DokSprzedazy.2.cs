@@ -32,10 +32,10 @@ namespace ElteTec
                         nazwaokna = "F_NaleznosciObrot";
                         // The turnover analysis needs the warehouse's JK unit; when it is missing
                         // only a message is shown.
-                        if ((CommonInfo
+                        object jk = CommonInfo
                                 .ReturnSingleValueFromSQL(
-                                    $"SELECT JK FROM tslMagazyn WHERE Nr_Mag={CommonInfo.CurrentIDContext}")
-                            == null))
+                                    $"SELECT JK FROM tslMagazyn WHERE Nr_Mag={CommonInfo.CurrentIDContext}");
+                        if (jk == null)
                         {
                             sellaVex.MsgBox.Show(
                                 $"Bieżący magazyn {CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności",
@@ -51,7 +51,7 @@ namespace ElteTec
 
                             if (f == null)
                             {
-                                f = new ObroNoExe::TorsaTec.F_NaleznosciObrot { SetJK = Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={CommonInfo.CurrentIDContext}")) };
+                                f = new ObroNoExe::TorsaTec.F_NaleznosciObrot { SetJK = Convert.ToInt16(jk) };
                                 f.MdiParent = this.MdiParent;
 
                                 if (this.bs.Current != null)

@@ -550,7 +550,8 @@ namespace ElteTec
                         nameF = "F_NaleznosciObrot";
                         // The receivables forms require the current warehouse to have a JK unit; a
                         // null result stops the form from opening.
-                        if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
+                        object jk = CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}");
+                        if (jk == null)
                         {
                             MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
@@ -560,7 +561,7 @@ namespace ElteTec
                             Form frm = CommonInfo.FindFormOpen(nameF);
                             if (frm == null)
                             {
-                                frm = new ObroNoExe::TorsaTec.F_NaleznosciObrot { SetJK = Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}")) };
+                                frm = new ObroNoExe::TorsaTec.F_NaleznosciObrot { SetJK = Convert.ToInt16(jk) };
                                 frm.MdiParent = this;
                                 frm.Show();
                             }

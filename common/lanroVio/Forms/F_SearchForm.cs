@@ -136,6 +136,8 @@ namespace lanroVio
 
         private string FieldExpr(int i) => FieldsNames != null && i < FieldsNames.Length ? FieldsNames[i] : Fields4Filter[i];
 
+        private string AddOnExpr(int i) => AddOnFieldsNames != null && i < AddOnFieldsNames.Length ? AddOnFieldsNames[i] : AddOnFields[i];
+
         /// <summary>The select list that replaces &lt;DisplayFields&gt;.</summary>
         public string BuildDisplayFields()
         {
@@ -149,8 +151,7 @@ namespace lanroVio
             for (int i = 0; i < (FieldsNames ?? Fields4Filter ?? new string[0]).Length; i++)
                 Add(FieldExpr(i), AlternativeFieldNames != null && i < AlternativeFieldNames.Length ? AlternativeFieldNames[i] : null);
             if (AddKeyFieldToFields && !string.IsNullOrEmpty(KeyField)) Add(KeyField, null);
-            for (int i = 0; i < (AddOnFields ?? new string[0]).Length; i++)
-                Add(AddOnFieldsNames != null && i < AddOnFieldsNames.Length ? AddOnFieldsNames[i] : AddOnFields[i], null);
+            for (int i = 0; i < (AddOnFields ?? new string[0]).Length; i++) Add(AddOnExpr(i), null);
             foreach (var f in KeyFieldColDescr ?? new string[0]) if (!names.Contains(f)) Add(f, null);
             return string.Join(", ", cols);
         }
@@ -241,7 +242,7 @@ namespace lanroVio
                 if (i >= 0) c.HeaderText = Fields4Filter[i];
                 int a = -1;
                 for (int k = 0; a < 0 && k < (AddOnFields ?? new string[0]).Length; k++)
-                    if (string.Equals(ColumnName(AddOnFieldsNames != null && k < AddOnFieldsNames.Length ? AddOnFieldsNames[k] : AddOnFields[k]), c.DataPropertyName, StringComparison.OrdinalIgnoreCase)) a = k;
+                    if (string.Equals(ColumnName(AddOnExpr(k)), c.DataPropertyName, StringComparison.OrdinalIgnoreCase)) a = k;
                 if (a >= 0) c.HeaderText = AddOnFields[a];
                 if (string.Equals(c.DataPropertyName, ColumnName(KeyField), StringComparison.OrdinalIgnoreCase) && i < 0 && a < 0) c.Visible = KeyFieldVisble;
             }
