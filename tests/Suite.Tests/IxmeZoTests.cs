@@ -173,21 +173,28 @@ namespace Suite.Tests
             };
             timer.Start();
             f.ShowDialog();
-            BezKomunikatow();
+            BezKomunikatow(oczekiwany: boxes.Count == 0);
             return boxes;
         }
 
         /// <summary>
-        /// Waits (at most 6 s) until the "Dodano" notices have closed themselves. Each runs on a thread of its own, and under
-        /// Mono the windows of both threads share one X connection: a window of this thread that scrolls a text while the
-        /// notice's loop reads the events can wait for ever for its expose event (seen: the purchase's line editor, filling
-        /// its VAT combo box in Load, hung in XIfEvent while a notice of the test before was still up; without this wait the
-        /// test host also crashed in 1 of 4 runs of the class).
+        /// Waits (for an expected one first until it shows, at most 3 s; then at most 6 s) until the "Dodano" notices have
+        /// closed themselves. Each runs on a thread of its own, and under Mono the windows of both threads share one X
+        /// connection: a window of this thread that scrolls a text while the notice's loop reads the events can wait for ever
+        /// for its expose event (seen: the purchase's line editor, filling its VAT combo box in Load, hung in XIfEvent while a
+        /// notice of the test before was still up; without this wait the test host also crashed in 1 of 4 runs of the class).
         /// </summary>
-        static void BezKomunikatow()
+        static void BezKomunikatow(bool oczekiwany = false)
         {
+            // A notice whose thread has just been started is not yet among the open forms while it creates its window, which
+            // it does on the shared X connection too (seen: the test host crashed while the next test's window was made).
+            bool byl = false;
+            for (var end = DateTime.Now.AddSeconds(3); oczekiwany && DateTime.Now < end && !(byl = Otwarte().OfType<F_SplashInfoMsg>().Any()); )
+                Thread.Sleep(50);
             for (var end = DateTime.Now.AddSeconds(6); DateTime.Now < end && Otwarte().OfType<F_SplashInfoMsg>().Any(); )
                 Thread.Sleep(100);
+            // Its thread then destroys the window.
+            if (byl) Thread.Sleep(500);
         }
 
         static decimal NaStanie() => Liczba($"SELECT SUM(DS.Stan) FROM tblDokMagSzcz DS JOIN tblDokMag DM ON DM.ID=DS.ID_DokMag WHERE DM.Nr_Mag={Mag} AND DS.Indeks='{Narzedzie}' AND DS.ID_Dostawy IS NULL");
