@@ -460,7 +460,8 @@ CREATE TABLE fktKompensata (
     DataKompensaty datetime NULL,
     Arch bit NOT NULL DEFAULT 0,
     WskWaluty bit NOT NULL DEFAULT 0,
-    UID_fktDowodyKs uniqueidentifier NULL
+    UID_fktDowodyKs uniqueidentifier NULL,
+    Uzytkownik nvarchar(50) NULL
 )
 GO
 IF OBJECT_ID('fktKompensataSzcz') IS NULL
@@ -470,7 +471,8 @@ CREATE TABLE fktKompensataSzcz (
     Typ char(1) NOT NULL,
     UID_fktDowodyKsSzcz uniqueidentifier NULL,
     Kwota money NULL,
-    Zostaje money NULL
+    Zostaje bit NOT NULL DEFAULT 0,
+    Lp smallint NULL
 )
 GO
 

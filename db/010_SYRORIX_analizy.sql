@@ -218,7 +218,8 @@ GO
 -- every entry of the customer as a line of its own (Lp 1, keyed by UID_R), p_pozycje 3 only those of invoices not yet
 -- settled. With p_liczods 1 each invoice still owed (its debits above its credits) gets a line (Lp 2) of the interest on
 -- that balance from its date to today, at the rates of table p_tabods (p_tabodsu, the statutory one, when p_zawszeu is 1 or
--- no table is given). The mode (p_co) is taken as given.
+-- no table is given). Typ is Z (a payable) on an account of suppliers' settlements or advances received (Rozrachunki 3, 4),
+-- else N (a receivable), as the compensations read it. The mode (p_co) is taken as given.
 CREATE OR REPLACE FUNCTION fkn_NalZob_Kontr(p_idkontr integer, p_jk integer, p_rokobr varchar, p_zatw integer, p_pozycje integer,
     p_tabods varchar = '', p_tabodsu varchar = '', p_zawszeu integer = 0, p_liczods integer = 0, p_co integer = 0, p_uidk varchar = NULL)
     RETURNS TABLE (UID_R uuid, UID_fktDowodyKsSzcz uuid, UID_ROR uuid, UID_fktRejestr uuid, IDSekr integer, Lp smallint, WSK varchar,
@@ -232,7 +233,7 @@ CREATE OR REPLACE FUNCTION fkn_NalZob_Kontr(p_idkontr integer, p_jk integer, p_r
         NULL::timestamp, CASE WHEN ds.strona = 1 THEN ds.kwota ELSE 0 END, CASE WHEN ds.strona = 0 THEN ds.kwota ELSE 0 END,
         0::numeric, 0::numeric, ''::varchar, ds.konto::varchar,
         CASE WHEN ds.strona = 1 THEN ds.kwotaw END, CASE WHEN ds.strona = 0 THEN ds.kwotaw END,
-        NULL::numeric, NULL::varchar, NULL::timestamp, NULL::varchar, NULL::varchar, NULL::timestamp, d.typ::varchar,
+        NULL::numeric, NULL::varchar, NULL::timestamp, NULL::varchar, NULL::varchar, NULL::timestamp, CASE WHEN k.rozrachunki IN (3, 4) THEN 'Z' ELSE 'N' END::varchar,
         d.nrdow::varchar, p.nrpaczki, d.datadow, d.dataks, CASE WHEN p.datazatw IS NULL THEN '' ELSE 'V' END::varchar,
         k.nazwa::varchar, ds.tresc::varchar, ds.kwota
     FROM fktdowodyksszcz ds

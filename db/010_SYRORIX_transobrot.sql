@@ -28,9 +28,10 @@ CREATE TABLE fktTransObrot_wykS (
     Zatw bit NOT NULL DEFAULT 0
 )
 GO
--- A new run of unit p_jk (the warehouses of the unit or of none): the approved sales invoices (p_co 0 all, 3 invoices; 4,
--- the warehouse documents, takes none here) of warehouse p_nrmag, type p_typf (all where NULL), dated up to p_datado by the
--- delivery date (p_fakt 0; invoices) or the issue date (1), corrections by p_kor the same way, not transferred before.
+-- A new run of unit p_jk (the warehouses of the unit or of none): the approved sales invoices (p_co 0 all, 3 invoices) of
+-- warehouse p_nrmag, type p_typf (all where NULL), dated up to p_datado by the delivery date (p_fakt 0; invoices) or the
+-- issue date (1), corrections by p_kor the same way; and (p_co 0 all, 4 documents) the approved warehouse documents
+-- (tblDokMag, Lp 2) of warehouse p_nrmag and code p_kod (all where NULL) issued up to p_datado; none transferred before.
 -- Returns the number of documents (il) and the run's ID.
 CREATE OR REPLACE FUNCTION fk_TransObrot_nowa(p_jk integer, p_datado timestamp, p_co integer, p_nrmag integer, p_typf varchar,
     p_kod integer, p_x varchar, p_fakt integer, p_kor integer) RETURNS TABLE (il integer, ID integer) LANGUAGE plpgsql AS $$
@@ -48,6 +49,13 @@ BEGIN
         AND CASE WHEN (d.id_doksprzkor IS NULL AND p_fakt = 0) OR (d.id_doksprzkor IS NOT NULL AND p_kor = 0)
                  THEN COALESCE(d.datadostawy, d.datawystawienia) ELSE d.datawystawienia END < p_datado + interval '1 day'
         AND NOT EXISTS (SELECT 1 FROM fkttransobrot_wyks s WHERE s.lp = 1 AND s.idf = d.id AND s.zatw);
+    INSERT INTO fkttransobrot_wyks (id_wyk, lp, idf, nrmag, faktura, data)
+    SELECT v_id, 2, d.id, d.nr_mag, d.nrdokum, d.datawystawienia
+    FROM tbldokmag d LEFT JOIN tslmagazyn m ON m.nr_mag = d.nr_mag
+    WHERE COALESCE(p_co, 0) IN (0, 4) AND d.zatw AND COALESCE(m.jk, p_jk) = p_jk
+        AND (p_nrmag IS NULL OR d.nr_mag = p_nrmag) AND (p_kod IS NULL OR d.koddok = p_kod)
+        AND d.datawystawienia < p_datado + interval '1 day'
+        AND NOT EXISTS (SELECT 1 FROM fkttransobrot_wyks s WHERE s.lp = 2 AND s.idf = d.id AND s.zatw);
     RETURN QUERY SELECT (SELECT COUNT(*) FROM fkttransobrot_wyks s WHERE s.id_wyk = v_id)::integer, v_id;
 END $$;
 GO
@@ -71,7 +79,7 @@ BEGIN
 END $$;
 GO
 -- The documents of run p_id, by warehouse, in date order, each to a voucher of type p_typd: Lp 1 an invoice (IDf its
--- tblDokSprz ID), ID the run's row, il the number of the warehouse's documents.
+-- tblDokSprz ID), Lp 2 a warehouse document (IDf its tblDokMag ID), ID the run's row, il the number of the warehouse's documents.
 CREATE OR REPLACE FUNCTION fk_TransObrot_pozycje(p_id integer, p_typd varchar) RETURNS TABLE (ID integer, Lp integer,
     IDf integer, NrMag smallint, TypDow varchar, Faktura varchar, il integer) LANGUAGE sql STABLE AS $$
     SELECT s.id, s.lp, s.idf, s.nrmag, p_typd::varchar, s.faktura::varchar, (COUNT(*) OVER (PARTITION BY s.nrmag))::integer

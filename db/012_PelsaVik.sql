@@ -4,7 +4,9 @@
 CREATE TABLE tslJednostkaMiary (
     JM nvarchar(10) NOT NULL PRIMARY KEY,
     Nazwa nvarchar(50) NULL,
-    Precyzja smallint NOT NULL DEFAULT 0
+    Precyzja smallint NOT NULL DEFAULT 0,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
 )
 GO
 

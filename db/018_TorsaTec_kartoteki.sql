@@ -144,7 +144,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslObceInd
     ALTER TABLE tslObceIndeksy ADD PrzenIloscNetto bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslObceIndeksy') AND name = 'eanopak')
-    ALTER TABLE tslObceIndeksy ADD EANOpak nvarchar(20) NULL
+    ALTER TABLE tslObceIndeksy ADD EANOpak bit NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslObceIndeksy') AND name = 'aktualizacja')
     ALTER TABLE tslObceIndeksy ADD Aktualizacja datetime NULL
@@ -155,11 +155,14 @@ GO
 
 -- Items made of others (ElteTec.F_IndeksySkladowe, F_IndeksySkladowe_Add, F_IndeksySkladowe_Add_Szcz): an item and its components
 -- with their quantity, share of the price (per cent), warehouse and whether the quantity may be changed on a document.
+-- The item's row also holds the print kind and yield that the add form sets on a new one (as a recipe's).
 IF OBJECT_ID('tslSkladoweIndeksu') IS NULL
 CREATE TABLE tslSkladoweIndeksu (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WK smallint NOT NULL,
     Indeks nvarchar(30) NOT NULL,
+    RodzajWydruku smallint NULL,
+    Wydajnosc decimal(18,2) NULL,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(20) NULL
 );

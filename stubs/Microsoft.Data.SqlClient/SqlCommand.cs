@@ -307,7 +307,7 @@ namespace Microsoft.Data.SqlClient
         {
             var cmd = Build(ToRun() ?? "SELECT NULL LIMIT 0");
             if (cmd.Connection != _connection.Inner) behavior |= CommandBehavior.CloseConnection;
-            var r = cmd.ExecuteReader(behavior);
+            var r = Reader(cmd, behavior);
             // A procedure whose result set takes its columns from the data (010's fk_SprDef_*) gives back a holdable cursor: its rows.
             if (cmd.Connection == _connection.Inner && r.FieldCount == 1 && r.GetDataTypeName(0) == "refcursor" && r.Read())
             {
@@ -320,6 +320,23 @@ namespace Microsoft.Data.SqlClient
             return new SqlDataReader(r, cmd, CommandText);
         });
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
+
+        /// <summary>SQL Server reads an empty string as 0 where the column it stands in is a number (a UNION branch's
+        /// '' AS CenaBylo against a money column); PostgreSQL refuses that literal (22P02, at its place in the text): the
+        /// statement runs once more with 0 there. Not when the refusal ended a transaction (the first error then stands).</summary>
+        private static NpgsqlDataReader Reader(NpgsqlCommand cmd, CommandBehavior behavior)
+        {
+            try { return cmd.ExecuteReader(behavior); }
+            catch (PostgresException ex) when (ex.SqlState == "22P02" && cmd.Parameters.Count == 0 && ex.Position > 0
+                && Regex.IsMatch(ex.MessageText, @"^invalid input syntax for type (numeric|integer|smallint|bigint|double precision|real): """"$")
+                && string.CompareOrdinal(cmd.CommandText, ex.Position - 1, "''", 0, 2) == 0
+                && (ex.Position + 1 >= cmd.CommandText.Length || cmd.CommandText[ex.Position + 1] != '\''))
+            {
+                cmd.CommandText = cmd.CommandText.Substring(0, ex.Position - 1) + "0" + cmd.CommandText.Substring(ex.Position + 1);
+                try { return Reader(cmd, behavior); }
+                catch (PostgresException again) when (again.SqlState == "25P02") { throw ex; }
+            }
+        }
 
         private bool HasOutput()
         {
@@ -643,9 +660,13 @@ namespace Microsoft.Data.SqlClient
                     if (schema.Columns.Contains("IsUnique")) r["IsUnique"] = false;
                     r["AllowDBNull"] = true;
                 }
+            // A procedure's result (EXEC) comes from its own tables on SQL Server, so an adapter's table may be written to;
+            // the function standing in for it gives PostgreSQL's read-only columns.
+            bool exec = _text != null && Regex.IsMatch(_text, @"^\s*EXEC(UTE)?\s", RegexOptions.IgnoreCase);
             if (schema != null)
                 foreach (DataRow r in schema.Rows)
                 {
+                    if (exec && schema.Columns.Contains("IsReadOnly")) r["IsReadOnly"] = false;
                     int i = System.Convert.ToInt32(r["ColumnOrdinal"]);
                     r["ColumnName"] = GetName(i);
                     if (_tinyint != null && _tinyint[i]) r["DataType"] = typeof(byte);

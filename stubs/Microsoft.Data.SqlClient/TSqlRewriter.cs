@@ -653,9 +653,9 @@ namespace Microsoft.Data.SqlClient
         /// <summary>EXEC name args as SELECT * FROM name(args), @name = value arguments as name => value; OUTPUT ones are left out.</summary>
         private static void Exec(List<T> t)
         {
-            // A batch may begin with a procedure's name and its arguments alone (T-SQL runs it as EXEC name args).
+            // A batch may begin with a procedure's name (bare or [bracketed]) and its arguments alone (T-SQL runs it as EXEC name args).
             int p0 = Next(t, -1), a0 = p0 < 0 ? -1 : Next(t, p0);
-            if (p0 >= 0 && t[p0].Kind == K.Word && !Heads.Contains(t[p0].Text) && !StatementStarts.Contains(t[p0].Text) && a0 >= 0
+            if (p0 >= 0 && (t[p0].Kind == K.Word || t[p0].Kind == K.Quoted) && !Heads.Contains(t[p0].Text) && !StatementStarts.Contains(t[p0].Text) && a0 >= 0
                 && (t[a0].Kind == K.Num || t[a0].Kind == K.Str || t[a0].Kind == K.Var))
                 t.InsertRange(p0, new[] { new T(K.Word, "EXEC"), new T(K.Space, " ") });
             for (int i = 0; i < t.Count; i++)

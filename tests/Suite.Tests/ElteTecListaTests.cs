@@ -312,5 +312,251 @@ namespace Suite.Tests
             Assert.Equal(-40m, Kwota(faktura, "P_13_1"));
             Assert.Equal(-9.2m, Kwota(faktura, "P_14_1"));
         }
+    
+
+        /// <summary>Warehouse 1's document codes as the tests below use them (PZ receipt, WZ and RW issues, MM issue to warehouse 2 and
+        /// the MM receipt there), a second warehouse, and no documents of either.</summary>
+        static void Magazyny()
+        {
+            Sql("DELETE FROM tblDokMagSzcz");
+            Sql("DELETE FROM tblDokMag");
+            Sql("UPDATE tslKartMag SET TypKartoteki=1 WHERE WK=1");
+            Sql("UPDATE tslMagazyn SET MetodaRozchodu=1 WHERE Nr_Mag IN (1, 2)"); // FIFO: the line editor checks the stock // a stock register: receipts list only those
+            Sql("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, JK) SELECT 2, 'Filia', 1 WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=2)");
+            foreach (var (mag, kod, symbol, rodzaj, fn) in new (int, int, string, int, int)[] { (1, 101, "PZ", 1, 1), (1, 201, "WZ", 2, 2), (1, 213, "RW", 2, 13), (1, 250, "MM-", 2, 3), (2, 150, "MM+", 1, 3) })
+                Sql($"INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT {mag}, {kod}, '{symbol}', 'Dokument {symbol}', {rodzaj}, {fn} WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag={mag} AND KodDok={kod})");
+        }
+
+        static decimal Stan(int mag) => Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL(
+            $"SELECT COALESCE(SUM(DS.Stan), 0) FROM tblDokMagSzcz DS INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag WHERE DM.Nr_Mag={mag} AND DS.Indeks='SRUBA' AND DS.ID_Dostawy IS NULL"));
+
+        /// <summary>As the user does: Magazyn → Dokumenty, the code chosen, its list opened, "Dodaj nowy"; the customer typed in and the
+        /// header saved; the line editor that comes up gets ilosc of SRUBA at cena and Save, then Exit. Gives the new document's ID
+        /// (or -1) and the messages shown.</summary>
+        static (int id, List<string> boxes) NowyDokument(int mag, short kodDok, decimal ilosc, decimal cena, Action<EltePrg::ElteTec.F_DokMagLista> naLiscie = null, Action<DataRowView> naglowek = null, bool tak = false)
+        {
+            CommonInfo.CurrentIDContext = (short)mag;
+            var boxes = new List<string>();
+            var przed = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            var answered = new HashSet<Form>();
+            var doKiedy = DateTime.MaxValue;
+            Form pozycja = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (pozycja != null && pozycja.Visible && DateTime.Now > doKiedy)
+                {
+                    boxes.Add("Edytor pozycji pozostał otwarty");
+                    pozycja.DialogResult = DialogResult.Cancel;
+                }
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => !przed.Contains(b) && b.Visible && !b.IsMdiChild && b != main && answered.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokMagSzcz_Add add)
+                    {
+                        pozycja = add;
+                        doKiedy = DateTime.Now.AddSeconds(30);
+                        add.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                if (ilosc <= 0) { add.DialogResult = DialogResult.Cancel; return; }
+                                ((ComboBox)add.Controls.Find("cbWK", true).Single()).SelectedValue = (short)1;
+                                var indeks = add.Controls.Find("tbIndeks", true).Single();
+                                indeks.Text = "SRUBA";
+                                indeks.Focus();
+                                var tbIlosc = add.Controls.Find("tbIlosc", true).Single();
+                                tbIlosc.Focus();
+                                tbIlosc.Text = ilosc.ToString();
+                                add.Controls.Find("tbCena", true).Single().Focus();
+                                add.Controls.Find("tbCena", true).Single().Text = cena.ToString();
+                                ((ComboBox)add.Controls.Find("cbVAT", true).Single()).SelectedValue = "23";
+                                ((Button)add.Controls.Find("btnSave", true).Single()).PerformClick();
+                                var ep = (ErrorProvider)add.GetType().GetField("errorProv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(add);
+                                foreach (var c in new[] { "cbWK", "tbIndeks", "tbIlosc", "tbCena", "cbVAT", "cbIndeksKlienta", "tbCenaEwid", "tbLP", "tbNrPartii", "tbNrZlecenia", "tbUpust" }) { var t = ep.GetError(add.Controls.Find(c, true).Single()); if (t != "") boxes.Add(c + ": " + t); }
+                                if (boxes.Count > 0) boxes.Add("stan=" + add.Controls.Find("tbBiezacyStan", true).Single().Text);
+                                ((Button)add.Controls.Find("btnExit", true).Single()).PerformClick();
+                                if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                            }
+                            catch (Exception ex)
+                            {
+                                boxes.Add("Edytor pozycji: " + ex.Message);
+                                add.DialogResult = DialogResult.Cancel;
+                            }
+                        }));
+                        continue;
+                    }
+                    if (box.GetType().Name == "F_ProgressForm") { answered.Remove(box); continue; }
+                    if (box is EltePrg::ElteTec.F_DokMagSzcz_Add_ListaMM mm) { boxes.Add("MM: " + mm.CurrIDDokMM); mm.DialogResult = DialogResult.OK; continue; }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    if (box.Modal) box.DialogResult = tak && (boxes.Last() ?? "").Contains("?") ? DialogResult.Yes : DialogResult.Cancel;
+                    else box.Hide(); // the item picker: modeless, waited for while visible
+                }
+            };
+            timer.Start();
+            try
+            {
+                main.Show();
+                Call(main, "mnuDokumenty_Magazyn_Dokumenty_Click", main, EventArgs.Empty);
+                var dokMag = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokMag>().Single();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                // the receipts' or the issues' codes, as the code's kind is
+                bool przychod = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT Rodzaj FROM tslKodyDok WHERE Nr_Mag={mag} AND KodDok={kodDok}")) == 1;
+                Field<RadioButton>(dokMag, przychod ? "rbPrzychodowe" : "rbRozchodowe").Checked = true;
+                var kody = Field<BindingSource>(dokMag, "bs");
+                kody.Position = kody.Find("KodDok", kodDok);
+                Assert.Equal(kodDok, (short)((DataRowView)kody.Current)["KodDok"]);
+                Call(dokMag, "ShowDocs");
+                var lista = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokMagLista>().Single();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                if (naLiscie != null) naLiscie(lista);
+                else Call(lista, "btnAdd_Click", lista, EventArgs.Empty);
+                var f = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokMagSzcz>().SingleOrDefault();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                if (f == null) return (-1, boxes); // the list's own action, no document opened
+                var drv = Field<DataRowView>(f, "drv");
+                f.Controls.Find("tbIDOdbiorcy", true).Single().Text = "960";
+                drv["IDOdbiorcy"] = 960;
+                naglowek?.Invoke(drv);
+                f.Controls.Find("btnSaveHdrData", true).Single().Tag = 1;
+                Call(f, "SaveHdrData");
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                return (drv["ID"] is int id ? id : -1, boxes);
+            }
+            finally
+            {
+                timer.Stop();
+                foreach (var c in main.MdiChildren) c.Dispose();
+                main.Dispose();
+                CommonInfo.CurrentIDContext = (short)1; // the fixture's warehouse, as the other tests use it
+            }
+        }
+
+        [Fact]
+        public void WarehouseDocuments_PZWZAndRWFromTheListMoveTheStockAndAnIssueAboveItIsRefused()
+        {
+            Magazyny();
+            var (pz, boxes) = NowyDokument(1, 101, 10m, 2.5m);
+            Assert.True(pz > 0 && boxes.Count == 0, string.Join("\n", boxes));
+            Assert.StartsWith("PZ", (string)CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokMag WHERE ID={pz}"));
+            Assert.Equal(10m, Stan(1));
+
+            var (wz, boxesWz) = NowyDokument(1, 201, 4m, 6m);
+            Assert.True(boxesWz.Count == 0, string.Join("\n", boxesWz));
+            var linia = CommonInfo.OpenSQLDataTable($"SELECT Ilosc, CenaEwid, CenaDok FROM tblDokMagSzcz WHERE ID_DokMag={wz}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 4m, 2.5m, 6m }, new[] { Convert.ToDecimal(linia["Ilosc"]), Convert.ToDecimal(linia["CenaEwid"]), Convert.ToDecimal(linia["CenaDok"]) });
+            Assert.Equal(6m, Stan(1));
+
+            var (rw, boxesRw) = NowyDokument(1, 213, 1m, 0m);
+            Assert.True(boxesRw.Count == 0, string.Join("\n", boxesRw));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokMagSzcz WHERE ID_DokMag={rw}")));
+            Assert.Equal(5m, Stan(1));
+
+            // more than the 5 in stock: the line editor refuses it, nothing is issued
+            var (wz2, refused) = NowyDokument(1, 201, 50m, 6m);
+            Assert.Contains(refused, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokMagSzcz WHERE ID_DokMag={wz2}")));
+            Assert.Equal(5m, Stan(1));
+        }
+    
+        [Fact]
+        public void WarehouseDocuments_AnMMIssueIsTakenOverByTheOtherWarehouseAndItsHalvesAreSplitAndJoined()
+        {
+            Magazyny();
+            NowyDokument(1, 101, 10m, 2.5m);
+            var (mm, boxes) = NowyDokument(1, 250, 3m, 0m, naglowek: d => d["Nr_MagMM"] = (short)2);
+            Assert.True(mm > 0 && boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(7m, Stan(1));
+
+            // warehouse 2: a receipt from the MM waiting for it
+            var (przyjecie, boxesMM) = NowyDokument(2, 150, 0m, 0m, lista => Call(lista, "btnAddFromMM_Click", lista, EventArgs.Empty));
+            Assert.Contains("MM: " + mm, boxesMM);
+            Assert.True(przyjecie > 0, string.Join("\n", boxesMM));
+            Assert.Equal(3m, Stan(2));
+            Assert.Equal(mm, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID_DokMM FROM tblDokMag WHERE ID={przyjecie}")));
+            Assert.Equal(przyjecie, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID_DokMM FROM tblDokMag WHERE ID={mm}")));
+            Assert.Contains(boxesMM, b => b.Contains("powiązanie obu dokumentów MM"));
+
+            // the receipt's list: split from its MM (asked first), then joined to it again
+            string Polaczenia() => string.Join(",", CommonInfo.OpenSQLDataTable("SELECT ID_DokMM FROM tblDokMag WHERE KodDok IN (250, 150) ORDER BY KodDok").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            var (_, split) = NowyDokument(2, 150, 0m, 0m, lista => Call(lista, "cmsdgMain_RozlaczDokMM_Click", lista, EventArgs.Empty), tak: true);
+            Assert.Contains(split, b => b.Contains("rozłączyć"));
+            Assert.Equal(",", Polaczenia());
+            var (_, join) = NowyDokument(2, 150, 0m, 0m, lista => Call(lista, "cmsdgMain_PolaczDokMM_Click", lista, EventArgs.Empty));
+            Assert.Contains("MM: " + mm, join);
+            Assert.Equal($"{mm},{przyjecie}", Polaczenia());
+        }
+    
+        [Fact]
+        public void RecordPrice_AChangeMadeFromTheListIsDeletedFromIt()
+        {
+            Magazyny();
+            CommonInfo.CurrentIDContext = (short)1;
+            Sql("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok, IDOdbiorcy) SELECT 1, 16, 'ZC', 'Zmiana ceny', 1, 16, 960 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=16)");
+            using var lista = new EltePrg::ElteTec.F_ZmianaCenyEwid();
+            string failure = null;
+            var boxes = WithForm(lista, () =>
+            {
+                Field<ComboBox>(lista, "cbWK").SelectedValue = (short)1;
+                Field<TextBox>(lista, "tbIndeks").Text = "SRUBA";
+                Call(lista, "AddEdit", true);
+            }, box =>
+            {
+                if (box is not EltePrg::ElteTec.F_ZmianaCenyEwid_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(add, "tbNowaCena").Text = 4.5m.ToString();
+                        Call(add, "SaveData");
+                    }
+                    catch (Exception ex) { failure = ex.ToString(); }
+                    finally { if (add.Visible) add.DialogResult = DialogResult.Cancel; }
+                }));
+                return true;
+            });
+            Assert.True(failure == null && boxes.Count == 0, failure + string.Join("\n", boxes));
+            var bs = Field<BindingSource>(lista, "bs");
+            Assert.Equal(4.5m, Convert.ToDecimal(((DataRowView)bs.Current)["CenaEwid"]));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMag WHERE KodDok=16")));
+
+            boxes = WithForm(lista, () => Call(lista, "DeleteIt"), yes: DialogResult.Yes);
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("usunąć"), string.Join("\n", boxes));
+            Assert.Equal(0, Field<BindingSource>(lista, "bs").Count); // the list is loaded anew
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMag WHERE KodDok=16")));
+        }
+    
+        [Fact]
+        public void DeliveryCheck_ListsADeliveryWhoseStockDisagreesWithItsDocumentsAndMendsIt()
+        {
+            Magazyny();
+            var (pz, _) = NowyDokument(1, 101, 10m, 2.5m);
+            NowyDokument(1, 201, 4m, 6m);
+            int dostawa = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokMagSzcz WHERE ID_DokMag={pz}"));
+            Sql($"UPDATE tblDokMagSzcz SET Stan=9 WHERE ID={dostawa}"); // the delivery's stock spoilt: its documents give 6
+
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                var boxes = WithForm(main, () => Call(main, "mnuAdministracja_FunkcjeSpecjalne_KontrolaDostaw_Click", main, EventArgs.Empty), box => box.IsMdiChild);
+                var f = main.MdiChildren.Single(c => c.GetType().Name == "F_KontrolaZgodnosciDostaw");
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                var wiersz = Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal(dostawa, Convert.ToInt32(wiersz["ID"]));
+                Assert.Equal(new[] { 6m, 9m }, new[] { Convert.ToDecimal(wiersz["StanMag"]), Convert.ToDecimal(wiersz["Stan"]) });
+
+                Call(f, "btnPopraw_Click", f, EventArgs.Empty);
+                Assert.Equal(6m, Stan(1));
+                Assert.Equal(0, Field<DataTable>(f, "dt").Rows.Count);
+            }
+            finally
+            {
+                foreach (var c in main.MdiChildren) c.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }

@@ -15,6 +15,14 @@ namespace Suite.Tests
     [Collection("ElteTec")]
     public class ElteTecMainTests
     {
+        /// <summary>A settings file of the class's own, new for each test: what another class's windows remembered (F_DokMag's
+        /// choice of issues) doesn't carry over.</summary>
+        public ElteTecMainTests()
+        {
+            FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "eltetecmain.settings.xml");
+            File.Delete(FormSettingStore.SettingsFile);
+        }
+
         static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 

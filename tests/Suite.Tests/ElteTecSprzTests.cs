@@ -235,6 +235,129 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void FromWZ_TheSalesListsInvoiceFromWZTakesTheWZsLinesAndIsLinkedToIt()
+        {
+            // as the user goes: the sales list's "Stwórz z WZ", the customer's open WZ picked, the type FVA, the editor's save
+            Records(new DateTime(2025, 12, 31));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT 1, 202, 'WZ', 'Wydanie zewnętrzne', 2, 2 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=202)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblDokMag SET ID_DokSprz=0 WHERE IDOdbiorcy=961 AND ID_DokSprz IS NULL");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, IDOdbiorcy, RokObr) VALUES (1, 202, 'WZ/9/2025', '20251230', 961, 'R2025')");
+            int wz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaDok, Upust, VAT) VALUES ({wz}, 1, 1, 'SRUBA', 3, 100, 0, '23')");
+            string module = CommonInfo.ModuleName;
+            CommonInfo.ModuleName = "ELTETEC";
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokMag_ListaDoFaktury wzs)
+                    {
+                        // the customer's number typed in (leaving the box loads the list), the WZ chosen
+                        wzs.BeginInvoke(new Action(() =>
+                        {
+                            Field<TextBox>(wzs, "tbIDOdbiorcy").Text = "961";
+                            wzs.LoadData();
+                            var grid = Field<DataGridView>(wzs, "dgMain");
+                            grid.ClearSelection();
+                            grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]) == wz).Selected = true;
+                            Field<ToolStripButton>(wzs, "btnChoose").PerformClick();
+                        }));
+                        continue;
+                    }
+                    if (box is EltePrg::ElteTec.F_DokSprzedazy_WybierzTyp typ)
+                    {
+                        typ.BeginInvoke(new Action(() =>
+                        {
+                            var grid = Field<DataGridView>(typ, "dgMain");
+                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["Typ"] == "FVA").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            typ.GetType().GetMethod("Wybierz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(typ, null);
+                        }));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                main.Show();
+                main.GetType().GetMethod("mnuDokumenty_Sprzedaz_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                var lista = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokSprzedazy>().Single();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Field<ComboBox>(lista, "cbRokObrotowy").SelectedValue = CommonInfo.CurrentStringContext;
+                boxes.Clear();
+                Field<ToolStripMenuItem>(lista, "btnAdd_FromWZ").PerformClick();
+                var f = main.MdiChildren.OfType<EltePrg::ElteTec.F_DokSprzedazySzcz>().Single();
+                Application.DoEvents();
+                Assert.Equal("961", Field<TextBox>(f, "tbIDPlatnika").Text);
+                Field<ComboBox>(f, "cbSposobZaplaty").SelectedValue = "przelew";
+                Field<Button>(f, "btnSaveHdrData").PerformClick();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Assert.Equal(new[] { "Nastąpiło powiązanie faktury z WZ" }, boxes);
+                int id = Field<int>(f, "id");
+                var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena, VAT FROM tblDokSprzSzcz WHERE ID_DokSprz={id}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("SRUBA", line["Indeks"]);
+                Assert.Equal(3m, Convert.ToDecimal(line["Ilosc"]));
+                Assert.Equal(100m, Convert.ToDecimal(line["Cena"]));
+                Assert.Equal(id, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID_DokSprz FROM tblDokMag WHERE ID={wz}")));
+            }
+            finally
+            {
+                CommonInfo.ModuleName = module;
+                foreach (var child in main.MdiChildren) child.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void FromWZ_WZsInDifferentCurrenciesAreNotTakenTogether()
+        {
+            Records(new DateTime(2025, 12, 31));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT 1, 202, 'WZ', 'Wydanie zewnętrzne', 2, 2 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=202)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblDokMag SET ID_DokSprz=0 WHERE IDOdbiorcy=961 AND ID_DokSprz IS NULL");
+            foreach (var waluta in new[] { "NULL", "'EUR'" })
+            {
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, IDOdbiorcy, RokObr, IDWaluty) VALUES (1, 202, 'WZ/W/2025', '20251230', 961, 'R2025', {waluta})");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaDok, Upust, VAT) SELECT MAX(ID), 1, 1, 'SRUBA', 1, 100, 0, '23' FROM tblDokMag");
+            }
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && seen.Add(b)).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            // the sales list's "Stwórz z WZ" list of the customer's open WZ: both chosen
+            using var f = new EltePrg::ElteTec.F_DokMag_ListaDoFaktury();
+            try
+            {
+                f.Show();
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "961";
+                f.LoadData();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(f, "dgMain");
+                Assert.Equal(2, grid.Rows.Count);
+                foreach (DataGridViewRow r in grid.Rows) r.Selected = true;
+                Field<ToolStripButton>(f, "btnChoose").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Zaznaczone dokumenty mają różną walutę" }, boxes);
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void Grid_ALineDeletedFromTheInvoicesGridIsDeletedThroughItsAdapter()
         {
             // the invoice's grid writes its changes through its own adapter (sp_DokSprzSzcz_Del); the grid adds no rows itself

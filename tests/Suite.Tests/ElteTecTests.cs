@@ -12,6 +12,13 @@ using F_Zlecenia = EltePrg::ElteTec.F_Zlecenia;
 using F_DokSprzedazy_PozycjeKorektyOkr = EltePrg::ElteTec.F_DokSprzedazy_PozycjeKorektyOkr;
 using F_ZamowieniaHarmonogram = EltePrg::TorsaTec.F_ZamowieniaHarmonogram;
 using F_Zlecenia_Szcz = EltePrg::ElteTec.F_Zlecenia_Szcz;
+using F_ObceIndeksy = EltePrg::TorsaTec.F_ObceIndeksy;
+using F_ObceIndeksy_Add = EltePrg::TorsaTec.F_ObceIndeksy_Add;
+using F_IndeksySkladowe = EltePrg::ElteTec.F_IndeksySkladowe;
+using F_IndeksySkladowe_Add = EltePrg::ElteTec.F_IndeksySkladowe_Add;
+using F_IndeksySkladowe_Add_Szcz = EltePrg::ElteTec.F_IndeksySkladowe_Add_Szcz;
+using F_Cennik = EltePrg::TorsaTec.F_Cennik;
+using F_Cennik_ImportCSV = EltePrg::TorsaTec.F_Cennik_ImportCSV;
 
 namespace Suite.Tests
 {
@@ -291,6 +298,191 @@ namespace Suite.Tests
             }).Where(b => !b.StartsWith("Proszę czekać")).ToList(); // its progress window aside
             Assert.True(boxes.Count == 0, string.Join("\n", boxes));
             Assert.Contains(Field<DataTable>(f, "dt").Rows.Cast<DataRow>(), r => (string)r["NrDokum"] == nr && (string)r["Indeks"] == "SRUBA");
+        }
+
+        /// <summary>The main window (its start-up left out: the context is set as it leaves it) with the window its menu handler
+        /// opened; each modal window that comes up meanwhile goes to fill (null: not its window, a message box: its text kept and
+        /// answered, a question with No, or Yes while the windows are closed at the end; false: not ready yet).</summary>
+        static List<string> FromMenu<T>(string handler, Action<T> action, Func<Form, bool?> fill) where T : Form
+        {
+            string module = CommonInfo.ModuleName;
+            CommonInfo.ModuleName = "ELTETEC";
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            bool closing = false;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && !seen.Contains(b)).ToList())
+                {
+                    bool? taken = fill(box);
+                    if (taken == false) continue;
+                    seen.Add(box);
+                    if (taken == true) continue;
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    boxes.Add(text ?? box.Text);
+                    box.DialogResult = text != null && text.Contains("?") ? (closing ? DialogResult.Yes : DialogResult.No) : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                main.Show();
+                main.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                action(main.MdiChildren.OfType<T>().Single());
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                return boxes;
+            }
+            finally
+            {
+                closing = true;
+                CommonInfo.ModuleName = module;
+                foreach (var child in main.MdiChildren) child.Close();
+                main.Close();
+            }
+        }
+
+        /// <summary>The customer's number of our item as the foreign items' list adds it (its add dialog: the item, the customer's
+        /// number, name and unit, Zapisz); the dialog is closed if the save refused it.</summary>
+        static List<string> ForeignItem(string obcyIndeks) => FromMenu<F_ObceIndeksy>("mnuKartoteki_Indeksy_WgKlienta_Click", lista =>
+        {
+            Field<ToolStripTextBox>(lista, "tbIDOdbiorcy").Text = "960";
+            Field<ToolStripButton>(lista, "btnAdd").PerformClick();
+        }, box =>
+        {
+            if (box is not F_ObceIndeksy_Add add) return null;
+            if (Field<DataRowView>(add, "drv") == null) return false;
+            add.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                    Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                    Field<TextBox>(add, "tbIndeksKlienta").Text = obcyIndeks;
+                    Field<TextBox>(add, "tbNazwaObca").Text = "Śruba M8 ocynk";
+                    Field<ComboBox>(add, "cbJMObca").SelectedValue = "szt";
+                    Field<Button>(add, "btnSave").PerformClick();
+                }
+                finally { if (add.Visible) add.DialogResult = DialogResult.Cancel; }
+            }));
+            return true;
+        });
+
+        [Fact]
+        public void ForeignItem_TheCustomersNumberOfAnItemIsSavedAndListed()
+        {
+            MasterData(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslObceIndeksy");
+            var boxes = ForeignItem("HS-0008");
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT IDOdbiorcy, WK, NaszIndeks, ObcyIndeks, ObcyIndeksNazwa, ObcyIndeksJM, ObcyPrzelicznikJM, Aktualny, Uzytkownik FROM tslObceIndeksy").Rows.Cast<DataRow>().Single();
+            Assert.Equal(960, Convert.ToInt32(row["IDOdbiorcy"]));
+            Assert.Equal("SRUBA", row["NaszIndeks"]);
+            Assert.Equal("HS-0008", row["ObcyIndeks"]);
+            Assert.Equal("Śruba M8 ocynk", row["ObcyIndeksNazwa"]);
+            Assert.Equal("szt", row["ObcyIndeksJM"]);
+            Assert.Equal(1m, Convert.ToDecimal(row["ObcyPrzelicznikJM"]));
+            Assert.Equal(true, row["Aktualny"]);
+            Assert.Equal("admin", row["Uzytkownik"]);
+        }
+
+        [Fact]
+        public void ForeignItem_TheSameNumberTwiceForTheCustomerIsRefused()
+        {
+            MasterData(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslObceIndeksy");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslObceIndeksy (IDOdbiorcy, WK, NaszIndeks, ObcyIndeks, Aktualny) VALUES (960, 1, 'SRUBA', 'HS-0008', 1)");
+            var boxes = ForeignItem("HS-0008");
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslObceIndeksy")));
+        }
+
+        [Fact]
+        public void ComponentItems_AnItemIsSavedWithItsComponentAndAZeroQuantityIsRefused()
+        {
+            MasterData(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'ZESTAW', 'Zestaw montażowy', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='ZESTAW')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslSkladoweIndeksuSzcz");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslSkladoweIndeksu");
+            var quantities = new Queue<string>(new[] { "0", "4" });
+            // the list's "add": the item of the set and Zapisz, which opens its first component's dialog: 0 refused, then 4 x SRUBA, 100 %
+            var boxes = FromMenu<F_IndeksySkladowe>("mnuKartoteki_Indeksy_Skladowe_Click", lista =>
+            {
+                Field<ToolStripButton>(lista, "btnAdd").PerformClick();
+                var add = lista.MdiParent.MdiChildren.OfType<F_IndeksySkladowe_Add>().Single();
+                Application.DoEvents();
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<TextBox>(add, "tbIndeks").Text = "ZESTAW";
+                Field<Button>(add, "btnSaveHdrData").PerformClick();
+            }, box =>
+            {
+                if (box is not F_IndeksySkladowe_Add_Szcz szcz) return null;
+                if (Field<DataRowView>(szcz, "drv") == null) return false;
+                szcz.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<ComboBox>(szcz, "cbWK").SelectedValue = (short)1;
+                        Field<TextBox>(szcz, "tbIndeks").Text = "SRUBA";
+                        Field<TextBox>(szcz, "tbProcentWCenie").Text = "100";
+                        while (szcz.Visible && quantities.Count > 0)
+                        {
+                            Field<TextBox>(szcz, "tbIlosc").Text = quantities.Dequeue();
+                            Field<Button>(szcz, "btnSave").PerformClick();
+                        }
+                    }
+                    finally { if (szcz.Visible) szcz.DialogResult = DialogResult.Cancel; }
+                }));
+                return true;
+            });
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tslSkladoweIndeksu WHERE WK=1 AND Indeks='ZESTAW'"));
+            var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, ProcentUdzialu FROM tslSkladoweIndeksuSzcz WHERE ID={id}").Rows.Cast<DataRow>().Single();
+            Assert.Equal("SRUBA", line["Indeks"]);
+            Assert.Equal(4m, Convert.ToDecimal(line["Ilosc"]));
+            Assert.Equal(100m, Convert.ToDecimal(line["ProcentUdzialu"]));
+        }
+
+        [Fact]
+        public void PriceListCsv_TheCentralPricesOfTheFileAreImportedAndALineWithoutAWarehouseCardIsLeft()
+        {
+            MasterData(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblCennik");
+            string file = Path.Combine(Path.GetTempPath(), "cennik-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[] { "WK;Indeks;Cena;WazneOd", "1;SRUBA;123,00;01-03-2025", "X;SRUBA;5,00;01-03-2025" }, System.Text.Encoding.GetEncoding("Windows-1250"));
+            try
+            {
+                // the price list's "Import w formacie CSV": the file, its separator, date format and code page, Zapisz
+                var boxes = FromMenu<F_Cennik>("mnuKartoteki_Cennik_Cennik_Click", cennik => Field<ToolStripMenuItem>(cennik, "btnImport_CSV").PerformClick(), box =>
+                {
+                    if (box is not F_Cennik_ImportCSV import) return null;
+                    import.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            Field<TextBox>(import, "tbPlik").Text = file;
+                            Field<TextBox>(import, "tbSeparator").Text = ";";
+                            Field<ComboBox>(import, "cbFormatDaty").Text = "dd-MM-yyyy";
+                            Field<ComboBox>(import, "cbKodowanie").Text = "Windows-1250";
+                            Field<Button>(import, "btnSave").PerformClick();
+                        }
+                        finally { if (import.Visible) import.DialogResult = DialogResult.Cancel; }
+                    }));
+                    return true;
+                });
+                foreach (var log in Application.OpenForms.OfType<F_LogWindow>().ToList()) log.Close();
+                Assert.Equal(new[] { "Dodano/poprawiono 1" }, boxes);
+                var row = CommonInfo.OpenSQLDataTable("SELECT Typ, Indeks, CenaZbytuNetto, CenaZbytuBrutto, WazneOd, Uzytkownik FROM tblCennik").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Centralny", row["Typ"]);
+                Assert.Equal("SRUBA", row["Indeks"]);
+                Assert.Equal(123m, Convert.ToDecimal(row["CenaZbytuNetto"]));
+                Assert.Equal(151.29m, Convert.ToDecimal(row["CenaZbytuBrutto"]));
+                Assert.Equal(new DateTime(2025, 3, 1), row["WazneOd"]);
+            }
+            finally { File.Delete(file); }
         }
     }
 }

@@ -24,6 +24,9 @@ using F_Monity_AddAutoFK = ObroNo::TorsaTec.F_Monity_AddAutoFK;
 using F_RejestrVATkp = ObroNo::TorsaTec.F_RejestrVATkp;
 using F_RejestrVATkp_AddFull = ObroNo::TorsaTec.F_RejestrVATkp_AddFull;
 using F_NaleznosciFK = ObroNo::TorsaTec.F_NaleznosciFK;
+using F_JK_BankiWlasne_Rej = ObroNo::TorsaTec.F_JK_BankiWlasne_Rej;
+using F_JK_BankiWlasne_RejSzcz = ObroNo::TorsaTec.F_JK_BankiWlasne_RejSzcz;
+using F_JK_BankiWlasne_RejSzcz_Rozlicz = ObroNo::TorsaTec.F_JK_BankiWlasne_RejSzcz_Rozlicz;
 
 namespace Suite.Tests
 {
@@ -45,6 +48,8 @@ namespace Suite.Tests
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
                 psi.EnvironmentVariables["SUITE_DB"] = "obrono";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
+                // Settings of its own: the shared file of the test host is also written by other classes run at the same time.
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "obrono_" + Guid.NewGuid().ToString("N") + ".settings.xml");
                 CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=obrono;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
@@ -53,7 +58,11 @@ namespace Suite.Tests
                 CommonInfo.CurrentIDContext = (short)1;
             }
 
-            public void Dispose() => CommonInfo.Conn?.Close();
+            public void Dispose()
+            {
+                CommonInfo.Conn?.Close();
+                File.Delete(FormSettingStore.SettingsFile);
+            }
         }
 
         static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
@@ -1641,6 +1650,7 @@ namespace Suite.Tests
             {
                 monity.Show();
                 for (int i = 0; i < 20; i++) Application.DoEvents();
+                Pole<ComboBox>(monity, "cbTypMonitu").SelectedIndex = 0; // reminders (the window keeps the last type chosen)
                 generator.Start();
                 straznik.Start();
                 void Dodaj() => monity.GetType().GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monity, null);
@@ -1717,6 +1727,253 @@ namespace Suite.Tests
             {
                 nal.Close();
                 nal.Dispose();
+            }
+        }
+        [Fact]
+        public void InterestNoteForALatePayment_IsMadeWithItsDaysAndInterest_AndAnInvoicePaidOnTimeGivesNone()
+        {
+            // Customer 972: FV/73 of 1500 due 10 Jan 2026, paid on 30 Jan (20 days late). Customer 973: FV/74 of 500 due 20 Jan, paid on 15 Jan.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, Aktualny) VALUES (972, 'Spóźniony Sp. z o.o.', 'SPOZ', 'Radom', 1), (973, 'Terminowy', 'TERM', 'Radom', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('N', 'Nota'); INSERT INTO fksTabOdsStopy (Symbol, DataOd, Stopa) VALUES ('N', '20250101', 11.25)");
+            Guid p = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{p}', 73, 1, '202601', '20260131')");
+            void Dowod(string nr, string data, int strona, decimal kwota, int idk, string faktura, string termin)
+            {
+                Guid d = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d}', '{p}', 1, '{nr}', '{data}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty) VALUES ('{d}', 1, '201', {strona}, {kwota}, {idk}, '{faktura}', '20260102', {termin})");
+            }
+            Dowod("FV/73", "20260102", 1, 1500, 972, "FV/73/2026", "'20260110'");
+            Dowod("WB/73", "20260130", 2, 1500, 972, "FV/73/2026", "NULL");
+            Dowod("FV/74", "20260102", 1, 500, 973, "FV/74/2026", "'20260120'");
+            Dowod("WB/74", "20260115", 2, 500, 973, "FV/74/2026", "NULL");
+
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            var monity = new F_Monity(string.Empty, Convert.ToInt16(CommonInfo.CurrentIDContext), -1); // as 007's Kartoteki > Monity does
+            string klienci = "972,973";
+            var generatory = new HashSet<Form>();
+            Exception blad = null;
+            using var generator = new System.Windows.Forms.Timer { Interval = 100 };
+            generator.Tick += (_, _) =>
+            {
+                // The generator dialog, once its lists are filled: the user names the customers and the interest table and saves.
+                var f = Application.OpenForms.OfType<F_Monity_AddAutoFK>().FirstOrDefault(x => !generatory.Contains(x));
+                if (f == null || Pole<DataTable>(f, "dtTabelaOds").Rows.Count == 0) return;
+                generatory.Add(f);
+                try
+                {
+                    Pole<Control>(f, "tbKlienci").Text = klienci;
+                    Pole<Control>(f, "tbPowyzejKwoty").Text = "1000"; // invoices over 1000 (an amount with a thousands place)
+                    Pole<ComboBox>(f, "cbTabelaOdsetek").SelectedValue = "N";
+                    f.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                }
+                catch (Exception ex) { blad = ex.InnerException ?? ex; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            using var straznik = new System.Windows.Forms.Timer { Interval = 30000 };
+            straznik.Tick += (_, _) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) f.Close(); };
+            try
+            {
+                straznik.Start();
+                Assert.Empty(ZKomunikatami(() => { monity.Show(); for (int i = 0; i < 20; i++) Application.DoEvents(); }, DialogResult.No, b => b == monity));
+                Pole<ComboBox>(monity, "cbTypMonitu").SelectedIndex = 1; // interest notes
+                Assert.Equal("N", Pole<ComboBox>(monity, "cbTypMonitu").SelectedValue);
+                generator.Start();
+                void Dodaj() => monity.GetType().GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monity, null);
+
+                var boxes = ZKomunikatami(Dodaj, DialogResult.No, b => b is F_Monity_AddAutoFK);
+                Assert.Null(blad);
+                Assert.Contains("Czy przejść do wysyłki / wydruku wygenerowanych monitów?", boxes);
+                var m = CommonInfo.OpenSQLDataTable("SELECT UID, Typ, Kwota, Odsetki, TabOdsetek FROM fktMonity WHERE IDKontrahenta IN (972, 973)");
+                Assert.Equal(1, m.Rows.Count);
+                Guid uid = (Guid)m.Rows[0]["UID"];
+                // 1500 x 11.25 % x 20 days / 365 = 9.25; a note's amount is its interest.
+                Assert.Equal(("N", 9.25M, 9.25M, "N"), ((string)m.Rows[0]["Typ"], Convert.ToDecimal(m.Rows[0]["Kwota"]), Convert.ToDecimal(m.Rows[0]["Odsetki"]), (string)m.Rows[0]["TabOdsetek"]));
+                var l = CommonInfo.OpenSQLDataTable($"SELECT Faktura, KwotaFaktury, DataZaplaty, KwotaZaplaty, DataOdsOd, DniOds, ProcOds, Odsetki FROM fktMonitySzcz WHERE UID_fktMonity='{uid}'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(("FV/73/2026", 1500M, new DateTime(2026, 1, 30), 1500M, new DateTime(2026, 1, 11), 20, 11.25M, 9.25M),
+                    ((string)l["Faktura"], Convert.ToDecimal(l["KwotaFaktury"]), (DateTime)l["DataZaplaty"], Convert.ToDecimal(l["KwotaZaplaty"]),
+                     (DateTime)l["DataOdsOd"], Convert.ToInt32(l["DniOds"]), Convert.ToDecimal(l["ProcOds"]), Convert.ToDecimal(l["Odsetki"])));
+                var bs = Pole<BindingSource>(monity, "bs");
+                bs.Position = bs.Find("UID", uid); // the list of notes shows it, with its line below
+                Assert.Equal(uid, (Guid)((DataRowView)bs.Current)["UID"]);
+                Assert.Equal(1, Pole<BindingSource>(monity, "bsDetail").Count);
+
+                // The customer who paid on time alone: nothing found, nothing saved.
+                klienci = "973";
+                boxes = ZKomunikatami(Dodaj, DialogResult.No, b => b is F_Monity_AddAutoFK);
+                Assert.Null(blad);
+                Assert.Equal(new[] { "Brak danych dla wybranych parametrów" }, boxes);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM fktMonity WHERE IDKontrahenta=973")));
+            }
+            finally
+            {
+                generator.Stop();
+                straznik.Stop();
+                foreach (var f in Application.OpenForms.OfType<F_Monity_AddAutoFK>().ToList()) f.Close();
+                Pole<ComboBox>(monity, "cbTypMonitu").SelectedIndex = 0; // back to reminders, which the window remembers
+                monity.Close();
+                monity.Dispose();
+                CommonInfo.CurrentStringContext2 = rok;
+            }
+        }
+
+        [Fact]
+        public void CustomersInvoiceSettledFromTheBankReport_IsPaidByALineOfTheReport_AndNothingChosenIsRefused()
+        {
+            // Customer 7301's invoice FV/75 of 400 open on the ledger; a bank report of January.
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, Aktualny) VALUES (7301, 'Płatnik Sp. z o.o.', 'PLAT', 'Kielce', 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{p}', 75, 1, '202601', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d}', '{p}', 1, 'FV/75', '20260105')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty) VALUES ('{d}', 1, '201', 1, 400, 7301, 'FV/75/2026', '20260105', '20260119')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto) VALUES (12, 1, 'Bank Rozliczeń', '11 1020 0000 0000 0000 0000 0012')");
+            int idRap = Convert.ToInt32(Scalar("INSERT INTO fktBankiWlasne_Rej (ID_fksBankiWlasne, RokObr, NrRej, DataOd, DataDo) VALUES (12, '202601', 'WB/12', '20260101', '20260131'); SELECT SCOPE_IDENTITY()"));
+
+            var raport = new F_JK_BankiWlasne_RejSzcz(idRap, -1, string.Empty, string.Empty); // as the bank register opens a report
+            var boxes = new List<string>();
+            Exception blad = null;
+            using var rozliczenie = new System.Windows.Forms.Timer { Interval = 100 };
+            rozliczenie.Tick += (_, _) =>
+            {
+                var f = Application.OpenForms.OfType<F_JK_BankiWlasne_RejSzcz_Rozlicz>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                rozliczenie.Stop();
+                try
+                {
+                    // The user types the customer and leaves the field: its open invoices are listed.
+                    Pole<Control>(f, "tbIDKlienta").Text = "7301";
+                    Klik(f, "tbIDKlienta_Leave");
+                    var dg = Pole<DataGridView>(f, "dgMain");
+                    Assert.Equal(1, dg.Rows.Count);
+                    Assert.Equal("Płatnik Sp. z o.o., Kielce", Pole<Label>(f, "lblIDODbiorcyInfo").Text);
+                    // Nothing chosen: refused, the window stays.
+                    Klik(f, "btnRozlicz_Click");
+                    Assert.True(f.Visible);
+                    // A payment of 400 and the invoice's +/- cell: settled in full, no difference.
+                    f.Kwota = 400M;
+                    f.GetType().GetMethod("dgMain_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(f, new object[] { dg, new DataGridViewCellEventArgs(Pole<DataGridViewColumn>(f, "dgcBtn").Index, 0) });
+                    Assert.Equal(0M, Pole<gnCommonControls.gnTextBoxCtrl>(f, "tbRoznica").TextAsDecimal());
+                    Klik(f, "btnRozlicz_Click");
+                }
+                catch (Exception ex) { blad = ex.InnerException ?? ex; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            using var straznik = new System.Windows.Forms.Timer { Interval = 30000 };
+            straznik.Tick += (_, _) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) f.Close(); };
+            try
+            {
+                rozliczenie.Start();
+                straznik.Start();
+                Assert.Empty(ZKomunikatami(() => { raport.Show(); for (int i = 0; i < 10; i++) Application.DoEvents(); }, DialogResult.No, b => b == raport));
+                Assert.True(Pole<ToolStripButton>(raport, "btnRozlicz").Enabled); // a report not yet approved is open to settling
+                boxes = ZKomunikatami(() => Klik(raport, "btnRozlicz_Click"), DialogResult.No, b => b is F_JK_BankiWlasne_RejSzcz_Rozlicz);
+                Assert.Null(blad);
+                Assert.Equal(new[] { "Nie zaznaczono żanych pozycji do rozliczenia" }, boxes);
+
+                var poz = CommonInfo.OpenSQLDataTable($"SELECT ID, Strona, Kwota, IDPlatnika, NrDokum, ID_RejestrVATsp FROM fktBankiWlasne_RejSzcz WHERE ID_fktBankiWlasne_Rej={idRap}").Rows.Cast<DataRow>().Single();
+                Assert.Equal((false, 400M, 7301, "FV/75/2026"), (Convert.ToBoolean(poz["Strona"]), Convert.ToDecimal(poz["Kwota"]), Convert.ToInt32(poz["IDPlatnika"]), (string)poz["NrDokum"]));
+                // The invoice stands in the sales register with the payment booked from the report's line.
+                Assert.Equal("FV/75/2026", Scalar($"SELECT NrDokumentu FROM tblRejestrVATsp WHERE ID={poz["ID_RejestrVATsp"]}"));
+                Assert.Equal(400M, Convert.ToDecimal(Scalar($"SELECT SUM(Kwota) FROM tblRejestrVATspWplaty WHERE ID_fktBankiWlasne_RejSzcz={poz["ID"]}")));
+                Assert.Equal(1, Pole<BindingSource>(raport, "bsDetail").Count); // the report lists its line
+            }
+            finally
+            {
+                rozliczenie.Stop();
+                straznik.Stop();
+                raport.Close();
+                raport.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TransfersAreWrittenToAPliFileInThePROFFICEFormat_WithItsTextFieldsQuoted()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto) VALUES (11, 1, 'Bank PLI', '61 1090 1014 0000 0712 1981 2874')");
+            CommonInfo.CompanyName = "Firma \"Testowa\", Sp. z o.o.";
+            CommonInfo.CompanyStreet = "Polna 1";
+            CommonInfo.CompanyCity = "00-950 Warszawa";
+            var przelewy = new DataTable();
+            foreach (var c in new[] { "Konto", "NazwaKlienta_1", "NazwaKlienta_2", "AdresKlienta_1", "AdresKlienta_2", "Tytul_1", "Tytul_2", "Tytul_3", "Tytul_4", "SWIFT", "IDKraju", "Waluta" })
+                przelewy.Columns.Add(c, typeof(string));
+            przelewy.Columns.Add("Kwota", typeof(decimal));
+            przelewy.Columns.Add("Termin", typeof(DateTime));
+            przelewy.Rows.Add("27 1140 2004 0000 3002 0135 5387", "Dostawca", "", "Leśna 2", "30-001 Kraków", "FV/7/2026", "", "", "", "", "PL", "PLN", 1234.56M, new DateTime(2026, 1, 20));
+            przelewy.Rows.Add("12 1020 1026 0000 0402 0010 5502", "Drugi", "Dostawca", "Krótka 3", "31-002 Kraków", "FV/8/2026", "FV/9/2026", "", "", "", "PL", "PLN", 10M, new DateTime(2026, 1, 21));
+            string plik = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "obrono_" + Guid.NewGuid().ToString("N"))).FullName, "przel.pli");
+
+            using var f = new F_Przelewy_Zapis(przelewy, true);
+            Assert.DoesNotContain(ZKomunikatami(f.Show), b => b != f.Text);
+            Ctl<ComboBox>(f, "cbFormat").SelectedItem = "PROFFICE (PLI)";
+            Ctl<ComboBox>(f, "cbKodowanie").SelectedIndex = 0;
+            Ctl<ComboBox>(f, "cbBank").SelectedValue = 11;
+            using var zapis = new System.Windows.Forms.Timer { Interval = 100 };
+            zapis.Tick += (_, _) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x != f);
+                if (dialog == null) return;
+                zapis.Stop();
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+                All(dialog).OfType<ComboBox>().First(x => x.Visible && x.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                All(dialog).OfType<Button>().Single(x => x.Text.Replace("&", "") == "Save").PerformClick();
+            };
+            zapis.Start();
+            Ctl<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(new[]
+            {
+                "110,20260120,123456,10901014,0,\"61109010140000071219812874\",\"27114020040000300201355387\",\"Firma  Testowa   Sp. z o.o.||Polna 1|00-950 Warszawa\",\"Dostawca||Leśna 2|30-001 Kraków\",0,11402004,\"FV/7/2026|||\",\"\",\"\",\"51\",",
+                "110,20260121,1000,10901014,0,\"61109010140000071219812874\",\"12102010260000040200105502\",\"Firma  Testowa   Sp. z o.o.||Polna 1|00-950 Warszawa\",\"Drugi|Dostawca|Krótka 3|31-002 Kraków\",0,10201026,\"FV/8/2026|FV/9/2026||\",\"\",\"\",\"51\",",
+            }, File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(Ctl<ComboBox>(f, "cbKodowanie").Text)));
+        }
+        [Fact]
+        public void CashReportAddedFromTheRegister_GetsTheNextNumberOfItsMask_AndOneOverlappingItsDatesIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, RK) VALUES (13, 1, 'Kasa Główna', '-', 'K')");
+            var rejestr = new F_JK_BankiWlasne_Rej(); // as 018's menu opens the bank and cash registers
+            var boxes = new List<string>();
+            using var wpis = new System.Windows.Forms.Timer { Interval = 100 }; // a saved new report opens its first line's dialog: cancelled here
+            wpis.Tick += (_, _) => { foreach (var f in Application.OpenForms.OfType<F_JK_BankiWlasne_RejSzcz_Add>().Where(x => x.Visible).ToList()) f.Close(); };
+            using var straznik = new System.Windows.Forms.Timer { Interval = 30000 };
+            straznik.Tick += (_, _) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) f.Close(); };
+            F_JK_BankiWlasne_RejSzcz Nowy()
+            {
+                Assert.Empty(ZKomunikatami(() => Klik(rejestr, "btnAdd_AddNew_Click"), DialogResult.No, b => b is F_JK_BankiWlasne_RejSzcz));
+                return Application.OpenForms.OfType<F_JK_BankiWlasne_RejSzcz>().Single(x => x.Visible);
+            }
+            try
+            {
+                wpis.Start();
+                straznik.Start();
+                Assert.Empty(ZKomunikatami(() => { rejestr.Show(); for (int i = 0; i < 10; i++) Application.DoEvents(); }, DialogResult.No, b => b == rejestr));
+                Pole<ComboBox>(rejestr, "cbBankiWlasne").SelectedValue = 13;
+                Pole<ComboBox>(rejestr, "cbRokObrotowy").SelectedValue = "202601";
+
+                // The first report of the cash desk: the period's last day (today lies past the period), number K/001/01/26.
+                var raport = Nowy();
+                boxes.AddRange(ZKomunikatami(() => Klik(raport, "btnSaveHdrData_Click"), DialogResult.No, b => b is F_JK_BankiWlasne_RejSzcz_Add));
+                Assert.Empty(boxes);
+                var r = CommonInfo.OpenSQLDataTable("SELECT NrRej, RokObr, DataOd, DataDo FROM fktBankiWlasne_Rej WHERE ID_fksBankiWlasne=13").Rows.Cast<DataRow>().Single();
+                Assert.Equal(("K/001/01/26", "202601", new DateTime(2026, 1, 31), new DateTime(2026, 1, 31)), ((string)r["NrRej"], (string)r["RokObr"], (DateTime)r["DataOd"], (DateTime)r["DataDo"]));
+                raport.Close();
+                Assert.Equal("K/001/01/26", ((DataRowView)Pole<BindingSource>(rejestr, "bs").Current)["NrRej"]); // the register lists it
+
+                // A second one: the day after the last report lies past the period, so it gets the same day again and is refused.
+                raport = Nowy();
+                boxes = ZKomunikatami(() => Klik(raport, "btnSaveHdrData_Click"), DialogResult.No, b => b is F_JK_BankiWlasne_RejSzcz_Add);
+                Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM fktBankiWlasne_Rej WHERE ID_fksBankiWlasne=13")));
+                raport.Close();
+            }
+            finally
+            {
+                wpis.Stop();
+                straznik.Stop();
+                foreach (var f in Application.OpenForms.OfType<F_JK_BankiWlasne_RejSzcz>().ToList()) f.Close();
+                rejestr.Close();
+                rejestr.Dispose();
             }
         }
     }

@@ -394,5 +394,17 @@ INNER JOIN updz ZM	ON KL.IDO = ZM.IDO AND ZM.ID=@ID", c, t) { Parameters = { new
             Assert.Equal("druga", Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 2"));
             t.Rollback();
         }
+
+        [Fact]
+        public void AnEmptyStringInAUnionWithAMoneyColumnIsZeroAndWithATextColumnStaysEmpty()
+        {
+            // The shape of 018's invoice from WZ (F_DokSprzedazySzcz): '' AS CenaBylo against a money column, as SQL Server converts it.
+            using var c = Open();
+            var dt = new DataTable();
+            new SqlDataAdapter(new SqlCommand(@"SELECT CenaBylo, Opis FROM (SELECT '' AS CenaBylo, '' AS Opis UNION ALL
+                SELECT CAST(12.5 AS money), CAST('x' AS varchar(10))) C ORDER BY CenaBylo", c)).Fill(dt);
+            Assert.Equal(new[] { 0m, 12.5m }, dt.Rows.Cast<DataRow>().Select(r => (decimal)r["CenaBylo"]));
+            Assert.Equal(string.Empty, dt.Rows[0]["Opis"]);
+        }
     }
 }

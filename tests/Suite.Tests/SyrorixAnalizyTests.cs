@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Data;
+using System.Diagnostics;
 using lanroVio;
 using SYRORIX;
 using Xunit;
@@ -9,9 +10,39 @@ namespace Suite.Tests
 {
     /// <summary>010 SYRORIX (issues 12, 13): the journal, the copy of entries, the payments-in/out analysis and a customer's settlements
     /// through db/010_SYRORIX_analizy.sql, in fiscal year 2026 of unit 1.</summary>
-    [Collection("Syrorix")]
+    [CollectionDefinition("SyrorixAnalizy", DisableParallelization = true)]
+    public class SyrorixAnalizyCollection : ICollectionFixture<SyrorixAnalizyTests.Baza>
+    {
+    }
+
+    [Collection("SyrorixAnalizy")]
     public class SyrorixAnalizyTests
     {
+        /// <summary>A database of its own (syrorixan), made from db/*.sql, as the admin login, unit 1, period 202601.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "syrorixan";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=syrorixan;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.CurrentStringContext = "202601";
+                CommonInfo.CurrentStringContext2 = "2026";
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+                if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                    CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
         static readonly Guid Konto201 = Guid.NewGuid(), Konto700 = Guid.NewGuid();
 
         /// <summary>Empties the books and adds batch 1 (approved, voucher FV1: invoice FV/1 of customer 7, 201 Wn 123 / 700 Ma 123) and
@@ -361,6 +392,175 @@ namespace Suite.Tests
                 Assert.Empty(boxes);
             }
             finally { f.Close(); }
+        }
+
+        [Fact]
+        public void Compensations_TheMarkedReceivableAndPayableMakeOneAndTheBalanceStaysOnTheReceivable()
+        {
+            // FV/1 of customer 7 (201 Wn 123, receivables) and its payable FZ/1 (202 Ma 50, suppliers' settlements).
+            Books(("202", 0, 50m, "FZ/1"));
+            var konto202 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki) VALUES ('{konto202}', 1, '2026', '202', 'Dostawcy', 0, 3)");
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktPlanKont SET Rozrachunki=2 WHERE Konto='201'; UPDATE fktDowodyKsSzcz SET UID_fktPlanKont='{konto202}' WHERE Konto='202'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKompensataSzcz; DELETE FROM fktKompensata; DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7')");
+            using var karta = new F_NalZob_Kontr(1, "2026", 7, 3, false, "", "", false);
+            try
+            {
+                karta.Show();
+                Application.DoEvents();
+                Invoke(karta, "cmsOpcje_4_Click");
+                string wykaz = null, n = null, z = null;
+                var boxes = Run(karta, "F_Kompensaty", () => Invoke(karta, "cmsOpcje_KompensataN_Click"),
+                    x =>
+                    {
+                        var k = Field<DataTable>(x, "dt").Rows.Cast<DataRow>().Single();
+                        wykaz = $"{k["Nal"]:0} {k["Zob"]:0} {k["Saldo"]:0}";
+                        n = string.Join(" ", Field<DataTable>(x, "dtN").Rows.Cast<DataRow>().Select(r => $"{r["Faktura"]} {r["Kwota"]:0} {r["Zostaje"]}"));
+                        z = string.Join(" ", Field<DataTable>(x, "dtZ").Rows.Cast<DataRow>().Select(r => $"{r["Faktura"]} {r["Kwota"]:0} {r["Zostaje"]}"));
+                        return true;
+                    },
+                    x => { x.Close(); return true; });
+                Assert.Empty(boxes);
+                Assert.Equal(("123 50 -73", "FV/1 123 True", "FZ/1 50 False"), (wykaz, n, z));
+            }
+            finally { karta.Close(); }
+        }
+
+        [Fact]
+        public void Compensations_TheListOfACustomerNotOnFileClosesAtOnce()
+        {
+            Books();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy=7");
+            using var karta = new F_NalZob_Kontr(1, "2026", 7, 0, false, "", "", false);
+            try
+            {
+                karta.Show();
+                Application.DoEvents();
+                var watch = Stopwatch.StartNew();
+                var boxes = Run(karta, "F_Kompensaty", () => Invoke(karta, "cmsOpcje_Kompensata_Click"));
+                Assert.Empty(boxes);
+                Assert.Empty(Application.OpenForms.OfType<F_Kompensaty>());
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30));
+            }
+            finally { karta.Close(); }
+        }
+
+        [Fact]
+        public void TurnoverByCustomer_SalesAndPurchasesByPeriodWithTheLimitAndAnUnknownNumberShowsEveryCustomer()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksWykazRej; DELETE FROM fksGrupyRej; DELETE FROM fksLimityObrKontr; "
+                + "INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (1, 'Sprzedaż', 1), (2, 'Zakup', 2); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (1, 'RS', 1), (2, 'RZ', 2); "
+                + "INSERT INTO fksLimityObrKontr (UID, OkrSpr, L1, L2, L3) VALUES (NEWID(), '202601', 1000, 100, 500); "
+                + "DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202602'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202602', '20260201', '20260228')");
+            foreach (var (nrej, okres, kontr, netto, vat) in new[] { (1, "202601", 7, 100m, 23m), (2, "202602", 7, 50m, 11.5m), (1, "202601", 8, 1000m, 230m) })
+            {
+                var r = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktRejestr (UID, JK, NRej, VatOkrSpr, IDKontrahenta) VALUES ('{r}', 1, {nrej}, '{okres}', {kontr}); "
+                    + $"INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) VALUES ('{r}', '23', {netto.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {vat.ToString(System.Globalization.CultureInfo.InvariantCulture)})");
+            }
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_ObrotyKontr("2026", 1);
+            Func<string> obroty = () => string.Join(" / ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>()
+                .Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2:0.##} {3:0.##} {4:0.##} {5:0.##} {6:0.##}", r["OkrSpr"], r["Waluta"], r["Sprz"], r["Zak"], r["Raz"], r["Nar"], r["Lim"])));
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var tbKontr = Field<MaskedTextBox>(f, "tbKontr");
+                tbKontr.Text = "7";
+                Invoke(f, "tbKontr_Leave");
+                Assert.Equal("202601 zł 123 0 123 123 1000 / 202602 zł 0 61.5 61.5 184.5 500", obroty());
+                Assert.StartsWith("Odbiorca 7", Field<Label>(f, "lKontr").Text);
+
+                tbKontr.Text = "99";
+                Invoke(f, "tbKontr_Leave");
+                Assert.Equal(("", "202601 zł 1353 0 1353 1353 1000 / 202602 zł 0 61.5 61.5 1414.5 500"), (tbKontr.Text, obroty()));
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void Fifo_ADisbursementTakesTheOldestLotsAtTheirRatesAndOneNotLinkedIsMarked()
+        {
+            // 221 in EUR: receipts of 100 at 4.00 and 50 at 4.20, a disbursement of 120 (at 4.30) with no settlement link.
+            Books(("221", 1, 400m, null), ("221", 1, 210m, null), ("221", 0, 516m, null));
+            var konto = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Fifo, FifoK) VALUES ('{konto}', 1, '2026', '221', 'Rachunek EUR', 0, 1, 0); DELETE FROM tslKursyWalut");
+            foreach (var (lp, kurs, kwotaW) in new[] { (1, "4.00", 100), (2, "4.20", 50), (3, "4.30", 120) })
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tslKursyWalut (IDWaluty, Dzien, NrTabeli, Kurs) VALUES ('EUR', '2026010{lp}', '00{lp}/A/NBP/2026', {kurs}); "
+                    + $"UPDATE fktDowodyKsSzcz SET UID_fktPlanKont='{konto}', KwotaW={kwotaW}, WskWaluty=(SELECT MAX(ID) FROM tslKursyWalut) WHERE Konto='221' AND lp={lp}");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_Fifo();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var r = Field<BindingSource>(f, "bs").Cast<DataRowView>().Single();
+                Assert.Equal("221 EUR 30 150 ?", $"{r["Konto"]} {r["IDWaluty"]} {r["KwotaS"]:0} {r["KwotaF"]:0} {r["Wsk"]}");
+                Assert.Equal("P 100 4.00 100 | P 50 4.20 150 | R 100 4.00 50 | R 20 4.20 30", string.Join(" | ", Field<BindingSource>(f, "bsDetail").Cast<DataRowView>()
+                    .Select(d => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1:0} {2:0.00} {3:0}", d["Typ"], Convert.ToDecimal(d["KwotaP"]) + Convert.ToDecimal(d["KwotaR"]), d["Kurs"], d["KwotaS"]))));
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void OffBalanceCosts_AnEntrysCostsAreListedWithTheirCustomerAndRepresentativeAndOnlyApprovedLeavesTheOpenBatchOut()
+        {
+            Books(("201", 1, 50m, null));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKs SET DataKs=DataDow; DELETE FROM fktRozksiegowanie; DELETE FROM fksRozksiegowanie; DELETE FROM tslAkwizytorzy; "
+                + "INSERT INTO fksRozksiegowanie (Koszt, Nazwa) VALUES ('RE', 'Reklama'); INSERT INTO tslAkwizytorzy (IDAkwizytora, Imie, Nazwisko) VALUES ('A1', 'Jan', 'Nowak'); "
+                + "DELETE FROM tblKlienci WHERE IDOdbiorcy IN (7, 8); INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Miasto) VALUES (7, 'Odbiorca 7', 'Kraków'), (8, 'Odbiorca 8', NULL)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktRozksiegowanie (UID_fktDowodyKsSzcz, JK, Koszt, Kwota, IDKontrahenta, IDAkwizytora) "
+                + "SELECT ds.UID, 1, 'RE', ds.Kwota, CASE WHEN ds.Kwota=50 THEN 7 ELSE 8 END, CASE WHEN ds.Kwota=50 THEN 'A1' END FROM fktDowodyKsSzcz ds WHERE ds.Konto='201'");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_KosztyPozab("2026", string.Empty, 1);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (var (zatw, wynik) in new[] { (false, "(7) Odbiorca 7|Kraków|RE Reklama 50|PK1|(A1) Jan Nowak / (8) Odbiorca 8||RE Reklama 123|FV1|()"), (true, "(8) Odbiorca 8||RE Reklama 123|FV1|()") })
+                {
+                    Field<CheckBox>(f, "xZatw").Checked = zatw;
+                    Invoke(f, "xZatw_Click");
+                    Assert.Equal(wynik, string.Join(" / ", Field<BindingSource>(f, "bs").Cast<DataRowView>()
+                        .Select(r => $"{r["Platnik"]}|{((string)r["PlatnikN"]).Trim()}|{r["Koszt"]} {r["Nazwa"]} {r["Kwota"]:0}|{r["NrDow"]}|{((string)r["Akwizytor"]).Trim()}")));
+                }
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void Compensations_PostingMakesAVoucherSettlingThePayableAndTheReceivableUpToIt()
+        {
+            // The compensation of FV/1 (receivable 123, keeps the rest) with FZ/1 (payable 50), as the card makes it.
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            Books(("202", 0, 50m, "FZ/1"));
+            var konto202 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki) VALUES ('{konto202}', 1, '2026', '202', 'Dostawcy', 0, 3)");
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktPlanKont SET Rozrachunki=2 WHERE Konto='201'; UPDATE fktDowodyKsSzcz SET UID_fktPlanKont='{konto202}' WHERE Konto='202'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKompensataSzcz; DELETE FROM fktKompensata; DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7'); "
+                + "DELETE FROM fksTypyDow WHERE Typ='KO'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('KO', 'Kompensata')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktKompensata (JK, RokObr, IDKontrahenta, DataKompensaty) VALUES (1, '2026', 7, '20260125')");
+            var id = Count("SELECT MAX(ID) FROM fktKompensata");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktKompensataSzcz (ID_fktKompensata, UID_fktDowodyKsSzcz, Typ, Kwota, Lp, Zostaje) SELECT {id}, ds.UID, CASE WHEN ds.Konto='202' THEN 'Z' ELSE 'N' END, ds.Kwota, 1, CAST(CASE WHEN ds.Konto='201' THEN 1 ELSE 0 END AS bit) FROM fktDowodyKsSzcz ds WHERE ds.IDKontrahenta=7");
+            timer.Dispose();
+            Assert.Empty(bledy);
+            using var d = new F_KompensataD((short)id);
+            var boxes = Run(d, "F_KompensataD", () => d.ShowDialog(),
+                x => { Field<ComboBox>(x, "cbTypD").SelectedValue = "KO"; Invoke(x, "btnSave_Click"); return true; });
+            Assert.StartsWith("Powstał dowód: KO-", Assert.Single(boxes));
+            var dow = CommonInfo.ReturnSingleValueFromSQL($"SELECT UID_fktDowodyKs FROM fktKompensata WHERE ID={id}");
+            Assert.Equal("201 0 50 FV/1 | 202 1 50 FZ/1", string.Join(" | ", CommonInfo.OpenSQLDataTable($"SELECT Konto, Strona, Kwota, Faktura FROM fktDowodyKsSzcz WHERE UID_fktDowodyKs='{dow}' ORDER BY Konto")
+                .Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {r["Kwota"]:0} {r["Faktura"]}")));
         }
     }
 }

@@ -8,9 +8,22 @@ namespace Suite.Tests
 {
     /// <summary>010 SYRORIX: the month settlement (issue 12, Program > Rozliczenie miesiąca, db/010_SYRORIX_rozlmies.sql) and a cash
     /// report file into the books (issue 15, Transmisje > F_TransKasaBankXML, db/010_SYRORIX_kasa.sql), in period 202601 of unit 1.</summary>
-    [Collection("Syrorix")]
+    [CollectionDefinition("SyrorixJobs", DisableParallelization = true)]
+    public class SyrorixJobsCollection : ICollectionFixture<SyrorixJobsTests.Baza>
+    {
+    }
+
+    [Collection("SyrorixJobs")]
     public class SyrorixJobsTests
     {
+        /// <summary>A database of its own (syrorixjobs), set up as SyrorixTransmisjeTests' own.</summary>
+        public sealed class Baza : IDisposable
+        {
+            readonly SyrorixTransmisjeTests.Baza baza = new SyrorixTransmisjeTests.Baza("syrorixjobs");
+
+            public void Dispose() => baza.Dispose();
+        }
+
         [Fact]
         public void MonthSettlement_WantsAVoucherTypeThenPostsTheGoodsVarianceByItsRule()
         {
@@ -300,6 +313,64 @@ namespace Suite.Tests
             var r = CommonInfo.OpenSQLDataTable("SELECT ID, JK, RK, Konto, KontoK FROM fksBankiWlasne WHERE Nazwa='Bank Spółdzielczy'").Rows.Cast<DataRow>().Single();
             Assert.Equal((1, "R", "131"), (Convert.ToInt32(r["JK"]), (string)r["RK"], (string)r["KontoK"]));
             Assert.Equal(Convert.ToInt32(r["ID"]), f.CurrID);
+        }
+
+        /// <summary>
+        /// Administracja's dictionary as its menu opens it: Add, the dialog saved as it comes or with <paramref name="zle"/> (refused),
+        /// then filled by <paramref name="wypelnij"/> and saved; the list closed at the end. Returns the message boxes' texts.
+        /// </summary>
+        static List<string> Dodaj(Form lista, string dialog, Action<Form> zle, Action<Form> wypelnij, bool zamknij = false)
+        {
+            try
+            {
+                return Run(lista, dialog, () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
+                    x => { zle?.Invoke(x); Invoke(x, "btnSave_Click"); return true; },
+                    x => { wypelnij(x); Invoke(x, "btnSave_Click"); return true; },
+                    x => { if (zamknij) x.Close(); return true; });
+            }
+            finally
+            {
+                lista.Close();
+            }
+        }
+
+        const string Refused = "Nie wszystkie pola zostały prawidłowo wypełnione";
+
+        [Fact]
+        public void PaymentMethods_ANameAlreadyThereIsRefusedAndANewOneIsStoredWithItsKSeFCode()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslSposobyZaplat WHERE Nazwa IN ('gotówka', 'karta płatnicza')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa) VALUES ('gotówka')");
+            var boxes = Dodaj(new TorsaTec.F_SposobyZaplat(), "F_SposobyZaplat_Add",
+                x => { Field<TextBox>(x, "tbNazwa").Text = "gotówka"; Field<ComboBox>(x, "cbSymbolKSeF").SelectedIndex = 0; },
+                x => Field<TextBox>(x, "tbNazwa").Text = "karta płatnicza");
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tslSposobyZaplat WHERE Nazwa='gotówka'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tslSposobyZaplat WHERE Nazwa='karta płatnicza' AND TekstNaFa='karta płatnicza' AND SymbKSeF IS NOT NULL"));
+        }
+
+        [Fact]
+        public void CostSymbols_WantASymbolThenStoreItCurrentAndTheDialogStaysForTheNext()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksRozksiegowanie");
+            var boxes = Dodaj(new F_KosztyPB(), "F_KosztyPB_Add", null,
+                x => { Field<Control>(x, "tbKonto").Text = "501"; Field<Control>(x, "tbNazwa").Text = "Koszty działalności"; }, true);
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksRozksiegowanie WHERE Koszt='501' AND Nazwa='Koszty działalności' AND Aktualny=1"));
+        }
+
+        [Fact]
+        public void ExchangeRates_WantTheTablesNumberThenStoreTheRateOfItsDay()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKursyWalut WHERE IDWaluty='EUR'");
+            if (Count("SELECT COUNT(*) FROM tslWaluta WHERE IDWaluty='EUR'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslWaluta (IDWaluty, Nazwa) VALUES ('EUR', 'euro')");
+            var boxes = Dodaj(new TorsaTec.F_Waluty_Kursy(""), "F_Waluty_Kursy_Add",
+                x => { Field<ComboBox>(x, "cbSymbol").SelectedValue = "EUR"; Field<Control>(x, "tbKurs").Text = "4.2500"; Field<Control>(x, "tbPrzelicznik").Text = "1"; },
+                x => Field<Control>(x, "tbNrTabeli").Text = "10/A/NBP/2026");
+            Assert.Equal(new[] { Refused }, boxes);
+            var r = CommonInfo.OpenSQLDataTable("SELECT Kurs, Przelicznik, NrTabeli FROM tslKursyWalut WHERE IDWaluty='EUR'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((4.25m, 1, "10/A/NBP/2026"), (Convert.ToDecimal(r["Kurs"]), Convert.ToInt32(r["Przelicznik"]), (string)r["NrTabeli"]));
         }
     }
 }

@@ -9,9 +9,40 @@ namespace Suite.Tests
 {
     /// <summary>010 SYRORIX (issue 15): the import windows' plug-ins, registered in toolSysPlugIns and loaded with CommonInfo.LoadLibrary;
     /// a bank statement in MT940 through a transfer method made in F_ParBanki_Add, its payments linked in receivables (db/010_SYRORIX_nalzob.sql).</summary>
-    [Collection("Syrorix")]
+    [CollectionDefinition("SyrorixTr", DisableParallelization = true)]
+    public class SyrorixTrCollection : ICollectionFixture<SyrorixTransmisjeTests.Baza>
+    {
+    }
+
+    [Collection("SyrorixTr")]
     public class SyrorixTransmisjeTests
     {
+        /// <summary>A database of its own (syrorixtr; SyrorixJobsTests: syrorixjobs), made from db/*.sql, as the admin login, unit 1, period 202601.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza() : this("syrorixtr") { }
+
+            internal Baza(string db)
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new System.Diagnostics.ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = db;
+                using (var setup = System.Diagnostics.Process.Start(psi)) setup.WaitForExit();
+                CommonInfo.ConnectionString = $"Data Source=localhost;Initial Catalog={db};User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.CurrentStringContext = "202601";
+                CommonInfo.CurrentStringContext2 = "2026";
+                // The forms' settings in a file of this class's own: test hosts of other classes write the shared one meanwhile.
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), db + ".settings.xml");
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
         /// <summary>
         /// A plug-in of each kind the import windows load, built here as PlugIns/WtyczkaTest.dll beside the tests: the class each window
         /// looks for (F_ImportDok for trade XML, F_ImportDek and F_ImportDokDek for vouchers, F_ImportWB for bank statements), built with
@@ -456,6 +487,92 @@ namespace SYRORIX_Plugins
                 CommonInfo.FindFormOpen("F_PrintFR")?.Close();
             }
         }
+        /// <summary>The trade module's approved warehouse documents into the books by the document rules (Typ 4; F_TransObrot "DOKUMENTY",
+        /// db/010_SYRORIX_transobrot2.sql): the rules of warehouse 92 copied to warehouse 93 with the rule form's copy dialog, then each
+        /// warehouse's document booked by its own rules, once; the copy wants a source first.</summary>
+        [Fact]
+        public void WarehouseDocumentsTransfer_BooksEachDocumentByItsWarehousesRulesOnce()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransObrot_alg; DELETE FROM fktTransObrot_wykS; DELETE FROM fktTransObrot_wyk; DELETE FROM tblDokSprzSzcz; DELETE FROM tblDokSprz; DELETE FROM tblDokMagSzcz; DELETE FROM tblDokMag; DELETE FROM tslMagazyn WHERE Nr_Mag IN (92, 93)");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PW'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PW', 'Dokumenty magazynowe')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '330', 'Towary', 0), (NEWID(), 1, '2026', '300', 'Rozliczenie zakupu', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, JK) VALUES (92, 'Hurt', 1), (93, 'Detal', 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa) VALUES (92, 1, 'PZ', 'Przyjęcie'), (93, 1, 'PZ', 'Przyjęcie')");
+            // Rules of warehouse 92, code 1: record value (1) on 330 Wn, document value (2) on 300 Ma.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransObrot_alg (JK, Typ, NrMag, KodDok, Lp, Lp1, Konto, Strona, Algorytm) VALUES (1, 4, '92', 1, 1, 1, '330', 1, '1'), (1, 4, '92', 1, 1, 2, '300', 0, '2')");
+            foreach (var (mag, nr) in new[] { (92, "PZ 1/92"), (93, "PZ 1/93") })
+            {
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, Zatw) VALUES ({mag}, 1, '{nr}', '20260112', 1)");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaEwid, CenaDok) SELECT ID, 1, 1, 'T1', 3, 10, 12 FROM tblDokMag WHERE NrDokum='{nr}'");
+            }
+
+            List<string> boxes;
+            F_TransObrot f = null;
+            try
+            {
+                using (var k = new F_TransObrotAlg_AddK(1, 92, 1, string.Empty, 4))
+                {
+                    boxes = Run(k, "F_TransObrotAlg_AddK", () => k.ShowDialog(),
+                        x =>
+                        {
+                            Field<ComboBox>(x, "cbMagS").SelectedItem = null;
+                            Field<ComboBox>(x, "cbMagS").Text = string.Empty;
+                            Field<ComboBox>(x, "cbTypS").SelectedItem = null;
+                            Field<ComboBox>(x, "cbTypS").Text = string.Empty;
+                            Invoke(x, "btnSave_Click");
+                            return true;
+                        },
+                        x =>
+                        {
+                            Invoke(x, "F_TransObrotAlg_AddK_Shown");
+                            Field<ComboBox>(x, "cbMagD").SelectedValue = (short)93;
+                            Field<Control>(x, "tbLp").Text = "10";
+                            Invoke(x, "btnSave_Click");
+                            return true;
+                        });
+                    Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+                    Assert.Equal(DialogResult.OK, k.DialogResult);
+                }
+                Assert.Equal("11 330 1,11 300 2", string.Join(",", CommonInfo.OpenSQLDataTable("SELECT Lp, Lp1, Konto, Algorytm FROM fktTransObrot_alg WHERE NrMag='93' AND KodDok=1 ORDER BY Lp1").Rows.Cast<DataRow>().Select(r => $"{r["Lp"]} {r["Konto"]} {r["Algorytm"]}")));
+                // The copy on warehouse 93 books its document with the document value (36) on 330: one rule changed to 2.
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fktTransObrot_alg SET Algorytm='2' WHERE NrMag='93' AND Konto='330'");
+
+                using var timer = WatchBoxes(boxes = new List<string>());
+                for (int proba = 0; proba < 2; proba++)
+                {
+                    f = new F_TransObrot(Guid.Empty, -1, string.Empty, string.Empty);
+                    f.Show();
+                    Application.DoEvents();
+                    Field<ComboBox>(f, "cbCo").Text = "DOKUMENTY";
+                    // Every warehouse: the form opens on the one it was last closed with.
+                    Field<ComboBox>(f, "cbMag").SelectedItem = null;
+                    Field<ComboBox>(f, "cbMag").Text = string.Empty;
+                    Field<CheckBox>(f, "xPP").Checked = false;
+                    Field<CheckBox>(f, "x54").Checked = false;
+                    Field<CheckBox>(f, "xMagOs").Checked = false;
+                    Field<ComboBox>(f, "cbTypD").SelectedValue = "PW";
+                    Invoke(f, "btnSave_Click");
+                    f.Close();
+                    CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+                }
+                var dt = CommonInfo.OpenSQLDataTable("SELECT d.NrDow, ds.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID ORDER BY d.NrDow, ds.lp");
+                Assert.Equal("PW-1-1 330 1 30,PW-1-1 300 0 36,PW-1-2 330 1 36,PW-1-2 300 0 36", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+                Assert.Equal("Dokument PZ 1/92", dt.Rows[0]["Tresc"]);
+                // The second run finds both documents transferred (the first run's report has no template here).
+                Assert.Equal("Brak danych do transmisji ???", Assert.Single(boxes, b => !b.StartsWith("Brak definicji raportu")));
+            }
+            finally
+            {
+                if (f != null && !f.IsDisposed) f.Close();
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+            }
+        }
+
         /// <summary>Okres menu: with another window open the period stays; with none F_WyborOkresu sets the period and its year.</summary>
         [Fact]
         public void PeriodMenu_WantsTheOtherWindowsClosedThenSetsThePickedPeriodAndItsYear()

@@ -1218,5 +1218,278 @@ namespace Suite.Tests
             Assert.Equal(("1", "2", 300m, 300m), (pole(ctrl, "C_1"), pole(ctrl, "C_3"), Kwota(pole(ctrl, "C_4")), Kwota(pole(ctrl, "C_5"))));
             Assert.DoesNotContain(boxes, b => b.StartsWith("Brak") || b.Contains("Błąd") || b.Contains("Exception"));
         }
+
+        [Fact]
+        public void MultiColumnDefinition_ANewRowShowsAndTakesTheNextNumber()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fkrSprDef_Komorka; DELETE FROM fkrSprDef_Wiersz; DELETE FROM fkrSprDef_Kolumna; DELETE FROM fkrSprDef_Nazwa");
+            Guid zest = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Nazwa (UID, JK, NrSpr, Nazwa) VALUES ('{zest}', 1, 1, 'Koszty')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Wiersz (UID_SprDef, RokObr, Wiersz, Nazwa) VALUES ('{zest}', '2026', 1, 'Materiały')");
+            string numer = null;
+            using var f = new F_ZestW_Def_Add("W", 1, "2026", Guid.Empty, zest);
+            var boxes = Run(f, x =>
+            {
+                numer = Find(x, "tbNumer").Text;
+                Find(x, "tbNazwa").Text = "Razem";
+                return Click(x, "btnSave");
+            }, x => x.Visible == false || Click(x, "btnExit"));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal("2", numer);
+            Assert.Equal("2 Razem", string.Join(",", CommonInfo.OpenSQLDataTable($"SELECT Wiersz, Nazwa FROM fkrSprDef_Wiersz WHERE UID='{f.UIDins}'").Rows.Cast<DataRow>().Select(r => $"{r["Wiersz"]} {r["Nazwa"]}")));
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void Reports_TheirPeriodListHoldsTheYearsPeriodsAndTheRegistersOnesTheWholeYear()
+        {
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202512'")) == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202512', '20251201', '20251231')");
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            var okno = typeof(F_Budzet_RozksV).Assembly.GetType("FRPrintingForm.F_PrintFR");
+            var boxes = new List<string>();
+            using var timer = SyrorixTests.WatchBoxes(boxes);
+            try
+            {
+                // As the Zestawienia menu opens them: the general ledger, and the sales register.
+                foreach (var (raport, okresy) in new[] { ("fk_KsiegaG", "202601"), ("fk_RejSS", "ROK OBROTOWY 202601") })
+                {
+                    using var f = (Form)Activator.CreateInstance(okno, Enum.Parse(okno.GetNestedType("zest"), raport));
+                    try
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        var cb = (ComboBox)Find(f, "cbOkres");
+                        Assert.Equal(okresy, string.Join(" ", ((DataTable)cb.DataSource).Rows.Cast<DataRow>().Select(r => r["Symbol"])));
+                        Assert.Equal("202601", cb.SelectedValue);
+                    }
+                    finally { f.Close(); }
+                }
+                Assert.Empty(boxes);
+            }
+            finally { CommonInfo.CurrentStringContext2 = rok; }
+        }
+
+        [Fact]
+        public void MultiColumnDefinition_ALastYearsDefinitionIsCopiedIntoThisYearButNotOntoItself()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fkrSprDef_Komorka; DELETE FROM fkrSprDef_Wiersz; DELETE FROM fkrSprDef_Kolumna; DELETE FROM fkrSprDef_Nazwa");
+            // The years to choose from (2026 only for this test: the other tests' fiscal year is 202601).
+            var lata = new[] { "2025", "2026" }.Where(rok => Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='{rok}'")) == 0).ToList();
+            foreach (var rok in lata)
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('{rok}', 0, '{rok}0101', '{rok}1231')");
+            Guid zest = Guid.NewGuid(), w = Guid.NewGuid(), k = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Nazwa (UID, JK, NrSpr, Nazwa) VALUES ('{zest}', 1, 1, 'Koszty')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Wiersz (UID, UID_SprDef, RokObr, Wiersz, Nazwa) VALUES ('{w}', '{zest}', '2025', 1, 'Materiały')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Kolumna (UID, UID_SprDef, RokObr, Kolumna, Nazwa) VALUES ('{k}', '{zest}', '2025', 1, 'Rok')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Komorka (UID_Wiersz, UID_Kolumna, Algorytm) VALUES ('{w}', '{k}', 'WnO(401*)')");
+            Func<string> wiersze2026 = () => string.Join(",", CommonInfo.OpenSQLDataTable($@"SELECT w.Nazwa, c.Algorytm FROM fkrSprDef_Wiersz w
+                LEFT JOIN fkrSprDef_Komorka c ON c.UID_Wiersz = w.UID WHERE w.UID_SprDef='{zest}' AND w.RokObr='2026'").Rows.Cast<DataRow>().Select(r => $"{r["Nazwa"]} {r["Algorytm"]}"));
+            var boxes = new List<string>();
+            using var timer = SyrorixTests.WatchBoxes(boxes);
+            // The copy dialog: the source year chosen, then "Kopiuj".
+            string zrodlo = null;
+            using var kopia = new System.Windows.Forms.Timer { Interval = 100 };
+            kopia.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<F_ZestW_Def_Kopia>().FirstOrDefault(x => x.Visible && x.DialogResult == DialogResult.None);
+                if (d == null) return;
+                try
+                {
+                    SyrorixTests.Field<ComboBox>(d, "cbRok").SelectedValue = zrodlo;
+                    SyrorixTests.Invoke(d, "BKopiuj_Click");
+                }
+                catch (Exception ex)
+                {
+                    boxes.Add(ex.Message);
+                    d.Close();
+                }
+            };
+            kopia.Start();
+            using var f = new F_ZestW_Def("2026", 1, zest);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                zrodlo = "2026";
+                SyrorixTests.Invoke(f, "btnWczytInna_Click");
+                Assert.Equal("", wiersze2026());
+                zrodlo = "2025";
+                SyrorixTests.Invoke(f, "btnWczytInna_Click");
+                Assert.Equal("Materiały WnO(401*)", wiersze2026());
+                Assert.Empty(boxes);
+            }
+            finally
+            {
+                f.Close();
+                foreach (var rok in lata)
+                    CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblOkresySpraw WHERE Symbol='{rok}'");
+            }
+        }
+
+        /// <summary>Unit 1's batch of 202601 (open), its voucher and the entries given (account, side, amount).</summary>
+        static (Guid paczka, Guid dowod) Voucher(params (string konto, int strona, decimal kwota)[] zapisy)
+        {
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr) VALUES ('{p}', 1, 1, '202601')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataKs) VALUES ('{d}', '{p}', 1, 'FZ/1', '20260115')");
+            int lp = 0;
+            foreach (var (konto, strona, kwota) in zapisy)
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, Konto, Strona, Kwota, Tresc) VALUES ('{d}', {++lp}, '{konto}', {strona}, {kwota.ToString(System.Globalization.CultureInfo.InvariantCulture)}, 'Materiały')");
+            return (p, d);
+        }
+
+        [Fact]
+        public void Rb27zz_ThePlansIncomeLineIsCountedFromItsAccountsWithWhatWasTransferred()
+        {
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM fktBudzet_Konta; DELETE FROM fktBudzet_Plan; DELETE FROM fktBudzet_27zz;
+                DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki");
+            Guid doch = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktBudzet_Plan (UID, JK, RokObr, Dzial, Rozdzial, Paragraf, Kwota, DW, SP) VALUES ('{doch}', 1, '202601', '750', '75011', '2350', 800, 0, 0)");
+            CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO fktBudzet_Konta (UID, UID_fktBudzet_Plan, Konto, Strona, Znak, Typ) VALUES
+                ('{Guid.NewGuid()}', '{doch}', '221', 1, '+', 4), ('{Guid.NewGuid()}', '{doch}', '221', 0, '+', 1), ('{Guid.NewGuid()}', '{doch}', '222', 1, '+', 3)");
+            Voucher(("221", 1, 500m), ("221", 0, 200m), ("222", 1, 150m), ("130", 0, 150m));
+            // As the Budżet menu opens it: the program's year, period and unit.
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            var f = new F_Budzet_Rb27zz(string.Empty, string.Empty, -1);
+            var boxes = new List<string>();
+            using var timer = SyrorixTests.WatchBoxes(boxes);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                f.GetType().GetMethod("btnNal_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                var r = SyrorixTests.Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single();
+                // plan 800, receivables 500, executed 200 (all in the period), transferred 150, still due 300, no overpayment
+                Assert.Equal("2350 800 500 200 150 300 0 200", string.Join(" ", new[] { "Paragraf", "P4", "P5", "P6", "P8", "P9", "P11", "MM" }.Select(c => r[c] is decimal d ? d.ToString("0") : r[c].ToString())));
+                Assert.Empty(boxes);
+
+                // "Wyeksportuj XML": the report's file, saved where the save dialog is pointed.
+                string plik = Path.Combine(Path.GetTempPath(), "Rb27zz_" + Guid.NewGuid().ToString("N") + ".xml");
+                const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
+                using var zapis = new System.Windows.Forms.Timer { Interval = 100 };
+                zapis.Tick += (s, e) =>
+                {
+                    foreach (var d in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b.Visible).ToList())
+                        if (d.GetType().GetField("owner", Ukryte)?.GetValue(d) is FileDialog dlg)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Ukryte).GetValue(dlg)).Text = plik;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", Ukryte).GetValue(dlg)).PerformClick();
+                        }
+                };
+                zapis.Start();
+                try
+                {
+                    SyrorixTests.Invoke(f, "btnXML_Click");
+                    var poz = XDocument.Load(plik).Descendants().Single(e => e.Name.LocalName == "Pozycja");
+                    Func<string, string> pole = n => poz.Elements().Single(x => x.Name.LocalName == n).Value;
+                    Assert.Equal("235 0 800 500 200 150 300", string.Join(" ", new[] { "Paragraf", "P4", "PL", "NA", "DW", "DP", "NO" }.Select(n => decimal.TryParse(pole(n), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var k) ? k.ToString("0") : pole(n))));
+                }
+                finally { File.Delete(plik); }
+                Assert.Empty(boxes);
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.CurrentStringContext2 = rok;
+            }
+        }
+
+        [Fact]
+        public void RozksV_TheVouchersInputVatIsSharedAmongItsTeam4EntriesAndNoMaskShowsNothing()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont WHERE JK=1 AND RokObr='2026'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa) VALUES (1, '2026', '401', 'Zużycie materiałów'), (1, '2026', '402', 'Usługi obce')");
+            Voucher(("401", 1, 60m), ("402", 1, 40m), ("225", 1, 23m), ("201", 0, 123m));
+            Voucher(("402", 1, 10m), ("201", 0, 10m));
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "2026";
+            var boxes = new List<string>();
+            using var timer = SyrorixTests.WatchBoxes(boxes);
+            var f = new F_Budzet_RozksV();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Find(f, "tbKonto").Text = "225*";
+                Find(f, "tbKonto1").Text = "4*";
+                SyrorixTests.Invoke(f, "tbKonto1_Leave");
+                var konta = SyrorixTests.Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Nazwa"]} {r["Kwota"]:0.00}");
+                Assert.Equal(new[] { "401 Zużycie materiałów 13.80", "402 Usługi obce 9.20" }, konta.Select(k => k.Replace(',', '.')));
+                var d = SyrorixTests.Field<DataTable>(f, "dtDetail").Rows.Cast<DataRow>().Single();
+                Assert.Equal((23m, 60m, 13.80m, "FZ/1"), ((decimal)d["KwotaV"], (decimal)d["KwotaK"], (decimal)d["Kwota"], (string)d["NrDow"]));
+
+                // Without the expenses' mask nothing is counted.
+                Find(f, "tbKonto1").Text = "";
+                SyrorixTests.Invoke(f, "tbKonto1_Leave");
+                Assert.Empty(SyrorixTests.Field<DataTable>(f, "dt").Rows);
+                Assert.Empty(boxes);
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.CurrentStringContext2 = rok;
+            }
+        }
+
+        [Fact]
+        public void Batch54_Team4DebitsGetTheirTeam5AccountAnd490OnceAndOnlyWhenConfirmed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont WHERE JK=1 AND RokObr='2026'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa) VALUES (1, '2026', '401', 'Zużycie materiałów'), (1, '2026', '501-401', 'Koszty działalności - materiały'), (1, '2026', '490', 'Rozliczenie kosztów'), (1, '2026', '402', 'Usługi obce')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET Konto490='490' WHERE JK=1");
+            var (_, dowod) = Voucher(("401", 1, 80m), ("201", 0, 80m), ("402", 1, 5m), ("201", 0, 5m));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET UID_fktPlanKont = (SELECT k.UID FROM fktPlanKont k WHERE k.JK=1 AND k.RokObr='2026' AND k.Konto = fktDowodyKsSzcz.Konto)");
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "2026";
+            var boxes = new List<string>();
+            var answer = DialogResult.No;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            Func<string> zapisy = () => string.Join(", ", CommonInfo.OpenSQLDataTable($@"SELECT s.Konto, s.Strona, s.Kwota, z.Konto AS Zrodlo FROM fktDowodyKsSzcz s
+                LEFT JOIN fktDowodyKsSzcz z ON z.UID = s.UID_ROR WHERE s.UID_fktDowodyKs='{dowod}' AND s.lp > 4 ORDER BY s.lp").Rows.Cast<DataRow>()
+                .Select(r => $"{r["Konto"]} {r["Strona"]} {r["Kwota"]:0} {r["Zrodlo"]}".Trim()));
+            var f = new F_Paczki();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                SyrorixTests.Invoke(f, "cmsOpcje_54_Click");
+                Assert.Equal("", zapisy());
+                answer = DialogResult.Yes;
+                SyrorixTests.Invoke(f, "cmsOpcje_54_Click");
+                // 402 has no account of team 5 ending in its number: it stays as it is.
+                Assert.Equal("501-401 1 80 401, 490 0 80", zapisy());
+                SyrorixTests.Invoke(f, "cmsOpcje_54_Click");
+                Assert.Equal("501-401 1 80 401, 490 0 80", zapisy());
+                Assert.Equal(3, boxes.Count(b => b.Contains("zespołu 5")));
+                Assert.Equal(3, boxes.Count);
+
+                // The batch list's check of teams 4 and 5 (its "Zg45"): 5 against 4 leaves 402's 5.00, 5 against 490 nothing.
+                using var zg = new F_Dowody45(1, "202601", Guid.Empty, 0);
+                zg.Show();
+                Application.DoEvents();
+                var r = SyrorixTests.Field<DataTable>(zg, "dt").Rows.Cast<DataRow>().Single();
+                Assert.Equal("85 80 -5 80 0", string.Join(" ", new[] { "Wn4", "Wn5", "R5_4", "Ma490", "R5_490" }.Select(c => $"{r[c]:0}")));
+                zg.Close();
+                Assert.Equal(3, boxes.Count);
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.CurrentStringContext2 = rok;
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET Konto490=NULL WHERE JK=1");
+            }
+        }
     }
 }

@@ -723,7 +723,7 @@ namespace ObroNo
                         }
                     }
 
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {

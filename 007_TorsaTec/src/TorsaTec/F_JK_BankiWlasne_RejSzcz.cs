@@ -194,9 +194,9 @@ WHERE RE.ID={_id}");
                     drv = bs.Current as DataRowView ?? null;
                     drv["ID_fksBankiWlasne"] = _ID_fksBankiWlasne;
                     drv["RokObr"] = _rokObr;
-                    // MAX(DataDo) over zero rows returns NULL, which the cast turns into an empty
+                    // MAX(DataDo) over zero rows returns NULL, which `as` turns into an empty
                     // DateTime?, so the fallback to today applies.
-                    DateTime? dtNext = (DateTime?)CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(DataDo) FROM fktBankiWlasne_Rej WHERE ID_fksBankiWlasne={_ID_fksBankiWlasne}");
+                    DateTime? dtNext = CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(DataDo) FROM fktBankiWlasne_Rej WHERE ID_fksBankiWlasne={_ID_fksBankiWlasne}") as DateTime?;
                     dtNext = dtNext.HasValue ? dtNext.Value.AddDays(1) : DateTime.Now.Date;
                     // The proposed start date is the day after the latest end date of this bank's
                     // periods, or today if there are none. It is then clamped into the fiscal
@@ -236,7 +236,7 @@ WHERE RE.ID={_id}");
             // A period with a non-null approval date (DataZatw) is treated as locked, and every
             // editing button is disabled. For a new period _id is -1, so the query finds no row
             // and the form stays unlocked.
-            docIsLocked = CommonInfo.ReturnSingleValueFromSQL($"SELECT DataZatw FROM fktBankiWlasne_Rej WHERE ID={_id}") != null;
+            docIsLocked = CommonInfo.ReturnSingleValueFromSQL($"SELECT DataZatw FROM fktBankiWlasne_Rej WHERE ID={_id}") is DateTime;
             if (docIsLocked)
             {
                 lblInfo.Text = $"{lblInfo.Text} - zablokowane do edycji";

@@ -361,7 +361,7 @@ namespace SYRORIX
 
 					// The row view was written directly, so the bound controls need a refresh to
 					// show the new values.
-					bs.ResetCurrentItem();
+					bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
 				}
 
 				else
@@ -605,7 +605,7 @@ namespace SYRORIX
 					rata = rata + kwota;
 					drv["Rata1"] = rata;
 				}
-				bs.ResetCurrentItem();
+				bs.ResetBindings(false);
 			}
 		}
 		

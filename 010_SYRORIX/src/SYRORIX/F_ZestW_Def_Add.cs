@@ -218,8 +218,8 @@ namespace SYRORIX
 					else
 						drv[_Co] = 1;
 					// Refreshes the bound controls so the suggested number, set after AddNew,
-					// shows in tbNumer.
-					bs.ResetCurrentItem();
+					// shows in tbNumer (ResetCurrentItem refreshes nothing under Mono).
+					bs.ResetBindings(false);
 				}
 				else
 				{

@@ -143,7 +143,7 @@ namespace TorsaTec
                 , dtpOdsetkiOd.Value == null ? "null" : "'" + ((DateTime)dtpOdsetkiOd.Value).ToString("yyyyMMdd") + "'"  // data powiazania faktury z odsetkami
                 , tbMaskaKonta.Text.Replace("*", "%").Replace("?", "_").Replace("'", "''")   // maska konta
                 , tbKlienci.Text.Replace("'", "''")
-                , (tbPowyzejKwoty.TextAsDecimal() == 0M) ? "NULL" : tbPowyzejKwoty.TextAsDecimal().ToString("N2", CultureInfo.InvariantCulture)
+                , (tbPowyzejKwoty.TextAsDecimal() == 0M) ? "NULL" : tbPowyzejKwoty.TextAsDecimal().ToString("F2", CultureInfo.InvariantCulture)
                 , (int)tbPowyzejDni.TextAsInt()
                 , dtpDataWOd.Value == null ? "null" : "'" + ((DateTime)dtpDataWOd.Value).ToString("yyyyMMdd") + "'"  // "data od" wystawienia faktury
                 , dtpDataWDo.Value == null ? "null" : "'" + ((DateTime)dtpDataWDo.Value).ToString("yyyyMMdd") + "'"  // "data do" wystawienia faktury
@@ -211,7 +211,7 @@ namespace TorsaTec
                         , cbCoAnalizowac.SelectedIndex          // co analizować (0-wszystkie faktury, 1-tylko bieżące, 2-tylko archiwalne)
                         , SqlText(cbTabelaOdsetek.SelectedValue as string)     // kod tabeli odsetek
                         , SqlText(cbTabelaOdsetekU.SelectedValue as string)    // kod tabeli odsetek ustawowych
-                        , tbPowyzejKwoty.TextAsDecimal().ToString("N2", CultureInfo.InvariantCulture)        // wysokość kwoty zobowiązania
+                        , tbPowyzejKwoty.TextAsDecimal().ToString("F2", CultureInfo.InvariantCulture)        // wysokość kwoty zobowiązania
                         , chZawszeU.Checked ? "1" : "0"     // czy zawsze liczyć odsetki ustawowe
                         , (int)tbPowyzejDni.TextAsInt()     // minimalna liczba dni przeterminowania
                         , dtpOdsetkiOd.Value == null ? "null" : "'" + ((DateTime)dtpOdsetkiOd.Value).ToString("yyyyMMdd") + "'" // data odsetek nie mogą być niższe
@@ -232,7 +232,7 @@ namespace TorsaTec
                         , cbCoAnalizowac.SelectedIndex          // co analizować (0-wszystkie faktury, 1-tylko bieżące, 2-tylko archiwalne)
                         , cbTabelaOdsetek.Text.Length == 0 ? "null" : "'" + SqlText((string)cbTabelaOdsetek.SelectedValue) + "'"     // kod tabeli odsetek
                         , cbTabelaOdsetekU.Text.Length == 0 ? "null" : "'" + SqlText((string)cbTabelaOdsetekU.SelectedValue) + "'"    // kod tabeli odsetek ustawowych
-                        , tbPowyzejKwoty.TextAsDecimal().ToString("N2", CultureInfo.InvariantCulture)        // wysokość kwoty zobowiązania
+                        , tbPowyzejKwoty.TextAsDecimal().ToString("F2", CultureInfo.InvariantCulture)        // wysokość kwoty zobowiązania
                         , chZawszeU.Checked    ? "1" : "0"     // czy zawsze liczyć odsetki ustawowe
                         , cbWaluta.Text.Length == 0 ? "null" : "'" + SqlText((string)cbWaluta.SelectedValue) + "'"    //waluta
                         , chWszystkieW.Checked ? 1 : 0 // wszystkie waluty

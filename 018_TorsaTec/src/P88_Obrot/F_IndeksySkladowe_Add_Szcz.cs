@@ -228,14 +228,14 @@ namespace ElteTec
           drv["Ilosc"] = 1.0M;
           // The default share is whatever remains of 100 after the shares already stored for this
           // ID. For example, existing 30 and 45 give 25, and existing 60 and 50 give -10, which is
-          // shown as 0.
-          var sum100 = 100 - Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT SUM(ProcentUdzialu) FROM tslSkladoweIndeksuSzcz WHERE ID={_id}"));
+          // shown as 0. With no shares yet the SUM is NULL, read as 0 (the whole 100).
+          var sum100 = 100 - CommonInfo.ReturnSingleValueFromSQL<decimal>($"SELECT SUM(ProcentUdzialu) FROM tslSkladoweIndeksuSzcz WHERE ID={_id}");
           drv["ProcentUdzialu"] = sum100 < 0 ? 0 : sum100;
           drv["Zmienny"] = 0;
           drv["Uzytkownik"] = CommonInfo.LoginName;
           drv["Aktualizacja"] = DateTime.Now;
           // This pushes the values set directly on the row into the bound controls.
-          bs.ResetCurrentItem();
+          bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
         }
         else
         {

@@ -380,7 +380,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
                     // Values written straight into drv do not reach bound controls until the
                     // binding is reset.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {
