@@ -25,3 +25,9 @@ DECLARE @sql nvarchar(max)
 SET @sql = 'CREATE TABLE IF NOT EXISTS [' + @img + '].dbo.tblDokMag_Images (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ID_DokMag int NOT NULL, Page int NOT NULL, Image image NULL, Type nvarchar(10) NULL, Uzytkownik nvarchar(50) NULL, Aktualizacja datetime NULL)'
 EXEC (@sql)
 GO
+
+-- Pallets of a document line (F_DokMagSzcz_Add_Palety): the pallet's direction, 1 for pallets made on a receipt line (the
+-- next pallet number is counted among those).
+IF COL_LENGTH('tblDokMagSzczPal', 'Kier') IS NULL
+    ALTER TABLE tblDokMagSzczPal ADD Kier smallint NOT NULL DEFAULT (1)
+GO

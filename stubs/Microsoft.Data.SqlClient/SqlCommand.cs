@@ -110,11 +110,12 @@ namespace Microsoft.Data.SqlClient
                 _parameters.Cast<SqlParameter>().Any(p => p.Direction == ParameterDirection.Input
                     && Regex.IsMatch(CommandText, @"\b(SELECT|SET)\s+@" + Regex.Escape(p.ParameterName.TrimStart('@')) + @"\s*=", RegexOptions.IgnoreCase)));
             string text = walked ? pending ?? "SELECT NULL LIMIT 0" : CommandText;
-            // SELECT @out = expr (e.g. SCOPE_IDENTITY() after an INSERT) for an output parameter: a column of its name.
+            // SELECT @out = expr or a statement SET @out = expr (e.g. SCOPE_IDENTITY() after an INSERT) for an output parameter:
+            // a column of its name.
             if (!walked)
                 foreach (SqlParameter p in _parameters)
                     if (p.Direction != ParameterDirection.Input)
-                        text = Regex.Replace(text, @"\bSELECT\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
+                        text = Regex.Replace(text, @"(?:\bSELECT|(?<=^|;)\s*SET)\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
                             "SELECT $1 AS " + p.ParameterName.TrimStart('@') + "$2", RegexOptions.IgnoreCase);
             return Backup(text) ? null : text;
         }
@@ -358,7 +359,7 @@ namespace Microsoft.Data.SqlClient
                 if (p.Direction == ParameterDirection.ReturnValue) name = "return_value";
                 int i = -1;
                 if (row) for (int k = 0; k < r.FieldCount; k++) if (string.Equals(r.GetName(k), name, StringComparison.OrdinalIgnoreCase)) i = k;
-                if (i >= 0) p.Value = r.GetValue(i);
+                if (i >= 0) p.Value = r.GetValue(i) is long l && p.SqlDbType == SqlDbType.Int ? checked((int)l) : r.GetValue(i); // lastval() is bigint
                 else if (p.Direction == ParameterDirection.ReturnValue) p.Value = row && r.FieldCount == 1 ? r.GetValue(0) : 0;
             }
         }

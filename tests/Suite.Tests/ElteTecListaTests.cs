@@ -558,5 +558,95 @@ namespace Suite.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void Stocktaking_TheFinalSettlementBooksTheShortageOnItsIssueDocumentAndAnEmptyNumberIsRefused()
+        {
+            // 10 SRUBA on the books, 7 counted: Rozlicz → Ostatecznie, the dialog of codes and numbers (first with no shortage
+            // number: refused), then the issue document of the stocktaking takes the 3 missing
+            Magazyny();
+            Sql("DELETE FROM tblInwSpis");
+            Sql("DELETE FROM tblInwWykaz");
+            foreach (var (kod, symbol, rodzaj) in new (int, string, int)[] { (109, "IN+", 1), (209, "IN-", 2) })
+                Sql($"INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT 1, {kod}, '{symbol}', 'Inwentaryzacja {symbol}', {rodzaj}, 9 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok={kod})");
+            var (pz, _) = NowyDokument(1, 101, 10m, 2.5m);
+            Sql($"UPDATE tblDokMag SET DataWystawienia='20261201' WHERE ID={pz}");
+            Sql("INSERT INTO tblInwWykaz (NrInw, RokObr, NrMag, DataInw) VALUES (1, 'R2026', 1, '20261210')");
+            Sql("INSERT INTO tblInwSpis (ID, NrArkusza, LP, WK, Indeks, Ilosc_Fakt) SELECT ID, '1', 1, 1, 'SRUBA', 7 FROM tblInwWykaz");
+
+            using var lista = new EltePrg::ElteTec.F_Inw_Wykaz();
+            string failure = null, odmowa = null;
+            var boxes = WithForm(lista, () =>
+            {
+                Assert.Equal(1, Field<BindingSource>(lista, "bs").Count);
+                Call(lista, "btnRozlicz_Ostatecznie_Click", lista, EventArgs.Empty);
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+            }, box =>
+            {
+                if (box.GetType().Name is "F_PrintFR" or "F_LogWindow" or "F_ProgressForm") return true;
+                if (box is not EltePrg::ElteTec.F_Inw_RozlOst oc) return false;
+                oc.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(oc, "tbIDOdbiorcy").Text = "960";
+                        Field<TextBox>(oc, "tbNrDokumNiedoboru").Text = "";
+                        Call(oc, "Save");
+                        odmowa = oc.Visible ? ((ErrorProvider)Field<ErrorProvider>(oc, "errorProv")).GetError(Field<TextBox>(oc, "tbNrDokumNiedoboru")) : "zamknięte";
+                        Field<TextBox>(oc, "tbNrDokumNiedoboru").Text = "IN-/1";
+                        Field<TextBox>(oc, "tbNrDokNadwyzek").Text = "IN+/1";
+                        Call(oc, "Save");
+                    }
+                    catch (Exception ex) { failure = ex.ToString(); }
+                    finally { if (oc.Visible) oc.DialogResult = DialogResult.Cancel; }
+                }));
+                return true;
+            });
+            try
+            {
+                Assert.True(failure == null && boxes.Count == 0, failure + string.Join("\n", boxes));
+                Assert.Equal("Błędny numer dokumentu dla niedoborów", odmowa);
+                var wykaz = CommonInfo.OpenSQLDataTable("SELECT KodDokPrz, NrDokPrz, KodDokRoz, NrDokRoz FROM tblInwWykaz").Rows.Cast<DataRow>().Single();
+                Assert.Equal("109 IN+/1 209 IN-/1", string.Join(" ", wykaz.ItemArray));
+                var linia = CommonInfo.OpenSQLDataTable("SELECT DS.Indeks, DS.Ilosc, DS.CenaEwid FROM tblDokMagSzcz DS INNER JOIN tblDokMag DM ON DM.ID=DS.ID_DokMag WHERE DM.KodDok=209 AND DM.NrDokum='IN-/1'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 3m, 2.5m }, new[] { Convert.ToDecimal(linia["Ilosc"]), Convert.ToDecimal(linia["CenaEwid"]) });
+                Assert.Equal(7m, Stan(1));
+                // settled: the Rozlicz menu no longer offers it
+                Call(lista, "btnRozlicz_DropDownOpening", lista, EventArgs.Empty);
+                Assert.False(Field<ToolStripMenuItem>(lista, "btnRozlicz_Ostatecznie").Enabled);
+            }
+            finally
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name is "F_PrintFR" or "F_LogWindow").ToList()) f.Close();
+                lista.Close();
+            }
+        }
+
+        [Fact]
+        public void Pallets_ALineIsSpreadOverPalletsTheLastTakingTheRestAfterAWarning()
+        {
+            // the pallet window of a PZ line of 10 (as 018's line dialog opens it with the line's ID): 3 pallets of 3 asked for
+            Magazyny();
+            Sql("DELETE FROM tblDokMagSzczPal");
+            var (pz, _) = NowyDokument(1, 101, 10m, 2.5m);
+            int linia = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokMagSzcz WHERE ID_DokMag={pz}"));
+            using var f = new EltePrg::ElteTec.F_DokMagSzcz_Add_Palety(linia);
+            try
+            {
+                var boxes = WithForm(f, () =>
+                {
+                    Field<Control>(f, "tbIlosc").Text = "3";
+                    Field<Control>(f, "tbIloscPalet").Text = "3";
+                    Call(f, "btnWygeneruj_Click", f, EventArgs.Empty);
+                    for (int i = 0; i < 5; i++) Application.DoEvents();
+                });
+                Assert.True(boxes.Count == 1 && boxes[0].Contains("ostatnia paleta"), string.Join("\n", boxes));
+                var palety = CommonInfo.OpenSQLDataTable($"SELECT NrPalety, Ilosc FROM tblDokMagSzczPal WHERE IDPozDok={linia} ORDER BY NrPalety").Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { 3m, 3m, 4m }, palety.Select(r => Convert.ToDecimal(r["Ilosc"])));
+                Assert.Equal(new[] { 1, 2, 3 }, palety.Select(r => Convert.ToInt32(r["NrPalety"])));
+                Assert.Equal(3, Field<BindingSource>(f, "bs").Count); // the list loaded anew
+            }
+            finally { f.Close(); }
+        }
     }
 }

@@ -10,6 +10,7 @@ using F_FiltrUwag = ObroNo::ObroNo.F_FiltrUwag;
 using F_UzytkownicySek = ObroNo::ObroNo.F_UzytkownicySek;
 using F_HistoriaObiegu = ObroNo::ObroNo.F_HistoriaObiegu;
 using F_RejestrP_DW = ObroNo::ObroNo.F_RejestrP_DW;
+using F_PodgladDok = TorsaTec.F_PodgladDok;
 
 namespace Suite.Tests
 {
@@ -415,6 +416,149 @@ namespace Suite.Tests
             {
                 Zamknij(lista);
                 CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblRejestrUzytk2Login WHERE ID_Uzytkownika={sekretariat}");
+            }
+        }
+
+        [Fact]
+        public void PaymentEnteredForAnInvoiceLetter_IsBookedAndShownAmongItsPayments_AndTwoLettersChosenAreRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('gotówka rej', 1)");
+            int id = Pismo("FZ/WPL/2026");
+            int inne = Pismo("Pismo/WPL/2");
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE tblRejestrP SET Kontrahent=0 WHERE ID={id}");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, SposobZaplaty, TerminZaplaty, Kwota, Wymagalny) VALUES ({id}, 'gotówka rej', '20260201', 300.00, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatSzcz (ID_RejestrVAT, VAT, Kwota, KwotaVAT, GrupaVAT) VALUES ({id}, '23', 243.90, 56.10, 'A')");
+            var lista = Rejestr(id);
+            var grid = Ctl<DataGridView>(lista, "dgMain");
+            try
+            {
+                // The pop-up menu opened once with no row current still offers the payments when a row is current again.
+                grid.CurrentCell = null;
+                typeof(F_RejestrP).GetMethod("mnuPopUp_Opening", Ukryte).Invoke(lista, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                lista.LoadData(id);
+                typeof(F_RejestrP).GetMethod("mnuPopUp_Opening", Ukryte).Invoke(lista, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Assert.True(Pole<ToolStripMenuItem>(lista, "mnuPopUp_NaniesWplate").Enabled);
+                Assert.True(Pole<ToolStripMenuItem>(lista, "mnuPopUp_PokazWplaty").Enabled);
+
+                var boxes = Klik(() => Menu(lista, "mnuPopUp_NaniesWplate_Click"), okno: (f, b) => f is ObroNo::TorsaTec.F_RejestrVATkpWplaty_Add w && Po(w, b, () =>
+                {
+                    Ctl<ComboBox>(w, "cbSposobyZaplat").SelectedValue = "gotówka rej";
+                    Ctl<Control>(w, "tbKwota").Text = "120.00";
+                    Ctl<Button>(w, "btnSave").PerformClick();
+                }));
+                Bez(boxes);
+                Assert.Equal(120.00M, Convert.ToDecimal(Scalar($"SELECT SUM(Kwota) FROM tblRejestrVatWplaty WHERE ID_RejestrVAT={id}")));
+
+                Bez(Klik(() => Menu(lista, "mnuPopUp_PokazWplaty_Click")));
+                var wplaty = Application.OpenForms.OfType<ObroNo::TorsaTec.F_RejestrVATkpWplaty>().Single();
+                try
+                {
+                    var bsW = Pole<BindingSource>(wplaty, "bs");
+                    Assert.Equal(new[] { "FZ/WPL/2026" }, bsW.Cast<DataRowView>().Select(r => (string)r["Dokument"]));
+                }
+                finally
+                {
+                    Zamknij(wplaty);
+                }
+
+                Zaznacz(lista, id);
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]) == inne).Selected = true;
+                Assert.Equal(new[] { "Zaznaczono więcej wierszy - wybierz tylko jeden" }, Klik(() => Menu(lista, "mnuPopUp_PokazWplaty_Click")));
+                Assert.Empty(Application.OpenForms.OfType<ObroNo::TorsaTec.F_RejestrVATkpWplaty>());
+            }
+            finally
+            {
+                Zamknij(lista);
+            }
+        }
+
+        [Fact]
+        public void ReplyMadeToALetter_IsSavedAsAnOutgoingLetterWithItsAddress_AndOpensFromTheRegister_ButNotForALetterWithoutOne()
+        {
+            int kto = Uzytkownik("Sekretariat (odp)");
+            int typ = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'ODP', 'Odpowiedź', 0); SELECT SCOPE_IDENTITY()"));
+            int id = Pismo("Wezwanie/ODP", doKogo: kto);
+            int bez = Pismo("Pismo/BEZ ODP");
+            string pozDz = Convert.ToString(Scalar($"SELECT PozDz FROM tblRejestrP WHERE ID={id}"));
+
+            // The outgoing letter's window as the outgoing register opens it: "reply to" picks the incoming letter.
+            using (var w = new ObroNo::ObroNo.F_RejestrW_Add(-1, "202601", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), -1))
+            {
+                var boxes = Klik(() => w.ShowDialog(), okno: (f, b) => f switch
+                {
+                    ObroNo::ObroNo.F_RejestrW_Add add => Po(add, b, () =>
+                    {
+                        Ctl<TextBox>(add, "tbDokument").Text = "ODP/1/2026";
+                        Ctl<Button>(add, "btnOdpowiedzNa").PerformClick();
+                        Assert.Equal("Urząd Skarbowy", Ctl<TextBox>(add, "tbNazwa").Text);
+                        Ctl<ComboBox>(add, "cbTypDok").SelectedValue = typ;
+                        Ctl<Button>(add, "btnSave").PerformClick();
+                    }),
+                    F_SearchForm s => Po(s, b, () =>
+                    {
+                        ((TextBox)typeof(F_SearchForm).GetField("tbValue", Ukryte).GetValue(s)).Text = pozDz; // the user types the letter's position
+                        s.Search();
+                        var bsS = (BindingSource)typeof(F_SearchForm).GetField("bs", Ukryte).GetValue(s);
+                        bsS.Position = bsS.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["ID"]) == id);
+                        typeof(F_SearchForm).GetMethod("Choose", Ukryte).Invoke(s, null);
+                    }),
+                    _ => false,
+                });
+                Bez(boxes);
+            }
+            var odp = CommonInfo.OpenSQLDataTable($"SELECT ID, Nazwa, Miasto, ID_Uzytkownika FROM tblRejestrW WHERE ID_RejestrP={id}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("Urząd Skarbowy", "Kraków", kto), ((string)odp["Nazwa"], (string)odp["Miasto"], Convert.ToInt32(odp["ID_Uzytkownika"])));
+
+            var lista = Rejestr(id);
+            try
+            {
+                var menu = Pole<ToolStripMenuItem>(lista, "mnuPopUp_PokazDokOdp");
+                void Otwieranie() => typeof(F_RejestrP).GetMethod("mnuPopUp_Opening", Ukryte).Invoke(lista, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Otwieranie();
+                Assert.True(menu.Enabled);
+                string odpowiedzNa = null;
+                var boxes = Klik(() => Menu(lista, "mnuPopUp_PokazDokOdp_Click"), okno: (f, b) => f is ObroNo::ObroNo.F_RejestrW_Add add && Po(add, b, () =>
+                {
+                    odpowiedzNa = Ctl<TextBox>(add, "tbOdpowiedzNa").Text;
+                    Assert.Equal("ODP/1/2026", Ctl<TextBox>(add, "tbDokument").Text);
+                    Ctl<Button>(add, "btnExit").PerformClick();
+                }));
+                Bez(boxes);
+                Assert.Equal(pozDz + "/202601", odpowiedzNa);
+
+                lista.LoadData(bez);
+                Otwieranie();
+                Assert.False(menu.Enabled); // a letter with no reply offers none
+            }
+            finally
+            {
+                Zamknij(lista);
+            }
+        }
+
+        [Fact]
+        public void ScannedPagesOfALetter_AreShownFromTheRegister_AndAPageAddedThereIsKeptInThePagesDatabase()
+        {
+            int id = Pismo("Pismo/SKAN");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM [obronorej_DocImg].dbo.tblRejestrP_Images WHERE ID_RejestrP={id}"); // the pages' database outlives the test database
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO [obronorej_DocImg].dbo.tblRejestrP_Images (ID_RejestrP, Page, Image, Type, Uzytkownik) VALUES ({id}, 1, NULL, 'pdf', 'admin')");
+            var lista = Rejestr(id);
+            try
+            {
+                string[] strony = null;
+                var boxes = Klik(() => Menu(lista, "mnuPopUp_PokazZalaczoneObrazy_Click"), okno: (f, b) => f is F_PodgladDok p && Po(p, b, () =>
+                {
+                    typeof(F_PodgladDok).GetMethod("DodajStrone", Ukryte).Invoke(p, new object[] { new byte[] { 0x25, 0x50, 0x44, 0x46 }, "pdf" });
+                    strony = Pole<ListBox>(p, "lbStrony").Items.Cast<object>().Select(x => x.ToString()).ToArray();
+                    p.Close();
+                }));
+                Bez(boxes);
+                Assert.Equal(new[] { "Strona 1 (pdf)", "Strona 2 (pdf)" }, strony);
+                Assert.Equal(new byte[] { 0x25, 0x50, 0x44, 0x46 }, Scalar($"SELECT Image FROM [obronorej_DocImg].dbo.tblRejestrP_Images WHERE ID_RejestrP={id} AND Page=2"));
+            }
+            finally
+            {
+                Zamknij(lista);
             }
         }
     }

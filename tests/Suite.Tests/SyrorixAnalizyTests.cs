@@ -562,5 +562,67 @@ namespace Suite.Tests
             Assert.Equal("201 0 50 FV/1 | 202 1 50 FZ/1", string.Join(" | ", CommonInfo.OpenSQLDataTable($"SELECT Konto, Strona, Kwota, Faktura FROM fktDowodyKsSzcz WHERE UID_fktDowodyKs='{dow}' ORDER BY Konto")
                 .Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {r["Kwota"]:0} {r["Faktura"]}")));
         }
+
+        [Fact]
+        public void BadDebtRelief_AnInvoiceOverdueByTheDaysIsListedWithItsRestAndAPaymentAfterThemTooAndBadDaysKeepTheLastNumber()
+        {
+            // FV/1 (123, due 15 Jan) is paid 100 on 20 Jan (PK1); at the period's end (31 Jan) 23 is 16 days overdue.
+            Books(("201", 0, 100m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET TerminZaplaty='20260115' WHERE Faktura='FV/1'");
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            try
+            {
+                using var f = new F_PrzetVAT("N");
+                f.Show();
+                for (int i = 0; i < 20 && !Field<bool>(f, "_Start").Equals(false); i++) Application.DoEvents();
+                Assert.False(Field<bool>(f, "_Start"));
+                Field<TextBox>(f, "tbDniOd1").Text = "20";
+                Invoke(f, "tbDniOd1_Leave");
+                Assert.Equal(0, Field<DataTable>(f, "dt1").Rows.Count);
+                Field<TextBox>(f, "tbDniOd1").Text = "10";
+                Invoke(f, "tbDniOd1_Leave");
+                var r = Assert.Single(Field<DataTable>(f, "dt1").Rows.Cast<DataRow>());
+                Assert.Equal(("FV/1", 123m, 23m, 16), ((string)r["Faktura"], Convert.ToDecimal(r["Kwota"]), Convert.ToDecimal(r["Nz"]), Convert.ToInt32(r["DniP"])));
+                Field<TextBox>(f, "tbDniOd1").Text = "abc";
+                Invoke(f, "tbDniOd1_Leave");
+                Assert.Equal("10", Field<TextBox>(f, "tbDniOd1").Text);
+                Assert.Single(Field<DataTable>(f, "dt1").Rows.Cast<DataRow>());
+                Field<TextBox>(f, "tbDniOd2").Text = "5";
+                Invoke(f, "tbDniOd2_Leave");
+                f.Close();
+                var z = Assert.Single(Field<DataTable>(f, "dt2").Rows.Cast<DataRow>());
+                Assert.Equal((100m, 123m, 23m, 5), (Convert.ToDecimal(z["Zapl"]), Convert.ToDecimal(z["Nz"]), Convert.ToDecimal(z["NadalP"]), Convert.ToInt32(z["DniP"])));
+            }
+            finally { timer.Dispose(); }
+            Assert.Empty(bledy);
+        }
+
+        [Fact]
+        public void Factoring_ACustomersInvoiceStillOwedIsListedWithTheRestAMaskOfOtherAccountsListsNoneAndAnUnknownNumberIsCleared()
+        {
+            Books(("201", 0, 100m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7')");
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            try
+            {
+                using var f = new F_NalZob_Faktoring(1, "2026", 7, false);
+                f.Show();
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                var r = Assert.Single(Field<DataTable>(f, "dt").Rows.Cast<DataRow>());
+                Assert.Equal(("FV/1", 123m, 23m), ((string)r["Faktura"], Convert.ToDecimal(r["KwotaFaktBrutto"]), Convert.ToDecimal(r["Zostalo"])));
+                Field<TextBox>(f, "tbKonto").Text = "202*";
+                Invoke(f, "tbKonto_Leave");
+                Assert.Empty(Field<DataTable>(f, "dt").Rows.Cast<DataRow>());
+                Assert.StartsWith("Odbiorca 7", Field<Label>(f, "lblKontr").Text);
+                Field<TextBox>(f, "tbKontr").Text = "999";
+                Invoke(f, "tbKontr_Leave");
+                Assert.Equal(("", ""), (Field<TextBox>(f, "tbKontr").Text, Field<Label>(f, "lblKontr").Text));
+                f.Close();
+            }
+            finally { timer.Dispose(); }
+            Assert.Empty(bledy);
+        }
     }
 }

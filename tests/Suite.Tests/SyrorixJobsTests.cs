@@ -372,5 +372,18 @@ namespace Suite.Tests
             var r = CommonInfo.OpenSQLDataTable("SELECT Kurs, Przelicznik, NrTabeli FROM tslKursyWalut WHERE IDWaluty='EUR'").Rows.Cast<DataRow>().Single();
             Assert.Equal((4.25m, 1, "10/A/NBP/2026"), (Convert.ToDecimal(r["Kurs"]), Convert.ToInt32(r["Przelicznik"]), (string)r["NrTabeli"]));
         }
+
+
+        /// <summary>Administracja > units of measure (F_JM_Add): a unit with no symbol is refused, then stored with precision 0.</summary>
+        [Fact]
+        public void UnitsOfMeasure_WantASymbolThenStoreTheUnitWithPrecisionZero()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslJednostkaMiary WHERE JM='kpl'");
+            var boxes = Dodaj(new TorsaTec.F_JM(), "F_JM_Add", null,
+                x => { Field<Control>(x, "tbJM").Text = "kpl"; Field<Control>(x, "tbNazwa").Text = "komplet"; });
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal(0, Count("SELECT Precyzja FROM tslJednostkaMiary WHERE JM='kpl' AND Nazwa='komplet'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tslJednostkaMiary WHERE JM='kpl'"));
+        }
     }
 }

@@ -341,6 +341,66 @@ namespace SYRORIX_Plugins
             Assert.Equal("404 1 3000,404 1 2500,231 0 5500", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
         }
 
+        /// <summary>The payroll distribution (F_TransPlaceRozdz, opened as mnuTrans_RozPlac_Click does; db/010_SYRORIX_place2.sql): an
+        /// unapproved list is refused where only approved ones are wanted, then each rule's formula books per cost cell, summed.</summary>
+        [Fact]
+        public void PayrollDistribution_RefusesUnapprovedListsThenBooksEachRulesFormulaByCostCell()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM kdsAlgorytmyRozdzielnika; DELETE FROM kdtListy_kwoty; DELETE FROM kdtListy_pozycje; DELETE FROM kdtListy_wykaz; DELETE FROM tblPracownicy WHERE NrEto IN (511, 512)");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '404', 'Wynagrodzenia', 0), (NEWID(), 1, '2026', '405', 'Narzuty', 0), (NEWID(), 1, '2026', '231', 'Rozrachunki z pracownikami', 0)");
+            // Version 1: all pay on 404 Wn and 231 Ma, a tenth of cell K1's base pay on 405 Wn; Nowak (K1) 3000 + 200, Wrona (K2) 2500.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsAlgorytmyRozdzielnika (JK, Typ, Lp, Komorka, Algorytm, Konto, Strona, Opis) VALUES (1, 1, 1, '', 'sklK(ZAS, ,)+sklK(PREM, ,)', '404', true, 'Płace %Mko/%Rko'), (1, 1, 2, 'K1', 'sklK(ZAS, ,1)*0.1', '405', true, 'Narzut'), (1, 1, 3, '', 'sklK(ZAS, ,)+sklK(PREM, ,)', '231', false, 'Do wypłaty')");
+            Guid l = Guid.NewGuid(), p1 = Guid.NewGuid(), p2 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblPracownicy (UID, JK, NrEto, Nazwisko, Imie, Komorka) VALUES ('{p1}', 1, 511, 'Nowak', 'Anna', 'K1'), ('{p2}', 1, 512, 'Wrona', 'Jan', 'K2')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_wykaz (UID, JK, Numer, Nazwa, Rok, Miesiac, DataWyplaty) VALUES ('{l}', 1, 1, 'Styczeń', 2026, 1, '20260128')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_pozycje (UID, UID_kdtListy_wykaz, UID_tblPracownicy) VALUES ('{p1}', '{l}', '{p1}'), ('{p2}', '{l}', '{p2}')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_kwoty (UID_kdtListy_pozycje, SkladnikPlac, Kwota) VALUES ('{p1}', 'ZAS', 3000), ('{p1}', 'PREM', 200), ('{p2}', 'ZAS', 2500)");
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var main = new Form { IsMdiContainer = true };
+            var f = new F_TransPlaceRozdz(Guid.Empty, Convert.ToInt16(CommonInfo.CurrentIDContext), String.Empty, String.Empty) { MdiParent = main };
+            try
+            {
+                main.Show();
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                Field<TextBox>(f, "tbRod").Text = "2026";
+                Field<TextBox>(f, "tbMod").Text = "1";
+                Field<TextBox>(f, "tbRdo").Text = "2026";
+                Field<TextBox>(f, "tbMdo").Text = "1";
+                Field<TextBox>(f, "tbWersja").Text = "1";
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWod").Value = new DateTime(2026, 1, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWdo").Value = new DateTime(2026, 1, 31);
+                Field<CheckBox>(f, "chPodzial").Checked = true;
+                Field<CheckBox>(f, "chSuma").Checked = true;
+                Field<CheckBox>(f, "chBezZera").Checked = true;
+                Field<CheckBox>(f, "x54").Checked = false;
+                Field<CheckBox>(f, "chTylkoZatw").Checked = true;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Brak danych do transmisji ???" }, boxes);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM fktPaczki"));
+
+                Field<CheckBox>(f, "chTylkoZatw").Checked = false;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                main.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = 'PK-1-1' ORDER BY ds.lp");
+            Assert.Equal("404 1 5700 Płace 1/2026,405 1 300 Narzut,231 0 5700 Do wypłaty", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)} {r["Tresc"]}")));
+        }
+
         /// <summary>A file of vouchers' entries (P88XML_DEKRETY) into one voucher (F_TransDekretyPodst).</summary>
         [Fact]
         public void VoucherEntriesFile_WantsTheFileThenBooksItsEntriesInOneVoucher()

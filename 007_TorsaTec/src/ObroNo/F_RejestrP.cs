@@ -782,14 +782,13 @@ WHERE RP.JK = {CommonInfo.CurrentIDContext} AND RP.RokObr = @RokObr AND RP.Arch 
             {
                 DataRowView row = (DataRowView)(dgMain.CurrentRow.DataBoundItem);
                 mnuPopUp_PokazDokOdp.Enabled = !(row["ID_DokWych"] == System.DBNull.Value);
+                mnuPopUp_NaniesWplate.Enabled = mnuPopUp_PokazWplaty.Enabled = true;
                 mnuPopUp_PokazKSEFXML.Enabled = !(row["ID_Deklaracji"] == System.DBNull.Value);
                 mnuPopUp_PokazWizualizacjeKSEF.Enabled = !(row["ID_Deklaracji"] == System.DBNull.Value);
             }
             else
             {
                 mnuPopUp_PokazDokOdp.Enabled = false;
-                // Payment items are disabled only when there is no current row; they are never
-                // re-enabled in this handler.
                 mnuPopUp_NaniesWplate.Enabled = false;
                 mnuPopUp_PokazWplaty.Enabled = false;
                 mnuPopUp_PokazKSEFXML.Enabled = false;

@@ -520,7 +520,7 @@ namespace ObroNo
                         drv["ID_Uzytkownika"] = tmpDt.Rows[0]["ID_Uzytkownika"];
                     }
 
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // ResetCurrentItem refreshes no bound control under Mono
 
                     tbOdpowiedzNa.Focus();
                     if (tbDokument.Text.Length == 0)

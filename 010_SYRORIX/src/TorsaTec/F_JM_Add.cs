@@ -184,8 +184,8 @@ namespace TorsaTec
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // Pushes the defaults written straight into the row back to the bound text
-                    // boxes.
-                    bs.ResetCurrentItem();
+                    // boxes (ResetCurrentItem leaves a new row's boxes empty under Mono).
+                    bs.ResetBindings(false);
                 }
                 else
                 {
