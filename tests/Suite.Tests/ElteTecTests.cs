@@ -19,6 +19,10 @@ using F_IndeksySkladowe_Add = EltePrg::ElteTec.F_IndeksySkladowe_Add;
 using F_IndeksySkladowe_Add_Szcz = EltePrg::ElteTec.F_IndeksySkladowe_Add_Szcz;
 using F_Cennik = EltePrg::TorsaTec.F_Cennik;
 using F_Cennik_ImportCSV = EltePrg::TorsaTec.F_Cennik_ImportCSV;
+using F_KluczeDodOpis = EltePrg::TorsaTec.F_KluczeDodOpis;
+using F_KluczeDodOpis_Add = EltePrg::TorsaTec.F_KluczeDodOpis_Add;
+using F_Spedytorzy = EltePrg::TorsaTec.F_Spedytorzy;
+using F_Spedytorzy_Add = EltePrg::TorsaTec.F_Spedytorzy_Add;
 
 namespace Suite.Tests
 {
@@ -483,6 +487,76 @@ namespace Suite.Tests
                 Assert.Equal(new DateTime(2025, 3, 1), row["WazneOd"]);
             }
             finally { File.Delete(file); }
+        }
+            /// <summary>A field declared on the form's class or one of its bases (the dictionaries' common list F_Slownik).</summary>
+        static T BaseField<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) is FieldInfo fi) return (T)fi.GetValue(o);
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        [Fact]
+        public void Dictionaries_AnInfoKeyIsAddedFromTheMenuAndTheSameKeyAgainIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslDokSprzDodInfo");
+            // Administracja > Słowniki > Klucze dodatkowych informacji: Dodaj twice, the same key each time, Zapisz
+            var boxes = FromMenu<F_KluczeDodOpis>("mnuAdministracja_Slowniki_KluczeDodInfo_Click", lista =>
+            {
+                BaseField<ToolStripButton>(lista, "btnAdd").PerformClick();
+                BaseField<ToolStripButton>(lista, "btnAdd").PerformClick();
+            }, box =>
+            {
+                if (box is not F_KluczeDodOpis_Add add) return null;
+                if (Field<DataRowView>(add, "drv") == null) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(add, "tbKlucz").Text = "NR ZAMÓWIENIA";
+                        Field<Button>(add, "btnSave").PerformClick();
+                    }
+                    finally { if (add.Visible) add.DialogResult = DialogResult.Cancel; }
+                }));
+                return true;
+            });
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            var row = CommonInfo.OpenSQLDataTable("SELECT Klucz, Uzytkownik FROM tslDokSprzDodInfo").Rows.Cast<DataRow>().Single();
+            Assert.Equal("NR ZAMÓWIENIA", row["Klucz"]);
+            Assert.Equal("admin", row["Uzytkownik"]);
+        }
+
+        [Fact]
+        public void Dictionaries_AForwarderIsAddedFromTheMenuAndAnAcronymInUseIsRefused()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslPPSpedycja");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslPPSpedycja (Akronim, Wlasny) VALUES ('DHL', 0)");
+            int listed = 0;
+            // Administracja > Słowniki > Spedytorzy: Dodaj opens the forwarder's window in the main window; DHL is refused, DPD saved
+            var boxes = FromMenu<F_Spedytorzy>("mnuAdministracja_Slowniki_Spedytorzy_Click", lista =>
+            {
+                Field<ToolStripButton>(lista, "btnAdd").PerformClick();
+                Application.DoEvents();
+                var add = lista.MdiParent.MdiChildren.OfType<F_Spedytorzy_Add>().Single();
+                Field<TextBox>(add, "tbTelefon").Text = "22 100 20 30";
+                Field<TextBox>(add, "tbFax").Text = "22 100 20 31";
+                Field<TextBox>(add, "tbEMAIL").Text = "biuro@dpd.test";
+                Field<CheckBox>(add, "chbWlasny").Checked = true;
+                foreach (var akronim in new[] { "DHL", "DPD" })
+                {
+                    Field<TextBox>(add, "tbAkronim").Text = akronim;
+                    Field<Button>(add, "btnSave").PerformClick();
+                }
+                listed = Field<BindingSource>(lista, "bs").Count;
+            }, box => null);
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            var row = CommonInfo.OpenSQLDataTable("SELECT Telefon, Fax, eMail, Wlasny, Uzytkownik FROM tslPPSpedycja WHERE Akronim='DPD'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("22 100 20 30", row["Telefon"]);
+            Assert.Equal("22 100 20 31", row["Fax"]);
+            Assert.Equal("biuro@dpd.test", row["eMail"]);
+            Assert.Equal(true, row["Wlasny"]);
+            Assert.Equal("admin", row["Uzytkownik"]);
+            Assert.Equal(2, listed);
         }
     }
 }

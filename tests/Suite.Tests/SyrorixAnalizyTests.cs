@@ -599,6 +599,46 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void BadDebtRelief_PostingTheMarkedInvoicePostsItsVatWithARegisterEntryAndNothingMarkedIsRefused()
+        {
+            // FV/1 (123 with VAT 23, due 15 Jan) has 23 unpaid at 31 Jan: its VAT share is 23*23/123 = 4.30, net 18.70.
+            Books(("201", 0, 100m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET TerminZaplaty='20260115', VATSp=23 WHERE Faktura='FV/1' AND Strona=1; DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksNumeracjaDow; "
+                + "DELETE FROM fksTypyDow WHERE Typ='VP'; DELETE FROM fksWykazRej WHERE NRej=30; DELETE FROM fksGrupyRej WHERE GRej=30; "
+                + "INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('VP', 'Korekta VAT'); INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (30, 'Sprzedaż', 3); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (30, 'RS', 30)");
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            var f = new F_PrzetVAT("N");
+            try
+            {
+                f.Show();
+                for (int i = 0; i < 20 && Field<bool>(f, "_Start"); i++) Application.DoEvents();
+                Field<TextBox>(f, "tbDniOd1").Text = "10";
+                Invoke(f, "tbDniOd1_Leave");
+                // The batch button (btnPDm) fails here in Grupy when it restores the saved register (see the report): the batch
+                // kind it sets (wskTyp 1, the overdue invoices) is set as it does, and the batch fields are filled as a user does.
+                f.GetType().GetField("wskTyp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Convert.ChangeType(1, f.GetType().GetField("wskTyp", BindingFlags.NonPublic | BindingFlags.Instance).FieldType));
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Field<TextBox>(f, "tbKontoWn").Text = "222";
+                Field<TextBox>(f, "tbKontoMa").Text = "201";
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "VP";
+                Field<ComboBox>(f, "cbRejestr").SelectedValue = 30;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Brak danych do utworzenia paczki !!!", Field<Label>(f, "lblCzekaj").Text);
+                Assert.Equal(2, Count("SELECT COUNT(*) FROM fktPaczki"));
+                f.GetType().GetMethod("ZmienTak1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 0 });
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("paczka dekretów: 3", Field<Label>(f, "lblPaczka1").Text);
+                Assert.Equal("01-VP-1:222:1:-4.30|01-VP-1:201:0:-4.30", (string)CommonInfo.ReturnSingleValueFromSQL(
+                    "SELECT string_agg(d.NrDow || ':' || s.Konto || ':' || s.Strona || ':' || s.Kwota, '|' ORDER BY s.lp) FROM fktDowodyKsSzcz s INNER JOIN fktDowodyKs d ON d.UID = s.UID_fktDowodyKs INNER JOIN fktPaczki p ON p.UID = d.UID_fktPaczki WHERE p.NrPaczki = 3"));
+                Assert.Equal("FV/1:30:-23.0000:-18.7000:-4.3000", (string)CommonInfo.ReturnSingleValueFromSQL(
+                    "SELECT r.Faktura || ':' || r.NRej || ':' || r.Kwota || ':' || rs.Kwota || ':' || rs.KwotaVAT FROM fktRejestr r INNER JOIN fktRejestrSzcz rs ON rs.UID_fktRejestr = r.UID"));
+            }
+            finally { f.Close(); f.Dispose(); timer.Dispose(); }
+            Assert.Empty(bledy);
+        }
+
+        [Fact]
         public void Factoring_ACustomersInvoiceStillOwedIsListedWithTheRestAMaskOfOtherAccountsListsNoneAndAnUnknownNumberIsCleared()
         {
             Books(("201", 0, 100m, "FV/1"));

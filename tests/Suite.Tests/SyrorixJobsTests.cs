@@ -326,7 +326,7 @@ namespace Suite.Tests
                 return Run(lista, dialog, () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
                     x => { zle?.Invoke(x); Invoke(x, "btnSave_Click"); return true; },
                     x => { wypelnij(x); Invoke(x, "btnSave_Click"); return true; },
-                    x => { if (zamknij) x.Close(); return true; });
+                    x => { if (zamknij) { x.AutoValidate = AutoValidate.Disable; x.Close(); } return true; });
             }
             finally
             {
@@ -385,5 +385,17 @@ namespace Suite.Tests
             Assert.Equal(0, Count("SELECT Precyzja FROM tslJednostkaMiary WHERE JM='kpl' AND Nazwa='komplet'"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM tslJednostkaMiary WHERE JM='kpl'"));
         }
+
+        /// <summary>Administracja > building cost kinds (F_KosztyB_K_Add): a symbol is wanted, then the kind is stored with type 0.</summary>
+        [Fact]
+        public void BuildingCostKinds_WantASymbolThenStoreTheKindOfTypeZero()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksRozksiegowanieB WHERE KosztB='CO'");
+            var boxes = Dodaj(new F_KosztyB_K(), "F_KosztyB_K_Add", null,
+                x => { Field<Control>(x, "tbKoszt").Text = "CO"; Field<Control>(x, "tbNazwa").Text = "Centralne ogrzewanie"; Field<CheckBox>(x, "chbAktualny").Checked = true; });
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksRozksiegowanieB WHERE KosztB='CO' AND Nazwa='Centralne ogrzewanie' AND Typ=0"));
+        }
+
     }
 }

@@ -633,6 +633,78 @@ namespace SYRORIX_Plugins
             }
         }
 
+        /// <summary>The smallest trade file F_TransObrotXML's reader takes (root P88XMLFaktury, form P88XML_FAK version 1-3): invoice
+        /// FVA 7/2026 of warehouse 94, net 100 and VAT 23 at 23%, with no counterparty ID (so no counterparty is looked up).</summary>
+        static string PlikFaktur(string wersja)
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "syrorixtr_faktury.xml");
+            File.WriteAllText(plik, $@"<P88XMLFaktury><KodFormularza Wersja=""{wersja}"" KodSystemowy=""P88XML_FAK"" /><Faktury><Faktura>
+<NrMag>94</NrMag><Typ>FVA</Typ><NrDokumentu>FVA 7/2026</NrDokumentu><DataWystawienia>2026-01-15</DataWystawienia>
+<DataDostawy>2026-01-15</DataDostawy><PodliczeniaVAT><PodliczenieVAT><Netto>100.00</Netto><Vat>23.00</Vat><StawkaVAT>23</StawkaVAT>
+</PodliczenieVAT></PodliczeniaVAT></Faktura></Faktury></P88XMLFaktury>");
+            return plik;
+        }
+
+        static List<string> ImportZPliku(F_TransObrotXML f, string plik) => Run(f, "F_TransObrotXML", () => f.ShowDialog(),
+            x =>
+            {
+                Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
+                Field<TextBox>(x, "tbPlik").Text = plik;
+                Field<TextBox>(x, "tbMag").Text = string.Empty;
+                Field<ComboBox>(x, "cbPaczki").SelectedItem = null;
+                Field<ComboBox>(x, "cbPaczki").Text = string.Empty;
+                Field<CheckBox>(x, "xPP").Checked = false;
+                Field<CheckBox>(x, "x54").Checked = false;
+                Field<CheckBox>(x, "xMagOs").Checked = false;
+                Field<ComboBox>(x, "cbTypD").SelectedValue = "FX";
+                Invoke(x, "btnSave_Click");
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+                return true;
+            },
+            // The window keeps its last file for the next opening: none is kept for the other tests.
+            x => { x.Close(); new FormSettingStore(x.Name).SetSettingValue("Plik", "-1"); return true; });
+
+        /// <summary>Trade XML import (F_TransObrotXML from a file, db/010_SYRORIX_transobrot3.sql): the file's invoice goes into the
+        /// session's #tblDok/#Vat, is marked by the warehouse's rules (Typ 13) and booked by them into one voucher of a new batch:
+        /// gross on 201 Wn, net on 730 Ma, VAT on 222 Ma.</summary>
+        [Fact]
+        public void TradeXmlImport_BooksTheFilesInvoiceByItsWarehousesRules()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransObrot_alg; DELETE FROM fksTypyDow WHERE Typ='FX'");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FX', 'Faktury z pliku')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '201', 'Odbiorcy', 0), (NEWID(), 1, '2026', '730', 'Sprzedaż', 0), (NEWID(), 1, '2026', '222', 'VAT należny', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransObrot_alg (JK, Typ, NrMag, Lp, Lp1, Konto, Strona, Algorytm) VALUES (1, 13, '94', 1, 1, '201', 1, '3'), (1, 13, '94', 1, 2, '730', 0, '1'), (1, 13, '94', 1, 3, '222', 0, '2')");
+            try
+            {
+                using var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026");
+                var boxes = ImportZPliku(f, PlikFaktur("1-3"));
+                Assert.Empty(boxes);
+                var dt = CommonInfo.OpenSQLDataTable("SELECT d.NrDow, d.Typ, ds.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID ORDER BY ds.lp");
+                Assert.Equal("201 1 123,730 0 100,222 0 23", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+                Assert.Equal(("FX", "Faktura FVA 7/2026"), ((string)dt.Rows[0]["Typ"], (string)dt.Rows[0]["Tresc"]));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKs"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM fktPaczki WHERE Opis LIKE 'Transmisja z XML%'"));
+            }
+            finally
+            {
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+            }
+        }
+
+        /// <summary>Trade XML import: a file of another version of the form than 1-3 is refused and nothing is booked.</summary>
+        [Fact]
+        public void TradeXmlImport_RefusesAFileOfAnotherFormVersion()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fksTypyDow WHERE Typ='FX'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FX', 'Faktury z pliku')");
+            using var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026");
+            var boxes = ImportZPliku(f, PlikFaktur("1-2"));
+            Assert.Equal(new[] { "Błędna wersja formularza wczytania faktur, wymagana: 1-3" }, boxes);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs"));
+        }
+
         /// <summary>Okres menu: with another window open the period stays; with none F_WyborOkresu sets the period and its year.</summary>
         [Fact]
         public void PeriodMenu_WantsTheOtherWindowsClosedThenSetsThePickedPeriodAndItsYear()
