@@ -108,20 +108,3 @@ BEGIN
     RETURN QUERY SELECT v_il;
 END $$;
 GO
--- The window marks the loaded invoices with the rules of their warehouse by comparing #tblDok.Nr_Mag (smallint) with the
--- rules' NrMag (varchar): SQL Server compares these by converting the text to a number, so does this operator (a text that
--- is no whole number equals nothing). Only this direction: a varchar = x operator would make every varchar = 'literal'
--- ambiguous. A stand-in rule: its place is stubs/db/standin.sql beside the other operators of that kind.
-CREATE OR REPLACE FUNCTION smallint_eq_varchar(smallint, varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT CASE WHEN $2 ~ '^\s*[-+]?[0-9]{1,9}\s*$' THEN $1 = trim($2)::integer ELSE false END
-$$;
-GO
-CREATE OR REPLACE FUNCTION fk_TransObrot3_operatory() RETURNS void LANGUAGE plpgsql AS $$
-BEGIN
-    IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'smallint'::regtype AND oprright = 'varchar'::regtype) THEN
-        CREATE OPERATOR = (LEFTARG = smallint, RIGHTARG = varchar, FUNCTION = smallint_eq_varchar);
-    END IF;
-END $$;
-GO
-SELECT fk_TransObrot3_operatory();
-GO

@@ -17,6 +17,12 @@ DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'smallint'::
 CREATE OR REPLACE FUNCTION text_plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
 -- ~ on a bit column inverts it (UPDATE t SET b = ~b), as on an int.
 CREATE OR REPLACE FUNCTION bool_bitnot(boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT NOT $1';
+-- smallint = varchar compares as SQL Server does, by converting the text to a number (a text that is no whole number equals
+-- nothing): 010's trade XML import compares #tblDok.Nr_Mag with its rules' NrMag. Only this direction: a varchar = x operator
+-- would make every varchar = 'literal' ambiguous.
+CREATE OR REPLACE FUNCTION smallint_eq_varchar(smallint, varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$
+    SELECT CASE WHEN $2 ~ '^\s*[-+]?[0-9]{1,9}\s*$' THEN $1 = trim($2)::integer ELSE false END
+$f$;
 DO $$
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'boolean'::regtype AND oprright = 'integer'::regtype) THEN
@@ -30,6 +36,9 @@ BEGIN
   END IF;
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~' AND oprleft = 0 AND oprright = 'boolean'::regtype) THEN
     CREATE OPERATOR ~ (RIGHTARG = boolean, FUNCTION = bool_bitnot);
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'smallint'::regtype AND oprright = 'varchar'::regtype) THEN
+    CREATE OPERATOR = (LEFTARG = smallint, RIGHTARG = varchar, FUNCTION = smallint_eq_varchar);
   END IF;
 END $$;
 
