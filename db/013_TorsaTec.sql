@@ -512,7 +512,7 @@ GO
 
 IF OBJECT_ID('tblUpustyKlienta') IS NULL
 CREATE TABLE tblUpustyKlienta (
-    UID nvarchar(38) NOT NULL PRIMARY KEY,
+    UID uniqueidentifier NOT NULL PRIMARY KEY,
     IDOdbiorcy int NOT NULL,
     WK smallint NULL,
     Indeks nvarchar(30) NULL,

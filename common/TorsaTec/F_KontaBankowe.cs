@@ -17,7 +17,7 @@ namespace TorsaTec
 
         protected override Pole[] Pola => new Pole[]
         {
-            new("ID", "ID", typeof(int), 50, klucz: true),
+            new("ID", "ID", typeof(int), 50, klucz: true, identity: true),
             new("Nazwa", "Bank", szerokosc: 200, maxDlugosc: 100, wymagane: true),
             new("Konto", "Numer rachunku", szerokosc: 220, maxDlugosc: 50, wymagane: true),
             new("SWIFT", "SWIFT", szerokosc: 90, maxDlugosc: 20),

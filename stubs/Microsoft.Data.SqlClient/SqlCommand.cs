@@ -307,8 +307,19 @@ namespace Microsoft.Data.SqlClient
         public new SqlDataReader ExecuteReader(CommandBehavior behavior) => Run(() =>
         {
             var cmd = Build(ToRun() ?? "SELECT NULL LIMIT 0");
+            var asked = behavior;
             if (cmd.Connection != _connection.Inner) behavior |= CommandBehavior.CloseConnection;
-            var r = Reader(cmd, behavior);
+            NpgsqlDataReader r;
+            try { r = Reader(cmd, behavior); }
+            catch (PostgresException ex) when (ex.SqlState == "42P01" && cmd.Connection != _connection.Inner)
+            {
+                string other = cmd.Connection.Database;
+                cmd.Connection.Dispose();
+                cmd.Connection = _connection.Inner;
+                cmd.Transaction = _transaction?.Inner;
+                if (!Foreign(other)) throw;
+                r = Reader(cmd, asked);
+            }
             // A procedure whose result set takes its columns from the data (010's fk_SprDef_*) gives back a holdable cursor: its rows.
             if (cmd.Connection == _connection.Inner && r.FieldCount == 1 && r.GetDataTypeName(0) == "refcursor" && r.Read())
             {
@@ -321,6 +332,24 @@ namespace Microsoft.Data.SqlClient
             return new SqlDataReader(r, cmd, CommandText);
         });
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
+
+        /// <summary>A statement that joins another database's tables with this one's (018's carrier import: warehouse documents
+        /// without pages in &lt;db&gt;_DocImg) finds this database's tables missing there (42P01) and runs once more here: the other
+        /// database's tables are imported (postgres_fdw, which stubs/db/standin.sql creates) into a schema of its name, put last on
+        /// this connection's search path, so this database's own tables keep their names. False where the extension is missing.</summary>
+        private bool Foreign(string db)
+        {
+            var b = new NpgsqlConnectionStringBuilder(SqlConnection.ToNpgsql(new SqlConnectionStringBuilder(_connection.ConnectionString)));
+            string Lit(object v) => "'" + System.Convert.ToString(v).Replace("'", "''") + "'";
+            string name = "\"" + db.Replace("\"", "\"\"") + "\"";
+            using var setup = new NpgsqlCommand($"CREATE SERVER IF NOT EXISTS {name} FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host {Lit(b.Host)}, port {Lit(b.Port)}, dbname {Lit(db)}); "
+                + $"CREATE USER MAPPING IF NOT EXISTS FOR CURRENT_USER SERVER {name} OPTIONS (user {Lit(b.Username)}, password {Lit(b.Password)}); "
+                + $"DROP SCHEMA IF EXISTS {name} CASCADE; CREATE SCHEMA {name}; IMPORT FOREIGN SCHEMA public FROM SERVER {name} INTO {name}; "
+                + $"SELECT set_config('search_path', current_setting('search_path') || ', ' || {Lit(name)}, false) WHERE strpos(current_setting('search_path'), {Lit(name)}) = 0",
+                _connection.Inner, _transaction?.Inner);
+            try { setup.ExecuteNonQuery(); return true; }
+            catch (PostgresException ex) when (ex.SqlState == "42704") { return false; } // no postgres_fdw
+        }
 
         /// <summary>SQL Server reads an empty string as 0 where the column it stands in is a number (a UNION branch's
         /// '' AS CenaBylo against a money column); PostgreSQL refuses that literal (22P02, at its place in the text): the

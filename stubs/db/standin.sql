@@ -13,6 +13,14 @@ DO $$ BEGIN IF to_regtype('tinyint') IS NULL THEN CREATE DOMAIN tinyint AS small
 -- a tinyint/smallint value assigns to a bit column as an int does.
 CREATE OR REPLACE FUNCTION bool_of_smallint(smallint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> 0';
 DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'smallint'::regtype AND casttarget = 'boolean'::regtype) THEN CREATE CAST (smallint AS boolean) WITH FUNCTION bool_of_smallint(smallint) AS ASSIGNMENT; END IF; END $$;
+-- cast(n as binary) and binary to uniqueidentifier, as SQL Server: an int's 4 bytes, then the first 16 bytes (zero-padded);
+-- 018's recipe item dialog compares a UID with cast(cast(0 as binary) as uniqueidentifier), the empty GUID.
+CREATE OR REPLACE FUNCTION binary_of_int(integer) RETURNS bytea LANGUAGE sql IMMUTABLE AS 'SELECT int4send($1)';
+CREATE OR REPLACE FUNCTION uniqueidentifier_of_binary(bytea) RETURNS uuid LANGUAGE sql IMMUTABLE AS $f$
+    SELECT encode(substring($1 || '\x00000000000000000000000000000000'::bytea FROM 1 FOR 16), 'hex')::uuid
+$f$;
+DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'integer'::regtype AND casttarget = 'bytea'::regtype) THEN CREATE CAST (integer AS bytea) WITH FUNCTION binary_of_int(integer); END IF; END $$;
+DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'bytea'::regtype AND casttarget = 'uuid'::regtype) THEN CREATE CAST (bytea AS uuid) WITH FUNCTION uniqueidentifier_of_binary(bytea); END IF; END $$;
 -- + on strings joins them (textcat is PostgreSQL's ||).
 CREATE OR REPLACE FUNCTION text_plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
 -- ~ on a bit column inverts it (UPDATE t SET b = ~b), as on an int.
@@ -22,6 +30,11 @@ CREATE OR REPLACE FUNCTION bool_bitnot(boolean) RETURNS boolean LANGUAGE sql IMM
 -- would make every varchar = 'literal' ambiguous.
 CREATE OR REPLACE FUNCTION smallint_eq_varchar(smallint, varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$
     SELECT CASE WHEN $2 ~ '^\s*[-+]?[0-9]{1,9}\s*$' THEN $1 = trim($2)::integer ELSE false END
+$f$;
+-- varchar = integer likewise (010's trade XML import with a warehouse typed: the rules' NrMag = 94). Its left side is text, which
+-- a varchar column reaches by an implicit cast, so a varchar = 'literal' still prefers text = text.
+CREATE OR REPLACE FUNCTION text_eq_integer(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$
+    SELECT CASE WHEN $1 ~ '^\s*[-+]?[0-9]{1,9}\s*$' THEN trim($1)::integer = $2 ELSE false END
 $f$;
 DO $$
 BEGIN
@@ -39,6 +52,9 @@ BEGIN
   END IF;
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'smallint'::regtype AND oprright = 'varchar'::regtype) THEN
     CREATE OPERATOR = (LEFTARG = smallint, RIGHTARG = varchar, FUNCTION = smallint_eq_varchar);
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'text'::regtype AND oprright = 'integer'::regtype) THEN
+    CREATE OPERATOR = (LEFTARG = text, RIGHTARG = integer, FUNCTION = text_eq_integer);
   END IF;
 END $$;
 
@@ -331,3 +347,8 @@ BEGIN EXECUTE format('GRANT %I TO %I', lower(rolename), lower(membername)); END 
 GRANT EXECUTE ON FUNCTION pg_ls_dir(text), pg_stat_file(text) TO suite;
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON ALL TABLES IN SCHEMA sys TO PUBLIC;
+
+-- A statement that joins the main database with another (018's carrier import: <db>_DocImg) reaches the other database's
+-- tables through postgres_fdw (SqlCommand imports them when such a join finds this database's tables missing there).
+CREATE EXTENSION IF NOT EXISTS postgres_fdw;
+GRANT USAGE ON FOREIGN DATA WRAPPER postgres_fdw TO suite;

@@ -32,6 +32,8 @@ namespace Suite.Tests
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
                 psi.EnvironmentVariables["SUITE_DB"] = "eltelista";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "eltelista.settings.xml"); // the windows' settings of this class alone
+                File.Delete(FormSettingStore.SettingsFile);
                 CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=eltelista;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
@@ -647,6 +649,391 @@ namespace Suite.Tests
                 Assert.Equal(3, Field<BindingSource>(f, "bs").Count); // the list loaded anew
             }
             finally { f.Close(); }
+        }
+
+        /// <summary>As the user does: the menu command of 018's main window opens its list (the MDI child of that type name), onList
+        /// runs on it; each dialog of the type named dialog that comes up gets fill run on it and is closed if it stays open. Gives
+        /// the messages shown (and a failure of fill).</summary>
+        static List<string> ZMenu(string menu, string lista, Action<Form> onList, string dialog = null, Action<Form> fill = null)
+        {
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            string failure = null;
+            try
+            {
+                var boxes = WithForm(main, () =>
+                {
+                    Call(main, menu, main, EventArgs.Empty);
+                    var f = main.MdiChildren.Single(c => c.GetType().Name == lista);
+                    for (int i = 0; i < 5; i++) Application.DoEvents();
+                    onList(f);
+                    for (int i = 0; i < 5; i++) Application.DoEvents();
+                }, box =>
+                {
+                    if (box.IsMdiChild) return true;
+                    if (box.GetType().Name != dialog) return false;
+                    box.BeginInvoke(new Action(() =>
+                    {
+                        try { fill(box); }
+                        catch (Exception ex) { failure = ex.ToString(); }
+                        finally { if (box.Visible) box.DialogResult = DialogResult.Cancel; }
+                    }));
+                    return true;
+                });
+                if (failure != null) boxes.Add(failure);
+                return boxes;
+            }
+            finally
+            {
+                foreach (var c in main.MdiChildren) c.Dispose();
+                main.Dispose();
+            }
+        }
+
+        /// <summary>"Dodaj" on a list of the shared dictionary form (its handler is the base class's).</summary>
+        static void SlownikDodaj(Form lista) => typeof(TorsaTec.F_Slownik).GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { true });
+
+        static string Blad(Form f, string kontrolka) => Field<ErrorProvider>(f, "errorProv").GetError(f.Controls.Find(kontrolka, true).Single());
+
+        [Fact]
+        public void Standards_AreAddedFromTheDictionaryAndADuplicateSymbolIsRefused()
+        {
+            Sql("DELETE FROM tslNormy");
+            string odmowa = null;
+            void Dodaj(Form lista) => Call(lista, "AddEdit", true);
+            Action<Form> wpisz(string symbol, bool duplikat) => add =>
+            {
+                Field<Control>(add, "tbSymbol").Text = symbol;
+                Field<Control>(add, "tbNazwa").Text = "Stal konstrukcyjna";
+                Call(add, "SaveData");
+                if (duplikat) odmowa = Blad(add, "tbSymbol");
+            };
+            var boxes = ZMenu("mnuAdministracja_Slowniki_Normy_Click", "F_Normy", lista =>
+            {
+                Dodaj(lista);
+                Assert.Equal(Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDNormy FROM tslNormy")), (int)lista.GetType().GetProperty("CurIDNormy").GetValue(lista));
+            }, "F_Normy_Add", wpisz("PN-EN 10025", false));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT Symbol, Nazwa, Uzytkownik FROM tslNormy").Rows.Cast<DataRow>().Single();
+            Assert.Equal("PN-EN 10025 Stal konstrukcyjna admin", string.Join(" ", row.ItemArray));
+
+            boxes = ZMenu("mnuAdministracja_Slowniki_Normy_Click", "F_Normy", lista => Dodaj(lista), "F_Normy_Add", wpisz("PN-EN 10025", true));
+            Assert.Equal("Taki symbol normy już istnieje", odmowa);
+            Assert.Contains(boxes, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslNormy")));
+        }
+
+        [Fact]
+        public void DocumentCodes_AReceiptCodeIsAddedToTheWarehouseAndACodeOutOfRangeIsRefused()
+        {
+            Sql("DELETE FROM tslKodyDok WHERE KodDok IN (55, 105)");
+            string odmowa = null;
+            Action<Form> wpisz(string kod, bool zly) => add =>
+            {
+                Field<Control>(add, "tbKodDok").Text = kod;
+                Field<Control>(add, "tbSymbol").Text = "PW";
+                Field<Control>(add, "tbNazwa").Text = "przyjęcie wewnętrzne";
+                Call(add, "SaveData");
+                if (zly) odmowa = Blad(add, "tbKodDok");
+            };
+            var boxes = ZMenu("mnuAdministracja_Slowniki_KodyDok_Click", "F_KodyDok", lista => Call(lista, "AddEdit", true, false), "F_KodyDok_Add", wpisz("105", false));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT Nr_Mag, Symbol, Nazwa, Rodzaj, FnDok, Uzytkownik FROM tslKodyDok WHERE KodDok=105").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 PW Przyjęcie wewnętrzne 1 1 admin", string.Join(" ", row.ItemArray));
+
+            boxes = ZMenu("mnuAdministracja_Slowniki_KodyDok_Click", "F_KodyDok", lista => Call(lista, "AddEdit", true, false), "F_KodyDok_Add", wpisz("55", true));
+            Assert.Equal("Kod dokumentu moze być z przedziału 100-999", odmowa);
+            Assert.Contains(boxes, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslKodyDok WHERE KodDok=55")));
+
+            // while a window of warehouse documents is open, the menu doesn't open the codes
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                boxes = WithForm(main, () =>
+                {
+                    Call(main, "mnuDokumenty_Magazyn_Dokumenty_Click", main, EventArgs.Empty);
+                    Call(main, "mnuAdministracja_Slowniki_KodyDok_Click", main, EventArgs.Empty);
+                }, box => box.IsMdiChild);
+                Assert.Contains(boxes, b => b.Contains("przy zamkniętych oknach z dokumentami"));
+                Assert.DoesNotContain(main.MdiChildren, c => c.GetType().Name == "F_KodyDok");
+            }
+            finally
+            {
+                foreach (var c in main.MdiChildren) c.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BankAccounts_AnAccountIsAddedToTheWarehouseAndOneWithoutANumberIsRefused()
+        {
+            Sql("DELETE FROM tslBankiWlasne");
+            string odmowa = null;
+            Action<Form> wpisz(string konto) => add =>
+            {
+                Field<Control>(add, "tlpPola").Controls.Find("tbNazwa", true).Single().Text = "Bank Testowy";
+                Field<Control>(add, "tlpPola").Controls.Find("tbKonto", true).Single().Text = konto;
+                Call(add, "btnOK_Click", add, EventArgs.Empty);
+                if (add.Visible) odmowa = Blad(add, "tbKonto");
+            };
+            var boxes = ZMenu("mnuAdministracja_KontaBankowe_Click", "F_KontaBankowe", SlownikDodaj, "F_Slownik_Add", wpisz("12 1020 1026 0000 0102 0000 0001"));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT NrMag, Nazwa, Konto, Uzytkownik FROM tslBankiWlasne").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 Bank Testowy 12 1020 1026 0000 0102 0000 0001 admin", string.Join(" ", row.ItemArray));
+
+            ZMenu("mnuAdministracja_KontaBankowe_Click", "F_KontaBankowe", SlownikDodaj, "F_Slownik_Add", wpisz(""));
+            Assert.Equal("Pole jest wymagane", odmowa);
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslBankiWlasne")));
+        }
+
+        [Fact]
+        public void Routes_ARouteIsAddedWithTheNextNumberAndOneWithoutANameIsRefused()
+        {
+            Sql("DELETE FROM tslTrasy");
+            Sql("INSERT INTO tslTrasy (Nr, Nazwa) VALUES (7, 'Warszawa - Radom')");
+            string odmowa = null;
+            Action<Form> wpisz(string nazwa) => add =>
+            {
+                Field<Control>(add, "tlpPola").Controls.Find("tbNazwa", true).Single().Text = nazwa;
+                Call(add, "btnOK_Click", add, EventArgs.Empty);
+                if (add.Visible) odmowa = Blad(add, "tbNazwa");
+            };
+            var boxes = ZMenu("mnuAdministracja_Slowniki_Trasy_Click", "F_Trasy", lista =>
+            {
+                SlownikDodaj(lista);
+                Assert.Equal(8, Convert.ToInt32(((TorsaTec.F_Slownik)lista).CurKlucz)); // the list shows the new route
+            }, "F_Slownik_Add", wpisz("Warszawa - Łódź"));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal("Warszawa - Łódź", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tslTrasy WHERE Nr=8"));
+
+            ZMenu("mnuAdministracja_Slowniki_Trasy_Click", "F_Trasy", SlownikDodaj, "F_Slownik_Add", wpisz(""));
+            Assert.Equal("Pole jest wymagane", odmowa);
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslTrasy")));
+        }
+
+        /// <summary>Kartoteki → Cennik → Ofertowanie, "Dodaj": the new offer's header gets customer 960 (and the number nr, when
+        /// given) and is saved; the item dialog that then comes up gets 100 SRUBA at 12.5. Gives the offer window's error on
+        /// the number and the messages shown.</summary>
+        static (string blad, List<string> boxes) NowaOferta(string nr = null)
+        {
+            string blad = null;
+            var boxes = ZMenu("mnuKartoteki_Cennik_Ofertowanie_Click", "F_CennikOfertowy", lista =>
+            {
+                Call(lista, "AddEdit", true);
+                var oferta = lista.MdiParent.MdiChildren.Single(c => c.GetType().Name == "F_CennikOfertowy_Szcz");
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Field<Control>(oferta, "tbIDOdbiorcy").Text = "960";
+                Field<Control>(oferta, "tbNazwa").Text = "Oferta na śruby";
+                if (nr != null) Field<Control>(oferta, "tbNr").Text = nr;
+                Call(oferta, "SaveHdrData");
+                blad = Blad(oferta, "tbNr");
+            }, "F_CennikOfertowy_Szcz_Add", add =>
+            {
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<Control>(add, "tbIndeks").Text = "SRUBA";
+                Field<Control>(add, "tbIlosc").Text = 100m.ToString();
+                Field<Control>(add, "tbCena").Text = 12.5m.ToString();
+                Call(add, "SaveData");
+            });
+            return (blad, boxes);
+        }
+
+        [Fact]
+        public void Offers_AnOfferIsMadeForACustomerWithItsItemAndASecondWithTheSameNumberIsRefused()
+        {
+            Sql("DELETE FROM tblCennikOfertowy");
+            var (_, boxes) = NowaOferta();
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var oferta = CommonInfo.OpenSQLDataTable("SELECT ID, RokObr, Nr, IDOdbiorcy, Nazwa FROM tblCennikOfertowy").Rows.Cast<DataRow>().Single();
+            Assert.Equal("R2026 960 Oferta na śruby", $"{oferta["RokObr"]} {oferta["IDOdbiorcy"]} {oferta["Nazwa"]}");
+            string nr = (string)oferta["Nr"];
+            Assert.StartsWith("OFC/001/", nr);
+            var poz = CommonInfo.OpenSQLDataTable($"SELECT LP, Indeks, Ilosc, Cena, VAT FROM tblCennikOfertowySzcz WHERE ID_CennikOfertowy={oferta["ID"]}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 1, "SRUBA", 100m, 12.5m, "23" }, new object[] { Convert.ToInt32(poz["LP"]), poz["Indeks"], Convert.ToDecimal(poz["Ilosc"]), Convert.ToDecimal(poz["Cena"]), poz["VAT"] });
+
+            var (blad, refused) = NowaOferta(nr);
+            Assert.Equal("W tym roku obrotowym istnieje już taki numer", blad);
+            Assert.Contains(refused, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblCennikOfertowy")));
+        }
+
+        /// <summary>The customers' list from the menu, its "Dodaj": the card filled with name, street, city and NIP and saved.</summary>
+        static List<string> NowyKlient(string nazwa, string miasto, string nip) => ZMenu("mnuKartoteki_Klienci_Click", "F_Klienci",
+            lista => Call(lista, "AddEdit", true), "F_Klienci_Add", add =>
+            {
+                Field<Control>(add, "tbNazwaFirmy").Text = nazwa;
+                Field<Control>(add, "tbUlica").Text = "Lipowa 3";
+                Field<Control>(add, "tbKodPocztowy").Text = "30-001";
+                Field<Control>(add, "tbMiasto").Text = miasto;
+                Field<Control>(add, "tbNIP").Text = nip;
+                Field<Control>(add, "tbAkronim").Text = "HURT";
+                Call(add, "SaveData", true);
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList(); // the list's progress window aside
+
+        [Fact]
+        public void Customers_ACustomerIsAddedFromTheListAndOneWithoutACityIsRefused()
+        {
+            Sql("DELETE FROM tblKlienci WHERE IDOdbiorcy <> 960");
+            Sql("INSERT INTO tslKraje (IDKraju, Nazwa) SELECT 'PL', 'Polska' WHERE NOT EXISTS (SELECT 1 FROM tslKraje WHERE IDKraju='PL')");
+            var boxes = NowyKlient("Hurtownia Lipowa", "Kraków", "526-000-12-46");
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT Nazwa_Firmy, Miasto, NIP_BEZ, Uzytkownik FROM tblKlienci WHERE IDOdbiorcy <> 960").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Hurtownia Lipowa Kraków 5260001246 admin", string.Join(" ", row.ItemArray));
+
+            boxes = NowyKlient("Hurtownia Bez Miasta", "K", string.Empty);
+            Assert.Contains(boxes, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienci WHERE Nazwa_Firmy='Hurtownia Bez Miasta'")));
+        }
+
+        /// <summary>The items' list from the menu, its "Dodaj": the card filled with card file 1, index, name, assortment, unit and VAT
+        /// and saved; gives the index box's error and the messages.</summary>
+        static (string blad, List<string> boxes) NowyIndeks(string indeks, string nazwa)
+        {
+            string blad = null;
+            var boxes = ZMenu("mnuKartoteki_Indeksy_KartOp_Click", "F_Indeksy", lista => Call(lista, "AddEdit", true), "F_Indeks_Add", add =>
+            {
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<Control>(add, "tbIndeks").Text = indeks;
+                Field<Control>(add, "tbNazwa").Text = nazwa;
+                Field<ComboBox>(add, "cbAsortyment").SelectedIndex = 0;
+                Field<ComboBox>(add, "cbJM").SelectedValue = "szt";
+                Field<ComboBox>(add, "cbVAT").SelectedValue = "8";
+                Field<Control>(add, "tbJM_SP_Przelicznik").Text = "1";
+                var save = Field<Button>(add, "btnSave");
+                add.Activate();
+                save.Focus(); // as a click moves the focus to the button
+                Application.DoEvents();
+                save.PerformClick();
+                blad = Blad(add, "tbIndeks");
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList();
+            return (blad, boxes);
+        }
+
+        [Fact]
+        public void Items_AnItemIsAddedWithItsUnitAndVatAndAnIndexAlreadyUsedIsRefused()
+        {
+            Sql("DELETE FROM tblKartOp WHERE Indeks <> 'SRUBA'");
+            Sql("INSERT INTO tslAsortyment (Nazwa) SELECT 'Złączne' WHERE NOT EXISTS (SELECT 1 FROM tslAsortyment)");
+            var (_, boxes) = NowyIndeks("NAKRETKA", "Nakrętka M8");
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT WK, Nazwa, JM, VAT, AsortymentNazwa, Uzytkownik FROM tblKartOp WHERE Indeks='NAKRETKA'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 Nakrętka M8 szt 8 Złączne admin", string.Join(" ", row.ItemArray));
+
+            var (blad, refused) = NowyIndeks("SRUBA", "Śruba M10");
+            Assert.Equal("Taki indeks już istnieje", blad);
+            Assert.Contains(refused, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal("Śruba M8", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tblKartOp WHERE Indeks='SRUBA'"));
+        }
+
+        /// <summary>The recipes' list from the menu, its "Dodaj": the recipe window (an MDI child) gets the product ZESTAW made
+        /// naIlosc at a time and Zapisz. Gives the quantity's error and the messages.</summary>
+        static (string blad, List<string> boxes) NowaReceptura(string naIlosc)
+        {
+            string blad = null;
+            var boxes = ZMenu("mnuKartoteki_Receptury_Click", "F_Receptury", lista =>
+            {
+                Call(lista, "AddEdit", true, false);
+                Application.DoEvents();
+                var add = lista.MdiParent.MdiChildren.Single(c => c.GetType().Name == "F_Receptury_Add");
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<Control>(add, "tbIndeks").Text = "ZESTAW";
+                Field<Control>(add, "tbNaIlosc").Text = naIlosc;
+                Field<Button>(add, "btnSaveHdrData").PerformClick();
+                blad = Blad(add, "tbNaIlosc");
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList();
+            return (blad, boxes);
+        }
+
+        [Fact]
+        public void Recipes_ARecipeIsSavedForItsProductAndOneForNoQuantityIsRefused()
+        {
+            Sql("DELETE FROM tblRecepturySzcz");
+            Sql("DELETE FROM tblReceptury");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'ZESTAW', 'Zestaw montażowy', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='ZESTAW')");
+            var (_, boxes) = NowaReceptura("2");
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var naglowek = CommonInfo.OpenSQLDataTable("SELECT WK, Indeks, NaIlosc FROM tblReceptury").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 ZESTAW 2", $"{naglowek["WK"]} {naglowek["Indeks"]} {Convert.ToDecimal(naglowek["NaIlosc"]):0.##}");
+
+            var (blad, _) = NowaReceptura("0");
+            Assert.StartsWith("Recepturę trzeba tworzyć", blad);
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblReceptury")));
+        }
+
+        [Fact]
+        public void Recipes_AComponentIsSavedAndListedInTheRecipeAndOneOfNoQuantityIsRefused()
+        {
+            Sql("DELETE FROM tblRecepturySzcz");
+            Sql("DELETE FROM tblReceptury");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'ZESTAW', 'Zestaw montażowy', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='ZESTAW')");
+            var ilosci = new[] { "4", "0" };
+            var bledy = new List<string>();
+            DataTable lista = null;
+            int n = 0;
+            var boxes = ZMenu("mnuKartoteki_Receptury_Click", "F_Receptury", recs =>
+            {
+                Call(recs, "AddEdit", true, false);
+                Application.DoEvents();
+                var add = recs.MdiParent.MdiChildren.Single(c => c.GetType().Name == "F_Receptury_Add");
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<Control>(add, "tbIndeks").Text = "ZESTAW";
+                Field<Control>(add, "tbNaIlosc").Text = "2";
+                Field<Button>(add, "btnSaveHdrData").PerformClick();
+                foreach (var _ in ilosci) Call(add, "AddEdit", true); // "Dodaj" of the recipe's items
+                lista = Field<DataTable>(add, "dtDetail");
+            }, "F_Receptury_Add_Szcz", szcz =>
+            {
+                Field<ComboBox>(szcz, "cbWK").SelectedValue = (short)1;
+                Field<ComboBox>(szcz, "cbNrMag").SelectedValue = (short)1;
+                Field<Control>(szcz, "tbIndeks").Text = "SRUBA";
+                Field<Control>(szcz, "tbIlosc").Text = ilosci[n++];
+                Call(szcz, "SaveData");
+                bledy.Add(Blad(szcz, "tbIlosc"));
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList();
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            Assert.Equal(new[] { "", "Ilość musi być więszka od zera, domyślnie 1" }, bledy);
+            var poz = CommonInfo.OpenSQLDataTable("SELECT RS.Lp, RS.WK, RS.Indeks, RS.Ilosc, RS.Nr_Mag FROM tblRecepturySzcz RS JOIN tblReceptury RE ON RE.UID=RS.UID_MainTab WHERE RE.Indeks='ZESTAW'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 1 SRUBA 4 1", $"{poz["Lp"]} {poz["WK"]} {poz["Indeks"]} {Convert.ToDecimal(poz["Ilosc"]):0.##} {poz["Nr_Mag"]}");
+            Assert.Equal("SRUBA 4", string.Join(";", lista.Rows.Cast<DataRow>().Select(r => $"{r["Indeks"]} {Convert.ToDecimal(r["Ilosc"]):0.##}")));
+        }
+
+        /// <summary>The recurring items' list from the menu, its "Dodaj": customer, item SRUBA, 3 at 12, monthly from March, saved;
+        /// gives the customer box's error and the messages.</summary>
+        static (string blad, List<string> boxes) NowyIndeksCykliczny(string idOdbiorcy)
+        {
+            string blad = null;
+            var boxes = ZMenu("mnuKartoteki_Indeksy_Cykliczne_Click", "F_IndeksyCykliczne", lista => Call(lista, "AddEdit", true, false), "F_IndeksyCykliczne_Add", add =>
+            {
+                Field<Control>(add, "tbIDOdbiorcy").Text = idOdbiorcy;
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<Control>(add, "tbIndeks").Text = "SRUBA";
+                Field<Control>(add, "tbIlosc").Text = "3";
+                Field<Control>(add, "tbCena").Text = "12";
+                Field<ComboBox>(add, "cbCyklicznosc").SelectedIndex = 1;
+                Field<gnCommonControls.gnDateTimePicker>(add, "dtpDataOd").Value = new DateTime(2026, 3, 1);
+                Call(add, "SaveData");
+                blad = Blad(add, "tbIDOdbiorcy");
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList();
+            return (blad, boxes);
+        }
+
+        [Fact]
+        public void RecurringItems_ACustomersItemIsAddedAndOneForAnUnknownCustomerIsRefused()
+        {
+            Sql("DELETE FROM tblKlienciStaleIndeksy");
+            var (_, boxes) = NowyIndeksCykliczny("960");
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = CommonInfo.OpenSQLDataTable("SELECT IDOdbiorcy, WK, Indeks, Ilosc, Cena, Cykliczny, DataOd, Uzytkownik FROM tblKlienciStaleIndeksy").Rows.Cast<DataRow>().Single();
+            Assert.Equal("960 1 SRUBA 3 12 admin", $"{row["IDOdbiorcy"]} {row["WK"]} {row["Indeks"]} {Convert.ToDecimal(row["Ilosc"]):0.##} {Convert.ToDecimal(row["Cena"]):0.##} {row["Uzytkownik"]}");
+            Assert.Equal(new DateTime(2026, 3, 1), Convert.ToDateTime(row["DataOd"]).Date);
+            Assert.NotEqual(0, Convert.ToInt32(row["Cykliczny"]));
+
+            var (blad, refused) = NowyIndeksCykliczny("4711");
+            Assert.Equal("Błędny ID odbiorcy", blad);
+            Assert.Contains(refused, b => b.Contains("Nie wszystkie pola"));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienciStaleIndeksy")));
         }
     }
 }

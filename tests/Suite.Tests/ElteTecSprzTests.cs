@@ -88,7 +88,7 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'SRUBA', 'Śruba M8', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='SRUBA')");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 0 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
             CommonInfo.ExecuteNonQuerySQL("UPDATE tslSposobyZaplat SET KSeF=6 WHERE Nazwa='przelew'");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslBankiWlasne (ID, NrMag, Nazwa, Konto, IDWaluty, Domyslny) SELECT 1, 1, 'Bank Centrala', '11 1020 1026 0000 1102 0123 4567', 'PLN', 1 WHERE NOT EXISTS (SELECT 1 FROM tslBankiWlasne WHERE ID=1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslBankiWlasne (NrMag, Nazwa, Konto, IDWaluty, Domyslny) SELECT 1, 'Bank Centrala', '11 1020 1026 0000 1102 0123 4567', 'PLN', 1 WHERE NOT EXISTS (SELECT 1 FROM tslBankiWlasne WHERE Nazwa='Bank Centrala')");
             CommonInfo.CurrentIDContext = (short)1;
             CommonInfo.CurrentStringContext = $"R{day.Year}";
         }
@@ -842,6 +842,256 @@ namespace Suite.Tests
             object err = EdiExport(id, folder);
             Assert.Equal(3, (int)Err(err, "ErrNo"));
             Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        /// <summary>Opens the invoice in its editor and presses its "add bank account" button; the account dialog that opens is
+        /// filled with the name and number given and saved; every other box is recorded and answered No.</summary>
+        static List<string> AddBank(int id, string konto, out EltePrg::ElteTec.F_DokSprzedazySzcz editor)
+        {
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var f = editor = new EltePrg::ElteTec.F_DokSprzedazySzcz((short)1, "FVA", "R2025", id);
+            EltePrg::ElteTec.F_KontaBankowe_Add dialog = null;
+            bool filled = false;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_KontaBankowe_Add add) { dialog = add; continue; }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+                if (dialog != null && !filled && Field<DataRowView>(dialog, "drv") != null)
+                {
+                    filled = true;
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        Field<TextBox>(dialog, "tbNazwa").Text = "Bank Oddział";
+                        Field<TextBox>(dialog, "tbKonto").Text = konto;
+                        dialog.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+                        if (dialog.DialogResult != DialogResult.OK) dialog.DialogResult = DialogResult.Cancel;
+                    }));
+                }
+            };
+            timer.Start();
+            f.Show();
+            Application.DoEvents();
+            f.GetType().GetMethod("btnAddBank_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            Application.DoEvents();
+            return boxes;
+        }
+
+        [Fact]
+        public void Bank_AnAccountAddedFromTheInvoiceIsSavedForTheWarehouseAndChosenOnTheInvoice()
+        {
+            int id = Invoice("FVB/1/2025", new DateTime(2025, 12, 30));
+            var boxes = AddBank(id, "61 1090 1014 0000 0712 1981 2874", out var f);
+            try
+            {
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                var row = CommonInfo.OpenSQLDataTable("SELECT ID, NrMag, Konto, Uzytkownik FROM tslBankiWlasne WHERE Nazwa='Bank Oddział'").Rows.Cast<DataRow>().Single();
+                Assert.Equal("1 61 1090 1014 0000 0712 1981 2874 admin", $"{row["NrMag"]} {row["Konto"]} {row["Uzytkownik"]}");
+                // the invoice's bank box shows the new account
+                Assert.Equal(Convert.ToInt32(row["ID"]), Convert.ToInt32(Field<ComboBox>(f, "cbID_BankiWlasne").SelectedValue));
+            }
+            finally
+            {
+                f.Close();
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Bank_AnAccountNumberThatFailsTheIBANCheckIsNotSavedWhenTheUserRejectsIt()
+        {
+            int id = Invoice("FVB/2/2025", new DateTime(2025, 12, 30));
+            var boxes = AddBank(id, "61 1090 1014 0000 0712 1981 2875", out var f);
+            try
+            {
+                Assert.Contains(boxes, b => b.Contains("wydaje się nieprawidłowe"));
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tslBankiWlasne WHERE Konto LIKE '%2875'")));
+            }
+            finally
+            {
+                f.Close();
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FromOrders_TheOrdersListMakesAnInvoiceWithTheOrdersLinesAndNoneForAnOrderWithoutLines()
+        {
+            // as the user goes: the customer orders' list, two orders selected, "invoice from orders", yes to the question, the type FVA
+            Records(DateTime.Today);
+            var full = Guid.NewGuid();
+            var empty = Guid.NewGuid();
+            int nr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ISNULL(MAX(Nr), 0) FROM tblZamowienia")) + 1;
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, IDOdbiorcy, Status, Faktura, SposobZaplaty, TerminZaplDni) VALUES ('{full}', {nr}, GETDATE(), 961, 1, 1, 'przelew', 14), ('{empty}', {nr + 1}, GETDATE(), 961, 1, 1, 'przelew', 14)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, PozZam, WK, Indeks, IloscZamawiana, CenaZbytuNetto, VAT, Opis) VALUES ('{full}', '1', 1, 'SRUBA', 4, 25, '23', 'pierwsza'), ('{full}', '2', 1, 'SRUBA', 1, 10, '23', 'druga')");
+            var boxes = new List<string>();
+            using var lista = new EltePrg::TorsaTec.F_Zamowienia();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != lista && b.Modal && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokSprzedazy_WybierzTyp typ)
+                    {
+                        typ.BeginInvoke(new Action(() =>
+                        {
+                            var grid = Field<DataGridView>(typ, "dgMain");
+                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["Typ"] == "FVA").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            typ.GetType().GetMethod("Wybierz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(typ, null);
+                        }));
+                        continue;
+                    }
+                    string text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text;
+                    boxes.Add(text);
+                    box.DialogResult = text.StartsWith("Zaznaczono wiele zamówień") ? DialogResult.Yes : DialogResult.No;
+                }
+            };
+            timer.Start();
+            try
+            {
+                lista.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(lista, "dgMain");
+                grid.ClearSelection();
+                foreach (DataGridViewRow r in grid.Rows)
+                    r.Selected = new[] { full, empty }.Contains((Guid)((DataRowView)r.DataBoundItem)["UID"]);
+                Assert.Equal(2, grid.SelectedRows.Count);
+                lista.GetType().GetMethod("btnOpcje_ZrobFakturęZZamowienia_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { lista, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.True(boxes.Count == 1, string.Join("\n", boxes));
+                var hdr = CommonInfo.OpenSQLDataTable($"SELECT ID, Typ, IDPlatnika FROM tblDokSprz WHERE ID_Zamowienia={nr}").Rows.Cast<DataRow>().Single();
+                Assert.Equal("FVA 961", $"{hdr["Typ"]} {hdr["IDPlatnika"]}");
+                var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={hdr["ID"]} ORDER BY Ilosc DESC").Rows.Cast<DataRow>()
+                    .Select(l => $"{l["Indeks"]} {Convert.ToDecimal(l["Ilosc"]):0} {Convert.ToDecimal(l["Cena"]):0.00}");
+                Assert.Equal(new[] { $"SRUBA 4 {25m:0.00}", $"SRUBA 1 {10m:0.00}" }, lines);
+                // the order without lines gets no document
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID_Zamowienia={nr + 1}")));
+            }
+            finally
+            {
+                foreach (var log in Application.OpenForms.OfType<F_LogWindow>().ToList()) log.Close();
+                lista.Close();
+            }
+        }
+
+        /// <summary>Opens the main window (its start skipped) and runs action on it; each modal window that comes up goes to
+        /// onDialog, which takes it (true) or leaves it to be answered as a message box (OK, a question No), its text kept.</summary>
+        static List<string> WithMain(Action<Form> action, Func<Form, bool> onDialog)
+        {
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && seen.Add(b)).ToList())
+                {
+                    if (onDialog(box)) continue;
+                    string text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                    boxes.Add(text ?? box.Text);
+                    box.DialogResult = text != null && text.Contains("?") ? DialogResult.No : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                action(main);
+                Application.DoEvents();
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Close();
+                main.Close();
+            }
+            return boxes;
+        }
+
+        static void Menu(Form main, string handler) =>
+            main.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+
+        [Fact]
+        public void Discounts_TheMainWindowsDiscountsRefuseAnItemTheStockFileDoesNotHoldAndSaveOneItHolds()
+        {
+            // Kartoteki / Upusty klienta: the buyer typed, Dodaj, 7 % on an item not in the goods file, Zapisz: refused; then on SRUBA: saved and listed
+            Records(new DateTime(2025, 12, 31));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblUpustyKlienta WHERE IDOdbiorcy=961");
+            int listed = -1;
+            var boxes = WithMain(main =>
+            {
+                Menu(main, "mnuKartoteki_Upusty_Click");
+                var upusty = main.MdiChildren.OfType<EltePrg::TorsaTec.F_Upusty>().Single();
+                Field<ToolStripTextBox>(upusty, "tbIDOdbiorcy").Text = "961";
+                Field<ToolStripButton>(upusty, "btnAdd").PerformClick();
+                listed = Field<BindingSource>(upusty, "bs").Count;
+            }, box =>
+            {
+                if (box is not EltePrg::TorsaTec.F_Upusty_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    var wk = Field<ComboBox>(add, "cbWK");
+                    wk.SelectedIndex = wk.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["WK"]) == 1);
+                    Field<TextBox>(add, "tbUpustProcent").Text = "7";
+                    Field<TextBox>(add, "tbIndeks").Text = "NIEMA";
+                    // the refusal's warning is answered (OK) by the main window's watch
+                    Field<Button>(add, "btnSave").PerformClick();
+                    Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                    Field<Button>(add, "btnSave").PerformClick();
+                    if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                }));
+                return true;
+            });
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            var saved = CommonInfo.OpenSQLDataTable("SELECT WK, Indeks, UpustProcent FROM tblUpustyKlienta WHERE IDOdbiorcy=961").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1 SRUBA 7.00", $"{saved["WK"]} {saved["Indeks"]} {Convert.ToDecimal(saved["UpustProcent"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}");
+            Assert.Equal(1, listed);
+        }
+
+        [Fact]
+        public void Payables_TheMainWindowsPayablesAnalysisNeedsTheWarehousesUnitAndShowsWhatIsLeftToPay()
+        {
+            Records(DateTime.Today);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblRejestrVatWplaty; DELETE FROM tblRejestrVat; DELETE FROM tblRejestrP WHERE JK=1");
+            int idP = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblRejestrP (JK, RokObr, PozDz, Dokument, DataDok, Kontrahent, Nazwa) VALUES (1, 'R{DateTime.Today.Year}', 1, 'FZ/3/2026', '{DateTime.Today.Year}0301', 961, 'Hurtownia Sprzedaż'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, Kwota, TerminZaplaty) VALUES ({idP}, 500, '{DateTime.Today.Year}0320')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVatWplaty (ID_RejestrVAT, Kwota, DataWplaty) VALUES ({idP}, 200, '{DateTime.Today.Year}0310')");
+            object jk = CommonInfo.ReturnSingleValueFromSQL("SELECT JK FROM tslMagazyn WHERE Nr_Mag=1");
+            DataRowView marzec = null;
+            try
+            {
+                // Kartoteki / Należności i zobowiązania / Analiza zobowiązań: refused while the warehouse has no unit
+                CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET JK=NULL WHERE Nr_Mag=1");
+                var boxes = WithMain(main =>
+                {
+                    Menu(main, "mnuKartoteki_NalZob_AnalizaZob_Click");
+                    Assert.Empty(main.MdiChildren);
+                }, box => false);
+                Assert.Equal(new[] { "Bieżący magazyn 1 nie ma ustawionej jednostki dla analizy należności" }, boxes);
+
+                // with the unit: the ageing by month shows the invoice's 500.00 less the 200.00 paid
+                CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag=1");
+                boxes = WithMain(main =>
+                {
+                    Menu(main, "mnuKartoteki_NalZob_AnalizaZob_Click");
+                    var f = main.MdiChildren.Single(c => c.Name == "F_AnalizaPlatnosci");
+                    marzec = Field<DataGridView>(f, "dgMiesiac").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Single();
+                }, box => false);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal("3 300", $"{marzec["Miesiac"]} {Convert.ToDecimal(marzec["DoZaplaty"]):0}");
+            }
+            finally
+            {
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET JK=@jk WHERE Nr_Mag=1".Replace("@jk", jk == null || jk == DBNull.Value ? "NULL" : Convert.ToString(jk)));
+            }
         }
     }
 }

@@ -558,5 +558,157 @@ namespace Suite.Tests
             Assert.Equal("admin", row["Uzytkownik"]);
             Assert.Equal(2, listed);
         }
+
+        [Fact]
+        public void Pallets_TheLineDialogsPaletyButtonOpensThePalletsOfItsLine()
+        {
+            // a receipt code whose footer keeps a pallet register, a document of it with one line; its editor open, the line's dialog
+            // opened from it (as a double-click does), Palety clicked there
+            var day = new DateTime(2026, 5, 4);
+            MasterData(day);
+            // the item in an assortment, as the item card saves it (the line dialog reads the assortment's expiry-date rule)
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslAsortyment (Nazwa) SELECT 'Złączne' WHERE NOT EXISTS (SELECT 1 FROM tslAsortyment WHERE Nazwa='Złączne')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKartOp SET Asortyment=(SELECT MIN(Asortyment) FROM tslAsortyment WHERE Nazwa='Złączne') WHERE Indeks='SRUBA'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok, DefDokFoot) SELECT 1, 177, 'PZP', 'Przyjęcie na palety', 1, 1, 'KartotekaPalet' WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=177)");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDokMag WHERE Nr_Mag=1 AND KodDok=177");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, NrDokum, DataWystawienia, KodDok, RokObr, IDOdbiorcy, Uzytkownik) VALUES (1, 'PZP/1/2026', '20260504', 177, 'R2026', 960, 'admin')");
+            int dok = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tblDokMag WHERE Nr_Mag=1 AND KodDok=177"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, Stan, CenaEwid, CenaDok, VAT) VALUES ({dok}, 1, 1, 'SRUBA', 10, 10, 2.5, 2.5, '23')");
+            int linia = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokMagSzcz WHERE ID_DokMag={dok}"));
+
+            var boxes = new List<string>();
+            int paletyLinii = 0;
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b.Visible && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokMagSzcz_Add add)
+                        add.BeginInvoke(new Action(() =>
+                        {
+                            try { Field<Button>(add, "btnPalety").PerformClick(); }
+                            finally { add.DialogResult = DialogResult.Cancel; }
+                        }));
+                    else if (box is EltePrg::ElteTec.F_DokMagSzcz_Add_Palety palety)
+                    {
+                        paletyLinii = Field<int>(palety, "_IDPozDok");
+                        palety.DialogResult = DialogResult.Cancel;
+                    }
+                    else
+                    {
+                        boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                        box.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            };
+            timer.Start();
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                main.Show();
+                var f = new EltePrg::ElteTec.F_DokMagSzcz(1, 177, "R2026", dok, EltePrg::ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie) { MdiParent = main };
+                f.Show();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Assert.Equal(linia, (int)((DataRowView)Field<BindingSource>(f, "bsDetail").Current)["ID"]);
+                Call(f, "AddEdit", false);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal(linia, paletyLinii);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Close();
+                main.Close();
+            }
+        }
+
+        /// <summary>The documents' database as the program's start finds it (DB_ID of &lt;db&gt;_DocImg).</summary>
+        static string DocImg => CommonInfo.ReturnSingleValueFromSQL("SELECT DB_NAME()") + "_DocImg";
+
+        /// <summary>Two WZ of warehouse 1 issued on 10 June 2026, neither with pages in the documents' database.</summary>
+        static (int wz1, int wz2) RabenWZ()
+        {
+            MasterData(new DateTime(2026, 6, 10));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT 1, 278, 'WZR', 'Wydanie kurierem', 2, 2 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=278)");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDokMag WHERE Nr_Mag=1 AND KodDok=278");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, NrDokum, DataWystawienia, KodDok, RokObr, IDOdbiorcy, Uzytkownik) VALUES (1, 'WZR/1/2026', '20260610', 278, 'R2026', 960, 'admin'), (1, 'WZR/2/2026', '20260610', 278, 'R2026', 960, 'admin')");
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM {DocImg}..tblDokMag_Images");
+            int Id(string nr) => Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokMag WHERE NrDokum='{nr}'"));
+            return (Id("WZR/1/2026"), Id("WZR/2/2026"));
+        }
+
+        /// <summary>The carrier import's window (with the documents' database the start sets), its fields filled and Importuj clicked;
+        /// the question answered Yes, every box's text kept.</summary>
+        static List<string> ImportRaben(string plik, string folder)
+        {
+            EltePrg::ElteTec.ObrotParams.docImgDB = DocImg;
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b.Visible && seen.Add(b)).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text;
+                    boxes.Add(text);
+                    box.DialogResult = text.Contains("?") ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            using var f = new EltePrg::ElteTec.F_ImportRaben();
+            f.Show();
+            try
+            {
+                Application.DoEvents();
+                Field<Control>(f, "tbRabenFile").Text = plik;
+                Field<Control>(f, "tbLokalizacjaPotwierdzen").Text = folder;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOdDnia").Value = new DateTime(2026, 6, 1);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDoDnia").Value = new DateTime(2026, 6, 30);
+                Field<Control>(f, "tbNrListu").Text = "1";
+                Field<Control>(f, "tbNrWZ").Text = "5";
+                Call(f, "btnImport_Click", f, EventArgs.Empty);
+                Application.DoEvents();
+                return boxes;
+            }
+            finally
+            {
+                f.Close();
+                EltePrg::ElteTec.ObrotParams.docImgDB = string.Empty;
+            }
+        }
+
+        [Fact]
+        public void CarrierImport_TheConfirmationOfAWZsShipmentIsFiledAsItsPageAndTheWZLeavesTheList()
+        {
+            var (wz1, _) = RabenWZ();
+            string folder = Path.Combine(Path.GetTempPath(), "eltetec-raben");
+            Directory.CreateDirectory(folder);
+            string plik = Path.Combine(folder, "raben.csv");
+            // the carrier's file: shipment number in column 1, our WZ number in column 5; a shipment of no WZ of ours
+            File.WriteAllText(plik, "\"PL1001\";2026-06-11;ODB;ZK/7;\"WZR/1/2026\"\r\n\"PL1002\";2026-06-11;INNY;ZK/8;\"WZ/99/2026\"\r\n", System.Text.Encoding.GetEncoding(1250));
+            var pdf = new byte[] { 0x25, 0x50, 0x44, 0x46, 0x2D, 0x31, 0x2E, 0x34, 0x0A };
+            File.WriteAllBytes(Path.Combine(folder, "PL1001.pdf"), pdf);
+            try
+            {
+                Assert.Equal(new[] { "Powiązano 1 listów z dokumentami WZ, przejść do importu?", "Zaimportowano pliki do 1 dokumentów WZ" }, ImportRaben(plik, folder));
+                var strona = CommonInfo.OpenSQLDataTable($"SELECT ID_DokMag, Page, Type, Image, Uzytkownik FROM {DocImg}..tblDokMag_Images").Rows.Cast<DataRow>().Single();
+                Assert.Equal(wz1, Convert.ToInt32(strona["ID_DokMag"]));
+                Assert.Equal(1, Convert.ToInt32(strona["Page"]));
+                Assert.Equal("PDF", strona["Type"]);
+                Assert.Equal(pdf, (byte[])strona["Image"]);
+                Assert.Equal("admin", strona["Uzytkownik"]);
+                // once filed, WZR/1 has a page and is no longer listed: only WZR/2 is, and no shipment of the file is its
+                Assert.Equal("Powiązano 0 listów z dokumentami WZ, przejść do importu?", ImportRaben(plik, folder)[0]);
+                Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM {DocImg}..tblDokMag_Images")));
+            }
+            finally { Directory.Delete(folder, true); }
+        }
+
+        [Fact]
+        public void CarrierImport_AFileThatIsNotThereIsRefused()
+        {
+            Assert.Equal(new[] { "Nie wskazano pliku lub brak dostępu" }, ImportRaben(Path.Combine(Path.GetTempPath(), "eltetec-brak.csv"), Path.GetTempPath()));
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace Suite.Tests
             using var c = Open();
             new SqlCommand("CREATE TABLE #bity (Anulowane bit NOT NULL DEFAULT 0, n int)", c).ExecuteNonQuery();
             new SqlCommand("INSERT INTO #bity (Anulowane, n) VALUES (0, 5)", c).ExecuteNonQuery();
-            new SqlCommand("UPDATE #bity SET Anulowane= ~Anulowane, n = ~n", c).ExecuteNonQuery();
+            new SqlCommand("UPDATE #bity SET Anulowane= ~Anulowane, n=~n", c).ExecuteNonQuery();
             Assert.Equal(-6, System.Convert.ToInt32(Scalar(c, null, "SELECT n FROM #bity WHERE Anulowane=1ORDER BY n")));
         }
 
@@ -392,6 +392,10 @@ FROM
 INNER JOIN updz ZM	ON KL.IDO = ZM.IDO AND ZM.ID=@ID", c, t) { Parameters = { new SqlParameter("@ID", 7) } }.ExecuteNonQuery();
             Assert.Equal("stara", Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 1"));
             Assert.Equal("druga", Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 2"));
+            // With a LEFT JOIN (010's rent collection totals): only the row the WHERE names.
+            new SqlCommand("UPDATE updk SET Nazwa=s.Nazwa FROM updk KL LEFT OUTER JOIN (SELECT IDO, Nazwa FROM updz) s ON KL.IDO=s.IDO WHERE KL.IDO=2 OR KL.IDO=3", c, t).ExecuteNonQuery();
+            Assert.Equal("stara", Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 1"));
+            Assert.Equal(DBNull.Value, Scalar(c, t, "SELECT Nazwa FROM updk WHERE IDO = 2"));
             t.Rollback();
         }
 
@@ -405,6 +409,29 @@ INNER JOIN updz ZM	ON KL.IDO = ZM.IDO AND ZM.ID=@ID", c, t) { Parameters = { new
                 SELECT CAST(12.5 AS money), CAST('x' AS varchar(10))) C ORDER BY CenaBylo", c)).Fill(dt);
             Assert.Equal(new[] { 0m, 12.5m }, dt.Rows.Cast<DataRow>().Select(r => (decimal)r["CenaBylo"]));
             Assert.Equal(string.Empty, dt.Rows[0]["Opis"]);
+        }
+
+        [Fact]
+        public void ValueMethodOfAnXmlColumnReadsTheFirstNodeOfAnyNamespaceAsItsTypeAndAFinalSetIsNoResult()
+        {
+            // The shape of 010's incoming KSeF list (F_ListaFakturKSeFDekl): local variables, CROSS APPLY of the cast XML, *: steps.
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            new SqlCommand("CREATE TABLE xmlk (ID int, Zawartosc nvarchar(max))", c, t).ExecuteNonQuery();
+            new SqlCommand(@"INSERT INTO xmlk VALUES (1, '<?xml version=""1.0"" encoding=""UTF-8""?><a:F xmlns:a=""urn:f""><a:P>A &amp; B</a:P><a:P>x</a:P><a:D>2026-01-09</a:D></a:F>');
+                INSERT INTO xmlk VALUES (2, '')", c, t).ExecuteNonQuery();
+            var dt = new DataTable();
+            new SqlDataAdapter(new SqlCommand(@"SET ANSI_WARNINGS ON
+DECLARE @Od int
+select @Od=1
+select K.ID, X.XmlData.value('(/*:F/*:P)[1]', 'varchar(20)') AS P, X.XmlData.value(
+        '(/*:F/*:D)[1]', 'datetime') AS D, X.XmlData.value('(/*:F/*:Q)[1]', 'int') AS Q from xmlk K
+CROSS APPLY (SELECT CAST(REPLACE(K.Zawartosc, 'utf-8', 'utf-16') AS XML) AS XmlData) X WHERE K.ID >= @Od ORDER BY K.ID
+SET ANSI_WARNINGS OFF", c, t)).Fill(dt);
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(new object[] { 1, "A & B", new DateTime(2026, 1, 9), DBNull.Value }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 2, DBNull.Value, DBNull.Value, DBNull.Value }, dt.Rows[1].ItemArray);
+            t.Rollback();
         }
     }
 }

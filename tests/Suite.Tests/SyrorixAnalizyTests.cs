@@ -28,6 +28,8 @@ namespace Suite.Tests
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
                 psi.EnvironmentVariables["SUITE_DB"] = "syrorixan";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "syrorixan.settings.xml"); // what the windows remember (the relief's batch tab)
+                File.Delete(FormSettingStore.SettingsFile);
                 CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=syrorixan;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
@@ -564,6 +566,82 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Compensations_PostingWithNoVoucherTypeIsRefusedAndPostsNothing()
+        {
+            // The type was checked only when its box had had the focus, so a posting with none went on and failed on the empty type.
+            Books();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKompensataSzcz; DELETE FROM fktKompensata; DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7'); "
+                + "DELETE FROM fksTypyDow WHERE Typ='KO'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('KO', 'Kompensata'); "
+                + "INSERT INTO fktKompensata (JK, RokObr, IDKontrahenta, DataKompensaty) VALUES (1, '2026', 7, '20260125')");
+            using var d = new F_KompensataD((short)Count("SELECT MAX(ID) FROM fktKompensata"));
+            // Exit leaves it with the type still empty (Close alone is refused under Mono while a field fails its check).
+            Exception blad = null;
+            bool otwarte = false;
+            var boxes = Run(d, "F_KompensataD", () => d.ShowDialog(),
+                x => { try { Invoke(x, "btnSave_Click"); } catch (TargetInvocationException e) { blad = e.InnerException; } return true; },
+                x => { Invoke(x, "btnExit_Click"); return true; },
+                x => { otwarte = true; x.DialogResult = DialogResult.Cancel; return true; });
+            Assert.Null(blad);
+            Assert.False(otwarte);
+            Assert.Equal("Nie wszystkie pola zostały prawidłowo wypełnione", Assert.Single(boxes));
+            Assert.Equal((2, 2), (Count("SELECT COUNT(*) FROM fktPaczki"), Count("SELECT COUNT(*) FROM fktDowodyKs")));
+        }
+
+        [Fact]
+        public void SettlementDifferences_ARestUnderTheLimitIsPostedToTheAccountGivenAndAnAccountTakingNoEntriesIsRefused()
+        {
+            // FV/1 of customer 7 (201 Wn 123) paid 122.50 (PK1) on one settlement: its 0.50 left is under the limit of 1.00.
+            Books(("201", 0, 122.5m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktDowodyKs SET DataKs=DataDow; UPDATE fktDowodyKsSzcz SET UID_ROR='{Guid.NewGuid()}', ArchROR=0 WHERE Konto='201'; UPDATE fktPlanKont SET Rozrachunki=8, Wprow=1 WHERE Konto='201'; "
+                + "INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '750', 'Przychody operacyjne', 0, 1), (NEWID(), 1, '2026', '76', 'Pozostałe', 0, 0); "
+                + "DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            using var d = new F_Przeks(1, "2026", string.Empty, 1, -1, Konto201);
+            Exception blad = null;
+            Func<Form, string, bool> zapisz = (x, wn) =>
+            {
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "xKontoWn").Text = wn;
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "xKontoMa").Text = "750";
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "xKwota").Text = "1";
+                Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                try { Invoke(x, "btnSave_Click"); } catch (TargetInvocationException e) { blad = e.InnerException; x.Close(); }
+                return true;
+            };
+            var boxes = Run(d, "F_Przeks", () => d.ShowDialog(), x => zapisz(x, "76"), x => zapisz(x, "750"));
+            Assert.Null(blad);
+            Assert.Equal("Nie wszystkie pola zostały prawidłowo wypełnione", boxes[0]);
+            Assert.StartsWith("Dowody ksiegowe zostały zapisane w paczce:", Assert.Single(boxes.Skip(1)));
+            Assert.Equal("201 0 0.50 | 750 1 0.50", string.Join(" | ", CommonInfo.OpenSQLDataTable("SELECT k.Konto, s.Strona, s.Kwota FROM fktDowodyKsSzcz s INNER JOIN fktPlanKont k ON k.UID = s.UID_fktPlanKont WHERE s.Tresc LIKE '%automatyczne%' ORDER BY s.Strona")
+                .Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}")));
+        }
+
+        [Fact]
+        public void ChangeOfCustomer_TheMarkedEntryIsTakenOffItsCustomerAndPutOnTheOneGivenAndNoneGivenIsRefused()
+        {
+            // FV/1 (201 Wn 123 of customer 7) marked on the card and moved to customer 8, as the card's "Przeksięgowanie na kontrahenta" hands it on.
+            Books();
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Rozrachunki=1 WHERE Konto='201'; DELETE FROM tblKlienci WHERE IDOdbiorcy IN (7, 8); INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7'), (8, 'Odbiorca 8'); "
+                + "DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            var zaznaczone = new DataTable();
+            zaznaczone.Columns.Add("UID", typeof(Guid));
+            zaznaczone.Rows.Add((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktDowodyKsSzcz WHERE Faktura='FV/1'"));
+            using var d = new F_PrzeksD(1, "2026", 0, ref zaznaczone);
+            Exception blad = null;
+            Func<Form, string, bool> zapisz = (x, kontr) =>
+            {
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "tbKontr").Text = kontr;
+                Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                try { Invoke(x, "tbKontr_Leave"); Invoke(x, "btnSave_Click"); } catch (TargetInvocationException e) { blad = e.InnerException; x.Close(); }
+                return true;
+            };
+            var boxes = Run(d, "F_PrzeksD", () => d.ShowDialog(), x => zapisz(x, ""), x => zapisz(x, "8"));
+            Assert.Null(blad);
+            Assert.Equal("Nie wszystkie pola zostały prawidłowo wypełnione", boxes[0]);
+            Assert.StartsWith("Powstał dowód: PK-", Assert.Single(boxes.Skip(1)));
+            Assert.Equal("201 0 123 7 FV/1 | 201 1 123 8 FV/1 FV/1; K:8-Odbiorca 8", string.Join(" | ", CommonInfo.OpenSQLDataTable("SELECT k.Konto, s.Strona, s.Kwota, s.IDKontrahenta, s.Faktura, s.Tresc FROM fktDowodyKsSzcz s INNER JOIN fktPlanKont k ON k.UID = s.UID_fktPlanKont INNER JOIN fktDowodyKs d ON d.UID = s.UID_fktDowodyKs WHERE d.NrDow LIKE 'PK-%' ORDER BY s.Strona")
+                .Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {r["Kwota"]:0} {r["IDKontrahenta"]} {r["Faktura"]} {r["Tresc"]}".Trim())));
+        }
+
+        [Fact]
         public void BadDebtRelief_AnInvoiceOverdueByTheDaysIsListedWithItsRestAndAPaymentAfterThemTooAndBadDaysKeepTheLastNumber()
         {
             // FV/1 (123, due 15 Jan) is paid 100 on 20 Jan (PK1); at the period's end (31 Jan) 23 is 16 days overdue.
@@ -598,41 +676,78 @@ namespace Suite.Tests
             Assert.Empty(bledy);
         }
 
-        [Fact]
-        public void BadDebtRelief_PostingTheMarkedInvoicePostsItsVatWithARegisterEntryAndNothingMarkedIsRefused()
+        /// <summary>FV/1 (123 with VAT 23, due 15 Jan) paid 100 on 20 Jan: at 31 Jan 23 is 16 days overdue and the payment was 5 days late.
+        /// The relief window of receivables is open on its lists, with document type VP and sales register 30.</summary>
+        static F_PrzetVAT Relief()
         {
-            // FV/1 (123 with VAT 23, due 15 Jan) has 23 unpaid at 31 Jan: its VAT share is 23*23/123 = 4.30, net 18.70.
             Books(("201", 0, 100m, "FV/1"));
             CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET TerminZaplaty='20260115', VATSp=23 WHERE Faktura='FV/1' AND Strona=1; DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksNumeracjaDow; "
                 + "DELETE FROM fksTypyDow WHERE Typ='VP'; DELETE FROM fksWykazRej WHERE NRej=30; DELETE FROM fksGrupyRej WHERE GRej=30; "
                 + "INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('VP', 'Korekta VAT'); INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (30, 'Sprzedaż', 3); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (30, 'RS', 30)");
+            var f = new F_PrzetVAT("N");
+            f.Show();
+            for (int i = 0; i < 20 && Field<bool>(f, "_Start"); i++) Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Presses the batch button given, fills the batch tab as a user does and posts it; the batch tab is gone after a posting.</summary>
+        static void Post(F_PrzetVAT f, string przycisk)
+        {
+            Invoke(f, przycisk);
+            Application.DoEvents();
+            Assert.Same(Field<TabPage>(f, "tPaczka"), Field<TabControl>(f, "Tc1").SelectedTab);
+            Field<TextBox>(f, "tbKontoWn").Text = "222";
+            Field<TextBox>(f, "tbKontoMa").Text = "201";
+            Field<ComboBox>(f, "cbTypD").SelectedValue = "VP";
+            Field<ComboBox>(f, "cbRejestr").SelectedValue = 30;
+            Invoke(f, "btnSave_Click");
+            Application.DoEvents();
+        }
+
+        static string Posted(int nrPaczki) => (string)CommonInfo.ReturnSingleValueFromSQL(
+            "SELECT string_agg(d.NrDow || ':' || s.Konto || ':' || s.Strona || ':' || s.Kwota, '|' ORDER BY s.lp) FROM fktDowodyKsSzcz s INNER JOIN fktDowodyKs d ON d.UID = s.UID_fktDowodyKs INNER JOIN fktPaczki p ON p.UID = d.UID_fktPaczki WHERE p.NrPaczki = " + nrPaczki)
+            + " " + (string)CommonInfo.ReturnSingleValueFromSQL("SELECT r.Faktura || ':' || r.NRej || ':' || r.Kwota || ':' || rs.Kwota || ':' || rs.KwotaVAT FROM fktRejestr r INNER JOIN fktRejestrSzcz rs ON rs.UID_fktRejestr = r.UID");
+
+        [Fact]
+        public void BadDebtRelief_PostingTheMarkedInvoicePostsItsVatWithARegisterEntryAndNothingMarkedIsRefused()
+        {
+            // The 23 still owed of FV/1: its VAT share is 23*23/123 = 4.30, net 18.70, taken off.
             var bledy = new List<string>();
             var timer = WatchBoxes(bledy);
-            var f = new F_PrzetVAT("N");
+            var f = Relief();
             try
             {
-                f.Show();
-                for (int i = 0; i < 20 && Field<bool>(f, "_Start"); i++) Application.DoEvents();
                 Field<TextBox>(f, "tbDniOd1").Text = "10";
                 Invoke(f, "tbDniOd1_Leave");
-                // The batch button (btnPDm) fails here in Grupy when it restores the saved register (see the report): the batch
-                // kind it sets (wskTyp 1, the overdue invoices) is set as it does, and the batch fields are filled as a user does.
-                f.GetType().GetField("wskTyp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Convert.ChangeType(1, f.GetType().GetField("wskTyp", BindingFlags.NonPublic | BindingFlags.Instance).FieldType));
-                for (int i = 0; i < 5; i++) Application.DoEvents();
-                Field<TextBox>(f, "tbKontoWn").Text = "222";
-                Field<TextBox>(f, "tbKontoMa").Text = "201";
-                Field<ComboBox>(f, "cbTypD").SelectedValue = "VP";
-                Field<ComboBox>(f, "cbRejestr").SelectedValue = 30;
-                Invoke(f, "btnSave_Click");
+                Post(f, "btnPDm_Click");
                 Assert.Equal("Brak danych do utworzenia paczki !!!", Field<Label>(f, "lblCzekaj").Text);
                 Assert.Equal(2, Count("SELECT COUNT(*) FROM fktPaczki"));
                 f.GetType().GetMethod("ZmienTak1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 0 });
-                Invoke(f, "btnSave_Click");
+                Post(f, "btnPDm_Click");
                 Assert.Equal("paczka dekretów: 3", Field<Label>(f, "lblPaczka1").Text);
-                Assert.Equal("01-VP-1:222:1:-4.30|01-VP-1:201:0:-4.30", (string)CommonInfo.ReturnSingleValueFromSQL(
-                    "SELECT string_agg(d.NrDow || ':' || s.Konto || ':' || s.Strona || ':' || s.Kwota, '|' ORDER BY s.lp) FROM fktDowodyKsSzcz s INNER JOIN fktDowodyKs d ON d.UID = s.UID_fktDowodyKs INNER JOIN fktPaczki p ON p.UID = d.UID_fktPaczki WHERE p.NrPaczki = 3"));
-                Assert.Equal("FV/1:30:-23.0000:-18.7000:-4.3000", (string)CommonInfo.ReturnSingleValueFromSQL(
-                    "SELECT r.Faktura || ':' || r.NRej || ':' || r.Kwota || ':' || rs.Kwota || ':' || rs.KwotaVAT FROM fktRejestr r INNER JOIN fktRejestrSzcz rs ON rs.UID_fktRejestr = r.UID"));
+                Assert.Equal("01-VP-1:222:1:-4.30|01-VP-1:201:0:-4.30 FV/1:30:-23.0000:-18.7000:-4.3000", Posted(3));
+                Assert.DoesNotContain(Field<TabPage>(f, "tPaczka"), Field<TabControl>(f, "Tc1").TabPages.Cast<TabPage>());
+            }
+            finally { f.Close(); f.Dispose(); timer.Dispose(); }
+            Assert.Empty(bledy);
+        }
+
+        [Fact]
+        public void BadDebtRelief_PostingAMarkedPaymentMadeAfterTheDaysGivesItsVatBack()
+        {
+            // The 100 paid 5 days late: its VAT share, 100*23/123 = 18.70 (net 81.30), comes back.
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            var f = Relief();
+            try
+            {
+                Field<TextBox>(f, "tbDniOd2").Text = "5";
+                Invoke(f, "tbDniOd2_Leave");
+                f.GetType().GetMethod("ZmienTak2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 0 });
+                Post(f, "btnPDp_Click");
+                Assert.Equal("paczka dekretów: 3", Field<Label>(f, "lblPaczka2").Text);
+                Assert.Equal("01-VP-1:222:1:18.70|01-VP-1:201:0:18.70 FV/1:30:100.0000:81.3000:18.7000", Posted(3));
+                Assert.Same(Field<TabPage>(f, "Tkp"), Field<TabControl>(f, "Tc1").SelectedTab);
             }
             finally { f.Close(); f.Dispose(); timer.Dispose(); }
             Assert.Empty(bledy);
@@ -642,7 +757,7 @@ namespace Suite.Tests
         public void Factoring_ACustomersInvoiceStillOwedIsListedWithTheRestAMaskOfOtherAccountsListsNoneAndAnUnknownNumberIsCleared()
         {
             Books(("201", 0, 100m, "FV/1"));
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy IN (7, 8); INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj) VALUES (7, 'Odbiorca 7', 'F'), (8, 'Odbiorca 8', 'F')");
             var bledy = new List<string>();
             var timer = WatchBoxes(bledy);
             try
@@ -656,6 +771,18 @@ namespace Suite.Tests
                 Invoke(f, "tbKonto_Leave");
                 Assert.Empty(Field<DataTable>(f, "dt").Rows.Cast<DataRow>());
                 Assert.StartsWith("Odbiorca 7", Field<Label>(f, "lblKontr").Text);
+                // A name typed opens the customer search on it (given up here: the choice goes back through the main window).
+                string znalezione = null;
+                Field<TextBox>(f, "tbKontr").Text = "biorca 8";
+                var szukanie = Run(f, "F_SearchForm", () => Invoke(f, "tbKontr_Leave"), x =>
+                {
+                    if (((F_SearchForm)x).Result == null) return false;
+                    znalezione = string.Join(" ", ((F_SearchForm)x).Result.Rows.Cast<DataRow>().Select(w => w["Nazwa_firmy"]));
+                    x.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                Assert.Empty(szukanie);
+                Assert.Equal("Odbiorca 8", znalezione);
                 Field<TextBox>(f, "tbKontr").Text = "999";
                 Invoke(f, "tbKontr_Leave");
                 Assert.Equal(("", ""), (Field<TextBox>(f, "tbKontr").Text, Field<Label>(f, "lblKontr").Text));

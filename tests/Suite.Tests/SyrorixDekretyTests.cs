@@ -13,8 +13,9 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX (issue 12, Dokumenty menu): voucher lines, renumbering of the year's vouchers, correction notes, FX differences,
-    /// accruals, the Intrastat register and (Kartoteki) the revenue-and-expense book, on a database of its own.</summary>
+    /// <summary>010 SYRORIX (issue 12, Dokumenty menu): voucher lines, their Excel paste import, renumbering of the year's vouchers, correction
+    /// notes, FX differences, accruals, the Intrastat register, the secretariat's documents and (Kartoteki) the revenue-and-expense book and
+    /// the accounts' foreign names and employees, (Program) the parameters and the posting schemes' XML export and import, on a database of its own.</summary>
     [Collection("SyrorixDekrety")]
     public class SyrorixDekretyTests
     {
@@ -323,6 +324,162 @@ namespace Suite.Tests
             Assert.Equal("84713000:1500.00", lines);
         }
 
+        /// <summary>Pastes the lines into the batch's voucher import (F_Dekret_ImportExcel → F_ImportDekret, template "Excel") and saves;
+        /// returns the lines of a processing log with errors, which waits to be read (closed then); one without closes itself.</summary>
+        static List<string> PasteVouchers(Guid batch, string lines)
+        {
+            var log = new List<string>();
+            var frm = new F_Dekret_ImportExcel(batch, Guid.Empty, 0);
+            using var watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += (s, e) =>
+            {
+                foreach (var w in Application.OpenForms.OfType<F_LogWindow>().Where(w => w.Visible && w.LogLines().Any(l => l.Contains("Koniec przetwarzania")) && w.LogLines().Any(l => l.Contains("Błąd"))).ToList())
+                {
+                    log.AddRange(w.LogLines());
+                    w.Close();
+                }
+            };
+            watch.Start();
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<ComboBox>(frm, "cbTypD").SelectedValue = "PK";
+                Assert.Empty(Run(null, "F_ImportDekret", () => Invoke(frm, "btnSave_Click"), f =>
+                {
+                    var cb = Field<ComboBox>(f, "cbSzablonImportu");
+                    cb.SelectedIndex = 0; // the user's choice of the template in the list
+                    f.GetType().GetMethod("OpenTemplateDetail", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                    Clipboard.SetText(lines);
+                    Invoke(f, "btnPasteFromExcel_Click");
+                    Invoke(f, "btnSave_Click");
+                    return true;
+                }));
+            }
+            finally
+            {
+                frm.Close();
+            }
+            return log;
+        }
+
+        [Fact]
+        public void ExcelPaste_APastedLineBecomesAVoucherOfTheBatchAndAnUnknownAccountIsRefusedInTheLog()
+        {
+            Vouchers();
+            Sql("DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Tresc')");
+            var p = (Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki");
+            var refused = PasteVouchers(p, "999\t\t250\tZakup\r\n");
+            Assert.Contains(refused, l => l.Contains("konto Wn: 999") && l.Contains("brak konta w planie kont"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKsSzcz"));
+            Assert.Empty(PasteVouchers(p, "401\t100\t250\tZakup materiałów\r\n"));
+            Assert.Equal("PK-1-1:100:0:250.00:Zakup materiałów,PK-1-1:401:1:250.00:Zakup materiałów", string.Join(",", CommonInfo.OpenSQLDataTable(
+                "SELECT d.NrDow, k.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds JOIN fktDowodyKs d ON d.UID = ds.UID_fktDowodyKs JOIN fktPlanKont k ON k.UID = ds.UID_fktPlanKont ORDER BY k.Konto")
+                .Rows.Cast<DataRow>().Select(r => $"{r[0]}:{r[1]}:{r[2]}:{Convert.ToDecimal(r[3]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}:{r[4]}")));
+        }
+
+        [Fact]
+        public void Secretariat_TheMenuListsTheSecretariatsDocumentsAndOneAddedThereIsListedOnceItsTypeIsChosen()
+        {
+            const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
+            Sql("DELETE FROM tblRejestrVATSzcz; DELETE FROM tblRejestrVat; DELETE FROM tblRejestrP; DELETE FROM tslRejestrTD; DELETE FROM tslSposobyZaplat",
+                "UPDATE fksJednKalk SET Sekretariat = 1, Ulica = 'Długa 1', KodPocztowy = '00-001', Miasto = 'Warszawa', NIP = '1234563218' WHERE JK = 1",
+                "DELETE FROM tblKlienci WHERE IDOdbiorcy = 7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Aktualny, Rodzaj) VALUES (7, 'Hurtownia Alfa', 1, 'F')",
+                "INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew', 0)",
+                "INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZ', 'Faktura zakupu', 1, 1, 1)");
+            var idTyp = Count("SELECT ID FROM tslRejestrTD");
+            Sql($"INSERT INTO tblRejestrP (JK, RokObr, PozDz, DataPrz, Dokument, DataDok, Kontrahent, Nazwa, ID_TypDok) VALUES (1, '2026', 1, '20260105', 'FZ/1/2026', '20260104', 7, 'Hurtownia Alfa', {idTyp})",
+                "INSERT INTO tblRejestrVat (ID_RejestrP, SposobZaplaty, TerminZaplaty, Kwota, Wymagalny) SELECT ID, 'przelew', '20260120', 123.00, 1 FROM tblRejestrP");
+            var boxes = new List<string>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    if (!(box is F_SplashScreen))
+                        boxes.Add(box.GetType().GetField("msgbox_text", Ukryte)?.GetValue(box) as string ?? box.GetType().Name);
+                    box.DialogResult = DialogResult.Cancel;
+                }
+            };
+            answer.Start();
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                typeof(F_Main).GetMethod("GetInfo", Ukryte).Invoke(main, null); // the unit's mark "Sekretariat" turns the item on
+                Assert.True(((ToolStripMenuItem)typeof(F_Main).GetField("mnuDokumenty_NiepobraneSekr", Ukryte).GetValue(main)).Enabled);
+                Invoke(main, "mnuDokumenty_NiepobraneSekr_Click");
+                Application.DoEvents();
+                var rejestr = main.MdiChildren.Single(f => f.GetType().Name == "F_RejestrVATkp");
+                var grid = Field<DataGridView>(rejestr, "dgMain");
+                Func<string> list = () => string.Join(",", ((BindingSource)grid.DataSource).List.Cast<DataRowView>().Select(r => $"{r["Dokument"]}:{r["Nazwa"]}").OrderBy(t => t));
+                Assert.Equal("FZ/1/2026:Hurtownia Alfa", list());
+                Invoke(rejestr, "btnAdd_DodajIZalozDziennik_Click");
+                Application.DoEvents();
+                var dodaj = main.MdiChildren.Single(f => f.GetType().Name == "F_RejestrVATkp_AddFull");
+                Field<TextBox>(dodaj, "tbKlient").Text = "7";
+                Invoke(dodaj, "tbKlient_Leave");
+                Field<TextBox>(dodaj, "tbDokument").Text = "FZ/2/2026";
+                Field<TextBox>(dodaj, "tbKwotaFaktury").Text = "246";
+                Field<ComboBox>(dodaj, "cbSposobyZaplat").SelectedIndex = 0;
+                Field<ComboBox>(dodaj, "cbOznKSeF").SelectedIndex = 1; // not from KSeF: no number
+                Invoke(dodaj, "btnSaveHdrData_Click");
+                Application.DoEvents();
+                Assert.Equal("FZ/1/2026:Hurtownia Alfa", list());
+                Field<ComboBox>(dodaj, "cbTypDok").SelectedValue = idTyp;
+                Invoke(dodaj, "btnSaveHdrData_Click");
+                Application.DoEvents();
+                Assert.True(list() == "FZ/1/2026:Hurtownia Alfa,FZ/2/2026:Hurtownia Alfa", list() + " | " + string.Join(" | ", boxes));
+            }
+            finally
+            {
+                foreach (var f in main.MdiChildren) { f.AutoValidate = AutoValidate.Disable; f.Close(); }
+                main.Close();
+            }
+            Assert.True(boxes.Count == 2, string.Join(" | ", boxes));
+            Assert.StartsWith("Nie wszystkie dane zostały prawidłowo wypełnione.", boxes[0]);
+            Assert.Contains("Nie wybrano prawidłowego typu dokumentu", boxes[0]);
+            Assert.Equal("F_RejestrVATkp_AddSzcz", boxes[1]); // the VAT lines' editor after the first save
+        }
+
+        [Fact]
+        public void ForeignAccountNames_ANameStoredForTheChosenCountryIsListedAndWithoutACountryNoneIsEdited()
+        {
+            Sql("DELETE FROM fktPlanKontObceNazwy", "DELETE FROM tslKraje WHERE IDKraju = 'DE'; INSERT INTO tslKraje (IDKraju, Nazwa) VALUES ('DE', 'Niemcy')");
+            var opened = new List<string>();
+            Func<Form, bool> name = f =>
+            {
+                opened.Add(Field<TextBox>(f, "tbKonto").Text);
+                Field<TextBox>(f, "tbNazwaObca").Text = "Materialverbrauch";
+                Field<Button>(f, "btnSave").PerformClick();
+                return true;
+            };
+            var boxes = new List<string>();
+            string list;
+            var frm = new F_PlanKontKraj(string.Empty, -1);
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                var bs = Field<BindingSource>(frm, "bs");
+                bs.Position = bs.Find("Konto", "401");
+                boxes.AddRange(Run(null, "F_PlanKontKraj_Add", () => Invoke(frm, "btnEdit_Click"), name)); // no country chosen yet
+                Field<ComboBox>(frm, "cbKraj").SelectedValue = "DE";
+                typeof(F_PlanKontKraj).GetMethod("Nalicz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { false });
+                bs = Field<BindingSource>(frm, "bs");
+                bs.Position = bs.Find("Konto", "401");
+                boxes.AddRange(Run(null, "F_PlanKontKraj_Add", () => Invoke(frm, "btnEdit_Click"), name));
+                list = string.Join(",", Field<BindingSource>(frm, "bs").List.Cast<DataRowView>().Where(r => r["NazwaObca"] != DBNull.Value).Select(r => $"{r["Konto"]}:{r["IDKraju"]}:{r["NazwaObca"]}"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+            Assert.Empty(boxes);
+            Assert.Equal(new[] { "401" }, opened);
+            Assert.Equal("401:DE:Materialverbrauch", list);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktPlanKontObceNazwy n JOIN fktPlanKont k ON k.UID = n.UID_fktPlanKont WHERE k.Konto = '401' AND n.IDKraju = 'DE' AND n.Uzytkownik = 'admin'"));
+        }
+
         /// <summary>
         /// Adds one line to the voucher in F_Dekret_Edit (account, side, amount, text, Zapisz); an unknown account ("999") only
         /// reads the label and the save button. A step that throws closes the form with validation off, so the test cannot hang.
@@ -375,6 +532,106 @@ namespace Suite.Tests
                     }));
             if (!(failed is null || failed is OperationCanceledException)) throw new Exception("F_Dekret_Edit step failed", failed);
             return boxes;
+        }
+
+        [Fact]
+        public void Employees_AnEmployeeAddedThroughTheCardIsSavedAndListedAndAnActiveEmployeesNumberIsRefused()
+        {
+            Sql("DELETE FROM tblPracownicy");
+            Func<string, string, Func<Form, bool>> card = (nrEto, nazwisko) => f =>
+            {
+                if (nrEto != null) Field<TextBox>(f, "tbNrETO").Text = nrEto;
+                Field<TextBox>(f, "tbNazwisko").Text = nazwisko;
+                Field<TextBox>(f, "tbImie").Text = "Anna";
+                Field<Button>(f, "btnSave").PerformClick();
+                return true;
+            };
+            var boxes = new List<string>();
+            string list;
+            var frm = new TorsaTec.F_Pracownicy(string.Empty, -1);
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                // The number the card suggests (1), then the same number again while its holder is employed; a card still open leaves by DialogResult.
+                foreach (var (nr, nazwisko) in new[] { ((string)null, "Kowalska"), ("1", "Nowak") })
+                    boxes.AddRange(Run(null, "F_Pracownicy_Add", () => Invoke(frm, "btnAdd_Click"), f => Field<DataRowView>(f, "drv") != null, card(nr, nazwisko),
+                        f => { f.DialogResult = DialogResult.Cancel; return true; }));
+                list = string.Join(",", Field<BindingSource>(frm, "bs").List.Cast<DataRowView>().Select(r => $"{r["NrEto"]}:{r["Nazwisko"]}:{r["Imie"]}"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.Equal("1:Kowalska:Anna", list);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tblPracownicy WHERE JK = 1 AND NrEto = 1 AND Uzytkownik = 'admin'"));
+        }
+
+        [Fact]
+        public void Parameters_TheMailSettingsSavedInTheWindowAreReadAsTheStartReadsThemAndANonNumericPortIsRefused()
+        {
+            var main = (F_Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(F_Main));
+            Func<string, Func<Form, bool>> save = port => f =>
+            {
+                var pola = Field<TextBox[]>(f, "boxes");
+                pola[1].Text = "smtp.firma.example";
+                pola[2].Text = port;
+                f.Controls.OfType<Button>().First(b => b.Text == "Zapisz").PerformClick();
+                return true;
+            };
+            var boxes = Run(null, "F_Parametry", () => Invoke(main, "mnuProgram_Parametry_Click"), save("dwadzieścia pięć"), save("587"));
+            Assert.Equal(new[] { "Port musi być liczbą" }, boxes);
+            Assert.Equal("smtp.firma.example", FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "Mailing", "SMPTServer", CommonInfo.ConnectionString));
+            Assert.Equal(587, FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "Mailing", "SMTPPort", CommonInfo.ConnectionString, "0").ParseOrDefault(0));
+        }
+
+        [Fact]
+        public void PostingSchemeXml_AnExportedSchemeIsImportedBackWithItsLinesAndAFileOfAnotherFormIsRefused()
+        {
+            const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
+            Sql("DELETE FROM fksAutomatySzcz; DELETE FROM fksAutomaty", "INSERT INTO fksAutomaty (SK, Nazwa, NRej, Sumowac) VALUES ('FZ', 'Faktura zakupu', 3, 1)",
+                "INSERT INTO fksAutomatySzcz (SK, Lp, Konto, Strona, Algorytm, Tresc) VALUES ('FZ', 1, '401', 1, 'NETTO', 'Zakup'), ('FZ', 2, '201', 0, 'BRUTTO', NULL)");
+            Func<string> scheme = () => string.Join(",", CommonInfo.OpenSQLDataTable("SELECT a.SK, a.Nazwa, a.NRej, a.Sumowac, s.Lp, s.Konto, s.Strona, s.Algorytm, s.Tresc FROM fksAutomaty a JOIN fksAutomatySzcz s ON s.SK = a.SK ORDER BY s.Lp")
+                .Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)));
+            var before = scheme();
+            var file = Path.Combine(Path.GetTempPath(), "syrorixdek-" + Guid.NewGuid().ToString("N") + ".xml");
+            var boxes = new List<string>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b.Visible).ToList())
+                    if (box.GetType().GetField("owner", Ukryte)?.GetValue(box) is FileDialog dlg)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Ukryte).GetValue(dlg)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Ukryte).GetValue(dlg)).PerformClick();
+                    }
+                    else
+                    {
+                        boxes.Add(box.GetType().GetField("msgbox_text", Ukryte)?.GetValue(box) as string ?? box.Text);
+                        box.DialogResult = DialogResult.OK;
+                    }
+            };
+            answer.Start();
+            var frm = new F_SchematyKs();
+            try
+            {
+                frm.Show();
+                frm.LoadData("FZ", false);
+                Invoke(frm, "btnXML_Click");
+                Sql("DELETE FROM fksAutomatySzcz; DELETE FROM fksAutomaty");
+                Invoke(frm, "btnWczytXML_Click");
+                Assert.Equal(before, scheme());
+                File.WriteAllText(file, File.ReadAllText(file).Replace("P88XML_FKSchematKS", "P88XML_FKPlanKont").Replace(">FZ<", ">FZ2<"));
+                Invoke(frm, "btnWczytXML_Click");
+            }
+            finally
+            {
+                frm.Close();
+                File.Delete(file);
+            }
+            Assert.Equal(new[] { "Plik został zapisany", "Błędny kod formularza konstrukcji schematów księgowych" }, boxes);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fksAutomaty WHERE SK = 'FZ2'"));
         }
 
         [Fact]

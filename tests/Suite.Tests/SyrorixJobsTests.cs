@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Data;
 using lanroVio;
 using SYRORIX;
@@ -397,5 +398,234 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fksRozksiegowanieB WHERE KosztB='CO' AND Nazwa='Centralne ogrzewanie' AND Typ=0"));
         }
 
+        /// <summary>Administracja > settlement registers (F_ROR_Add): a symbol is wanted, then the register is stored under the chosen kind.</summary>
+        [Fact]
+        public void SettlementRegisters_WantASymbolThenStoreTheRegisterOfItsKind()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksWykazROR WHERE ROR='ZP'");
+            var boxes = Dodaj(new F_ROR(), "F_ROR_Add", null,
+                x => { Field<Control>(x, "tbSymbol").Text = "ZP"; Field<Control>(x, "tbNazwa").Text = "Zobowiązania publiczne"; Field<ComboBox>(x, "cbRozrachunki").SelectedValue = (short)7; });
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksWykazROR WHERE ROR='ZP' AND Nazwa='Zobowiązania publiczne' AND Rozrachunki=7 AND Uzytkownik='admin'"));
+        }
+
+        /// <summary>Administracja > registration objects (F_OE_Add): the selected symbol offered again is refused; the object is stored, the dialog stays for the next until Exit, the list shows it.</summary>
+        [Fact]
+        public void RegistrationObjects_ASymbolAlreadyThereIsRefusedThenTheObjectIsStoredAndListed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksObiektyEwidencyjne; INSERT INTO fksObiektyEwidencyjne (UID, OE, Nazwa) VALUES (NEWID(), '01', 'Budynek A')");
+            var lista = new F_OE();
+            List<string> boxes;
+            string klon = null;
+            try
+            {
+                boxes = Run(lista, "F_OE_Add", () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
+                    x => { klon = Field<Control>(x, "tbKonto").Text; Field<Control>(x, "tbNazwa").Text = "Lokal 1"; Invoke(x, "btnSave_Click"); return true; },
+                    x => { Field<Control>(x, "tbKonto").Text = "0101"; Invoke(x, "btnSave_Click"); return true; },
+                    x => { Invoke(x, "btnExit_Click"); return true; });
+                Assert.Equal("0101 Lokal 1", Field<TreeView>(lista, "tvMain").SelectedNode?.Text);
+            }
+            finally
+            {
+                lista.Close();
+            }
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal("01", klon); // the selected object's symbol is offered as the start of the new one
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksObiektyEwidencyjne WHERE OE='0101' AND Nazwa='Lokal 1' AND Aktualny=1"));
+        }
+
+        /// <summary>Administracja > interest tables (F_Odsetki → F_OdsetkiSzcz → F_OdsetkiSzcz_Add): a table wants its symbol, then a rate wants its value.</summary>
+        [Fact]
+        public void InterestTables_WantASymbolThenATablesRateIsStoredAndListed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTabOdsStopy WHERE Symbol='WUST'; DELETE FROM fksTabOdsWykaz WHERE Symbol='WUST'");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var lista = new F_Odsetki();
+            try
+            {
+                lista.Show();
+                Application.DoEvents();
+                Invoke(lista, "btnAdd_Click");
+                var tab = Application.OpenForms.OfType<F_OdsetkiSzcz>().Single();
+                Application.DoEvents();
+                Invoke(tab, "btnSaveHdrData_Click");
+                Assert.Equal(new[] { "Nie wszytskie pola zostały prawidłowo wypełnione" }, boxes);
+                Field<Control>(tab, "tbGRej").Text = "WUST";
+                Field<Control>(tab, "tbNazwa").Text = "Odsetki ustawowe";
+                Invoke(tab, "btnSaveHdrData_Click");
+                var zle = Run(tab, "F_OdsetkiSzcz_Add", () => Invoke(tab, "btnAdd_Click"),
+                    x => { Field<Control>(x, "tbStopa").Text = string.Empty; Invoke(x, "btnSave_Click"); return true; },
+                    x => { Field<gnCommonControls.gnDateTimePicker>(x, "dtpDataOd").Value = new DateTime(2026, 1, 1); Field<Control>(x, "tbStopa").Text = "11"; Invoke(x, "btnSave_Click"); return true; });
+                Assert.Equal(new[] { "Nie wszytskie pola zostały prawidłowo wypełnione", Refused }, boxes.Concat(zle));
+                Invoke(tab, "btnExitForm_Click");
+                Assert.Equal("WUST", Field<Label>(lista, "lTab").Text);
+                Assert.Equal(1, Field<DataGridView>(lista, "dgDetail").RowCount);
+            }
+            finally
+            {
+                foreach (var f in Application.OpenForms.OfType<F_OdsetkiSzcz>().ToList()) f.Close();
+                lista.Close();
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksTabOdsStopy WHERE Symbol='WUST' AND Stopa=11 AND DataOd='20260101'"));
+        }
+
+        /// <summary>Administracja > VAT registers (F_WykazRej → F_WykazRejSzcz → F_WykazRejSzcz_Add): a group wants its symbol, a register its number; both are stored and listed.</summary>
+        [Fact]
+        public void VatRegisters_AGroupWantsItsSymbolThenItIsStoredAndListed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksWykazRej WHERE GRej='ZK' OR NRej=1; DELETE FROM fksGrupyRej WHERE GRej='ZK'");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var lista = new F_WykazRej();
+            // The program's start (F_Main) makes dd-MM-yyyy the date format: the group's dialog writes its date as such a text.
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            var ci = (System.Globalization.CultureInfo)kultura.Clone();
+            ci.DateTimeFormat.ShortDatePattern = "dd-MM-yyyy";
+            Thread.CurrentThread.CurrentCulture = ci;
+            try
+            {
+                lista.Show();
+                Application.DoEvents();
+                Invoke(lista, "btnAdd_Click");
+                var grupa = Application.OpenForms.OfType<F_WykazRejSzcz>().Single();
+                Application.DoEvents();
+                Field<Control>(grupa, "tbNazwa").Text = "Zakupy krajowe";
+                Field<ComboBox>(grupa, "cbTyp").SelectedIndex = 1;
+                Invoke(grupa, "btnSaveHdrData_Click");
+                Assert.Equal(new[] { "Nie wszytskie pola zostały prawidłowo wypełnione" }, boxes);
+                Field<Control>(grupa, "tbGRej").Text = "ZK";
+                Invoke(grupa, "btnSaveHdrData_Click");
+                // A register of the group (F_WykazRejSzcz_Add): its number is wanted (the first of an empty list is 0), then it is stored.
+                var zle = Run(grupa, "F_WykazRejSzcz_Add", () => Invoke(grupa, "btnAdd_Click"),
+                    x => { Field<Control>(x, "tbNazwa").Text = "Rejestr zakupów"; Invoke(x, "btnSave_Click"); return true; },
+                    x => { Field<Control>(x, "tbNRej").Text = "1"; Invoke(x, "btnSave_Click"); return true; });
+                Assert.Equal(new[] { Refused }, zle);
+                Invoke(grupa, "btnExitForm_Click");
+                Assert.Equal("ZK", ((DataRowView)Field<BindingSource>(lista, "bs").Current)["GRej"]);
+                Assert.Equal(1, Field<DataGridView>(lista, "dgDetail").RowCount);
+            }
+            finally
+            {
+                foreach (var f in Application.OpenForms.OfType<F_WykazRejSzcz>().ToList()) f.Close();
+                lista.Close();
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksGrupyRej WHERE GRej='ZK' AND Nazwa='Zakupy krajowe' AND WskVAT=1 AND Uzytkownik='admin'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksWykazRej WHERE NRej=1 AND GRej='ZK' AND Nazwa='Rejestr zakupów'"));
+        }
+
+        /// <summary>Administracja > carrier units (F_JN → F_JN_Add1, the shared F_Slownik_Add): a type wants its code, then it is stored and listed.</summary>
+        [Fact]
+        public void CarrierUnitTypes_WantACodeThenTheTypeIsStoredAndListed()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksJNTyp WHERE TypJN='PAL'");
+            var ok = typeof(TorsaTec.F_Slownik_Add).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            string blad = null;
+            var lista = new F_JN();
+            try
+            {
+                Run(lista, "F_JN_Add1", () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd1_Click"); },
+                    x => { x.Controls.Find("tbNazwa", true)[0].Text = "Palety"; ok.Invoke(x, new object[] { null, EventArgs.Empty }); return true; },
+                    x => { blad = ((ErrorProvider)typeof(TorsaTec.F_Slownik_Add).GetField("errorProv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x)).GetError(x.Controls.Find("tbTypJN", true)[0]);
+                        x.Controls.Find("tbTypJN", true)[0].Text = "PAL"; ok.Invoke(x, new object[] { null, EventArgs.Empty }); return true; });
+                Assert.Equal("PAL", ((DataRowView)Field<BindingSource>(lista, "bs1").Current)["TypJN"]);
+            }
+            finally
+            {
+                lista.Close();
+            }
+            Assert.Equal("Pole jest wymagane", blad);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksJNTyp WHERE TypJN='PAL' AND Nazwa='Palety' AND Uzytkownik='admin'"));
+        }
+
+        /// <summary>Transmisje > bank statements' posting rules (F_AlgBanki_Add, opened from F_TransBank): an account is wanted, then the rule is stored and the dialog stays for the next.</summary>
+        [Fact]
+        public void BankPostingRules_WantAnAccountThenTheRuleIsStored()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktTransmisjaWyc_alg");
+            var lista = new F_AlgBanki();
+            List<string> boxes;
+            try
+            {
+                boxes = Run(lista, "F_AlgBanki_Add", () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
+                    x => { Field<Control>(x, "tbKonto").Text = string.Empty; Invoke(x, "btnSave_Click"); return true; },
+                    x => { Field<Control>(x, "tbKonto").Text = "201"; Invoke(x, "btnSave_Click"); return true; },
+                    x => { x.AutoValidate = AutoValidate.Disable; Invoke(x, "btnExit_Click"); return true; });
+            }
+            finally
+            {
+                lista.Close();
+            }
+            Assert.Equal(new[] { Refused }, boxes);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktTransmisjaWyc_alg WHERE JK=1 AND Konto='201' AND Lp=1"));
+        }
+
+        /// <summary>Transmisje > rent payments' bank collection file (F_TransCzCollect, db/010_SYRORIX_czynszebank.sql): a file not
+        /// opening with its header is refused; then each payment is matched with the first rule by its client number, the payments
+        /// of one account, side and text make one entry of the new voucher, and those of a district and decision go to a rent batch.</summary>
+        [Fact]
+        public void RentCollectionFile_WantsItsHeaderThenBooksEachPaymentByItsRuleAndPostsTheRent()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransmisjaBankCz_Alg; DELETE FROM fktTransmisjaBankCz_typCz; DELETE FROM fktTransmisjaBankCz_wykS; DELETE FROM fktTransmisjaBankCz_wyk; DELETE FROM cztWplaty; DELETE FROM cztPaczki; DELETE FROM cztDecyzje; DELETE FROM cztRejony; DELETE FROM czsTypyWplat");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='WB'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('WB', 'Wyciąg bankowy')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '200-000123', 'Najemca', 0), (NEWID(), 1, '2026', '139', 'Do wyjaśnienia', 0)");
+            Guid rejon = Guid.NewGuid(), czynsz = Guid.NewGuid(), kaucja = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztRejony (UID, NrEwid, Nazwa, Kaucje) VALUES ('{rejon}', '1', 'Śródmieście', 0)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztDecyzje (UID, UID_Rejonu, NrDecyzji) VALUES (NEWID(), '{rejon}', '000123')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO czsTypyWplat (UID, Opis) VALUES ('{czynsz}', 'Czynsz'), ('{kaucja}', 'Kaucja')");
+            // The rules as F_TransCzCollectAlg_Add and F_TransCzCollectTyp_Add store them: clients 01... to their tenant's account
+            // (%Dec, characters 7-12 of the client number) and decision, Ma; any other client to 139, Ma.
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktTransmisjaBankCz_Alg (UID, JK, Lp, SymbolKlienta, KontoFK, StronaFK, TrescFK, RejonCz, DecyzjaCz, TrescCz) VALUES ('{Guid.NewGuid()}', 1, 1, '01', '200-%Dec', 0, 'Czynsz %Dec', '1', '%Dec', '%Wpl'), ('{Guid.NewGuid()}', 1, 2, '', '139', 0, 'Wpłata %Wpl', NULL, NULL, NULL)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktTransmisjaBankCz_typCz (UID, Lp, Zawarte, UID_Typu) VALUES ('{Guid.NewGuid()}', 1, 'kaucja', '{kaucja}')");
+
+            var plik = Path.Combine(Path.GetTempPath(), $"collect-{Guid.NewGuid()}.csv");
+            const string wplata = ",10201026,5,{0},KTR,{1},,,,TR{2}";
+            File.WriteAllLines(plik, new[] { "02,1,PL1,100,20260115,20260114,Jan,Kowalski,," + string.Format(wplata, "010000000123", "czynsz", 1) }, System.Text.Encoding.GetEncoding(1250));
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransCzCollect(Guid.Empty, Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbPaczki").SelectedItem = null;
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "WB";
+                Field<ComboBox>(f, "cbTypCz").SelectedValue = czynsz;
+                Field<CheckBox>(f, "chKontaCz").Checked = false;
+                Field<CheckBox>(f, "chAutRoz").Checked = false;
+                Field<TextBox>(f, "tbNazwaPaczki").Text = string.Empty;
+                Field<TextBox>(f, "tbPlik").Text = plik;
+                Invoke(f, "btnSave1_Click");
+                Assert.Equal(new[] { "To nie jest prawidłowy plik !!!" }, boxes);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM fktTransmisjaBankCz_wykS"));
+
+                File.WriteAllLines(plik, new[] { "01,PL61109010140000071219812874,MASKA,20260115",
+                    "02,1,PL1,12345,20260115,20260114,Jan,Kowalski,," + string.Format(wplata, "010000000123", "czynsz", 1),
+                    "02,2,PL1,10000,20260115,20260114,Jan,Kowalski,," + string.Format(wplata, "010000000123", "kaucja", 2),
+                    "02,3,PL2,5000,20260115,20260114,Anna,Nowak,," + string.Format(wplata, "990000000999", "opłata", 3),
+                    "03,3,27345" }, System.Text.Encoding.GetEncoding(1250));
+                Invoke(f, "btnSave1_Click");
+                Assert.Equal("TRANSMISJA ZAKOŃCZONA", Field<Label>(f, "lblUwagi").Text);
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+                File.Delete(plik);
+            }
+            Assert.Single(boxes);
+            var dt = CommonInfo.OpenSQLDataTable("SELECT k.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID WHERE d.NrDow = 'WB-1-1' ORDER BY k.Konto DESC");
+            Assert.Equal("200-000123 0 223.45 Czynsz 000123,139 0 50 Wpłata Anna Nowak", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)} {r["Tresc"]}")));
+            // The rent batch of the district: the tenant's two payments, the second of the type its details name.
+            var cz = CommonInfo.OpenSQLDataTable($"SELECT w.Kwota, w.UID_TypuWplaty FROM cztWplaty w INNER JOIN cztPaczki p ON w.UID_Paczki = p.UID WHERE p.UID_Rejonu = '{rejon}' ORDER BY w.Kwota DESC");
+            Assert.Equal($"123.45 {czynsz},100 {kaucja}", string.Join(",", cz.Rows.Cast<DataRow>().Select(r => $"{Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)} {r["UID_TypuWplaty"]}")));
+            Assert.Equal("3 273.45 273.45 223.45", string.Join(" ", CommonInfo.OpenSQLDataTable("SELECT LiczbaTransakcji, KwotaB, KwotaFK, KwotaCz FROM fktTransmisjaBankCz_wyk").Rows.Cast<DataRow>().Single().ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture))));
+        }
     }
 }

@@ -645,12 +645,12 @@ namespace SYRORIX_Plugins
             return plik;
         }
 
-        static List<string> ImportZPliku(F_TransObrotXML f, string plik) => Run(f, "F_TransObrotXML", () => f.ShowDialog(),
+        static List<string> ImportZPliku(F_TransObrotXML f, string plik, string mag = "") => Run(f, "F_TransObrotXML", () => f.ShowDialog(),
             x =>
             {
                 Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
                 Field<TextBox>(x, "tbPlik").Text = plik;
-                Field<TextBox>(x, "tbMag").Text = string.Empty;
+                Field<TextBox>(x, "tbMag").Text = mag;
                 Field<ComboBox>(x, "cbPaczki").SelectedItem = null;
                 Field<ComboBox>(x, "cbPaczki").Text = string.Empty;
                 Field<CheckBox>(x, "xPP").Checked = false;
@@ -662,7 +662,7 @@ namespace SYRORIX_Plugins
                 return true;
             },
             // The window keeps its last file for the next opening: none is kept for the other tests.
-            x => { x.Close(); new FormSettingStore(x.Name).SetSettingValue("Plik", "-1"); return true; });
+            x => { x.Close(); new FormSettingStore(x.Name).SetSettingValue("Plik", "-1"); new FormSettingStore(x.Name).SetSettingValue("NrMag", "-1"); return true; });
 
         /// <summary>Trade XML import (F_TransObrotXML from a file, db/010_SYRORIX_transobrot3.sql): the file's invoice goes into the
         /// session's #tblDok/#Vat, is marked by the warehouse's rules (Typ 13) and booked by them into one voucher of a new batch:
@@ -705,7 +705,241 @@ namespace SYRORIX_Plugins
             Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs"));
         }
 
+        /// <summary>Trade XML import with a warehouse typed in the window: that warehouse's rules (Typ 13) book the file's invoice of
+        /// warehouse 94, which has none of its own (the rules' varchar NrMag against the typed number: standin.sql's text = integer).</summary>
+        [Fact]
+        public void TradeXmlImport_AWarehouseTypedInTheWindowBooksTheInvoiceByThatWarehousesRules()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransObrot_alg; DELETE FROM fksTypyDow WHERE Typ='FX'");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FX', 'Faktury z pliku')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '202', 'Odbiorcy hurt', 0), (NEWID(), 1, '2026', '731', 'Sprzedaż hurt', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransObrot_alg (JK, Typ, NrMag, Lp, Lp1, Konto, Strona, Algorytm) VALUES (1, 13, '96', 1, 1, '202', 1, '3'), (1, 13, '96', 1, 2, '731', 0, '3')");
+            try
+            {
+                using var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026");
+                Assert.Empty(ImportZPliku(f, PlikFaktur("1-3"), "96"));
+                var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID ORDER BY ds.lp");
+                Assert.Equal("202 1 123,731 0 123", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+            }
+            finally
+            {
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+            }
+        }
+
+        /// <summary>The smallest document file the reader takes (root P88XMLDokumenty, form kod): PZ 5/2026 of warehouse 95, code 1, one
+        /// line of 3 at record price 10 and document price 12, no counterparty.</summary>
+        static string PlikDokumentow(string kod)
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "syrorixtr_dokumenty.xml");
+            File.WriteAllText(plik, $@"<P88XMLDokumenty><OkresOd>2026-01-01</OkresOd><OkresDo>2026-01-31</OkresDo><KodFormularza Wersja=""1-1"" KodSystemowy=""{kod}"" />
+<Dokumenty><Dokument><NrMag>95</NrMag><KodDok>1</KodDok><NrDokumentu>PZ 5/2026</NrDokumentu><DataWystawienia>2026-01-12</DataWystawienia>
+<Detal>0</Detal><Rodzaj>0</Rodzaj><Kurs>0</Kurs><Przelicznik>0</Przelicznik><WartoscDokumentu>36</WartoscDokumentu><WartoscDokumentuEwid>30</WartoscDokumentuEwid>
+<PozycjeDokumentu><PozycjaDokumentu><WK>1</WK><Indeks>T1</Indeks><Nazwa>Towar</Nazwa><JM>szt</JM><Ilosc>3.000</Ilosc><CenaDok>12.00</CenaDok>
+<CenaEwid>10.00</CenaEwid><WartoscDok>36.00</WartoscDok><WartoscEwid>30.00</WartoscEwid></PozycjaDokumentu></PozycjeDokumentu></Dokument></Dokumenty></P88XMLDokumenty>");
+            return plik;
+        }
+
+        /// <summary>Trade XML import of warehouse documents (P88XML_DOK): the file's document goes into the session's #tblDok/#tblDokSzcz,
+        /// is marked by its warehouse's document rules (Typ 14, made in the window's rules list) and booked by fk_TransObrot_algD_XML into one voucher of a new batch:
+        /// record value on 330 Wn, document value on 300 Ma. A file of another form code is refused and books nothing.</summary>
+        [Fact]
+        public void TradeXmlImport_BooksTheFilesWarehouseDocumentByItsRulesAndRefusesAnotherFormCode()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransObrot_alg; DELETE FROM fksTypyDow WHERE Typ='FX'");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FX', 'Dokumenty z pliku')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '330', 'Towary', 0), (NEWID(), 1, '2026', '300', 'Rozliczenie zakupu', 0)");
+            Form alg = null;
+            try
+            {
+                // The rules, made in the window's "Algorytmy" (F_TransObrot_Alg of the XML rules, its documents' list: Typ 14).
+                using (var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026"))
+                    Invoke(f, "btnAlg_Click");
+                alg = CommonInfo.FindFormOpen("F_TransObrot_Alg");
+                foreach (var (lp1, konto, wn, algorytm) in new[] { ("1", "330", true, "1"), ("2", "300", false, "2") })
+                    Run(alg, "F_TransObrotAlg_Add", () => Invoke(alg, "btnAddD_Click"), x =>
+                    {
+                        Field<TextBox>(x, "tbNrMag").Text = "95";
+                        Field<TextBox>(x, "tbLp").Text = "1";
+                        Field<TextBox>(x, "tbLp1").Text = lp1;
+                        Field<TextBox>(x, "tbKonto").Text = konto;
+                        Field<CheckBox>(x, "chWn").Checked = wn;
+                        Field<TextBox>(x, "tbAlgorytm").Text = algorytm;
+                        x.GetType().GetMethod("Zapisz", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(x, null);
+                        return true;
+                    });
+                Assert.Equal(2, Field<BindingSource>(alg, "bsD").Count);
+                alg.Close();
+
+                using (var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026"))
+                    Assert.Equal(new[] { "Błędny typ formularza wczytania dokumentów" }, ImportZPliku(f, PlikDokumentow("P88XML_FAK")));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs"));
+
+                using (var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026"))
+                    Assert.Empty(ImportZPliku(f, PlikDokumentow("P88XML_DOK")));
+                var dt = CommonInfo.OpenSQLDataTable("SELECT d.Typ, ds.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID ORDER BY ds.lp");
+                Assert.Equal("330 1 30,300 0 36", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+                Assert.Equal(("FX", "Dokument PZ 5/2026"), ((string)dt.Rows[0]["Typ"], (string)dt.Rows[0]["Tresc"]));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM fktPaczki WHERE Opis LIKE 'Transmisja z XML%'"));
+            }
+            finally
+            {
+                if (alg != null && !alg.IsDisposed) alg.Close();
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+            }
+        }
+
+        /// <summary>Trade XML import from KSeF ("Pobrane z KSeF przez P88-JPK"): it wants the warehouse first; asked to download from
+        /// KSeF first, it needs P88-JPK's licence of the function ImportSprzKSeF, which no row holds: refused, nothing is read.</summary>
+        [Fact]
+        public void TradeXmlImportFromKSeF_WantsAWarehouseThenTheDownloadIsRefusedWithoutItsLicence()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM toolSysLicencja; DELETE FROM fksTypyDow WHERE Typ='FX'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FX', 'Faktury z KSeF')");
+            var boxes = new List<string>();
+            var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026");
+            // Every modal window is answered (the KSeF download window too, were the check passed): only the download question with Yes.
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && b.Modal && b.Visible).ToList())
+                {
+                    string tekst = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box) as string ?? box.Name;
+                    boxes.Add(tekst);
+                    box.DialogResult = tekst.StartsWith("Chcesz najpierw pobrać faktury z KSeF") ? DialogResult.Yes : DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbSposob").SelectedIndex = 2;
+                Field<TextBox>(f, "tbMag").Text = string.Empty;
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "FX";
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Wybierz magazyn algorytmów / transmisji ???" }, boxes);
+
+                boxes.Clear();
+                Field<TextBox>(f, "tbMag").Text = "94";
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Chcesz najpierw pobrać faktury z KSeF do bufora JPK?", "Brak licencji na funkcję: ImportSprzKSeF",
+                    "Funkcja importu sprzedaży z KSeF wymaga dodatkowej licencji dla P88-JPK, którą można dokupić i zainstalować z poziomu P88-JPK" }, boxes);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM fktPaczki"));
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                var ustawienia = new FormSettingStore("F_TransObrotXML");
+                ustawienia.SetSettingValue("Sposob", "-1");
+                ustawienia.SetSettingValue("NrMag", "-1");
+            }
+        }
+
         /// <summary>Okres menu: with another window open the period stays; with none F_WyborOkresu sets the period and its year.</summary>
+        /// <summary>The rent roll into the books (F_TransCz, as mnuTrans_Cz1_Click opens it; rules made in F_TransCz_Alg_Add;
+        /// db/010_SYRORIX_czynsze.sql): the decisions' charges of the period booked by the unit's rules, a voucher a district, then
+        /// approved in the rent roll, so a new run finds nothing; a repeat of the run books them again in a batch of its own.</summary>
+        [Fact]
+        public void RentImport_BooksEachDistrictsChargesByTheRulesOnceAndARepeatBooksThemAgain()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransmisjaCzynsze_alg; DELETE FROM fktTransmisjaCzynsze_wyk; DELETE FROM cztWymiary; DELETE FROM cztDecyzje; DELETE FROM cztLokale; DELETE FROM cztBudynki; DELETE FROM cztRejony");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='FC'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FC', 'Czynsze')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '201', 'Najemcy', 0), (NEWID(), 1, '2026', '700', 'Przychody', 0), (NEWID(), 1, '2026', '222', 'VAT należny', 0)");
+            // The rent roll: in each of districts 1 and 2 a building, a flat and its tenant's decision (customers 7 and 8), charged
+            // 100 net and 8 VAT, and 50 and 4, in 202601.
+            foreach (var (r, kontr, netto, vat) in new[] { (1, 7, 100, 8), (2, 8, 50, 4) })
+            {
+                Guid rejon = new Guid($"{r}0000000-0000-0000-0000-000000000000"), bud = Guid.NewGuid(), lokal = Guid.NewGuid(), dec = Guid.NewGuid();
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztRejony (UID, NrEwid, Nazwa) VALUES ('{rejon}', '{r}', 'Rejon {r}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztBudynki (UID, NrEwid, Ulica, UID_Rejonu) VALUES ('{bud}', 'B{r}', 'Polna', '{rejon}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztLokale (UID, UID_Budynku) VALUES ('{lokal}', '{bud}')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztDecyzje (UID, UID_Lokalu, IDKontrahenta) VALUES ('{dec}', '{lokal}', {kontr})");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO cztWymiary (UID_Decyzji, OkrSpr, Netto, Vat) VALUES ('{dec}', '202601', {netto}, {vat})");
+            }
+            // The charges' rules as the rules dialog makes them: gross to 201 Wn a decision at a time, net to 700 Ma, VAT to 222 Ma.
+            foreach (var (lp, konto, wn, alg) in new[] { ("1", "201", true, "chAlg0"), ("2", "700", false, "chAlg1"), ("3", "222", false, "chAlg2") })
+            {
+                using var d = new F_TransCz_Alg_Add(1, "", Guid.Empty, 0, Guid.Empty);
+                Assert.Empty(Run(d, "F_TransCz_Alg_Add", () => d.ShowDialog(), x =>
+                {
+                    Field<TextBox>(x, "tbLp").Text = lp;
+                    Field<TextBox>(x, "tbKonto").Text = konto;
+                    Field<ComboBox>(x, "cbStrona").SelectedValue = wn;
+                    Field<RadioButton>(x, alg).Checked = true;
+                    Field<CheckBox>(x, "chDecyzjami").Checked = wn;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }));
+            }
+            Assert.Equal(3, Count("SELECT COUNT(*) FROM fktTransmisjaCzynsze_alg WHERE JK=1 AND Typ=0"));
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransCz(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                // The window's rules list shows the three.
+                Invoke(f, "btnAlg_Click");
+                var alg = Application.OpenForms.OfType<F_TransCz_Alg>().Single();
+                Assert.Equal((3, 0, 0), (Field<DataTable>(alg, "dtWy").Rows.Count, Field<DataTable>(alg, "dtWp").Rows.Count, Field<DataTable>(alg, "dtF").Rows.Count));
+                alg.Close();
+                foreach (var c in new[] { "xPP", "x54", "chDokW" }) Field<CheckBox>(f, c).Checked = false;
+                // A voucher a district.
+                Field<CheckBox>(f, "chDokR").Checked = true;
+                Field<ComboBox>(f, "cbTypD").SelectedItem = null;
+                Invoke(f, "btnSave_Click");
+                Assert.Equal(new[] { "Podaj typ dowodów ???" }, boxes);
+
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "FC";
+                Invoke(f, "btnSave_Click");
+                Assert.Single(boxes);
+                Assert.EndsWith("TRANSMISJA ZAKŃCZONA", Field<Label>(f, "lblUwagi").Text);
+                // The approved charge is not taken again.
+                Invoke(f, "btnSave_Click");
+                Assert.Equal("Brak danych do transmisji ???", boxes.Last());
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota, ds.IDKontrahenta, d.NrDow FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID ORDER BY d.NrDow, ds.lp");
+            int p = Count("SELECT NrPaczki FROM fktPaczki");
+            Assert.Equal($"FC-{p}-1 201 1 108 7,FC-{p}-1 700 0 100 ,FC-{p}-1 222 0 8 ,FC-{p}-2 201 1 54 8,FC-{p}-2 700 0 50 ,FC-{p}-2 222 0 4 ",
+                string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)} {r["IDKontrahenta"]}")));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM cztWymiary WHERE FK = 1"));
+
+            var g = new F_TransCz(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                g.Show();
+                Application.DoEvents();
+                Field<RadioButton>(g, "xP").Checked = true;
+                Field<ComboBox>(g, "cbPowt").SelectedIndex = 0;
+                Field<ComboBox>(g, "cbTypD").SelectedValue = "FC";
+                Invoke(g, "btnSave_Click");
+                Assert.Equal(2, boxes.Count);
+            }
+            finally
+            {
+                if (!g.IsDisposed) g.Close();
+            }
+            // Each run is linked with its batch.
+            Assert.Equal((2, 12, 2), (Count("SELECT COUNT(*) FROM fktPaczki"), Count("SELECT COUNT(*) FROM fktDowodyKsSzcz"),
+                Count("SELECT COUNT(*) FROM fktTransmisjaCzynsze_wyk w INNER JOIN fktPaczki p ON w.UID_fktPaczki = p.UID WHERE w.OkrSprP = '202601'")));
+        }
+
         [Fact]
         public void PeriodMenu_WantsTheOtherWindowsClosedThenSetsThePickedPeriodAndItsYear()
         {

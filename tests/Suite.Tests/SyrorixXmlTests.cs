@@ -1491,5 +1491,88 @@ namespace Suite.Tests
                 CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET Konto490=NULL WHERE JK=1");
             }
         }
+
+        /// <summary>An incoming KSeF invoice as the download stores it (module SYRORIX, unit 1, kind K), written on 12 January 2026.</summary>
+        static void KSeFPrzychodzaca(string nrKSeF, string xml)
+        {
+            using var cmd = new Microsoft.Data.SqlClient.SqlCommand(@"INSERT INTO tblDeklaracje (Modul, JK, DataW, TypDok, Typ, Wersja, Okres, Plik, Zawartosc, UPO)
+                VALUES ('SYRORIX', 1, @DataW, 'K', 'FA', 3, '2026-01-10', @Plik, @Zawartosc, @UPO)", CommonInfo.Conn);
+            cmd.Parameters.AddWithValue("@DataW", new DateTime(2026, 1, 12));
+            cmd.Parameters.AddWithValue("@Plik", nrKSeF + ".xml");
+            cmd.Parameters.AddWithValue("@Zawartosc", xml);
+            cmd.Parameters.AddWithValue("@UPO", nrKSeF);
+            cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>The incoming KSeF list as 010's Dokumenty menu opens it for the fiscal year 202601; the message boxes are
+        /// answered and their texts given to the test.</summary>
+        static void ListaKSeF(Action<TorsaTec.F_ListaFakturKSeFDekl, DataGridView, List<string>> test)
+        {
+            const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    boxes.Add(box.GetType().GetField("msgbox_text", Ukryte)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                typeof(F_Main).GetField("_RokObr", Ukryte).SetValue(main, "202601");
+                typeof(F_Main).GetMethod("mnuDokumenty_ZKSeF_Przych_Click", Ukryte).Invoke(main, new object[] { null, EventArgs.Empty });
+                var lista = main.MdiChildren.OfType<TorsaTec.F_ListaFakturKSeFDekl>().Single();
+                Application.DoEvents();
+                test(lista, (DataGridView)Find(lista, "dgMain"), boxes);
+            }
+            finally
+            {
+                timer.Stop();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void KSeFIncoming_AStoredInvoiceIsListedWithItsSellerNumberAndDeliveryDateFromItsXmlAndAHiddenOneLeavesTheList()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            KSeFPrzychodzaca("1111111111-20260110-ABCDEF-01", @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<Faktura xmlns=""http://crd.gov.pl/wzor/2025/06/25/13775/"">
+  <Podmiot1><DaneIdentyfikacyjne><NIP>1111111111</NIP><Nazwa>Dostawca &amp; Syn Sp. z o.o.</Nazwa></DaneIdentyfikacyjne></Podmiot1>
+  <Podmiot2><DaneIdentyfikacyjne><NIP>1112223344</NIP><Nazwa>Firma</Nazwa></DaneIdentyfikacyjne></Podmiot2>
+  <Fa><KodWaluty>PLN</KodWaluty><P_1>2026-01-10</P_1><P_2>FV/7/2026</P_2><P_6>2026-01-09</P_6><P_15>123.00</P_15></Fa>
+</Faktura>");
+            ListaKSeF((lista, grid, boxes) =>
+            {
+                var wiersz = ((BindingSource)grid.DataSource).List.Cast<DataRowView>().Single();
+                Assert.Equal(("Dostawca & Syn Sp. z o.o.", "FV/7/2026", new DateTime(2026, 1, 9), "FA(3)"),
+                    ((string)wiersz["Nazwa"], (string)wiersz["NrFaktury"], (DateTime)wiersz["DataDost"], (string)wiersz["Wersja"]));
+                // A double-click on the "hidden" column marks it; with "skip hidden" on, the list then leaves it out.
+                var pomin = grid.Columns["dgcPomin"].Index;
+                typeof(TorsaTec.F_ListaFakturKSeFDekl).GetMethod("dgMain_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(lista, new object[] { grid, new DataGridViewCellEventArgs(pomin, 0) });
+                Assert.Empty(((BindingSource)grid.DataSource).List);
+                Assert.Empty(boxes);
+            });
+        }
+
+        [Fact]
+        public void KSeFIncoming_AnInvoiceStoredWithoutItsXmlIsListedButNotPrinted()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            KSeFPrzychodzaca("1111111111-20260110-ABCDEF-02", "");
+            ListaKSeF((lista, grid, boxes) =>
+            {
+                var wiersz = ((BindingSource)grid.DataSource).List.Cast<DataRowView>().Single();
+                Assert.Equal(DBNull.Value, wiersz["NrFaktury"]);
+                ((ToolStripButton)typeof(TorsaTec.F_ListaFakturKSeFDekl).GetField("btnPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista)).PerformClick();
+                Assert.Equal(new[] { "Brak zawartości XML faktury 1111111111-20260110-ABCDEF-02" }, boxes);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "F_PrintFR");
+            });
+        }
     }
 }

@@ -574,7 +574,7 @@ namespace Suite.Tests
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Rodzaj, Aktualny) SELECT 960, 'Bar Rabat', 'BAR', '123-456-32-18', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=960)");
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblUpustyKlienta WHERE IDOdbiorcy=960");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblUpustyKlienta (UID, IDOdbiorcy, WK, Indeks, UpustProcent) VALUES ('u960-piwo', 960, 1, 'PIWO', 10), ('u960', 960, NULL, NULL, 5)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblUpustyKlienta (UID, IDOdbiorcy, WK, Indeks, UpustProcent) VALUES (NEWID(), 960, 1, 'PIWO', 10), (NEWID(), 960, NULL, NULL, 5)");
             using var f = OknoSprzedazy();
             int id = -1;
             ZOknem(f, () =>

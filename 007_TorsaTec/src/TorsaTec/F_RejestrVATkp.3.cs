@@ -493,6 +493,8 @@ namespace TorsaTec
 
             OpenDictionaries();
 
+            // Under Mono a tool-strip combo box moved into the overflow has no binding context and drops its list: it takes the form's.
+            tscbOkresSpraw.ComboBox.BindingContext = BindingContext;
             tscbOkresSpraw.ComboBox.DataSource = dtOkresySpraw;
             tscbOkresSpraw.ComboBox.DisplayMember = "Symbol";
             tscbOkresSpraw.ComboBox.ValueMember = "Symbol";

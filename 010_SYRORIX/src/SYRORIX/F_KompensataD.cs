@@ -43,7 +43,7 @@ namespace SYRORIX
 
         private void SaveData()
         {
-            if (this.Validate())
+            if (this.ValidateChildren())
             {
                 try
                 {
@@ -115,7 +115,7 @@ namespace SYRORIX
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            Close();
+            DialogResult = DialogResult.Cancel; // a modal window's Close under Mono is refused while a field fails its check
         }
 
         private void cbOkr_Validated(object sender, EventArgs e)

@@ -554,6 +554,8 @@ namespace SYRORIX
             tbStopa.Name = "tbStopa";
             tbStopa.Size = new Size(108, 21);
             tbStopa.TabIndex = 4;
+            tbStopa.Validating += tbStopa_Validating;
+            tbStopa.Validated += tbNazwa_Validated;
             // 
             // lblNazwa
             // 

@@ -174,7 +174,7 @@ namespace SYRORIX
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            this.Close();
+            this.DialogResult = DialogResult.Cancel; // a modal window's Close under Mono is refused while a field fails its check
         }
 
         private void xKontoWn_Validated(object sender, EventArgs e)

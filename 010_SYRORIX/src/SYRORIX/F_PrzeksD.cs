@@ -166,7 +166,7 @@ namespace SYRORIX
         }
         private void btnExit_Click(object sender, System.EventArgs e)
         {
-            this.Close();
+            this.DialogResult = DialogResult.Cancel; // a modal window's Close under Mono is refused while a field fails its check
         }
         private void tbKontr_Validated(object sender, System.EventArgs e)
         {

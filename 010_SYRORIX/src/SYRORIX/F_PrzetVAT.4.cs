@@ -176,13 +176,13 @@ namespace SYRORIX
 
     /// <summary>
     /// Moving to any tab other than the batch tab drops that tab; removing it when absent is
-    /// ignored.
+    /// ignored. It is dropped once the selection is done: Mono's TabControl still reads the tab left behind after Selecting.
     /// </summary>
     private void Tc1_Selecting(object sender, TabControlCancelEventArgs e) {
-      if (Tc1.SelectedTab != tPaczka) {
-        try { Tc1.TabPages.Remove(tPaczka); }
+      BeginInvoke(new Action(() => {
+        try { if (Tc1.SelectedTab != tPaczka) Tc1.TabPages.Remove(tPaczka); }
         catch {}
-      }
+      }));
     }
 
     protected override void Dispose(bool disposing) {

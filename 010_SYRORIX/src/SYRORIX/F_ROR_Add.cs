@@ -159,9 +159,10 @@ public class F_ROR_Add : Form {
                     drv["Rozrachunki"] = 2;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
+                drv["Domyslne"] = false; // Mono: EndEdit pulls no value from an untouched check box into the NOT NULL column
                 // The defaults were written straight into the row, so the bound controls are
                 // refreshed to show them.
-                bs.ResetCurrentItem( );
+                bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 } else {
                 lRozrachunki.Text = _NazRoz;
                 // The symbol is locked because the UPDATE matches its WHERE ROR=@ROR on the

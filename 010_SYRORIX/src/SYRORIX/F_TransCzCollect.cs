@@ -245,6 +245,7 @@ namespace SYRORIX
                             try
                             {
                                 bs.AddNew();
+                                bs.Position = bs.Count - 1; // Mono: AddNew leaves the position where it was once the list has rows
                                 DataRowView drv = bs.Current as DataRowView;
                                 drv.BeginEdit();
                                 drv["UID"] = Guid.NewGuid();

@@ -319,7 +319,7 @@ namespace SYRORIX
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
 
                     // Pushes the values written straight into the row out to the bound controls.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {
@@ -409,7 +409,7 @@ namespace SYRORIX
         private void btnExit_Click(object sender, EventArgs e)
         {
 
-            Close();
+            DialogResult = DialogResult.Cancel; // a modal window's Close under Mono is refused while a field fails its check
         }
         #endregion
 

@@ -185,7 +185,7 @@ namespace SYRORIX
           // The row's values are set after AddNew, so bound controls must be told to re-read them.
           // This matters when the method is called again from SaveData, when the bindings already
           // exist.
-          bs.ResetCurrentItem();
+          bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
         }
         else
         {
@@ -259,7 +259,7 @@ namespace SYRORIX
 
     private void btnExit_Click(object sender, EventArgs e)
     {
-      Close();
+      DialogResult = DialogResult.Cancel; // a modal window's Close under Mono is refused while a field fails its check
     }
 
     private void F_TransCzCollectTyp_Add_KeyDown(object sender, KeyEventArgs e)

@@ -277,7 +277,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = System.DateTime.Now;
                     // The values were written straight into the row, not through the controls, so
                     // the bound controls must be refreshed to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {

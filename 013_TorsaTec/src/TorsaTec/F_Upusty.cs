@@ -368,9 +368,9 @@ namespace TorsaTec
             if ((dgMain.SortedColumn == null) || (dgMain.SortedColumn == dgcIDOdbiorcy) || (dgMain.SortedColumn == dgcAkronim) ||
                 (dgMain.SortedColumn == dgcNazwa_Firmy))
             {
-               if (oldIDOdbiorcy != Convert.ToInt32(dgMain["dgcIDODbiorcy", i].Value))
+               if (oldIDOdbiorcy != Convert.ToInt32(dgMain["dgcIDOdbiorcy", i].Value))
                {
-                  oldIDOdbiorcy = Convert.ToInt32(dgMain["dgcIDODbiorcy", i].Value);
+                  oldIDOdbiorcy = Convert.ToInt32(dgMain["dgcIDOdbiorcy", i].Value);
                   if (kol == Color.White)
                      kol = Color.Azure;
                   else

@@ -580,6 +580,8 @@ namespace ElteTec
 			nrZlec = tbNrZlecenia.Text;
 		}
 
+#if !ELTETEC
+		// 018's program builds its own copy of the members below (P88_Obrot/F_DokMagSzcz_Add.cs, whose Palety button opens the pallets).
 		private void tbNrZlecenia_Validated(object sender, EventArgs e)
 		{
 			errorProv.SetError(tbNrZlecenia, string.Empty);
@@ -721,5 +723,6 @@ namespace ElteTec
 			}
 			base.Dispose(disposing);
 		}
+#endif
 	}
 }

@@ -1106,6 +1106,8 @@ namespace TorsaTec
                 cbGrupa.MaxLength = tblKartOp.Columns["Grupa"].MaxLength;
                 cbTyp.DataBindings.Add("Text", bs, "Typ");
                 cbTyp.MaxLength = tblKartOp.Columns["Typ"].MaxLength;
+                // Mono parses an empty box against the column's type instead of taking the binding's NullValue: an empty box is NULL.
+                foreach (Binding b in BindingContext[bs].Bindings) b.Parse += (s, e) => { if ("".Equals(e.Value) && "".Equals(((Binding)s).NullValue)) e.Value = DBNull.Value; };
             }
         }
     }

@@ -61,7 +61,9 @@ namespace TorsaTec
                     tblKartOpDA.Update(tblKartOp);
 
                     // The dialog closes with OK only after the database update succeeds. On a
-                    // SqlException it stays open so the user can correct the data.
+                    // SqlException it stays open so the user can correct the data. Mono's Close validates every
+                    // field again, so the saved name is not asked about as a duplicate of itself.
+                    indeksConfirmed = true;
                     DialogResult = DialogResult.OK;
                     Close();
                 }

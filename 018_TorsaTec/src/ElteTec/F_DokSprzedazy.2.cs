@@ -35,7 +35,7 @@ namespace ElteTec
                         object jk = CommonInfo
                                 .ReturnSingleValueFromSQL(
                                     $"SELECT JK FROM tslMagazyn WHERE Nr_Mag={CommonInfo.CurrentIDContext}");
-                        if (jk == null)
+                        if (jk is null or DBNull)
                         {
                             sellaVex.MsgBox.Show(
                                 $"Bieżący magazyn {CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności",

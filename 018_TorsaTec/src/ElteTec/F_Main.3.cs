@@ -518,7 +518,7 @@ namespace ElteTec
                 {
                     if (dt_.Rows[0]["JK"] != System.DBNull.Value)
                         tmpJK = Convert.ToInt16(dt_.Rows[0]["JK"]);
-                    bool tmpKasaBank = (bool)dt_.Rows[0]["KasaBank"];
+                    bool tmpKasaBank = dt_.Rows[0]["KasaBank"] is true;
                 }
                 // Both an empty result and a NULL JK end here with the same notice.
                 if (tmpJK == -1)

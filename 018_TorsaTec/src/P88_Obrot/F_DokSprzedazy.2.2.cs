@@ -436,7 +436,7 @@ namespace ElteTec
     private void btnClone_Click(object sender, EventArgs e)
     {
       // A true result from the rights check ends the action before anything is cloned.
-      if (CommonInfo.LoginHasAppsRights("S"))
+      if (CommonInfo.LoginHasAppsRights("S", true))
         return;
       if (this.dgMain.SelectedRows.Count == 1)
       {
@@ -457,7 +457,7 @@ namespace ElteTec
     }
     private void btnClone_CurrentSelected_Click(object sender, EventArgs e)
     {
-      if (CommonInfo.LoginHasAppsRights("S"))
+      if (CommonInfo.LoginHasAppsRights("S", true))
         return;
       if (this.dgMain.SelectedRows.Count == 1)
       {
@@ -476,7 +476,7 @@ namespace ElteTec
     }
     private void btnClone_WybierzZListy_Click(object sender, EventArgs e) 
     {
-      if (CommonInfo.LoginHasAppsRights("S"))
+      if (CommonInfo.LoginHasAppsRights("S", true))
         return;
       using (F_DokSprzedazy_WybierzFa dokSprzedazyWybierzFa = new F_DokSprzedazy_WybierzFa(false))
       {
@@ -501,7 +501,7 @@ namespace ElteTec
     }
     private void btnFakturaCykliczna_Click(object sender, EventArgs e)
     {
-      if (CommonInfo.LoginHasAppsRights("S") || !MsgBox.YesNo("Ta funkcja generuje faktury cykliczne na podstawie stałych indeksów z kartoteki indeksów cyklicznych klienta, kontynuować?", "Uwaga"))
+      if (CommonInfo.LoginHasAppsRights("S", true) || !MsgBox.YesNo("Ta funkcja generuje faktury cykliczne na podstawie stałych indeksów z kartoteki indeksów cyklicznych klienta, kontynuować?", "Uwaga"))
         return;
       if (this.cbRokObrotowy.SelectedItem == null || this.cbMagazyn.SelectedItem == null)
       {

@@ -590,7 +590,7 @@ namespace ElteTec
             if (CommonInfo.LoginHasAppsRights("H", false, true))
             {
                 string nameF = "F_AnalizaPlatnosci";
-                if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
+                if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") is null or DBNull)
                 {
                     MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

@@ -290,7 +290,7 @@ public partial class F_CennikOfertowy_Szcz_Add : System.Windows.Forms.Form
 				drv["Uzytkownik"]=lanroVio.CommonInfo.LoginName;
 				drv["Aktualizacja"]=DateTime.Now;
 				// Rows set through drv do not reach the controls until the current item is reset.
-				bs.ResetCurrentItem();
+				bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
 			}
 			else
 			{

@@ -60,7 +60,7 @@ namespace TorsaTec
         private void AddEdit(bool addNew, bool withClone)
         {
             //sprawdzac prawa uzytkownika
-            if (CommonInfo.LoginHasAppsRights("R")) return;
+            if (CommonInfo.LoginHasAppsRights("R", true)) return;
             Guid UID = Guid.Empty, cloneUID = Guid.Empty;
             DataRowView drv = bs.Current as DataRowView;
             if (!addNew)
@@ -76,7 +76,7 @@ namespace TorsaTec
         }
         private void DeleteIt()
         {
-            if (CommonInfo.LoginHasAppsRights("R")) return;
+            if (CommonInfo.LoginHasAppsRights("R", true)) return;
             if (bs.Current == null) return;
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!") == true)
             {
@@ -358,7 +358,7 @@ INNER JOIN tslKartMag KM ON KM.Wk=RE.WK
         private void F_Receptury_Shown(object sender, EventArgs e)
         {
             //sprawdzenie uprawnien
-            if (CommonInfo.LoginHasAppsRights("R"))
+            if (CommonInfo.LoginHasAppsRights("R", true))
                 btnAdd.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
             frmSettings.ApplySettings(this);
             // The top grid takes two thirds of the split height, set after saved settings are

@@ -431,7 +431,7 @@ namespace TorsaTec
             // 
             // dgcLp
             // 
-            dgcLp.DataPropertyName = "Lp";
+            dgcLp.DataPropertyName = "LP"; // as the items query names it: Mono matches the column case-sensitively
             dgcLp.FillWeight = 50F;
             dgcLp.HeaderText = "Lp.";
             dgcLp.Name = "dgcLp";
