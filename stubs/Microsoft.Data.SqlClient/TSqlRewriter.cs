@@ -655,19 +655,18 @@ namespace Microsoft.Data.SqlClient
                 if (tbl < 0 || al < 0 || al >= end || t[tbl].Kind != K.Word && t[tbl].Kind != K.Quoted || !named && !string.Equals(t[al].Text, t[a].Text, StringComparison.OrdinalIgnoreCase)) continue;
                 int j = Next(t, al);
                 if (IsAt(t, j, "INNER")) j = Next(t, j);
-                int on = clauses.Count > 1 && t[clauses[0]].Is("JOIN") && t[clauses[1]].Is("ON") ? clauses[1] : -1;
+                int on = clauses.Count > 1 && t[clauses[0]].Is("JOIN") && t[clauses[1]].Is("ON") ? clauses[1] : -1, where = clauses.Find(k => t[k].Is("WHERE"));
                 if (!(j < 0 || j >= end || t[j].Is("WHERE") || t[j].Is("JOIN") && on > 0) || clauses.Exists(k => k > j && (t[k].Is("LEFT") || t[k].Is("RIGHT") || t[k].Is("FULL") || t[k].Is(","))))
                 {
                     // UPDATE t SET ... FROM t a LEFT JOIN ...: PostgreSQL would join every row of t with the FROM; the target is
                     // tied to its own row of the FROM by the row id.
-                    int w0 = clauses.Find(k => t[k].Is("WHERE"));
                     if (!named) continue;
                     string self = " " + t[a].Text + ".ctid = " + t[al].Text + ".ctid ";
-                    if (w0 > 0) { t.Insert(end, new T(K.Sym, ")")); t.Insert(w0 + 1, new T(K.Word, self + "AND (")); }
+                    if (where > 0) { t.Insert(end, new T(K.Sym, ")")); t.Insert(where + 1, new T(K.Word, self + "AND (")); }
                     else t.Insert(end, new T(K.Word, " WHERE" + self));
                     continue;
                 }
-                int condEnd = clauses.Find(k => k > on && on > 0 && !t[k].Is("ON")), where = clauses.Find(k => t[k].Is("WHERE"));
+                int condEnd = clauses.Find(k => k > on && on > 0 && !t[k].Is("ON"));
                 if (condEnd > 0 && t[condEnd].Is("JOIN") && IsAt(t, Prev(t, condEnd), "INNER")) condEnd = Prev(t, condEnd);
                 if (condEnd <= 0) condEnd = end;
                 var n = new List<T> { new T(K.Word, "UPDATE"), new T(K.Space, " "), t[tbl], new T(K.Space, " "), t[al], new T(K.Space, " ") };

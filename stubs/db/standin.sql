@@ -28,14 +28,12 @@ CREATE OR REPLACE FUNCTION bool_bitnot(boolean) RETURNS boolean LANGUAGE sql IMM
 -- smallint = varchar compares as SQL Server does, by converting the text to a number (a text that is no whole number equals
 -- nothing): 010's trade XML import compares #tblDok.Nr_Mag with its rules' NrMag. Only this direction: a varchar = x operator
 -- would make every varchar = 'literal' ambiguous.
-CREATE OR REPLACE FUNCTION smallint_eq_varchar(smallint, varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$
-    SELECT CASE WHEN $2 ~ '^\s*[-+]?[0-9]{1,9}\s*$' THEN $1 = trim($2)::integer ELSE false END
-$f$;
 -- varchar = integer likewise (010's trade XML import with a warehouse typed: the rules' NrMag = 94). Its left side is text, which
 -- a varchar column reaches by an implicit cast, so a varchar = 'literal' still prefers text = text.
 CREATE OR REPLACE FUNCTION text_eq_integer(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$
     SELECT CASE WHEN $1 ~ '^\s*[-+]?[0-9]{1,9}\s*$' THEN trim($1)::integer = $2 ELSE false END
 $f$;
+CREATE OR REPLACE FUNCTION smallint_eq_varchar(smallint, varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT text_eq_integer($2, $1)';
 DO $$
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'boolean'::regtype AND oprright = 'integer'::regtype) THEN
