@@ -48,7 +48,7 @@ namespace Suite.Tests
             Assert.Equal(4.0, DataTypeExtension.VariantArithmetic(SimpleMathAction.Divide, DataType.Double, 8, 2).Value);
             Assert.Equal(2L, DataTypeExtension.VariantArithmetic(SimpleMathAction.Divide, DataType.Int, 7, 3).Value);
             Assert.Equal("ab", DataTypeExtension.VariantArithmetic(SimpleMathAction.Add, DataType.String, "a", "b").Value);
-            Assert.Null(DataTypeExtension.VariantArithmetic(SimpleMathAction.Add, DataType.None, 1, 1));
+            Assert.Null(DataTypeExtension.VariantArithmetic(SimpleMathAction.Add, DataType.None, 1, 1).Value);
             // The processors' own operator: ints stay integral, a double makes the result double.
             Assert.Equal(7L, ((Variant)3 + (Variant)4).Value);
             Assert.Equal(3.5, ((Variant)3 + (Variant)0.5).Value);
@@ -319,6 +319,93 @@ namespace Suite.Tests
             Assert.True(slice.Load(stream));
             Assert.Equal(8.0, Cell(slice, "North", "GrandTotal"));
             Assert.Equal(6.0, Cell(slice, "North", "2,025"));
+        }
+
+        /// <summary>Payroll amounts (decimal, as a report's query gives them) per person and component; Kowalska has no bonus.</summary>
+        private static FastReport.Olap.Slice.Slice PayrollSlice(bool measure = true)
+        {
+            DataTable t = new DataTable("Place");
+            t.Columns.Add("Osoba", typeof(string));
+            t.Columns.Add("Skladnik", typeof(string));
+            t.Columns.Add("Kwota", typeof(decimal));
+            t.Rows.Add("Nowak", "ZAS", 5000.00m);
+            t.Rows.Add("Nowak", "PREMIA", 800.00m);
+            t.Rows.Add("Kowalska", "ZAS", 3442.01m);
+            Cube cube = new Cube();
+            FastReport.Olap.Slice.Slice slice = new FastReport.Olap.Slice.Slice { Cube = cube };
+            cube.SourceType = SourceType.DTDataSet;
+            cube.DataSource = new DataSource { DataSet = new DTDataSet { DataTable = t } };
+            Assert.True(cube.Open());
+            slice.BeginUpdate();
+            slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Osoba"));
+            slice.XAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Skladnik"));
+            if (measure)
+            {
+                slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, AggregateFunction.Sum, slice.SliceFields.GetFieldByName("Kwota")));
+                slice.XAxisContainer.AddMeasuresField();
+            }
+            slice.EndUpdate();
+            return slice;
+        }
+
+        private static byte[] Export(FastReport.Olap.Export.ExportBase export, FastReport.Olap.Slice.Slice slice)
+        {
+            export.Slice = slice;
+            export.ShowProgress = false;
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            export.Export(stream);
+            return stream.ToArray();
+        }
+
+        private static string Part(byte[] zip, string name)
+        {
+            using (System.IO.Compression.ZipArchive archive = new System.IO.Compression.ZipArchive(new System.IO.MemoryStream(zip)))
+            using (System.IO.StreamReader r = new System.IO.StreamReader(archive.GetEntry(name).Open()))
+                return r.ReadToEnd();
+        }
+
+        [Fact]
+        public void ExportsWriteASliceWithAnEmptyCellAndASliceWithNoMeasure()
+        {
+            FastReport.Olap.Slice.Slice slice = PayrollSlice();
+            string csv = System.Text.Encoding.UTF8.GetString(Export(new FastReport.Olap.Export.Csv.CSVExport(), slice));
+            // Kowalska's bonus is an empty cell; the totals are the sums.
+            Assert.Contains("\"Kowalska\",\"3442.01\",\"\",\"3442.01\"", csv);
+            Assert.Contains("\"GrandTotal\",\"9242.01\",\"800\",\"8442.01\"", csv);
+            string sheet = Part(Export(new FastReport.Olap.Export.OoXML.Excel2007Export(), slice), "xl/worksheets/sheet1.xml");
+            Assert.Contains("<v>9242.01</v>", sheet);
+            Assert.Contains("<v>800</v>", sheet);
+            string ods = Part(Export(new FastReport.Olap.Export.Odf.ODFExport(), slice), "content.xml");
+            Assert.Contains("<text:p>9242.01</text:p>", ods);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SliceGridToolbar).TypeHandle);
+            List<ObjectInfo> registered = new List<ObjectInfo>();
+            RegisteredObjects.Objects.EnumItems(registered);
+            byte[] xls = Export((FastReport.Olap.Export.ExportBase)Activator.CreateInstance(registered.Single(o => o.Text == "Export,Xls").Object), slice);
+            Assert.Equal(0xE11AB1A1E011CFD0UL, BitConverter.ToUInt64(xls, 0));
+            // With no measure the rows carry only their headers.
+            string headers = System.Text.Encoding.UTF8.GetString(Export(new FastReport.Olap.Export.Csv.CSVExport(), PayrollSlice(false)));
+            Assert.Contains("\"Kowalska\"", headers);
+        }
+
+        [Fact]
+        public void XmlExportWritesDecimalCellsWithADotUnderAPolishCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            try
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.Load(new System.IO.MemoryStream(Export(new FastReport.Olap.Export.Xml.XMLExport(), PayrollSlice())));
+                List<string> values = doc.GetElementsByTagName("Value").Cast<System.Xml.XmlElement>().Select(v => v.InnerText).ToList();
+                Assert.Contains("800", values);
+                Assert.Contains("3442.01", values);
+                Assert.Contains("9242.01", values);
+                Assert.DoesNotContain(values, v => v.Contains(","));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         private static T Find<T>(Control parent) where T : Control

@@ -6,16 +6,18 @@ namespace FastReport.Olap.Utils
 {
     /// <summary>
     /// Holds one value of any cube type. A null Value is the null variant; an UnAssigned Value
-    /// marks a cell that nothing was aggregated into yet.
+    /// marks a cell that nothing was aggregated into yet. A value type: a cell or array entry that
+    /// nothing was put into is the null variant, never a null reference.
     /// </summary>
-    public class Variant : IComparable
+    public struct Variant : IComparable
     {
         private readonly object value;
 
         public Variant(object value)
         {
-            // A variant handed in is unwrapped, so Variant never nests.
-            this.value = value is Variant v ? v.value : value;
+            // A variant handed in is unwrapped, so Variant never nests. A decimal is held as a double,
+            // as the cube computes and formats decimal fields (and as the exports write fractions).
+            this.value = value is Variant v ? v.value : value is decimal m ? (double)m : value;
         }
 
         /// <summary>The held value, or null.</summary>
@@ -147,7 +149,7 @@ namespace FastReport.Olap.Utils
         public static explicit operator double(Variant v) { return v.ToDouble(); }
         public static explicit operator decimal(Variant v) { return v.ToDecimal(); }
         public static explicit operator bool(Variant v) { return v.ToBoolean(); }
-        public static explicit operator string(Variant v) { return (object)v == null ? null : v.ToString(); }
+        public static explicit operator string(Variant v) { return v.ToString(); }
         public static explicit operator DateTime(Variant v) { return v.ToDateTime(); }
         public static explicit operator TimeSpan(Variant v) { return v.ToTimeSpan(); }
         #endregion
@@ -176,7 +178,7 @@ namespace FastReport.Olap.Utils
         /// </summary>
         private static Variant Arith(Variant a, Variant b, SimpleMathAction action)
         {
-            if ((object)a == null || (object)b == null || a.value == null || b.value == null)
+            if (a.value == null || b.value == null)
                 return new Variant(null);
             if (UnAssigned.IsUnAssigned(a)) return b;
             if (UnAssigned.IsUnAssigned(b)) return a;
@@ -242,7 +244,7 @@ namespace FastReport.Olap.Utils
         /// </summary>
         public int CompareTo(object obj)
         {
-            Variant other = obj as Variant ?? new Variant(obj);
+            Variant other = new Variant(obj);
             bool e1 = UnAssigned.IsEmpty(this), e2 = UnAssigned.IsEmpty(other);
             if (e1 || e2)
                 return e1 == e2 ? 0 : e1 ? -1 : 1;
@@ -261,7 +263,7 @@ namespace FastReport.Olap.Utils
 
         public override bool Equals(object obj)
         {
-            Variant other = obj as Variant ?? new Variant(obj);
+            Variant other = new Variant(obj);
             if (value == null || other.value == null)
                 return value == null && other.value == null;
             return CompareTo(other) == 0;
@@ -274,13 +276,13 @@ namespace FastReport.Olap.Utils
 
         public static bool operator ==(Variant a, Variant b)
         {
-            // A variant holding no value equals a null reference: both are the null variant.
-            if ((object)a == null || (object)b == null)
-                return ((object)a == null || a.value == null) && ((object)b == null || b.value == null);
             return a.Equals(b);
         }
 
         public static bool operator !=(Variant a, Variant b) { return !(a == b); }
+        // A boxed value compares as the variant holding it (e.g. value != (object)0 for a nonzero cell).
+        public static bool operator ==(Variant a, object b) { return a.Equals(b); }
+        public static bool operator !=(Variant a, object b) { return !a.Equals(b); }
         public static bool operator <(Variant a, Variant b) { return a.CompareTo(b) < 0; }
         public static bool operator >(Variant a, Variant b) { return a.CompareTo(b) > 0; }
         public static bool operator <=(Variant a, Variant b) { return a.CompareTo(b) <= 0; }
