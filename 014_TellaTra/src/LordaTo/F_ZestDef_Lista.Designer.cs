@@ -179,10 +179,50 @@ public class F_ZestDef_Lista : Form
 		}
 	}
 
+	// Analiza OLAP (kostka) danych zestawienia, pobranych jak przy wykonaniu kwerendy
 	private void MakeCube()
 	{
-		System.Windows.Forms.MessageBox.Show("Nie jest jeszcze dostępne");
-		return;
+		if (bs.Current == null)
+			return;
+
+		string pwd = ((System.Data.DataRowView)bs.Current)["Pwd"] as string ?? string.Empty;
+		if (lanroVio.CommonInfo.LoginType != lanroVio.TypesOfLogin.Serwis && pwd != string.Empty) // Uprawnienia serwisowe pomijają hasło
+			using (var f = new F_ZestDef_GetPwd(pwd))
+			{
+				if (f.ShowDialog() != DialogResult.OK)
+					return;
+			}
+
+		System.Data.DataTable dt = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT Kwerenda, Parametry FROM fktKwerendy WHERE Lp={0}", (long)((System.Data.DataRowView)bs.Current)["Lp"]));
+		string sqlQuery = string.Empty;
+		string sqlParams = string.Empty;
+		if (dt.Rows.Count > 0)
+		{
+			sqlQuery = dt.Rows[0]["Kwerenda"] as string ?? string.Empty;
+			sqlParams = dt.Rows[0]["Parametry"] as string ?? string.Empty;
+		}
+		if (sqlQuery == string.Empty)
+		{
+			System.Windows.Forms.MessageBox.Show("Brak zdefiniowanego zapytania / kwerendy", "Uwaga", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+			return;
+		}
+
+		try
+		{
+			Enabled = false;
+			System.Data.DataTable data = RalroZaClass.ExecuteDefinedQuery(sqlQuery, sqlParams);
+			if (data.Rows.Count > 0)
+				using (var cubeForm = new F_ZestDef_Cube(((System.Data.DataRowView)bs.Current)["Nazwa"] as string ?? string.Empty))
+				{
+					cubeForm.DataTable4Analyze = data;
+					cubeForm.WindowState = FormWindowState.Maximized;
+					cubeForm.ShowDialog();
+				}
+		}
+		finally
+		{
+			Enabled = true;
+		}
 	}
 
 	private bool SaveData()
