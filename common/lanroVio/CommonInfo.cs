@@ -595,19 +595,26 @@ public static partial class CommonInfo
         return path;
     }
 
-    /// <summary>The path of a plug-in's DLL: beside the program, or in its PlugIns folder (of the module when given); with mustExist, null when the file is missing.</summary>
+    /// <summary>The path of a plug-in's DLL: in the module's folder where registration (F_PlugIns) keeps it, <FilesRoot>\Wtyczki\<module>,
+    /// beside the program, or in its PlugIns folder (of the module when given); with mustExist, null when the file is missing.</summary>
     public static string GetPluginPath(string pluginName, string moduleName = null, bool mustExist = true)
     {
         string file = pluginName.EndsWith(".dll", StringComparison.OrdinalIgnoreCase) ? pluginName : pluginName + ".dll";
         string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+        string module = moduleName ?? ModuleName ?? string.Empty;
+        string registered = Path.Combine(GetFilesRoot(), "Wtyczki");
+        // The module's folder is found whatever the case of its name, as on Windows.
+        registered = (Directory.Exists(registered) ? Directory.GetDirectories(registered).FirstOrDefault(d => string.Equals(Path.GetFileName(d), module, StringComparison.OrdinalIgnoreCase)) : null)
+            ?? Path.Combine(registered, module);
         string[] candidates =
         {
-            Path.Combine(baseDir, "PlugIns", moduleName ?? ModuleName ?? string.Empty, file),
+            Path.Combine(registered, file),
+            Path.Combine(baseDir, "PlugIns", module, file),
             Path.Combine(baseDir, "PlugIns", file),
             Path.Combine(baseDir, file)
         };
         string found = candidates.FirstOrDefault(File.Exists);
-        return found ?? (mustExist ? null : candidates[moduleName == null ? 1 : 0]);
+        return found ?? (mustExist ? null : candidates[moduleName == null ? 2 : 1]);
     }
 
     public static bool PluginExists(string pluginName, string moduleName = null) => GetPluginPath(pluginName, moduleName, true) != null;

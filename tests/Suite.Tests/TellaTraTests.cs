@@ -170,6 +170,41 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void UserReport_CubeButtonOpensTheCubeOverTheReportsData()
+        {
+            PayrollList();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKwerendy");
+            using var add = new TellaTra::LordaTo.F_ZestDef_Lista_Add(-1);
+            Field<TextBox>(add, "tbNazwa").Text = "Składniki płac";
+            Field<TextBox>(add, "tbKwerenda").Text = "SELECT p.Nazwisko AS Osoba, k.SkladnikPlac AS Skladnik, k.Kwota FROM kdtListy_kwoty k JOIN kdtListy_pozycje z ON z.UID = k.UID_kdtListy_pozycje JOIN tblPracownicy p ON p.UID = z.UID_tblPracownicy ORDER BY k.SkladnikPlac";
+            Assert.True((bool)Call(add, "SaveData"));
+            using var list = new TellaTra::LordaTo.F_ZestDef_Lista();
+            list.Show();
+            list.LoadData(add.CurrID);
+            string caption = null, rows = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var cube in Application.OpenForms.OfType<TellaTra::LordaTo.F_ZestDef_Cube>().Where(f => f.Visible && caption == null).ToList())
+                {
+                    var grid = Flatten(cube).OfType<FastReport.Olap.Controls.CubeGrid>().Single();
+                    caption = grid.Cube.Caption;
+                    grid.Refresh();
+                    grid.DataZone.SelectAll();
+                    rows = grid.DataZone.GetPlainText();
+                    cube.Close();
+                }
+            };
+            timer.Start();
+            try { Field<ToolStripButton>(list, "btnCubeAnalyze").PerformClick(); }
+            finally { timer.Stop(); }
+            Assert.Equal("Składniki płac", caption);
+            Assert.Equal("Nowak\tZAS\t5,000.00" + Environment.NewLine + "Nowak\tZUS\t-685.50" + Environment.NewLine, rows);
+        }
+
+        static IEnumerable<Control> Flatten(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Flatten(c)));
+
+        [Fact]
         public void Payslips_MassMailStaysBehindItsFunctionLicence()
         {
             PayrollList();
@@ -312,9 +347,12 @@ namespace Suite.Tests
         [Fact]
         public void PpkPlugIn_RegisteredForTheModuleIsListedAndOpensWithTheUnitAndLogin()
         {
-            // A PPK export plug-in: the type the menu looks for, writing what it was given beside itself.
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlugIns", "RENRONEX-ZalroLio");
+            // A PPK export plug-in: the type the menu looks for, writing what it was given beside itself, in the folder where
+            // Administracja > Rejestracja wtyczek (F_PlugIns) keeps the module's plug-ins.
+            string folder = Path.Combine(CommonInfo.GetFilesRoot(), "Wtyczki", "RENRONEX-ZALROLIO");
             Directory.CreateDirectory(folder);
+            string old = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlugIns", "RENRONEX-ZalroLio", "PPKTest.dll");
+            if (File.Exists(old)) File.Delete(old);
             string dll = Path.Combine(folder, "PPKTest.dll");
             var wynik = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll" }, dll),
                 @"namespace TellaTra_PlugIns { public class F_EksportPPK : System.Windows.Forms.Form {
