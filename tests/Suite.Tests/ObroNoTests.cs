@@ -1547,6 +1547,59 @@ namespace Suite.Tests
             Assert.Contains("FZ/2/2026", (string)zostal["Tresc1"]);
             lista.Close();
         }
+        [Fact]
+        public void TransfersMarkedInTheTransfersList_AreWrittenToAnElixirFileWhenTheModuleHasNoFormatOfItsOwn()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsTransBanki WHERE Modul = 'OBRONO'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto) VALUES (15, 1, 'Bank Elixir', '61 1090 1014 0000 0712 1981 2874')");
+            CommonInfo.CompanyName = "Firma";
+            CommonInfo.CompanyStreet = "Polna 1";
+            CommonInfo.CompanyCity = "00-950 Warszawa";
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy, Aktualny) VALUES ('Hurtownia Elixir', 'Długa 3', 'Tarnów', '33-100', 1); SELECT SCOPE_IDENTITY()"));
+            int Przelew(string konto, decimal kwota, string data, string tresc) => Convert.ToInt32(Scalar($"INSERT INTO tblPrzelewy (JK, Modul, A, Typ, UzZakl, IDKontrahenta, DataPrzelewu, Tresc1, Kwota, Konto, KontoZ, Waluta) VALUES (1, 'OBRONO', 0, 0, 'admin', {idKl}, '{data}', '{tresc}', {kwota.ToString(System.Globalization.CultureInfo.InvariantCulture)}, '{konto}', '61 1090 1014 0000 0712 1981 2874', 'PLN'); SELECT SCOPE_IDENTITY()"));
+            int p1 = Przelew("27 1140 2004 0000 3002 0135 5387", 1230.00M, "20260210", "FZ/10/2026"), p2 = Przelew("12 1020 1026 0000 0402 0010 5502", 540.50M, "20260212", "FZ/11/2026");
+            string plik = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "obrono_" + Guid.NewGuid().ToString("N"))).FullName, "przel.pli");
+            using var lista = new ObroNo::TorsaTec.F_Przelewy((short)CommonInfo.CurrentIDContext); // as Kartoteki > Przelewy opens it
+            ZKomunikatami(lista.Show);
+            var grid = Pole<DataGridView>(lista, "dgMain");
+            grid.ClearSelection();
+            foreach (DataGridViewRow r in grid.Rows)
+                if (new[] { p1, p2 }.Contains(Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]))) r.Selected = true;
+            F_Przelewy_Zapis okno = null;
+            string kodowanie = null;
+            var boxes = ZKomunikatami(() => Pole<ToolStripButton>(lista, "btnPlik").PerformClick(), DialogResult.No, w =>
+            {
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+                if (w is F_Przelewy_Zapis f)
+                    w.BeginInvoke(new Action(() =>
+                    {
+                        okno = f;
+                        Ctl<ComboBox>(f, "cbFormat").SelectedItem = "ELIXIR-0";
+                        Ctl<ComboBox>(f, "cbKodowanie").SelectedIndex = 0;
+                        kodowanie = Ctl<ComboBox>(f, "cbKodowanie").Text;
+                        Ctl<ComboBox>(f, "cbBank").SelectedValue = 15;
+                        Ctl<Button>(f, "btnSave").PerformClick();
+                    }));
+                else if (okno != null && w.Modal) // the file dialog
+                    w.BeginInvoke(new Action(() =>
+                    {
+                        All(w).OfType<ComboBox>().First(x => x.Visible && x.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                        All(w).OfType<Button>().Single(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                    }));
+                else
+                    return false;
+                return true;
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, okno.DialogResult);
+            Assert.Empty(boxes);
+            var linie = File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(kodowanie)).OrderBy(l => l).ToArray();
+            Assert.Equal(2, linie.Length);
+            Assert.StartsWith("110,20260210,123000,10901014,0,61109010140000071219812874,27114020040000300201355387,Firma||Polna 1|00-950 Warszawa,Hurtownia Elixir||Długa 3|33-100 Tarnów,0,11402004,FZ/10/2026|||", linie[0]);
+            Assert.StartsWith("110,20260212,54050,10901014,0,61109010140000071219812874,12102010260000040200105502,", linie[1]);
+            lista.Close();
+        }
+
             [Fact]
         public void ExchangeRateWithoutAValue_IsRefusedAndOneTypedIsSavedForTheDayShown()
         {

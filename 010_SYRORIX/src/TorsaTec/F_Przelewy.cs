@@ -932,6 +932,12 @@ WHERE ID={0}";
                 MessageBox.Show("Nie zaznaczono żadnegp przelewu");
                 return;
             }
+            // No file format of the module's own (Formaty przelewów): the built-in ELIXIR-0, PLI and XML formats
+            if (cbFormat.Text.Length == 0 && dtFormat.Rows.Count == 0)
+            {
+                ZapiszPlikWbudowany();
+                return;
+            }
             if (cbFormat.Text.Length == 0)
             {
                 MessageBox.Show("Podaj format pliku");
@@ -982,6 +988,26 @@ WHERE ID={0}";
             }
             // The SelectedValue cast assumes the ID column of kdsTransBanki is int.
             ZapiszPlik((int)cbFormat.SelectedValue);
+        }
+        /// <summary>
+        /// The marked transfers, each with its own date, to F_Przelewy_Zapis, which writes them in the chosen built-in format.
+        /// </summary>
+        private void ZapiszPlikWbudowany()
+        {
+            var cmd = new SqlCommand(@"SELECT ISNULL(p.Konto,'') AS Konto, ISNULL(LEFT(k.Nazwa_Firmy,35),'') AS NazwaKlienta_1, ISNULL(SUBSTRING(k.Nazwa_Firmy,36,35),'') AS NazwaKlienta_2,
+                ISNULL(k.Ulica,'') AS AdresKlienta_1, LTRIM(ISNULL(k.Kod_Pocztowy,'') + ' ' + ISNULL(k.Miasto,'')) AS AdresKlienta_2, ISNULL(p.Tresc1,'') AS Tytul_1, ISNULL(p.Tresc2,'') AS Tytul_2,
+                ISNULL(p.Tresc3,'') AS Tytul_3, ISNULL(p.Tresc4,'') AS Tytul_4, ISNULL(p.SWIFT,'') AS SWIFT, ISNULL(k.IDKraju,'PL') AS IDKraju, ISNULL(p.Waluta,'PLN') AS Waluta, p.Kwota, p.DataPrzelewu AS Termin
+                FROM tblPrzelewy p LEFT JOIN tblKlienci k ON p.IDKontrahenta=k.IDOdbiorcy WHERE p.ID=@ID", lanroVio.CommonInfo.Conn);
+            cmd.Parameters.Add("@ID", SqlDbType.Int);
+            var dtPrzelewy = new DataTable();
+            using (var da = new SqlDataAdapter(cmd))
+                for (int i = dgMain.SelectedRows.Count - 1; i >= 0; i--)
+                {
+                    cmd.Parameters["@ID"].Value = (int)((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["ID"];
+                    da.Fill(dtPrzelewy);
+                }
+            using (var frm = new F_Przelewy_Zapis(dtPrzelewy, true))
+                frm.ShowDialog();
         }
         /// <summary>
         /// Builds the bank import file for the IDs in #PrzelewyPlik using template IDf. It writes
