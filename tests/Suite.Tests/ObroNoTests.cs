@@ -1600,6 +1600,40 @@ namespace Suite.Tests
             lista.Close();
         }
 
+        [Fact]
+        public void ExchangeRatesOfADay_AreFetchedFromTheRateServiceTheShippedConfigNames()
+        {
+            // The address ObroNo.exe.config ships (the program reads it at its start, as KursyWalut's default).
+            var config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(new System.Configuration.ExeConfigurationFileMap
+            { ExeConfigFilename = typeof(ObroNo::ObroNo.F_Main).Assembly.Location + ".config" }, System.Configuration.ConfigurationUserLevel.None);
+            string adres = config.AppSettings.Settings["NbpRatesUri"].Value, adresWas = KursyWalut.AdresSerwisu;
+            Assert.StartsWith("http://localhost:", adres);
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+            using var stub = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(dir.FullName, "stubs", "NbpRates", "bin", "Debug", "NbpRates.exe")}\" {adres.TrimEnd('/')}/ \"{Path.Combine(dir.FullName, "stubs", "NbpRates", "rates.csv")}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            stub.StandardOutput.ReadLine();
+            KursyWalut.AdresSerwisu = adres;
+            try
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKursyWalut WHERE IDWaluty = 'USD'");
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslWaluta WHERE IDWaluty = 'USD'");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslWaluta (IDWaluty, Nazwa, Pobierac) VALUES ('USD', 'dolar amerykański', 1)");
+                using var main = new Form { IsMdiContainer = true };
+                using var lista = new F_Waluty_Kursy("") { MdiParent = main }; // as the dictionaries menu opens it
+                main.Show();
+                ZKomunikatami(lista.Show);
+                Ctl<DateTimePicker>(lista, "dtpKursNaDzien").Value = new DateTime(2025, 1, 3);
+                Assert.Empty(ZKomunikatami(() => Klik(lista, "btnPobierz_Click")));
+                var kurs = CommonInfo.OpenSQLDataTable("SELECT Kurs, NrTabeli FROM tslKursyWalut WHERE IDWaluty = 'USD' AND Dzien = '20250103'").Rows.Cast<DataRow>().Single();
+                Assert.Equal((4.1512M, "002/A/NBP/2025"), (Convert.ToDecimal(kurs["Kurs"]), (string)kurs["NrTabeli"]));
+            }
+            finally
+            {
+                KursyWalut.AdresSerwisu = adresWas;
+                stub.Kill();
+            }
+        }
+
             [Fact]
         public void ExchangeRateWithoutAValue_IsRefusedAndOneTypedIsSavedForTheDayShown()
         {
