@@ -328,6 +328,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void OutgoingCorrespondenceRegister_PrintedFromItsListIsSavedAsPdfWithTheDaysLetters()
+        {
+            int idU = Convert.ToInt32(Scalar("INSERT INTO tblRejestrUzytk (JK, Nazwa, Del) VALUES (1, 'Kancelaria rejestru', 1); SELECT SCOPE_IDENTITY()"));
+            using var lista = new ObroNo::ObroNo.F_RejestrW();
+            var boxes = ZKomunikatami(lista.Show);
+            string okres = Pole<ToolStripComboBox>(lista, "tscbOkresSpraw").Text;
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrW (JK, RokObr, PozDz, DataPrz, Dokument, ID_Uzytkownika, Nazwa, Ulica, Kod_Pocztowy, Miasto, Arch) VALUES (1, '{okres}', 7, CAST(GETDATE() AS date), 'Pismo do rejestru', {idU}, 'Urząd Gminy Rejestrowej', 'Rynek 1', '34-100', 'Wadowice', 0)");
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_RejestrP).Assembly, () => Klik(lista, "btnPrint_Click"), Path.Combine(Path.GetTempPath(), "obrono_rejestrw.pdf"), boxes);
+            lista.Close();
+            Assert.Empty(boxes.Where(b => b != lista.Text));
+            Assert.Contains("Pismo do rejestru", text);
+        }
+
+        [Fact]
         public void SalesDocumentWithAPaymentOnEntry_IsSavedWithThePaymentBooked()
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew 30 dni', 0)");

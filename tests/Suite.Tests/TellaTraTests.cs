@@ -205,6 +205,26 @@ namespace Suite.Tests
         static IEnumerable<Control> Flatten(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Flatten(c)));
 
         [Fact]
+        public void Payslip_PrintedFromThePayslipsWindowIsSavedAsPdfWithItsComponents()
+        {
+            PayrollList();
+            using var f = new TellaTra::TellaTra.F_PL_ZalvobexWyplat();
+            f.Show();
+            Application.DoEvents();
+            var bs = (BindingSource)Field<DataGridView>(f, "dgMain").DataSource;
+            bs.Position = bs.Find("Osoba", "Nowak Jan");
+            var boxes = new List<string>();
+            var login = CommonInfo.LoginType;
+            CommonInfo.LoginType = TypesOfLogin.Serwis; // the payslips' function licence is passed by the service login only
+            string text;
+            try { text = SharedFormsTests.PdfFromMenu(typeof(TellaTra::TellaTra.F_Main).Assembly, () => Call(f, "PrintIt"), Path.Combine(Path.GetTempPath(), "tellatra_pasek.pdf"), boxes); }
+            finally { CommonInfo.LoginType = login; }
+            Assert.Empty(boxes);
+            Assert.Contains("Pasek wyp", text);
+            Assert.Contains("4314.5", text);
+        }
+
+        [Fact]
         public void Payslips_MassMailStaysBehindItsFunctionLicence()
         {
             PayrollList();
