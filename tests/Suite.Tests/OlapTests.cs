@@ -382,6 +382,9 @@ namespace Suite.Tests
             RegisteredObjects.Objects.EnumItems(registered);
             byte[] xls = Export((FastReport.Olap.Export.ExportBase)Activator.CreateInstance(registered.Single(o => o.Text == "Export,Xls").Object), slice);
             Assert.Equal(0xE11AB1A1E011CFD0UL, BitConverter.ToUInt64(xls, 0));
+            // Every registered export (HTML and DBF too) writes the slice.
+            foreach (ObjectInfo o in registered.Where(o => o.Object != null && typeof(FastReport.Olap.Export.ExportBase).IsAssignableFrom(o.Object)))
+                Assert.NotEmpty(Export((FastReport.Olap.Export.ExportBase)Activator.CreateInstance(o.Object), slice));
             // With no measure the rows carry only their headers.
             string headers = System.Text.Encoding.UTF8.GetString(Export(new FastReport.Olap.Export.Csv.CSVExport(), PayrollSlice(false)));
             Assert.Contains("\"Kowalska\"", headers);
