@@ -182,6 +182,7 @@ namespace Suite.Tests
             list.Show();
             list.LoadData(add.CurrID);
             string caption = null, rows = null;
+            var boxes = new List<string>();
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -194,10 +195,14 @@ namespace Suite.Tests
                     rows = grid.DataZone.GetPlainText();
                     cube.Close();
                 }
+                // Any other window (a message box) is kept and closed.
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !(x is TellaTra::LordaTo.F_ZestDef_Cube)).ToList())
+                { boxes.Add(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string ?? d.Text); d.Close(); }
             };
             timer.Start();
             try { Field<ToolStripButton>(list, "btnCubeAnalyze").PerformClick(); }
             finally { timer.Stop(); }
+            Assert.Empty(boxes);
             Assert.Equal("Składniki płac", caption);
             Assert.Equal("Nowak\tZAS\t5,000.00" + Environment.NewLine + "Nowak\tZUS\t-685.50" + Environment.NewLine, rows);
         }
