@@ -10,7 +10,7 @@ CREATE TABLE stwParametry (
     MiesiacN tinyint NULL,
     RokDoFK smallint NULL,
     MiesiacDoFK tinyint NULL,
-    Metody tinyint NULL,
+    Metody tinyint NOT NULL DEFAULT 1,
     InneMetody bit NULL,
     Sortowanie tinyint NULL,
     LiczDzierzU bit NULL,

@@ -432,11 +432,16 @@ public partial class F_Main : Form
             CommonInfo.SMTPAccount = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "Mailing", "SMTPAccount", CommonInfo.ConnectionString, string.Empty);
             CommonInfo.SMTPPwd = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "Mailing", "SMTPPwd", CommonInfo.ConnectionString, string.Empty);
         }
+        // Checks the start parameters of the chosen unit and opens the parameter window when they
+        // are incomplete. Every window reads them: without them the program ends, as it does without a unit.
+        if (!SprParamJK())
+        {
+            MsgBox.Show("Nie ustawiono parametrów jednostki", "Błąd!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Application.ExitThread();
+            return;
+        }
         mnuMain.Enabled = true;
         this._loggedIn = true;
-        // Checks the start parameters of the chosen unit and opens the parameter window when they
-        // are incomplete.
-        SprParamJK();
         Telemetry.Capture("application_started");
     }
 
@@ -492,16 +497,17 @@ public partial class F_Main : Form
 
     /// <summary>
     /// Any missing row or null start date, year or month means the unit has no usable parameters
-    /// yet.
+    /// yet. False when they are missing and the parameter window was cancelled.
     /// </summary>
-    private static void SprParamJK()
+    private static bool SprParamJK()
     {
         DataTable dt = CommonInfo.OpenSQLDataTable(string.Format("select DataStartu,RokS,MiesiacS from stwParametry WHERE (JK={0}) ", CommonInfo.CurrentIDContext), false);
         if (dt.Rows.Count == 0 || dt.Rows[0]["DataStartu"] == DBNull.Value || dt.Rows[0]["RokS"] == DBNull.Value || dt.Rows[0]["MiesiacS"] == DBNull.Value)
         {
             using F_Parametry f_Par = new();
-            _ = f_Par.ShowDialog();
+            return f_Par.ShowDialog() == DialogResult.OK;
         }
+        return true;
     }
 
     // Odświeżanie tła formy MDI

@@ -148,7 +148,7 @@ namespace Suite.Tests
                 Assert.Empty(CommonInfo.OpenSQLDataTable($"select UID from stwKartoteka WHERE JK={JK}").Rows);
                 Field<gnCommonControls.gnTextBoxCtrl>(f, "tbNrDok").Text = "OT/1/2025";
                 Call(f, "SaveData");
-                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Dispose();
             }
             var k = CommonInfo.OpenSQLDataTable($"select UID, Nazwa, DataPrzychodu, WartInwUm from stwKartoteka WHERE JK={JK}");
             Assert.Equal(1, k.Rows.Count);
@@ -195,7 +195,7 @@ namespace Suite.Tests
                 Call(f, "btnScanDoc_Click", f, EventArgs.Empty);
                 Assert.Equal(2, Field<Button>(f, "btnScanDoc").Tag); // pages wait for the document
                 Call(f, "SaveData");
-                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Assembly == typeof(F_Dok_P).Assembly && x.GetType().Name == "F_PrintFR").ToList()) p.Dispose();
                 var dok = CommonInfo.ReturnSingleValueFromSQL($"SELECT d.UID FROM stwDokumenty d JOIN stwKartoteka k ON k.UID=d.UID_stwKartoteka WHERE k.JK={JK}");
                 Assert.Equal(strona, CommonInfo.ReturnSingleValueFromSQL($"SELECT Image FROM stwDokumenty_Images WHERE UID_stwDokumenty='{dok}' AND Page=1"));
                 Assert.Equal(1, Field<Button>(f, "btnScanDoc").Tag);
@@ -226,7 +226,8 @@ namespace Suite.Tests
                 Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2025, 2, 10);
                 Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2025, 3, 20);
                 Call(f, "SaveData");
-                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+                foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Dispose();
+            Assert.Empty(Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.GetType().Name + ":" + x.Text));
             }
             Assert.Equal("Dzierżawca sp. z o.o.", CommonInfo.ReturnSingleValueFromSQL($"select Komu from stwDzierzawy WHERE UID_stwKartoteka='{uid}'"));
             Run(2025, 4);
@@ -678,7 +679,7 @@ namespace Suite.Tests
 
         static void ClosePrints()
         {
-            foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Close();
+            foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Dispose();
         }
 
         [Fact]
@@ -1311,6 +1312,65 @@ namespace Suite.Tests
             grid.Rows[0].Selected = true;
             Assert.Empty(Answering(() => Call(f, "btnOK_Click", f, EventArgs.Empty)));
             Assert.Equal(sk, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select SK from stwKartoteka WHERE UID='{uid}'")));
+        }
+
+        [Fact]
+        public void CardListAndJpkStOpenOnTheParametersSavedThroughTheirWindow()
+        {
+            using (var f = new F_Parametry())
+            {
+                Field<DateTimePicker>(f, "dtpDataStartu").Value = new DateTime(2025, 1, 1);
+                Save(f);
+            }
+            // No method chosen: the first two methods are shown, and all of them together.
+            using (var f = new F_Kartoteka())
+            {
+                Assert.Empty(Answering(() => { f.Show(); Application.DoEvents(); }));
+                Assert.Equal(new[] { "bilansowo", "kosztowo", "wszystkie" }, Field<ComboBox>(f, "cbPokaz").Items.Cast<KeyValuePair<byte, string>>().Select(x => x.Value));
+                f.Close();
+            }
+            Jednostka("1471");
+            Assert.Equal(new[] { "Brak danych do wyeksportowania w podanym okresie" }, JpkST());
+        }
+
+        [Fact]
+        public void StartGoesOnOnlyWithTheParametersOfTheUnitSaved()
+        {
+            // The start's check (F_Main.SprParamJK) opens the parameters of a unit that has none.
+            bool Start(bool save)
+            {
+                using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.OfType<F_Parametry>().Where(x => x.Visible).ToList())
+                        if (save) Save(f); else f.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                return (bool)typeof(F_Main).GetMethod("SprParamJK", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+            Assert.False(Start(false));
+            Assert.Empty(CommonInfo.OpenSQLDataTable($"select JK from stwParametry WHERE JK={JK}").Rows);
+            Assert.True(Start(true));
+            Assert.True(Start(false));
+            var typ = typeof(F_Main).Assembly.GetType("FRPrintingForm.F_PrintFR");
+            using var print = (Form)Activator.CreateInstance(typ, Enum.Parse(typ.GetNestedType("zest"), "stw_UmG"));
+            Assert.Empty(Answering(() => { print.Show(); Application.DoEvents(); }));
+        }
+
+        [Fact]
+        public void AssetListMenuSavesItsReportAsPdf()
+        {
+            Card(1200, 24);
+            Run(2025, 3);
+            CommonInfo.ModuleName = "TELDARO";
+            // The document prints that the other tests' saves opened (their Close is refused while a field fails its check).
+            foreach (var p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "F_PrintFR").ToList()) p.Dispose();
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "mnuZestawienia_wykaz_Click", main, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "teldaro_wykaz.pdf"), boxes);
+            Assert.Empty(boxes);
+            Assert.Contains("Zestawienie", text);
+            Assert.Contains("Ploter", text);
         }
 }
 }
