@@ -30,7 +30,7 @@ CREATE TABLE ewKartoteki (
     Opis varchar(250) NULL,
     Cena money NULL,
     Jm varchar(5) NULL,
-    Ilosc money NOT NULL DEFAULT 0,
+    Ilosc money NULL DEFAULT 0,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL
 );

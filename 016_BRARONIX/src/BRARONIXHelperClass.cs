@@ -25,15 +25,15 @@ namespace BRARONIX
       {
         kodKreskLength = maxKodKresk.Length;
       }
-      // The proposed barcode length is capped at 10.
-      if (kodKreskLength > 10)
+      // The proposed barcode length is capped at 13, the width of the column (EAN-13).
+      if (kodKreskLength > 13)
       {
-        kodKreskLength = 10;
+        kodKreskLength = 13;
       }
       string newCode = CommonInfo.GenerateNewNumberInString(maxKodKresk, kodKreskLength);
       // If the generator hands back its input unchanged, add one more character and try again, up
       // to the cap.
-      if ((maxKodKresk == newCode) && (kodKreskLength < 10))
+      if ((maxKodKresk == newCode) && (kodKreskLength < 13))
       {
         kodKreskLength++;
         newCode = CommonInfo.GenerateNewNumberInString(maxKodKresk + "0", kodKreskLength);

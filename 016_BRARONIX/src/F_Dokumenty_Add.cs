@@ -285,7 +285,7 @@ HAVING SUM(CASE WHEN d.TypOperacji=1 THEN d.Ilosc WHEN d.TypOperacji=2 THEN -d.I
             DataTable? dtCombo;
             // Receipts and edits of existing documents list every holder. New issues and transfers
             // list only holders with positive stock.
-            if (CommonInfo.OpenSQLDataTable((_typDok == (int)EWDocuments.Przychod || _isNew==false) ? sSQLKart : sSQLIlosc, out dtCombo))
+            if (CommonInfo.OpenSQLDataTable((_typDok == (int)EWDocuments.Przychod || _typDok == (int)EWDocuments.PrzychodKart || _isNew==false) ? sSQLKart : sSQLIlosc, out dtCombo))
             {
                 cbUzytkownik.DataSource = dtCombo;
                 cbUzytkownik.DisplayMember = "Nazwa";
@@ -973,6 +973,9 @@ INNER JOIN ewKartoteki ewk ON ewk.UID=ewd.UID_Kartoteka WHERE ewk.JK={0} AND ewd
         private void cbUzytkDokad_Validated(object sender, EventArgs e)
         {
             errorProv.SetError(cbUzytkDokad, string.Empty);
+            // The combo is bound with DataSourceUpdateMode.Never: the target holder chosen goes into the row here.
+            if (cbUzytkDokad.DataBindings.Count > 0)
+                cbUzytkDokad.DataBindings[0].WriteValue();
         }
 
    

@@ -189,7 +189,6 @@ namespace Suite.Tests
             Doc(card, 1, 6, null, "T16U1");
             string printers = Path.Combine(Path.GetTempPath(), "BraronixLabels-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
-            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "BRARONIX", "Etykiety"), "T16Test.epl"), "N\nA10,10,0,3,1,1,N,\"<Symbol> <Opis>\"\nB10,50,0,E80,2,4,50,B,\"<KodKresk>\"\nA10,120,0,2,1,1,N,\"<Ilosc>\"\nP1\n");
             try
             {
                 using (var f = new F_PrintLabel { UIDKartList = new List<Guid> { card } })
@@ -197,13 +196,16 @@ namespace Suite.Tests
                     Call(f, "F_PrintLabel_Load", f, EventArgs.Empty);
                     var cbPrinters = (ComboBox)Field(f, "cbPrinters");
                     cbPrinters.SelectedIndex = cbPrinters.Items.Add("Zebra16");
-                    ((ComboBox)Field(f, "cbLabels")).SelectedItem = "T16Test";
+                    // The label template shipped with the program is listed.
+                    var labels = (ComboBox)Field(f, "cbLabels");
+                    Assert.Contains("Etykieta", labels.Items.Cast<string>());
+                    labels.SelectedItem = "Etykieta";
                     Call(f, "PrintLabel", false, false);
                 }
                 string job = File.ReadAllText(Directory.GetFiles(Path.Combine(printers, "Zebra16")).Single());
                 Assert.Contains("\"WK005 Wiertarka WK005\"", job);
                 Assert.Contains("\"00000081\"", job);
-                Assert.Contains("\"6\"", job);
+                Assert.Contains("\"T16A 6 szt\"", job);
             }
             finally
             {
@@ -397,6 +399,90 @@ namespace Suite.Tests
                 FormSettingStore.SetSysVarsText("BRARONIX", "Mailing", "Email", "", CommonInfo.ConnectionString, przed[0]);
                 FormSettingStore.SetSysVarsText("BRARONIX", "Mailing", "SMTPPort", "", CommonInfo.ConnectionString, przed[1]);
             }
+        }
+
+        [Fact]
+        public void HoldersStockMenuSavesItsReportAsPdf()
+        {
+            // The window proposes the first holder (the stand-in sorts the list's empty row last).
+            Doc(Card("T16A", "WK014", "00000097", 30m), 1, 2, null, "T16U1", "2025-03-01");
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(main, "mnuZestawienia_StanWypUzytk_Click", main, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "braronix_uz.pdf"), boxes);
+            Assert.Empty(boxes);
+            Assert.Contains("WK014", text);
+        }
+
+        [Fact]
+        public void ItemCardWindowSavesANewItemAndTheNextOne()
+        {
+            Exec("INSERT INTO tslJednostkaMiary (JM) SELECT 'szt' WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            // One item stands: the proposals over a unit with no item wait for the core's mend of issue 34.1.
+            Card("T16A", "WK001", "00000001", 10m);
+            foreach (var nazwa in new[] { "Szlifierka", "Frezarka" })
+                using (var f = new F_KartWyp_Add(Guid.Empty))
+                {
+                    f.Show();
+                    ((Control)Field(f, "tbNazwa")).Text = nazwa;
+                    ((ComboBox)Field(f, "cbGrupa")).SelectedValue = "T16A";
+                    ((ComboBox)Field(f, "cbJM")).SelectedValue = "szt";
+                    Assert.Empty(Answering(() => Call(f, "SaveData")));
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+            var cards = CommonInfo.OpenSQLDataTable($"SELECT KodKresk, Opis, Ilosc FROM ewKartoteki WHERE JK={JK} ORDER BY KodKresk").AsEnumerable();
+            Assert.Equal(new[] { "00000001", "00000002", "00000003" }, cards.Select(r => (string)r["KodKresk"]));
+            Assert.Equal(new[] { "Szlifierka", "Frezarka" }, cards.Skip(1).Select(r => (string)r["Opis"]));
+            Assert.All(cards, r => Assert.Equal(0m, Convert.ToDecimal(r["Ilosc"])));
+        }
+
+        [Fact]
+        public void NewItemIsOfferedTheBarcodeAfterAThirteenDigitEan()
+        {
+            Card("T16A", "WK033", "00000133", 1m);
+            Card("T16A", "WK034", "2000000000015", 1m);
+            using var f = new F_KartWyp_Add(Guid.Empty);
+            f.Show();
+            Assert.Equal("2000000000016", ((Control)Field(f, "tbKodKreskowy")).Text);
+            f.Close();
+        }
+
+        /// <summary>A new document of the type given for the card, as the document list opens it: the window set up, then set.</summary>
+        static List<string> Document(EWDocuments typ, Guid card, Action<F_Dokumenty_Add> set)
+        {
+            using var f = new F_Dokumenty_Add(Guid.Empty, (byte)typ) { UIDKartoteka = card };
+            f.Show();
+            Application.DoEvents();
+            set(f);
+            return Answering(() => Call(f, "SaveData", false));
+        }
+
+        [Fact]
+        public void MoveBetweenHoldersSavesItsDestination()
+        {
+            var card = Card("T16A", "WK031", "00000131", 5m);
+            Doc(card, 1, 4, null, "T16U2");
+            Assert.Empty(Document(EWDocuments.ZmianaMiejsca, card, f =>
+            {
+                Assert.Equal("T16U2", ((ComboBox)Field(f, "cbUzytkownik")).SelectedValue);
+                ((ComboBox)Field(f, "cbUzytkDokad")).SelectedValue = "T16U1";
+                ((Control)Field(f, "tbIlosc")).Text = "2";
+            }));
+            var move = CommonInfo.OpenSQLDataTable($"SELECT Uz_Skad, Uz_Dokad, Ilosc FROM ewDokumenty WHERE UID_Kartoteka='{card}' AND TypOperacji=3").AsEnumerable().Single();
+            Assert.Equal(("T16U2", "T16U1", 2), ((string)move["Uz_Skad"], (string)move["Uz_Dokad"], Convert.ToInt32(move["Ilosc"])));
+        }
+
+        [Fact]
+        public void ReceiptOfAnExistingItemNobodyHoldsOffersEveryHolder()
+        {
+            var card = Card("T16A", "WK032", "00000132", 5m);
+            using var f = new F_Dokumenty_Add(Guid.Empty, (byte)EWDocuments.PrzychodKart) { UIDKartoteka = card };
+            f.Show();
+            Application.DoEvents();
+            var holders = (ComboBox)Field(f, "cbUzytkownik");
+            Assert.Equal(new[] { "T16U1", "T16U2" }, ((DataTable)holders.DataSource).AsEnumerable().Select(r => (string)r["Uz"]).Where(x => x.StartsWith("T16")));
+            // The first is proposed; the receipt's save (its stock check) waits for the core's mend of issue 34.1 (StanUzytkownika).
+            Assert.Equal("T16U1", holders.SelectedValue);
+            f.Close();
         }
     }
 }
