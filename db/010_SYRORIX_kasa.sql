@@ -3,19 +3,28 @@
 -- from the report file: the positions of report p_id (all of them where p_idp is -1, else the position p_idp) whose account
 -- was found; each one an entry on its account (Konto, side Strona: 1 Wn, 0 Ma; its customer where IDPlatnika is one) and,
 -- where the report names the cash or bank account (KontoS), the same amount on that account on the other side.
+-- One function for both callers, as T-SQL has one: F_TransKasaBank names no date of operation (nine places: the voucher's
+-- date, the posting date and the number), and the voucher's date stands for it.
 CREATE OR REPLACE FUNCTION fk_TransKasa_Dok(p_uidp uuid, p_id integer, p_idp integer, p_jk integer, p_okrspr varchar,
-    p_typ varchar, p_dataop timestamp, p_datadow timestamp, p_dataks timestamp, p_nrdow varchar)
+    p_typ varchar, p_dataop timestamp, p_datadow timestamp, p_dataks varchar, p_nrdow varchar = NULL)
     RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
     v_uidd uuid := gen_random_uuid();
     v_rokobr varchar;
     v_lp integer := 0;
+    v_dataks timestamp;
     t record;
 BEGIN
-    SELECT r.symbol INTO v_rokobr FROM tblokresyspraw r WHERE r.dataod <= p_dataks AND r.datado >= p_dataks
+    IF p_nrdow IS NULL THEN
+        p_nrdow := p_dataks;
+        p_dataks := to_char(p_datadow, 'YYYYMMDD');
+        p_datadow := p_dataop;
+    END IF;
+    v_dataks := p_dataks::timestamp;
+    SELECT r.symbol INTO v_rokobr FROM tblokresyspraw r WHERE r.dataod <= v_dataks AND r.datado >= v_dataks
         ORDER BY r.datado - r.dataod DESC LIMIT 1;
     INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, nrdow, typ, datadow, dataoperacji, dataks, aktualizacja, uzytkownik)
-    VALUES (v_uidd, p_uidp, p_jk, p_nrdow, p_typ, p_datadow, p_dataop, p_dataks, now(), current_user);
+    VALUES (v_uidd, p_uidp, p_jk, p_nrdow, p_typ, p_datadow, p_dataop, v_dataks, now(), current_user);
     FOR t IN EXECUTE 'SELECT * FROM "#transkn" WHERE id = $1 AND ($2 = -1 OR idp = $2) AND uid_fktplankont IS NOT NULL ORDER BY idp, lp'
         USING p_id, p_idp
     LOOP

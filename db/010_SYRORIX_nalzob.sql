@@ -98,11 +98,14 @@ GO
 -- of tblKlienci it may be, one row each, with the card's data, the document's (…P) and Zmiany 1 where they differ. Looked up
 -- by the given ID (p_id; -1 none), else by NIP (digits and letters only), else by PESEL, else by name and city. Where none
 -- is found a card is made from the document's data, under the given ID where p_kontr is set and that ID is free ("jeżeli
--- wolny"), else under the next free one. The places the callers fill with NULL only are taken and left unread.
+-- wolny"), else under the next free one. The places the callers fill with NULL only are taken and left unread, as is the
+-- issue date (p_datawystawienia). One function serves every caller, as T-SQL has one: F_TransObrotXML passes the issue date
+-- and Kontr as typed parameters, F_TransDekrety, F_TransDekretyPodst and F_Dekret_ImportExcel as literals (the 22nd place 1,
+-- NULL or a 'yyyyMMdd' text, the 23rd 1 or nothing), which T-SQL converts to datetime and bit: the two places take any type.
 CREATE OR REPLACE FUNCTION fkn_KontrH(p_id integer, p_2 varchar, p_nip varchar, p_pesel varchar, p_5 varchar, p_akronim varchar,
     p_nazwa varchar, p_miasto varchar, p_ulica varchar, p_idkraju varchar, p_kodpocztowy varchar, p_statusklienta varchar,
     p_typklienta varchar, p_14 varchar, p_15 varchar, p_16 varchar, p_17 varchar, p_typdow integer, p_nrdow varchar,
-    p_datawydania timestamp, p_wydajacy varchar, p_datawystawienia timestamp = NULL, p_kontr boolean = false)
+    p_datawydania timestamp, p_wydajacy varchar, p_datawystawienia anycompatible, p_kontr anyelement = false)
     RETURNS TABLE (IDOdbiorcy integer, NIP varchar, Nazwa varchar, Ulica varchar, Miasto varchar, Historia varchar, NipP varchar,
         NazwaP varchar, UlicaP varchar, MiastoP varchar, PESEL varchar, PeselP varchar, Zmiany boolean)
     LANGUAGE plpgsql AS $$
@@ -127,7 +130,7 @@ BEGIN
         WHERE upper(trim(k.nazwa_firmy)) = upper(trim(p_nazwa)) AND upper(trim(k.miasto)) = upper(trim(p_miasto));
     END IF;
     IF v_ids IS NULL THEN
-        IF COALESCE(p_kontr, false) AND COALESCE(p_id, -1) > 0 AND NOT EXISTS (SELECT 1 FROM tblklienci k WHERE k.idodbiorcy = p_id) THEN
+        IF COALESCE(p_kontr::text, '') IN ('1', 'true') AND COALESCE(p_id, -1) > 0 AND NOT EXISTS (SELECT 1 FROM tblklienci k WHERE k.idodbiorcy = p_id) THEN
             v_id := p_id;
         ELSE
             SELECT COALESCE(MAX(k.idodbiorcy), 0) + 1 INTO v_id FROM tblklienci k;
@@ -146,22 +149,6 @@ BEGIN
              AND regexp_replace(COALESCE(NULLIF(k.nip_bez, ''), k.nip, ''), '[^0-9A-Za-z]', '', 'g') = v_nip)
     FROM tblklienci k WHERE k.idodbiorcy = ANY (v_ids) ORDER BY k.idodbiorcy;
 END $$;
-GO
-
--- The same called with literals, as F_TransDekrety, F_TransDekretyPodst and F_Dekret_ImportExcel do: their 22nd place (the
--- issue date) takes 1 or a 'yyyyMMdd' text and the 23rd (Kontr) 1, which T-SQL converts to datetime and bit. The date is left
--- unread, as above.
-CREATE OR REPLACE FUNCTION fkn_KontrH(p_id integer, p_2 varchar, p_nip varchar, p_pesel varchar, p_5 varchar, p_akronim varchar,
-    p_nazwa varchar, p_miasto varchar, p_ulica varchar, p_idkraju varchar, p_kodpocztowy varchar, p_statusklienta varchar,
-    p_typklienta varchar, p_14 varchar, p_15 varchar, p_16 varchar, p_17 varchar, p_typdow integer, p_nrdow varchar,
-    p_datawydania timestamp, p_wydajacy varchar, p_datawystawienia integer, p_kontr integer = 0)
-    RETURNS TABLE (IDOdbiorcy integer, NIP varchar, Nazwa varchar, Ulica varchar, Miasto varchar, Historia varchar, NipP varchar,
-        NazwaP varchar, UlicaP varchar, MiastoP varchar, PESEL varchar, PeselP varchar, Zmiany boolean)
-    LANGUAGE sql AS $$
-    SELECT * FROM fkn_KontrH(p_id, p_2, p_nip, p_pesel, p_5, p_akronim, p_nazwa, p_miasto, p_ulica, p_idkraju, p_kodpocztowy,
-        p_statusklienta, p_typklienta, p_14, p_15, p_16, p_17, p_typdow, p_nrdow, p_datawydania, p_wydajacy, NULL::timestamp,
-        COALESCE(p_kontr, 0) <> 0)
-$$;
 GO
 
 -- The same, where the import is told not to link corrections with the invoice they correct: fk_NalZob_PP links no

@@ -22,7 +22,7 @@ GO
 -- Debit and credit of the entries of a unit on an account (and its analytic accounts, "konto-..."): of the period p_okrspr
 -- (p_zakres 0), of the fiscal year up to the end of the period (1) or up to its start (2).
 CREATE OR REPLACE FUNCTION fk_RozlMies_Obroty(p_jk integer, p_okrspr varchar, p_rokobr varchar, p_konto varchar,
-    p_zakres integer, OUT wn numeric, OUT ma numeric) LANGUAGE plpgsql AS $$
+    p_zakres integer) RETURNS TABLE (wn numeric, ma numeric) LANGUAGE plpgsql AS $$
 DECLARE
     v_od timestamp;
     v_do timestamp;
@@ -41,6 +41,7 @@ BEGIN
       AND CASE p_zakres WHEN 0 THEN p.okrspr = p_okrspr
                         WHEN 1 THEN o.dataod >= v_rokod AND o.datado <= v_do
                         ELSE o.dataod >= v_rokod AND o.datado < v_od END;
+    RETURN NEXT;
 END $$;
 GO
 

@@ -201,9 +201,3 @@ BEGIN
         FROM "#transkn" t GROUP BY t.id, CASE WHEN $1 = 1 THEN -1 ELSE t.idp END ORDER BY 1, 2' USING p_rap;
 END $$;
 GO
--- F_TransKasaBank names no date of operation: the voucher's date stands for it.
-CREATE OR REPLACE FUNCTION fk_TransKasa_Dok(p_uidp uuid, p_id integer, p_idp integer, p_jk integer, p_okrspr varchar,
-    p_typ varchar, p_datadow timestamp, p_dataks timestamp, p_nrdow varchar) RETURNS void LANGUAGE sql AS $$
-    SELECT fk_TransKasa_Dok(p_uidp, p_id, p_idp, p_jk, p_okrspr, p_typ, p_datadow, p_datadow, p_dataks, p_nrdow)
-$$;
-GO

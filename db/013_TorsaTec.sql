@@ -541,11 +541,11 @@ GO
 
 -- A line's value: from the gross price (ZawszeOdBrutto) the gross value is the price less the discount times the
 -- quantity and the net value is taken out of it; else the other way round. Rates that are no number (zw, np) add no VAT.
-CREATE OR REPLACE FUNCTION Fn_WartoscPozycji(p_cena numeric, p_upust numeric, p_ilosc numeric, p_vat varchar, p_brutto boolean,
-    OUT netto numeric, OUT brutto numeric) LANGUAGE plpgsql IMMUTABLE AS $$
+CREATE OR REPLACE FUNCTION Fn_WartoscPozycji(p_cena numeric, p_upust numeric, p_ilosc numeric, p_vat varchar, p_brutto boolean)
+    RETURNS TABLE (netto numeric, brutto numeric) LANGUAGE plpgsql IMMUTABLE AS $$
 DECLARE v numeric := CASE WHEN p_vat ~ '^[0-9]+([.,][0-9]+)?$' THEN replace(p_vat, ',', '.')::numeric ELSE 0 END;
 BEGIN
-    IF p_cena IS NULL THEN RETURN; END IF;
+    IF p_cena IS NULL THEN RETURN NEXT; RETURN; END IF;
     IF p_brutto THEN
         brutto := ROUND(p_cena * (1 - COALESCE(p_upust, 0) / 100) * p_ilosc, 2);
         netto := ROUND(brutto * 100 / (100 + v), 2);
@@ -553,6 +553,7 @@ BEGIN
         netto := ROUND(p_cena * (1 - COALESCE(p_upust, 0) / 100) * p_ilosc, 2);
         brutto := ROUND(netto * (100 + v) / 100, 2);
     END IF;
+    RETURN NEXT;
 END $$;
 GO
 

@@ -568,6 +568,88 @@ public class GarsaRaTests
         Assert.Equal("Nie znaleziono pliku szablonu.", box);
     }
 
+    [Fact]
+    public void Template_of_the_suite_database_holds_one_function_a_name_and_plans_the_upgrade_of_the_database()
+    {
+        string cs = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
+        string db = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs).InitialCatalog;
+        var services = new SchemaServices(cs);
+        var template = services.Export(db, new Version(2026, 12, 1));
+        // One function a name, as T-SQL has them, and each scalar one with its return type (a function giving a row is
+        // table-valued).
+        Assert.Equal(template.Functions.Count, template.Functions.Select(x => x.Name).Distinct().Count());
+        Assert.Equal(template.Procedures.Count, template.Procedures.Select(x => x.Name).Distinct().Count());
+        Assert.All(template.Functions.Where(x => x.Kind == FunctionKind.Scalar), x => Assert.NotNull(x.ReturnType.Name));
+        Assert.Equal(FunctionKind.InlineTableValued, template.Functions.Single(x => x.Name == "fk_rozlmies_obroty").Kind);
+        // The wizard on the database itself: nothing of its functions to do.
+        Assert.DoesNotContain(services.Compare(template, db).Steps, x => x.Kind == GarsaRa.Migration.MigrationStepKind.CreateOrAlterFunction);
+    }
+
+    [Fact]
+    public void Backup_step_puts_each_database_of_a_server_into_the_folder_chosen()
+    {
+        string cs = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
+        string id = Guid.NewGuid().ToString("N"), backup = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "telbra_" + id)).FullName;
+        string[] dbs = ["telbra_a" + id, "telbra_b" + id];
+        void Sql(string db, string sql)
+        {
+            using var c = new Microsoft.Data.SqlClient.SqlConnection(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = db }.ConnectionString);
+            c.Open();
+            new Microsoft.Data.SqlClient.SqlCommand(sql, c).ExecuteNonQuery();
+        }
+        var options = typeof(GarsaRa.F_Main).Assembly.GetType("GarsaRa.Modyfikator.ModyfikatorOptions");
+        // The program's own database (its message boxes read their settings there), as the login leaves it.
+        lanroVio.CommonInfo.ConnectionString = cs;
+        try
+        {
+            foreach (var db in dbs)
+            {
+                Sql("master", "CREATE DATABASE " + db);
+                Sql(db, "CREATE TABLE toolSysVersion (ID int IDENTITY(1,1) PRIMARY KEY, NrGlowny int, NrPodrzedny_1 int, NrPodrzedny_2 int, DEL bit, Aktualizacja varchar(30));" +
+                    "INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL, Aktualizacja) VALUES (2026, 1, 0, 0, '01.01.2026')");
+            }
+            new SchemaServices(new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs) { InitialCatalog = dbs[0] }.ConnectionString)
+                .Export(dbs[0], new Version(2026, 1, 0)).Save(GarsaRa.F_Main.TemplatePath);
+            // Both databases of this server chosen, with one backup folder for the server, as the wizard's steps leave them.
+            var connections = dbs.Select(db => new lanroVio.ConnectionString { Name = db, DataSource = "localhost", InitialCatalog = db, UserID = "admin", Password = lanroVio.ConnectionString.CodeLicLine("admin", 2) }).ToList();
+            options.GetProperty("Connections").SetValue(null, connections);
+            var rowType = typeof(GarsaRa.F_Main).Assembly.GetType("GarsaRa.Modyfikator.BackupRow");
+            var rows = Array.CreateInstance(rowType, 1);
+            rows.SetValue(Activator.CreateInstance(rowType, "localhost"), 0);
+            rowType.GetProperty("Connections").SetValue(rows.GetValue(0), connections);
+            rowType.GetProperty("Path").SetValue(rows.GetValue(0), backup);
+            options.GetProperty("Backup").SetValue(null, rows);
+
+            var boxes = new List<string>();
+            using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (_, _) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
+                {
+                    boxes.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            bool done = false;
+            using var host = new Form();
+            host.Controls.Add(new GarsaRa.Modyfikator.ModyfikatorFinal(() => done = true));
+            host.Show();
+            ((GarsaRa.Modyfikator.ModyfikatorFinal)host.Controls[0]).Run();
+            for (var end = DateTime.Now.AddSeconds(120); !boxes.Any() && DateTime.Now < end;) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done, string.Join(" | ", boxes));
+            Assert.Equal(dbs.Select(x => x + ".bak"), Directory.GetFiles(backup).Select(x => Path.GetFileName(x).Substring(16)).OrderBy(x => x));
+        }
+        finally
+        {
+            options.GetProperty("Connections").SetValue(null, Array.Empty<lanroVio.ConnectionString>());
+            Npgsql.NpgsqlConnection.ClearAllPools();
+            foreach (var db in dbs)
+                Sql("master", "DROP DATABASE IF EXISTS " + db + " WITH (FORCE)");
+            Directory.Delete(backup, true);
+        }
+    }
+
     private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
 
     private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => Nodes(n.Nodes).Prepend(n));

@@ -195,10 +195,11 @@ AND command IN ('BACKUP DATABASE', 'BACKUP LOG')";
                             // Awaiting again surfaces any backup failure as an exception after
                             // polling ends.
                             await backupTask;
-                            item.Path = "";
                             Log("Kopia zapasowa zakończona.");
                         }
                     }
+                    // The folder is chosen per server: it serves each of its databases, then the row is done.
+                    item.Path = "";
                 }
 
                 var counter = 0;
