@@ -1,8 +1,8 @@
--- 010: a batch inserted without its number (the imports and the batch forms leave NrPaczki to the database) takes the next
--- number of its unit and period.
+-- 010: a batch inserted without its number (the imports leave NrPaczki to the database) or with 0 (the batch window,
+-- F_Paczki_Add) takes the next number of its unit and period.
 CREATE OR REPLACE FUNCTION fktPaczki_Numer() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
-    IF NEW.nrpaczki IS NULL THEN
+    IF COALESCE(NEW.nrpaczki, 0) = 0 THEN
         NEW.nrpaczki := COALESCE((SELECT MAX(p.nrpaczki) FROM fktpaczki p WHERE p.jk = NEW.jk AND p.okrspr = NEW.okrspr), 0) + 1;
     END IF;
     RETURN NEW;

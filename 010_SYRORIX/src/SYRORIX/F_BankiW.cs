@@ -97,6 +97,11 @@ namespace SYRORIX
 
                 // If Fill throws, the grid is still bound below, to the new empty table.
                 this.da.Fill(this.dt);
+                // The server gives SELECT * names in lower case and Mono's grid looks its columns up case-sensitively:
+                // each column the grid shows takes the grid's spelling.
+                foreach (DataGridViewColumn c in this.dgMain.Columns)
+                    if (this.dt.Columns.Contains(c.DataPropertyName))
+                        this.dt.Columns[c.DataPropertyName].ColumnName = c.DataPropertyName;
 
                 this.bs.DataSource = this.dt;
             }

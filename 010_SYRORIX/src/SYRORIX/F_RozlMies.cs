@@ -28,6 +28,7 @@ namespace SYRORIX
         private FormSettingStore frmSettings;
         private bool _Blokada = false;
         private DateTime OkrDataDo;
+        private bool _tP1Wybrana = true;
         /// <summary>
         /// Konstruktor fomularza
         /// </summary>
@@ -35,6 +36,8 @@ namespace SYRORIX
         {
             InitializeComponent();
             frmSettings = new FormSettingStore(this.Name);
+            // Mono's TabControl has no selected tab any more once the form is closed: the tab is read while it closes.
+            FormClosing += (s, e) => _tP1Wybrana = tC.SelectedTab == tP1;
 
         }
         /// <summary>
@@ -515,7 +518,7 @@ namespace SYRORIX
             {
                 frmSettings.SetSettingValue("TypD", (string)cbTypD.SelectedValue);
             }
-            frmSettings.SetSettingValue("tC", (tC.SelectedTab == tP1) ? "1" : "2");
+            frmSettings.SetSettingValue("tC", _tP1Wybrana ? "1" : "2");
             frmSettings.SetSettingValue("chOCET1", (chOCET1.Checked == true) ? "1" : "0");
             frmSettings.SetSettingValue("chOCEM1", (chOCEM1.Checked == true) ? "1" : "0");
             frmSettings.SetSettingValue("chAlg1", (chAlg1.Checked == true) ? "1" : "0");

@@ -97,8 +97,9 @@ namespace SYRORIX
             };
             FormClosed += (s, e) => frmSettings.SaveSettings(this);
             KeyDown += F_WynFin_KeyDown;
-            bs.PositionChanged += (s, e) => LoadPoz(-1);
         }
+
+        private void bs_PositionChanged(object sender, EventArgs e) => LoadPoz(-1);
 
         private int CurrentID => bs.Current is DataRowView drv ? (int)drv["ID"] : -1;
 
@@ -106,7 +107,10 @@ namespace SYRORIX
         public void LoadData(int ID)
         {
             var dt = CommonInfo.OpenSQLDataTable($"SELECT * FROM fktPod WHERE JK={_JK} ORDER BY DataDo DESC, ID DESC", false, null);
+            // Mono raises PositionChanged while the data source is being set: the handler is attached after.
+            bs.PositionChanged -= bs_PositionChanged;
             bs.DataSource = dt;
+            bs.PositionChanged += bs_PositionChanged;
             dgMain.DataSource = bs;
             if (ID > 0)
             {

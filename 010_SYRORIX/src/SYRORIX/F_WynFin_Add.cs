@@ -510,7 +510,7 @@ namespace SYRORIX
                     drv["Aktualizacja"] = DateTime.Now;
                     // Values were written into the row directly rather than through the controls;
                     // this refreshes the bindings so they show.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {
@@ -730,7 +730,7 @@ namespace SYRORIX
             }
             // The row was changed directly, so the bound controls must be told to re-read the
             // current item.
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false); // Mono: ResetCurrentItem doesn't refresh the bound controls
         }
 
     }
