@@ -484,7 +484,7 @@ namespace Suite.Tests
         /// Adds one line to the voucher in F_Dekret_Edit (account, side, amount, text, Zapisz); an unknown account ("999") only
         /// reads the label and the save button. A step that throws closes the form with validation off, so the test cannot hang.
         /// </summary>
-        static List<string> AddLine(Guid voucher, string konto, int strona, Action<string> seen)
+        internal static List<string> AddLine(Guid voucher, string konto, int strona, Action<string> seen)
         {
             Exception failed = null;
             Func<Form, bool> safe(Func<Form, bool> step) => f =>
