@@ -66,7 +66,8 @@ namespace Suite.Tests
                     Invoke(x, "btnSave_Click");
                     return true;
                 }));
-                Assert.Equal("Bank Spółdzielczy:131", string.Join(",", Field<DataTable>(lista, "dt").Rows.Cast<DataRow>().Select(r => $"{r["Nazwa"]}:{r["KontoK"]}")));
+                var grid = Field<DataGridView>(lista, "dgMain");
+                Assert.Equal("Bank Spółdzielczy:131", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["dgcNazwa"].Value}:{r.Cells["dgcKontoK"].Value}")));
             }
             finally { CloseAll(main); }
             Assert.Empty(boxes);
@@ -125,7 +126,7 @@ namespace Suite.Tests
                     Invoke(x, "btnSave_Click");
                     return true;
                 }));
-                Assert.Equal("FS/1/2026", string.Join(",", Field<DataTable>(lista, "dt").Rows.Cast<DataRow>().Select(r => r["Faktura"])));
+                Assert.Equal("FS/1/2026", string.Join(",", Field<DataGridView>(lista, "dgMain").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgcFaktura"].Value)));
                 Assert.Equal("FS/1/2026", ((DataRowView)Field<BindingSource>(lista, "bs").Current)["Faktura"]);
             }
             finally { CloseAll(main); }
