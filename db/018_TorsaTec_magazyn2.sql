@@ -18,6 +18,20 @@ BEGIN
 END $$;
 GO
 
+-- Deletes a warehouse document (the list's Usuń, after the lines it removed itself): lines still on it go through
+-- sp_DokMagSzcz_Del (a line that other documents took goods from stops the delete), the MM joined with it no longer names it.
+CREATE OR REPLACE FUNCTION sp_DokMag_Del(id integer) RETURNS void LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE v_poz integer;
+BEGIN
+    FOR v_poz IN SELECT d.id FROM tbldokmagszcz d WHERE d.id_dokmag = id LOOP
+        PERFORM sp_DokMagSzcz_Del(v_poz);
+    END LOOP;
+    UPDATE tbldokmag d SET id_dokmm = NULL WHERE d.id_dokmm = id;
+    DELETE FROM tbldokmag d WHERE d.id = id;
+END $$;
+GO
+
 -- Pages of a warehouse document (the carrier confirmations F_ImportRaben files, the document viewer), in <database>_DocImg
 -- beside 007's tables of scanned pages (that database outlives a reset of this one, so the table is made when missing).
 DECLARE @img nvarchar(128) = DB_NAME() + '_DocImg'

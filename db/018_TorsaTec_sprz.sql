@@ -76,9 +76,6 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokSprz') AND name = 'nrksefkor')
     ALTER TABLE tblDokSprz ADD NrKSeFKor varchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslSposobyZaplat') AND name = 'ksef')
-    ALTER TABLE tslSposobyZaplat ADD KSeF tinyint NULL
-GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tslJednostkaMiary') AND name = 'jednmn')
     ALTER TABLE tslJednostkaMiary ADD JednMN varchar(10) NULL
 GO
@@ -222,7 +219,7 @@ LANGUAGE sql STABLE AS $$
         COALESCE(p.podatnikue, false), d.pp, COALESCE(t.zawszeodbrutto, false), d.nrksef::varchar, COALESCE(kp.podmpow, false),
         COALESCE(d.proccelna, 0)::smallint::tinyint, COALESCE(d.transbonu, 0)::smallint::tinyint, COALESCE(d.transtroj, 0)::smallint::tinyint, COALESCE(d.vatmarzatur, false),
         d.id_deklaracji, d.typkor::varchar, d.nrksefkor::varchar, d.idmiejscadost, d.datazaliczki, d.kwotazaliczki,
-        d.platnosc_faktor, sz.ksef::smallint, COALESCE(sz.zapl, false), COALESCE(kw.kurs / NULLIF(kw.przelicznik, 0), 1),
+        d.platnosc_faktor, sz.symbksef::smallint, COALESCE(sz.zapl, false), COALESCE(kw.kurs / NULLIF(kw.przelicznik, 0), 1),
         COALESCE(p.grupavat, false), COALESCE(p.mk, false),
         p.nip_bez::varchar, p.idwewn::varchar, p.email::varchar, p.telefon::varchar, p.iln::varchar, COALESCE(p.jst, false),
         p.nreori::varchar, o.nip::varchar, o.email::varchar, o.telefon::varchar, o.iln::varchar, o.iln_activitycode::varchar,

@@ -55,15 +55,15 @@ namespace Suite.Tests
             public void Dispose() => CommonInfo.Conn?.Close();
         }
 
-        static void Sql(string sql) => Assert.NotEqual(-1, CommonInfo.ExecuteNonQuerySQL(sql));
+        internal static void Sql(string sql) => Assert.NotEqual(-1, CommonInfo.ExecuteNonQuerySQL(sql));
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static object Call(object o, string name, params object[] args) =>
+        internal static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
 
         /// <summary>Runs action with the form shown; every message box that comes up meanwhile is answered (a question with No) and its text kept.</summary>
-        static List<string> WithForm(Form f, Action action, Func<Form, bool> handle = null, DialogResult yes = DialogResult.No)
+        internal static List<string> WithForm(Form f, Action action, Func<Form, bool> handle = null, DialogResult yes = DialogResult.No)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -335,7 +335,7 @@ namespace Suite.Tests
         /// <summary>As the user does: Magazyn → Dokumenty, the code chosen, its list opened, "Dodaj nowy"; the customer typed in and the
         /// header saved; the line editor that comes up gets ilosc of SRUBA at cena and Save, then Exit. Gives the new document's ID
         /// (or -1) and the messages shown.</summary>
-        static (int id, List<string> boxes) NowyDokument(int mag, short kodDok, decimal ilosc, decimal cena, Action<EltePrg::ElteTec.F_DokMagLista> naLiscie = null, Action<DataRowView> naglowek = null, bool tak = false)
+        internal static (int id, List<string> boxes) NowyDokument(int mag, short kodDok, decimal ilosc, decimal cena, Action<EltePrg::ElteTec.F_DokMagLista> naLiscie = null, Action<DataRowView> naglowek = null, bool tak = false)
         {
             CommonInfo.CurrentIDContext = (short)mag;
             var boxes = new List<string>();
@@ -654,7 +654,7 @@ namespace Suite.Tests
         /// <summary>As the user does: the menu command of 018's main window opens its list (the MDI child of that type name), onList
         /// runs on it; each dialog of the type named dialog that comes up gets fill run on it and is closed if it stays open. Gives
         /// the messages shown (and a failure of fill).</summary>
-        static List<string> ZMenu(string menu, string lista, Action<Form> onList, string dialog = null, Action<Form> fill = null)
+        internal static List<string> ZMenu(string menu, string lista, Action<Form> onList, string dialog = null, Action<Form> fill = null)
         {
             var main = new EltePrg::ElteTec.F_Main();
             main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
@@ -693,7 +693,7 @@ namespace Suite.Tests
         /// <summary>"Dodaj" on a list of the shared dictionary form (its handler is the base class's).</summary>
         static void SlownikDodaj(Form lista) => typeof(TorsaTec.F_Slownik).GetMethod("AddEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { true });
 
-        static string Blad(Form f, string kontrolka) => Field<ErrorProvider>(f, "errorProv").GetError(f.Controls.Find(kontrolka, true).Single());
+        internal static string Blad(Form f, string kontrolka) => Field<ErrorProvider>(f, "errorProv").GetError(f.Controls.Find(kontrolka, true).Single());
 
         [Fact]
         public void Standards_AreAddedFromTheDictionaryAndADuplicateSymbolIsRefused()
@@ -887,9 +887,9 @@ namespace Suite.Tests
             Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienci WHERE Nazwa_Firmy='Hurtownia Bez Miasta'")));
         }
 
-        /// <summary>The items' list from the menu, its "Dodaj": the card filled with card file 1, index, name, assortment, unit and VAT
-        /// and saved; gives the index box's error and the messages.</summary>
-        static (string blad, List<string> boxes) NowyIndeks(string indeks, string nazwa)
+        /// <summary>The items' list from the menu, its "Dodaj": the card filled with card file 1, index, name, assortment, unit, VAT and
+        /// wKg as its "tj. w kg", and saved; gives the index box's error and the messages.</summary>
+        internal static (string blad, List<string> boxes) NowyIndeks(string indeks, string nazwa, string wKg = "1")
         {
             string blad = null;
             var boxes = ZMenu("mnuKartoteki_Indeksy_KartOp_Click", "F_Indeksy", lista => Call(lista, "AddEdit", true), "F_Indeks_Add", add =>
@@ -900,7 +900,7 @@ namespace Suite.Tests
                 Field<ComboBox>(add, "cbAsortyment").SelectedIndex = 0;
                 Field<ComboBox>(add, "cbJM").SelectedValue = "szt";
                 Field<ComboBox>(add, "cbVAT").SelectedValue = "8";
-                Field<Control>(add, "tbJM_SP_Przelicznik").Text = "1";
+                Field<Control>(add, "tbJM_SP_Przelicznik").Text = wKg;
                 var save = Field<Button>(add, "btnSave");
                 add.Activate();
                 save.Focus(); // as a click moves the focus to the button

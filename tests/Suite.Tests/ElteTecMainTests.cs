@@ -56,7 +56,7 @@ namespace Suite.Tests
 
         /// <summary>Runs action with the main window (module ELTETEC, as its start names it); each modal window that comes up meanwhile
         /// goes to answer (true: taken), other boxes are closed and their texts kept.</summary>
-        static List<string> WithMain(Action<F_Main> action, Func<Form, bool> answer = null)
+        internal static List<string> WithMain(Action<F_Main> action, Func<Form, bool> answer = null)
         {
             string module = CommonInfo.ModuleName;
             CommonInfo.ModuleName = "ELTETEC";
@@ -107,8 +107,9 @@ namespace Suite.Tests
         /// <summary>The program's start as a user runs it: the main window shown, its log-in window answered admin/admin on this class's
         /// database, the licence check (the Debug build skips it), the warehouse the last start chose (88, made here), the year, the exchange rates from
         /// the service at adres (the login's setting on), the menus. Each other modal window is closed and its text kept; a watchdog lists
-        /// the open windows, closes them and fails after 60 s. check runs on the started window; CommonInfo is put back after.</summary>
-        static List<string> Start(string adres, Action<F_Main> check)
+        /// the open windows, closes them and fails after 60 s. check runs on the started window; CommonInfo is put back after.
+        /// With answer (a database with no warehouse): no warehouse is made here, each modal window goes to answer first.</summary>
+        internal static List<string> Start(string adres, Action<F_Main> check, Func<Form, bool> answer = null)
         {
             var boxes = new List<string>();
             string conn = CommonInfo.ConnectionString, module = CommonInfo.ModuleName, year = CommonInfo.CurrentStringContext;
@@ -117,13 +118,14 @@ namespace Suite.Tests
             int nalZob = EltePrg::ElteTec.ObrotParams.ProwadzNalZob;
             short jk = EltePrg::ElteTec.ObrotParams.JK;
             string file = Path.Combine(Path.GetTempPath(), "eltetecmain.connections.xml");
-            new ConnectionStringConfig { Connections = { new ConnectionString { Name = "eltetec", DataSource = "localhost", InitialCatalog = "eltetec" } }, LastConnection = "eltetec" }.SaveToFile(file);
+            new ConnectionStringConfig { Connections = { new ConnectionString { Name = "eltetec", DataSource = "localhost", InitialCatalog = CommonInfo.Conn.Database } }, LastConnection = "eltetec" }.SaveToFile(file);
             Environment.SetEnvironmentVariable("LANROVIO_CONNECTIONS", file);
             TorsaTec.KursyWalut.AdresSerwisu = adres;
             var settings = new FormSettingStore("F_Main");
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslMagazyn WHERE Nr_Mag=88");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, NazwaFirmy, Kod_Pocztowy, Miasto) VALUES (88, 'Start', 'Elte Start Sp. z o.o.', '00-088', 'Kraków')");
-            settings.SetGlobalAppSettingValue("Magazyn", "88");
+            if (answer == null)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, NazwaFirmy, Kod_Pocztowy, Miasto) VALUES (88, 'Start', 'Elte Start Sp. z o.o.', '00-088', 'Kraków')");
+            settings.SetGlobalAppSettingValue("Magazyn", answer == null ? "88" : "-1");
             // this version's change notes seen already (else they open, and a notice thread after them)
             var v = CommonInfo.OpenSQLDataTable("SELECT NrGlowny, NrPodrzedny_1, NrPodrzedny_2 FROM toolSysVersion WHERE DEL=0").Rows[0];
             settings.SetSettingValue("CurrentVersion", $"{v[0]}.{v[1]}.{v[2]}");
@@ -155,6 +157,7 @@ namespace Suite.Tests
                         }));
                         continue;
                     }
+                    if (!closing && answer != null && answer(box)) continue;
                     if (closing)
                     {
                         // "Czy na pewno chcesz zakończyć pracę?" when the window is closed: yes
@@ -261,7 +264,7 @@ namespace Suite.Tests
         }
 
         /// <summary>A modal window answered from the message loop (after its Shown), then closed if the answer left it open.</summary>
-        static bool Answer<T>(Form box, Action<T> fill) where T : Form
+        internal static bool Answer<T>(Form box, Action<T> fill) where T : Form
         {
             if (box is not T f) return false;
             f.BeginInvoke(new Action(() =>

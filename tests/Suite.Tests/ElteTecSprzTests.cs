@@ -87,7 +87,7 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Towary', 0 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'SRUBA', 'Śruba M8', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='SRUBA')");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 0 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
-            CommonInfo.ExecuteNonQuerySQL("UPDATE tslSposobyZaplat SET KSeF=6 WHERE Nazwa='przelew'");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslSposobyZaplat SET SymbKSeF=6 WHERE Nazwa='przelew'");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslBankiWlasne (NrMag, Nazwa, Konto, IDWaluty, Domyslny) SELECT 1, 'Bank Centrala', '11 1020 1026 0000 1102 0123 4567', 'PLN', 1 WHERE NOT EXISTS (SELECT 1 FROM tslBankiWlasne WHERE Nazwa='Bank Centrala')");
             CommonInfo.CurrentIDContext = (short)1;
             CommonInfo.CurrentStringContext = $"R{day.Year}";
@@ -596,7 +596,7 @@ namespace Suite.Tests
         }
 
         /// <summary>The KSeF service's stand-in on a free port of this machine, the address in the client's setting.</summary>
-        static Process KsefService()
+        internal static Process KsefService()
         {
             var probe = new TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();

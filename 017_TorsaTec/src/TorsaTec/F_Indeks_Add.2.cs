@@ -1106,8 +1106,9 @@ namespace TorsaTec
                 cbGrupa.MaxLength = tblKartOp.Columns["Grupa"].MaxLength;
                 cbTyp.DataBindings.Add("Text", bs, "Typ");
                 cbTyp.MaxLength = tblKartOp.Columns["Typ"].MaxLength;
-                // Mono parses an empty box against the column's type instead of taking the binding's NullValue: an empty box is NULL.
-                foreach (Binding b in BindingContext[bs].Bindings) b.Parse += (s, e) => { if ("".Equals(e.Value) && "".Equals(((Binding)s).NullValue)) e.Value = DBNull.Value; };
+                // Mono parses an empty box against the column's type instead of taking the binding's NullValue: an empty box is NULL
+                // (also where the NullValue is null and the column is not text, as "tj. w kg").
+                foreach (Binding b in BindingContext[bs].Bindings) b.Parse += (s, e) => { if ("".Equals(e.Value) && ("".Equals(((Binding)s).NullValue) || ((Binding)s).NullValue == null && e.DesiredType != typeof(string))) e.Value = DBNull.Value; };
             }
         }
     }

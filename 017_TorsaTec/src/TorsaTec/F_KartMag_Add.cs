@@ -181,6 +181,10 @@ namespace TorsaTec
                 // loaded by that code.
                 if (_WK == -1)
                 {
+                    // Mono pushes a DBNull of the new row to a bound Checked as null, before any Format handler, and throws:
+                    // the new row starts with the defaults set below.
+                    dt.Columns["TypKartoteki"].DefaultValue = (Int16)1;
+                    dt.Columns["KartProdFK"].DefaultValue = false;
                     bs.AddNew();
                     drv = bs.Current as DataRowView;
                     drv["Nazwa"] = String.Empty;
@@ -193,8 +197,8 @@ namespace TorsaTec
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // Refreshes the bound controls, which were bound before these defaults were
-                    // set on the new row.
-                    bs.ResetCurrentItem();
+                    // set on the new row (under Mono ResetCurrentItem refreshes none).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

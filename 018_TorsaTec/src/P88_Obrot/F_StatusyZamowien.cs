@@ -55,11 +55,9 @@ namespace ElteTec {
                                             (chbDeletedMat.Checked ? Receptura : string.Empty);
                         drv.EndEdit();
                     } else {
-                        // Runs only when the table has no row for this status yet. AddNew moves
-                        // Current to the new row, which is why the row is read back from
-                        // bs.Current.
-                        bs.AddNew();
-                        drv = (DataRowView)bs.Current;
+                        // Runs only when the table has no row for this status yet. The new row is the
+                        // one AddNew returns (under Mono AddNew leaves Current where it was).
+                        drv = (DataRowView)bs.AddNew();
                         // Only the Deleted row is created with DefaultValue 1. The other five new
                         // rows get 0.
                         drv["DefaultValue"] = 1;        //bit
@@ -92,8 +90,7 @@ namespace ElteTec {
                                             (chbWaitingMat.Checked ? Receptura : string.Empty);
                         drv.EndEdit();
                     } else {
-                        bs.AddNew();
-                        drv = (DataRowView)bs.Current;
+                        drv = (DataRowView)bs.AddNew();
                         drv["DefaultValue"] = 0;
                         drv["JK"] = 0;
                         drv["NazwaMod"] = string.Empty;
@@ -122,8 +119,7 @@ namespace ElteTec {
                                             (chbInProgressMat.Checked ? Receptura : string.Empty);
                         drv.EndEdit();
                     } else {
-                        bs.AddNew();
-                        drv = (DataRowView)bs.Current;
+                        drv = (DataRowView)bs.AddNew();
                         drv["DefaultValue"] = 0;
                         drv["JK"] = 0;
                         drv["NazwaMod"] = string.Empty;
@@ -152,8 +148,7 @@ namespace ElteTec {
                                             (chbCompletedMat.Checked ? Receptura : string.Empty);
                         drv.EndEdit();
                     } else {
-                        bs.AddNew();
-                        drv = (DataRowView)bs.Current;
+                        drv = (DataRowView)bs.AddNew();
                         drv["DefaultValue"] = 0;
                         drv["JK"] = 0;
                         drv["NazwaMod"] = string.Empty;
@@ -182,8 +177,7 @@ namespace ElteTec {
                                             (chbProformaMat.Checked ? Receptura : string.Empty);
                         drv.EndEdit();
                     } else {
-                        bs.AddNew();
-                        drv = (DataRowView)bs.Current;
+                        drv = (DataRowView)bs.AddNew();
                         drv["DefaultValue"] = 0;
                         drv["JK"] = 0;
                         drv["NazwaMod"] = string.Empty;
@@ -214,8 +208,7 @@ namespace ElteTec {
                                             (chbProductionMat.Checked ? Receptura : string.Empty);
                         drv.EndEdit();
                     } else {
-                        bs.AddNew();
-                        drv = (DataRowView)bs.Current;
+                        drv = (DataRowView)bs.AddNew();
                         drv["DefaultValue"] = 0;
                         drv["JK"] = 0;
                         drv["NazwaMod"] = string.Empty;
