@@ -264,5 +264,50 @@ namespace Suite.Tests
             Assert.True(boxes.Count == 0, string.Join("\n", boxes));
             Assert.Equal(1, rows);
         }
+
+        [Fact]
+        public void Print_TheMaterialRequirementsOfTheDocumentsMenuFindItsTemplate()
+        {
+            // issue 35: "Brak definicji raportu: ZestMat_1ZapMat" before its template shipped
+            Kartoteki();
+            Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'MAKA', 'Mąka', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='MAKA')");
+            Sql("DELETE FROM tblRecepturySzcz");
+            Sql("DELETE FROM tblReceptury");
+            // a screw takes 0.5 kg of flour; 4 screws are still to be made on an accepted order
+            Sql("INSERT INTO tblReceptury (UID, WK, Indeks, Nr, DataZalozenia, NaIlosc) VALUES ('a0000000-0000-0000-0000-000000000018', 1, 'SRUBA', 1, '20200101', 1)");
+            Sql("INSERT INTO tblRecepturySzcz (UID, UID_MainTab, Typ, Lp, WK, Indeks, Ilosc) VALUES ('b0000000-0000-0000-0000-000000000018', 'a0000000-0000-0000-0000-000000000018', 0, 1, 1, 'MAKA', 0.5)");
+            Sql("DELETE FROM tblZamowieniaSzcz");
+            Sql("DELETE FROM tblZamowienia");
+            Sql("INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_ValueI) SELECT '', 'ZamState', 'Waiting', 'Przyjęte', 1 WHERE NOT EXISTS (SELECT 1 FROM toolSysVars WHERE VAR_Group='ZamState' AND VAR_ValueI=1)");
+            Sql("INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('c0000000-0000-0000-0000-000000000018', 1, '20260105', 3, 960, 1)");
+            Sql("INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('c0000000-0000-0000-0000-000000000018', 1, 'SRUBA', 4, 0)");
+            var boxes = new List<string>();
+            var main = new EltePrg::ElteTec.F_Main();
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
+            try
+            {
+                main.Show();
+                var f = (Form)null;
+                WithForm(main, () =>
+                {
+                    Call(main, "mnuDokumenty_ZapotrzebowanieMat_Click", main, EventArgs.Empty);
+                    f = main.MdiChildren.Single(c => c.GetType().Name == "F_ZapotrzebowanieMat");
+                    Application.DoEvents();
+                    Call(f, "Nalicz");
+                }, box => box.IsMdiChild).Where(b => !b.StartsWith("Proszę czekać")).ToList().ForEach(boxes.Add);  // its progress window aside
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal(1, Field<BindingSource>(f, "bs").Count);
+                var text = SharedFormsTests.PdfFromMenu(main.GetType().Assembly, () => Call(f, "PrintIt"), Path.Combine(Path.GetTempPath(), "elte018_zapotrzebowanie.pdf"), boxes);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Contains("Zapotrzebowanie materia", text);  // the template's title
+                Assert.Contains("1 | SRUBA", text);  // the order's product in the rows the window hands over
+            }
+            finally
+            {
+                foreach (var c in main.MdiChildren) c.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
