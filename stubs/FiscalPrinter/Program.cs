@@ -131,8 +131,9 @@ namespace FiscalPrinterStub
                 case "$x":
                     if (_receipt == null) { _lastOk = false; Log(body); return; }
                     if (cmd == "$e" && pars.Split(';')[0] == "0") { _receipt = null; Log(body + " (anulowany)"); return; }
-                    var amounts = data.Split('/');
-                    // $e: .../cash/total/, an invoice's (ten parameters) .../total/cash/0/; $x: .../total/discount/cash/card/cheque/voucher/...
+                    // $x: the amounts follow the CR-ended text lines (document number, payment names), which may hold '/'.
+                    var amounts = (cmd == "$x" ? Last(data) : data).Split('/');
+                    // $e: .../cash/total/, an invoice's (ten parameters) .../total/cash/0/; $x: total/discount/cash/card/cheque/voucher/...
                     bool invoice = cmd == "$e" && pars.Split(';').Length > 5 && amounts.Length > 4;
                     string total = invoice ? Last(amounts[amounts.Length - 4]) : cmd == "$e" ? amounts.Length > 2 ? amounts[amounts.Length - 2] : "" : amounts.Length > 1 ? Last(amounts[0]) : "";
                     _receipt.Add("RAZEM " + total);
