@@ -1,3 +1,6 @@
+using lanroVio;
+using Microsoft.Data.SqlClient;
+
 namespace TorsaTec
 {
     /// <summary>
@@ -13,6 +16,30 @@ namespace TorsaTec
         protected override string Tabela => "tblOkresySpraw";
 
         protected override string Sortowanie => "DataOd DESC";
+
+        public override F_Slownik_Add OknoEdycji(object klucz) => new F_OkresSpraw_Add(Tabela, Pola, klucz) { Text = Text };
+
+        /// <summary>
+        /// Okno roku obrotowego: rok zapisany jako domyślny zdejmuje ten znacznik z pozostałych,
+        /// bo programy czytają jeden domyślny okres.
+        /// </summary>
+        private sealed class F_OkresSpraw_Add : F_Slownik_Add
+        {
+            public F_OkresSpraw_Add(string tabela, Pole[] pola, object klucz) : base(tabela, pola, klucz) { }
+
+            public override bool Zapisz()
+            {
+                if (!base.Zapisz())
+                    return false;
+                if (((CheckBox)this["Domyslny"]).Checked)
+                {
+                    using var cmd = new SqlCommand("UPDATE tblOkresySpraw SET Domyslny=0 WHERE Domyslny=1 AND Symbol<>@Symbol", CommonInfo.Conn);
+                    cmd.Parameters.AddWithValue("@Symbol", CurrKlucz);
+                    cmd.ExecuteNonQuery();
+                }
+                return true;
+            }
+        }
 
         protected override Pole[] Pola => new Pole[]
         {

@@ -102,7 +102,7 @@ namespace TorsaTec
         /// <summary>
         /// Sprawdzenie i zapis wiersza; false, gdy dane są błędne lub zapis się nie udał.
         /// </summary>
-        public bool Zapisz()
+        public virtual bool Zapisz()
         {
             errorProv.Clear();
             bool ok = true;

@@ -418,6 +418,12 @@ namespace Suite.Tests
                         Sprzedaj(f, "MLEKO", "3");
                         Sprzedaj(f, "PIWO", "2");
                         Wywolaj(f, "PrintIt");
+                    }, box =>
+                    {
+                        // Paid 30.00 in cash: the settlement's amount typed in and saved.
+                        if (box is not ZalneVo::ZalneVo.F_DokSprzedazy_Rozlicz r) return;
+                        Pole<TextBox>(r, "tbKwotaZaplatyGlowna").Text = "30.00";
+                        Pole<Button>(r, "btnSave").PerformClick();
                     });
                 }
                 finally { drukarka.Kill(); GalvaRa.FiscalParams.UseFiscalPrinter = false; }
@@ -430,6 +436,43 @@ namespace Suite.Tests
             Assert.Contains(paragon, l => l.StartsWith("1. Mleko 1l | ilość 3 | PTU C | cena 3.99 | wartość 11.97"));
             Assert.Contains(paragon, l => l.StartsWith("2. Piwo 0,5l | ilość 2 | PTU A | cena 4.50 | wartość 9.00"));
             Assert.Contains("RAZEM 20.97", paragon);
+            Assert.Contains("gotówka 30.00 | karta 0.00 | czek 0.00 | bon 0.00", paragon);
+        }
+
+        [Fact]
+        public void Years_ANewPeriodMarkedDefaultIsTheOnlyDefaultAndTheSalesAreInIt()
+        {
+            // Settings > Lata obrotowe: this month added as a period and marked default, beside the year's default one.
+            var dzis = DateTime.Now.Date;
+            string symbol = "M" + dzis.ToString("yyMM");
+            using var f = OknoSprzedazy();
+            int id = -1;
+            try
+            {
+                var boxes = ZOknem(f, () =>
+                {
+                    Wywolaj(f, "cmsUstawienia_LataObr_Click", null, EventArgs.Empty);
+                    Wywolaj(f, "AddNewDoc", false);
+                    id = BiezacyDokument(f);
+                }, box =>
+                {
+                    if (box is not F_OkresSpraw lata) return;
+                    using (var add = lata.OknoEdycji(null))
+                    {
+                        add["Symbol"].Text = symbol;
+                        ((DateTimePicker)add["DataOd"]).Value = dzis.AddDays(1 - dzis.Day);
+                        ((DateTimePicker)add["DataDo"]).Value = dzis.AddDays(1 - dzis.Day).AddMonths(1).AddDays(-1);
+                        ((CheckBox)add["Domyslny"]).Checked = true;
+                        Assert.True(add.Zapisz());
+                    }
+                    lata.Close();
+                });
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                Assert.Equal(new[] { symbol }, CommonInfo.OpenSQLDataTable("SELECT Symbol FROM tblOkresySpraw WHERE Domyslny=1").Rows.Cast<DataRow>().Select(r => (string)r["Symbol"]));
+                Assert.Equal(symbol, CommonInfo.CurrentStringContext);
+                Assert.Equal(symbol, CommonInfo.ReturnSingleValueFromSQL($"SELECT RokObr FROM tblDokSprz WHERE ID={id}"));
+            }
+            finally { CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblOkresySpraw WHERE Symbol='{symbol}'"); }
         }
 
         [Fact]
