@@ -133,11 +133,11 @@ namespace Suite.Tests
         /// Opens the movement form as the main window's buttons do, reads the employee's RFID and the tool, sets the quantity
         /// and saves; message boxes are answered OK. Gives their texts.
         /// </summary>
-        static List<string> Ruch(short kodDok, short kodKoresp, bool rozchod, int ilosc)
+        static List<string> Ruch(short kodDok, short kodKoresp, bool rozchod, int ilosc, bool regeneracja = false)
         {
             var boxes = new List<string>();
             var przed = new HashSet<Form>(Otwarte());
-            using var f = new F_WydaniePrzyjecie(kodDok, kodKoresp, rozchod, false, -1);
+            using var f = new F_WydaniePrzyjecie(kodDok, kodKoresp, rozchod, regeneracja, -1);
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             var answered = new HashSet<Form>();
             timer.Tick += (s, e) =>
@@ -338,7 +338,7 @@ namespace Suite.Tests
         /// </summary>
         static F_Main OknoGlowne(HashSet<Form> przed)
         {
-            new FormSettingStore("F_Main").SetGlobalAppSettingValue("StoreCodeList", "PN;700|ZN;701|PZ;310");
+            new FormSettingStore("F_Main").SetGlobalAppSettingValue("StoreCodeList", "PN;700|ZN;701|PZ;310|WR;703|ZR;704");
             P88ObrNarzSettings.BrakRoku = false;
             F_Main main = null;
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -379,6 +379,108 @@ namespace Suite.Tests
                 Assert.Equal(Pracownik, Convert.ToInt32(pobrane["IDODbiorcy"]));
                 Assert.Equal("Kowalski Jan", pobrane["Nazwa"]);
                 Assert.Equal(trzyma, Convert.ToDecimal(pobrane["Stan"]));
+            }
+            finally { Zamknij(przed); }
+        }
+
+        /// <summary>
+        /// Runs a main window's handler that opens a modal window: each window of this thread it opens is handed to fill once
+        /// after it shows and has loaded; message boxes are answered OK and their texts given.
+        /// </summary>
+        static List<string> Modalnie(HashSet<Form> przed, Action otworz, Action<Form> wypelnij)
+        {
+            var boxes = new List<string>();
+            var widziane = new HashSet<Form>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // Not while a window loads its data behind a progress window (pumping the events meanwhile).
+                if (Nowe(przed).OfType<F_ProgressForm>().Any()) return;
+                foreach (var box in Nowe(przed).Where(b => b.Visible && b.Modal && widziane.Add(b)).ToList())
+                {
+                    if (box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is string text)
+                    {
+                        boxes.Add(text);
+                        box.DialogResult = DialogResult.OK;
+                    }
+                    else
+                        box.BeginInvoke(new Action(() =>
+                        {
+                            // Handed on after the loading that its Shown may still start first.
+                            if (Nowe(przed).OfType<F_ProgressForm>().Any()) widziane.Remove(box);
+                            else wypelnij(box);
+                        }));
+                }
+            };
+            timer.Start();
+            otworz();
+            return boxes;
+        }
+
+        [Fact]
+        public void FindToolAndToolStockFromTheMainWindowShowTheTakenAndRegeneratedQuantities()
+        {
+            Zakup(5);
+            Ruch(700, 701, true, 2);
+            Ruch(703, 704, true, 1, regeneracja: true);
+
+            var przed = new HashSet<Form>(Otwarte());
+            try
+            {
+                // "Znajdź narzędzie" and "Stany narzędzi" as the main window's buttons open them: modal, the main window behind.
+                using var main = OknoGlowne(przed);
+                List<System.Data.DataRow> znalezione = null, stany = null;
+                var boxes = Modalnie(przed, () => Call(main, "btnZnajdzNarz_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is not F_ZnajdzNarz) return;
+                    f.Controls.Find("tbIdentyfikatorNarzedzia", true).Single().Text = Narzedzie;
+                    ((Button)f.Controls.Find("btnSearch", true).Single()).PerformClick();
+                    znalezione = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().ToList();
+                    f.Close();
+                });
+                boxes.AddRange(Modalnie(przed, () => Call(main, "btnStanyNarz_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is not F_StanyNarz) return;
+                    stany = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Indeks"] == Narzedzie).ToList();
+                    f.Close();
+                }));
+
+                Assert.Empty(boxes);
+                Assert.Equal(2m, Convert.ToDecimal(znalezione.Single(r => Convert.ToInt32(r["Status"]) == 2)["Stan"]));
+                Assert.Equal(1m, Convert.ToDecimal(znalezione.Single(r => Convert.ToInt32(r["Status"]) == 3)["Stan"]));
+                Assert.Equal(2m, Convert.ToDecimal(stany.Single()["StanPobr"]));
+                Assert.Equal(1m, Convert.ToDecimal(stany.Single()["StanReg"]));
+            }
+            finally { Zamknij(przed); }
+        }
+
+        [Fact]
+        public void AssortmentDictionaryFromTheSettingsMenuSavesANewEntry()
+        {
+            Exec("DELETE FROM tslAsortyment WHERE Nazwa='Wiertła'");
+            var przed = new HashSet<Form>(Otwarte());
+            try
+            {
+                // Ustawienia > Słowniki > Asortyment, Dodaj, the name, Zapisz; the tree then shows it.
+                using var main = OknoGlowne(przed);
+                List<string> drzewo = null;
+                var boxes = Modalnie(przed, () => Call(main, "cmsUstawienia_Slowniki_Asortyment_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is TorsaTec.F_Asortyment_Add add)
+                    {
+                        add.Controls.Find("tbNazwa", true).Single().Text = "Wiertła";
+                        ((Button)add.Controls.Find("btnSave", true).Single()).PerformClick();
+                        return;
+                    }
+                    if (f is not TorsaTec.F_Asortyment) return;
+                    ((ToolStripButton)Field(f, "btnAdd")).PerformClick();
+                    drzewo = ((TreeView)f.Controls.Find("tvMain", true).Single()).Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                    f.Close();
+                });
+
+                Assert.Empty(boxes);
+                Assert.Contains("Wiertła", drzewo);
+                Assert.Equal(1, Liczba("SELECT COUNT(*) FROM tslAsortyment WHERE Nazwa='Wiertła'"));
             }
             finally { Zamknij(przed); }
         }
@@ -458,6 +560,12 @@ namespace Suite.Tests
                 var wiersz = ((System.Data.DataTable)Field(f, "dt")).Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Indeks"] == Narzedzie).ToList();
                 Assert.Equal(trzyma, wiersz.Sum(r => Convert.ToDecimal(r["Stan"])));
                 Assert.Equal("Wiertło 8 mm", wiersz[0]["Nazwa"]);
+
+                // Its Drukuj: the list's report from the template shipped beside the program, saved as PDF.
+                var boxes = new List<string>();
+                var pdf = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Call(f, "btnPrint_Click", null, EventArgs.Empty), Path.Combine(Path.GetTempPath(), "ixmezo_wykaz.pdf"), boxes);
+                Assert.Empty(boxes);
+                Assert.Contains(Narzedzie, pdf);
             }
             finally { Zamknij(przed); }
         }

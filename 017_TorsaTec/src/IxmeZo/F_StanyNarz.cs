@@ -16,6 +16,8 @@ namespace IxmeZo
         private BindingSource bsDetail = new BindingSource();
         private DataTable dtDetail = new DataTable();
         private readonly F_Main frmMain;
+        // The main window's pickup button as this window opens: under Mono a window reads as disabled while a modal one is up.
+        readonly bool pobranieWlaczone;
 
         private enum TypSzczegolow
         {
@@ -33,6 +35,7 @@ namespace IxmeZo
             dgDetail.AutoGenerateColumns = false;
             lanroVio.CommonInfo.DataGridDoubleBuffered(dgDetail, true);
             frmMain = lanroVio.CommonInfo.FindFormOpen<F_Main>();
+            pobranieWlaczone = frmMain.btnPobierzNarz.Enabled;
 
             dgcJM.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgcZapas_Min.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -87,41 +90,41 @@ namespace IxmeZo
                 spNr_Mag.Value = Convert.ToInt16(lanroVio.CommonInfo.CurrentIDContext);
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Pobranie", SqlDbType.SmallInt);
-                // Every document-code parameter depends on btnPobierzNarz.Enabled. When it is
+                // Every document-code parameter depends on btnPobierzNarz.Enabled (as this window opened). When it is
                 // disabled they are NULL, and IN (NULL, NULL) matches nothing, so the lent and
                 // regrind sums drop out.
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     spNr_Mag.Value = Convert.ToInt16(frmMain.btnPobierzNarz.Tag);
                 else
                     spNr_Mag.Value = DBNull.Value;
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Zwrot", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     spNr_Mag.Value = Convert.ToInt16(frmMain.btnZwrotNarzedzia.Tag);
                 else
                     spNr_Mag.Value = DBNull.Value;
                 cmd.Parameters.Add(spNr_Mag);
                 // @Zakup and @Likwidacja are bound, but the query text never refers to them.
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Zakup", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     spNr_Mag.Value = Convert.ToInt16(frmMain.btnZakup.Tag);
                 else
                     spNr_Mag.Value = DBNull.Value;
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Likwidacja", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     spNr_Mag.Value = Convert.ToInt16(frmMain.btnLikwidacja.Tag);
                 else
                     spNr_Mag.Value = DBNull.Value;
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Regeneracja", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     spNr_Mag.Value = Convert.ToInt16(frmMain.btnRegeneracjaWydanie.Tag);
                 else
                     spNr_Mag.Value = DBNull.Value;
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@ZwrotZReg", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     spNr_Mag.Value = Convert.ToInt16(frmMain.btnRegeneracjaZwrot.Tag);
                 else
                     spNr_Mag.Value = DBNull.Value;
@@ -177,13 +180,13 @@ namespace IxmeZo
                 {
                     case TypSzczegolow.wgWypozyczenia:
                         spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Kod1", SqlDbType.SmallInt);
-                        if (frmMain.btnPobierzNarz.Enabled)
+                        if (pobranieWlaczone)
                             spNr_Mag.Value = Convert.ToInt16(frmMain.btnPobierzNarz.Tag);
                         else
                             spNr_Mag.Value = DBNull.Value;
                         cmd.Parameters.Add(spNr_Mag);
                         spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Kod2", SqlDbType.SmallInt);
-                        if (frmMain.btnPobierzNarz.Enabled)
+                        if (pobranieWlaczone)
                             spNr_Mag.Value = Convert.ToInt16(frmMain.btnZwrotNarzedzia.Tag);
                         else
                             spNr_Mag.Value = DBNull.Value;
@@ -191,13 +194,13 @@ namespace IxmeZo
                         break;
                     case TypSzczegolow.wgRegeneracji:
                         spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Kod1", SqlDbType.SmallInt);
-                        if (frmMain.btnPobierzNarz.Enabled)
+                        if (pobranieWlaczone)
                             spNr_Mag.Value = Convert.ToInt16(frmMain.btnRegeneracjaWydanie.Tag);
                         else
                             spNr_Mag.Value = DBNull.Value;
                         cmd.Parameters.Add(spNr_Mag);
                         spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Kod2", SqlDbType.SmallInt);
-                        if (frmMain.btnPobierzNarz.Enabled)
+                        if (pobranieWlaczone)
                             spNr_Mag.Value = Convert.ToInt16(frmMain.btnRegeneracjaZwrot.Tag);
                         else
                             spNr_Mag.Value = DBNull.Value;

@@ -16,6 +16,8 @@ namespace IxmeZo {
     public class F_ZnajdzNarz : System.Windows.Forms.Form {
         SqlDataAdapter da;
         readonly F_Main frmMain;
+        // The main window's pickup button as this window opens: under Mono a window reads as disabled while a modal one is up.
+        readonly bool pobranieWlaczone;
         IContainer components;
         Panel panTop;
         gnTextBoxCtrl tbIdentyfikatorNarzedzia;
@@ -61,6 +63,7 @@ namespace IxmeZo {
             dgMain.AutoGenerateColumns = false;
             lanroVio.CommonInfo.DataGridDoubleBuffered(dgMain, true);
             frmMain = lanroVio.CommonInfo.FindFormOpen<F_Main>();
+            pobranieWlaczone = frmMain.btnPobierzNarz.Enabled;
             dgcIDOdbiorcy.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgcStan.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
             // TypMag 2 switches the captions from tools to equipment. The query itself is the same
@@ -162,37 +165,37 @@ HAVING SUM(CASE WHEN KD.Rodzaj=1 THEN 1 ELSE -1 END * DS.Ilosc)<>0";
                 // The document codes are read from the Tag values of the main form's buttons. When
                 // they are sent as NULL, every KodDok IN (...) test is unknown, so blocks 2, 3 and
                 // 10 return no rows and only the tool-room stock shows.
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     param1.Value = Convert.ToInt16(frmMain.btnPobierzNarz.Tag);
                 else
                     param1.Value = System.DBNull.Value;
                 cmdSel.Parameters.Add(param1);
                 param1 = new SqlParameter("@Zwrot", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     param1.Value = Convert.ToInt16(frmMain.btnZwrotNarzedzia.Tag);
                 else
                     param1.Value = System.DBNull.Value;
                 cmdSel.Parameters.Add(param1);
                 param1 = new SqlParameter("@Zakup", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     param1.Value = Convert.ToInt16(frmMain.btnZakup.Tag);
                 else
                     param1.Value = System.DBNull.Value;
                 cmdSel.Parameters.Add(param1);
                 param1 = new SqlParameter("@Likwidacja", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     param1.Value = Convert.ToInt16(frmMain.btnLikwidacja.Tag);
                 else
                     param1.Value = System.DBNull.Value;
                 cmdSel.Parameters.Add(param1);
                 param1 = new SqlParameter("@Regeneracja", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     param1.Value = Convert.ToInt16(frmMain.btnRegeneracjaWydanie.Tag);
                 else
                     param1.Value = System.DBNull.Value;
                 cmdSel.Parameters.Add(param1);
                 param1 = new SqlParameter("@ZwrotZReg", SqlDbType.SmallInt);
-                if (frmMain.btnPobierzNarz.Enabled)
+                if (pobranieWlaczone)
                     param1.Value = Convert.ToInt16(frmMain.btnRegeneracjaZwrot.Tag);
                 else
                     param1.Value = System.DBNull.Value;
