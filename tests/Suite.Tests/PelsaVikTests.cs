@@ -189,8 +189,7 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, KodKreskowy, OpZb_IloscNaWarstwie, OpZb_IloscWarstwNaPal, DniWaznosciTowaru) " +
                                           "VALUES (1, 'ETK-1', 'Mleko 2%', 'szt', '5901234123457', 12, 4, 10)");
             foreach (var prn in Directory.GetFiles(CommonInfo.GetFilesPath("Wydruki", "PELSAVIK", "Etykiety"), "*.prn")) File.Delete(prn);
-            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "PELSAVIK", "Etykiety"), "Paleta.epl"),
-                "N\nA10,10,0,3,1,1,N,\"<Nazwa>\"\nB10,50,0,E30,2,4,60,B,\"<KodKreskowy>\"\nA10,130,0,2,1,1,N,\"<IloscNaPal> <NrPartii>\"\nP1\n");
+            // The label template shipped beside the program (Pliki/Wydruki/PELSAVIK/Etykiety/Paleta.epl).
 
             var f = new F_StworzEtykiete();
             typeof(F_StworzEtykiete).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, main);
@@ -500,9 +499,7 @@ namespace Suite.Tests
             })
                 CommonInfo.ExecuteNonQuerySQL(sql);
             FormSettingStore.SetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", "Ostatni numer palety logistycznej", CommonInfo.ConnectionString, 41, -1);
-            var wzory = CommonInfo.GetFilesPath("Wydruki", "P88-OBROT", "Etykiety", "EtykietaLogistyczna");
-            Directory.CreateDirectory(wzory);
-            File.WriteAllText(Path.Combine(wzory, "Logistyczna.epl"), "N\nA10,10,0,3,1,1,N,\"<Do_Nazwa>\"\nB10,50,0,1,2,4,60,B,\"00<SSCC_Kod>\"\nA10,130,0,2,1,1,N,\"<Indeks> <IloscOpak>\"\nP1\n");
+            // The logistic label's template shipped beside the program (Pliki/Wydruki/P88-OBROT/Etykiety/EtykietaLogistyczna).
 
             var boxes = new List<string>();
             using var timer = Odpowiadaj(boxes);

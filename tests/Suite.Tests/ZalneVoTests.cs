@@ -636,7 +636,6 @@ namespace Suite.Tests
         [Fact]
         public void CashSettlement_ListsTheCashiersReceiptsOfTheDayWithTheirGrossTotal()
         {
-            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "P88-OBROT"), "RozliczKas.frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
             using var f = OknoSprzedazy();
             int id = -1;
             ZOknem(f, () =>
@@ -668,7 +667,6 @@ namespace Suite.Tests
         public void Invoice_IsPrintedFromItsTemplateWithTheBuyerAndLines()
         {
             Hurtownia();
-            File.WriteAllText(Path.Combine(CommonInfo.GetFilesPath("Wydruki", "P88-OBROT"), "DokumentSprz1.frx"), "<Report><Dictionary/><ReportPage Name=\"Page1\"/></Report>");
             using var f = OknoSprzedazy();
             int id = -1;
             ZOknem(f, () =>
