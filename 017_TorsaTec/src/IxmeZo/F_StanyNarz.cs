@@ -17,7 +17,7 @@ namespace IxmeZo
         private DataTable dtDetail = new DataTable();
         private readonly F_Main frmMain;
         // The main window's pickup button as this window opens: under Mono a window reads as disabled while a modal one is up.
-        readonly bool pobranieWlaczone;
+        private readonly bool pobranieWlaczone;
 
         private enum TypSzczegolow
         {
