@@ -7,7 +7,8 @@ namespace FRPrintingForm
     {
         /// <summary>
         /// Loads the chosen template, registers the company data, the context and the data the caller handed
-        /// over (DaneSzczegolowe as qSzczegoly, ObjectToPrint/ObjectHeaderToPrint as business objects), once per
+        /// over (DaneSzczegolowe as qSzczegoly, ObjectToPrint/ObjectHeaderToPrint as business objects; without them
+        /// the kind's own rows, PobierzDane), once per
         /// row of ListaPozycji or once, and sends the report to the target given by typWydruku.
         /// </summary>
         public void LoadReport(TypWydruku typWydruku)
@@ -80,7 +81,8 @@ namespace FRPrintingForm
                     }
                     else
                     {
-                        qSzczegoly = daneSzczegolowe.Copy();
+                        // A kind that its caller hands no rows gets its own (the Zestawienia).
+                        qSzczegoly = daneSzczegolowe.Rows.Count == 0 && typWydruku != TypWydruku.Design ? PobierzDane() : daneSzczegolowe.Copy();
                         blDanych = qSzczegoly.Rows.Count > 0;
                         dvSzczegoly = new DataView(qSzczegoly);
                         if (blDanych && typWydruku != TypWydruku.Design)

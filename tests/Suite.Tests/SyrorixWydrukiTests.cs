@@ -1,0 +1,259 @@
+using System.Data;
+using System.Diagnostics;
+using System.Text.RegularExpressions;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+using static Suite.Tests.SyrorixTests;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("SyrorixWydruki", DisableParallelization = true)]
+    public class SyrorixWydrukiCollection : ICollectionFixture<SyrorixWydrukiTests.Baza>
+    {
+    }
+
+    /// <summary>010 SYRORIX's Zestawienia (issue 35, issue 36 point 6): reports printed as PDF from the menu over data entered through
+    /// the program's windows (batches, vouchers and their lines, approval, a VAT register entry, a cost-by-kind list), on a database of its own.</summary>
+    [Collection("SyrorixWydruki")]
+    public class SyrorixWydrukiTests
+    {
+        /// <summary>A database of its own (rep010_wydruki), as the admin login, unit 1, period 202601 of the year 2026, a chart of
+        /// accounts, a voucher type and a sales register; then a batch of opening balances and a batch of two vouchers, entered and
+        /// approved through the windows, and a sales register entry.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "rep010_wydruki";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "rep010_wydruki-" + Guid.NewGuid().ToString("N") + ".settings.xml");
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=rep010_wydruki;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.ModuleName = "SYRORIX";
+                CommonInfo.CurrentIDContext = (short)1;
+                CommonInfo.CurrentStringContext = "202601";
+                CommonInfo.CurrentStringContext2 = "2026";
+                Sql("DELETE FROM tblOkresySpraw; INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+                if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                    Sql("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+                Sql("INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa, Wprow, Sprawozd) VALUES (1, '2026', '100', 'Kasa', 1, 0), (1, '2026', '201', 'Rozrachunki z odbiorcami', 0, 0), (1, '2026', '201-01', 'Odbiorca 1', 1, 0), (1, '2026', '401', 'Zużycie materiałów', 1, 0), (1, '2026', '402', 'Usługi obce', 1, 0), (1, '2026', '700', 'Sprzedaż', 1, 0), (1, '2026', '800', 'Kapitał', 1, 0)");
+                Sql("DELETE FROM fksTypyDow; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+                Sql("INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (2, 'Sprzedaż kraj', 2); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (3, 'Sprzedaż', 2)");
+                // The opening balances, then the month's vouchers: materials paid in cash, a sale to customer 1.
+                Voucher(Batch(true), ("100", 1, 1000m), ("800", 0, 1000m));
+                Guid miesiac = Batch(false);
+                Voucher(miesiac, ("401", 1, 250m), ("100", 0, 250m));
+                Voucher(miesiac, ("201-01", 1, 123m), ("700", 0, 123m));
+                using (var f = new F_PaczkiZatw())
+                {
+                    foreach (DataRow r in Field<DataTable>(f, "dt").Rows)
+                        r["Zatw"] = true;
+                    Run(f, "-", () => { f.Show(); f.Zatwierdz(); });
+                }
+                // A sales invoice in register 3: its header through the register entry dialog; its line (the VAT-line dialog
+                // reads register columns another point of issue 36 adds) as that dialog writes it.
+                using (var f = new F_RejestrVAT(Guid.NewGuid(), Guid.Empty, -1, -1, 1, "2026", "202601"))
+                    Run(f, "F_RejestrVAT", () => f.ShowDialog(),
+                        x => { x.Controls.Find("tbFaktura", true)[0].Text = "FV/1/2026"; Invoke(x, "btnSave_Click"); return true; },
+                        x => { Invoke(x, "btnExit_Click"); return true; });
+                Sql("INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, GVat, Kwota, KwotaVAT) SELECT UID, '23', 'A', 100, 23 FROM fktRejestr WHERE Faktura='FV/1/2026'");
+            }
+
+            public void Dispose()
+            {
+                CommonInfo.Conn?.Close();
+                File.Delete(FormSettingStore.SettingsFile);
+            }
+
+            static void Sql(string sql) => CommonInfo.ExecuteNonQuerySQL(sql);
+
+            /// <summary>A batch of 202601 added through its dialog (F_Paczki_Add), of opening balances where asked.</summary>
+            static Guid Batch(bool bo)
+            {
+                using var f = new F_Paczki_Add(Guid.Empty, 1, "202601", "2026");
+                Run(f, "F_Paczki_Add", () => f.ShowDialog(), x =>
+                {
+                    if (Field<DataRowView>(x, "drv") == null)
+                        return false;
+                    Field<CheckBox>(x, "chBO").Checked = bo;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                });
+                return (Guid)CommonInfo.ReturnSingleValueFromSQL($"SELECT UID FROM fktPaczki WHERE BO={(bo ? 1 : 0)}");
+            }
+
+            /// <summary>A PK voucher added to the batch through its dialog (F_Dokumenty_Add), then each line through the line dialog (F_Dekret_Edit).</summary>
+            static void Voucher(Guid batch, params (string konto, int strona, decimal kwota)[] lines)
+            {
+                // The batch's voucher list hands the dialog the new voucher's UID.
+                Guid voucher = Guid.NewGuid();
+                using (var f = new F_Dokumenty_Add(batch, voucher))
+                    Run(f, "F_Dokumenty_Add", () => f.ShowDialog(), x =>
+                    {
+                        if (Field<TextBox>(x, "tbNrDow").DataBindings.Count == 0)
+                            return false;
+                        Field<ComboBox>(x, "cbTyp").SelectedValue = "PK";
+                        Invoke(x, "cbTyp_Leave");
+                        Invoke(x, "btnSave_Click");
+                        return true;
+                    }, x => { x.Close(); return true; });
+                // The batch's voucher list (F_Dokumenty) makes the session's table of lines waiting for an opposite account.
+                Sql("IF ((SELECT OBJECT_ID('tempdb..#DowodyKsSzcz')) IS NOT NULL) DROP TABLE #DowodyKsSzcz");
+                Sql("CREATE TABLE #DowodyKsSzcz([Konto] [nvarchar](30) NULL)");
+                foreach (var (konto, strona, kwota) in lines)
+                    using (var f = new F_Dekret_Edit(true, Guid.NewGuid(), voucher, 1, "2026", Guid.Empty, 0))
+                        Run(f, "F_Dekret_Edit", () => f.ShowDialog(),
+                            x => Field<DataRowView>(x, "drv") != null,
+                            x => { Field<TextBox>(x, "tbKonto").Text = konto; Invoke(x, "tbKonto_Leave"); return true; },
+                            x =>
+                            {
+                                Field<ComboBox>(x, "tbStrona").SelectedIndex = 1 - strona;
+                                Invoke(x, "tbStrona_Leave");
+                                Field<TextBox>(x, "tbKwota").Text = kwota.ToString();
+                                Invoke(x, "tbKwota_Leave");
+                                Field<TextBox>(x, "tbTresc").Text = "Zapis " + konto;
+                                Field<Button>(x, "btnSave").PerformClick();
+                                return true;
+                            });
+            }
+        }
+
+        /// <summary>
+        /// The report opened from its Zestawienia menu item in the main window, its panels set as a user sets them, saved as PDF
+        /// through its PDF button; gives the rows the report lists (its qSzczegoly), each as its columns' texts, and the boxes met.
+        /// </summary>
+        static List<Dictionary<string, string>> Print(string menuItem, Action<Form> panels, List<string> boxes)
+        {
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                Field<ToolStripMenuItem>(main, menuItem).PerformClick();
+                Application.DoEvents();
+                var print = main.MdiChildren.Single(f => f.GetType().Name == "F_PrintFR");
+                panels(print);
+                string text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => { }, Path.Combine(Path.GetTempPath(), "rep010_" + menuItem + ".pdf"), boxes);
+                // The PDF's lines, a report line wrapped into lines of 95 characters joined back.
+                var lines = new List<string>();
+                bool more = false;
+                foreach (string part in Regex.Matches(text, @"\((.*)\) '").Cast<Match>().Select(m => m.Groups[1].Value.Replace("\\(", "(").Replace("\\)", ")").Replace("\\\\", "\\")))
+                {
+                    if (more) lines[lines.Count - 1] += part; else lines.Add(part);
+                    more = part.Length == 95;
+                }
+                int start = lines.FindIndex(l => l.StartsWith("Dane: qSzczegoly"));
+                Assert.True(start >= 0, "no rows listed: " + string.Join(" / ", lines) + " | boxes: " + string.Join(" | ", boxes));
+                string[] columns = lines[start + 1].Split(new[] { " | " }, StringSplitOptions.None);
+                return lines.Skip(start + 2).TakeWhile(l => l.Length > 0 && !l.StartsWith("Dane: "))
+                    .Select(l => columns.Zip(l.Split(new[] { " | " }, StringSplitOptions.None), (c, v) => (c, v)).ToDictionary(x => x.c, x => x.v, StringComparer.OrdinalIgnoreCase)).ToList();
+            }
+            finally
+            {
+                foreach (var f in main.MdiChildren) f.Close();
+                main.Close();
+            }
+        }
+
+        static string Kwota(decimal kwota) => kwota.ToString(null, System.Globalization.CultureInfo.CurrentCulture);
+
+        [Fact]
+        public void Ledger_TurnoversAndBalancesOfEachAccountUpToThePeriodWithTheSubAccountsInTheirAccount()
+        {
+            var boxes = new List<string>();
+            var rows = Print("mnuZest_KsiegaG1", f => { }, boxes);
+            Assert.Empty(boxes);
+            string Row(string konto) => string.Join(" ", new[] { "WnB", "MaB", "WnO", "MaO", "WnN", "MaN", "WnS", "MaS" }.Select(c => rows.Single(r => r["Konto"] == konto)[c]));
+            Assert.Equal(new[] { "100", "201", "201-01", "401", "402", "700", "800" }, rows.Select(r => r["Konto"]));
+            Assert.Equal(string.Join(" ", Kwota(1000.00m), "0", "0", Kwota(250.00m), "0", Kwota(250.00m), Kwota(750.00m), "0"), Row("100"));
+            Assert.Equal(string.Join(" ", "0", "0", Kwota(123.00m), "0", Kwota(123.00m), "0", Kwota(123.00m), "0"), Row("201"));
+            Assert.Equal(string.Join(" ", "0", Kwota(1000.00m), "0", "0", "0", "0", "0", Kwota(1000.00m)), Row("800"));
+            // Only the synthetic accounts, and only the approved batches' (an unapproved batch's voucher left out).
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPaczki SET DataZatw=NULL WHERE BO=1");
+            try
+            {
+                rows = Print("mnuZest_KsiegaG1", f =>
+                {
+                    Field<ComboBox>(f, "cbPokaz1").SelectedIndex = 1;
+                    Field<ComboBox>(f, "cbPokaz2").SelectedIndex = 1;
+                }, boxes);
+            }
+            finally { CommonInfo.ExecuteNonQuerySQL("UPDATE fktPaczki SET DataZatw='20260131' WHERE BO=1"); }
+            Assert.Equal(new[] { "100", "201", "401", "402", "700", "800" }, rows.Select(r => r["Konto"]));
+            Assert.Equal(string.Join(" ", "0", "0", "0", Kwota(250.00m), "0", Kwota(250.00m), "0", Kwota(250.00m)), Row("100"));
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void AccountTurnover_ListsTheChosenAccountsEntriesWithTheirSideAndVoucher()
+        {
+            var boxes = new List<string>();
+            var rows = Print("mnuZest_ObrotyK1", f => Field<TextBox>(f, "tbKontoOd").Text = "100", boxes);
+            Assert.Empty(boxes);
+            Assert.Equal(new[] { $"100 {Kwota(1000.00m)} 0 True", $"100 0 {Kwota(250.00m)} False" }, rows.Select(r => $"{r["Konto"]} {r["Wn"]} {r["Ma"]} {r["BO"]}"));
+            Assert.All(rows, r => Assert.StartsWith("PK", r["NrDow"]));
+        }
+
+        [Fact]
+        public void SalesRegister_ListsTheRegistersInvoiceOfThePeriodWithItsAmounts()
+        {
+            var boxes = new List<string>();
+            var rows = Print("mnuZest_RejSS", f => { }, boxes);
+            Assert.Empty(boxes);
+            Assert.Equal("3 FV/1/2026 23 100.00 23.00 123.00", string.Join(",", rows.Select(r => $"{r["NRej"]} {r["Faktura"]} {r["VAT"]} "
+                + string.Join(" ", new[] { "Netto", "KwotaVAT", "Brutto" }.Select(c => decimal.Parse(r[c]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))))));
+            // Another period lists none of it.
+            rows = null;
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktRejestr SET VatOkrSpr='202602'");
+            try
+            {
+                var print = Assert.Throws<Xunit.Sdk.TrueException>(() => Print("mnuZest_RejSS", f => { }, boxes));
+            }
+            finally { CommonInfo.ExecuteNonQuerySQL("UPDATE fktRejestr SET VatOkrSpr='202601'"); }
+            Assert.Contains(boxes, b => b.Contains("Brak danych do wydruku"));
+        }
+
+        [Fact]
+        public void CostsByKind_ALineSumsItsAccountsTurnoversLessTheMinusList()
+        {
+            // The list and its line through the cost-by-kind windows (the window makes the unit's group-names row).
+            Guid lista, grupy;
+            using (var w = new F_KosztyR(1))
+            {
+                w.Show();
+                Application.DoEvents();
+                grupy = Field<Guid>(w, "_UIDg");
+                w.Close();
+            }
+            using (var f = new F_KosztyR_Add1(1, Guid.Empty))
+            {
+                Run(f, "F_KosztyR_Add1", () => f.ShowDialog(), x =>
+                {
+                    if (Field<DataRowView>(x, "drv") == null) return false;
+                    Field<TextBox>(x, "tbNazwa").Text = "Koszty okresu";
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                });
+                lista = f.CurrUID;
+            }
+            using (var f = new F_KosztyR_Add2(1, Guid.Empty, lista, grupy))
+                Run(f, "F_KosztyR_Add2", () => f.ShowDialog(), x =>
+                {
+                    if (Field<DataRowView>(x, "drv") == null) return false;
+                    Field<TextBox>(x, "tbNazwa").Text = "Materialy i uslugi";
+                    Field<TextBox>(x, "tbAlgorytm").Text = "401,402";
+                    Field<TextBox>(x, "tbAlgorytm1").Text = "700";
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                });
+            var boxes = new List<string>();
+            var rows = Print("mnuZest_Koszty1", f => Field<ComboBox>(f, "cbAlg").SelectedValue = lista, boxes);
+            Assert.Empty(boxes);
+            Assert.Equal($"Materialy i uslugi {Kwota(250.00m + 123.00m)}", string.Join(",", rows.Select(r => $"{r["Nazwa"]} {r["Kwota"]}")));
+        }
+    }
+}
