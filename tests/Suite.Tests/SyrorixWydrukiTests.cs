@@ -133,6 +133,8 @@ namespace Suite.Tests
             using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
             try
             {
+                // The period the start chooses (its fiscal year goes to the reports that the menu hands it).
+                ((F_Main)main).UstawOkr("202601");
                 Field<ToolStripMenuItem>(main, menuItem).PerformClick();
                 Application.DoEvents();
                 var print = main.MdiChildren.Single(f => f.GetType().Name == "F_PrintFR");
@@ -254,6 +256,29 @@ namespace Suite.Tests
             var rows = Print("mnuZest_Koszty1", f => Field<ComboBox>(f, "cbAlg").SelectedValue = lista, boxes);
             Assert.Empty(boxes);
             Assert.Equal($"Materialy i uslugi {Kwota(250.00m + 123.00m)}", string.Join(",", rows.Select(r => $"{r["Nazwa"]} {r["Kwota"]}")));
+        }
+
+        [Fact]
+        public void OverdueSettlements_AnInvoiceListsItsUnpaidRestAndDaysPastItsDueDateOnTheChosenDay()
+        {
+            // An invoice and its part payment on the customer's settlement account, as the voucher line dialog writes them on a
+            // settlement account (its customer, invoice and due date fields; that dialog's lines on such an account wait for another
+            // point of issue 36), in the month's approved batch; a paid invoice beside it.
+            Guid voucher = (Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT d.UID FROM fktDowodyKs d JOIN fktPaczki p ON p.UID=d.UID_fktPaczki WHERE p.BO=0 ORDER BY d.NrDow");
+            int klient = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("INSERT INTO tblKlienci (Nazwa_Firmy, NIP) VALUES ('Odbiorca', '5250000001'); SELECT SCOPE_IDENTITY()"));
+            foreach (var (faktura, strona, kwota) in new[] { ("FV/5", 1, "500"), ("FV/5", 0, "200"), ("FV/6", 1, "80"), ("FV/6", 0, "80") })
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty) VALUES ('{voucher}', '201-01', {strona}, {kwota}, {klient}, '{faktura}', '20260105', '20260110')");
+            try
+            {
+                var boxes = new List<string>();
+                var rows = Print("mnuZest_NalZob5", f => Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 2, 10), boxes);
+                Assert.Empty(boxes);
+                Assert.Equal("Odbiorca FV/5 N 300.00 31", string.Join(",", rows.Select(r => $"{r["Kontrahent"]} {r["Faktura"]} {r["Typ"]} {decimal.Parse(r["DoZaplaty"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)} {r["DniZwloki"]}")));
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz WHERE Faktura IN ('FV/5', 'FV/6')");
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Xml.Linq;
 using lanroVio;
 using Microsoft.Data.SqlClient;
 
@@ -22,6 +23,8 @@ namespace FRPrintingForm
             {
                 case zest.fk_KsiegaG:
                 case zest.fk_KsiegaOE:
+                case zest.fk_BO:
+                case zest.fk_KosztyK:
                     {
                         // Opening balance (batches marked BO), the period's turnovers, those from the year's start to the
                         // period's end and the closing balance on its side.
@@ -44,9 +47,12 @@ namespace FRPrintingForm
                             decimal saldo = (decimal)k["WnB"] + (decimal)k["WnN"] - (decimal)k["MaB"] - (decimal)k["MaN"];
                             k["WnS"] = Math.Max(saldo, 0); k["MaS"] = Math.Max(-saldo, 0);
                         }
-                        // Analytic accounts with no entry are left out unless asked for.
-                        foreach (DataRow k in dt.Rows.Cast<DataRow>().Where(k => !chPuste.Checked && ((string)k["Konto"]).Contains("-")
-                            && !zapisy.Any(z => NaKoncie((string)z["Konto"], (string)k["Konto"]))).ToList())
+                        // Analytic accounts with no entry are left out unless asked for; the opening balance lists the accounts that have one.
+                        // The calculation layout of costs: the team-5 accounts, unless an account is chosen.
+                        foreach (DataRow k in dt.Rows.Cast<DataRow>().Where(k => _iNrZest == zest.fk_KosztyK && tbKontoOd.Text.Trim().Length == 0 && !((string)k["Konto"]).StartsWith("5")).ToList())
+                            dt.Rows.Remove(k);
+                        foreach (DataRow k in dt.Rows.Cast<DataRow>().Where(k => _iNrZest == zest.fk_BO ? (decimal)k["WnB"] == 0 && (decimal)k["MaB"] == 0
+                            : !chPuste.Checked && ((string)k["Konto"]).Contains("-") && !zapisy.Any(z => NaKoncie((string)z["Konto"], (string)k["Konto"]))).ToList())
                             dt.Rows.Remove(k);
                         break;
                     }
@@ -58,6 +64,8 @@ namespace FRPrintingForm
                 case zest.fk_ZapisyKOE:
                 case zest.fk_ZapisyKontr:
                 case zest.fk_Dziennik:
+                case zest.fk_ObrotyJN:
+                case zest.fk_DokJN:
                     {
                         DataTable wszystkie = Zapisy();
                         var zapisy = Wybrane(wszystkie, false);
@@ -71,7 +79,12 @@ namespace FRPrintingForm
                             zapisy = zapisy.Where(z => Convert.ToBoolean(z["BO"]) == (cbPokaz2.SelectedIndex == 2)).ToList();
                         if (_iNrZest == zest.fk_Dziennik)
                             zapisy = zapisy.Where(z => z["DataZatw"] != DBNull.Value && Convert.ToInt32(z["Sprawozd"] == DBNull.Value ? 0 : z["Sprawozd"]) == cbPokaz2.SelectedIndex).ToList();
+                        // Natural units: the entries with a quantity (of the chosen kind of units), per account for the turnovers.
+                        if (_iNrZest is zest.fk_ObrotyJN or zest.fk_DokJN)
+                            zapisy = zapisy.Where(z => z["Ilosc"] != DBNull.Value && (cbWyb1.Text.Length == 0 || Convert.ToString(z["TypJN"]) == Convert.ToString(cbWyb1.SelectedValue))).ToList();
                         dt = zapisy.DoTabeli(wszystkie);
+                        if (_iNrZest == zest.fk_ObrotyJN)
+                            dt = Sumy(dt, new[] { "Konto", "Nazwa", "TypJN" }, "Ilosc", "Wn", "Ma");
                         break;
                     }
                 case zest.fk_KosztyR:
@@ -89,6 +102,124 @@ namespace FRPrintingForm
                             r["Kwota"] = obrot(r["Algorytm"]) - obrot(r["Algorytm1"]);
                         break;
                     }
+                case zest.fk_NalZobUO:
+                    {
+                        // A customer's settlement entries of the period: its debits, credits and their difference.
+                        DataTable wszystkie = Zapisy();
+                        dt = Sumy(Wybrane(wszystkie, false).Where(z => z["IDKontrahenta"] != DBNull.Value).DoTabeli(wszystkie), new[] { "IDKontrahenta", "Kontrahent", "NIP" }, "Wn", "Ma");
+                        dt.Columns.Add("Saldo", typeof(decimal), "Wn - Ma");
+                        break;
+                    }
+                case zest.fk_NalZobUS:
+                case zest.fk_NalZobKomp:
+                case zest.fk_NalZobPU:
+                case zest.fk_NalZobWal:
+                case zest.fk_FaktSpZapl:
+                case zest.fk_ZestPotwSald:
+                    {
+                        // What each customer (country, way of payment) owes and is owed: its invoices' unpaid rest.
+                        DataTable f = Faktury(out _);
+                        var wiersze = f.Rows.Cast<DataRow>().Where(r => _iNrZest != zest.fk_NalZobPU || (int)r["DniZwloki"] > 0);
+                        if (_iNrZest is zest.fk_NalZobWal or zest.fk_FaktSpZapl)
+                            wiersze = wiersze.Where(r => (string)r["Typ"] == ((_iNrZest == zest.fk_FaktSpZapl ? cbPokaz1.SelectedIndex + 1 : cbPokaz1.SelectedIndex) switch { 1 => "N", 2 => "Z", _ => (string)r["Typ"] }));
+                        if (_iNrZest == zest.fk_FaktSpZapl)
+                            wiersze = wiersze.Where(r => W(r["DataWystawienia"], dtpDataOd2, dtpDataDo2));
+                        string[] klucz = _iNrZest == zest.fk_NalZobWal ? new[] { "IDKraju" } : _iNrZest == zest.fk_FaktSpZapl ? new[] { "SposobZaplaty" }
+                            : _iNrZest == zest.fk_NalZobUS && chPuste.Checked ? new[] { "IDKontrahenta", "Kontrahent", "NIP", "Konto" } : new[] { "IDKontrahenta", "Kontrahent", "NIP" };
+                        dt = Sumy(wiersze.DoTabeli(f), klucz, "Kwota", "Zaplacono", "Naleznosc", "Zobowiazanie");
+                        decimal.TryParse(panPoziom.Parent == panAktualne ? tbPoziom.Text : string.Empty, out decimal powyzej);
+                        foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (_iNrZest == zest.fk_NalZobKomp && cbPokaz2.SelectedIndex == 1 && ((decimal)r["Naleznosc"] == 0 || (decimal)r["Zobowiazanie"] == 0))
+                            || (_iNrZest == zest.fk_NalZobPU && chPuste.Checked && (decimal)r["Naleznosc"] + (decimal)r["Zobowiazanie"] <= 0)
+                            || Math.Abs((decimal)r["Naleznosc"] - (decimal)r["Zobowiazanie"]) < powyzej).ToList())
+                            dt.Rows.Remove(r);
+                        break;
+                    }
+                case zest.fk_NalZobS:
+                case zest.fk_NalZobPS:
+                case zest.fk_NalZobZ:
+                case zest.fk_NalZobFakt:
+                case zest.fk_NalZobOds:
+                case zest.fk_NalFaktRok:
+                case zest.fk_NalFakt1RokNas:
+                case zest.fk_PotwSaldZ:
+                case zest.fk_PotwSaldW:
+                case zest.fk_PozRoz:
+                    {
+                        // The invoices (a customer's settlement on an account under one invoice number) with their amount,
+                        // what is paid and the rest, their due date and the days past it.
+                        dt = Faktury(out _);
+                        DateTime rokDo = (DateTime)RokObrotowy()["DataDo"];
+                        string typ = _iNrZest switch
+                        {
+                            zest.fk_NalZobPS or zest.fk_NalZobZ => cbPokaz1.SelectedIndex == 0 ? "N" : cbPokaz1.SelectedIndex == 1 ? "Z" : null,
+                            zest.fk_NalZobFakt => cbPokaz3.SelectedIndex == 0 ? "N" : "Z",
+                            zest.fk_NalFaktRok or zest.fk_NalFakt1RokNas => cbPokaz1.SelectedIndex == 0 ? "N" : "Z",
+                            _ => null,
+                        };
+                        bool otwarte = _iNrZest is zest.fk_NalZobPS or zest.fk_NalZobZ or zest.fk_NalZobOds or zest.fk_PotwSaldZ or zest.fk_PotwSaldW
+                            || (_iNrZest is zest.fk_NalZobS or zest.fk_PozRoz && cbPokaz1.SelectedIndex >= 3) || (_iNrZest == zest.fk_NalZobFakt && chTak1.Checked);
+                        string maskaFaktur = panT1.Parent == panAktualne ? tbT1.Text.Trim() : string.Empty;
+                        foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (typ != null && (string)r["Typ"] != typ) || (otwarte && (decimal)r["DoZaplaty"] == 0)
+                            || (_iNrZest is zest.fk_NalZobPS or zest.fk_NalZobOds && (int)r["DniZwloki"] <= 0)
+                            || !Convert.ToString(r["Faktura"]).StartsWith(maskaFaktur)
+                            || (_iNrZest == zest.fk_NalZobFakt && !W(r[chTak2.Checked ? "TerminZaplaty" : "DataWystawienia"], dtpDataOd, dtpDataDo))
+                            || (_iNrZest == zest.fk_NalFaktRok && !(r["TerminZaplaty"] is DateTime t && t <= rokDo))
+                            || (_iNrZest == zest.fk_NalFakt1RokNas && !(r["TerminZaplaty"] is DateTime tn && tn > rokDo && tn <= rokDo.AddYears(1)))).ToList())
+                            dt.Rows.Remove(r);
+                        if (_iNrZest == zest.fk_NalZobOds)
+                        {
+                            // The interest on the unpaid rest from the due date to the day of the state, at the chosen table's rates.
+                            dt.Columns.Add("Odsetki", typeof(decimal));
+                            foreach (DataRow r in dt.Rows)
+                                r["Odsetki"] = Dane("SELECT fk_Odsetki_Kwota(@p0, @p1, CAST(@p2 AS date), CAST(@p3 AS date))", Convert.ToString(cbWyb1.Text.Length > 0 && !chPuste.Checked ? cbWyb1.SelectedValue : cbWyb2.SelectedValue), r["DoZaplaty"], r["TerminZaplaty"], NaDzien()).Rows[0][0];
+                        }
+                        break;
+                    }
+                case zest.fk_NalZobWpl:
+                case zest.fk_NalZapl1Rok:
+                case zest.fk_NalZapl2Rok:
+                case zest.fk_NalZapl1PRok:
+                case zest.fk_NalZapl2PRok:
+                    {
+                        // The payments of invoices (entries on an invoice's other side): in the fiscal year chosen, those past
+                        // the due date only (PRok), receivables or payables.
+                        Faktury(out dt);
+                        DataRow rok = RokObrotowy();
+                        string typ = _iNrZest == zest.fk_NalZobWpl ? (cbPokaz2.SelectedIndex == 1 ? "N" : cbPokaz2.SelectedIndex == 2 ? "Z" : null) : (cbPokaz1.SelectedIndex == 0 ? "N" : "Z");
+                        foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (typ != null && (string)r["Typ"] != typ)
+                            || (_iNrZest != zest.fk_NalZobWpl && ((DateTime)r["DataWplaty"] < (DateTime)rok["DataOd"] || (DateTime)r["DataWplaty"] > (DateTime)rok["DataDo"]))
+                            || (_iNrZest is zest.fk_NalZapl1PRok or zest.fk_NalZapl2PRok && (int)r["DniPoTerminie"] <= 0)).ToList())
+                            dt.Rows.Remove(r);
+                        break;
+                    }
+                case zest.fk_Koszty45:
+                case zest.fk_Niezg45:
+                    {
+                        // Costs booked by kind (team 4) and in the calculation layout (team 5), per voucher of the period: the
+                        // debits less credits of each; the report of mismatches keeps the vouchers where they differ.
+                        dt = new DataTable();
+                        dt.Columns.Add("NrPaczki", typeof(int));
+                        dt.Columns.Add("NrDow", typeof(string));
+                        dt.Columns.Add("DataKs", typeof(DateTime));
+                        dt.Columns.Add("Zespol4", typeof(decimal));
+                        dt.Columns.Add("Zespol5", typeof(decimal));
+                        dt.Columns.Add("Roznica", typeof(decimal), "Zespol4 - Zespol5");
+                        foreach (var g in Wybrane(Zapisy(), false).GroupBy(z => (Convert.ToInt32(z["NrPaczki"]), Convert.ToString(z["NrDow"]))))
+                        {
+                            Func<string, decimal> zespol = z => g.Where(x => ((string)x["Konto"]).StartsWith(z)).Sum(x => Convert.ToDecimal(x["Wn"]) - Convert.ToDecimal(x["Ma"]));
+                            if ((zespol("4") != 0 || zespol("5") != 0) && (_iNrZest == zest.fk_Koszty45 || zespol("4") != zespol("5")))
+                                dt.Rows.Add(g.Key.Item1, g.Key.Item2, g.First()["DataKs"], zespol("4"), zespol("5"));
+                        }
+                        break;
+                    }
+                case zest.SprFin:
+                    // The statement's XML that its window hands over: a row a value (an element holding text), named by its path.
+                    dt.Columns.Add("Pozycja", typeof(string));
+                    dt.Columns.Add("Wartosc", typeof(string));
+                    if (xmlstring != string.Empty)
+                        foreach (XElement e in XDocument.Parse(xmlstring).Descendants().Where(e => !e.HasElements))
+                            dt.Rows.Add(string.Join("/", e.AncestorsAndSelf().Reverse().Select(a => a.Name.LocalName)), e.Value);
+                    break;
                 case zest.fk_PlanKont:
                     dt = Dane("SELECT Konto, Nazwa, Sprawozd, Syntetyka, Waluta, ObiektEwid, TypJN, Rozrachunki FROM fktPlanKont WHERE JK=@p0 AND RokObr=@p1 ORDER BY Konto", JK, RokObr);
                     dt = Wybrane(dt, true)
@@ -105,6 +236,10 @@ namespace FRPrintingForm
                 case zest.fk_RejZOSS:
                 case zest.fk_RejKontr:
                 case zest.fk_RejDKontr:
+                case zest.fk_Zest1ObrKontr:
+                case zest.fk_Rej_WW:
+                case zest.fk_RejWplaty:
+                case zest.fk_RejMkWplaty:
                     {
                         // The register lines of the side's group kinds (the same as the registers' lists in SetupParameters);
                         // the summaries (ZS, ZZ, ZOSS) and the customers' information (DKontr) sum them per register and rate
@@ -114,8 +249,14 @@ namespace FRPrintingForm
                             : _iNrZest is zest.fk_RejSOSS or zest.fk_RejZOSS ? new[] { 9, 10 } : Enumerable.Range(0, 11).ToArray();
                         if (_iNrZest is zest.fk_RejKontr or zest.fk_RejDKontr && cbPokaz1.SelectedIndex > 0)
                             typy = cbPokaz1.SelectedIndex == 1 ? new[] { 0, 1, 4, 6, 7 } : new[] { 2, 3, 5, 8, 9, 10 };
+                        // The customers' turnover: purchases, sales or both; the intra-EU summary: acquisitions, supplies and services.
+                        if (_iNrZest == zest.fk_Zest1ObrKontr && !panKwotaRB3.Checked)
+                            typy = panKwotaRB1.Checked ? new[] { 0, 1, 4, 6, 7 } : new[] { 2, 3, 5, 8, 9, 10 };
+                        if (_iNrZest == zest.fk_Rej_WW)
+                            typy = new[] { 4, 5, 8 };
+                        string[] pominVat = _iNrZest == zest.fk_Rej_WW ? tbT1.Text.Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray() : new string[0];
                         DataTable rej = Dane(@"SELECT r.NRej, w.Nazwa AS Rejestr, w.GRej, g.Typ, r.VatOkrSpr, o.DataDo AS OkrDo, r.Faktura, r.DataWystawienia, r.DataDostawy,
-                            r.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, s.VAT, s.GVat, s.Kwota AS Netto, s.KwotaVAT AS KwotaVAT, p.NrPaczki, d.NrDow, p.DataZatw
+                            r.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, kl.IDKraju, d.DataOperacji, s.VAT, s.GVat, s.Kwota AS Netto, s.KwotaVAT AS KwotaVAT, p.NrPaczki, d.NrDow, p.DataZatw
                             FROM fktRejestr r
                             INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID
                             LEFT JOIN fksWykazRej w ON w.NRej = r.NRej
@@ -133,27 +274,36 @@ namespace FRPrintingForm
                         var wiersze = rej.Rows.Cast<DataRow>().Where(r => typy.Contains(Convert.ToInt32(r["Typ"] == DBNull.Value ? 0 : r["Typ"]))
                             && (r["OkrDo"] == DBNull.Value ? okres == null || (chPustyOkr.Visible && chPustyOkr.Checked)
                                 : (od == null || (DateTime)r["OkrDo"] >= od) && (doOkr == null || (DateTime)r["OkrDo"] <= doOkr))
-                            && W(r["DataWystawienia"], dtpDataOd, dtpDataDo) && W(r["DataDostawy"], dtpDataOd1, dtpDataDo1)
+                            && (_iNrZest is zest.fk_RejWplaty || W(_iNrZest != zest.fk_Zest1ObrKontr ? r["DataWystawienia"] : cbPokaz1.SelectedIndex == 0 ? (r["DataOperacji"] == DBNull.Value ? r["DataWystawienia"] : r["DataOperacji"]) : r["DataDostawy"], dtpDataOd, dtpDataDo))
+                            && W(r["DataDostawy"], dtpDataOd1, dtpDataDo1) && !pominVat.Contains(Convert.ToString(r["VAT"]).Trim())
                             && (!TylkoZatwierdzone() || r["DataZatw"] != DBNull.Value)
                             && (panWyb1.Parent != panAktualne || cbWyb1.Text.Length == 0 || Convert.ToString(r[_iNrZest is zest.fk_RejZS or zest.fk_RejZZ or zest.fk_RejZOSS ? "GRej" : "NRej"]) == Convert.ToString(cbWyb1.SelectedValue))
                             && (panWyb3.Parent != panAktualne || cbWyb3.Text.Length == 0 || Convert.ToString(r["GVat"]) == Convert.ToString(cbWyb3.SelectedValue))
-                            && (panPoziom.Parent != panAktualne || tbPoziom.Text.Trim().Length == 0 || Convert.ToString(r["NrPaczki"]) == tbPoziom.Text.Trim())
+                            && (panPoziom.Parent != panAktualne || lblPoziom.Text != "Numer paczki" || tbPoziom.Text.Trim().Length == 0 || Convert.ToString(r["NrPaczki"]) == tbPoziom.Text.Trim())
                             && Kontrahent(r["IDKontrahenta"])).ToList();
                         if (_iNrZest is zest.fk_RejSS or zest.fk_RejSZ && cbPokaz3.SelectedIndex > 0)
                             wiersze = cbPokaz3.SelectedIndex == 1 ? wiersze.OrderBy(r => r["NrPaczki"] as int? ?? 0).ThenBy(r => Convert.ToString(r["NrDow"])).ToList()
                                 : wiersze.OrderBy(r => r["DataDostawy"] as DateTime? ?? DateTime.MinValue).ToList();
                         dt = wiersze.DoTabeli(rej);
                         string[] klucz = _iNrZest is zest.fk_RejZS or zest.fk_RejZZ or zest.fk_RejZOSS ? new[] { "NRej", "Rejestr", "VAT" }
-                            : _iNrZest == zest.fk_RejDKontr ? new[] { "IDKontrahenta", "Kontrahent", "NIP" } : null;
+                            : _iNrZest is zest.fk_RejDKontr or zest.fk_Zest1ObrKontr ? new[] { "IDKontrahenta", "Kontrahent", "NIP" }
+                            : _iNrZest == zest.fk_Rej_WW ? new[] { "IDKraju", "NIP", "Kontrahent", "Typ" }
+                            : _iNrZest is zest.fk_RejWplaty or zest.fk_RejMkWplaty ? new[] { "NRej", "IDKontrahenta", "Kontrahent", "Faktura", "DataWystawienia" } : null;
                         if (klucz != null)
+                            dt = Sumy(dt, klucz, "Netto", "KwotaVAT", "Brutto");
+                        if (_iNrZest is zest.fk_RejWplaty or zest.fk_RejMkWplaty)
                         {
-                            DataTable sumy = dt.DefaultView.ToTable(true, klucz);
-                            foreach (string c in new[] { "Netto", "KwotaVAT", "Brutto" })
-                                sumy.Columns.Add(c, typeof(decimal));
-                            foreach (DataRow s in sumy.Rows)
-                                foreach (string c in new[] { "Netto", "KwotaVAT", "Brutto" })
-                                    s[c] = dt.Rows.Cast<DataRow>().Where(r => klucz.All(x => Equals(r[x], s[x]))).Sum(r => Convert.ToDecimal(r[c] == DBNull.Value ? 0 : r[c]));
-                            dt = sumy;
+                            // Each invoice's payments in the settlements (to the day chosen): what is paid, the rest and the last day.
+                            DataTable f = Faktury(out _);
+                            dt.Columns.Add("Zaplacono", typeof(decimal));
+                            dt.Columns.Add("DoZaplaty", typeof(decimal), "Brutto - Zaplacono");
+                            dt.Columns.Add("DataZaplaty", typeof(DateTime));
+                            foreach (DataRow r in dt.Rows)
+                            {
+                                var zaplaty = f.Rows.Cast<DataRow>().Where(x => Equals(x["IDKontrahenta"], r["IDKontrahenta"]) && (string)x["Faktura"] == Convert.ToString(r["Faktura"]).Trim()).ToList();
+                                r["Zaplacono"] = zaplaty.Sum(x => (decimal)x["Zaplacono"]);
+                                r["DataZaplaty"] = zaplaty.Select(x => x["DataZaplaty"]).Where(x => x != DBNull.Value).DefaultIfEmpty(DBNull.Value).Max();
+                            }
                         }
                         break;
                     }
@@ -161,9 +311,96 @@ namespace FRPrintingForm
             return dt;
         }
 
+        /// <summary>
+        /// The invoices of the settlement entries that the panels keep (entries with a customer and an invoice number, to the
+        /// day of the state), one a customer, invoice and account: Typ N (a receivable, its invoice booked as a debit) or Z
+        /// (a payable), Kwota the invoice's side, Zaplacono the other side's, DoZaplaty the rest (Naleznosc or Zobowiazanie),
+        /// the last payment's day and the days past the due date on the day of the state (0 when paid). wplaty: the payments,
+        /// a line each, with the days by which they passed the due date.
+        /// </summary>
+        private DataTable Faktury(out DataTable wplaty)
+        {
+            DataTable dt = new DataTable();
+            wplaty = new DataTable();
+            foreach (var (c, t) in new[] { ("IDKontrahenta", typeof(int)), ("Kontrahent", typeof(string)), ("NIP", typeof(string)), ("IDKraju", typeof(string)), ("Konto", typeof(string)),
+                ("Faktura", typeof(string)), ("Typ", typeof(string)), ("DataWystawienia", typeof(DateTime)), ("TerminZaplaty", typeof(DateTime)), ("SposobZaplaty", typeof(string)) })
+            {
+                dt.Columns.Add(c, t);
+                wplaty.Columns.Add(c, t);
+            }
+            foreach (string c in new[] { "Kwota", "Zaplacono", "DoZaplaty", "Naleznosc", "Zobowiazanie" })
+                dt.Columns.Add(c, typeof(decimal));
+            dt.Columns.Add("DataZaplaty", typeof(DateTime));
+            dt.Columns.Add("DniZwloki", typeof(int));
+            wplaty.Columns.Add("NrDow", typeof(string));
+            wplaty.Columns.Add("DataWplaty", typeof(DateTime));
+            wplaty.Columns.Add("Kwota", typeof(decimal));
+            wplaty.Columns.Add("DniPoTerminie", typeof(int));
+            DateTime naDzien = NaDzien();
+            // The invoices' list (4.8) chooses its invoices by their dates, not the entries.
+            foreach (var g in Wybrane(Zapisy(), false, false, _iNrZest != zest.fk_NalZobFakt).Where(z => z["IDKontrahenta"] != DBNull.Value && Convert.ToString(z["Faktura"]).Trim() != string.Empty)
+                .GroupBy(z => (Convert.ToInt32(z["IDKontrahenta"]), Convert.ToString(z["Faktura"]).Trim(), (string)z["Konto"])))
+            {
+                var e = g.OrderBy(z => z["DataKs"] as DateTime? ?? DateTime.MinValue).ToList();
+                int strona = Convert.ToInt32(e[0]["Strona"]);
+                decimal kwota = e.Where(z => Convert.ToInt32(z["Strona"]) == strona).Sum(z => Convert.ToDecimal(z["Wn"]) + Convert.ToDecimal(z["Ma"]));
+                var zaplaty = e.Where(z => Convert.ToInt32(z["Strona"]) != strona).ToList();
+                decimal zaplacono = zaplaty.Sum(z => Convert.ToDecimal(z["Wn"]) + Convert.ToDecimal(z["Ma"]));
+                object termin = e.Select(z => z["TerminZaplaty"]).FirstOrDefault(v => v != DBNull.Value) ?? DBNull.Value;
+                DataRow r = dt.NewRow();
+                foreach (string c in new[] { "IDKontrahenta", "Kontrahent", "NIP", "IDKraju", "Konto", "Faktura" })
+                    r[c] = e[0][c];
+                r["Faktura"] = g.Key.Item2;
+                r["Typ"] = strona == 1 ? "N" : "Z";
+                r["DataWystawienia"] = e.Select(z => z["DataWystawienia"]).FirstOrDefault(v => v != DBNull.Value) ?? DBNull.Value;
+                r["TerminZaplaty"] = termin;
+                r["SposobZaplaty"] = e.Select(z => z["SposobZaplaty"]).FirstOrDefault(v => v != DBNull.Value) ?? DBNull.Value;
+                r["Kwota"] = kwota;
+                r["Zaplacono"] = zaplacono;
+                r["DoZaplaty"] = kwota - zaplacono;
+                r["Naleznosc"] = strona == 1 ? kwota - zaplacono : 0;
+                r["Zobowiazanie"] = strona == 1 ? 0 : kwota - zaplacono;
+                r["DataZaplaty"] = zaplaty.Select(z => z["DataKs"]).LastOrDefault() ?? DBNull.Value;
+                r["DniZwloki"] = termin is DateTime td && kwota != zaplacono ? Math.Max((naDzien - td.Date).Days, 0) : 0;
+                dt.Rows.Add(r);
+                foreach (DataRow z in zaplaty)
+                {
+                    DataRow w = wplaty.NewRow();
+                    foreach (DataColumn c in wplaty.Columns.Cast<DataColumn>().Where(c => dt.Columns.Contains(c.ColumnName) && c.ColumnName != "Kwota"))
+                        w[c.ColumnName] = r[c.ColumnName];
+                    w["NrDow"] = z["NrDow"];
+                    w["DataWplaty"] = z["DataKs"];
+                    w["Kwota"] = Convert.ToDecimal(z["Wn"]) + Convert.ToDecimal(z["Ma"]);
+                    w["DniPoTerminie"] = termin is DateTime tw && z["DataKs"] is DateTime dw ? (dw.Date - tw.Date).Days : 0;
+                    wplaty.Rows.Add(w);
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>The fiscal year chosen in the "Rok obrotowy" list, else the current one (DataOd, DataDo).</summary>
+        private DataRow RokObrotowy() => Dane("SELECT DataOd, DataDo FROM tblOkresySpraw WHERE Symbol=@p0",
+            panWyb1.Parent == panAktualne && lblWyb1.Text == "Rok obrotowy:" && cbWyb1.Text.Length > 0 ? cbWyb1.SelectedValue : RokObr).Rows[0];
+
+        /// <summary>The day of the state of settlements: the chosen day, else today.</summary>
+        private DateTime NaDzien() => panData.Parent == panAktualne && !dtpDataDo.Visible && dtpDataOd.Value != null ? ((DateTime)dtpDataOd.Value).Date : DateTime.Today;
+
+        /// <summary>The rows summed per key: a row a key, the key's columns and the sums of the columns given.</summary>
+        private static DataTable Sumy(DataTable dt, string[] klucz, params string[] kolumny)
+        {
+            DataTable sumy = dt.DefaultView.ToTable(true, klucz);
+            foreach (string c in kolumny)
+                sumy.Columns.Add(c, typeof(decimal));
+            foreach (DataRow s in sumy.Rows)
+                foreach (string c in kolumny)
+                    s[c] = dt.Rows.Cast<DataRow>().Where(r => klucz.All(x => Equals(r[x], s[x]))).Sum(r => r[c] == DBNull.Value ? 0 : Convert.ToDecimal(r[c]));
+            return sumy;
+        }
+
         /// <summary>The year's ledger entries of the unit, a line each, with their account's card, batch, voucher and customer.</summary>
         private DataTable Zapisy() => Dane(@"SELECT ds.Konto, k.Nazwa, k.Sprawozd, p.NrPaczki, p.OkrSpr, o.DataDo AS OkrDo, p.BO, p.DataZatw, d.NrDow, d.Typ, d.DataKs,
-            d.DataOperacji, ds.Tresc, ds.OE, ds.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, ds.PozDziennika,
+            d.DataOperacji, ds.Tresc, ds.OE, ds.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, kl.IDKraju, ds.PozDziennika, ds.Strona,
+            ds.Faktura, ds.DataWystawienia, ds.TerminZaplaty, ds.SposobZaplaty, ds.Ilosc, k.TypJN,
             CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END AS Wn, CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END AS Ma, ds.KwotaW
             FROM fktDowodyKsSzcz ds
             INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID
@@ -180,7 +417,7 @@ namespace FRPrintingForm
         /// synthetic accounts and the kind of accounts (the combos' choices by their text), masks, accounts from/to, level
         /// and customer. konta: the rows are the chart's accounts, the period and the entries' own choices left aside.
         /// </summary>
-        private List<DataRow> Wybrane(DataTable dt, bool konta, bool okres = true)
+        private List<DataRow> Wybrane(DataTable dt, bool konta, bool okres = true, bool daty = true)
         {
             DataRow o = okres && !konta && _iNrZest != zest.fk_KsiegaG && _iNrZest != zest.fk_KsiegaOE ? WybranyOkres() : null;
             string[] wybor = new[] { cbPokaz1, cbPokaz2, cbPokaz3 }.Where(c => c.Parent.Parent == panAktualne).Select(c => Convert.ToString(c.SelectedItem)).ToArray();
@@ -189,14 +426,14 @@ namespace FRPrintingForm
             string[] bez = panMaskiBez.Parent == panAktualne && panMaskiBez.Visible ? maski(tbBezMaski.Text) : new string[0];
             string kontoOd = panKontoOd.Parent == panAktualne ? tbKontoOd.Text.Trim() : string.Empty;
             string kontoDo = panKontoDo.Parent == panAktualne ? tbKontoDo.Text.Trim() : string.Empty;
-            int.TryParse(panPoziom.Parent == panAktualne ? tbPoziom.Text : string.Empty, out int poziom);
+            int.TryParse(panPoziom.Parent == panAktualne && lblPoziom.Text == "Poziom kont:" ? tbPoziom.Text : string.Empty, out int poziom);
             return dt.Rows.Cast<DataRow>().Where(r =>
             {
                 string konto = Convert.ToString(r["Konto"]);
                 int sprawozd = r["Sprawozd"] == DBNull.Value ? 0 : Convert.ToInt32(r["Sprawozd"]);
                 return (o == null || ((DateTime)r["OkrDo"] >= (DateTime)o["DataOd"] && (DateTime)r["OkrDo"] <= (DateTime)o["DataDo"]))
-                    && (konta || (W(r["DataKs"], dtpDataOd, dtpDataDo) && (!TylkoZatwierdzone() || r["DataZatw"] != DBNull.Value) && Kontrahent(r["IDKontrahenta"])))
-                    && (!wybor.Contains("tylko syntetyczne") || !konto.Contains("-"))
+                    && (konta || ((!daty || W(r["DataKs"], dtpDataOd, dtpDataDo)) && (!TylkoZatwierdzone() || r["DataZatw"] != DBNull.Value) && Kontrahent(r["IDKontrahenta"])))
+                    && (!wybor.Any(w => w.StartsWith("tylko") && w.Contains("syn")) || !konto.Contains("-"))
                     && (!wybor.Contains("bilansowa") || sprawozd == 0) && (!wybor.Contains("pozabilansowa") || sprawozd == 1)
                     && (tylko.Length == 0 || tylko.Any(m => NaKoncie(konto, m)))
                     && !bez.Any(m => NaKoncie(konto, m))
@@ -228,7 +465,10 @@ namespace FRPrintingForm
         {
             if (od.Parent.Parent != panAktualne || (od.Value == null && doDnia.Value == null))
                 return true;
-            return data is DateTime d && (od.Value == null || d.Date >= ((DateTime)od.Value).Date) && (doDnia.Value == null || !doDnia.Visible || d.Date <= ((DateTime)doDnia.Value).Date);
+            // A picker without its "to" picker is a day to which (the state of settlements on a day).
+            if (!doDnia.Visible)
+                return data is DateTime dzien && (od.Value == null || dzien.Date <= ((DateTime)od.Value).Date);
+            return data is DateTime d && (od.Value == null || d.Date >= ((DateTime)od.Value).Date) && (doDnia.Value == null || d.Date <= ((DateTime)doDnia.Value).Date);
         }
 
         /// <summary>Reads a query with its values as parameters @p0, @p1, ...</summary>
