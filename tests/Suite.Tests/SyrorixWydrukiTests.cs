@@ -280,5 +280,27 @@ namespace Suite.Tests
                 CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz WHERE Faktura IN ('FV/5', 'FV/6')");
             }
         }
+
+        [Fact]
+        public void VoucherPrint_ListsTheVouchersOwnLinesOnly()
+        {
+            // As the batch's voucher list (F_Dokumenty) opens it for its current voucher.
+            var voucher = CommonInfo.OpenSQLDataTable("SELECT d.UID, d.NrDow FROM fktDowodyKs d JOIN fktPaczki p ON p.UID=d.UID_fktPaczki WHERE p.BO=1").Rows[0];
+            var boxes = new List<string>();
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                var okno = typeof(F_Main).Assembly.GetType("FRPrintingForm.F_PrintFR");
+                var print = (Form)Activator.CreateInstance(okno, Enum.Parse(okno.GetNestedType("zest"), "fk_DowKs"));
+                okno.GetProperty("CurrGUID").SetValue(print, voucher["UID"]);
+                print.MdiParent = main;
+                print.Show();
+                string text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => { }, Path.Combine(Path.GetTempPath(), "rep010_fk_DowKs.pdf"), boxes);
+                Assert.Empty(boxes);
+                Assert.Contains("Dane: qSzczegoly \\(2\\)", text);
+                Assert.Equal(2, Regex.Matches(text, Regex.Escape((string)voucher["NrDow"] + " |")).Count);
+            }
+            finally { main.Close(); }
+        }
     }
 }

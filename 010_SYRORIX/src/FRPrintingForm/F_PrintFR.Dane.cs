@@ -87,6 +87,17 @@ namespace FRPrintingForm
                             dt = Sumy(dt, new[] { "Konto", "Nazwa", "TypJN" }, "Ilosc", "Wn", "Ma");
                         break;
                     }
+                case zest.fk_DowKs:
+                case zest.fk_DowPa:
+                case zest.fk_Paczka:
+                case zest.fk_ObrotyKontr:
+                    {
+                        // A voucher's or a batch's entries (CurrGUID), or a customer's (CurrID), as their windows hand them over.
+                        DataTable wszystkie = Zapisy();
+                        dt = wszystkie.Rows.Cast<DataRow>().Where(z => _iNrZest == zest.fk_ObrotyKontr ? Equals(z["IDKontrahenta"], currID)
+                            : Equals(z[_iNrZest == zest.fk_DowKs ? "UIDd" : "UIDp"], currGUID)).DoTabeli(wszystkie);
+                        break;
+                    }
                 case zest.fk_KosztyR:
                     {
                         // Each line of the chosen list: the turnover (debits less credits) of the accounts of its plus list
@@ -398,7 +409,7 @@ namespace FRPrintingForm
         }
 
         /// <summary>The year's ledger entries of the unit, a line each, with their account's card, batch, voucher and customer.</summary>
-        private DataTable Zapisy() => Dane(@"SELECT ds.Konto, k.Nazwa, k.Sprawozd, p.NrPaczki, p.OkrSpr, o.DataDo AS OkrDo, p.BO, p.DataZatw, d.NrDow, d.Typ, d.DataKs,
+        private DataTable Zapisy() => Dane(@"SELECT p.UID AS UIDp, d.UID AS UIDd, ds.Konto, k.Nazwa, k.Sprawozd, p.NrPaczki, p.OkrSpr, o.DataDo AS OkrDo, p.BO, p.DataZatw, d.NrDow, d.Typ, d.DataKs,
             d.DataOperacji, ds.Tresc, ds.OE, ds.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, kl.IDKraju, ds.PozDziennika, ds.Strona,
             ds.Faktura, ds.DataWystawienia, ds.TerminZaplaty, ds.SposobZaplaty, ds.Ilosc, k.TypJN,
             CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END AS Wn, CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END AS Ma, ds.KwotaW
