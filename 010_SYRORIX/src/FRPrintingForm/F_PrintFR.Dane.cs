@@ -9,8 +9,8 @@ namespace FRPrintingForm
     {
         /// <summary>
         /// The rows of a report kind that its menu or window opens without handing data over (the Zestawienia): the year's
-        /// ledger entries (a line per entry of the unit's batches whose period ends in the fiscal year) or VAT register
-        /// lines, kept as the panels that SetupParameters put in panAktualne choose: the period (the chosen period; the
+        /// ledger entries (a line per entry of the unit's batches whose period ends in the fiscal year), the invoices and
+        /// payments that they settle (Faktury) or VAT register lines, kept as the panels that SetupParameters put in panAktualne choose: the period (the chosen period; the
         /// ledger's balances up to its end), dates, approved batches only, synthetic accounts, balance-sheet or off-balance
         /// accounts, masks, accounts from/to, level, customer, register and VAT group. Turnover reports sum the entries per
         /// account of the chart (an account holds its sub-accounts: "201" holds "201-1"), Wn debit, Ma credit.
@@ -47,10 +47,10 @@ namespace FRPrintingForm
                             decimal saldo = (decimal)k["WnB"] + (decimal)k["WnN"] - (decimal)k["MaB"] - (decimal)k["MaN"];
                             k["WnS"] = Math.Max(saldo, 0); k["MaS"] = Math.Max(-saldo, 0);
                         }
-                        // Analytic accounts with no entry are left out unless asked for; the opening balance lists the accounts that have one.
                         // The calculation layout of costs: the team-5 accounts, unless an account is chosen.
                         foreach (DataRow k in dt.Rows.Cast<DataRow>().Where(k => _iNrZest == zest.fk_KosztyK && tbKontoOd.Text.Trim().Length == 0 && !((string)k["Konto"]).StartsWith("5")).ToList())
                             dt.Rows.Remove(k);
+                        // Analytic accounts with no entry are left out unless asked for; the opening balance lists the accounts that have one.
                         foreach (DataRow k in dt.Rows.Cast<DataRow>().Where(k => _iNrZest == zest.fk_BO ? (decimal)k["WnB"] == 0 && (decimal)k["MaB"] == 0
                             : !chPuste.Checked && ((string)k["Konto"]).Contains("-") && !zapisy.Any(z => NaKoncie((string)z["Konto"], (string)k["Konto"]))).ToList())
                             dt.Rows.Remove(k);
@@ -184,6 +184,27 @@ namespace FRPrintingForm
                             foreach (DataRow r in dt.Rows)
                                 r["Odsetki"] = Dane("SELECT fk_Odsetki_Kwota(@p0, @p1, CAST(@p2 AS date), CAST(@p3 AS date))", Convert.ToString(cbWyb1.Text.Length > 0 && !chPuste.Checked ? cbWyb1.SelectedValue : cbWyb2.SelectedValue), r["DoZaplaty"], r["TerminZaplaty"], NaDzien()).Rows[0][0];
                         }
+                        break;
+                    }
+                case zest.fk_NalZobRoznK:
+                    {
+                        // The unpaid invoices in a currency (of the chosen one) valued at its last rate up to the day of the state:
+                        // the rest in the currency times the rate, less the rest in zł booked, in detail or per customer or account.
+                        DataTable f = Faktury(out _);
+                        f.Columns.Add("Kurs", typeof(decimal));
+                        f.Columns.Add("Wycena", typeof(decimal));
+                        f.Columns.Add("Roznica", typeof(decimal));
+                        foreach (DataRow r in f.Rows.Cast<DataRow>().Where(r => r["Waluta"] == DBNull.Value || (decimal)r["DoZaplatyW"] == 0
+                            || (cbWyb1.Text.Length > 0 && (string)r["Waluta"] != Convert.ToString(cbWyb1.SelectedValue))).ToList())
+                            f.Rows.Remove(r);
+                        foreach (DataRow r in f.Rows)
+                        {
+                            DataTable kurs = Dane("SELECT TOP 1 Kurs / IsNull(Przelicznik, 1) FROM tslKursyWalut WHERE IDWaluty=@p0 AND Dzien<=@p1 ORDER BY Dzien DESC", r["Waluta"], NaDzien());
+                            r["Kurs"] = kurs.Rows.Count > 0 ? kurs.Rows[0][0] : DBNull.Value;
+                            r["Wycena"] = kurs.Rows.Count > 0 ? Math.Round((decimal)r["DoZaplatyW"] * Convert.ToDecimal(kurs.Rows[0][0]), 2) : (object)DBNull.Value;
+                            r["Roznica"] = kurs.Rows.Count > 0 ? ((decimal)r["Wycena"] - (decimal)r["DoZaplaty"]) * ((string)r["Typ"] == "N" ? 1 : -1) : (object)DBNull.Value;
+                        }
+                        dt = cbPokaz1.SelectedIndex == 0 ? f : Sumy(f, cbPokaz1.SelectedIndex == 1 ? new[] { "IDKontrahenta", "Kontrahent", "Waluta" } : new[] { "Konto", "Waluta" }, "DoZaplaty", "DoZaplatyW", "Wycena", "Roznica");
                         break;
                     }
                 case zest.fk_NalZobWpl:
@@ -339,8 +360,9 @@ namespace FRPrintingForm
                 dt.Columns.Add(c, t);
                 wplaty.Columns.Add(c, t);
             }
-            foreach (string c in new[] { "Kwota", "Zaplacono", "DoZaplaty", "Naleznosc", "Zobowiazanie" })
+            foreach (string c in new[] { "Kwota", "Zaplacono", "DoZaplaty", "Naleznosc", "Zobowiazanie", "DoZaplatyW" })
                 dt.Columns.Add(c, typeof(decimal));
+            dt.Columns.Add("Waluta", typeof(string));
             dt.Columns.Add("DataZaplaty", typeof(DateTime));
             dt.Columns.Add("DniZwloki", typeof(int));
             wplaty.Columns.Add("NrDow", typeof(string));
@@ -371,6 +393,8 @@ namespace FRPrintingForm
                 r["DoZaplaty"] = kwota - zaplacono;
                 r["Naleznosc"] = strona == 1 ? kwota - zaplacono : 0;
                 r["Zobowiazanie"] = strona == 1 ? 0 : kwota - zaplacono;
+                r["Waluta"] = e.Select(z => z["Waluta"]).FirstOrDefault(v => v != DBNull.Value) ?? DBNull.Value;
+                r["DoZaplatyW"] = e.Sum(z => (Convert.ToInt32(z["Strona"]) == strona ? 1 : -1) * (z["KwotaW"] == DBNull.Value ? 0 : Convert.ToDecimal(z["KwotaW"])));
                 r["DataZaplaty"] = zaplaty.Select(z => z["DataKs"]).LastOrDefault() ?? DBNull.Value;
                 r["DniZwloki"] = termin is DateTime td && kwota != zaplacono ? Math.Max((naDzien - td.Date).Days, 0) : 0;
                 dt.Rows.Add(r);
@@ -412,7 +436,7 @@ namespace FRPrintingForm
         private DataTable Zapisy() => Dane(@"SELECT p.UID AS UIDp, d.UID AS UIDd, ds.Konto, k.Nazwa, k.Sprawozd, p.NrPaczki, p.OkrSpr, o.DataDo AS OkrDo, p.BO, p.DataZatw, d.NrDow, d.Typ, d.DataKs,
             d.DataOperacji, ds.Tresc, ds.OE, ds.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, kl.IDKraju, ds.PozDziennika, ds.Strona,
             ds.Faktura, ds.DataWystawienia, ds.TerminZaplaty, ds.SposobZaplaty, ds.Ilosc, k.TypJN,
-            CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END AS Wn, CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END AS Ma, ds.KwotaW
+            CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END AS Wn, CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END AS Ma, ds.KwotaW, kw.IDWaluty AS Waluta
             FROM fktDowodyKsSzcz ds
             INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID
             INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID
@@ -420,6 +444,7 @@ namespace FRPrintingForm
             INNER JOIN tblOkresySpraw r ON r.Symbol = @p1 AND o.DataDo BETWEEN r.DataOd AND r.DataDo
             LEFT JOIN fktPlanKont k ON k.JK = p.JK AND k.RokObr = @p1 AND k.Konto = ds.Konto
             LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = ds.IDKontrahenta
+            LEFT JOIN tslKursyWalut kw ON kw.ID = ds.WskWaluty
             WHERE p.JK = @p0
             ORDER BY p.NrPaczki, d.NrEwid, d.NrDow, ds.lp, ds.Strona DESC", JK, RokObr);
 
