@@ -90,6 +90,7 @@ namespace FRPrintingForm
                 case zest.fk_DowKs:
                 case zest.fk_DowPa:
                 case zest.fk_Paczka:
+                case zest.fk_RNPaczka:
                 case zest.fk_ObrotyKontr:
                     {
                         // A voucher's or a batch's entries (CurrGUID), or a customer's (CurrID), as their windows hand them over.
@@ -241,6 +242,38 @@ namespace FRPrintingForm
                             Func<string, decimal> zespol = z => g.Where(x => ((string)x["Konto"]).StartsWith(z)).Sum(x => Convert.ToDecimal(x["Wn"]) - Convert.ToDecimal(x["Ma"]));
                             if ((zespol("4") != 0 || zespol("5") != 0) && (_iNrZest == zest.fk_Koszty45 || zespol("4") != zespol("5")))
                                 dt.Rows.Add(g.Key.Item1, g.Key.Item2, g.First()["DataKs"], zespol("4"), zespol("5"));
+                        }
+                        break;
+                    }
+                case zest.fk_BudzetWykDoch:
+                case zest.fk_BudzetWykWyd:
+                case zest.fk_BudzetKartaDoch:
+                case zest.fk_BudzetKartaWyd:
+                    {
+                        // The budget's execution lines of the period (the Rb reports' lines), or the plan's income or expense lines
+                        // with what their accounts (fktBudzet_Konta: side, sign; else the line's own account and side) booked to
+                        // the period's end; with or without special funds (SP), of the task chosen.
+                        bool dochody = _iNrZest is zest.fk_BudzetWykDoch or zest.fk_BudzetKartaDoch;
+                        string okres = WybranyOkres() == null ? string.Empty : Convert.ToString(WybranyOkres()["Symbol"]);
+                        dt = _iNrZest is zest.fk_BudzetWykDoch or zest.fk_BudzetWykWyd
+                            ? Dane("SELECT * FROM " + (dochody ? "fktBudzet_WykDoch" : "fktBudzet_WykWyd") + " WHERE JK=@p0 AND RokObr=@p1 AND OkrSpr=@p2 ORDER BY Dzial, Rozdzial, Paragraf", JK, RokObr, okres)
+                            : Dane("SELECT UID, Dzial, Rozdzial, Paragraf, Nazwa, Kwota AS Plan, SP, Zadanie, KontoP, StronaP FROM fktBudzet_Plan WHERE JK=@p0 AND RokObr=@p1 AND DW=@p2 ORDER BY Dzial, Rozdzial, Paragraf", JK, RokObr, !dochody);
+                        foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (cbPokaz2.SelectedIndex < 2 && (r["SP"] != DBNull.Value && Convert.ToBoolean(r["SP"])) != (cbPokaz2.SelectedIndex == 1))
+                            || (tbZadanie.Text.Trim().Length > 0 && Convert.ToString(r["Zadanie"]) != tbZadanie.Text.Trim())).ToList())
+                            dt.Rows.Remove(r);
+                        if (_iNrZest is zest.fk_BudzetKartaDoch or zest.fk_BudzetKartaWyd)
+                        {
+                            DateTime? okrDo = WybranyOkres()?["DataDo"] as DateTime?;
+                            var zapisy = Wybrane(Zapisy(), false, false).Where(z => okrDo == null || (DateTime)z["OkrDo"] <= okrDo).ToList();
+                            dt.Columns.Add("Wykonanie", typeof(decimal));
+                            foreach (DataRow r in dt.Rows)
+                            {
+                                DataTable konta = Dane("SELECT Konto, Strona, Znak FROM fktBudzet_Konta WHERE UID_fktBudzet_Plan=@p0", r["UID"]);
+                                if (konta.Rows.Count == 0 && r["KontoP"] != DBNull.Value)
+                                    konta.Rows.Add(r["KontoP"], r["StronaP"], "+");
+                                r["Wykonanie"] = konta.Rows.Cast<DataRow>().Sum(k => (Convert.ToString(k["Znak"]) == "-" ? -1 : 1)
+                                    * zapisy.Where(z => NaKoncie((string)z["Konto"], Convert.ToString(k["Konto"]))).Sum(z => Convert.ToDecimal(z[Convert.ToInt32(k["Strona"] == DBNull.Value ? 1 : k["Strona"]) == 1 ? "Wn" : "Ma"])));
+                            }
                         }
                         break;
                     }
