@@ -249,14 +249,22 @@ namespace FRPrintingForm
                 case zest.fk_BudzetWykWyd:
                 case zest.fk_BudzetKartaDoch:
                 case zest.fk_BudzetKartaWyd:
+                case zest.fk_Rb_27s:
+                case zest.fk_Rb_28s:
+                case zest.fk_Rb_27zz:
+                case zest.fk_Rb_50w:
                     {
-                        // The budget's execution lines of the period (the Rb reports' lines), or the plan's income or expense lines
+                        // The budget's execution lines of the period (the Rb reports' lines: Rb-27S income, Rb-28S and Rb-50
+                        // expenses, Rb-27ZZ commissioned tasks), or the plan's income or expense lines
                         // with what their accounts (fktBudzet_Konta: side, sign; else the line's own account and side) booked to
                         // the period's end; with or without special funds (SP), of the task chosen.
                         bool dochody = _iNrZest is zest.fk_BudzetWykDoch or zest.fk_BudzetKartaDoch;
                         string okres = WybranyOkres() == null ? string.Empty : Convert.ToString(WybranyOkres()["Symbol"]);
-                        dt = _iNrZest is zest.fk_BudzetWykDoch or zest.fk_BudzetWykWyd
-                            ? Dane("SELECT * FROM " + (dochody ? "fktBudzet_WykDoch" : "fktBudzet_WykWyd") + " WHERE JK=@p0 AND RokObr=@p1 AND OkrSpr=@p2 ORDER BY Dzial, Rozdzial, Paragraf", JK, RokObr, okres)
+                        if (okres == string.Empty)
+                            okres = OkrSpr;
+                        string tabela = _iNrZest is zest.fk_BudzetWykDoch or zest.fk_Rb_27s ? "fktBudzet_WykDoch" : _iNrZest == zest.fk_Rb_27zz ? "fktBudzet_27zz" : "fktBudzet_WykWyd";
+                        dt = _iNrZest is not zest.fk_BudzetKartaDoch and not zest.fk_BudzetKartaWyd
+                            ? Dane("SELECT * FROM " + tabela + " WHERE JK=@p0 AND OkrSpr=@p1 ORDER BY Dzial, Rozdzial, Paragraf", JK, okres)
                             : Dane("SELECT UID, Dzial, Rozdzial, Paragraf, Nazwa, Kwota AS Plan, SP, Zadanie, KontoP, StronaP FROM fktBudzet_Plan WHERE JK=@p0 AND RokObr=@p1 AND DW=@p2 ORDER BY Dzial, Rozdzial, Paragraf", JK, RokObr, !dochody);
                         foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (cbPokaz2.SelectedIndex < 2 && (r["SP"] != DBNull.Value && Convert.ToBoolean(r["SP"])) != (cbPokaz2.SelectedIndex == 1))
                             || (tbZadanie.Text.Trim().Length > 0 && Convert.ToString(r["Zadanie"]) != tbZadanie.Text.Trim())).ToList())
