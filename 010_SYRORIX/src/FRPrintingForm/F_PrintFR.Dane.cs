@@ -285,6 +285,16 @@ namespace FRPrintingForm
                         }
                         break;
                     }
+                case zest.fk_Kompensata:
+                    // A compensation's lines (CurrID), receivables and payables set off, with their entries' invoices.
+                    dt = Dane(@"SELECT k.ID, k.DataKompensaty, k.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, ks.Typ, ks.Lp, ds.Konto, ds.Faktura, ds.DataWystawienia,
+                        ks.Kwota, ks.Zostaje
+                        FROM fktKompensata k
+                        INNER JOIN fktKompensataSzcz ks ON ks.ID_fktKompensata = k.ID
+                        LEFT JOIN fktDowodyKsSzcz ds ON ds.UID = ks.UID_fktDowodyKsSzcz
+                        LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = k.IDKontrahenta
+                        WHERE k.ID = @p0 ORDER BY ks.Typ, ks.Lp", currID);
+                    break;
                 case zest.SprFin:
                     // The statement's XML that its window hands over: a row a value (an element holding text), named by its path.
                     dt.Columns.Add("Pozycja", typeof(string));
