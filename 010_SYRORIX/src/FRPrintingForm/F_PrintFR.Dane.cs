@@ -295,6 +295,10 @@ namespace FRPrintingForm
                         LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = k.IDKontrahenta
                         WHERE k.ID = @p0 ORDER BY ks.Typ, ks.Lp", currID);
                     break;
+                case zest.fk_KPIR:
+                    // The revenue-and-expense book of the period its window chose (none: the whole year), read as that window reads it.
+                    dt = Dane("EXEC fk_Ksiega @p0, @p1, @p2, @p3, @p4", RokObr, (int)JK, currBoolValue ? 1 : 0, OkrSpr == string.Empty ? 0 : 1, OkrSpr == string.Empty ? DBNull.Value : OkrSpr);
+                    break;
                 case zest.SprFin:
                     // The statement's XML that its window hands over: a row a value (an element holding text), named by its path.
                     dt.Columns.Add("Pozycja", typeof(string));
