@@ -473,7 +473,7 @@ GO
 -- The running number a voucher number ends in ("01-FV-12" gives 12; 0 where it ends in no digit): the next number of a
 -- batch's vouchers (F_Dokumenty_Add, the imports).
 CREATE OR REPLACE FUNCTION fk_KolejnyWNrDow(p_nrdow varchar) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
-    SELECT COALESCE(NULLIF(substring(COALESCE(p_nrdow, '') from '([0-9]{1,9})\s*$'), '')::integer, 0)
+    SELECT COALESCE(NULLIF(substring(COALESCE(p_nrdow, '') COLLATE "default" from '([0-9]{1,9})\s*$'), '')::integer, 0)
 $$;
 GO
 -- A day without its time of day (the date of a batch made by an import or an accrual).

@@ -103,6 +103,7 @@ namespace Microsoft.Data.SqlClient
                 ApplicationName = b.ApplicationName,
                 Pooling = false, // SQL Server resets a pooled session; Npgsql would hand on a transaction a batch left open
                 IncludeErrorDetail = true,
+                SearchPath = "public, ci, pg_catalog", // ci: LIKE and substring searches on case-insensitive text (stubs/db/standin.sql)
             };
             return n.ConnectionString;
         }

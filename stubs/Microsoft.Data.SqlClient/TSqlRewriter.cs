@@ -15,6 +15,7 @@ namespace Microsoft.Data.SqlClient
         private sealed class T
         {
             public K Kind; public string Text;
+            public string After = ""; // text that follows the token (a column type's collation), which leaves its kind and text as they are
             public T(K kind, string text) { Kind = kind; Text = text; }
             public bool Is(string word) => (Kind == K.Word || Kind == K.Sym) && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
             public override string ToString() => Text;
@@ -22,7 +23,7 @@ namespace Microsoft.Data.SqlClient
 
         private static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            ["nvarchar"] = "varchar", ["varchar"] = "varchar", ["nchar"] = "char", ["ntext"] = "text", ["text"] = "text",
+            ["nvarchar"] = "varchar", ["varchar"] = "varchar", ["nchar"] = "char", ["char"] = "char", ["ntext"] = "text", ["text"] = "text",
             ["datetime"] = "timestamp", ["datetime2"] = "timestamp", ["smalldatetime"] = "timestamp", ["datetimeoffset"] = "timestamptz",
             ["bit"] = "boolean", ["money"] = "numeric(19,4)", ["smallmoney"] = "numeric(10,4)",
             ["float"] = "double precision", ["uniqueidentifier"] = "uuid", ["varbinary"] = "bytea", ["binary"] = "bytea",
@@ -75,7 +76,7 @@ namespace Microsoft.Data.SqlClient
             Concat(t);
             Pivot(t);
             var sb = new StringBuilder();
-            foreach (var x in t) sb.Append(x.Text);
+            foreach (var x in t) sb.Append(x.Text).Append(x.After);
             return sb.ToString();
         }
 
@@ -542,7 +543,7 @@ namespace Microsoft.Data.SqlClient
         private static string Text(List<T> t, int from, int to)
         {
             var sb = new StringBuilder();
-            for (int i = from; i <= to; i++) sb.Append(t[i].Text);
+            for (int i = from; i <= to; i++) sb.Append(t[i].Text).Append(t[i].After);
             return sb.ToString();
         }
 
@@ -556,7 +557,7 @@ namespace Microsoft.Data.SqlClient
                     int open = Next(t, i), close = Close(t, open), d = 0, asAt = -1;
                     for (int k = open + 1; k < close; k++) { if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--; else if (d == 0 && t[k].Is("AS")) asAt = k; }
                     if (t[i].Is("TRY_CAST")) t[i].Text = "CAST";
-                    if (asAt > 0) MapType(t, Next(t, asAt));
+                    if (asAt > 0) MapType(t, Next(t, asAt), false);
                 }
                 else if (t[i].Is("TABLE") && (IsAt(t, Prev(t, i), "CREATE") || IsAt(t, Prev(t, i), "CREATE TEMP")) || t[i].Is("TEMP") && IsAt(t, Next(t, i), "TABLE"))
                 {
@@ -567,30 +568,47 @@ namespace Microsoft.Data.SqlClient
                     {
                         int first = t[a.Item1].Kind == K.Space ? Next(t, a.Item1) : a.Item1;
                         if (first < 0 || Regex.IsMatch(t[first].Text, "^(CONSTRAINT|PRIMARY|UNIQUE|FOREIGN|CHECK|INDEX)$", RegexOptions.IgnoreCase)) continue;
-                        MapType(t, Next(t, first));
+                        MapType(t, Next(t, first), true);
                     }
                 }
                 else if ((t[i].Is("ADD") || t[i].Is("COLUMN") && IsAt(t, Prev(t, i), "ALTER")) && Next(t, i) >= 0)
                 {
                     int col = Next(t, i);
                     if (t[col].Kind == K.Word && Regex.IsMatch(t[col].Text, "^(CONSTRAINT|PRIMARY|UNIQUE|FOREIGN|CHECK|DEFAULT)$", RegexOptions.IgnoreCase)) continue;
-                    if (t[i].Is("COLUMN")) { MapType(t, Next(t, col)); t[i].Text = "COLUMN"; Set(t, col, t[col].Kind, t[col].Text + " TYPE"); }
-                    else MapType(t, Next(t, col));
+                    if (!t[i].Is("COLUMN")) { MapType(t, Next(t, col), true); continue; }
+                    // ALTER COLUMN c type [NULL | NOT NULL]: the type (the values converted, as SQL Server does) and the
+                    // nullability are two actions in PostgreSQL.
+                    int type = Next(t, col), end = MapType(t, type, false), n = Next(t, end);
+                    if (end < 0) continue;
+                    string name = t[col].Text, pg = Text(t, type, end).Trim();
+                    bool not = IsAt(t, n, "NOT") && IsAt(t, Next(t, n), "NULL");
+                    t[i].Text = "COLUMN"; Set(t, col, t[col].Kind, name + " TYPE");
+                    t[end].After += Collation(pg) + " USING " + name + "::" + pg;
+                    if (not) n = Next(t, n);
+                    if (IsAt(t, n, "NULL")) { Drop(t, Next(t, end), n); t[end].After += ", ALTER COLUMN " + name + (not ? " SET" : " DROP") + " NOT NULL"; }
                 }
             }
         }
 
-        private static void MapType(List<T> t, int i)
+        /// <summary>The collation of a text column that the stand-in creates: SQL Server's default compares text without
+        /// regard to case (the collation case_insensitive of stubs/db/standin.sql).</summary>
+        private static string Collation(string type) => Regex.IsMatch(type, @"^(varchar|char|text)\b") ? " COLLATE case_insensitive" : "";
+
+        /// <summary>Maps the type at i; column: a column's type, which a text type's collation follows. Gives the type's last token.</summary>
+        private static int MapType(List<T> t, int i, bool column)
         {
-            if (i < 0 || t[i].Kind != K.Word && t[i].Kind != K.Quoted) return;
+            if (i < 0 || t[i].Kind != K.Word && t[i].Kind != K.Quoted) return i;
             string name = t[i].Text.Trim('"');
-            if (!Types.TryGetValue(name, out string pg)) return;
             int open = Next(t, i);
             bool sized = IsAt(t, open, "(");
+            if (!Types.TryGetValue(name, out string pg)) return sized ? Close(t, open) : i;
             bool max = sized && IsAt(t, Next(t, open), "MAX");
             bool keepSize = sized && !max && (pg == "varchar" || pg == "char");
             if (sized && !keepSize) Drop(t, open, Close(t, open));
             Set(t, i, K.Word, max && pg != "bytea" ? "text" : pg);
+            int end = keepSize ? Close(t, open) : i;
+            if (column) t[end].After += Collation(t[i].Text);
+            return end;
         }
 
         /// <summary>T-SQL runs statements one after another without a semicolon; PostgreSQL needs it.</summary>

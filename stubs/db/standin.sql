@@ -56,6 +56,36 @@ BEGIN
   END IF;
 END $$;
 
+-- Text columns compare as SQL Server's default collation does, without regard to case: the stand-in gives the text columns it
+-- creates the collation case_insensitive (ICU, nondeterministic). PostgreSQL 15 refuses such a collation in LIKE, regular
+-- expressions and substring searches; the schema ci, which the stand-in's sessions search before pg_catalog, holds those
+-- operators and functions taking the text in the database's own collation, LIKE as ILIKE (SQL Server's LIKE ignores case too).
+CREATE COLLATION IF NOT EXISTS case_insensitive (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
+CREATE SCHEMA IF NOT EXISTS ci;
+GRANT USAGE ON SCHEMA ci TO PUBLIC;
+DO $$
+DECLARE o text[]; f text[]; t text;
+BEGIN
+  FOREACH t IN ARRAY ARRAY['text', 'bpchar'] LOOP
+    FOREACH o SLICE 1 IN ARRAY ARRAY[['~~', '~~*', 'like'], ['!~~', '!~~*', 'notlike'], ['~~*', '~~*', 'ilike'], ['!~~*', '!~~*', 'notilike'],
+                                     ['~', '~', 'regex'], ['!~', '!~', 'notregex'], ['~*', '~*', 'iregex'], ['!~*', '!~*', 'notiregex']] LOOP
+      EXECUTE format('CREATE OR REPLACE FUNCTION ci.%s(%s, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS %L', o[3], t,
+        format('SELECT $1 COLLATE "default" OPERATOR(pg_catalog.%s) $2', o[2]));
+      IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprnamespace = 'ci'::regnamespace AND oprname = o[1] AND oprleft = t::regtype) THEN
+        EXECUTE format('CREATE OPERATOR ci.%s (LEFTARG = %s, RIGHTARG = text, FUNCTION = ci.%s)', o[1], t, o[3]);
+      END IF;
+    END LOOP;
+  END LOOP;
+  FOREACH f SLICE 1 IN ARRAY ARRAY[['replace', 'text, text, text', 'text'], ['strpos', 'text, text', 'integer'], ['split_part', 'text, text, integer', 'text'],
+      ['string_to_array', 'text, text', 'text[]'], ['string_to_array', 'text, text, text', 'text[]'], ['regexp_replace', 'text, text, text', 'text'],
+      ['regexp_replace', 'text, text, text, text', 'text'], ['regexp_match', 'text, text', 'text[]'], ['regexp_match', 'text, text, text', 'text[]'],
+      ['regexp_matches', 'text, text', 'SETOF text[]'], ['regexp_matches', 'text, text, text', 'SETOF text[]'], ['regexp_split_to_table', 'text, text', 'SETOF text'],
+      ['regexp_split_to_array', 'text, text', 'text[]'], ['starts_with', 'text, text', 'boolean']] LOOP
+    EXECUTE format('CREATE OR REPLACE FUNCTION ci.%s(%s) RETURNS %s LANGUAGE sql IMMUTABLE AS %L', f[1], f[2], f[3],
+      format('SELECT pg_catalog.%s($1 COLLATE "default"%s)', f[1], (SELECT string_agg(', $' || n, '') FROM generate_series(2, array_length(string_to_array(f[2], ','), 1)) n)));
+  END LOOP;
+END $$;
+
 -- Date and time
 CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT localtimestamp(3)';
 CREATE OR REPLACE FUNCTION db_id(text) RETURNS integer LANGUAGE sql STABLE AS 'SELECT oid::int FROM pg_database WHERE datname = lower($1)';

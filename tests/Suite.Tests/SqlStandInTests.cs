@@ -433,5 +433,33 @@ SET ANSI_WARNINGS OFF", c, t)).Fill(dt);
             Assert.Equal(new object[] { 2, DBNull.Value, DBNull.Value, DBNull.Value }, dt.Rows[1].ItemArray);
             t.Rollback();
         }
+
+        [Fact]
+        public void TextComparesWithoutRegardToCaseInEqualsLikeAndAKeyAsSqlServersDefaultCollation()
+        {
+            // 002's F_PlugIns stores the module upper-case, 014's F_Main.LoadPlugins_Inne reads it in mixed case.
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            new SqlCommand("CREATE TABLE plugk (NazwaMod nvarchar(50) NOT NULL, PlugInName nvarchar(255) NOT NULL PRIMARY KEY, Typ nchar(1) NULL)", c, t).ExecuteNonQuery();
+            new SqlCommand("INSERT INTO plugk (NazwaMod, PlugInName, Typ) VALUES (@m, @n, 'A')", c, t) { Parameters = { new SqlParameter("@m", "RENRONEX-ZALROLIO"), new SqlParameter("@n", "Łódź.dll") } }.ExecuteNonQuery();
+            Assert.Equal("Łódź.dll", Scalar(c, t, "select PlugInName from plugk WHERE NazwaMod = 'RENRONEX-ZalroLio' AND Typ = 'a'"));
+            Assert.Equal(1, Scalar(c, t, "SELECT COUNT(*) FROM plugk WHERE PlugInName LIKE 'łÓDŹ%' AND REPLACE(NazwaMod, '-', '') LIKE '%nexzal%' AND NazwaMod NOT LIKE '%q%'"));
+            var ex = Assert.Throws<SqlException>(() => new SqlCommand("INSERT INTO plugk (NazwaMod, PlugInName) VALUES ('x', 'ŁÓDŹ.DLL')", c, t).ExecuteNonQuery());
+            Assert.Contains("duplicate", ex.Message);
+        }
+
+        [Fact]
+        public void AlterColumnWithATypeCollationAndNullabilityChangesTheColumnAsTheUpgradeSendsIt()
+        {
+            // 001's upgrade (MigrationPlanner.GenerateAlterColumnSql): type, SQL Server's collation, then NULL or NOT NULL.
+            using var c = Open();
+            using var t = c.BeginTransaction();
+            new SqlCommand("CREATE TABLE altk (Nazwa nvarchar(5) NULL, Kwota int NOT NULL); INSERT INTO altk VALUES ('Ab', 7)", c, t).ExecuteNonQuery();
+            new SqlCommand("ALTER TABLE [dbo].[altk]\r\nALTER COLUMN [Nazwa] nvarchar(100) COLLATE Polish_CI_AS NOT NULL;", c, t).ExecuteNonQuery();
+            new SqlCommand("ALTER TABLE [dbo].[altk]\r\nALTER COLUMN [Kwota] bigint NULL;", c, t).ExecuteNonQuery();
+            new SqlCommand("INSERT INTO altk (Nazwa, Kwota) VALUES (@n, NULL)", c, t) { Parameters = { new SqlParameter("@n", new string('x', 100)) } }.ExecuteNonQuery();
+            Assert.Equal(7L, Scalar(c, t, "SELECT Kwota FROM altk WHERE Nazwa = 'AB'"));
+            Assert.Throws<SqlException>(() => new SqlCommand("INSERT INTO altk (Nazwa) VALUES (NULL)", c, t).ExecuteNonQuery());
+        }
     }
 }
