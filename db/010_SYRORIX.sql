@@ -6,7 +6,7 @@ IF OBJECT_ID('fktPlanKont') IS NULL
 CREATE TABLE fktPlanKont (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
     JK smallint NOT NULL,
-    RokObr varchar(4) NOT NULL,
+    RokObr varchar(10) NOT NULL,
     Konto nvarchar(30) NOT NULL,
     Nazwa nvarchar(200) NULL,
     Sprawozd smallint NOT NULL DEFAULT 0,

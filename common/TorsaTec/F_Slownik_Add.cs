@@ -60,7 +60,7 @@ namespace TorsaTec
                 if (p.Typ == typeof(bool))
                     c = new CheckBox { Checked = v != null && v != DBNull.Value && Convert.ToBoolean(v) };
                 else if (p.Typ == typeof(DateTime))
-                    c = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd-MM-yyyy", Value = v is DateTime d ? d : DateTime.Today };
+                    c = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd-MM-yyyy", Value = v is DateTime d ? d : DateTime.Today, ShowCheckBox = !p.Wymagane, Checked = p.Wymagane || v is DateTime };
                 else
                     c = new TextBox
                     {
@@ -90,9 +90,9 @@ namespace TorsaTec
         {
             var c = _kontrolki[p.Nazwa];
             if (c is CheckBox cb) return cb.Checked;
-            if (c is DateTimePicker dtp) return dtp.Value.Date;
+            if (c is DateTimePicker dtp) return dtp.ShowCheckBox && !dtp.Checked ? null : dtp.Value.Date;
             var s = c.Text.Trim();
-            if (s.Length == 0) return null;
+            if (s.Length == 0) return Equals(p.Domyslna, string.Empty) ? string.Empty : null; // a column the programs read as text: ''
             if (p.Typ == typeof(string)) return s;
             try { return Convert.ChangeType(s.Replace('.', CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]), p.Typ, CultureInfo.CurrentCulture); }
             catch (FormatException) { return null; }

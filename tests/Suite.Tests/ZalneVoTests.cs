@@ -34,7 +34,6 @@ namespace Suite.Tests
                 CommonInfo.CurrentIDContext = 1;
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslStatusKlienta (Symbol, Opis) VALUES ('A', 'aktywny')");
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslTypyKlientow (Typ_Klienta, Nazwa) VALUES ('D', 'detaliczny')");
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKraje (IDKraju, Nazwa) VALUES ('PL', 'Polska')");
             }
 
             public void Dispose() => CommonInfo.Conn?.Close();
