@@ -1,5 +1,5 @@
 -- A plain seed for trying the programs by hand: one admin login (its server login and password: admin/admin, made by
--- stubs/db/setup.sh), one unit, one period, the countries. No licence row: the licence check decides on its own.
+-- stubs/db/setup.sh), one unit, one period, one country. No licence row: the licence check decides on its own.
 INSERT INTO toolSysVersion (NrGlowny, NrPodrzedny_1, NrPodrzedny_2, DEL) VALUES (1, 0, 0, 0)
 INSERT INTO toolSysUzytkownicy (Login, Nazwa, Typ) VALUES ('admin', N'Administrator', 'A')
 -- The unit's text columns hold '' where empty, as its form (F_JK_Add) saves them: the programs read them as text.
@@ -8,8 +8,6 @@ INSERT INTO fksJednKalk (JK, Nazwa, TypJK, NazwaFirmy, NIP, REGON, IDWewn, Ulica
     VALUES (1, N'Firma', 0, N'Firma', N'', N'', N'', N'', N'', N'', N'', N'', N'', N'', N'', N'PL', N'', N'', N'', N'', N'', N'', N'', N'', N'')
 INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')
 INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202601', 1, '20260101', '20260131')
--- Countries: the program's own first rows (001's new database) that a two-letter code holds.
+-- The countries: the unit's own, as the program's first rows (001's new database) begin them; the user adds the others.
 INSERT INTO tslKraje (IDKraju, Nazwa, Aktualizacja, Uzytkownik) VALUES (N'PL', N'Polska', GETDATE(), N'SA')
-INSERT INTO tslKraje (IDKraju, Nazwa, Aktualizacja, Uzytkownik) VALUES (N'DE', N'Niemcy', GETDATE(), N'SA')
-INSERT INTO tslKraje (IDKraju, Nazwa, Aktualizacja, Uzytkownik) VALUES (N'GB', N'Wielka Brytania', GETDATE(), N'SA')
 GO

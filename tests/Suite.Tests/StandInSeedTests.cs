@@ -72,7 +72,7 @@ namespace Suite.Tests
             // 015's foreign names window chooses a country from tslKraje as it opens.
             using var kraje = new TELDARO.F_KrajNazwa();
             Assert.Empty(Answering(() => { kraje.Show(); Application.DoEvents(); }));
-            Assert.Equal("DE", Field<ComboBox>(kraje, "cbK").SelectedValue);
+            Assert.Equal("PL", Field<ComboBox>(kraje, "cbK").SelectedValue);
             kraje.Close();
         }
 
