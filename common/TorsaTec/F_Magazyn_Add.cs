@@ -36,12 +36,22 @@ namespace TorsaTec
         };
 
         /// <param name="nrMag">magazyn do edycji, -1 - nowy magazyn</param>
-        /// <param name="JK">jednostka nowego magazynu, -1 - bez jednostki</param>
-        public F_Magazyn_Add(int nrMag, int JK = -1)
-            : base("tslMagazyn", PolaMagazynu, nrMag < 1 ? null : (object)(short)nrMag,
-                   nrMag < 1 && JK > 0 ? new Dictionary<string, object> { ["JK"] = JK } : null)
+        /// <param name="nrMagClone">magazyn, którego dane wypełniają nowy magazyn (kopia), -1 - bez kopii</param>
+        public F_Magazyn_Add(int nrMag, int nrMagClone = -1)
+            : base("tslMagazyn", PolaMagazynu, nrMag < 1 ? null : (object)(short)nrMag)
         {
             Text = nrMag < 1 ? "Nowy magazyn" : "Edycja magazynu";
+            if (nrMag < 1 && nrMagClone > 0)
+            {
+                var kopia = new System.Data.DataTable();
+                using (var da = new Microsoft.Data.SqlClient.SqlDataAdapter("SELECT * FROM tslMagazyn WHERE Nr_Mag=@nrMag", lanroVio.CommonInfo.Conn))
+                {
+                    da.SelectCommand.Parameters.AddWithValue("@nrMag", (short)nrMagClone);
+                    da.Fill(kopia);
+                }
+                foreach (var p in PolaMagazynu.Where(p => !p.Ukryte && !p.Klucz && kopia.Rows.Count > 0))
+                    this[p.Nazwa].Text = Convert.ToString(kopia.Rows[0][p.Nazwa], System.Globalization.CultureInfo.CurrentCulture);
+            }
         }
 
         /// <summary>Numer zapisanego magazynu</summary>

@@ -48,7 +48,7 @@ namespace Suite.Tests
         static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
 
         /// <summary>The warehouse 1 with its seller, the year, a stock file, a unit and an item, for the points that are not about them.</summary>
-        static void Kartoteki()
+        internal static void Kartoteki()
         {
             Sql("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, NazwaFirmy, NIP, IDKraju, Kod_Pocztowy, Miasto, Ulica, NrDomu, MetodaRozchodu) SELECT 1, 'Centrala', 'Elte Pierwsza Sp. z o.o.', '525-000-00-25', 'PL', '00-001', 'Warszawa', 'Prosta', '1', 1 WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
             Sql($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) SELECT 'R{DateTime.Today.Year}', 1, '{DateTime.Today.Year}0101', '{DateTime.Today.Year}1231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='R{DateTime.Today.Year}')");

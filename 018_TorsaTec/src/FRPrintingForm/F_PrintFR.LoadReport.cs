@@ -219,12 +219,14 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 						}
 						break;
 					default:
-						// The other reports print the rows their caller or the parameters prepared (ZestDef among them).
-						if (this.daneSzczegolowe.Rows.Count > 0)
+						// The other reports print the rows their caller prepared (ZestDef among them); a kind that its caller
+						// hands none (the menu's reports) gets its own from the panels' choices (PobierzDane).
+						this.qSzczegoly = this.daneSzczegolowe.Rows.Count == 0 && typWydruku != F_PrintFR.TypWydruku.Design ? this.PobierzDane() : this.daneSzczegolowe;
+						if (this.qSzczegoly.Rows.Count > 0)
 						{
 							flag = true;
 						}
-						this.dvSzczegoly = new DataView(this.daneSzczegolowe);
+						this.dvSzczegoly = new DataView(this.qSzczegoly);
 						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
 							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);

@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using lanroVio;
+using Microsoft.Data.SqlClient;
+
+namespace FRPrintingForm
+{
+    public partial class F_PrintFR
+    {
+        /// <summary>
+        /// The rows of a report kind that its menu opens without handing data over, kept as the panels that SetupParameters
+        /// put in panParAkt choose (date or dates, warehouse, stock file, assortment, customer, document codes, index, batch,
+        /// name mask, the item's acronym, kind, group and type): the stock on a day and an index's turnovers or journal from
+        /// the warehouse documents' lines (a receipt's code adds, the others take away, as the stock windows count), the
+        /// warehouse documents and their lines, and the sales documents' lines with their net and gross values
+        /// (sp_DokSprzSzcz_Widok, as the invoice's window reads them). An unknown kind gives no rows.
+        /// </summary>
+        private DataTable PobierzDane()
+        {
+            switch (_iNrZest)
+            {
+                case zest.ZestMag_1StanyMag:
+                    {
+                        DateTime naDzien = dtpNaDzien.Value.Date;
+                        return Sumy(LinieMag().Where(r => (DateTime)r["DataWystawienia"] < naDzien.AddDays(1)), r => Convert.ToDecimal(r["IloscZnak"]), "Stan", true);
+                    }
+                case zest.ZestMag_1ObrotyIndeksu:
+                    {
+                        // Per index: the stock before the range, its receipts and issues in it, the stock at its end.
+                        var linie = LinieMag().ToList();
+                        DataTable dt = Sumy(linie.Where(r => W(r["DataWystawienia"])), r => Convert.ToDecimal(r["Przychod"]), "Przychod", false);
+                        dt.Columns.Add("Rozchod", typeof(decimal));
+                        dt.Columns.Add("StanPocz", typeof(decimal));
+                        dt.Columns.Add("StanKonc", typeof(decimal), "StanPocz + Przychod - Rozchod");
+                        foreach (DataRow k in dt.Rows)
+                        {
+                            var indeksu = linie.Where(r => Equals(r["WK"], k["WK"]) && Equals(r["Indeks"], k["Indeks"])).ToList();
+                            k["Rozchod"] = indeksu.Where(r => W(r["DataWystawienia"])).Sum(r => Convert.ToDecimal(r["Rozchod"]));
+                            k["StanPocz"] = indeksu.Where(r => dtpOdDnia.Value is DateTime od && (DateTime)r["DataWystawienia"] < od.Date).Sum(r => Convert.ToDecimal(r["IloscZnak"]));
+                        }
+                        return dt;
+                    }
+                case zest.ZestMag_1DziennikIndeksu:
+                    {
+                        // Each line of the range with the index's stock after it (from the beginning of its records).
+                        var linie = LinieMag().ToList();
+                        DataTable dt = linie.Where(r => W(r["DataWystawienia"])).DoTabeli(WzorMag);
+                        dt.Columns.Add("StanPo", typeof(decimal));
+                        foreach (DataRow r in dt.Rows)
+                            r["StanPo"] = linie.TakeWhile(l => !Equals(l["ID"], r["ID"])).Where(l => Equals(l["WK"], r["WK"]) && Equals(l["Indeks"], r["Indeks"])).Sum(l => Convert.ToDecimal(l["IloscZnak"]))
+                                + Convert.ToDecimal(r["IloscZnak"]);
+                        return dt;
+                    }
+                case zest.ZestMag_1ZestDokOg:
+                case zest.ZestMag_1ZestWartDok:
+                case zest.ZestMag_1ZestDokOpSk:
+                    {
+                        // A row per document: its value at the record price and at the document's price.
+                        DataTable linie = LinieMag().Where(r => W(r["DataWystawienia"])).DoTabeli(WzorMag);
+                        DataTable dt = linie.DefaultView.ToTable(true, "ID_DokMag", "Nr_Mag", "KodDok", "Symbol", "NrDokum", "DataWystawienia", "IDOdbiorcy", "Nazwa_Firmy");
+                        dt.Columns.Add("Wartosc", typeof(decimal));
+                        dt.Columns.Add("WartoscDok", typeof(decimal));
+                        foreach (DataRow d in dt.Rows)
+                        {
+                            d["Wartosc"] = linie.Select("ID_DokMag = " + d["ID_DokMag"]).Sum(r => Convert.ToDecimal(r["Wartosc"]));
+                            d["WartoscDok"] = linie.Select("ID_DokMag = " + d["ID_DokMag"]).Sum(r => Convert.ToDecimal(r["WartoscDok"]));
+                        }
+                        return dt;
+                    }
+                case zest.ZestMag_1ZestDokSzcz:
+                case zest.ZestMag_1ZestDokIndeks:
+                case zest.ZestMag_2ZestDokIndeks:
+                    return LinieMag().Where(r => W(r["DataWystawienia"])).DoTabeli(WzorMag);
+                case zest.ZestSprz_1Ogolne:
+                case zest.ZestSprz_2OgolneTyg:
+                case zest.ZestSprz_3OgolneOkr:
+                    {
+                        // A row per index: the quantity and the net and gross values sold.
+                        DataTable linie = LinieSprz();
+                        DataTable dt = linie.DefaultView.ToTable(true, "WK", "Indeks", "Nazwa", "JM", "Asortyment");
+                        foreach (string c in new[] { "Ilosc", "Netto", "Brutto" })
+                        {
+                            dt.Columns.Add(c, typeof(decimal));
+                            foreach (DataRow k in dt.Rows)
+                                k[c] = linie.Rows.Cast<DataRow>().Where(r => Equals(r["WK"], k["WK"]) && Equals(r["Indeks"], k["Indeks"])).Sum(r => Convert.ToDecimal(r[c]));
+                        }
+                        return dt;
+                    }
+                case zest.ZestSprz_1Fakturami:
+                    {
+                        DataTable linie = LinieSprz();
+                        DataTable dt = linie.DefaultView.ToTable(true, "ID_DokSprz", "Typ", "NrDokum", "DataWystawienia", "IDOdbiorcy", "Nazwa_Firmy");
+                        foreach (string c in new[] { "Netto", "Brutto" })
+                        {
+                            dt.Columns.Add(c, typeof(decimal));
+                            foreach (DataRow d in dt.Rows)
+                                d[c] = linie.Select("ID_DokSprz = " + d["ID_DokSprz"]).Sum(r => Convert.ToDecimal(r[c]));
+                        }
+                        return dt;
+                    }
+                case zest.ZestSprz_1Szczegolowe:
+                case zest.ZestSprz_3Szczegolowe:
+                case zest.ZestSprz_1SzczegIndeks:
+                case zest.ZestSprz_2SzczegoloweOkr:
+                    return LinieSprz();
+            }
+            return new DataTable();
+        }
+
+        private DataTable WzorMag;
+
+        /// <summary>The warehouse documents' lines the panels keep, in the order of their dates, with the quantity signed by
+        /// the code's kind (1 a receipt) and the values at the record and the document's price.</summary>
+        private IEnumerable<DataRow> LinieMag()
+        {
+            WzorMag = Dane(@"SELECT DS.ID, DM.ID AS ID_DokMag, DM.Nr_Mag, DM.KodDok, KD.Symbol, KD.Rodzaj, DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy,
+                DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, DS.NrPartii, DS.Ilosc, DS.CenaEwid, DS.CenaDok,
+                CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE 0 END AS Przychod, CASE WHEN KD.Rodzaj = 1 THEN 0 ELSE DS.Ilosc END AS Rozchod,
+                CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE -DS.Ilosc END AS IloscZnak,
+                ROUND(DS.Ilosc * COALESCE(DS.CenaEwid, 0), 2) AS Wartosc, ROUND(DS.Ilosc * COALESCE(DS.CenaDok, 0), 2) AS WartoscDok
+                FROM tblDokMagSzcz DS
+                INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag
+                LEFT JOIN tslKodyDok KD ON KD.Nr_Mag = DM.Nr_Mag AND KD.KodDok = DM.KodDok
+                LEFT JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks = DS.Indeks
+                LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = DM.IDOdbiorcy
+                ORDER BY DM.DataWystawienia, DM.ID, DS.LP, DS.ID");
+            string[] kody = Akt(panKodyDok) ? tbKodyDok.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+            string partia = Akt(panTekst1) && lblTekst1.Text.StartsWith("Nr partii") ? tbTekst1.Text.Trim() : string.Empty;
+            return WzorMag.Rows.Cast<DataRow>().Where(r => Wybrany(r)
+                && (!Akt(panMagazyn) || cbMagazyn.SelectedValue == null || Convert.ToString(r["Nr_Mag"]) == Convert.ToString(cbMagazyn.SelectedValue))
+                && (kody.Length == 0 || kody.Contains(Convert.ToString(r["KodDok"])))
+                && (partia == string.Empty || Convert.ToString(r["NrPartii"]) == partia)).ToList();
+        }
+
+        /// <summary>The sales documents' lines of the dates (and warehouse) chosen, with their document, customer and the item's
+        /// assortment; a correction's line counts its change (the values less those it had).</summary>
+        private DataTable LinieSprz()
+        {
+            DataTable dt = null;
+            foreach (DataRow d in Dane(@"SELECT DS.ID, DS.Nr_Mag, DS.Typ, DS.NrDokum, DS.DataWystawienia, DS.IDOdbiorcy, KL.Nazwa_Firmy FROM tblDokSprz DS
+                LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = DS.IDOdbiorcy ORDER BY DS.DataWystawienia, DS.ID").Rows)
+            {
+                if (!W(d["DataWystawienia"]) || (Akt(panMagazyn) && cbMagazyn.SelectedValue != null && Convert.ToString(d["Nr_Mag"]) != Convert.ToString(cbMagazyn.SelectedValue))
+                    || (Akt(panKontrahent) && tbKontrahent.Text.Trim() != string.Empty && Convert.ToString(d["IDOdbiorcy"]) != tbKontrahent.Text.Trim()))
+                    continue;
+                DataTable linie = Dane("exec [dbo].[sp_DokSprzSzcz_Widok] @p0", d["ID"]);
+                if (dt == null)
+                {
+                    dt = linie.Clone();
+                    foreach (string c in new[] { "Typ", "NrDokum", "IDOdbiorcy", "Nazwa_Firmy", "Asortyment" })
+                        dt.Columns.Add(c);
+                    dt.Columns.Add("DataWystawienia", typeof(DateTime));
+                    dt.Columns.Add("Netto", typeof(decimal));
+                    dt.Columns.Add("Brutto", typeof(decimal));
+                }
+                foreach (DataRow l in linie.Rows)
+                {
+                    DataRow r = dt.Rows.Add(l.ItemArray);
+                    foreach (string c in new[] { "Typ", "NrDokum", "IDOdbiorcy", "Nazwa_Firmy", "DataWystawienia" })
+                        r[c] = d[c];
+                    r["Asortyment"] = Dane("SELECT Asortyment FROM tblKartOp WHERE WK=@p0 AND Indeks=@p1", l["WK"], l["Indeks"]).Rows.Cast<DataRow>().Select(k => k[0]).FirstOrDefault() ?? DBNull.Value;
+                    r["Netto"] = Kwota(l["Wartosc"]) - Kwota(l["WartoscBylo"]);
+                    r["Brutto"] = Kwota(l["WartoscZVAT"]) - Kwota(l["WartoscZVATBylo"]);
+                }
+            }
+            return dt == null ? new DataTable() : dt.Rows.Cast<DataRow>().Where(Wybrany).DoTabeli(dt);
+        }
+
+        /// <summary>Sums a value per index (stock file and index) of the lines, with the item's card; zero sums left out when asked, in the order chosen.</summary>
+        private DataTable Sumy(IEnumerable<DataRow> linie, Func<DataRow, decimal> wartosc, string kolumna, bool bezZer)
+        {
+            var grupy = linie.GroupBy(r => Convert.ToString(r["WK"]) + "\u0001" + Convert.ToString(r["Indeks"])).ToList();
+            DataTable dt = grupy.Select(g => g.First()).DoTabeli(WzorMag).DefaultView.ToTable(false, "WK", "Indeks", "Nazwa", "JM", "Akronim", "Asortyment", "Nr_Mag");
+            dt.Columns.Add(kolumna, typeof(decimal));
+            dt.Columns.Add("WartoscEwid", typeof(decimal));
+            for (int i = 0; i < grupy.Count; i++)
+            {
+                dt.Rows[i][kolumna] = grupy[i].Sum(wartosc);
+                dt.Rows[i]["WartoscEwid"] = grupy[i].Sum(r => Math.Sign(wartosc(r)) * Convert.ToDecimal(r["Wartosc"]));
+            }
+            var wiersze = dt.Rows.Cast<DataRow>().Where(r => !bezZer || (decimal)r[kolumna] != 0);
+            if (Akt(panKolejnosc) && cbKolejnosc.SelectedIndex > 0)
+                wiersze = cbKolejnosc.SelectedIndex == 1 ? wiersze.OrderBy(r => Convert.ToString(r["Indeks"]))
+                    : cbKolejnosc.SelectedIndex == 2 ? wiersze.OrderBy(r => Convert.ToString(r["Asortyment"])).ThenBy(r => Convert.ToString(r["Nazwa"])) : wiersze.OrderBy(r => Convert.ToString(r["Nazwa"]));
+            else
+                wiersze = wiersze.OrderBy(r => Convert.ToString(r["Asortyment"])).ThenBy(r => Convert.ToString(r["Indeks"]));
+            return wiersze.DoTabeli(dt);
+        }
+
+        /// <summary>The item's choices of the panels in panParAkt: stock file, assortment (or all but it), index, name mask and
+        /// the item's acronym, kind, group and type (texts as labelled).</summary>
+        private bool Wybrany(DataRow r)
+        {
+            Func<System.Windows.Forms.Label, string, System.Windows.Forms.Control, string> tekst = (etykieta, nazwa, pole) =>
+                etykieta.Parent.Parent == panParAkt && etykieta.Text.StartsWith(nazwa) ? pole.Text.Trim() : string.Empty;
+            var cechy = new[] { tekst(lblTekst1, "Akronim", tbTekst1), tekst(lblTekst2, "Rodzaj", tbTekst2), tekst(lblTekst3, "Grupa", tbTekst3), tekst(lblTekst4, "Typ", tbTekst4) };
+            var kolumny = new[] { "Akronim", "RodzajTowaru", "Grupa", "Typ" };
+            bool asort = !Akt(panAsortyment) || cbAsortyment.SelectedValue == null || Convert.ToString(r["Asortyment"]) == Convert.ToString(cbAsortyment.SelectedValue);
+            return (!Akt(panWK) || cbWK.SelectedValue == null || Convert.ToString(r["WK"]) == Convert.ToString(cbWK.SelectedValue))
+                && (Akt(panAsortyment) && chbAsortymentPomin.Checked && cbAsortyment.SelectedValue != null ? !asort : asort)
+                && (!Akt(panIndeks) || tbIndeks.Text.Trim() == string.Empty || Convert.ToString(r["Indeks"]) == tbIndeks.Text.Trim())
+                && (!Akt(panMaska) || tbMaska.Text.Trim() == string.Empty || Convert.ToString(r["Nazwa"]).IndexOf(tbMaska.Text.Trim().Trim('*', '%'), StringComparison.CurrentCultureIgnoreCase) >= 0)
+                && (!r.Table.Columns.Contains("Akronim") || Enumerable.Range(0, 4).All(i => cechy[i] == string.Empty || Convert.ToString(r[kolumny[i]]) == cechy[i]))
+                && (!Akt(panKontrahent) || !r.Table.Columns.Contains("Rodzaj") || tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(r["IDOdbiorcy"]) == tbKontrahent.Text.Trim());
+        }
+
+        /// <summary>The panel is one of the report's (SetupParameters moved it into panParAkt).</summary>
+        private bool Akt(System.Windows.Forms.Panel panel) => panel.Parent == panParAkt;
+
+        /// <summary>The date within the range's pickers when their panel is the report's (an empty picker: no bound).</summary>
+        private bool W(object data) => !Akt(panZakresDat) || (data is DateTime d && (!(dtpOdDnia.Value is DateTime od) || d.Date >= od.Date)
+            && (!dtpDoDnia.Visible || !(dtpDoDnia.Value is DateTime doDnia) || d.Date <= doDnia.Date));
+
+        private static decimal Kwota(object o) => o == null || o == DBNull.Value ? 0 : Convert.ToDecimal(o);
+
+        /// <summary>Reads a query with its values as parameters @p0, @p1, ...</summary>
+        private static DataTable Dane(string sql, params object[] wartosci)
+        {
+            using (var cmd = new SqlCommand(sql, CommonInfo.Conn))
+            {
+                for (int i = 0; i < wartosci.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
+                var dt = new DataTable();
+                new SqlDataAdapter(cmd).Fill(dt);
+                return dt;
+            }
+        }
+    }
+
+    internal static class DaneWydrukuExtensions
+    {
+        /// <summary>The rows as a table of the given shape (an empty one when there are none).</summary>
+        public static DataTable DoTabeli(this IEnumerable<DataRow> wiersze, DataTable wzor)
+        {
+            DataTable dt = wzor.Clone();
+            foreach (DataRow r in wiersze)
+                dt.ImportRow(r);
+            return dt;
+        }
+    }
+}
