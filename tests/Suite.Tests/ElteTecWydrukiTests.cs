@@ -40,16 +40,20 @@ namespace Suite.Tests
             public void Dispose() => CommonInfo.Conn?.Close();
         }
 
-        /// <summary>The report of the main window's menu command, saved to a PDF from its print window; its text.</summary>
-        static string Raport(string menu, List<string> boxes)
+        /// <summary>The report of the main window's menu command (its panels set by panele), saved to a PDF from its print window; its text.</summary>
+        static string Raport(string menu, List<string> boxes, Action<Form> panele = null)
         {
             var main = new EltePrg::ElteTec.F_Main();
             main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");
             try
             {
                 main.Show();
-                return SharedFormsTests.PdfFromMenu(main.GetType().Assembly, () => Call(main, menu, new ToolStripMenuItem(menu), EventArgs.Empty),
-                    Path.Combine(Path.GetTempPath(), "rep018_" + menu + ".pdf"), boxes);
+                return SharedFormsTests.PdfFromMenu(main.GetType().Assembly, () =>
+                {
+                    Call(main, menu, new ToolStripMenuItem(menu), EventArgs.Empty);
+                    panele?.Invoke(main.MdiChildren.Single(c => c.GetType().Name == "F_PrintFR"));
+                },
+                    Path.Combine(Path.GetTempPath(), "rep018_" + menu + ".pdf"), boxes).Replace(") '\n(", string.Empty);  // the page's lines joined
             }
             finally
             {
@@ -86,6 +90,19 @@ namespace Suite.Tests
             // the invoice's 4 at 6.00: 24.00 net, 29.52 gross
             Assert.Contains("1 | SRUBA | ", sprzedaz);
             Assert.Contains("ruba M8 | szt |  | 4.0000 | 24.00 | 29.52", sprzedaz);
+
+            // 10 in and 4 out this month; the journal's stock after each line; the register's 23 % rate; the WZ has no invoice
+            var obroty = Raport("mnuZestawienia_Magazynowe_ObrotyIndeksu_Click", boxes);
+            Assert.Contains("1 | SRUBA | ", obroty);
+            Assert.Contains("ruba M8 | szt |  |  | 1 | 10.0000 | 25.00 | 4.0000 | 0 | 6.0000", obroty);
+            var dziennik = Raport("mnuZestawienia_Magazynowe_DziennikObrotow_Click", boxes, f => Field<Control>(f, "tbIndeks").Text = "SRUBA");
+            Assert.Contains("| 10.0000 | 2.5000 | 2.5000 | 10.0000 | 0 | 10.0000 | 25.00 | 25.00 | 10.0000", dziennik);
+            Assert.Contains("| 4.0000 | 2.5000 | 6.0000 | 0 | 4.0000 | -4.0000 | 10.00 | 24.00 | 6.0000", dziennik);
+            Assert.Contains("23 | 24.00 | 5.52 | 29.52", Raport("mnuZestawienia_Rejestry_ZbiorczoTypami_Click", boxes));
+            var bezFaktur = Raport("mnuZestawienia_Kontrolne_WZbezFA_Click", boxes);
+            Assert.Contains("| 201 | WZ | 2 | ", bezFaktur);
+            Assert.DoesNotContain("| PZ |", bezFaktur);
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
         }
 
         [Fact]

@@ -26,7 +26,17 @@ namespace FRPrintingForm
                         DateTime naDzien = dtpNaDzien.Value.Date;
                         return Sumy(LinieMag().Where(r => (DateTime)r["DataWystawienia"] < naDzien.AddDays(1)), r => Convert.ToDecimal(r["IloscZnak"]), "Stan", true);
                     }
+                case zest.ZestMag_1StanMinimalny:
+                    {
+                        // The stock of today against the item's minimum (tblKartOp.Zapas_min); the rows below it unless all are asked for.
+                        DataTable dt = Sumy(LinieMag(), r => Convert.ToDecimal(r["IloscZnak"]), "Stan", false);
+                        dt.Columns.Add("Zapas_Min", typeof(decimal));
+                        foreach (DataRow k in dt.Rows)
+                            k["Zapas_Min"] = Dane("SELECT COALESCE(Zapas_min, 0) FROM tblKartOp WHERE WK=@p0 AND Indeks=@p1", k["WK"], k["Indeks"]).Rows.Cast<DataRow>().Select(z => Kwota(z[0])).FirstOrDefault();
+                        return dt.Rows.Cast<DataRow>().Where(k => cbPokaz2.SelectedIndex == 1 || (decimal)k["Stan"] < (decimal)k["Zapas_Min"]).DoTabeli(dt);
+                    }
                 case zest.ZestMag_1ObrotyIndeksu:
+                case zest.ZestMag_1StanyIObroty:
                     {
                         // Per index: the stock before the range, its receipts and issues in it, the stock at its end.
                         var linie = LinieMag().ToList();
@@ -105,6 +115,65 @@ namespace FRPrintingForm
                 case zest.ZestSprz_1SzczegIndeks:
                 case zest.ZestSprz_2SzczegoloweOkr:
                     return LinieSprz();
+                case zest.ZestKontr_1FAbezWZ:
+                    {
+                        // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
+                        DataTable fa = Dane(@"SELECT DS.ID, DS.Nr_Mag, DS.Typ, DS.NrDokum, DS.DataWystawienia, DS.IDOdbiorcy, KL.Nazwa_Firmy FROM tblDokSprz DS
+                            LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = DS.IDOdbiorcy
+                            WHERE NOT EXISTS (SELECT 1 FROM tblDokMag DM WHERE DM.ID_DokSprz = DS.ID) ORDER BY DS.DataWystawienia, DS.ID");
+                        return fa.Rows.Cast<DataRow>().Where(d => W(d["DataWystawienia"])
+                            && (!Akt(panMagazyn) || cbMagazyn.SelectedValue == null || Convert.ToString(d["Nr_Mag"]) == Convert.ToString(cbMagazyn.SelectedValue))).DoTabeli(fa);
+                    }
+                case zest.ZestKontr_1WZbezFA:
+                case zest.ZestKontr_1WZniezFA:
+                case zest.ZestKontr_1WZniezZAM:
+                    {
+                        // The issues' lines of the dates with no sales document, or (on the day) one dated after the range.
+                        var linie = LinieMag().Where(r => W(r["DataWystawienia"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) == 2).ToList();
+                        var faktury = Dane("SELECT DM.ID, DS.DataWystawienia FROM tblDokMag DM INNER JOIN tblDokSprz DS ON DS.ID = DM.ID_DokSprz").Rows.Cast<DataRow>()
+                            .ToDictionary(r => Convert.ToInt32(r["ID"]), r => (DateTime)r["DataWystawienia"]);
+                        return linie.Where(r => !faktury.TryGetValue(Convert.ToInt32(r["ID_DokMag"]), out DateTime dataFa)
+                            || (_iNrZest != zest.ZestKontr_1WZbezFA && dtpDoDnia.Value is DateTime doDnia && dataFa.Date > doDnia.Date)).DoTabeli(WzorMag);
+                    }
+                case zest.ZestRejVAT_1Zbiorczo:
+                case zest.ZestRejVAT_1Szczeg:
+                    {
+                        // The sales documents' VAT by rate (sp_DokSprzSzcz_VAT), of the period and dates chosen on the date chosen
+                        // (delivery, issue, fiscal), the warehouse, type, payer and split payment; summed per rate for Zbiorczo.
+                        DataRow okres = Akt(panOkresSpraw) && cbOkresSpraw.SelectedItem is DataRowView o ? o.Row : null;
+                        string data = new[] { "DataDostawy", "DataWystawienia", "DataFisk" }[Math.Max(0, cbPokaz1.SelectedIndex)];
+                        DataTable dt = null;
+                        foreach (DataRow d in Dane(@"SELECT DS.ID, DS.Nr_Mag, DS.Typ, DS.NrDokum, DS.DataWystawienia, DS.DataDostawy, DS.DataFisk, DS.PP, DS.IDPlatnika, KL.Nazwa_Firmy, KL.NIP
+                            FROM tblDokSprz DS LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = DS.IDPlatnika ORDER BY DS.DataWystawienia, DS.ID").Rows)
+                        {
+                            object dzien = d[data] == DBNull.Value && data == "DataDostawy" ? d["DataWystawienia"] : d[data];
+                            if (!(dzien is DateTime dataVat) || !W(dataVat) || (okres != null && (dataVat.Date < (DateTime)okres["DataOd"] || dataVat.Date > (DateTime)okres["DataDo"]))
+                                || (Akt(panMagazyn) && cbMagazyn.SelectedValue != null && Convert.ToString(d["Nr_Mag"]) != Convert.ToString(cbMagazyn.SelectedValue))
+                                || (Akt(panTypFaktury) && cbTypFaktury.SelectedValue != null && Convert.ToString(d["Typ"]) != Convert.ToString(cbTypFaktury.SelectedValue))
+                                || (Akt(panKontrahent) && tbKontrahent.Text.Trim() != string.Empty && Convert.ToString(d["IDPlatnika"]) != tbKontrahent.Text.Trim())
+                                || (cbPokaz2.SelectedIndex == 1 && !Convert.ToBoolean(d["PP"])))
+                                continue;
+                            DataTable vat = Dane("exec [dbo].[sp_DokSprzSzcz_VAT] @p0", d["ID"]);
+                            if (dt == null)
+                            {
+                                dt = d.Table.Clone();
+                                foreach (DataColumn c in vat.Columns)
+                                    dt.Columns.Add(c.ColumnName, c.DataType);
+                            }
+                            foreach (DataRow v in vat.Rows)
+                                dt.Rows.Add(d.ItemArray.Concat(v.ItemArray).ToArray());
+                        }
+                        if (dt == null || _iNrZest == zest.ZestRejVAT_1Szczeg)
+                            return dt ?? new DataTable();
+                        DataTable sumy = dt.DefaultView.ToTable(true, "VAT");
+                        foreach (string c in new[] { "Wartosc", "KwotaVAT", "WartoscZVAT" })
+                        {
+                            sumy.Columns.Add(c, typeof(decimal));
+                            foreach (DataRow s in sumy.Rows)
+                                s[c] = dt.Rows.Cast<DataRow>().Where(r => Equals(r["VAT"], s["VAT"])).Sum(r => Kwota(r[c]));
+                        }
+                        return sumy;
+                    }
             }
             return new DataTable();
         }
