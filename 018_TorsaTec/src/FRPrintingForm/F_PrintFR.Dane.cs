@@ -35,6 +35,38 @@ namespace FRPrintingForm
                             k["Zapas_Min"] = Dane("SELECT COALESCE(Zapas_min, 0) FROM tblKartOp WHERE WK=@p0 AND Indeks=@p1", k["WK"], k["Indeks"]).Rows.Cast<DataRow>().Select(z => Kwota(z[0])).FirstOrDefault();
                         return dt.Rows.Cast<DataRow>().Where(k => cbPokaz2.SelectedIndex == 1 || (decimal)k["Stan"] < (decimal)k["Zapas_Min"]).DoTabeli(dt);
                     }
+                case zest.ZestMag_1ZestNiewRuchu:
+                    {
+                        // The indexes with stock on the first day ("Stan na") and no line after it up to the second ("Do dnia").
+                        var linie = LinieMag().ToList();
+                        DateTime stanNa = dtpOdDnia.Value is DateTime od ? od.Date : DateTime.Today, doDnia = dtpOdDnia1.Value is DateTime d1 ? d1.Date : DateTime.Today;
+                        DataTable dt = Sumy(linie.Where(r => (DateTime)r["DataWystawienia"] < stanNa.AddDays(1)), r => Convert.ToDecimal(r["IloscZnak"]), "Stan", true);
+                        return dt.Rows.Cast<DataRow>().Where(k => !linie.Any(r => Equals(r["WK"], k["WK"]) && Equals(r["Indeks"], k["Indeks"])
+                            && (DateTime)r["DataWystawienia"] >= stanNa.AddDays(1) && (DateTime)r["DataWystawienia"] < doDnia.AddDays(1))).DoTabeli(dt);
+                    }
+                case zest.ZestMag_1AnalizaRynkuInd:
+                case zest.ZestMag_2AnalizaRynkuDost:
+                    // The receipts' lines of the dates: by index and supplier, or by supplier and index.
+                    return LinieMag().Where(r => W(r["DataWystawienia"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) == 1)
+                        .OrderBy(r => Convert.ToString(r[_iNrZest == zest.ZestMag_1AnalizaRynkuInd ? "Indeks" : "Nazwa_Firmy"]))
+                        .ThenBy(r => Convert.ToString(r[_iNrZest == zest.ZestMag_1AnalizaRynkuInd ? "Nazwa_Firmy" : "Indeks"])).ThenBy(r => (DateTime)r["DataWystawienia"]).DoTabeli(WzorMag);
+                case zest.ZestMag_1AnalizaOstCenEwid:
+                    {
+                        // Per index the last receipt's record price up to the day, with the stock then (only those with stock unless all are asked for).
+                        DateTime naDzien = dtpNaDzien.Value.Date;
+                        var linie = LinieMag().Where(r => (DateTime)r["DataWystawienia"] < naDzien.AddDays(1)).ToList();
+                        DataTable dt = Sumy(linie, r => Convert.ToDecimal(r["IloscZnak"]), "Stan", cbPokaz1.SelectedIndex != 1);
+                        dt.Columns.Add("CenaEwid", typeof(decimal));
+                        dt.Columns.Add("DataDostawy", typeof(DateTime));
+                        foreach (DataRow k in dt.Rows)
+                        {
+                            DataRow ost = linie.LastOrDefault(r => Equals(r["WK"], k["WK"]) && Equals(r["Indeks"], k["Indeks"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) == 1);
+                            if (ost == null) continue;
+                            k["CenaEwid"] = ost["CenaEwid"];
+                            k["DataDostawy"] = ost["DataWystawienia"];
+                        }
+                        return dt;
+                    }
                 case zest.ZestMag_1ObrotyIndeksu:
                 case zest.ZestMag_1StanyIObroty:
                     {
@@ -53,10 +85,11 @@ namespace FRPrintingForm
                         return dt;
                     }
                 case zest.ZestMag_1DziennikIndeksu:
+                case zest.ZestMag_1ObrotyPartii:
                     {
                         // Each line of the range with the index's stock after it (from the beginning of its records).
                         var linie = LinieMag().ToList();
-                        DataTable dt = linie.Where(r => W(r["DataWystawienia"])).DoTabeli(WzorMag);
+                        DataTable dt = linie.Where(r => W(r["DataWystawienia"]) && (!Akt(panNrPartii) || tbNrPartii.Text.Trim() == string.Empty || Convert.ToString(r["NrPartii"]) == tbNrPartii.Text.Trim())).DoTabeli(WzorMag);
                         dt.Columns.Add("StanPo", typeof(decimal));
                         foreach (DataRow r in dt.Rows)
                             r["StanPo"] = linie.TakeWhile(l => !Equals(l["ID"], r["ID"])).Where(l => Equals(l["WK"], r["WK"]) && Equals(l["Indeks"], r["Indeks"])).Sum(l => Convert.ToDecimal(l["IloscZnak"]))
@@ -89,6 +122,8 @@ namespace FRPrintingForm
                     {
                         // A row per index: the quantity and the net and gross values sold.
                         DataTable linie = LinieSprz();
+                        if (linie.Columns.Count == 0)
+                            return linie;
                         DataTable dt = linie.DefaultView.ToTable(true, "WK", "Indeks", "Nazwa", "JM", "Asortyment");
                         foreach (string c in new[] { "Ilosc", "Netto", "Brutto" })
                         {
@@ -99,8 +134,11 @@ namespace FRPrintingForm
                         return dt;
                     }
                 case zest.ZestSprz_1Fakturami:
+                case zest.ZestSprz_2RaportHandlFaktury:
                     {
                         DataTable linie = LinieSprz();
+                        if (linie.Columns.Count == 0)
+                            return linie;
                         DataTable dt = linie.DefaultView.ToTable(true, "ID_DokSprz", "Typ", "NrDokum", "DataWystawienia", "IDOdbiorcy", "Nazwa_Firmy");
                         foreach (string c in new[] { "Netto", "Brutto" })
                         {
@@ -114,6 +152,7 @@ namespace FRPrintingForm
                 case zest.ZestSprz_3Szczegolowe:
                 case zest.ZestSprz_1SzczegIndeks:
                 case zest.ZestSprz_2SzczegoloweOkr:
+                case zest.ZestSprz_1RaportHandl:
                     return LinieSprz();
                 case zest.ZestKontr_1FAbezWZ:
                     {
