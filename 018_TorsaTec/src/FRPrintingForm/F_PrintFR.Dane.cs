@@ -154,6 +154,27 @@ namespace FRPrintingForm
                 case zest.ZestSprz_2SzczegoloweOkr:
                 case zest.ZestSprz_1RaportHandl:
                     return LinieSprz();
+                case zest.ZestInw_1Arkusz:
+                    {
+                        // The stocktaking's (CurrID) sheet in its warehouse (CurrShortID): the sheet's lines entered (all or those
+                        // with a quantity, of the sheet number given), else the indexes with stock on its day, with turnovers in the
+                        // warehouse, or all, each with its stock on that day.
+                        DateTime dzien = Dane("SELECT COALESCE(DataInw, DataRozp) FROM tblInwWykaz WHERE ID=@p0", currID).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault() as DateTime? ?? DateTime.Today;
+                        var linie = LinieMag().Where(r => Convert.ToString(r["Nr_Mag"]) == currShortID.ToString() && (DateTime)r["DataWystawienia"] < dzien.Date.AddDays(1)).ToList();
+                        DataTable dt = cbPokaz1.SelectedIndex >= 4
+                            ? Dane(@"SELECT S.WK, S.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, S.NrArkusza, S.LP, S.Ilosc_Fakt, S.Cena, S.NrPartii
+                                FROM tblInwSpis S LEFT JOIN tblKartOp KO ON KO.WK = S.WK AND KO.Indeks = S.Indeks WHERE S.ID=@p0 ORDER BY S.NrArkusza, S.LP", currID)
+                            : Dane("SELECT WK, Indeks, Nazwa, JM, Akronim, RodzajTowaru, Grupa, Typ, Asortyment FROM tblKartOp ORDER BY WK, Indeks");
+                        dt.Columns.Add("Stan", typeof(decimal));
+                        foreach (DataRow k in dt.Rows)
+                            k["Stan"] = linie.Where(r => Equals(Convert.ToString(r["WK"]), Convert.ToString(k["WK"])) && Equals(r["Indeks"], k["Indeks"])).Sum(r => Convert.ToDecimal(r["IloscZnak"]));
+                        return dt.Rows.Cast<DataRow>().Where(k => Wybrany(k)
+                            && (cbPokaz1.SelectedIndex != 1 || (decimal)k["Stan"] != 0)
+                            && (cbPokaz1.SelectedIndex != 2 || linie.Any(r => Equals(Convert.ToString(r["WK"]), Convert.ToString(k["WK"])) && Equals(r["Indeks"], k["Indeks"])))
+                            && (cbPokaz1.SelectedIndex != 4 || Kwota(k["Ilosc_Fakt"]) != 0)
+                            && (cbPokaz1.SelectedIndex < 4 || cbPokaz3.Text.Trim() == string.Empty || Convert.ToString(k["NrArkusza"]) == cbPokaz3.Text.Trim()))
+                            .OrderBy(k => Convert.ToString(k[cbKolejnosc.SelectedIndex == 1 ? "Indeks" : "Nazwa"])).DoTabeli(dt);
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
