@@ -175,6 +175,21 @@ namespace FRPrintingForm
                             && (cbPokaz1.SelectedIndex < 4 || cbPokaz3.Text.Trim() == string.Empty || Convert.ToString(k["NrArkusza"]) == cbPokaz3.Text.Trim()))
                             .OrderBy(k => Convert.ToString(k[cbKolejnosc.SelectedIndex == 1 ? "Indeks" : "Nazwa"])).DoTabeli(dt);
                     }
+                case zest.ZestSprz_1Cennik:
+                    {
+                        // The prices valid on the day of the price list's kind chosen (tblCennik.Typ is the kind's name) and its
+                        // warehouse, market segment or customer, with the item's card.
+                        DateTime naDzien = dtpNaDzien.Value.Date;
+                        DataTable dt = Dane(@"SELECT CE.Typ AS RodzajCennika, CE.Nr_Mag, CE.SymbolRynku, CE.IDOdbiorcy, CE.WK, CE.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ,
+                            KO.Asortyment, CE.WazneOd, CE.WazneDo, CE.CenaZbytuNetto, CE.CenaZbytuBrutto, CE.Waluta
+                            FROM tblCennik CE LEFT JOIN tblKartOp KO ON KO.WK = CE.WK AND KO.Indeks = CE.Indeks
+                            WHERE CE.WazneOd < @p0 AND (CE.WazneDo IS NULL OR CE.WazneDo >= @p1) ORDER BY CE.WK, CE.Indeks", naDzien.AddDays(1), naDzien);
+                        return dt.Rows.Cast<DataRow>().Where(r => (!Akt(panTypCennika) || cbTypCennika.Text == string.Empty || Convert.ToString(r["RodzajCennika"]) == cbTypCennika.Text)
+                            && (!Akt(panMagazyn) || cbMagazyn.SelectedValue == null || Convert.ToString(r["Nr_Mag"]) == Convert.ToString(cbMagazyn.SelectedValue))
+                            && (!Akt(panSegmentRynku) || cbSegment.SelectedValue == null || Convert.ToString(r["SymbolRynku"]) == Convert.ToString(cbSegment.SelectedValue))
+                            && (!Akt(panKontrahent) || tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(r["IDOdbiorcy"]) == tbKontrahent.Text.Trim())
+                            && Wybrany(r)).OrderBy(r => Convert.ToString(r[cbKolejnosc.SelectedIndex == 1 ? "Nazwa" : "Indeks"])).DoTabeli(dt);
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
