@@ -190,6 +190,18 @@ namespace FRPrintingForm
                             && (!Akt(panKontrahent) || tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(r["IDOdbiorcy"]) == tbKontrahent.Text.Trim())
                             && Wybrany(r)).OrderBy(r => Convert.ToString(r[cbKolejnosc.SelectedIndex == 1 ? "Nazwa" : "Indeks"])).DoTabeli(dt);
                     }
+                case zest.ZestMag_1DokZakStan:
+                    {
+                        // The receipts' lines up to the day with what is left of each delivery then (its quantity less the
+                        // issues taken from it, tblDokMagSzcz.ID_Dostawy); with the box, those whose payment term has not passed.
+                        DateTime naDzien = dtpNaDzien.Value.Date;
+                        var linie = LinieMag().Where(r => (DateTime)r["DataWystawienia"] < naDzien.AddDays(1)).ToList();
+                        DataTable dt = linie.Where(r => Convert.ToInt32(Kwota(r["Rodzaj"])) == 1 && (!chb1.Checked || !(r["TerminZaplaty"] is DateTime termin) || termin.Date >= naDzien)).DoTabeli(WzorMag);
+                        dt.Columns.Add("Pozostalo", typeof(decimal));
+                        foreach (DataRow d in dt.Rows)
+                            d["Pozostalo"] = Convert.ToDecimal(d["Ilosc"]) - linie.Where(r => Equals(r["ID_Dostawy"], d["ID"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) != 1).Sum(r => Convert.ToDecimal(r["Ilosc"]));
+                        return dt;
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
@@ -260,7 +272,7 @@ namespace FRPrintingForm
         private IEnumerable<DataRow> LinieMag()
         {
             WzorMag = Dane(@"SELECT DS.ID, DM.ID AS ID_DokMag, DM.Nr_Mag, DM.KodDok, KD.Symbol, KD.Rodzaj, DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy,
-                DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, DS.NrPartii, DS.Ilosc, DS.CenaEwid, DS.CenaDok,
+                DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, DS.NrPartii, DS.ID_Dostawy, DM.TerminZaplaty, DS.Ilosc, DS.CenaEwid, DS.CenaDok,
                 CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE 0 END AS Przychod, CASE WHEN KD.Rodzaj = 1 THEN 0 ELSE DS.Ilosc END AS Rozchod,
                 CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE -DS.Ilosc END AS IloscZnak,
                 ROUND(DS.Ilosc * COALESCE(DS.CenaEwid, 0), 2) AS Wartosc, ROUND(DS.Ilosc * COALESCE(DS.CenaDok, 0), 2) AS WartoscDok
