@@ -202,6 +202,23 @@ namespace FRPrintingForm
                             d["Pozostalo"] = Convert.ToDecimal(d["Ilosc"]) - linie.Where(r => Equals(r["ID_Dostawy"], d["ID"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) != 1).Sum(r => Convert.ToDecimal(r["Ilosc"]));
                         return dt;
                     }
+                case zest.ZestMag_1WykazPalet:
+                case zest.ZestMag_2WykazPaletPartii:
+                    {
+                        // The pallets (tblDokMagSzczPal) of the lines the panels keep, of the dates and of the documents of the login given.
+                        var linie = LinieMag().ToDictionary(r => Convert.ToInt32(r["ID"]));
+                        DataTable dt = WzorMag.Clone();
+                        dt.Columns.Add("NrPalety", typeof(int));
+                        dt.Columns.Add("IloscNaPalecie", typeof(decimal));
+                        dt.Columns.Add("DataPalety", typeof(DateTime));
+                        dt.Columns.Add("Uzytkownik");
+                        string login = lblTekst1.Text == "Login" ? tbTekst1.Text.Trim() : string.Empty;
+                        foreach (DataRow p in Dane(@"SELECT P.IDPozDok, P.NrPalety, P.Ilosc, P.Data, DM.Uzytkownik FROM tblDokMagSzczPal P
+                            INNER JOIN tblDokMagSzcz DS ON DS.ID = P.IDPozDok INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag ORDER BY P.NrPalety, P.Data, P.ID").Rows)
+                            if (linie.TryGetValue(Convert.ToInt32(p["IDPozDok"]), out DataRow r) && W(p["Data"]) && (login == string.Empty || Convert.ToString(p["Uzytkownik"]) == login))
+                                dt.Rows.Add(r.ItemArray.Concat(new[] { p["NrPalety"], p["Ilosc"], p["Data"], p["Uzytkownik"] }).ToArray());
+                        return dt;
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
