@@ -219,6 +219,25 @@ namespace FRPrintingForm
                                 dt.Rows.Add(r.ItemArray.Concat(new[] { p["NrPalety"], p["Ilosc"], p["Data"], p["Uzytkownik"] }).ToArray());
                         return dt;
                     }
+                case zest.ZestNalZobObr_2:
+                    {
+                        // The unit's (CurrShortID) purchase register's payables and sales register's receivables not yet paid, as the
+                        // receivables window reads them; the customer's, the overdue ones by default.
+                        DataTable dt = Dane(@"SELECT RP.ID, 'Z' AS Typ, RP.Kontrahent, RP.Nazwa, RP.Dokument, RP.DataDok, RV.TerminZaplaty,
+                            COALESCE(RV.KwotaW, RV.Kwota) - COALESCE(A.Zaplacono, 0) AS DoZaplZob, NULL AS DoZaplNal, RV.IDWaluty
+                            FROM tblRejestrP RP INNER JOIN tblRejestrVat RV ON RV.ID_RejestrP = RP.ID
+                            LEFT JOIN (SELECT ID_RejestrVAT, SUM(Kwota) AS Zaplacono FROM tblRejestrVatWplaty GROUP BY ID_RejestrVAT) A ON A.ID_RejestrVAT = RP.ID
+                            WHERE RP.JK = @p0 AND COALESCE(RV.KwotaW, RV.Kwota) - COALESCE(A.Zaplacono, 0) <> 0
+                            UNION ALL
+                            SELECT RV.ID, 'N', RV.IDPlatnika, KL.Nazwa_Firmy, RV.NrDokumentu, RV.DataWystawienia, RV.TerminZaplaty, NULL, RV.Kwota - COALESCE(A.Zaplacono, 0), RV.IDWaluty
+                            FROM tblRejestrVATsp RV
+                            LEFT JOIN (SELECT ID_RejestrVATsp, SUM(Kwota) AS Zaplacono FROM tblRejestrVatspWplaty GROUP BY ID_RejestrVATsp) A ON A.ID_RejestrVATsp = RV.ID
+                            LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = RV.IDPlatnika
+                            WHERE RV.JK = @p0 AND RV.Kwota - COALESCE(A.Zaplacono, 0) <> 0
+                            ORDER BY TerminZaplaty", currShortID);
+                        return dt.Rows.Cast<DataRow>().Where(r => (tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(r["Kontrahent"]) == tbKontrahent.Text.Trim())
+                            && (!chb1.Checked || (r["TerminZaplaty"] is DateTime termin && termin.Date < DateTime.Today))).DoTabeli(dt);
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
