@@ -238,6 +238,21 @@ namespace FRPrintingForm
                         return dt.Rows.Cast<DataRow>().Where(r => (tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(r["Kontrahent"]) == tbKontrahent.Text.Trim())
                             && (!chb1.Checked || (r["TerminZaplaty"] is DateTime termin && termin.Date < DateTime.Today))).DoTabeli(dt);
                     }
+                case zest.ZestKontr_1KodDokBezAlg:
+                case zest.ZestKontr_1TypFaBezAlg:
+                    {
+                        // The warehouse's document codes (Typ 4) or sales document types (Typ 3) that no posting rule of the
+                        // warehouse's unit takes, by the transfer's own match (a rule of no warehouse, code or type takes all).
+                        bool kody = _iNrZest == zest.ZestKontr_1KodDokBezAlg;
+                        DataTable alg = Dane("SELECT A.JK, A.NrMag, A.KodDok, A.TypFakt FROM fktTransObrot_alg A WHERE A.Typ = @p0", kody ? 4 : 3);
+                        DataTable dt = Dane(kody ? "SELECT M.Nr_Mag, M.JK, KD.KodDok, KD.Symbol, KD.Nazwa, KD.Rodzaj FROM tslKodyDok KD INNER JOIN tslMagazyn M ON M.Nr_Mag = KD.Nr_Mag WHERE KD.Wycofany = 0 ORDER BY M.Nr_Mag, KD.KodDok"
+                            : "SELECT M.Nr_Mag, M.JK, T.Typ, T.Nazwa FROM tslMagazyn M CROSS JOIN dbo.Fn_TypyDokSprz() T ORDER BY M.Nr_Mag, T.Lp");
+                        return dt.Rows.Cast<DataRow>().Where(r => (!Akt(panMagazyn) || cbMagazyn.SelectedValue == null || Convert.ToString(r["Nr_Mag"]) == Convert.ToString(cbMagazyn.SelectedValue))
+                            && !alg.Rows.Cast<DataRow>().Any(a => Convert.ToString(a["JK"]) == Convert.ToString(r["JK"])
+                                && (Convert.ToString(a["NrMag"]).Trim() == string.Empty || Convert.ToString(a["NrMag"]).Trim() == Convert.ToString(r["Nr_Mag"]))
+                                && (kody ? a["KodDok"] == DBNull.Value || Convert.ToString(a["KodDok"]) == Convert.ToString(r["KodDok"])
+                                    : Convert.ToString(a["TypFakt"]).Trim() == string.Empty || Convert.ToString(a["TypFakt"]) == Convert.ToString(r["Typ"])))).DoTabeli(dt);
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
