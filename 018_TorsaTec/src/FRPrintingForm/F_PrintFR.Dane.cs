@@ -253,6 +253,61 @@ namespace FRPrintingForm
                                 && (kody ? a["KodDok"] == DBNull.Value || Convert.ToString(a["KodDok"]) == Convert.ToString(r["KodDok"])
                                     : Convert.ToString(a["TypFakt"]).Trim() == string.Empty || Convert.ToString(a["TypFakt"]) == Convert.ToString(r["Typ"])))).DoTabeli(dt);
                     }
+                case zest.ZestKontr_1KontrStan:
+                    {
+                        // The deliveries (receipts' lines) whose stock left (tblDokMagSzcz.Stan) differs from their quantity less the
+                        // issues taken from them.
+                        var linie = LinieMag().ToList();
+                        DataTable dt = linie.Where(r => Convert.ToInt32(Kwota(r["Rodzaj"])) == 1).DoTabeli(WzorMag);
+                        dt.Columns.Add("StanWgObrotow", typeof(decimal));
+                        foreach (DataRow d in dt.Rows)
+                            d["StanWgObrotow"] = Convert.ToDecimal(d["Ilosc"]) - WzorMag.Rows.Cast<DataRow>().Where(r => Equals(r["ID_Dostawy"], d["ID"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) != 1).Sum(r => Convert.ToDecimal(r["Ilosc"]));
+                        return dt.Rows.Cast<DataRow>().Where(d => (decimal)d["StanWgObrotow"] != Kwota(d["StanDostawy"])).DoTabeli(dt);
+                    }
+                case zest.ZestKontr_1FaBezTran:
+                    {
+                        // The sales documents' lines (of the types given) whose index is on none of the warehouse documents joined to them.
+                        DataTable linie = LinieSprz();
+                        if (linie.Columns.Count == 0)
+                            return linie;
+                        string[] typy = Akt(panTypyFaktur) ? tbTypyFaktur.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+                        var wz = Dane("SELECT DM.ID_DokSprz, DS.WK, DS.Indeks FROM tblDokMag DM INNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID WHERE DM.ID_DokSprz IS NOT NULL").Rows.Cast<DataRow>()
+                            .Select(r => Convert.ToString(r["ID_DokSprz"]) + "\u0001" + Convert.ToString(r["WK"]) + "\u0001" + Convert.ToString(r["Indeks"])).ToList();
+                        return linie.Rows.Cast<DataRow>().Where(r => (typy.Length == 0 || typy.Contains(Convert.ToString(r["Typ"])))
+                            && !wz.Contains(Convert.ToString(r["ID_DokSprz"]) + "\u0001" + Convert.ToString(r["WK"]) + "\u0001" + Convert.ToString(r["Indeks"]))).DoTabeli(linie);
+                    }
+                case zest.ZestMag_1AnalizaCenyEwidRec:
+                    {
+                        // Each recipe's materials (not struck off by the day) with the product's and the material's average record
+                        // price of the stock on the day, in the warehouse chosen or the recipe line's, and the material's cost per
+                        // unit of the product.
+                        DateTime naDzien = dtpNaDzien.Value.Date;
+                        LinieMag();
+                        var wszystkie = WzorMag.Rows.Cast<DataRow>().Where(r => (DateTime)r["DataWystawienia"] < naDzien.AddDays(1)).ToList();
+                        Func<object, object, object, decimal?> cena = (mag, wk, indeks) =>
+                        {
+                            var l = wszystkie.Where(r => Convert.ToString(r["Nr_Mag"]) == Convert.ToString(mag) && Convert.ToString(r["WK"]) == Convert.ToString(wk) && Equals(r["Indeks"], indeks)).ToList();
+                            decimal stan = l.Sum(r => Convert.ToDecimal(r["IloscZnak"]));
+                            return stan == 0 ? (decimal?)null : Math.Round(l.Sum(r => Math.Sign(Convert.ToDecimal(r["IloscZnak"])) * Convert.ToDecimal(r["Wartosc"])) / stan, 2);
+                        };
+                        DataTable dt = Dane(@"SELECT R.WK, R.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, R.Nr, R.NaIlosc, S.Lp, S.WK AS WK_Mat,
+                            S.Indeks AS Indeks_Mat, KM.Nazwa AS Nazwa_Mat, S.Ilosc AS Ilosc_Mat, S.Nr_Mag AS Nr_Mag_Mat
+                            FROM tblReceptury R INNER JOIN tblRecepturySzcz S ON S.UID_MainTab = R.UID
+                            LEFT JOIN tblKartOp KO ON KO.WK = R.WK AND KO.Indeks = R.Indeks LEFT JOIN tblKartOp KM ON KM.WK = S.WK AND KM.Indeks = S.Indeks
+                            WHERE R.DataSkreslenia IS NULL OR R.DataSkreslenia > @p0 ORDER BY R.WK, R.Indeks, R.Nr, S.Lp", naDzien);
+                        dt = dt.Rows.Cast<DataRow>().Where(Wybrany).DoTabeli(dt);
+                        foreach (string c in new[] { "CenaEwid", "CenaEwid_Mat", "Koszt_Mat" })
+                            dt.Columns.Add(c, typeof(decimal));
+                        foreach (DataRow r in dt.Rows)
+                        {
+                            r["CenaEwid"] = (object)cena(cbMagazyn.SelectedValue, r["WK"], r["Indeks"]) ?? DBNull.Value;
+                            decimal? cenaMat = cena(cbPokaz1.SelectedIndex == 1 && r["Nr_Mag_Mat"] != DBNull.Value ? r["Nr_Mag_Mat"] : cbMagazyn.SelectedValue, r["WK_Mat"], r["Indeks_Mat"]);
+                            r["CenaEwid_Mat"] = (object)cenaMat ?? DBNull.Value;
+                            if (cenaMat != null && Kwota(r["NaIlosc"]) != 0)
+                                r["Koszt_Mat"] = Math.Round(cenaMat.Value * Convert.ToDecimal(r["Ilosc_Mat"]) / Convert.ToDecimal(r["NaIlosc"]), 2);
+                        }
+                        return dt;
+                    }
                 case zest.ZestKontr_1FAbezWZ:
                     {
                         // The sales documents of the dates and warehouse that no warehouse document is joined to (tblDokMag.ID_DokSprz).
@@ -323,7 +378,7 @@ namespace FRPrintingForm
         private IEnumerable<DataRow> LinieMag()
         {
             WzorMag = Dane(@"SELECT DS.ID, DM.ID AS ID_DokMag, DM.Nr_Mag, DM.KodDok, KD.Symbol, KD.Rodzaj, DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy,
-                DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, DS.NrPartii, DS.ID_Dostawy, DM.TerminZaplaty, DS.Ilosc, DS.CenaEwid, DS.CenaDok,
+                DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, DS.NrPartii, DS.ID_Dostawy, DM.TerminZaplaty, DS.Stan AS StanDostawy, DS.Ilosc, DS.CenaEwid, DS.CenaDok,
                 CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE 0 END AS Przychod, CASE WHEN KD.Rodzaj = 1 THEN 0 ELSE DS.Ilosc END AS Rozchod,
                 CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE -DS.Ilosc END AS IloscZnak,
                 ROUND(DS.Ilosc * COALESCE(DS.CenaEwid, 0), 2) AS Wartosc, ROUND(DS.Ilosc * COALESCE(DS.CenaDok, 0), 2) AS WartoscDok
