@@ -14,8 +14,10 @@ namespace FRPrintingForm
         /// put in panParAkt choose (date or dates, warehouse, stock file, assortment, customer, document codes, index, batch,
         /// name mask, the item's acronym, kind, group and type): the stock on a day and an index's turnovers or journal from
         /// the warehouse documents' lines (a receipt's code adds, the others take away, as the stock windows count), the
-        /// warehouse documents and their lines, and the sales documents' lines with their net and gross values
-        /// (sp_DokSprzSzcz_Widok, as the invoice's window reads them). An unknown kind gives no rows.
+        /// warehouse documents and their lines and pallets, the sales documents' lines with their net and gross values
+        /// (sp_DokSprzSzcz_Widok, as the invoice's window reads them) and VAT (sp_DokSprzSzcz_VAT), the price list, the
+        /// stocktaking's sheet, the recipes, the posting rules and 007's registers' unpaid documents. An unknown kind gives
+        /// no rows.
         /// </summary>
         private DataTable PobierzDane()
         {
