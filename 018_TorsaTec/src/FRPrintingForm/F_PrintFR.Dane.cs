@@ -10,7 +10,7 @@ namespace FRPrintingForm
     public partial class F_PrintFR
     {
         /// <summary>
-        /// The rows of a report kind that its menu opens without handing data over, kept as the panels that SetupParameters
+        /// The rows of a report kind that its menu or window opens without handing data over (i: the pass over ListaPozycji), kept as the panels that SetupParameters
         /// put in panParAkt choose (date or dates, warehouse, stock file, assortment, customer, document codes, index, batch,
         /// name mask, the item's acronym, kind, group and type): the stock on a day and an index's turnovers or journal from
         /// the warehouse documents' lines (a receipt's code adds, the others take away, as the stock windows count), the
@@ -19,10 +19,17 @@ namespace FRPrintingForm
         /// stocktaking's sheet, the recipes, the posting rules and 007's registers' unpaid documents. An unknown kind gives
         /// no rows.
         /// </summary>
-        private DataTable PobierzDane()
+        private DataTable PobierzDane(int i)
         {
             switch (_iNrZest)
             {
+                case zest.Zamowienie:
+                    // The customer's order (CurrGUID, or the i-th of the orders listed): its header and customer on each of its lines.
+                    return Dane(@"SELECT ZA.Nr, ZA.NrZamKlienta, ZA.Data, ZA.TerminRealizacji, ZA.IDOdbiorcy, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.NIP,
+                        ZS.WK, ZS.Indeks, ZS.IndeksKlienta, KO.Nazwa, KO.JM, ZS.IloscZamawiana, ZS.IloscZrealizowana, ZS.CenaZbytuNetto, ZS.UpustProcent, ZS.VAT, ZS.Opis
+                        FROM tblZamowienia ZA INNER JOIN tblZamowieniaSzcz ZS ON ZS.MainUID = ZA.UID
+                        LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = ZA.IDOdbiorcy LEFT JOIN tblKartOp KO ON KO.WK = ZS.WK AND KO.Indeks = ZS.Indeks
+                        WHERE ZA.UID = @p0 ORDER BY ZS.ID", listaPozycji.Rows.Count > 0 ? listaPozycji.Rows[i]["UID"] : currGUID);
                 case zest.ZestMag_1StanyMag:
                     {
                         DateTime naDzien = dtpNaDzien.Value.Date;

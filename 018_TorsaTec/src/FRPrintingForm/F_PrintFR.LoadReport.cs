@@ -221,7 +221,7 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 					default:
 						// The other reports print the rows their caller prepared (ZestDef among them); a kind that its caller
 						// hands none (the menu's reports) gets its own from the panels' choices (PobierzDane).
-						this.qSzczegoly = this.daneSzczegolowe.Rows.Count == 0 && typWydruku != F_PrintFR.TypWydruku.Design ? this.PobierzDane() : this.daneSzczegolowe;
+						this.qSzczegoly = this.daneSzczegolowe.Rows.Count == 0 && typWydruku != F_PrintFR.TypWydruku.Design ? this.PobierzDane(i) : this.daneSzczegolowe;
 						if (this.qSzczegoly.Rows.Count > 0)
 						{
 							flag = true;
