@@ -603,6 +603,7 @@ namespace SYRORIX_Plugins
                 CommonInfo.ExecuteNonQuerySQL("UPDATE fktTransObrot_alg SET Algorytm='2' WHERE NrMag='93' AND Konto='330'");
 
                 using var timer = WatchBoxes(boxes = new List<string>());
+                CommonInfo.ModuleName = "SYRORIX";
                 for (int proba = 0; proba < 2; proba++)
                 {
                     f = new F_TransObrot(Guid.Empty, -1, string.Empty, string.Empty);
@@ -618,16 +619,21 @@ namespace SYRORIX_Plugins
                     Field<ComboBox>(f, "cbTypD").SelectedValue = "PW";
                     Invoke(f, "btnSave_Click");
                     f.Close();
+                    // The first run's print (its templates in the folder of the module that the program's start names) lists the documents it took.
+                    if (proba == 0)
+                        Assert.Equal(new[] { "92 PZ 1/92", "93 PZ 1/93" }, SyrorixWydrukiTests.Wiersze(SharedFormsTests.PdfFromMenu(typeof(F_TransObrot).Assembly, () => { },
+                            Path.Combine(Path.GetTempPath(), "syrorixtr_dokumenty.pdf"), boxes), boxes).Select(r => r["NrMag"] + " " + r["Faktura"]));
                     CommonInfo.FindFormOpen("F_PrintFR")?.Close();
                 }
                 var dt = CommonInfo.OpenSQLDataTable("SELECT d.NrDow, ds.Konto, ds.Strona, ds.Kwota, ds.Tresc FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID ORDER BY d.NrDow, ds.lp");
                 Assert.Equal("PW-1-1 330 1 30,PW-1-1 300 0 36,PW-1-2 330 1 36,PW-1-2 300 0 36", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
                 Assert.Equal("Dokument PZ 1/92", dt.Rows[0]["Tresc"]);
-                // The second run finds both documents transferred (the first run's report has no template here).
-                Assert.Equal("Brak danych do transmisji ???", Assert.Single(boxes, b => !b.StartsWith("Brak definicji raportu")));
+                // The second run finds both documents transferred.
+                Assert.Equal(new[] { "Brak danych do transmisji ???" }, boxes);
             }
             finally
             {
+                CommonInfo.ModuleName = string.Empty;
                 if (f != null && !f.IsDisposed) f.Close();
                 CommonInfo.FindFormOpen("F_PrintFR")?.Close();
             }

@@ -21,17 +21,21 @@ namespace Suite.Tests
         /// <summary>A database of its own (rep010_wydruki), as the admin login, unit 1, period 202601 of the year 2026, a chart of
         /// accounts, a voucher type and a sales register; then a batch of opening balances and a batch of two vouchers, entered and
         /// approved through the windows, and a sales register entry.</summary>
-        public sealed class Baza : IDisposable
+        public class Baza : IDisposable
         {
-            public Baza()
+            public Baza() : this("rep010_wydruki")
+            {
+            }
+
+            protected Baza(string baza)
             {
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "rep010_wydruki";
+                psi.EnvironmentVariables["SUITE_DB"] = baza;
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
-                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "rep010_wydruki-" + Guid.NewGuid().ToString("N") + ".settings.xml");
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=rep010_wydruki;User ID=suite;Password=suite";
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), baza + "-" + Guid.NewGuid().ToString("N") + ".settings.xml");
+                CommonInfo.ConnectionString = $"Data Source=localhost;Initial Catalog={baza};User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";
@@ -139,26 +143,31 @@ namespace Suite.Tests
                 Application.DoEvents();
                 var print = main.MdiChildren.Single(f => f.GetType().Name == "F_PrintFR");
                 panels(print);
-                string text = SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => { }, Path.Combine(Path.GetTempPath(), "rep010_" + menuItem + ".pdf"), boxes);
-                // The PDF's lines, a report line wrapped into lines of 95 characters joined back.
-                var lines = new List<string>();
-                bool more = false;
-                foreach (string part in Regex.Matches(text, @"\((.*)\) '").Cast<Match>().Select(m => m.Groups[1].Value.Replace("\\(", "(").Replace("\\)", ")").Replace("\\\\", "\\")))
-                {
-                    if (more) lines[lines.Count - 1] += part; else lines.Add(part);
-                    more = part.Length == 95;
-                }
-                int start = lines.FindIndex(l => l.StartsWith("Dane: qSzczegoly"));
-                Assert.True(start >= 0, "no rows listed: " + string.Join(" / ", lines) + " | boxes: " + string.Join(" | ", boxes));
-                string[] columns = lines[start + 1].Split(new[] { " | " }, StringSplitOptions.None);
-                return lines.Skip(start + 2).TakeWhile(l => l.Length > 0 && !l.StartsWith("Dane: "))
-                    .Select(l => columns.Zip(l.Split(new[] { " | " }, StringSplitOptions.None), (c, v) => (c, v)).ToDictionary(x => x.c, x => x.v, StringComparer.OrdinalIgnoreCase)).ToList();
+                return Wiersze(SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => { }, Path.Combine(Path.GetTempPath(), "rep010_" + menuItem + ".pdf"), boxes), boxes);
             }
             finally
             {
                 foreach (var f in main.MdiChildren) f.Close();
                 main.Close();
             }
+        }
+
+        /// <summary>The rows a report's PDF lists (its qSzczegoly), each as its columns' texts.</summary>
+        internal static List<Dictionary<string, string>> Wiersze(string text, List<string> boxes)
+        {
+            // The PDF's lines, a report line wrapped into lines of 95 characters joined back.
+            var lines = new List<string>();
+            bool more = false;
+            foreach (string part in Regex.Matches(text, @"\((.*)\) '").Cast<Match>().Select(m => m.Groups[1].Value.Replace("\\(", "(").Replace("\\)", ")").Replace("\\\\", "\\")))
+            {
+                if (more) lines[lines.Count - 1] += part; else lines.Add(part);
+                more = part.Length == 95;
+            }
+            int start = lines.FindIndex(l => l.StartsWith("Dane: qSzczegoly"));
+            Assert.True(start >= 0, "no rows listed: " + string.Join(" / ", lines) + " | boxes: " + string.Join(" | ", boxes));
+            string[] columns = lines[start + 1].Split(new[] { " | " }, StringSplitOptions.None);
+            return lines.Skip(start + 2).TakeWhile(l => l.Length > 0 && !l.StartsWith("Dane: "))
+                .Select(l => columns.Zip(l.Split(new[] { " | " }, StringSplitOptions.None), (c, v) => (c, v)).ToDictionary(x => x.c, x => x.v, StringComparer.OrdinalIgnoreCase)).ToList();
         }
 
         static string Kwota(decimal kwota) => kwota.ToString(null, System.Globalization.CultureInfo.CurrentCulture);

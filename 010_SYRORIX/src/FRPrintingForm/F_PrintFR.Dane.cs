@@ -14,9 +14,10 @@ namespace FRPrintingForm
         /// ledger's balances up to its end), dates, approved batches only, synthetic accounts, balance-sheet or off-balance
         /// accounts, masks, accounts from/to, level, customer, register and VAT group. Turnover reports sum the entries per
         /// account of the chart (an account holds its sub-accounts: "201" holds "201-1"), Wn debit, Ma credit.
-        /// An unknown kind gives no rows.
+        /// The windows' prints get the rows their window lists for what it hands over (a unit, period, ID or text);
+        /// pozycja: the row of ListaPozycji being printed. An unknown kind gives no rows.
         /// </summary>
-        private DataTable PobierzDane()
+        private DataTable PobierzDane(int pozycja = 0)
         {
             DataTable dt = new DataTable();
             switch (_iNrZest)
@@ -296,8 +297,102 @@ namespace FRPrintingForm
                         WHERE k.ID = @p0 ORDER BY ks.Typ, ks.Lp", currID);
                     break;
                 case zest.fk_KPIR:
+                case zest.fk_DochKPIR:
                     // The revenue-and-expense book of the period its window chose (none: the whole year), read as that window reads it.
                     dt = Dane("EXEC fk_Ksiega @p0, @p1, @p2, @p3, @p4", RokObr, (int)JK, currBoolValue ? 1 : 0, OkrSpr == string.Empty ? 0 : 1, OkrSpr == string.Empty ? DBNull.Value : OkrSpr);
+                    break;
+                case zest.fk_RMKs:
+                case zest.fk_RMKr:
+                case zest.fk_RMKz:
+                    {
+                        // The accruals' instalments (fktKosztyCzasR) of the costs that the window's lists keep (CurrID: all, current
+                        // or archived; CurrShortID: all, unsettled or settled): the period's, those of each period of its year
+                        // (RMKr), or the period's summed per credit account (RMKz).
+                        dt = Dane(@"SELECT c.Lp, c.Tresc, c.Typ, c.KontoWn, c.KontoMa, c.Kwota, c.Arch, c.Rozliczone, r.OkrSpr, r.nRaty, r.Rata, r.OE
+                            FROM fktKosztyCzasR r
+                            INNER JOIN fktKosztyCzas c ON c.UID = r.UID_fktKosztyCzas
+                            INNER JOIN fksOkresySpraw o ON o.Symbol = r.OkrSpr
+                            INNER JOIN fksOkresySpraw w ON w.Symbol = @p1
+                            INNER JOIN tblOkresySpraw t ON w.DataDo BETWEEN t.DataOd AND t.DataDo
+                            WHERE c.JK = @p0 AND o.DataDo BETWEEN t.DataOd AND t.DataDo
+                            ORDER BY o.DataDo, c.Lp", JK, OkrSpr);
+                        dt = dt.Rows.Cast<DataRow>().Where(r => (_iNrZest == zest.fk_RMKr || Convert.ToString(r["OkrSpr"]) == OkrSpr)
+                            && (currID == 0 || Convert.ToBoolean(r["Arch"]) == (currID == 2)) && (currShortID == 0 || Convert.ToBoolean(r["Rozliczone"]) == (currShortID == 2))).DoTabeli(dt);
+                        if (_iNrZest == zest.fk_RMKz)
+                            dt = Sumy(dt, new[] { "KontoMa" }, "Rata");
+                        break;
+                    }
+                case zest.fk_FifoS:
+                case zest.fk_FifoO:
+                case zest.fk_FifoW:
+                    {
+                        // The FIFO lots of the account of the window's row (CurrTextID), as its detail list reads them: each receipt
+                        // and spending with the rates it took (FifoS), summed per voucher (FifoO), or the state left per currency (FifoW).
+                        DataTable konto = Dane("SELECT UID FROM fktPlanKont WHERE JK=@p0 AND RokObr=@p1 AND Konto=@p2", JK, RokObr, currTextID);
+                        dt = Dane("EXEC dbo.fk_wgKursuFifoP1 @p0", konto.Rows.Count > 0 ? konto.Rows[0][0] : Guid.Empty);
+                        if (_iNrZest == zest.fk_FifoO)
+                            dt = Sumy(dt, new[] { "NrDow", "Typ", "IDWaluty" }, "KwotaP", "KwotaR");
+                        else if (_iNrZest == zest.fk_FifoW)
+                            dt = dt.Rows.Cast<DataRow>().GroupBy(r => Convert.ToString(r["IDWaluty"])).Select(g => g.Last()).DoTabeli(dt);
+                        break;
+                    }
+                case zest.fk_Intrastat:
+                    // The intra-EU trade declarations' lines of the period and direction (CurrID 0 dispatch, 1 arrival) that the window lists.
+                    dt = Dane(@"SELECT r.OkrSpr, r.Faktura, r.DataWystawienia, r.IDKontrahenta, k.Nazwa_Firmy AS Kontrahent, k.NIP, r.Typ, r.TT, s.Lp, s.KodPCN,
+                        s.KodTransakcjiWew, s.KodRodzajuTransportu, s.KodWarunkowDostaw, s.IDKrajuPochTowaru, s.IloscKg, s.IloscJm, s.Jm, s.WartoscF, s.WartoscS
+                        FROM fktWW r
+                        INNER JOIN fktWWszcz s ON s.UID_fktWW = r.UID
+                        LEFT JOIN tblKlienci k ON k.IDOdbiorcy = r.IDKontrahenta
+                        WHERE r.JK = @p0 AND r.WP = @p1 AND r.OkrSpr = @p2 ORDER BY r.DataWystawienia, r.Faktura, s.Lp", JK, currID, OkrSpr);
+                    break;
+                case zest.fk_MonitN:
+                case zest.fk_MonitW:
+                    // A reminder's or interest note's lines (CurrGUID, or the row of ListaPozycji printed) with its customer.
+                    dt = Dane(@"SELECT m.Typ, m.DataMonitu, m.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, m.Kwota AS KwotaMonitu, m.Odsetki AS OdsetkiMonitu,
+                        s.Faktura, s.Konto, s.DataWystawienia, s.TerminZaplaty, s.KwotaFaktury, s.DoZaplaty, s.DataZaplaty, s.KwotaZaplaty, s.DataOdsOd, s.DniOds, s.ProcOds, s.Odsetki
+                        FROM fktMonity m
+                        INNER JOIN fktMonitySzcz s ON s.UID_fktMonity = m.UID
+                        LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = m.IDKontrahenta
+                        WHERE m.UID = @p0 ORDER BY s.TerminZaplaty, s.Faktura", listaPozycji.Rows.Count > pozycja ? listaPozycji.Rows[pozycja]["UID"] : currGUID);
+                    break;
+                case zest.fk_ControllingK:
+                case zest.fk_KonstrSprFin:
+                    // A statement's lines and their algorithms: of the definition chosen (CurrGUID) or its number (CurrID), in the year.
+                    dt = Dane(@"SELECT z.Zestawienie, z.Lp, z.Lp1, z.Poziom, z.Nazwa, z.Algorytm FROM fkrZest z
+                        WHERE z.JK = @p0 AND z.RokObr = @p1 AND z.Zestawienie = COALESCE((SELECT n.Zestawienie FROM fkrZest_Nazwa n WHERE n.UID = @p2), @p3)
+                        ORDER BY z.Lp", JK, RokObr, currGUID, currID);
+                    break;
+                case zest.fk_ControllingP:
+                case zest.fk_ControllingWO:
+                case zest.fk_ControllingWC:
+                    // The controlling statement's lines (CurrID its number) with their plan and execution per period, as its windows list them.
+                    dt = Dane(@"SELECT z.Lp, z.Nazwa, z.Algorytm, p.* FROM fkrZest z INNER JOIN fkrZest_p p ON z.UID = p.UID_fkrZest
+                        WHERE z.JK = @p0 AND z.Zestawienie = @p1 AND z.RokObr = @p2 ORDER BY z.Lp", JK, currID, RokObr);
+                    break;
+                case zest.fk_SprDefK:
+                    // A multi-column statement's definition (CurrGUID): its rows in the year.
+                    dt = Dane("SELECT * FROM fkrSprDef_Wiersz WHERE UID_SprDef = @p0 AND RokObr = @p1 ORDER BY Wiersz", currGUID, RokObr);
+                    break;
+                case zest.fk_SprDefN:
+                    // A calculation of a multi-column statement (CurrGUID): its figures, a row each, as its window lists them.
+                    dt = Dane("EXEC fk_SprDef_nalKom1 @p0, 0", currGUID);
+                    break;
+                case zest.fk_BudzetPlan:
+                    dt = Dane("SELECT * FROM fktBudzet_Plan WHERE RokObr = @p0 AND JK = @p1 ORDER BY DW, Dzial, Rozdzial, Paragraf", RokObr, JK);
+                    break;
+                case zest.fk_TrObrRENRONEX:
+                    // The trade transfer's run (CurrID): the documents it took.
+                    dt = Dane(@"SELECT s.Lp, s.NrMag, s.Faktura, s.Data, s.Zatw, w.DataDo, w.Typ, w.KodDok FROM fktTransObrot_wykS s
+                        INNER JOIN fktTransObrot_wyk w ON w.ID = s.ID_wyk WHERE s.ID_wyk = @p0 ORDER BY s.Lp", currID);
+                    break;
+                case zest.fk_TrObrRENRONEX_XML:
+                    // The documents of the file the XML transfer read (the session's #tblDok, while its window's connection holds it).
+                    if (Dane("SELECT OBJECT_ID('tempdb..#tblDok')").Rows[0][0] != DBNull.Value)
+                        dt = Dane("SELECT * FROM #tblDok ORDER BY ID");
+                    break;
+                case zest.fk_TranCzCollect:
+                    // The lines of the rent payments' file read (CurrGUID).
+                    dt = Dane("SELECT * FROM fktTransmisjaBankCz_wykS WHERE UIDwyk = @p0 ORDER BY lp", currGUID);
                     break;
                 case zest.SprFin:
                     // The statement's XML that its window hands over: a row a value (an element holding text), named by its path.

@@ -82,7 +82,7 @@ namespace FRPrintingForm
                     else
                     {
                         // A kind that its caller hands no rows gets its own (the Zestawienia).
-                        qSzczegoly = daneSzczegolowe.Rows.Count == 0 && typWydruku != TypWydruku.Design ? PobierzDane() : daneSzczegolowe.Copy();
+                        qSzczegoly = daneSzczegolowe.Rows.Count == 0 && typWydruku != TypWydruku.Design ? PobierzDane(iCurrReport) : daneSzczegolowe.Copy();
                         blDanych = qSzczegoly.Rows.Count > 0;
                         dvSzczegoly = new DataView(qSzczegoly);
                         if (blDanych && typWydruku != TypWydruku.Design)

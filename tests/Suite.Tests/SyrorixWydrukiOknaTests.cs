@@ -1,0 +1,105 @@
+using System.Data;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+using static Suite.Tests.SyrorixTests;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("SyrorixWydrukiOkna", DisableParallelization = true)]
+    public class SyrorixWydrukiOknaCollection : ICollectionFixture<SyrorixWydrukiOknaTests.Baza>
+    {
+    }
+
+    /// <summary>010 SYRORIX's windows' prints (issue 35): data entered through the window, its print saved as PDF through its print
+    /// window's PDF button and its rows checked, on a database of its own (rep010b_okna, made as SyrorixWydrukiTests' is).</summary>
+    [Collection("SyrorixWydrukiOkna")]
+    public class SyrorixWydrukiOknaTests
+    {
+        public sealed class Baza : SyrorixWydrukiTests.Baza
+        {
+            public Baza() : base("rep010b_okna")
+            {
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa, Wprow, Sprawozd) VALUES (1, '2026', '640', 'Rozliczenia międzyokresowe kosztów', 1, 0)");
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy = 7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, NIP) VALUES (7, 'Hurtownia Alfa', '5250001009')");
+            }
+        }
+
+        /// <summary>The print that druk opens (a window's print button), saved as PDF: the rows it lists.</summary>
+        static List<Dictionary<string, string>> Wydruk(Action druk, string nazwa, List<string> boxes) => SyrorixWydrukiTests.Wiersze(
+            SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, druk, Path.Combine(Path.GetTempPath(), "rep010b_" + nazwa + ".pdf"), boxes), boxes);
+
+        /// <summary>An amount as the print shows it (money columns with four places).</summary>
+        static string Kwota(decimal kwota) => kwota.ToString(null, System.Globalization.CultureInfo.CurrentCulture);
+
+        [Fact]
+        public void Accruals_ThePeriodsInstalmentsAndTheirSumPerCreditAccount()
+        {
+            var boxes = new List<string>();
+            var frm = new F_KosztyOkr();
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                boxes.AddRange(Run(null, "F_KosztyOkr_Add", () => Invoke(frm, "btnAdd1_Click"), f =>
+                {
+                    Field<TextBox>(f, "tbTresc").Text = "Ubezpieczenie samochodu";
+                    Field<TextBox>(f, "tbKwota").Text = "1200";
+                    Field<TextBox>(f, "tbiRat").Text = "12";
+                    Invoke(f, "tbiRat_Leave");
+                    Field<TextBox>(f, "tbKontoWn").Text = "401";
+                    Field<TextBox>(f, "tbKontoMa").Text = "640";
+                    Field<Button>(f, "btnSave").PerformClick();
+                    return true;
+                }));
+                boxes.AddRange(Run(null, "F_KosztyOkr_Nal", () => Invoke(frm, "btnNalicz_Click"), f =>
+                {
+                    Field<Button>(f, "btnSave").PerformClick();
+                    return true;
+                }));
+                var rows = Wydruk(() => Invoke(frm, "brnPrint1_Click"), "RMKs", boxes);
+                Assert.Equal(new[] { $"Ubezpieczenie samochodu 401 640 202601 1 {Kwota(100.0000m)}" }, rows.Select(r => $"{r["Tresc"]} {r["KontoWn"]} {r["KontoMa"]} {r["OkrSpr"]} {r["nRaty"]} {r["Rata"]}"));
+                rows = Wydruk(() => Invoke(frm, "btnPrint3_Click"), "RMKz", boxes);
+                Assert.Equal(new[] { $"640 {Kwota(100.0000m)}" }, rows.Select(r => $"{r["KontoMa"]} {r["Rata"]}"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void Intrastat_TheDeclarationListsThePeriodsInvoicesWithTheirGoodsLines()
+        {
+            var boxes = new List<string>();
+            var frm = new F_RejestryWW();
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                boxes.AddRange(Run(null, "F_RejestrWW_Add", () => Invoke(frm, "btnAdd_Click"), f =>
+                {
+                    Field<TextBox>(f, "tbKontr").Text = "7";
+                    Field<TextBox>(f, "tbFaktura").Text = "WDT/1";
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                }));
+                boxes.AddRange(Run(null, "F_RejestrWW_AddD", () => Invoke(frm, "btnAddD_Click"), f =>
+                {
+                    Field<TextBox>(f, "tbKodPCN").Text = "84713000";
+                    Field<TextBox>(f, "tbWartoscF").Text = "1500,00";
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                }));
+                var rows = Wydruk(() => Invoke(frm, "btnPrint_Click"), "Intrastat", boxes);
+                Assert.Equal(new[] { $"WDT/1 Hurtownia Alfa 5250001009 84713000 {Kwota(1500.0000m)}" }, rows.Select(r => $"{r["Faktura"]} {r["Kontrahent"]} {r["NIP"]} {r["KodPCN"]} {r["WartoscF"]}"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+            Assert.Empty(boxes);
+        }
+    }
+}
