@@ -29,7 +29,7 @@ namespace Suite.Tests
         static List<Dictionary<string, string>> Wydruk(Action druk, string nazwa, List<string> boxes) => SyrorixWydrukiTests.Wiersze(
             SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, druk, Path.Combine(Path.GetTempPath(), "rep010b_" + nazwa + ".pdf"), boxes), boxes);
 
-        /// <summary>An amount as the print shows it (money columns with four places).</summary>
+        /// <summary>An amount as the print shows it, with the decimal places its column reads (money four, rates six).</summary>
         static string Kwota(decimal kwota) => kwota.ToString(null, System.Globalization.CultureInfo.CurrentCulture);
 
         [Fact]
@@ -98,6 +98,52 @@ namespace Suite.Tests
             finally
             {
                 frm.Close();
+            }
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void Fifo_TheAccountsLotsWithTheirRatesAndTheStateLeft()
+        {
+            // Account 100 in EUR: its opening receipt of 250 EUR at 4.00, its spending of 50 EUR at 5.00 (the voucher entered by the fixture).
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Fifo=1, FifoK=0 WHERE Konto='100'; DELETE FROM tslKursyWalut; "
+                + "INSERT INTO tslKursyWalut (IDWaluty, Dzien, NrTabeli, Kurs) VALUES ('EUR', '20260102', '001/A/NBP/2026', 4.00), ('EUR', '20260103', '002/A/NBP/2026', 5.00)");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET UID_fktPlanKont=(SELECT UID FROM fktPlanKont WHERE Konto='100'), KwotaW=CASE WHEN Strona=1 THEN 250 ELSE 50 END, "
+                + "WskWaluty=(SELECT ID FROM tslKursyWalut WHERE NrTabeli=CASE WHEN fktDowodyKsSzcz.Strona=1 THEN '001/A/NBP/2026' ELSE '002/A/NBP/2026' END) WHERE Konto='100'");
+            var boxes = new List<string>();
+            var f = new F_Fifo();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                string Lots(List<Dictionary<string, string>> rows) => string.Join(" | ", rows.Select(r => $"{r["Typ"]} {r["IDWaluty"]} {r["Kurs"]} {r["KwotaP"]} {r["KwotaR"]} {r["KwotaS"]}"));
+                Assert.Equal($"P EUR {Kwota(4.000000m)} {Kwota(250.00m)} 0 {Kwota(250.00m)} | R EUR {Kwota(4.000000m)} 0 {Kwota(50.00m)} {Kwota(200.00m)}", Lots(Wydruk(() => Invoke(f, "btnPrint0_Click"), "FifoS", boxes)));
+                Assert.Equal($"R EUR {Kwota(4.000000m)} 0 {Kwota(50.00m)} {Kwota(200.00m)}", Lots(Wydruk(() => Invoke(f, "btnPrint2_Click"), "FifoW", boxes)));
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET Fifo=0 WHERE Konto='100'; UPDATE fktDowodyKsSzcz SET KwotaW=NULL, WskWaluty=NULL WHERE Konto='100'");
+            }
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void KPiRIncome_TheYearsBookWithItsRevenueAndExpenseColumns()
+        {
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktPlanKont SET KolWn = NULL, KolMa = NULL; UPDATE fktPlanKont SET KolMa = 7 WHERE Konto = '700'; UPDATE fktPlanKont SET KolWn = 13 WHERE Konto = '401'");
+            var boxes = new List<string>();
+            var f = new F_KPiR("2026", 1);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var rows = Wydruk(() => Invoke(f, "btnPrint_Dochod_Click"), "DochKPIR", boxes);
+                Assert.Equal(new[] { $"0 {Kwota(250.00m)}", $"{Kwota(123.00m)} 0" }, rows.OrderBy(r => r["K7"]).Select(r => $"{r["K7"]} {r["K13"]}"));
+            }
+            finally
+            {
+                f.Close();
             }
             Assert.Empty(boxes);
         }
