@@ -394,8 +394,16 @@ namespace FRPrintingForm
                     // The lines of the rent payments' file read (CurrGUID).
                     dt = Dane("SELECT * FROM fktTransmisjaBankCz_wykS WHERE UIDwyk = @p0 ORDER BY lp", currGUID);
                     break;
+                case zest.Wsp_Klienci1_SprVAT:
+                    // The customer's (CurrID, or the ID of the row of ListaPozycji printed) checks of its VAT status (Typ 0 the
+                    // register's history, 1 the EU VAT numbers).
+                    dt = Dane(@"SELECT kl.IDOdbiorcy, kl.Akronim, kl.Nazwa_Firmy, kl.NIP, s.DataSpr, s.Stan, s.RefID FROM tblKlienciStatusVAT s
+                        INNER JOIN tblKlienci kl ON kl.IDOdbiorcy = s.IDOdbiorcy WHERE s.IDOdbiorcy = @p0 AND s.Typ = @p1 ORDER BY s.DataSpr DESC",
+                        listaPozycji.Rows.Count > pozycja ? listaPozycji.Rows[pozycja][0] : currID, currName == "HistoriaVAT" ? 0 : 1);
+                    break;
                 case zest.SprFin:
-                    // The statement's XML that its window hands over: a row a value (an element holding text), named by its path.
+                case zest.UPO:
+                    // The statement's XML or the receipt's (UPO) that its window hands over: a row a value (an element holding text), named by its path.
                     dt.Columns.Add("Pozycja", typeof(string));
                     dt.Columns.Add("Wartosc", typeof(string));
                     if (xmlstring != string.Empty)
