@@ -394,6 +394,69 @@ namespace FRPrintingForm
                     // The lines of the rent payments' file read (CurrGUID).
                     dt = Dane("SELECT * FROM fktTransmisjaBankCz_wykS WHERE UIDwyk = @p0 ORDER BY lp", currGUID);
                     break;
+                case zest.fk_KosztyPozabK:
+                case zest.fk_KosztyPozabD:
+                    // The off-balance costs (fktRozksiegowanie) of the year's entries that the window's filters keep (CurrID a customer),
+                    // as it lists them: each (D) or summed per customer and cost (K).
+                    dt = WybraneWOknie(Dane(@"SELECT r.IDKontrahenta, od.Nazwa_Firmy AS Kontrahent, r.Koszt, rs.Nazwa, r.Kwota, ds.Faktura, d.NrDow, d.DataKs, p.OkrSpr, p.DataZatw, k.Konto,
+                        r.IDAkwizytora, r.Region, r.NrZlecenia
+                        FROM fktPaczki p
+                        INNER JOIN fktDowodyKs d ON p.UID = d.UID_fktPaczki
+                        INNER JOIN fktDowodyKsSzcz ds ON d.UID = ds.UID_fktDowodyKs
+                        INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+                        INNER JOIN fktRozksiegowanie r ON ds.UID = r.UID_fktDowodyKsSzcz
+                        INNER JOIN fksRozksiegowanie rs ON r.Koszt = rs.Koszt
+                        LEFT JOIN tblKlienci od ON r.IDKontrahenta = od.IDOdbiorcy
+                        WHERE (p.JK = @p0 OR r.JK = @p0) AND k.RokObr = @p1 ORDER BY r.IDKontrahenta, r.Koszt, d.DataKs", JK, RokObr), r => currID == -1 || Equals(r["IDKontrahenta"], currID));
+                    if (_iNrZest == zest.fk_KosztyPozabK)
+                        dt = Sumy(dt, new[] { "IDKontrahenta", "Kontrahent", "Koszt", "Nazwa" }, "Kwota");
+                    break;
+                case zest.fk_KosztyBud_Szcz:
+                case zest.fk_KosztyBud_Sum:
+                case zest.fk_KosztyBud_Kontr:
+                    {
+                        // The buildings' costs (fktRozksiegowanieB) of the year's entries that the window's filters keep, as it lists them:
+                        // each (Szcz), summed per building and cost (Sum), or the entries whose allocations (gross or net, as the
+                        // account's way B/N says) differ from the entry's amount (Kontr).
+                        dt = WybraneWOknie(Dane(@"SELECT ds.UID AS UIDds, r.KosztB, rs.Nazwa, r.KwotaNetto, r.Vat, r.KwotaVat, COALESCE(r.KwotaNetto, 0) + COALESCE(r.KwotaVat, 0) AS KwotaBrutto,
+                            b.NrEwid, b.Ulica, b.NrDomu, b.Miasto, p.NrPaczki, d.NrDow, d.DataKs, ds.Kwota AS KwotaDow, p.OkrSpr, p.DataZatw, k.Konto,
+                            CASE WHEN IsNull(k.SposobB, 0) = 0 THEN 'B' ELSE 'N' END AS Sposob
+                            FROM fktPaczki p
+                            INNER JOIN fktDowodyKs d ON p.UID = d.UID_fktPaczki
+                            INNER JOIN fktDowodyKsSzcz ds ON d.UID = ds.UID_fktDowodyKs
+                            INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+                            INNER JOIN fktRozksiegowanieB r ON ds.UID = r.UID_fktDowodyKsSzcz
+                            INNER JOIN fksRozksiegowanieB rs ON r.KosztB = rs.KosztB
+                            INNER JOIN cztBudynki b ON r.UID_Budynku = b.UID
+                            WHERE p.JK = @p0 AND k.RokObr = @p1 ORDER BY b.NrEwid, r.KosztB, d.NrEwid, ds.Lp", JK, RokObr), r => true);
+                        if (_iNrZest == zest.fk_KosztyBud_Sum)
+                            dt = Sumy(dt, new[] { "NrEwid", "Ulica", "NrDomu", "Miasto", "KosztB", "Nazwa" }, "KwotaNetto", "KwotaVat", "KwotaBrutto");
+                        else if (_iNrZest == zest.fk_KosztyBud_Kontr)
+                        {
+                            dt.Columns.Add("Rozdzielono", typeof(decimal));
+                            foreach (DataRow r in dt.Rows)
+                                r["Rozdzielono"] = dt.Rows.Cast<DataRow>().Where(x => Equals(x["UIDds"], r["UIDds"])).Sum(x => x[(string)x["Sposob"] == "B" ? "KwotaBrutto" : "KwotaNetto"] is decimal kwota ? kwota : 0);
+                            dt = Sumy(dt, new[] { "UIDds", "NrPaczki", "NrDow", "DataKs", "Konto", "Sposob", "KwotaDow", "Rozdzielono" });
+                            foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => Convert.ToDecimal(r["KwotaDow"]) == Convert.ToDecimal(r["Rozdzielono"])).ToList())
+                                dt.Rows.Remove(r);
+                        }
+                        break;
+                    }
+                case zest.fk_NieTransCz:
+                    // The rent roll's charges that no import into the books took, of the period, area and building chosen (the roll
+                    // holds no payments: "tylko wpłaty" finds none).
+                    dt = Dane(@"SELECT w.OkrSpr, r.NrEwid AS Rejon, b.NrEwid AS Budynek, b.Ulica, b.NrDomu, d.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, w.TypSpr, w.NrRejestru,
+                        w.Netto, w.Vat, b.UID_Rejonu, l.UID_Budynku
+                        FROM cztWymiary w
+                        LEFT JOIN cztDecyzje d ON d.UID = w.UID_Decyzji
+                        LEFT JOIN cztLokale l ON l.UID = d.UID_Lokalu
+                        LEFT JOIN cztBudynki b ON b.UID = l.UID_Budynku
+                        LEFT JOIN cztRejony r ON r.UID = b.UID_Rejonu
+                        LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = d.IDKontrahenta
+                        WHERE w.UID_Transmisji IS NULL ORDER BY w.OkrSpr, r.NrEwid, b.NrEwid");
+                    dt = dt.Rows.Cast<DataRow>().Where(r => cbPokaz1.SelectedIndex != 2 && (cbWyb1.Text.Length == 0 || Convert.ToString(r["OkrSpr"]) == Convert.ToString(cbWyb1.SelectedValue))
+                        && (cbWyb2.Text.Length == 0 || Equals(r["UID_Rejonu"], cbWyb2.SelectedValue)) && (cbWyb3.Text.Length == 0 || Equals(r["UID_Budynku"], cbWyb3.SelectedValue))).DoTabeli(dt);
+                    break;
                 case zest.Wsp_Klienci1_SprVAT:
                     // The customer's (CurrID, or the ID of the row of ListaPozycji printed) checks of its VAT status (Typ 0 the
                     // register's history, 1 the EU VAT numbers).
@@ -570,6 +633,12 @@ namespace FRPrintingForm
             }
             return dt;
         }
+
+        /// <summary>The rows (entries with OkrSpr, DataZatw and DataKs) that the window's filters handed over keep: its period
+        /// (CurrOkrSpr, empty for the year), approved batches only (CurrBoolValue), booking dates from/to (CurrData1/2), and wiersz.</summary>
+        private DataTable WybraneWOknie(DataTable dt, Func<DataRow, bool> wiersz) => dt.Rows.Cast<DataRow>().Where(r => (OkrSpr == string.Empty || Convert.ToString(r["OkrSpr"]) == OkrSpr)
+            && (!currBoolValue || r["DataZatw"] != DBNull.Value) && (Data1 == DateTime.MinValue || (r["DataKs"] is DateTime od && od >= Data1))
+            && (Data2 == DateTime.MinValue || (r["DataKs"] is DateTime doDnia && doDnia <= Data2)) && wiersz(r)).DoTabeli(dt);
 
         /// <summary>The fiscal year chosen in the "Rok obrotowy" list, else the current one (DataOd, DataDo).</summary>
         private DataRow RokObrotowy() => Dane("SELECT DataOd, DataDo FROM tblOkresySpraw WHERE Symbol=@p0",
