@@ -147,5 +147,50 @@ namespace Suite.Tests
             }
             Assert.Empty(boxes);
         }
+
+        [Fact]
+        public void Reminder_TheReminderMadeForTheOverdueInvoiceListsItWithItsCustomer()
+        {
+            // The sale to customer 7 on 201-01 as an invoice due on 12 Jan 2026; a table of statutory interest.
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET IDKontrahenta=7, Faktura='FV/1/2026', DataWystawienia='20260105', TerminZaplaty='20260112' WHERE Konto='201-01'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTabOdsStopy WHERE Symbol='U'; DELETE FROM fksTabOdsWykaz WHERE Symbol='U'; "
+                + "INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('U', 'Ustawowe'); INSERT INTO fksTabOdsStopy (Symbol, DataOd, Stopa) VALUES ('U', '20250101', 11.25)");
+            var typ = typeof(F_Main).Assembly.GetType("TorsaTec.F_Monity");
+            var monity = (Form)Activator.CreateInstance(typ, string.Empty, (short)-1, -1); // as the Dokumenty menu opens it
+            var generatory = new HashSet<Form>();
+            using var generator = new System.Windows.Forms.Timer { Interval = 100 };
+            generator.Tick += (_, _) =>
+            {
+                // The generator dialog, once its lists are filled: the customer named and saved.
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "F_Monity_AddAutoFK" && !generatory.Contains(x));
+                if (f == null || Field<DataTable>(f, "dtTabelaOds").Rows.Count == 0) return;
+                generatory.Add(f);
+                Field<Control>(f, "tbKlienci").Text = "7";
+                f.GetType().GetMethod("SaveData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            var boxes = new List<string>();
+            try
+            {
+                monity.Show();
+                Application.DoEvents();
+                Field<ComboBox>(monity, "cbTypMonitu").SelectedIndex = 0;
+                generator.Start();
+                using (var odpowiedzi = WatchBoxes(boxes))
+                    typ.GetMethod("AddEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(monity, null);
+                generator.Stop();
+                Assert.Equal(new[] { "Czy przejść do wysyłki / wydruku wygenerowanych monitów?" }, boxes);
+                boxes.Clear();
+                Field<DataGridView>(monity, "dgMain").Rows[0].Selected = true;
+                var rows = Wydruk(() => Invoke(monity, "btnPrint_Click"), "MonitW", boxes);
+                Assert.Equal(new[] { $"W Hurtownia Alfa FV/1/2026 201-01 {Kwota(123.0000m)}" }, rows.Select(r => $"{r["Typ"]} {r["Kontrahent"]} {r["Faktura"]} {r["Konto"]} {r["DoZaplaty"]}"));
+            }
+            finally
+            {
+                generator.Stop();
+                monity.Close();
+            }
+            Assert.Empty(boxes);
+        }
     }
 }
