@@ -192,5 +192,29 @@ namespace Suite.Tests
             }
             Assert.Empty(boxes);
         }
+
+        [Fact]
+        public void Controlling_TheExecutionPrintListsEachLinesFigureOfThePeriod()
+        {
+            // Controlling statement 1000: the period's costs (401: 250 in 202601) and twice that.
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fkrZest_p; DELETE FROM fkrZest_Nazwa; DELETE FROM fkrZest; INSERT INTO fkrZest_Nazwa (JK, Zestawienie, Nazwa) VALUES (1, 1000, 'Koszty')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fkrZest (JK, Zestawienie, RokObr, Lp, Nazwa, Algorytm) VALUES (1, 1000, '2026', 1, 'Koszty okresu', 'WnO(401*)-MaO(401*)'), (1, 1000, '2026', 2, 'Razem', 'W(1)*2')");
+            var boxes = new List<string>();
+            using (var n = new F_ContrW_Nalicz(1000, "2026", 1))
+                boxes.AddRange(Run(n, "F_ContrW_Nalicz", () => n.ShowDialog(), x => { Field<Button>(x, "BNalicz").PerformClick(); return true; }));
+            var f = new F_ContrW();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var rows = Wydruk(() => Invoke(f, "btnPrint1_Click"), "ControllingWO", boxes);
+                Assert.Equal(new[] { $"1 Koszty okresu {Kwota(250.00m)}", $"2 Razem {Kwota(500.00m)}" }, rows.Select(r => $"{r["Lp"]} {r["Nazwa"]} {r["W1"]}"));
+            }
+            finally
+            {
+                f.Close();
+            }
+            Assert.Empty(boxes);
+        }
     }
 }
