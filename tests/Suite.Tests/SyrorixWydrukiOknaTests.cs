@@ -216,5 +216,42 @@ namespace Suite.Tests
             }
             Assert.Empty(boxes);
         }
+
+        [Fact]
+        public void MultiColumnStatement_TheCalculationsPrintListsEachRowsFigures()
+        {
+            // Statement 1, rows 1-2 and columns 1-2: the cash balance and its opening; the period's sales and the cash spent.
+            Guid zest = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"DELETE FROM fkrSprDef_Naliczenia; INSERT INTO fkrSprDef_Nazwa (UID, JK, NrSpr, Nazwa) VALUES ('{zest}', 1, 1, 'Kasa i sprzedaż')");
+            for (int i = 1; i <= 2; i++)
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrSprDef_Wiersz (UID_SprDef, RokObr, Wiersz, Nazwa) VALUES ('{zest}', '2026', {i}, 'Wiersz {i}'); "
+                    + $"INSERT INTO fkrSprDef_Kolumna (UID_SprDef, RokObr, Kolumna, Nazwa) VALUES ('{zest}', '2026', {i}, 'Kol {i}')");
+            CommonInfo.ExecuteNonQuerySQL($"EXEC fk_SprDef_dopKom '{zest}','2026'");
+            string[] alg = { "SaldoWn(100,,)", "WnBO(100,,)", "MaO(7*,,)", "W(1,2) - W(1,1)" };
+            for (int k = 0; k < alg.Length; k++)
+                CommonInfo.ExecuteNonQuerySQL($@"UPDATE fkrSprDef_Komorka SET Algorytm='{alg[k]}' WHERE UID_Wiersz=(SELECT UID FROM fkrSprDef_Wiersz WHERE UID_SprDef='{zest}' AND Wiersz={k / 2 + 1})
+                    AND UID_Kolumna=(SELECT UID FROM fkrSprDef_Kolumna WHERE UID_SprDef='{zest}' AND Kolumna={k % 2 + 1})");
+            var boxes = new List<string>();
+            using (var timer = WatchBoxes(boxes))
+            using (var n = new F_ZestW_Nal("2026", zest))
+            {
+                n.Show();
+                n.GetType().GetMethod("Nalicz", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(n, null);
+                n.Close();
+            }
+            var f = new F_ZestW("2026", 1);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var rows = Wydruk(() => Invoke(f, "btnPrint_Click"), "SprDefN", boxes);
+                Assert.Equal(new[] { $"1 {Kwota(750.00m)} {Kwota(1000.00m)}", $"2 {Kwota(123.00m)} {Kwota(250.00m)}" }, rows.Select(r => $"{r["LP"]} {r["NAL1"]} {r["NAL2"]}"));
+            }
+            finally
+            {
+                f.Close();
+            }
+            Assert.Empty(boxes);
+        }
     }
 }
