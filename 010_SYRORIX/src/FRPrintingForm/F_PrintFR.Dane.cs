@@ -14,9 +14,10 @@ namespace FRPrintingForm
         /// ledger's balances up to its end), dates, approved batches only, synthetic accounts, balance-sheet or off-balance
         /// accounts, masks, accounts from/to, level, customer, register and VAT group. Turnover reports sum the entries per
         /// account of the chart (an account holds its sub-accounts: "201" holds "201-1"), Wn debit, Ma credit.
-        /// An unknown kind gives no rows.
+        /// The windows' prints get the rows their window lists for what it hands over (a unit, period, ID or text);
+        /// pozycja: the row of ListaPozycji being printed. An unknown kind gives no rows.
         /// </summary>
-        private DataTable PobierzDane()
+        private DataTable PobierzDane(int pozycja = 0)
         {
             DataTable dt = new DataTable();
             switch (_iNrZest)
@@ -296,11 +297,176 @@ namespace FRPrintingForm
                         WHERE k.ID = @p0 ORDER BY ks.Typ, ks.Lp", currID);
                     break;
                 case zest.fk_KPIR:
+                case zest.fk_DochKPIR:
                     // The revenue-and-expense book of the period its window chose (none: the whole year), read as that window reads it.
                     dt = Dane("EXEC fk_Ksiega @p0, @p1, @p2, @p3, @p4", RokObr, (int)JK, currBoolValue ? 1 : 0, OkrSpr == string.Empty ? 0 : 1, OkrSpr == string.Empty ? DBNull.Value : OkrSpr);
                     break;
+                case zest.fk_RMKs:
+                case zest.fk_RMKr:
+                case zest.fk_RMKz:
+                    {
+                        // The accruals' instalments (fktKosztyCzasR) of the costs that the window's lists keep (CurrID: all, current
+                        // or archived; CurrShortID: all, unsettled or settled): the period's, those of each period of its year
+                        // (RMKr), or the period's summed per credit account (RMKz).
+                        dt = Dane(@"SELECT c.Lp, c.Tresc, c.Typ, c.KontoWn, c.KontoMa, c.Kwota, c.Arch, c.Rozliczone, r.OkrSpr, r.nRaty, r.Rata, r.OE
+                            FROM fktKosztyCzasR r
+                            INNER JOIN fktKosztyCzas c ON c.UID = r.UID_fktKosztyCzas
+                            INNER JOIN fksOkresySpraw o ON o.Symbol = r.OkrSpr
+                            INNER JOIN fksOkresySpraw w ON w.Symbol = @p1
+                            INNER JOIN tblOkresySpraw t ON w.DataDo BETWEEN t.DataOd AND t.DataDo
+                            WHERE c.JK = @p0 AND o.DataDo BETWEEN t.DataOd AND t.DataDo
+                            ORDER BY o.DataDo, c.Lp", JK, OkrSpr);
+                        dt = dt.Rows.Cast<DataRow>().Where(r => (_iNrZest == zest.fk_RMKr || Convert.ToString(r["OkrSpr"]) == OkrSpr)
+                            && (currID == 0 || Convert.ToBoolean(r["Arch"]) == (currID == 2)) && (currShortID == 0 || Convert.ToBoolean(r["Rozliczone"]) == (currShortID == 2))).DoTabeli(dt);
+                        if (_iNrZest == zest.fk_RMKz)
+                            dt = Sumy(dt, new[] { "KontoMa" }, "Rata");
+                        break;
+                    }
+                case zest.fk_FifoS:
+                case zest.fk_FifoO:
+                case zest.fk_FifoW:
+                    {
+                        // The FIFO lots of the account of the window's row (CurrTextID), as its detail list reads them: each receipt
+                        // and spending with the rates it took (FifoS), summed per voucher (FifoO), or the state left per currency (FifoW).
+                        DataTable konto = Dane("SELECT UID FROM fktPlanKont WHERE JK=@p0 AND RokObr=@p1 AND Konto=@p2", JK, RokObr, currTextID);
+                        dt = Dane("EXEC dbo.fk_wgKursuFifoP1 @p0", konto.Rows.Count > 0 ? konto.Rows[0][0] : Guid.Empty);
+                        if (_iNrZest == zest.fk_FifoO)
+                            dt = Sumy(dt, new[] { "NrDow", "Typ", "IDWaluty" }, "KwotaP", "KwotaR");
+                        else if (_iNrZest == zest.fk_FifoW)
+                            dt = dt.Rows.Cast<DataRow>().GroupBy(r => Convert.ToString(r["IDWaluty"])).Select(g => g.Last()).DoTabeli(dt);
+                        break;
+                    }
+                case zest.fk_Intrastat:
+                    // The intra-EU trade declarations' lines of the period and direction (CurrID 0 dispatch, 1 arrival) that the window lists.
+                    dt = Dane(@"SELECT r.OkrSpr, r.Faktura, r.DataWystawienia, r.IDKontrahenta, k.Nazwa_Firmy AS Kontrahent, k.NIP, r.Typ, r.TT, s.Lp, s.KodPCN,
+                        s.KodTransakcjiWew, s.KodRodzajuTransportu, s.KodWarunkowDostaw, s.IDKrajuPochTowaru, s.IloscKg, s.IloscJm, s.Jm, s.WartoscF, s.WartoscS
+                        FROM fktWW r
+                        INNER JOIN fktWWszcz s ON s.UID_fktWW = r.UID
+                        LEFT JOIN tblKlienci k ON k.IDOdbiorcy = r.IDKontrahenta
+                        WHERE r.JK = @p0 AND r.WP = @p1 AND r.OkrSpr = @p2 ORDER BY r.DataWystawienia, r.Faktura, s.Lp", JK, currID, OkrSpr);
+                    break;
+                case zest.fk_MonitN:
+                case zest.fk_MonitW:
+                    // A reminder's or interest note's lines (CurrGUID, or the row of ListaPozycji printed) with its customer.
+                    dt = Dane(@"SELECT m.Typ, m.DataMonitu, m.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, m.Kwota AS KwotaMonitu, m.Odsetki AS OdsetkiMonitu,
+                        s.Faktura, s.Konto, s.DataWystawienia, s.TerminZaplaty, s.KwotaFaktury, s.DoZaplaty, s.DataZaplaty, s.KwotaZaplaty, s.DataOdsOd, s.DniOds, s.ProcOds, s.Odsetki
+                        FROM fktMonity m
+                        INNER JOIN fktMonitySzcz s ON s.UID_fktMonity = m.UID
+                        LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = m.IDKontrahenta
+                        WHERE m.UID = @p0 ORDER BY s.TerminZaplaty, s.Faktura", listaPozycji.Rows.Count > pozycja ? listaPozycji.Rows[pozycja]["UID"] : currGUID);
+                    break;
+                case zest.fk_ControllingK:
+                case zest.fk_KonstrSprFin:
+                    // A statement's lines and their algorithms: of the definition chosen (CurrGUID) or its number (CurrID), in the year.
+                    dt = Dane(@"SELECT z.Zestawienie, z.Lp, z.Lp1, z.Poziom, z.Nazwa, z.Algorytm FROM fkrZest z
+                        WHERE z.JK = @p0 AND z.RokObr = @p1 AND z.Zestawienie = COALESCE((SELECT n.Zestawienie FROM fkrZest_Nazwa n WHERE n.UID = @p2), @p3)
+                        ORDER BY z.Lp", JK, RokObr, currGUID, currID);
+                    break;
+                case zest.fk_ControllingP:
+                case zest.fk_ControllingWO:
+                case zest.fk_ControllingWC:
+                    // The controlling statement's lines (CurrID its number) with their plan and execution per period, as its windows list them.
+                    dt = Dane(@"SELECT z.Lp, z.Nazwa, z.Algorytm, p.* FROM fkrZest z INNER JOIN fkrZest_p p ON z.UID = p.UID_fkrZest
+                        WHERE z.JK = @p0 AND z.Zestawienie = @p1 AND z.RokObr = @p2 ORDER BY z.Lp", JK, currID, RokObr);
+                    break;
+                case zest.fk_SprDefK:
+                    // A multi-column statement's definition (CurrGUID): its rows in the year.
+                    dt = Dane("SELECT * FROM fkrSprDef_Wiersz WHERE UID_SprDef = @p0 AND RokObr = @p1 ORDER BY Wiersz", currGUID, RokObr);
+                    break;
+                case zest.fk_SprDefN:
+                    // A calculation of a multi-column statement (CurrGUID): its figures, a row each, as its window lists them.
+                    dt = Dane("EXEC fk_SprDef_nalKom1 @p0, 0", currGUID);
+                    break;
+                case zest.fk_BudzetPlan:
+                    dt = Dane("SELECT * FROM fktBudzet_Plan WHERE RokObr = @p0 AND JK = @p1 ORDER BY DW, Dzial, Rozdzial, Paragraf", RokObr, JK);
+                    break;
+                case zest.fk_TrObrRENRONEX:
+                    // The trade transfer's run (CurrID): the documents it took.
+                    dt = Dane(@"SELECT s.Lp, s.NrMag, s.Faktura, s.Data, s.Zatw, w.DataDo, w.Typ, w.KodDok FROM fktTransObrot_wykS s
+                        INNER JOIN fktTransObrot_wyk w ON w.ID = s.ID_wyk WHERE s.ID_wyk = @p0 ORDER BY s.Lp", currID);
+                    break;
+                case zest.fk_TrObrRENRONEX_XML:
+                    // The documents of the file the XML transfer read (the session's #tblDok, while its window's connection holds it).
+                    if (Dane("SELECT OBJECT_ID('tempdb..#tblDok')").Rows[0][0] != DBNull.Value)
+                        dt = Dane("SELECT * FROM #tblDok ORDER BY ID");
+                    break;
+                case zest.fk_TranCzCollect:
+                    // The lines of the rent payments' file read (CurrGUID).
+                    dt = Dane("SELECT * FROM fktTransmisjaBankCz_wykS WHERE UIDwyk = @p0 ORDER BY lp", currGUID);
+                    break;
+                case zest.fk_KosztyPozabK:
+                case zest.fk_KosztyPozabD:
+                    // The off-balance costs (fktRozksiegowanie) of the year's entries that the window's filters keep (CurrID a customer),
+                    // as it lists them: each (D) or summed per customer and cost (K).
+                    dt = WybraneWOknie(Dane(@"SELECT r.IDKontrahenta, od.Nazwa_Firmy AS Kontrahent, r.Koszt, rs.Nazwa, r.Kwota, ds.Faktura, d.NrDow, d.DataKs, p.OkrSpr, p.DataZatw, k.Konto,
+                        r.IDAkwizytora, r.Region, r.NrZlecenia
+                        FROM fktPaczki p
+                        INNER JOIN fktDowodyKs d ON p.UID = d.UID_fktPaczki
+                        INNER JOIN fktDowodyKsSzcz ds ON d.UID = ds.UID_fktDowodyKs
+                        INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+                        INNER JOIN fktRozksiegowanie r ON ds.UID = r.UID_fktDowodyKsSzcz
+                        INNER JOIN fksRozksiegowanie rs ON r.Koszt = rs.Koszt
+                        LEFT JOIN tblKlienci od ON r.IDKontrahenta = od.IDOdbiorcy
+                        WHERE (p.JK = @p0 OR r.JK = @p0) AND k.RokObr = @p1 ORDER BY r.IDKontrahenta, r.Koszt, d.DataKs", JK, RokObr), r => currID == -1 || Equals(r["IDKontrahenta"], currID));
+                    if (_iNrZest == zest.fk_KosztyPozabK)
+                        dt = Sumy(dt, new[] { "IDKontrahenta", "Kontrahent", "Koszt", "Nazwa" }, "Kwota");
+                    break;
+                case zest.fk_KosztyBud_Szcz:
+                case zest.fk_KosztyBud_Sum:
+                case zest.fk_KosztyBud_Kontr:
+                    {
+                        // The buildings' costs (fktRozksiegowanieB) of the year's entries that the window's filters keep, as it lists them:
+                        // each (Szcz), summed per building and cost (Sum), or the entries whose allocations (gross or net, as the
+                        // account's way B/N says) differ from the entry's amount (Kontr).
+                        dt = WybraneWOknie(Dane(@"SELECT ds.UID AS UIDds, r.KosztB, rs.Nazwa, r.KwotaNetto, r.Vat, r.KwotaVat, COALESCE(r.KwotaNetto, 0) + COALESCE(r.KwotaVat, 0) AS KwotaBrutto,
+                            b.NrEwid, b.Ulica, b.NrDomu, b.Miasto, p.NrPaczki, d.NrDow, d.DataKs, ds.Kwota AS KwotaDow, p.OkrSpr, p.DataZatw, k.Konto,
+                            CASE WHEN IsNull(k.SposobB, 0) = 0 THEN 'B' ELSE 'N' END AS Sposob
+                            FROM fktPaczki p
+                            INNER JOIN fktDowodyKs d ON p.UID = d.UID_fktPaczki
+                            INNER JOIN fktDowodyKsSzcz ds ON d.UID = ds.UID_fktDowodyKs
+                            INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+                            INNER JOIN fktRozksiegowanieB r ON ds.UID = r.UID_fktDowodyKsSzcz
+                            INNER JOIN fksRozksiegowanieB rs ON r.KosztB = rs.KosztB
+                            INNER JOIN cztBudynki b ON r.UID_Budynku = b.UID
+                            WHERE p.JK = @p0 AND k.RokObr = @p1 ORDER BY b.NrEwid, r.KosztB, d.NrEwid, ds.Lp", JK, RokObr), r => true);
+                        if (_iNrZest == zest.fk_KosztyBud_Sum)
+                            dt = Sumy(dt, new[] { "NrEwid", "Ulica", "NrDomu", "Miasto", "KosztB", "Nazwa" }, "KwotaNetto", "KwotaVat", "KwotaBrutto");
+                        else if (_iNrZest == zest.fk_KosztyBud_Kontr)
+                        {
+                            dt.Columns.Add("Rozdzielono", typeof(decimal));
+                            foreach (DataRow r in dt.Rows)
+                                r["Rozdzielono"] = dt.Rows.Cast<DataRow>().Where(x => Equals(x["UIDds"], r["UIDds"])).Sum(x => x[(string)x["Sposob"] == "B" ? "KwotaBrutto" : "KwotaNetto"] is decimal kwota ? kwota : 0);
+                            dt = Sumy(dt, new[] { "UIDds", "NrPaczki", "NrDow", "DataKs", "Konto", "Sposob", "KwotaDow", "Rozdzielono" });
+                            foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => Convert.ToDecimal(r["KwotaDow"]) == Convert.ToDecimal(r["Rozdzielono"])).ToList())
+                                dt.Rows.Remove(r);
+                        }
+                        break;
+                    }
+                case zest.fk_NieTransCz:
+                    // The rent roll's charges that no import into the books took, of the period, area and building chosen (the roll
+                    // holds no payments: "tylko wpłaty" finds none).
+                    dt = Dane(@"SELECT w.OkrSpr, r.NrEwid AS Rejon, b.NrEwid AS Budynek, b.Ulica, b.NrDomu, d.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, w.TypSpr, w.NrRejestru,
+                        w.Netto, w.Vat, b.UID_Rejonu, l.UID_Budynku
+                        FROM cztWymiary w
+                        LEFT JOIN cztDecyzje d ON d.UID = w.UID_Decyzji
+                        LEFT JOIN cztLokale l ON l.UID = d.UID_Lokalu
+                        LEFT JOIN cztBudynki b ON b.UID = l.UID_Budynku
+                        LEFT JOIN cztRejony r ON r.UID = b.UID_Rejonu
+                        LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = d.IDKontrahenta
+                        WHERE w.UID_Transmisji IS NULL ORDER BY w.OkrSpr, r.NrEwid, b.NrEwid");
+                    dt = dt.Rows.Cast<DataRow>().Where(r => cbPokaz1.SelectedIndex != 2 && (cbWyb1.Text.Length == 0 || Convert.ToString(r["OkrSpr"]) == Convert.ToString(cbWyb1.SelectedValue))
+                        && (cbWyb2.Text.Length == 0 || Equals(r["UID_Rejonu"], cbWyb2.SelectedValue)) && (cbWyb3.Text.Length == 0 || Equals(r["UID_Budynku"], cbWyb3.SelectedValue))).DoTabeli(dt);
+                    break;
+                case zest.Wsp_Klienci1_SprVAT:
+                    // The customer's (CurrID, or the ID of the row of ListaPozycji printed) checks of its VAT status (Typ 0 the
+                    // register's history, 1 the EU VAT numbers).
+                    dt = Dane(@"SELECT kl.IDOdbiorcy, kl.Akronim, kl.Nazwa_Firmy, kl.NIP, s.DataSpr, s.Stan, s.RefID FROM tblKlienciStatusVAT s
+                        INNER JOIN tblKlienci kl ON kl.IDOdbiorcy = s.IDOdbiorcy WHERE s.IDOdbiorcy = @p0 AND s.Typ = @p1 ORDER BY s.DataSpr DESC",
+                        listaPozycji.Rows.Count > pozycja ? listaPozycji.Rows[pozycja][0] : currID, currName == "HistoriaVAT" ? 0 : 1);
+                    break;
                 case zest.SprFin:
-                    // The statement's XML that its window hands over: a row a value (an element holding text), named by its path.
+                case zest.UPO:
+                    // The statement's XML or the receipt's (UPO) that its window hands over: a row a value (an element holding text), named by its path.
                     dt.Columns.Add("Pozycja", typeof(string));
                     dt.Columns.Add("Wartosc", typeof(string));
                     if (xmlstring != string.Empty)
@@ -467,6 +633,12 @@ namespace FRPrintingForm
             }
             return dt;
         }
+
+        /// <summary>The rows (entries with OkrSpr, DataZatw and DataKs) that the window's filters handed over keep: its period
+        /// (CurrOkrSpr, empty for the year), approved batches only (CurrBoolValue), booking dates from/to (CurrData1/2), and wiersz.</summary>
+        private DataTable WybraneWOknie(DataTable dt, Func<DataRow, bool> wiersz) => dt.Rows.Cast<DataRow>().Where(r => (OkrSpr == string.Empty || Convert.ToString(r["OkrSpr"]) == OkrSpr)
+            && (!currBoolValue || r["DataZatw"] != DBNull.Value) && (Data1 == DateTime.MinValue || (r["DataKs"] is DateTime od && od >= Data1))
+            && (Data2 == DateTime.MinValue || (r["DataKs"] is DateTime doDnia && doDnia <= Data2)) && wiersz(r)).DoTabeli(dt);
 
         /// <summary>The fiscal year chosen in the "Rok obrotowy" list, else the current one (DataOd, DataDo).</summary>
         private DataRow RokObrotowy() => Dane("SELECT DataOd, DataDo FROM tblOkresySpraw WHERE Symbol=@p0",
