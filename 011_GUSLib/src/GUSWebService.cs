@@ -39,11 +39,31 @@ namespace GUSLib.GUSWebService
         {
         }
 
-        public string Zaloguj(string pKluczUzytkownika) => Channel.Zaloguj(pKluczUzytkownika);
+        public string Zaloguj(string pKluczUzytkownika) => WithoutSynchronizationContext(() => Channel.Zaloguj(pKluczUzytkownika));
 
-        public string DaneSzukajPodmioty(ParametryWyszukiwania pParametryWyszukiwania) => Channel.DaneSzukajPodmioty(pParametryWyszukiwania);
+        public string DaneSzukajPodmioty(ParametryWyszukiwania pParametryWyszukiwania) => WithoutSynchronizationContext(() => Channel.DaneSzukajPodmioty(pParametryWyszukiwania));
 
-        public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) => Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu);
+        public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) => WithoutSynchronizationContext(() => Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu));
+
+        /// <summary>
+        /// The window calls the register on its own thread. Under Mono the WCF HTTP transport goes on
+        /// through the calling thread's synchronization context, which a window runs only once the
+        /// call has returned, so now and then a call sent nothing and waited for its timeout (60 s).
+        /// The call stays on the same thread, so the sid header scope still holds.
+        /// </summary>
+        static T WithoutSynchronizationContext<T>(Func<T> call)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
     }
 }
 

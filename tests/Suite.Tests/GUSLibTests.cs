@@ -137,6 +137,25 @@ namespace Suite.Tests
             Assert.Equal(new[] { name, street, postCode, city, nip, regon }, new[] { dane.Nazwa, dane.Ulica, dane.KodPocztowy, dane.Miasto, dane.NIP, dane.REGON });
         }
 
+        /// <summary>
+        /// Lookups one after another, each in a window of its own, as a customer card opens them:
+        /// under Mono a register call made on the window's thread now and then sent nothing and
+        /// waited for its 60 s timeout.
+        /// </summary>
+        [Fact]
+        public void CompanyLookupsOneAfterAnotherEachAnswerWithinSeconds()
+        {
+            for (int i = 0; i < 6; i++)
+            {
+                var watch = Stopwatch.StartNew();
+                using var f = new F_DaneZGUS();
+                Run(f, DialogResult.Yes, Search(i % 2 == 0 ? "7740073123" : "140530229"));
+
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), $"lookup {i + 1} took {watch.Elapsed}");
+            }
+        }
+
         [Fact]
         public void CompanyLookupRefusesAWrongLengthAndStopsWithoutTheRegister()
         {
