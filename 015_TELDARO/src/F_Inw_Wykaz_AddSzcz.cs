@@ -428,7 +428,7 @@ VALUES (@ID_stwInwWykaz, @Lp, @Rodzaj, @Numer, @NrKolejny, @Ilosc, @Uzytkownik, 
 
         private void F_Inw_Wykaz_AddSzcz_Shown(object sender, EventArgs e)
         {
-            if (CommonInfo.LoginHasAppsRights("T"))
+            if (CommonInfo.LoginHasAppsRights("T", true, false))
             {
                 this.btnSave.Enabled = false;
             }

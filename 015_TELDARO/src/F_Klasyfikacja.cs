@@ -291,7 +291,7 @@ namespace TELDARO
 		{
 			// A true result for right "T" blocks editing; the Shown handler disables the same
 			// buttons under that check.
-			if (CommonInfo.LoginHasAppsRights("T"))
+			if (CommonInfo.LoginHasAppsRights("T", true, false))
 			{
 				return;
 			}
@@ -324,7 +324,7 @@ namespace TELDARO
 
 		private void DeleteIt()
 		{
-			if (CommonInfo.LoginHasAppsRights("T"))
+			if (CommonInfo.LoginHasAppsRights("T", true, false))
 			{
 				return;
 			}
@@ -512,7 +512,7 @@ namespace TELDARO
 
 		private void F_Klasyfikacja_Shown(object sender, EventArgs e)
 		{
-			if (CommonInfo.LoginHasAppsRights("T"))
+			if (CommonInfo.LoginHasAppsRights("T", true, false))
 			{
 				btnAdd.Enabled = false;
 				btnDelete.Enabled = false;

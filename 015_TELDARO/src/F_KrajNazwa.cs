@@ -122,7 +122,7 @@ namespace TELDARO
         {
             // Edit returns here when the "T" rights check is true. F_RW_Shown disables btnEdit on
             // the same check, and the Edit accelerator also comes through this method.
-            if (lanroVio.CommonInfo.LoginHasAppsRights("T"))
+            if (lanroVio.CommonInfo.LoginHasAppsRights("T", true, false))
             {
                 return;
             }
@@ -209,7 +209,7 @@ namespace TELDARO
 
         private void F_RW_Shown(object sender, EventArgs e)
         {
-            if (lanroVio.CommonInfo.LoginHasAppsRights("T"))
+            if (lanroVio.CommonInfo.LoginHasAppsRights("T", true, false))
             {
                 btnEdit.Enabled = false;
             }

@@ -66,8 +66,8 @@ namespace TELDARO
 
         private void F_Naliczenia_Shown(object sender, EventArgs e)
         {
-            // The button is disabled when the login holds the "T" right.
-            if (CommonInfo.LoginHasAppsRights("T")) { btnOK.Enabled = false; }
+            // The button is disabled when the login holds the "T" right read only.
+            if (CommonInfo.LoginHasAppsRights("T", true, false)) { btnOK.Enabled = false; }
         }
 
         private void btnNie_Click(object sender, EventArgs e)

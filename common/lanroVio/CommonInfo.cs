@@ -17,6 +17,8 @@ public static partial class CommonInfo
 {
     #region Start
 
+    static CommonInfo() => BindingValidating.Install();
+
     /// <summary>
     /// Starts a program: visual styles, Polish culture, handlers for unhandled exceptions, then the
     /// main form that the factory makes. The flag tells whether the program asks for licence
@@ -35,7 +37,21 @@ public static partial class CommonInfo
         Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
         Application.ThreadException += (_, e) => ShowUnhandled(e.Exception);
         AppDomain.CurrentDomain.UnhandledException += (_, e) => ShowUnhandled(e.ExceptionObject as Exception);
-        Application.Run(createMainForm());
+        var context = new ApplicationContext(createMainForm());
+        // Under Mono a window that opens after Application.ExitThread (a dialog that the main window's Shown handler shows
+        // after the licence check stopped it) takes the quit message in its own loop, and a quit posted later goes to the
+        // destroyed main window: Application.Run waits on with no window. Once the main window is gone, the loop is ended
+        // from within it with no main window named (Mono then posts the quit to its hidden parent window of the
+        // program's thread), as Windows ends it.
+        using var exitWatch = new System.Windows.Forms.Timer { Interval = 250 };
+        exitWatch.Tick += (_, _) =>
+        {
+            if (context.MainForm?.IsDisposed != true) return;
+            context.MainForm = null;
+            Application.ExitThread();
+        };
+        exitWatch.Start();
+        Application.Run(context);
     }
 
     public static bool WithoutLicenseActivation { get; private set; }
@@ -151,14 +167,18 @@ public static partial class CommonInfo
         }
     }
 
-    /// <summary>The first column of the first row, null when there is no row, or when the query fails (shown).</summary>
+    /// <summary>
+    /// The first column of the first row; null when there is no row, when the value is NULL (the callers convert it with
+    /// Convert.ToInt32/ToDecimal as a 0, and test for null), or when the query fails (shown).
+    /// </summary>
     public static object ReturnSingleValueFromSQL(this string sql, string connectionString = null)
     {
         SqlConnection own = null;
         try
         {
             using var cmd = NewCommand(sql, connectionString, out own);
-            return cmd.ExecuteScalar();
+            object value = cmd.ExecuteScalar();
+            return value == DBNull.Value ? null : value;
         }
         catch (SqlException ex)
         {

@@ -855,7 +855,7 @@ namespace Suite.Tests
             Assert.Equal(new[] { "Czy na pewno chcesz usunąć tą pozycję?" }, Usun(roz, DialogResult.Yes));
             f.Close();
             Assert.Equal(new[] { "P" }, CommonInfo.OpenSQLDataTable($"select TypOperacji from stwDokumenty WHERE UID_stwKartoteka='{uid}'").Rows.Cast<DataRow>().Select(r => (string)r[0]));
-            Assert.Equal(DBNull.Value, CommonInfo.ReturnSingleValueFromSQL($"select DataRozchodu from stwKartoteka WHERE UID='{uid}'"));
+            Assert.Null(CommonInfo.ReturnSingleValueFromSQL($"select DataRozchodu from stwKartoteka WHERE UID='{uid}'"));
         }
         [Fact]
         public void DocumentListReprintsTheChosenDocumentOnTheReportOfItsKind()

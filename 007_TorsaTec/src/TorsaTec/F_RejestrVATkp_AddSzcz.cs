@@ -54,9 +54,9 @@ namespace TorsaTec
             _TypRej = TypRej;
             _totalRestValue = totalRestValue;
 
-            // Users with the "R" right cannot save. SaveData repeats this check because the Save
+            // Users with the "R" right read only cannot save. SaveData repeats this check because the Save
             // accelerator key bypasses the disabled button.
-            if (lanroVio.CommonInfo.LoginHasAppsRights("R"))
+            if (lanroVio.CommonInfo.LoginHasAppsRights("R", true, false))
             {
                 btnSave.Enabled = false;
             }
@@ -81,7 +81,7 @@ namespace TorsaTec
 
         private void SaveData()
         {
-            if (lanroVio.CommonInfo.LoginHasAppsRights("R"))
+            if (lanroVio.CommonInfo.LoginHasAppsRights("R", true, false))
             {
                 return;
             }

@@ -899,8 +899,8 @@ namespace SYRORIX
 
         private void AddEdit(bool addNew)
         {
-            // The method returns at once when LoginHasAppsRights("B") is true.
-            if (CommonInfo.LoginHasAppsRights("B"))
+            // The method returns at once when LoginHasAppsRights("B", true, false) is true (read only).
+            if (CommonInfo.LoginHasAppsRights("B", true, false))
                 return;
             Int64 ID = -1;
             Int64 backID = -1;
@@ -940,7 +940,7 @@ namespace SYRORIX
         }
         private void DeleteIt()
         {
-            if (CommonInfo.LoginHasAppsRights("B"))
+            if (CommonInfo.LoginHasAppsRights("B", true, false))
                 return;
             if (bs.Current == null) return;
             Int64 backID = -1;

@@ -331,9 +331,9 @@ namespace TorsaTec
         }
         private void F_PrzelewyFormatSzcz_Shown(object sender, EventArgs e)
         {
-            // When LoginHasAppsRights("A") returns true, saving and every detail change are
+            // When LoginHasAppsRights("A", true, false) returns true (read only), saving and every detail change are
             // disabled; viewing, filtering and export stay available.
-            if (CommonInfo.LoginHasAppsRights("A"))
+            if (CommonInfo.LoginHasAppsRights("A", true, false))
             {
                 btnSaveHdrData.Enabled = false;
                 btnAdd.Enabled = false;

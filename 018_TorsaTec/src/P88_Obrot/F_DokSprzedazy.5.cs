@@ -271,8 +271,7 @@ namespace ElteTec
 				if (dataRowView["ID_Deklaracji"] != DBNull.Value)
 				{
 					object obj = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Status FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"])));
-					// The cast assumes Status is an int; a DBNull status is not null here and will
-					// throw on the cast.
+					// A declaration with no status yet (NULL) comes back as null, as a missing one does.
 					if (obj == null || (int)obj == 450)
 					{
 						if (global::sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć fakturę z bufora", "Uwaga"))
