@@ -52,8 +52,8 @@ BEGIN
     END IF;
     SELECT datado INTO v_do FROM fksokresyspraw WHERE symbol = v_okr;
     SELECT r.dataod INTO v_od FROM tblokresyspraw r WHERE v_do BETWEEN r.dataod AND r.datado;
-    v_co := substring(v_fn from '^(?:saldosald|saldo)?(?:wn|ma)(bo|o|)a?$');
-    v_strona := substring(v_fn from '^(?:saldosald|saldo)?(wn|ma)');
+    v_co := substring(v_fn COLLATE "default" from '^(?:saldosald|saldo)?(?:wn|ma)(bo|o|)a?$');
+    v_strona := substring(v_fn COLLATE "default" from '^(?:saldosald|saldo)?(wn|ma)');
     IF v_co IS NULL OR v_strona IS NULL THEN RAISE EXCEPTION 'Nieznana funkcja % w algorytmie', p_fn; END IF;
     WITH e AS (
         SELECT ds.konto, SUM(CASE WHEN ds.strona = 1 THEN ds.kwota ELSE 0 END) AS wn, SUM(CASE WHEN ds.strona = 0 THEN ds.kwota ELSE 0 END) AS ma
