@@ -182,47 +182,15 @@ public class F_ZestDef_Lista : Form
 	// Analiza OLAP (kostka) danych zestawienia, pobranych jak przy wykonaniu kwerendy
 	private void MakeCube()
 	{
-		if (bs.Current == null)
-			return;
-
-		string pwd = ((System.Data.DataRowView)bs.Current)["Pwd"] as string ?? string.Empty;
-		if (lanroVio.CommonInfo.LoginType != lanroVio.TypesOfLogin.Serwis && pwd != string.Empty) // Uprawnienia serwisowe pomijają hasło
-			using (var f = new F_ZestDef_GetPwd(pwd))
+		RunSelectedQuery(data =>
+		{
+			using (var cubeForm = new F_ZestDef_Cube(((System.Data.DataRowView)bs.Current)["Nazwa"] as string ?? string.Empty))
 			{
-				if (f.ShowDialog() != DialogResult.OK)
-					return;
+				cubeForm.DataTable4Analyze = data;
+				cubeForm.WindowState = FormWindowState.Maximized;
+				cubeForm.ShowDialog();
 			}
-
-		System.Data.DataTable dt = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT Kwerenda, Parametry FROM fktKwerendy WHERE Lp={0}", (long)((System.Data.DataRowView)bs.Current)["Lp"]));
-		string sqlQuery = string.Empty;
-		string sqlParams = string.Empty;
-		if (dt.Rows.Count > 0)
-		{
-			sqlQuery = dt.Rows[0]["Kwerenda"] as string ?? string.Empty;
-			sqlParams = dt.Rows[0]["Parametry"] as string ?? string.Empty;
-		}
-		if (sqlQuery == string.Empty)
-		{
-			System.Windows.Forms.MessageBox.Show("Brak zdefiniowanego zapytania / kwerendy", "Uwaga", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-			return;
-		}
-
-		try
-		{
-			Enabled = false;
-			System.Data.DataTable data = RalroZaClass.ExecuteDefinedQuery(sqlQuery, sqlParams);
-			if (data.Rows.Count > 0)
-				using (var cubeForm = new F_ZestDef_Cube(((System.Data.DataRowView)bs.Current)["Nazwa"] as string ?? string.Empty))
-				{
-					cubeForm.DataTable4Analyze = data;
-					cubeForm.WindowState = FormWindowState.Maximized;
-					cubeForm.ShowDialog();
-				}
-		}
-		finally
-		{
-			Enabled = true;
-		}
+		});
 	}
 
 	private bool SaveData()
@@ -508,6 +476,21 @@ public class F_ZestDef_Lista : Form
 
 	private void toolStripExecuteSQL_Click(object sender, System.EventArgs e)
 	{
+		RunSelectedQuery(data =>
+		{
+			System.Data.DataView dv = data.DefaultView;
+			using (var tableForm = new lanroVio.F_PreviewTable(ref dv))
+			{
+				tableForm.WindowState = FormWindowState.Maximized;
+				tableForm.HidePrintBtn = true;
+				tableForm.ShowDialog();
+			}
+		});
+	}
+
+	// Zapytanie zaznaczonego zestawienia (po haśle), jego wynik dla show, gdy ma wiersze
+	private void RunSelectedQuery(System.Action<System.Data.DataTable> show)
+	{
 		if (bs.Current == null)
 			return;
 
@@ -536,14 +519,9 @@ public class F_ZestDef_Lista : Form
 		try
 		{
 			Enabled = false;
-			System.Data.DataView dv = RalroZaClass.ExecuteDefinedQuery(sqlQuery, sqlParams).DefaultView;
-			if (dv.Table.Rows.Count > 0)
-				using (var tableForm = new lanroVio.F_PreviewTable(ref dv))
-				{
-					tableForm.WindowState = FormWindowState.Maximized;
-					tableForm.HidePrintBtn = true;
-					tableForm.ShowDialog();
-				}
+			System.Data.DataTable data = RalroZaClass.ExecuteDefinedQuery(sqlQuery, sqlParams);
+			if (data.Rows.Count > 0)
+				show(data);
 		}
 		finally
 		{
