@@ -1,7 +1,7 @@
 using System.Data;
 using System.Xml.Linq;
 using lanroVio;
-using Microsoft.Data.SqlClient;
+using static FRPrintingForm.DaneWydruku;
 
 namespace FRPrintingForm
 {
@@ -732,29 +732,6 @@ namespace FRPrintingForm
             if (!doDnia.Visible)
                 return data is DateTime dzien && (od.Value == null || dzien.Date <= ((DateTime)od.Value).Date);
             return data is DateTime d && (od.Value == null || d.Date >= ((DateTime)od.Value).Date) && (doDnia.Value == null || d.Date <= ((DateTime)doDnia.Value).Date);
-        }
-
-        /// <summary>Reads a query with its values as parameters @p0, @p1, ...</summary>
-        private static DataTable Dane(string sql, params object[] wartosci)
-        {
-            using var cmd = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < wartosci.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
-            var dt = new DataTable();
-            new SqlDataAdapter(cmd).Fill(dt);
-            return dt;
-        }
-    }
-
-    internal static class DaneWydrukuExtensions
-    {
-        /// <summary>The rows as a table of the given shape (an empty one when there are none).</summary>
-        public static DataTable DoTabeli(this IEnumerable<DataRow> wiersze, DataTable wzor)
-        {
-            DataTable dt = wzor.Clone();
-            foreach (DataRow r in wiersze)
-                dt.ImportRow(r);
-            return dt;
         }
     }
 }

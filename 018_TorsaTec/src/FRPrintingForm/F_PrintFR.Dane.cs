@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using lanroVio;
-using Microsoft.Data.SqlClient;
+using static FRPrintingForm.DaneWydruku;
 
 namespace FRPrintingForm
 {
@@ -485,30 +485,5 @@ namespace FRPrintingForm
             && (!dtpDoDnia.Visible || !(dtpDoDnia.Value is DateTime doDnia) || d.Date <= doDnia.Date));
 
         private static decimal Kwota(object o) => o == null || o == DBNull.Value ? 0 : Convert.ToDecimal(o);
-
-        /// <summary>Reads a query with its values as parameters @p0, @p1, ...</summary>
-        private static DataTable Dane(string sql, params object[] wartosci)
-        {
-            using (var cmd = new SqlCommand(sql, CommonInfo.Conn))
-            {
-                for (int i = 0; i < wartosci.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
-                var dt = new DataTable();
-                new SqlDataAdapter(cmd).Fill(dt);
-                return dt;
-            }
-        }
-    }
-
-    internal static class DaneWydrukuExtensions
-    {
-        /// <summary>The rows as a table of the given shape (an empty one when there are none).</summary>
-        public static DataTable DoTabeli(this IEnumerable<DataRow> wiersze, DataTable wzor)
-        {
-            DataTable dt = wzor.Clone();
-            foreach (DataRow r in wiersze)
-                dt.ImportRow(r);
-            return dt;
-        }
     }
 }
