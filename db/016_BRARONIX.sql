@@ -28,7 +28,7 @@ CREATE TABLE ewKartoteki (
     Symbol varchar(20) NOT NULL,
     KodKresk varchar(13) NULL,
     Opis varchar(250) NULL,
-    Cena money NULL,
+    Cena money NULL DEFAULT 0,
     Jm varchar(5) NULL,
     Ilosc money NULL DEFAULT 0,
     Aktualizacja datetime NULL,

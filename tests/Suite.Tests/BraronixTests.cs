@@ -413,25 +413,29 @@ namespace Suite.Tests
             Assert.Contains("WK014", text);
         }
 
+        /// <summary>A new item made through the card window as the list opens it: its proposals taken, the name typed, saved.</summary>
+        static Guid NewItem(string nazwa)
+        {
+            Exec("INSERT INTO tslJednostkaMiary (JM) SELECT 'szt' WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            using var f = new F_KartWyp_Add(Guid.Empty);
+            f.Show();
+            ((Control)Field(f, "tbNazwa")).Text = nazwa;
+            ((ComboBox)Field(f, "cbGrupa")).SelectedValue = "T16A";
+            ((ComboBox)Field(f, "cbJM")).SelectedValue = "szt";
+            Assert.Empty(Answering(() => Call(f, "SaveData")));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            return f.CurrUID;
+        }
+
         [Fact]
         public void ItemCardWindowSavesANewItemAndTheNextOne()
         {
-            Exec("INSERT INTO tslJednostkaMiary (JM) SELECT 'szt' WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
-            // One item stands: the proposals over a unit with no item wait for the core's mend of issue 34.1.
-            Card("T16A", "WK001", "00000001", 10m);
-            foreach (var nazwa in new[] { "Szlifierka", "Frezarka" })
-                using (var f = new F_KartWyp_Add(Guid.Empty))
-                {
-                    f.Show();
-                    ((Control)Field(f, "tbNazwa")).Text = nazwa;
-                    ((ComboBox)Field(f, "cbGrupa")).SelectedValue = "T16A";
-                    ((ComboBox)Field(f, "cbJM")).SelectedValue = "szt";
-                    Assert.Empty(Answering(() => Call(f, "SaveData")));
-                    Assert.Equal(DialogResult.OK, f.DialogResult);
-                }
+            // The register is empty: the first item's proposals are made over no item at all.
+            NewItem("Szlifierka");
+            NewItem("Frezarka");
             var cards = CommonInfo.OpenSQLDataTable($"SELECT KodKresk, Opis, Ilosc FROM ewKartoteki WHERE JK={JK} ORDER BY KodKresk").AsEnumerable();
-            Assert.Equal(new[] { "00000001", "00000002", "00000003" }, cards.Select(r => (string)r["KodKresk"]));
-            Assert.Equal(new[] { "Szlifierka", "Frezarka" }, cards.Skip(1).Select(r => (string)r["Opis"]));
+            Assert.Equal(new[] { "00000001", "00000002" }, cards.Select(r => (string)r["KodKresk"]));
+            Assert.Equal(new[] { "Szlifierka", "Frezarka" }, cards.Select(r => (string)r["Opis"]));
             Assert.All(cards, r => Assert.Equal(0m, Convert.ToDecimal(r["Ilosc"])));
         }
 
@@ -456,6 +460,10 @@ namespace Suite.Tests
             return Answering(() => Call(f, "SaveData", false));
         }
 
+        /// <summary>The card's stock per holder today, as the reports count it (ew_StanUz).</summary>
+        static IEnumerable<(string, decimal)> Stock(Guid card) => CommonInfo.OpenSQLDataTable($"SELECT uz, ilosc FROM ew_StanUz({JK}, '2099-12-31') WHERE uid_kartoteka='{card}' ORDER BY uz").AsEnumerable()
+            .Select(r => ((string)r["uz"], Convert.ToDecimal(r["ilosc"])));
+
         [Fact]
         public void MoveBetweenHoldersSavesItsDestination()
         {
@@ -469,20 +477,24 @@ namespace Suite.Tests
             }));
             var move = CommonInfo.OpenSQLDataTable($"SELECT Uz_Skad, Uz_Dokad, Ilosc FROM ewDokumenty WHERE UID_Kartoteka='{card}' AND TypOperacji=3").AsEnumerable().Single();
             Assert.Equal(("T16U2", "T16U1", 2), ((string)move["Uz_Skad"], (string)move["Uz_Dokad"], Convert.ToInt32(move["Ilosc"])));
+            Assert.Equal(new[] { ("T16U1", 2m), ("T16U2", 2m) }, Stock(card));
         }
 
         [Fact]
         public void ReceiptOfAnExistingItemNobodyHoldsOffersEveryHolder()
         {
-            var card = Card("T16A", "WK032", "00000132", 5m);
+            // Made through the card window, which leaves the price to the column's default.
+            var card = NewItem("Wiertarka");
             using var f = new F_Dokumenty_Add(Guid.Empty, (byte)EWDocuments.PrzychodKart) { UIDKartoteka = card };
             f.Show();
             Application.DoEvents();
             var holders = (ComboBox)Field(f, "cbUzytkownik");
             Assert.Equal(new[] { "T16U1", "T16U2" }, ((DataTable)holders.DataSource).AsEnumerable().Select(r => (string)r["Uz"]).Where(x => x.StartsWith("T16")));
-            // The first is proposed; the receipt's save (its stock check) waits for the core's mend of issue 34.1 (StanUzytkownika).
+            // The first is proposed; the receipt is saved to it (its quantity check counts the stock of a holder with no document).
             Assert.Equal("T16U1", holders.SelectedValue);
-            f.Close();
+            ((Control)Field(f, "tbIlosc")).Text = "4";
+            Assert.Empty(Answering(() => Call(f, "SaveData", false)));
+            Assert.Equal(new[] { ("T16U1", 4m) }, Stock(card));
         }
     }
 }
