@@ -370,37 +370,51 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void PpkPlugIn_RegisteredForTheModuleIsListedAndOpensWithTheUnitAndLogin()
+        public void PpkPlugIn_RegisteredInAdministracjaIsListedUnderInneAndOpensWithTheUnitAndLogin()
         {
-            // A PPK export plug-in: the type the menu looks for, writing what it was given beside itself, in the folder where
-            // Administracja > Rejestracja wtyczek (F_PlugIns) keeps the module's plug-ins.
+            // A PPK export plug-in: what Administracja > Rejestracja wtyczek (002's F_PlugIns) reads of a plug-in of the
+            // module, and the type the menu looks for, writing what it was given beside itself.
             string folder = Path.Combine(CommonInfo.GetFilesRoot(), "Wtyczki", "RENRONEX-ZALROLIO");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
-            string old = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlugIns", "RENRONEX-ZalroLio", "PPKTest.dll");
-            if (File.Exists(old)) File.Delete(old);
-            string dll = Path.Combine(folder, "PPKTest.dll");
+            // The window's file list offers the module's RENRONEX*.dll.
+            string dll = Path.Combine(folder, "RENRONEX_PPK.dll");
             var wynik = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll" }, dll),
-                @"namespace TellaTra_PlugIns { public class F_EksportPPK : System.Windows.Forms.Form {
+                @"namespace RENRONEXZALROLIO_Plugins { public class PlugInInfo {
+                    public string AppName() { return ""RENRONEX-ZALROLIO""; }
+                    public string PlugInDescr() { return ""Eksport do PPK""; }
+                    public string PlugInReg() { return ""PlugIn_EksportPPK""; } } }
+                namespace TellaTra_PlugIns { public class F_EksportPPK : System.Windows.Forms.Form {
                     public F_EksportPPK(short jk, string sciezka, string polaczenie, string login) {
                         System.IO.File.WriteAllText(System.IO.Path.ChangeExtension(sciezka, ""txt""), jk + ""|"" + login);
                         Shown += (s, e) => DialogResult = System.Windows.Forms.DialogResult.OK; } } }");
             Assert.False(wynik.Errors.HasErrors);
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysPlugIns");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysPlugIns (NazwaMod, PlugInName, PlugInDescr, PlugInReg) VALUES ('RENRONEX-ZalroLio', 'PPKTest', 'Eksport do PPK', 'PlugIn_EksportPPK'), ('RENRONEX-ZalroLio', 'BrakPliku', 'Bez pliku', 'PlugIn_EksportPPK')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysPlugIns (NazwaMod, PlugInName, PlugInDescr, PlugInReg) VALUES ('RENRONEX-ZALROLIO', 'BrakPliku', 'Bez pliku', 'PlugIn_EksportPPK')");
             var boxes = new List<string>();
+            bool added = false, busy = false;
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            // The splash screen of the start is closed; a message box is kept and answered.
+            // The splash screen of the start is closed; a message box is kept and answered; the plug-ins' window adds the
+            // plug-in, chosen from its file list, and is closed.
             timer.Tick += (s, e) =>
             {
                 foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && !(x is TellaTra::TellaTra.F_Main) && !x.GetType().Namespace.StartsWith("TellaTra_PlugIns")).ToList())
-                { if (d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) is string t) boxes.Add(t); d.Close(); }
+                {
+                    if (d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) is string t) { boxes.Add(t); d.Close(); }
+                    else if (d is TalnoNor.F_FileList && !busy) { busy = added = true; d.BeginInvoke((Action)(() => { busy = false; ((Button)d.Controls.Find("btnChooseIt", true)[0]).PerformClick(); })); }
+                    else if (d is TalnoNor.F_PlugIns && !busy && Application.OpenForms.Cast<Form>().Last() == d)
+                    { busy = true; d.BeginInvoke((Action)(() => { busy = false; Field<ToolStripItem>(d, added ? "btnExit" : "btnAdd").PerformClick(); })); }
+                    else if (!(d is TalnoNor.F_PlugIns) && !(d is TalnoNor.F_FileList)) d.Close();
+                }
             };
             timer.Start();
             TellaTra::TellaTra.F_Main main = null;
             try
             {
                 main = new TellaTra::TellaTra.F_Main();
-                Call(main, "LoadPlugins_Inne");
+                Call(main, "mnuAdministracja_Wtyczki_Click", main, EventArgs.Empty);
+                Assert.Empty(boxes);
+                Assert.Equal("RENRONEX-ZALROLIO", CommonInfo.ReturnSingleValueFromSQL("SELECT NazwaMod FROM toolSysPlugIns WHERE PlugInName='RENRONEX_PPK'"));
                 var menu = Field<ToolStripMenuItem>(main, "mnuInne_TransmisjeDoPPK");
                 // Only the plug-in whose file is there is listed.
                 var item = Assert.Single(menu.DropDownItems.Cast<ToolStripItem>());
@@ -414,6 +428,8 @@ namespace Suite.Tests
                 timer.Stop();
                 main?.Dispose();
                 File.Delete(Path.ChangeExtension(dll, "txt"));
+                // The plug-ins' window sets the core's module to the one it registers for; the class's other tests keep theirs.
+                CommonInfo.ModuleName = "TELLATRA";
             }
         }
 

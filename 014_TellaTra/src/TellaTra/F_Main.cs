@@ -944,14 +944,14 @@ namespace TellaTra
 
         private void mnuAdministracja_Wtyczki_Click(object sender, EventArgs e)
         {
-            // Only admin and service logins may register plug-ins. After a dialog confirmed with
-            // OK the submenu is rebuilt.
+            // Only admin and service logins may register plug-ins. The submenu is rebuilt once the
+            // dialog is closed: F_PlugIns gives no result of its own (its Exit only closes it).
             if (CommonInfo.LoginType != TypesOfLogin.User)
             {
                 try
                 {
                     using F_PlugIns f = new F_PlugIns(CommonInfo.GetFilesRoot(), "RENRONEX-ZALROLIO", CommonInfo.LoginName, CommonInfo.ConnectionString);
-                    if (f.ShowDialog() == DialogResult.OK)
+                    f.ShowDialog();
                     {
                         LoadPlugins_Inne();
                     }
