@@ -77,7 +77,7 @@ namespace Suite.Tests
         }
 
         /// <summary>The seller's warehouse, a buyer, an item and the year of day, as the start leaves the context.</summary>
-        static void Records(DateTime day)
+        internal static void Records(DateTime day)
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 1, 'Centrala' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=1)");
             CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET NazwaFirmy='Elte Testowa Sp. z o.o.', NIP='525-000-00-25', IDKraju='PL', Kod_Pocztowy='00-001', Miasto='Warszawa', Ulica='Prosta', NrDomu='1' WHERE Nr_Mag=1");
@@ -929,6 +929,21 @@ namespace Suite.Tests
             int nr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ISNULL(MAX(Nr), 0) FROM tblZamowienia")) + 1;
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, IDOdbiorcy, Status, Faktura, SposobZaplaty, TerminZaplDni) VALUES ('{full}', {nr}, GETDATE(), 961, 1, 1, 'przelew', 14), ('{empty}', {nr + 1}, GETDATE(), 961, 1, 1, 'przelew', 14)");
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, PozZam, WK, Indeks, IloscZamawiana, CenaZbytuNetto, VAT, Opis) VALUES ('{full}', '1', 1, 'SRUBA', 4, 25, '23', 'pierwsza'), ('{full}', '2', 1, 'SRUBA', 1, 10, '23', 'druga')");
+            var boxes = FakturaZZamowien(full, empty);
+            Assert.True(boxes.Count == 1, string.Join("\n", boxes));
+            var hdr = CommonInfo.OpenSQLDataTable($"SELECT ID, Typ, IDPlatnika FROM tblDokSprz WHERE ID_Zamowienia={nr}").Rows.Cast<DataRow>().Single();
+            Assert.Equal("FVA 961", $"{hdr["Typ"]} {hdr["IDPlatnika"]}");
+            var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={hdr["ID"]} ORDER BY Ilosc DESC").Rows.Cast<DataRow>()
+                .Select(l => $"{l["Indeks"]} {Convert.ToDecimal(l["Ilosc"]):0} {Convert.ToDecimal(l["Cena"]):0.00}");
+            Assert.Equal(new[] { $"SRUBA 4 {25m:0.00}", $"SRUBA 1 {10m:0.00}" }, lines);
+            // the order without lines gets no document
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID_Zamowienia={nr + 1}")));
+        }
+
+        /// <summary>The orders' list with the orders given selected, "invoice from orders", yes to the question of several, the
+        /// type FVA; the texts of the other boxes.</summary>
+        internal static List<string> FakturaZZamowien(params Guid[] zamowienia)
+        {
             var boxes = new List<string>();
             using var lista = new EltePrg::TorsaTec.F_Zamowienia();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -960,18 +975,11 @@ namespace Suite.Tests
                 var grid = Field<DataGridView>(lista, "dgMain");
                 grid.ClearSelection();
                 foreach (DataGridViewRow r in grid.Rows)
-                    r.Selected = new[] { full, empty }.Contains((Guid)((DataRowView)r.DataBoundItem)["UID"]);
-                Assert.Equal(2, grid.SelectedRows.Count);
+                    r.Selected = zamowienia.Contains((Guid)((DataRowView)r.DataBoundItem)["UID"]);
+                Assert.Equal(zamowienia.Length, grid.SelectedRows.Count);
                 lista.GetType().GetMethod("btnOpcje_ZrobFakturęZZamowienia_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { lista, EventArgs.Empty });
                 Application.DoEvents();
-                Assert.True(boxes.Count == 1, string.Join("\n", boxes));
-                var hdr = CommonInfo.OpenSQLDataTable($"SELECT ID, Typ, IDPlatnika FROM tblDokSprz WHERE ID_Zamowienia={nr}").Rows.Cast<DataRow>().Single();
-                Assert.Equal("FVA 961", $"{hdr["Typ"]} {hdr["IDPlatnika"]}");
-                var lines = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={hdr["ID"]} ORDER BY Ilosc DESC").Rows.Cast<DataRow>()
-                    .Select(l => $"{l["Indeks"]} {Convert.ToDecimal(l["Ilosc"]):0} {Convert.ToDecimal(l["Cena"]):0.00}");
-                Assert.Equal(new[] { $"SRUBA 4 {25m:0.00}", $"SRUBA 1 {10m:0.00}" }, lines);
-                // the order without lines gets no document
-                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprz WHERE ID_Zamowienia={nr + 1}")));
+                return boxes;
             }
             finally
             {

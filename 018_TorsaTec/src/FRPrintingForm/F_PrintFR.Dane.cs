@@ -30,6 +30,90 @@ namespace FRPrintingForm
                         FROM tblZamowienia ZA INNER JOIN tblZamowieniaSzcz ZS ON ZS.MainUID = ZA.UID
                         LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = ZA.IDOdbiorcy LEFT JOIN tblKartOp KO ON KO.WK = ZS.WK AND KO.Indeks = ZS.Indeks
                         WHERE ZA.UID = @p0 ORDER BY ZS.ID", listaPozycji.Rows.Count > 0 ? listaPozycji.Rows[i]["UID"] : currGUID);
+                case zest.ZamowieniaWykaz:
+                case zest.Zamowienia1AnalCzasuReal:
+                    {
+                        // The customer orders as their window lists them (pp_tblZamowienia): of the status chosen, due (the order's
+                        // date and TerminRealizacji days, TerminReal) in the range; the analysis: dated in the range, of the customer,
+                        // with the day of the last WZ or invoice made from each (as the window lists them) and the days it took.
+                        bool analiza = _iNrZest == zest.Zamowienia1AnalCzasuReal;
+                        DataTable dt = Zamowienia().Where(z => W(z[analiza ? "Data" : "TerminReal"])
+                            && (!analiza || tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(z["IDOdbiorcy"]) == tbKontrahent.Text.Trim())).DoTabeli(WzorZam);
+                        if (!analiza)
+                            return dt;
+                        dt.Columns.Add("DataReal", typeof(DateTime));
+                        dt.Columns.Add("DniReal", typeof(int));
+                        foreach (DataRow z in dt.Rows)
+                            foreach (DataRow d in Dane("SELECT MAX(DataWystawienia) FROM (SELECT DataWystawienia FROM tblDokMag WHERE ID_Zamowienia = @p0 UNION ALL SELECT DataWystawienia FROM tblDokSprz WHERE ID_Zamowienia = @p0) D", z["Nr"]).Rows)
+                                if (d[0] is DateTime dataReal)
+                                {
+                                    z["DataReal"] = dataReal;
+                                    z["DniReal"] = (dataReal.Date - ((DateTime)z["Data"]).Date).Days;
+                                }
+                        return dt;
+                    }
+                case zest.ZamowieniaIndeksami:
+                case zest.Zamowienia1DoReal:
+                case zest.Zamowienia2DoReal:
+                    {
+                        // The orders' lines (pp_tblZamowieniaSzcz, as the order's window reads them) with their order: by index of the
+                        // status chosen, due in the range, in the order chosen; to realise: those still to deliver of the waiting orders
+                        // (status 1) or of all but the deleted (0) and realised (3) ones, due in the range.
+                        DataTable dt = null;
+                        foreach (DataRow z in Zamowienia().Where(z => W(z["TerminReal"])))
+                        {
+                            int status = Convert.ToInt32(Kwota(z["Status"]));
+                            if (_iNrZest != zest.ZamowieniaIndeksami && (cbPokaz1.SelectedIndex == 0 ? status != 1 : status == 0 || status == 3))
+                                continue;
+                            DataTable linie = Dane("exec dbo.pp_tblZamowieniaSzcz @p0", z["UID"].ToString());
+                            if (dt == null)
+                            {
+                                dt = linie.Clone();
+                                foreach (string c in new[] { "Nr", "NrZamKlienta", "Data", "TerminReal", "StatusNazwa", "IDOdbiorcy", "Odbiorca_Akronim", "Odbiorca_NazwaFirmy" })
+                                    dt.Columns.Add(c, WzorZam.Columns[c].DataType);
+                                dt.Columns.Add("Pozostalo", typeof(decimal));
+                            }
+                            foreach (DataRow l in linie.Rows)
+                            {
+                                DataRow r = dt.Rows.Add(l.ItemArray);
+                                foreach (string c in new[] { "Nr", "NrZamKlienta", "Data", "TerminReal", "StatusNazwa", "IDOdbiorcy", "Odbiorca_Akronim", "Odbiorca_NazwaFirmy" })
+                                    r[c] = z[c];
+                                r["Pozostalo"] = Kwota(l["IloscZamawiana"]) - Kwota(l["IloscZrealizowana"]);
+                            }
+                        }
+                        if (dt == null)
+                            return new DataTable();
+                        var wiersze = dt.Rows.Cast<DataRow>().Where(r => _iNrZest == zest.ZamowieniaIndeksami
+                            ? !Akt(panMagazyn) || cbMagazyn.SelectedValue == null || r["NrMag"] == DBNull.Value || Convert.ToString(r["NrMag"]) == Convert.ToString(cbMagazyn.SelectedValue)
+                            : (decimal)r["Pozostalo"] > 0);
+                        if (_iNrZest == zest.ZamowieniaIndeksami)
+                            wiersze = cbKolejnosc.SelectedIndex == 1 ? wiersze.OrderBy(r => Convert.ToString(r["Nazwa"]))
+                                : cbKolejnosc.SelectedIndex == 2 ? wiersze.OrderBy(r => Convert.ToString(r["Odbiorca_Akronim"])).ThenBy(r => Convert.ToString(r["Indeks"]))
+                                : wiersze.OrderBy(r => Convert.ToInt32(r["WK"])).ThenBy(r => Convert.ToString(r["Indeks"]));
+                        return wiersze.DoTabeli(dt);
+                    }
+                case zest.ZamowieniaWlasne:
+                    // The own order (CurrGUID) to its supplier: its header and supplier on each of its lines, as its window reads them.
+                    return Dane(@"SELECT ZW.Nr, ZW.DataZam, ZW.IDDostawcy, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.NIP, ZWS.WK, ZWS.Indeks, KO.Nazwa, KO.JM, ZWS.IlZam, ZWS.IlZreal,
+                        ZWS.CenaReal, ZWS.VAT, ZWS.DataDost, ZWS.Opis, dbo.Fn_CenaPrzeliczona(ZWS.CenaReal, NULL, NULL, ZWS.IlZam, NULL) AS WartoscNetto,
+                        dbo.Fn_CenaPrzeliczona(ZWS.CenaReal, NULL, NULL, ZWS.IlZam, ZWS.VAT) AS WartoscBrutto
+                        FROM tblZamowieniaWlasne ZW INNER JOIN tblZamowieniaWlasneSzcz ZWS ON ZWS.UIDMain = ZW.UID INNER JOIN tblKartOp KO ON KO.WK = ZWS.WK AND KO.Indeks = ZWS.Indeks
+                        LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = ZW.IDDostawcy WHERE ZW.UID = @p0 ORDER BY ZWS.NrZam, ZWS.Indeks", currGUID);
+                case zest.CennikOfertowy1:
+                    // The price offer (CurrID): its header and customer on each of its lines with the price after the discount.
+                    return Dane(@"SELECT C.Nr, C.Data, C.Nazwa AS NazwaOferty, C.IDWaluty, C.IDOdbiorcy, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, CS.LP, CS.WK, CS.Indeks, KO.Nazwa, KO.JM,
+                        CS.Ilosc, CS.Cena, CS.Upust, dbo.Fn_CenaPrzeliczona(CS.Cena, NULL, CS.Upust, 1, NULL) AS CenaPoUp, CS.VAT
+                        FROM tblCennikOfertowy C INNER JOIN tblCennikOfertowySzcz CS ON CS.ID_CennikOfertowy = C.ID INNER JOIN tblKartOp KO ON KO.WK = CS.WK AND KO.Indeks = CS.Indeks
+                        LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = C.IDOdbiorcy WHERE C.ID = @p0 ORDER BY CS.LP", currID);
+                case zest.PlanProd_1:
+                    {
+                        // The production plan's rows that begin or end in the range (as its window lists them), of the department chosen.
+                        DataTable dt = Dane(@"SELECT PP.ID, OW.Nazwa AS Dzial, PPR.Nazwa AS NazwaProc, PPR.NrProcesu, PP.DataOd, PP.DataDo, PP.WK, PP.Indeks, KO.Nazwa, KO.JM, PP.IloscPlan, PP.IloscWyk,
+                            PP.IloscStrat, PP.IloscNied, PP.NrZlecenia, PP.IDOdbWew FROM tblPP_PlanProd PP INNER JOIN tslOdbWew OW ON OW.IDOdbWew = PP.IDOdbWew
+                            INNER JOIN tblKartOp KO ON KO.WK = PP.WK AND KO.Indeks = PP.Indeks LEFT JOIN tslProcesyProd PPR ON PPR.ID = PP.IDProcesuProd ORDER BY PP.DataOd, PP.ID");
+                        return dt.Rows.Cast<DataRow>().Where(r => (W(r["DataOd"]) || W(r["DataDo"]))
+                            && (cbIDOdbWew.SelectedValue == null || Convert.ToString(r["IDOdbWew"]) == Convert.ToString(cbIDOdbWew.SelectedValue))).DoTabeli(dt);
+                    }
                 case zest.ZestMag_1StanyMag:
                     {
                         DateTime naDzien = dtpNaDzien.Value.Date;
@@ -381,6 +465,16 @@ namespace FRPrintingForm
         }
 
         private DataTable WzorMag;
+
+        private DataTable WzorZam;
+
+        /// <summary>The customer orders of the status chosen (all when none), as the orders' window reads them (pp_tblZamowienia).</summary>
+        private IEnumerable<DataRow> Zamowienia()
+        {
+            object status = Akt(panStatusZam) && cbStatusZam.SelectedValue != null && Convert.ToInt32(cbStatusZam.SelectedValue) != -1 ? (object)Convert.ToInt32(cbStatusZam.SelectedValue) : null;
+            WzorZam = Dane("exec dbo.pp_tblZamowienia @p0, @p1, 1, @p2", status, new DateTime(1900, 1, 1), null);
+            return WzorZam.Rows.Cast<DataRow>().OrderBy(z => Convert.ToInt32(z["Nr"])).ToList();
+        }
 
         /// <summary>The warehouse documents' lines the panels keep, in the order of their dates, with the quantity signed by
         /// the code's kind (1 a receipt) and the values at the record and the document's price.</summary>

@@ -1,0 +1,145 @@
+extern alias EltePrg;
+using System.Data;
+using System.Diagnostics;
+using lanroVio;
+using Xunit;
+using static Suite.Tests.ElteTecListaTests;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("ElteTecWydrukiOkna", DisableParallelization = true)]
+    public class ElteTecWydrukiOknaCollection : ICollectionFixture<ElteTecWydrukiOknaTests.Baza>
+    {
+    }
+
+    /// <summary>018 ElteTec's window prints that hand the print window only an ID or nothing (issue 35), over a customer order
+    /// saved through its window; and an invoice made from that order (issue 37).</summary>
+    [Collection("ElteTecWydrukiOkna")]
+    public class ElteTecWydrukiOknaTests
+    {
+        /// <summary>A fresh database of its own (rep018b_wydruki), made from db/*.sql, as the seed's admin.</summary>
+        public sealed class Baza : IDisposable
+        {
+            public Baza()
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+                var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+                psi.EnvironmentVariables["SUITE_DB"] = "rep018b_wydruki";
+                using (var setup = Process.Start(psi)) setup.WaitForExit();
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "rep018b_wydruki.settings.xml");
+                File.Delete(FormSettingStore.SettingsFile);
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=rep018b_wydruki;User ID=suite;Password=suite";
+                CommonInfo.OpenConnection(false);
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.LoginName = "admin";
+                CommonInfo.ModuleName = "ELTETEC";
+                ElteTecFirstUseTests.Kartoteki();
+                Sql("INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_ValueI) SELECT '', 'ZamState', 'Waiting', 'Przyjęte', 1 WHERE NOT EXISTS (SELECT 1 FROM toolSysVars WHERE VAR_Group='ZamState' AND VAR_ValueI=1)");
+            }
+
+            public void Dispose() => CommonInfo.Conn?.Close();
+        }
+
+        /// <summary>A customer order of 960 saved through its window with one line (SRUBA, 4 at 25.00); its UID.</summary>
+        internal static Guid Zamowienie()
+        {
+            using var f = new EltePrg::TorsaTec.F_Zamowienia_Szcz(Guid.Empty);
+            bool saved = false;
+            var boxes = WithForm(f, () =>
+            {
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "960";
+                saved = f.SaveHdrData();
+            }, box =>
+            {
+                // the first line's dialog, which a new order opens at once: filled and saved after the tick, then closed
+                if (box is not EltePrg::TorsaTec.F_Zamowienia_Szcz_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                    Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                    add.ValidateChildren();
+                    Field<TextBox>(add, "tbIloscZamawiana").Text = 4m.ToString();
+                    Field<TextBox>(add, "tbCenaNetto").Text = 25m.ToString();
+                    Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                    Field<TextBox>(add, "tbKodDok").Text = "201";
+                    Call(add, "SaveData");
+                    add.DialogResult = DialogResult.Cancel;
+                }));
+                return true;
+            });
+            f.Close();
+            Assert.True(saved && boxes.Count == 0, string.Join("\n", boxes));
+            return (Guid)CommonInfo.OpenSQLDataTable("SELECT UID FROM tblZamowienia ORDER BY Nr DESC").Rows[0][0];
+        }
+
+        /// <summary>The orders' window's print (its button's handler), for the due dates of the coming week, saved to a PDF; its text.</summary>
+        static string Wydruk(string przycisk, List<string> boxes)
+        {
+            using var lista = new EltePrg::TorsaTec.F_Zamowienia();
+            try
+            {
+                lista.Show();
+                Application.DoEvents();
+                return SharedFormsTests.PdfFromMenu(lista.GetType().Assembly, () =>
+                {
+                    Call(lista, przycisk, lista, EventArgs.Empty);
+                    var print = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "F_PrintFR");
+                    Field<gnCommonControls.gnDateTimePicker>(print, "dtpOdDnia").Value = DateTime.Today;
+                    Field<gnCommonControls.gnDateTimePicker>(print, "dtpDoDnia").Value = DateTime.Today.AddDays(7);
+                    var status = Field<ComboBox>(print, "cbStatusZam");
+                    if (status.Parent.Parent == Field<Panel>(print, "panParAkt")) status.SelectedValue = -1;
+                }, Path.Combine(Path.GetTempPath(), "rep018b_" + przycisk + ".pdf"), boxes).Replace(") '\n(", string.Empty);
+            }
+            finally
+            {
+                lista.Close();
+            }
+        }
+
+        [Fact]
+        public void Orders_TheListsAndToRealisePrintsListTheOrderDueInTheRange()
+        {
+            // issue 35: "Brak danych do wydruku" before: the orders' window hands its print window no rows
+            Sql("DELETE FROM tblZamowieniaSzcz");
+            Sql("DELETE FROM tblZamowienia");
+            var uid = Zamowienie();
+            int nr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT Nr FROM tblZamowienia WHERE UID='{uid}'"));
+            // another order due in 30 days (its date and TerminRealizacji days): outside today's range
+            Sql($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('d0000000-0000-0000-0000-000000000018', {nr + 1}, CAST(GETDATE() AS date), 30, 960, 1)");
+            Sql($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('d0000000-0000-0000-0000-000000000018', 1, 'SRUBA', 7, 0)");
+
+            var boxes = new List<string>();
+            var wykaz = Wydruk("btnPrint_WykazZamowien_Click", boxes);
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            // the order saved (due the next day: the window's TerminRealizacji of one day), with its customer and values; not the later one
+            Assert.Contains(@"qSzczegoly \(1\)", wykaz);
+            Assert.Contains($"| Odbiorca Hurtowy | Polna 1 | Warszawa |  |  | {DateTime.Today.AddDays(1):yyyy-MM-dd} | 100.00 | 123.00", wykaz);
+
+            // the line still to deliver: 4 of SRUBA at 25.00; the order due later is not listed
+            var doReal = Wydruk("btnPrint_WykazZamDoReal_Click", boxes);
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Contains(@"qSzczegoly \(1\)", doReal);
+            Assert.Contains("| SRUBA | ", doReal);
+            Assert.Contains("| 4.000 | 0.000 | 0.000 |  | 25.0000 | 25.00 | 0.00 | 23 | 100.00 | 123.00 |", doReal);
+            Assert.DoesNotContain("| 7.000", doReal);
+        }
+
+        [Fact]
+        public void Orders_AnOrderSavedThroughItsWindowGetsAnInvoiceFromTheOrdersList()
+        {
+            // issue 37: a customer order with a status and an invoice made from it
+            ElteTecSprzTests.Records(DateTime.Today);
+            Sql("DELETE FROM tblZamowieniaSzcz");
+            Sql("DELETE FROM tblZamowienia");
+            // two orders, as the list makes the invoices of the orders selected when there are several
+            var uid = Zamowienie();
+            var boxes = ElteTecSprzTests.FakturaZZamowien(uid, Zamowienie());
+            Assert.True(boxes.Count == 1, string.Join("\n", boxes));  // the question of several orders
+            var hdr = CommonInfo.OpenSQLDataTable($"SELECT S.ID, S.Typ, S.IDPlatnika FROM tblDokSprz S INNER JOIN tblZamowienia Z ON Z.Nr = S.ID_Zamowienia WHERE Z.UID='{uid}'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("FVA 960", $"{hdr["Typ"]} {hdr["IDPlatnika"]}");
+            var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={hdr["ID"]}").Rows.Cast<DataRow>().Single();
+            Assert.Equal($"SRUBA 4 {25m:0.00}", $"{line["Indeks"]} {Convert.ToDecimal(line["Ilosc"]):0} {Convert.ToDecimal(line["Cena"]):0.00}");
+        }
+    }
+}
