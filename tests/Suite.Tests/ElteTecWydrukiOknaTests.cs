@@ -141,5 +141,79 @@ namespace Suite.Tests
             var line = CommonInfo.OpenSQLDataTable($"SELECT Indeks, Ilosc, Cena FROM tblDokSprzSzcz WHERE ID_DokSprz={hdr["ID"]}").Rows.Cast<DataRow>().Single();
             Assert.Equal($"SRUBA 4 {25m:0.00}", $"{line["Indeks"]} {Convert.ToDecimal(line["Ilosc"]):0} {Convert.ToDecimal(line["Cena"]):0.00}");
         }
+
+        [Fact]
+        public void OwnOrder_ItsWindowsPrintListsItsLineWithTheSupplier()
+        {
+            // issue 35: "Brak danych do wydruku" before: the own order's window hands its print window only the order's UID
+            Sql("DELETE FROM tblZamowieniaWlasneSzcz");
+            Sql("DELETE FROM tblZamowieniaWlasne");
+            using var f = new EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz(Guid.Empty, Guid.Empty);
+            bool saved = false;
+            var boxes = WithForm(f, () =>
+            {
+                Field<TextBox>(f, "tbIDDostawcy").Text = "960";
+                saved = f.SaveHdrData();
+            }, box =>
+            {
+                // the first line's dialog, which a new order opens at once
+                if (box is not EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz_Add add) return false;
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                Field<TextBox>(add, "tbIlosc").Text = 250m.ToString();
+                Field<TextBox>(add, "tbCena").Text = 2.4m.ToString();
+                Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                Call(add, "SaveData");
+                return true;
+            });
+            Assert.True(saved && boxes.Count == 0, string.Join("\n", boxes));
+            try
+            {
+                var wydruk = SharedFormsTests.PdfFromMenu(f.GetType().Assembly, () => Call(f, "btnPrint_Click", f, EventArgs.Empty),
+                    Path.Combine(Path.GetTempPath(), "rep018b_ZamowieniaWlasne.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains("| 960 | Odbiorca Hurtowy | Polna 1 | 00-950 | Warszawa |", wydruk);
+                Assert.Contains("| SRUBA | ", wydruk);
+                Assert.Contains("| 600.00 | 738.00", wydruk);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void BalanceConfirmation_ItsWindowsPrintListsTheCustomersUnpaidRest()
+        {
+            // issue 35: "Brak danych do wydruku" before: the confirmations' window hands its print window only the customer
+            Sql("DELETE FROM tblRejestrVATspWplaty");
+            Sql("DELETE FROM tblRejestrVATsp");
+            Sql("UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag=1");
+            // an invoice of 1000.00 with 400.00 paid: 600.00 to confirm
+            Sql("INSERT INTO tblRejestrVATsp (JK, IDPlatnika, NrDokumentu, DataWystawienia, TerminZaplaty, Kwota, IDWaluty) VALUES (1, 960, 'FVS/1', CAST(GETDATE() AS date), CAST(GETDATE() AS date), 1000, 'PLN')");
+            Sql("INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, DataWplaty) SELECT ID, 400, CAST(GETDATE() AS date) FROM tblRejestrVATsp WHERE NrDokumentu='FVS/1'");
+            using var f = new EltePrg::TorsaTec.F_PotwierdzeniaSald();
+            try
+            {
+                f.Show();
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpNaDzien").Value = DateTime.Today;
+                Call(f, "LoadData", -1, false);
+                Application.DoEvents();
+                Assert.Equal(1, Field<BindingSource>(f, "bs").Count);
+                Field<DataGridView>(f, "dgMain").Rows[0].Selected = true;
+                var boxes = new List<string>();
+                var wydruk = SharedFormsTests.PdfFromMenu(f.GetType().Assembly, () => Call(f, "btnPrint_Click", f, EventArgs.Empty),
+                    Path.Combine(Path.GetTempPath(), "rep018b_PotwierdzenieSald.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains("N | FVS/1 | ", wydruk);
+                Assert.Contains("| 600.0000 | 0 | PLN | ODB | Odbiorca Hurtowy |", wydruk);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
     }
 }

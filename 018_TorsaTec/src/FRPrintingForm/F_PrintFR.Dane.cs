@@ -114,6 +114,24 @@ namespace FRPrintingForm
                         return dt.Rows.Cast<DataRow>().Where(r => (W(r["DataOd"]) || W(r["DataDo"]))
                             && (cbIDOdbWew.SelectedValue == null || Convert.ToString(r["IDOdbWew"]) == Convert.ToString(cbIDOdbWew.SelectedValue))).DoTabeli(dt);
                     }
+                case zest.PotwierdzenieSald:
+                    {
+                        // The balance confirmation of a customer (CurrID, or the i-th listed) in the unit (CurrShortID) on the day: its
+                        // unpaid purchase (Z) and sales (N) register documents above the amount, as the confirmations' window lists them.
+                        decimal.TryParse(tbWartosc.Text, out decimal powyzej);  // as the window writes it (N2 of the current culture)
+                        return Dane(@"SELECT D.*, KL.Akronim, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.NIP FROM (
+                            select 'Z' AS Typ, RP.Dokument AS NrDokumentu, RP.DataDok AS DataWystawienia, RV.TerminZaplaty, 0 AS DoZaplNal, (ISNULL(RV.KwotaW,RV.Kwota)-ISNULL(A.Zaplacono,0)) AS DoZaplZob, RV.IDWaluty
+                            from tblRejestrP RP INNER JOIN tblRejestrVat RV ON RV.ID_RejestrP = RP.ID
+                            CROSS APPLY (select SUM(Kwota) AS Zaplacono from tblRejestrVatWplaty WHERE DataWplaty<=@p2 AND ID_RejestrVAT=RP.ID) A
+                            WHERE RP.JK = @p0 AND ABS(ISNULL(RV.KwotaW,RV.Kwota)-ISNULL(A.Zaplacono,0))>=@p1 AND RP.DataDok<=@p2 AND RP.Kontrahent=@p3
+                            UNION ALL
+                            select 'N' AS Typ, RSP.NrDokumentu, RSP.DataWystawienia, RSP.TerminZaplaty, (RSP.Kwota - ISNULL(A.Zaplacono,0)) AS DoZaplNal, 0 AS DoZaplZob, RSP.IDWaluty
+                            from tblRejestrVATsp RSP
+                            LEFT JOIN (select ID_RejestrVATsp, SUM(Kwota) AS Zaplacono from tblRejestrVATspWplaty WHERE DataWplaty<=@p2 GROUP BY ID_RejestrVATsp) A ON A.ID_RejestrVATsp = RSP.ID
+                            WHERE JK=@p0 AND ABS(RSP.Kwota - ISNULL(A.Zaplacono,0))>=@p1 AND RSP.DataWystawienia<=@p2 AND RSP.IDPlatnika=@p3) D
+                            INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = @p3 ORDER BY D.DataWystawienia", currShortID, powyzej, dtpNaDzien.Value.Date,
+                            listaPozycji.Rows.Count > 0 ? listaPozycji.Rows[i]["Kontrahent"] : currID);
+                    }
                 case zest.ZestMag_1StanyMag:
                     {
                         DateTime naDzien = dtpNaDzien.Value.Date;
