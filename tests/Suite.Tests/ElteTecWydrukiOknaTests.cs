@@ -215,5 +215,39 @@ namespace Suite.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void Recipe_TheOrderLinesPrintListsTheMaterialsForTheQuantityLeft()
+        {
+            // issue 35: "Brak danych do wydruku" before: the order's window hands its print window only the recipe and the item
+            Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'STAL', 'Stal', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='STAL')");
+            Sql("DELETE FROM tblRecepturySzcz");
+            Sql("DELETE FROM tblReceptury");
+            // a screw takes 0.5 kg of steel
+            Sql("INSERT INTO tblReceptury (UID, WK, Indeks, Nr, DataZalozenia, NaIlosc) VALUES ('a0000000-0000-0000-0000-0000000000b1', 1, 'SRUBA', 1, '20200101', 1)");
+            Sql("INSERT INTO tblRecepturySzcz (UID, UID_MainTab, Typ, Lp, WK, Indeks, Ilosc) VALUES ('b0000000-0000-0000-0000-0000000000b1', 'a0000000-0000-0000-0000-0000000000b1', 0, 1, 1, 'STAL', 0.5)");
+            Sql("DELETE FROM tblZamowieniaSzcz");
+            Sql("DELETE FROM tblZamowienia");
+            var uid = Zamowienie();
+            using var f = new EltePrg::TorsaTec.F_Zamowienia_Szcz(uid);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var boxes = new List<string>();
+                var wydruk = SharedFormsTests.PdfFromMenu(f.GetType().Assembly, () => Call(f, "btnPrint_Receptura_Click", f, EventArgs.Empty),
+                    Path.Combine(Path.GetTempPath(), "rep018b_ListaElementow.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                // the 4 screws left take 2 kg of steel
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains("| 1 | STAL |", wydruk);
+                Assert.Contains("| Stal | 2.000 | 0.500 | kg |", wydruk);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
     }
 }

@@ -132,6 +132,19 @@ namespace FRPrintingForm
                             INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = @p3 ORDER BY D.DataWystawienia", currShortID, powyzej, dtpNaDzien.Value.Date,
                             listaPozycji.Rows.Count > 0 ? listaPozycji.Rows[i]["Kontrahent"] : currID);
                     }
+                case zest.HDI2DokMag:
+                    // The warehouse document's (CurrID) lines whose items need a hazard or safety sheet (tblKartOp.WymaganeHDI, as its list checks), with its header and customer.
+                    return Dane(@"SELECT DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, DS.Ilosc, DS.NrPartii, KO.WymaganeHDI
+                        FROM tblDokMagSzcz DS INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag INNER JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks = DS.Indeks
+                        LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = DM.IDOdbiorcy WHERE DS.ID_DokMag = @p0 AND KO.WymaganeHDI <> 0 ORDER BY DS.LP, DS.ID", currID);
+                case zest.ListaElementow:
+                    {
+                        // The recipe's (CurrGUID, else the item's newest) material tree for the quantity given (sp_ListaPozDlaRecTree, as the
+                        // orders' material requirements read it): without valuation, with the stock of the current warehouse, or of all.
+                        decimal.TryParse(tbWartosc.Text, out decimal ilosc);
+                        int magazyn = cbPokaz1.SelectedIndex == 0 ? -1 : cbPokaz1.SelectedIndex == 1 ? Convert.ToInt32(CommonInfo.CurrentIDContext) : -3;
+                        return Dane("exec [sp_ListaPozDlaRecTree] @p0, @p1, @p2, @p3, @p4", currShortID, currTextID, ilosc, magazyn, currGUID == Guid.Empty ? null : currGUID.ToString());
+                    }
                 case zest.ZestMag_1StanyMag:
                     {
                         DateTime naDzien = dtpNaDzien.Value.Date;
