@@ -249,5 +249,63 @@ namespace Suite.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void ProductionPlan_ItsWindowsPrintListsThePeriodsRows()
+        {
+            // issue 35: "Brak danych do wydruku" before: the plan's window hands its print window only its dates
+            Sql("DELETE FROM tblPP_PlanProd");
+            Sql("INSERT INTO tslOdbWew (Nazwa) SELECT 'Warsztat' WHERE NOT EXISTS (SELECT 1 FROM tslOdbWew)");
+            Sql("INSERT INTO tblPP_PlanProd (IDOdbWew, DataOd, DataDo, WK, Indeks, IloscPlan) SELECT MIN(IDOdbWew), '20260310', '20260312', 1, 'SRUBA', 50 FROM tslOdbWew");
+            Sql("INSERT INTO tblPP_PlanProd (IDOdbWew, DataOd, DataDo, WK, Indeks, IloscPlan) SELECT MIN(IDOdbWew), '20260410', '20260412', 1, 'SRUBA', 70 FROM tslOdbWew");
+            using var plan = new EltePrg::TorsaTec.F_PlanProd();
+            try
+            {
+                plan.Show();
+                Field<gnCommonControls.gnDateTimePicker>(plan, "dtpWPlanieOd").Value = new DateTime(2026, 3, 1);
+                Field<gnCommonControls.gnDateTimePicker>(plan, "dtpWPlanieDo").Value = new DateTime(2026, 3, 31);
+                Call(plan, "LoadData", -1);
+                var boxes = new List<string>();
+                var wydruk = SharedFormsTests.PdfFromMenu(plan.GetType().Assembly, () => Call(plan, "btnPrint_Click", plan, EventArgs.Empty),
+                    Path.Combine(Path.GetTempPath(), "rep018b_PlanProd_1.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                // March's row, not April's
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains("| Warsztat |", wydruk);
+                Assert.Contains("| 50.000 |", wydruk);
+            }
+            finally
+            {
+                plan.Close();
+            }
+        }
+
+        [Fact]
+        public void PriceOffer_ItsWindowsPrintListsTheOffersLinesAfterTheDiscount()
+        {
+            // issue 35: "Brak danych do wydruku" before: the offers' window hands its print window only the offer's ID
+            Sql("DELETE FROM tblCennikOfertowy");
+            Sql($"INSERT INTO tblCennikOfertowy (RokObr, Nr, Data, IDOdbiorcy, Nazwa, IDWaluty) VALUES ('R{DateTime.Today.Year}', 'OF/1', CAST(GETDATE() AS date), 960, 'Oferta wiosenna', 'PLN')");
+            Sql("INSERT INTO tblCennikOfertowySzcz (ID_CennikOfertowy, LP, WK, Indeks, Ilosc, Cena, Upust, VAT) SELECT ID, 1, 1, 'SRUBA', 100, 2.00, 10, '23' FROM tblCennikOfertowy");
+            using var oferty = new EltePrg::TorsaTec.F_CennikOfertowy();
+            try
+            {
+                oferty.Show();
+                Application.DoEvents();
+                Assert.Equal(1, Field<BindingSource>(oferty, "bs").Count);
+                var boxes = new List<string>();
+                var wydruk = SharedFormsTests.PdfFromMenu(oferty.GetType().Assembly, () => Call(oferty, "btnPrint_Click", oferty, EventArgs.Empty),
+                    Path.Combine(Path.GetTempPath(), "rep018b_CennikOfertowy1.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                // 2.00 less 10 %: 1.80
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains("| Oferta wiosenna | PLN | 960 | Odbiorca Hurtowy |", wydruk);
+                Assert.Contains("| 1.80 | 23", wydruk);
+            }
+            finally
+            {
+                oferty.Close();
+            }
+        }
     }
 }
