@@ -307,5 +307,42 @@ namespace Suite.Tests
                 oferty.Close();
             }
         }
+
+        [Fact]
+        public void Documents_TheListsPrintOfThoseWithoutPagesLeavesOutTheOneWithAPage()
+        {
+            // issue 35: "Brak danych do wydruku" before: the documents' list hands its print window only its code
+            var (pz, boxes) = NowyDokument(1, 101, 10m, 2.5m);
+            var (wz1, boxes1) = NowyDokument(1, 201, 4m, 6m);
+            var (wz2, boxes2) = NowyDokument(1, 201, 3m, 6m);
+            Assert.True(pz > 0 && wz1 > 0 && wz2 > 0, string.Join("\n", boxes.Concat(boxes1).Concat(boxes2)));
+            string docImg = CommonInfo.ReturnSingleValueFromSQL("SELECT DB_NAME()") + "_DocImg";
+            Sql($"DELETE FROM {docImg}..tblDokMag_Images");
+            Sql($"INSERT INTO {docImg}..tblDokMag_Images (ID_DokMag, Page, Type) VALUES ({wz1}, 1, 'pdf')");
+            EltePrg::ElteTec.ObrotParams.docImgDB = docImg;
+            using var lista = new EltePrg::ElteTec.F_DokMagLista(1, 201);
+            try
+            {
+                lista.Show();
+                Application.DoEvents();
+                boxes = new List<string>();
+                var wydruk = SharedFormsTests.PdfFromMenu(lista.GetType().Assembly, () =>
+                {
+                    Call(lista, "btnPrint_ZestDokBezZal_Click", lista, EventArgs.Empty);
+                    var print = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "F_PrintFR");
+                    Field<gnCommonControls.gnDateTimePicker>(print, "dtpOdDnia").Value = DateTime.Today;
+                    Field<gnCommonControls.gnDateTimePicker>(print, "dtpDoDnia").Value = DateTime.Today;
+                }, Path.Combine(Path.GetTempPath(), "rep018b_ZestDok_1BezZal.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                // the code's second WZ only: the first has a page, the PZ is of another code
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains($"{wz2} | 1 | 201 | WZ |", wydruk);
+            }
+            finally
+            {
+                EltePrg::ElteTec.ObrotParams.docImgDB = string.Empty;
+                lista.Close();
+            }
+        }
     }
 }

@@ -145,6 +145,18 @@ namespace FRPrintingForm
                         int magazyn = cbPokaz1.SelectedIndex == 0 ? -1 : cbPokaz1.SelectedIndex == 1 ? Convert.ToInt32(CommonInfo.CurrentIDContext) : -3;
                         return Dane("exec [sp_ListaPozDlaRecTree] @p0, @p1, @p2, @p3, @p4", currShortID, currTextID, ilosc, magazyn, currGUID == Guid.Empty ? null : currGUID.ToString());
                     }
+                case zest.ZestDok_1BezZal:
+                    {
+                        // The warehouse documents of the warehouse, dates and codes chosen that have no page in the documents' database
+                        // (tblDokMag_Images, as the carrier confirmations' import counts them).
+                        string[] kody = tbKodyDok.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        DataTable dt = Dane($@"SELECT DM.ID, DM.Nr_Mag, DM.KodDok, KD.Symbol, DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy FROM tblDokMag DM
+                            LEFT JOIN tslKodyDok KD ON KD.Nr_Mag = DM.Nr_Mag AND KD.KodDok = DM.KodDok LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = DM.IDOdbiorcy
+                            CROSS APPLY (select COUNT(*) AS Ile from {ElteTec.ObrotParams.docImgDB}..tblDokMag_Images IMG WHERE IMG.ID_DokMag=DM.ID) A
+                            WHERE A.Ile = 0 ORDER BY DM.DataWystawienia, DM.NrDokum");
+                        return dt.Rows.Cast<DataRow>().Where(r => W(r["DataWystawienia"]) && (cbMagazyn.SelectedValue == null || Convert.ToString(r["Nr_Mag"]) == Convert.ToString(cbMagazyn.SelectedValue))
+                            && (kody.Length == 0 || kody.Contains(Convert.ToString(r["KodDok"])))).DoTabeli(dt);
+                    }
                 case zest.ZestMag_1StanyMag:
                     {
                         DateTime naDzien = dtpNaDzien.Value.Date;
