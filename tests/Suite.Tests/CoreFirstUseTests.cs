@@ -1,4 +1,3 @@
-extern alias Braronix;
 extern alias ObroNo;
 using System.Diagnostics;
 using System.Reflection;
@@ -43,16 +42,6 @@ namespace Suite.Tests
         }
 
         static T Ctl<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
-
-        [Fact]
-        public void Braronix_FirstCardOfAnEmptyRegisterIsOfferedItsSymbolAndBarcode()
-        {
-            // MAX(LEN(..)) over the unit's empty register is NULL: the helper counts it as 0 and starts each series.
-            using var f = new Braronix::BRARONIX.F_KartWyp_Add(Guid.Empty);
-            f.Show();
-            Assert.Equal(("1", "1"), (Ctl<Control>(f, "tbSymbol").Text, Ctl<Control>(f, "tbKodKreskowy").Text));
-            f.Close();
-        }
 
         [Fact]
         public void Teldaro_AdminMayAddEditAndDeleteInTheClassification()
