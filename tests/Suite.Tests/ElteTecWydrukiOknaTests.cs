@@ -74,7 +74,7 @@ namespace Suite.Tests
         }
 
         /// <summary>The orders' window's print (its button's handler), for the due dates of the coming week, saved to a PDF; its text.</summary>
-        static string Wydruk(string przycisk, List<string> boxes)
+        static string Wydruk(string przycisk, List<string> boxes, Action<Form> wybor = null)
         {
             using var lista = new EltePrg::TorsaTec.F_Zamowienia();
             try
@@ -89,6 +89,7 @@ namespace Suite.Tests
                     Field<gnCommonControls.gnDateTimePicker>(print, "dtpDoDnia").Value = DateTime.Today.AddDays(7);
                     var status = Field<ComboBox>(print, "cbStatusZam");
                     if (status.Parent.Parent == Field<Panel>(print, "panParAkt")) status.SelectedValue = -1;
+                    wybor?.Invoke(print);
                 }, Path.Combine(Path.GetTempPath(), "rep018b_" + przycisk + ".pdf"), boxes).Replace(") '\n(", string.Empty);
             }
             finally
@@ -248,6 +249,73 @@ namespace Suite.Tests
             {
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void Components_TheItemComponentsWindowsPrintListsTheComponentsForTheQuantity()
+        {
+            // issue 35: the components' window read the row's UID and Nazwa, which its list doesn't select, and handed no recipe
+            Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'STAL', 'Stal', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='STAL')");
+            Sql("DELETE FROM tslSkladoweIndeksuSzcz");
+            Sql("DELETE FROM tslSkladoweIndeksu");
+            // a screw's components: 0.5 kg of steel
+            Sql("INSERT INTO tslSkladoweIndeksu (WK, Indeks) VALUES (1, 'SRUBA')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tslSkladoweIndeksu WHERE Indeks='SRUBA'"));
+            Sql($"INSERT INTO tslSkladoweIndeksuSzcz (ID, WK, Indeks, Ilosc, ProcentUdzialu) VALUES ({id}, 1, 'STAL', 0.5, 100)");
+            using var f = new EltePrg::ElteTec.F_IndeksySkladowe();
+            try
+            {
+                f.Show();
+                // its print button ("Wydruk receptury") is hidden in the designer and nothing shows it: shown here to reach the print
+                Field<ToolStripButton>(f, "btnPrint").Visible = true;
+                Application.DoEvents();
+                var boxes = new List<string>();
+                var wydruk = SharedFormsTests.PdfFromMenu(f.GetType().Assembly, () =>
+                {
+                    Call(f, "btnPrint_Click", f, EventArgs.Empty);
+                    var print = Application.OpenForms.Cast<Form>().Single(p => p.GetType().Name == "F_PrintFR");
+                    Field<TextBox>(print, "tbWartosc").Text = 4m.ToString();
+                }, Path.Combine(Path.GetTempPath(), "rep018c_ListaElementowSkladowe.pdf"), boxes).Replace(") '\n(", string.Empty);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                // 4 screws take 2 kg of steel
+                Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+                Assert.Contains("| 1 | SRUBA | 1 | STAL |", wydruk);
+                Assert.Contains("| Stal | 2.0", wydruk);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Orders_TheByIndexPrintKeepsTheRouteChosenAndShowsTheStock()
+        {
+            // issue 35: the by-index print ignored its route and its stock choice ("Pokaż")
+            Sql("DELETE FROM tblZamowieniaSzcz");
+            Sql("DELETE FROM tblZamowienia");
+            Sql("DELETE FROM tblDokMagSzcz");
+            Sql("DELETE FROM tblDokMag");
+            var (pz, boxesPz) = NowyDokument(1, 101, 10m, 2.5m);
+            Assert.True(pz > 0, string.Join("\n", boxesPz));
+            var uid = Zamowienie();
+            int nr = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT Nr FROM tblZamowienia WHERE UID='{uid}'"));
+            // the order's customer is on route 7; another customer's order, of 7 screws, is on none
+            Sql("INSERT INTO tslTrasy (Nr, Nazwa) SELECT 7, 'Północ' WHERE NOT EXISTS (SELECT 1 FROM tslTrasy WHERE Nr=7)");
+            Sql("UPDATE tblKlienci SET Trasa=7 WHERE IDOdbiorcy=960");
+            Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 961, 'Inny Odbiorca', 'INNY', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=961)");
+            Sql($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('d0000000-0000-0000-0000-000000000019', {nr + 1}, CAST(GETDATE() AS date), 1, 961, 1)");
+            Sql($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('d0000000-0000-0000-0000-000000000019', 1, 'SRUBA', 7, 0)");
+
+            var boxes = new List<string>();
+            var wydruk = Wydruk("btnPrint_ZamowieniaIndeksami_Click", boxes, print => Field<ComboBox>(print, "cbTrasa").SelectedValue = 7);
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            // the route's order only, with the screws' stock of today (the receipt's 10)
+            Assert.Contains(@"qSzczegoly \(1\)", wydruk);
+            Assert.Contains("| 4.000 |", wydruk);
+            Assert.DoesNotContain("| 7.000", wydruk);
+            Assert.Contains("| 10.0", wydruk);
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace FRPrintingForm
         /// the warehouse documents' lines (a receipt's code adds, the others take away, as the stock windows count), the
         /// warehouse documents and their lines and pallets, the sales documents' lines with their net and gross values
         /// (sp_DokSprzSzcz_Widok, as the invoice's window reads them) and VAT (sp_DokSprzSzcz_VAT), the price list, the
-        /// stocktaking's sheet, the recipes, the posting rules and 007's registers' unpaid documents. An unknown kind gives
+        /// stocktaking's sheet, the recipes and the items' component lists, the posting rules and 007's registers' unpaid documents. An unknown kind gives
         /// no rows.
         /// </summary>
         private DataTable PobierzDane(int i)
@@ -87,9 +87,23 @@ namespace FRPrintingForm
                             ? !Akt(panMagazyn) || cbMagazyn.SelectedValue == null || r["NrMag"] == DBNull.Value || Convert.ToString(r["NrMag"]) == Convert.ToString(cbMagazyn.SelectedValue)
                             : (decimal)r["Pozostalo"] > 0);
                         if (_iNrZest == zest.ZamowieniaIndeksami)
+                        {
+                            // The route chosen (the order's customer's, tblKlienci.Trasa) and the item's stock as "Pokaż" asks: from the
+                            // warehouse documents' lines up to today or before the first date, or the deliveries' stock left (the card's).
+                            if (Akt(panTrasa) && cbTrasa.SelectedValue != null)
+                                wiersze = wiersze.Where(r => Convert.ToString(Dane("SELECT Trasa FROM tblKlienci WHERE IDOdbiorcy = @p0", r["IDOdbiorcy"]).Rows.Cast<DataRow>().Select(k => k[0]).FirstOrDefault())
+                                    == Convert.ToString(cbTrasa.SelectedValue)).ToList();
+                            var mag = LinieMag().ToList();
+                            DateTime doDnia = cbPokaz1.SelectedIndex == 1 && dtpOdDnia.Value is DateTime od ? od.Date.AddDays(-1) : DateTime.Today;
+                            dt.Columns.Add("Stan", typeof(decimal));
+                            foreach (DataRow r in wiersze)
+                                r["Stan"] = mag.Where(l => Convert.ToString(l["WK"]) == Convert.ToString(r["WK"]) && Equals(l["Indeks"], r["Indeks"])
+                                    && (cbPokaz1.SelectedIndex == 2 ? l["ID_Dostawy"] == DBNull.Value : (DateTime)l["DataWystawienia"] < doDnia.AddDays(1)))
+                                    .Sum(l => cbPokaz1.SelectedIndex == 2 ? Kwota(l["StanDostawy"]) : Convert.ToDecimal(l["IloscZnak"]));
                             wiersze = cbKolejnosc.SelectedIndex == 1 ? wiersze.OrderBy(r => Convert.ToString(r["Nazwa"]))
                                 : cbKolejnosc.SelectedIndex == 2 ? wiersze.OrderBy(r => Convert.ToString(r["Odbiorca_Akronim"])).ThenBy(r => Convert.ToString(r["Indeks"]))
                                 : wiersze.OrderBy(r => Convert.ToInt32(r["WK"])).ThenBy(r => Convert.ToString(r["Indeks"]));
+                        }
                         return wiersze.DoTabeli(dt);
                     }
                 case zest.ZamowieniaWlasne:
@@ -143,6 +157,13 @@ namespace FRPrintingForm
                         // orders' material requirements read it): without valuation, with the stock of the current warehouse, or of all.
                         decimal.TryParse(tbWartosc.Text, out decimal ilosc);
                         int magazyn = cbPokaz1.SelectedIndex == 0 ? -1 : cbPokaz1.SelectedIndex == 1 ? Convert.ToInt32(CommonInfo.CurrentIDContext) : -3;
+                        if (currGUID == Guid.Empty && currID != -1)
+                            // The item components' window hands its component list (CurrID, tslSkladoweIndeksu): its components for the quantity, with the same stock.
+                            return Dane(@"SELECT CAST(ROW_NUMBER() OVER (ORDER BY KO.Nazwa) AS varchar(10)) AS Poziom, SK.WK, SK.Indeks, SKS.WK AS WKMat, SKS.Indeks AS IndeksMat, SKS.Nr_Mag, KO.Nazwa,
+                                SKS.Ilosc * @p1 AS IloscJM, SKS.Ilosc AS IloscUdzial, KO.JM, @p1 AS NaIlosc, SKS.ProcentUdzialu, SKS.Zmienny, CASE WHEN @p2 = -1 THEN 0 ELSE COALESCE((SELECT SUM(DS.Stan) FROM tblDokMagSzcz DS
+                                INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag WHERE DS.WK = SKS.WK AND DS.Indeks = SKS.Indeks AND DS.ID_Dostawy IS NULL AND (@p2 = -3 OR DM.Nr_Mag = @p2)), 0) END AS Stan
+                                FROM tslSkladoweIndeksu SK INNER JOIN tslSkladoweIndeksuSzcz SKS ON SKS.ID = SK.ID INNER JOIN tblKartOp KO ON KO.WK = SKS.WK AND KO.Indeks = SKS.Indeks
+                                WHERE SK.ID = @p0 ORDER BY KO.Nazwa", currID, ilosc, magazyn);
                         return Dane("exec [sp_ListaPozDlaRecTree] @p0, @p1, @p2, @p3, @p4", currShortID, currTextID, ilosc, magazyn, currGUID == Guid.Empty ? null : currGUID.ToString());
                     }
                 case zest.ZestDok_1BezZal:

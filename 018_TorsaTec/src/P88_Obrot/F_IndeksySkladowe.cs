@@ -270,8 +270,8 @@ namespace ElteTec
                 MdiParent = this.MdiParent,
                 CurrShortID = Convert.ToInt16(drv["WK"]),
                 CurrTextID = Convert.ToString(drv["Indeks"]),
-                CurrName = Convert.ToString(drv["Nazwa"]),
-                CurrGUID = (Guid)drv["UID"]
+                CurrName = Convert.ToString(drv["Indeks_Nazwa"]),
+                CurrID = (int)drv["ID"]
             };
             f.Show();
         }
