@@ -290,6 +290,66 @@ namespace Suite.Tests
             }
         }
 
+        /// <summary>Settlement entries on 201-01 of a new customer (country) in the month's batch, as OverdueSettlements enters them:
+        /// (invoice, side, amount, due date, currency rate row or null); removed after the action.</summary>
+        static void Rozrachunki(string kraj, (string faktura, int strona, string kwota, string termin, string waluta)[] zapisy, Action akcja)
+        {
+            Guid voucher = (Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT d.UID FROM fktDowodyKs d JOIN fktPaczki p ON p.UID=d.UID_fktPaczki WHERE p.BO=0 ORDER BY d.NrDow");
+            int klient = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblKlienci (Nazwa_Firmy, NIP, IDKraju) VALUES ('Kontrahent {kraj}', '5250000002', '{kraj}'); SELECT SCOPE_IDENTITY()"));
+            foreach (var (faktura, strona, kwota, termin, waluta) in zapisy)
+            {
+                string kurs = waluta == null ? "NULL" : Convert.ToString(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tslKursyWalut (IDWaluty, Dzien, Kurs) VALUES ('{waluta}', '20260102', 4.5); SELECT SCOPE_IDENTITY()"));
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, Konto, Strona, Kwota, IDKontrahenta, Faktura, DataWystawienia, TerminZaplaty, WskWaluty, ArchROR) VALUES ('{voucher}', '201-01', {strona}, {kwota}, {klient}, '{faktura}', '20260105', '{termin}', {kurs}, 0)");
+            }
+            try { akcja(); }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL($"DELETE FROM fktDowodyKsSzcz WHERE IDKontrahenta={klient}; DELETE FROM tblKlienci WHERE IDOdbiorcy={klient}; DELETE FROM tslKursyWalut WHERE Dzien='20260102'");
+            }
+        }
+
+        [Fact]
+        public void Maturity_EachInvoiceFallsInTheBracketOfTheDaysLeftToItsDueDate()
+        {
+            Rozrachunki("PL", new[] { ("FV/7", 1, "100", "20260205", (string)null), ("FV/8", 1, "200", "20260318", null), ("FV/9", 1, "300", "20260127", null) }, () =>
+            {
+                var boxes = new List<string>();
+                var rows = Print("mnuZest_NalZob6", f => Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 1, 31), boxes);
+                Assert.Empty(boxes);
+                Assert.Equal(new[] { "FV/7 5 0 - 14", "FV/8 46 31 - 90", "FV/9 -4 przeterminowane" },
+                    rows.Where(r => r["Faktura"].StartsWith("FV/")).Select(r => $"{r["Faktura"]} {r["Dni"]} {r["Przedzial"]}").OrderBy(r => r));
+            });
+        }
+
+        [Fact]
+        public void CurrenciesAndCountries_ARowACurrencyAndCountry()
+        {
+            Rozrachunki("DE", new[] { ("FV/10", 1, "450", "20260110", "EUR"), ("FV/11", 1, "100", "20260110", (string)null), ("FV/12", 1, "50", "20260110", null) }, () =>
+            {
+                var boxes = new List<string>();
+                var rows = Print("mnuZest_NalZob11", f => { }, boxes);
+                Assert.Empty(boxes);
+                Assert.Equal(new[] { " DE 150.00", "EUR DE 450.00" }, rows.Where(r => r["IDKraju"] == "DE")
+                    .Select(r => $"{r["Waluta"]} {r["IDKraju"]} {decimal.Parse(r["Naleznosc"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}").OrderBy(r => r));
+            });
+        }
+
+        [Fact]
+        public void SettlementsArchive_LeftOutOrAloneInTheAnalysisByInvoicesAndTheOtherSettlements()
+        {
+            Rozrachunki("CZ", new[] { ("FV/13", 1, "100", "20260110", (string)null), ("FV/14", 1, "200", "20260110", null) }, () =>
+            {
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKsSzcz SET ArchROR=1 WHERE Faktura='FV/14'");
+                var boxes = new List<string>();
+                foreach (var (menu, wybor, faktury) in new[] { ("mnuZest_NalZob3", 1, "FV/13"), ("mnuZest_NalZob3", 2, "FV/14"), ("mnuZest_PozRoz", 2, "FV/14"), ("mnuZest_PozRoz", 0, "FV/13 FV/14") })
+                {
+                    var rows = Print(menu, f => Field<ComboBox>(f, "cbPokaz1").SelectedIndex = wybor, boxes);
+                    Assert.Equal(faktury, string.Join(" ", rows.Where(r => r["Kontrahent"] == "Kontrahent CZ").Select(r => r["Faktura"]).OrderBy(r => r)));
+                }
+                Assert.Empty(boxes);
+            });
+        }
+
         [Fact]
         public void VoucherPrint_ListsTheVouchersOwnLinesOnly()
         {

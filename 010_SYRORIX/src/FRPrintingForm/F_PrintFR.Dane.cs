@@ -139,6 +139,9 @@ namespace FRPrintingForm
                             wiersze = wiersze.Where(r => W(r["DataWystawienia"], dtpDataOd2, dtpDataDo2));
                         string[] klucz = _iNrZest == zest.fk_NalZobWal ? new[] { "IDKraju" } : _iNrZest == zest.fk_FaktSpZapl ? new[] { "SposobZaplaty" }
                             : _iNrZest == zest.fk_NalZobUS && chPuste.Checked ? new[] { "IDKontrahenta", "Kontrahent", "NIP", "Konto" } : new[] { "IDKontrahenta", "Kontrahent", "NIP" };
+                        // The state by currencies and countries (4.11): a row a currency (none: zł) and country.
+                        if (_iNrZest == zest.fk_NalZobWal)
+                            klucz = new[] { "Waluta", "IDKraju" };
                         dt = Sumy(wiersze.DoTabeli(f), klucz, "Kwota", "Zaplacono", "Naleznosc", "Zobowiazanie");
                         decimal.TryParse(panPoziom.Parent == panAktualne ? tbPoziom.Text : string.Empty, out decimal powyzej);
                         foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (_iNrZest == zest.fk_NalZobKomp && cbPokaz2.SelectedIndex == 1 && ((decimal)r["Naleznosc"] == 0 || (decimal)r["Zobowiazanie"] == 0))
@@ -179,6 +182,21 @@ namespace FRPrintingForm
                             || (_iNrZest == zest.fk_NalFaktRok && !(r["TerminZaplaty"] is DateTime t && t <= rokDo))
                             || (_iNrZest == zest.fk_NalFakt1RokNas && !(r["TerminZaplaty"] is DateTime tn && tn > rokDo && tn <= rokDo.AddYears(1)))).ToList())
                             dt.Rows.Remove(r);
+                        if (_iNrZest is zest.fk_NalZobPS or zest.fk_NalZobZ)
+                        {
+                            // The brackets of days (Zakres przedziałów, limits joined by commas) that each invoice falls in: the days
+                            // past its due date (4.5), or those left to it on the day of the state (4.6; past the due date: overdue).
+                            int[] granice = tbT2.Text.Split(',').Select(g => int.TryParse(g.Trim(), out int dni) ? dni : -1).Where(g => g >= 0).OrderBy(g => g).ToArray();
+                            dt.Columns.Add("Dni", typeof(int));
+                            dt.Columns.Add("Przedzial", typeof(string));
+                            foreach (DataRow r in dt.Rows)
+                            {
+                                int dni = _iNrZest == zest.fk_NalZobPS ? (int)r["DniZwloki"] : r["TerminZaplaty"] is DateTime termin ? (termin.Date - NaDzien()).Days : 0;
+                                int od = granice.Where(g => g < dni).Select(g => g + 1).DefaultIfEmpty(_iNrZest == zest.fk_NalZobPS ? 1 : 0).Max();
+                                r["Dni"] = dni;
+                                r["Przedzial"] = dni < 0 ? "przeterminowane" : granice.Any(g => g >= dni) ? $"{od} - {granice.First(g => g >= dni)}" : $"powyżej {granice.LastOrDefault()}";
+                            }
+                        }
                         if (_iNrZest == zest.fk_NalZobOds)
                         {
                             // The interest on the unpaid rest from the due date to the day of the state, at the chosen table's rates.
@@ -591,8 +609,12 @@ namespace FRPrintingForm
             wplaty.Columns.Add("Kwota", typeof(decimal));
             wplaty.Columns.Add("DniPoTerminie", typeof(int));
             DateTime naDzien = NaDzien();
+            // The archive's choice of the settlements' analysis (4.3) and the other settlements (5): the entries that the
+            // settlements' window moved to the archive (ArchROR), left out or alone.
+            int archiwum = _iNrZest is zest.fk_NalZobS or zest.fk_PozRoz ? cbPokaz1.SelectedIndex : 0;
             // The invoices' list (4.8) chooses its invoices by their dates, not the entries.
-            foreach (var g in Wybrane(Zapisy(), false, false, _iNrZest != zest.fk_NalZobFakt).Where(z => z["IDKontrahenta"] != DBNull.Value && Convert.ToString(z["Faktura"]).Trim() != string.Empty)
+            foreach (var g in Wybrane(Zapisy(), false, false, _iNrZest != zest.fk_NalZobFakt).Where(z => z["IDKontrahenta"] != DBNull.Value && Convert.ToString(z["Faktura"]).Trim() != string.Empty
+                    && (archiwum == 2 ? Equals(z["ArchROR"], true) : archiwum == 1 || (archiwum == 3 && _iNrZest == zest.fk_NalZobS) ? !Equals(z["ArchROR"], true) : true))
                 .GroupBy(z => (Convert.ToInt32(z["IDKontrahenta"]), Convert.ToString(z["Faktura"]).Trim(), (string)z["Konto"])))
             {
                 var e = g.OrderBy(z => z["DataKs"] as DateTime? ?? DateTime.MinValue).ToList();
@@ -662,7 +684,7 @@ namespace FRPrintingForm
         /// <summary>The year's ledger entries of the unit, a line each, with their account's card, batch, voucher and customer.</summary>
         private DataTable Zapisy() => Dane(@"SELECT p.UID AS UIDp, d.UID AS UIDd, ds.Konto, k.Nazwa, k.Sprawozd, p.NrPaczki, p.OkrSpr, o.DataDo AS OkrDo, p.BO, p.DataZatw, d.NrDow, d.Typ, d.DataKs,
             d.DataOperacji, ds.Tresc, ds.OE, ds.IDKontrahenta, kl.Nazwa_Firmy AS Kontrahent, kl.NIP, kl.IDKraju, ds.PozDziennika, ds.Strona,
-            ds.Faktura, ds.DataWystawienia, ds.TerminZaplaty, ds.SposobZaplaty, ds.Ilosc, k.TypJN,
+            ds.Faktura, ds.DataWystawienia, ds.TerminZaplaty, ds.SposobZaplaty, ds.Ilosc, k.TypJN, ds.ArchROR,
             CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END AS Wn, CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END AS Ma, ds.KwotaW, kw.IDWaluty AS Waluta
             FROM fktDowodyKsSzcz ds
             INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID
