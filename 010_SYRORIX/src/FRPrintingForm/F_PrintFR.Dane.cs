@@ -137,11 +137,9 @@ namespace FRPrintingForm
                             wiersze = wiersze.Where(r => (string)r["Typ"] == ((_iNrZest == zest.fk_FaktSpZapl ? cbPokaz1.SelectedIndex + 1 : cbPokaz1.SelectedIndex) switch { 1 => "N", 2 => "Z", _ => (string)r["Typ"] }));
                         if (_iNrZest == zest.fk_FaktSpZapl)
                             wiersze = wiersze.Where(r => W(r["DataWystawienia"], dtpDataOd2, dtpDataDo2));
-                        string[] klucz = _iNrZest == zest.fk_NalZobWal ? new[] { "IDKraju" } : _iNrZest == zest.fk_FaktSpZapl ? new[] { "SposobZaplaty" }
-                            : _iNrZest == zest.fk_NalZobUS && chPuste.Checked ? new[] { "IDKontrahenta", "Kontrahent", "NIP", "Konto" } : new[] { "IDKontrahenta", "Kontrahent", "NIP" };
                         // The state by currencies and countries (4.11): a row a currency (none: zł) and country.
-                        if (_iNrZest == zest.fk_NalZobWal)
-                            klucz = new[] { "Waluta", "IDKraju" };
+                        string[] klucz = _iNrZest == zest.fk_NalZobWal ? new[] { "Waluta", "IDKraju" } : _iNrZest == zest.fk_FaktSpZapl ? new[] { "SposobZaplaty" }
+                            : _iNrZest == zest.fk_NalZobUS && chPuste.Checked ? new[] { "IDKontrahenta", "Kontrahent", "NIP", "Konto" } : new[] { "IDKontrahenta", "Kontrahent", "NIP" };
                         dt = Sumy(wiersze.DoTabeli(f), klucz, "Kwota", "Zaplacono", "Naleznosc", "Zobowiazanie");
                         decimal.TryParse(panPoziom.Parent == panAktualne ? tbPoziom.Text : string.Empty, out decimal powyzej);
                         foreach (DataRow r in dt.Rows.Cast<DataRow>().Where(r => (_iNrZest == zest.fk_NalZobKomp && cbPokaz2.SelectedIndex == 1 && ((decimal)r["Naleznosc"] == 0 || (decimal)r["Zobowiazanie"] == 0))
