@@ -91,7 +91,8 @@ GO
 -- rule of unit p_jk of Typ 3 for the invoice's warehouse and type (a rule without them: every one), in order Lp, Lp1, gives
 -- one entry on its account and side of the amount its Algorytm names from #tmpSumaVAT (the form's sums of the invoice, in
 -- the warehouse's currency): 1 net, 2 VAT, 3 gross; text the rule's or the invoice number. An entry on a settlement account
--- carries the invoice, its payer, dates and way of payment. No entry of an amount: no voucher. Returns the entries (il).
+-- carries the invoice, its payer, dates and way of payment; the voucher, the invoice's ID (ID_tblDokSprz, which its windows'
+-- document print reads). No entry of an amount: no voucher. Returns the entries (il).
 CREATE OR REPLACE FUNCTION fk_TransObrot_algF(p_uidp uuid, p_jk integer, p_rokobr varchar, p_id integer, p_nrmag integer,
     p_alg integer, p_okrspr varchar, p_typdow varchar, p_datadow timestamp, p_dataks timestamp, p_nrdow varchar, p_idwal integer)
 RETURNS TABLE (il integer) LANGUAGE plpgsql AS $$
@@ -109,8 +110,8 @@ BEGIN
     END IF;
     EXECUTE 'SELECT COALESCE(SUM(t.wartoscwalmag), 0), COALESCE(SUM(t.wartosczvatwalmag), 0) FROM "#tmpsumavat" t'
         INTO v_netto, v_brutto;
-    INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, nrdow, typ, datadow, dataoperacji, dataks, aktualizacja, uzytkownik)
-    VALUES (v_uid, p_uidp, p_jk, p_nrdow, p_typdow, p_datadow, v_d.datawystawienia, p_dataks, now(), current_user);
+    INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, nrdow, typ, datadow, dataoperacji, dataks, id_tbldoksprz, aktualizacja, uzytkownik)
+    VALUES (v_uid, p_uidp, p_jk, p_nrdow, p_typdow, p_datadow, v_d.datawystawienia, p_dataks, v_d.id, now(), current_user);
     INSERT INTO fktdowodyksszcz (uid_fktdowodyks, uid_fktplankont, lp, konto, strona, kwota, tresc, faktura, idkontrahenta,
         datawystawienia, terminzaplaty, sposobzaplaty, aktualizacja, uzytkownik)
     SELECT v_uid, k.uid, row_number() OVER (ORDER BY a.lp, a.lp1, a.id), a.konto, COALESCE(a.strona, 1), x.kwota,

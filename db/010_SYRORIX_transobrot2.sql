@@ -42,8 +42,8 @@ GO
 -- p_dataks: each rule of unit p_jk of Typ 4 for the document's warehouse and code (a rule without them: every one), in order
 -- Lp, Lp1, gives one entry on its account and side of the amount its Algorytm names (our reading): 1 the document's value
 -- at the record price (quantity x CenaEwid), 2 at the document's price (quantity x CenaDok); text the rule's or the
--- document's number. No entry of an amount: no voucher. Returns the entries (il). The arguments are those of
--- fk_TransObrot_algF.
+-- document's number; the voucher, the document's ID (ID_tblDokMag). No entry of an amount: no voucher. Returns the
+-- entries (il). The arguments are those of fk_TransObrot_algF.
 CREATE OR REPLACE FUNCTION fk_TransObrot_algD(p_uidp uuid, p_jk integer, p_rokobr varchar, p_id integer, p_nrmag integer,
     p_alg integer, p_okrspr varchar, p_typdow varchar, p_datadow timestamp, p_dataks timestamp, p_nrdow varchar, p_idwal integer)
 RETURNS TABLE (il integer) LANGUAGE plpgsql AS $$
@@ -61,8 +61,8 @@ BEGIN
     END IF;
     SELECT COALESCE(SUM(z.ilosc * COALESCE(z.cenaewid, 0)), 0), COALESCE(SUM(z.ilosc * COALESCE(z.cenadok, 0)), 0)
         INTO v_ewid, v_dok FROM tbldokmagszcz z WHERE z.id_dokmag = v_d.id;
-    INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, nrdow, typ, datadow, dataoperacji, dataks, aktualizacja, uzytkownik)
-    VALUES (v_uid, p_uidp, p_jk, p_nrdow, p_typdow, p_datadow, v_d.datawystawienia, p_dataks, now(), current_user);
+    INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, nrdow, typ, datadow, dataoperacji, dataks, id_tbldokmag, aktualizacja, uzytkownik)
+    VALUES (v_uid, p_uidp, p_jk, p_nrdow, p_typdow, p_datadow, v_d.datawystawienia, p_dataks, v_d.id, now(), current_user);
     INSERT INTO fktdowodyksszcz (uid_fktdowodyks, uid_fktplankont, lp, konto, strona, kwota, tresc, aktualizacja, uzytkownik)
     SELECT v_uid, k.uid, row_number() OVER (ORDER BY a.lp, a.lp1, a.id), a.konto, COALESCE(a.strona, 1), x.kwota,
         left(COALESCE(NULLIF(a.tresc, ''), 'Dokument ' || v_d.nrdokum), 100), now(), current_user

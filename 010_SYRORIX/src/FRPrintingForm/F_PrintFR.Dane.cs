@@ -576,6 +576,63 @@ namespace FRPrintingForm
                         }
                         break;
                     }
+                case zest.fk_ZgodnRej:
+                    {
+                        // The register check: the period's vouchers whose VAT register entry (its lines; with CurrBoolValue less the
+                        // VAT groups marked BezKontroli) differs from their entries on the check accounts (fksRejestrKontrola: an
+                        // account, its side, and what it holds, VAT or NETTO, of one rate as VAT_23), a row a voucher and what is
+                        // checked; CurrID 0 both, 1 VAT, 2 NETTO.
+                        DataTable konta = Dane("SELECT Konto, Strona, Co FROM fksRejestrKontrola WHERE JK=@p0", JK);
+                        DataTable zapisy = Dane(@"SELECT d.UID, p.NrPaczki, d.NrDow, d.DataKs, r.NRej, r.Faktura, ds.Konto, ds.Strona, ds.Kwota FROM fktDowodyKs d
+                            INNER JOIN fktPaczki p ON p.UID = d.UID_fktPaczki INNER JOIN fktDowodyKsSzcz ds ON ds.UID_fktDowodyKs = d.UID
+                            LEFT JOIN fktRejestr r ON r.UID = d.UID_fktRejestr WHERE p.JK = @p0 AND p.OkrSpr = @p1 ORDER BY p.NrPaczki, d.NrEwid, d.NrDow", JK, OkrSpr);
+                        DataTable linie = Dane(@"SELECT d.UID, s.VAT, s.Kwota, s.KwotaVAT, gv.BezKontroli FROM fktDowodyKs d
+                            INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = d.UID_fktRejestr INNER JOIN fktRejestr r ON r.UID = s.UID_fktRejestr
+                            LEFT JOIN fksWykazRej w ON w.NRej = r.NRej LEFT JOIN fksGrupyRej g ON g.GRej = w.GRej
+                            LEFT JOIN fksGrupyVat gv ON gv.GVat = s.GVat AND gv.Typ = g.Typ WHERE r.JK = @p0", JK);
+                        foreach (var (c, t) in new[] { ("NrPaczki", typeof(int)), ("NrDow", typeof(string)), ("DataKs", typeof(DateTime)), ("NRej", typeof(int)),
+                            ("Faktura", typeof(string)), ("Co", typeof(string)), ("Rejestr", typeof(decimal)), ("Dowod", typeof(decimal)) })
+                            dt.Columns.Add(c, t);
+                        dt.Columns.Add("Roznica", typeof(decimal), "Rejestr - Dowod");
+                        var kontrola = konta.Rows.Cast<DataRow>().Select(k => (konto: Convert.ToString(k["Konto"]).Trim(), co: Convert.ToString(k["Co"]).Trim(),
+                            strona: k["Strona"] == DBNull.Value ? 1 : Convert.ToInt32(k["Strona"]))).Where(k => currID != 2 && k.co.StartsWith("VAT") || currID != 1 && k.co.StartsWith("NETTO")).ToList();
+                        foreach (var d in zapisy.Rows.Cast<DataRow>().GroupBy(z => z["UID"]))
+                            foreach (string co in kontrola.Select(k => k.co).Distinct())
+                            {
+                                string stawka = co.Contains("_") ? co.Substring(co.IndexOf('_') + 1) : null;
+                                decimal rejestr = linie.Rows.Cast<DataRow>().Where(l => Equals(l["UID"], d.Key) && (stawka == null || Convert.ToString(l["VAT"]).Trim() == stawka)
+                                    && !(currBoolValue && Equals(l["BezKontroli"], true))).Sum(l => l[co.StartsWith("VAT") ? "KwotaVAT" : "Kwota"] is decimal kwota ? kwota : 0);
+                                decimal dowod = d.Sum(z => kontrola.Where(k => k.co == co && NaKoncie((string)z["Konto"], k.konto))
+                                    .Select(k => (k.strona == Convert.ToInt32(z["Strona"]) ? 1 : -1) * Convert.ToDecimal(z["Kwota"])).FirstOrDefault());
+                                if (rejestr != dowod)
+                                    dt.Rows.Add(d.First()["NrPaczki"], d.First()["NrDow"], d.First()["DataKs"], d.First()["NRej"], d.First()["Faktura"], co, rejestr, dowod);
+                            }
+                        break;
+                    }
+                case zest.DokumentMag:
+                    // The warehouse document (CurrID) that a voucher was made from: its lines, its header (qNaglowek) and the choices
+                    // of what to show, the order and the price as the template's parameters.
+                    qNaglowek = Dane("EXEC sp_DokMag_Widok @p0", currID);
+                    frReport.SetParameterValue("CoPokazac", cbPokaz1.SelectedIndex);
+                    frReport.SetParameterValue("Kolejnosc", cbPokaz2.SelectedIndex);
+                    frReport.SetParameterValue("TypCeny", cbPokaz3.SelectedIndex);
+                    dt = Dane("EXEC sp_DokMagSzcz_Widok @p0", currID);
+                    break;
+                case zest.DokumentSprz1:
+                case zest.DokumentSprzP1:
+                    // The sales document (CurrID) that a voucher was made from: its lines, its header (qNaglowek) and VAT by rate (qSzczegoly_D1).
+                    qNaglowek = Dane("EXEC sp_DokSprz_Widok @p0", currID);
+                    qSzczegoly_D1 = Dane("EXEC sp_DokSprzSzcz_VAT @p0", currID);
+                    dt = Dane("EXEC sp_DokSprzSzcz_Widok @p0", currID);
+                    break;
+                case zest.NotaKor1:
+                    // The correction note (CurrID) with its customer, its voucher and the invoice it corrects: the sales document's
+                    // number, else the voucher's invoice of that customer.
+                    dt = Dane(@"SELECT NT.*, KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.NIP, D.NrDow,
+                        COALESCE(DS.NrDokum, (SELECT MIN(S.Faktura) FROM fktDowodyKsSzcz S WHERE S.UID_fktDowodyKs = NT.UID_fktDowodyKs AND S.IDKontrahenta = NT.IDODbiorcy AND S.Faktura <> '')) AS Faktura
+                        FROM tblNoty NT LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN fktDowodyKs D ON D.UID = NT.UID_fktDowodyKs
+                        LEFT JOIN tblDokSprz DS ON DS.ID = NT.ID_DokSprz WHERE NT.ID = @p0", currID);
+                    break;
             }
             return dt;
         }

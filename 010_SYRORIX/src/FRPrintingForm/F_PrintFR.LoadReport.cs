@@ -88,6 +88,10 @@ namespace FRPrintingForm
                         if (blDanych && typWydruku != TypWydruku.Design)
                             eRes = ShowPreviewTable(ref dvSzczegoly);
                         frReport.RegisterData(dvSzczegoly, "qSzczegoly");
+                        // A document's header and VAT by rate (PobierzDane: DokumentMag, DokumentSprz1, DokumentSprzP1).
+                        foreach (var (dane, zrodlo) in new[] { (qNaglowek, "qNaglowek"), (qSzczegoly_D1, "qSzczegoly_D1") })
+                            if (dane.Rows.Count > 0)
+                                frReport.RegisterData(dane, zrodlo);
                     }
                 }
                 finally

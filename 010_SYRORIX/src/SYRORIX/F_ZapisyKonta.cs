@@ -479,7 +479,7 @@ namespace SYRORIX
             sbInitDisplayCol.AppendLine("dgcOE");
             sbInitDisplayCol.AppendLine("dgcObiekt");
             sbInitDisplayCol.AppendLine("dgcCecha");
-            sbInitDisplayCol.AppendLine("dgcJm");
+            sbInitDisplayCol.AppendLine("dgcJM");
             sbInitDisplayCol.AppendLine("dgcIlosc");
             sbInitDisplayCol.AppendLine("dgcPozDziennika");
             sbInitDisplayCol.AppendLine("dgcROR");
