@@ -148,3 +148,25 @@ CREATE OR REPLACE FUNCTION fk_Odsetki_Zapis_now(p_uid varchar, p_idk integer, p_
     SELECT * FROM fk_Monity_Zapis(p_uid, p_idk, p_jk, p_rokobr, p_data, p_tabods, p_tabodsu, NULL, 'N');
 $$;
 GO
+
+-- 007's reminder print (F_PrintFR, Monit): the reminder's number in its header, and its lines, of a reminder (W) or of an
+-- interest note (N, with the interest of each line).
+IF COL_LENGTH('fktMonity', 'NrMonitu') IS NULL
+    ALTER TABLE fktMonity ADD NrMonitu int NULL
+GO
+CREATE OR REPLACE FUNCTION fk_MonityKontrSzcz(p_uid uuid)
+    RETURNS TABLE (Faktura varchar, Konto varchar, DataWystawienia timestamp, TerminZaplaty timestamp, KwotaFaktury numeric,
+        DoZaplaty numeric, IDWaluty varchar) LANGUAGE sql AS $$
+    SELECT s.faktura, s.konto, s.datawystawienia, s.terminzaplaty, s.kwotafaktury, s.dozaplaty, m.idwaluty
+    FROM fktmonityszcz s INNER JOIN fktmonity m ON m.uid = s.uid_fktmonity
+    WHERE s.uid_fktmonity = p_uid ORDER BY s.terminzaplaty, s.faktura;
+$$;
+GO
+CREATE OR REPLACE FUNCTION fk_MonityKontrSzczN(p_uid uuid)
+    RETURNS TABLE (Faktura varchar, DataWystawienia timestamp, TerminZaplaty timestamp, KwotaFaktury numeric, DataZaplaty timestamp,
+        KwotaZaplaty numeric, DataOdsOd timestamp, DniOds integer, ProcOds numeric, Odsetki numeric) LANGUAGE sql AS $$
+    SELECT s.faktura, s.datawystawienia, s.terminzaplaty, s.kwotafaktury, s.datazaplaty, s.kwotazaplaty, s.dataodsod, s.dniods,
+        s.procods, s.odsetki
+    FROM fktmonityszcz s WHERE s.uid_fktmonity = p_uid ORDER BY s.terminzaplaty, s.faktura;
+$$;
+GO

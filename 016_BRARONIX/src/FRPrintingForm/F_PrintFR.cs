@@ -672,6 +672,20 @@ namespace FRPrintingForm
                                 frReport.RegisterData(dvSzczegoly, "qSzczegoly");
                                 break;
                             }
+                        case zest.ew_ListaLokalizacji:
+                            {
+                                // The unit's locations, as the locations window lists them.
+                                var cmd = new Microsoft.Data.SqlClient.SqlCommand("SELECT Lokalizacja FROM ewLokalizacja WHERE JK=@JK ORDER BY Lokalizacja", CommonInfo.Conn);
+                                cmd.Parameters.AddWithValue("@JK", Convert.ToInt16(CommonInfo.CurrentIDContext));
+                                qSzczegoly = new DataTable();
+                                new Microsoft.Data.SqlClient.SqlDataAdapter(cmd).Fill(qSzczegoly);
+                                BlDanychSzczeg = qSzczegoly.Rows.Count > 0;
+                                dvSzczegoly = new DataView(qSzczegoly);
+                                if (BlDanychSzczeg && typWydruku != TypWydruku.Design)
+                                    eRes = ShowPreviewTable(ref dvSzczegoly);
+                                frReport.RegisterData(dvSzczegoly, "qSzczegoly");
+                                break;
+                            }
                         case zest.ew_Obroty1:
                             {
                                 // Arguments are positional. Dates use yyyyMMdd, which SQL Server
