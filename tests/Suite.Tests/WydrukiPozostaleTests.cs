@@ -171,5 +171,63 @@ namespace Suite.Tests
             Assert.Contains("Magazyn 35", text);
             f.Close();
         }
+
+        /// <summary>017: a receipt's window, Drukuj > "Wykaz materiałów na podstawie receptur" (ZestMat_1Dokument): the materials
+        /// of its lines' recipes, which the window hands over and its print window registered for no kind but ZestDef.</summary>
+        [Fact]
+        public void IxmeZo_DocumentsMaterialsListPrintsTheRecipesMaterials()
+        {
+            const short mag = 35;
+            CommonInfo.ModuleName = "IXMEZO";
+            CommonInfo.CurrentIDContext = mag;
+            CommonInfo.CurrentStringContext = "202601";
+            IxmeZo.P88ObrNarzSettings.WK = 1;
+            IxmeZo.P88ObrNarzSettings.DataBiezaca = new DateTime(2026, 1, 15);
+            Sql($"INSERT INTO tslMagazyn (Nr_Mag, Nazwa, TypMag) VALUES ({mag}, 'Narzędziownia 35', 1)");
+            IxmeZo.P88ObrNarzSettings.InicjalizujDokumenty(mag);
+            Sql("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 1, 'Narzędzia', 1 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=1)");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Wycofany) VALUES (1, 'FREZ-35', 'Frez 35', 'szt', '23', 0), (1, 'STAL-35', 'Stal narzędziowa', 'kg', '23', 0)");
+            Guid rec = Guid.NewGuid();
+            Sql($"INSERT INTO tblReceptury (UID, WK, Indeks, DataZalozenia, NaIlosc) VALUES ('{rec}', 1, 'FREZ-35', '2025-01-01', 1)");
+            Sql($"INSERT INTO tblRecepturySzcz (UID, UID_MainTab, WK, Indeks, Ilosc) VALUES (NEWID(), '{rec}', 1, 'STAL-35', 2)");
+            Sql($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia) VALUES ({mag}, 310, '202601', 'PZ/35', '20260110')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(ID) FROM tblDokMag WHERE Nr_Mag={mag}"));
+            Sql($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaEwid, Stan) VALUES ({id}, 1, 1, 'FREZ-35', 3, 40, 3)");
+            try
+            {
+                using var f = new ElteTec.F_DokMagSzcz(mag, 310, "202601", id, ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie);
+                Answering(() => { foreach (var m in new[] { "F_DokMagSzcz_Load", "F_DokMagSzcz_Shown" }) Call(f, m, f, EventArgs.Empty); });
+                var boxes = new List<string>();
+                var text = SharedFormsTests.PdfFromMenu(typeof(ElteTec.F_DokMagSzcz).Assembly, () => Call(f, "btnPrint_WykazMaterialow_Click", null, null), Path.Combine(Path.GetTempPath(), "sw_materialy.pdf"), boxes);
+                Assert.Empty(boxes);
+                // 3 pieces of the tool at 2 kg of steel each.
+                Assert.Matches(@"\| STAL-35 \|.*\| 6\.000 \| ", text);
+            }
+            finally
+            {
+                CommonInfo.CurrentIDContext = (short)1;
+            }
+        }
+
+        /// <summary>016: Zestawienia > definiowalne przez użytkownika, a report defined in its window over the locations, printed
+        /// from its list: its template is BRARONIX/ZestDef/ZestDef_.frx.</summary>
+        [Fact]
+        public void Braronix_UserDefinedReportPrintsItsQuerysRows()
+        {
+            CommonInfo.ModuleName = "BRARONIX";
+            Sql("INSERT INTO ewLokalizacja (JK, Lokalizacja) VALUES (1, 'Hala 35')");
+            using var add = new Braronix::LordaTo.F_ZestDef_Lista_Add(-1);
+            Field<TextBox>(add, "tbNazwa").Text = "Lokalizacje 35";
+            Field<TextBox>(add, "tbKwerenda").Text = "SELECT Lokalizacja FROM ewLokalizacja ORDER BY Lokalizacja";
+            Call(add, "SaveData");
+            using var list = new Braronix::LordaTo.F_ZestDef_Lista();
+            list.Show();
+            list.LoadData(add.CurrID);
+            var boxes = new List<string>();
+            var text = SharedFormsTests.PdfFromMenu(typeof(Braronix::BRARONIX.F_Main).Assembly, () => Call(list, "PrintIt"), Path.Combine(Path.GetTempPath(), "sw_zestdef.pdf"), boxes);
+            Assert.Empty(boxes);
+            Assert.Contains("Hala 35", text);
+            list.Close();
+        }
     }
 }

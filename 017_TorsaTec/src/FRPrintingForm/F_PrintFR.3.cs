@@ -113,6 +113,7 @@ namespace FRPrintingForm
 					F_PrintFR.zest zest = this._iNrZest;
 					switch (zest)
 					{
+					case F_PrintFR.zest.ZestMat_1Dokument: // the materials that the document window lists from its lines' recipes
 					case F_PrintFR.zest.ZestDef:
 						if (this.daneSzczegolowe.Rows.Count > 0)
 						{
