@@ -542,7 +542,7 @@ namespace FRPrintingForm
                             doOkr = ((DataRowView)cbOkres1.SelectedItem)["DataDo"] as DateTime?;
                         var wiersze = rej.Rows.Cast<DataRow>().Where(r => typy.Contains(Convert.ToInt32(r["Typ"] == DBNull.Value ? 0 : r["Typ"]))
                             && (r["OkrDo"] == DBNull.Value ? okres == null || (chPustyOkr.Visible && chPustyOkr.Checked)
-                                : (od == null || (DateTime)r["OkrDo"] >= od) && (doOkr == null || (DateTime)r["OkrDo"] <= doOkr))
+                                : !(chPustyOkr.Visible && chPustyOkr.Checked && _iNrZest != zest.fk_RejMkWplaty) && (od == null || (DateTime)r["OkrDo"] >= od) && (doOkr == null || (DateTime)r["OkrDo"] <= doOkr))
                             && (_iNrZest is zest.fk_RejWplaty || W(_iNrZest != zest.fk_Zest1ObrKontr ? r["DataWystawienia"] : cbPokaz1.SelectedIndex == 0 ? (r["DataOperacji"] == DBNull.Value ? r["DataWystawienia"] : r["DataOperacji"]) : r["DataDostawy"], dtpDataOd, dtpDataDo))
                             && W(r["DataDostawy"], dtpDataOd1, dtpDataDo1) && !pominVat.Contains(Convert.ToString(r["VAT"]).Trim())
                             && (!TylkoZatwierdzone() || r["DataZatw"] != DBNull.Value)
