@@ -31,7 +31,7 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void SalesRegisterOfTheEmptyPeriod_ListsOnlyTheInvoicesWithNoVatPeriod()
+        public void SalesRegisterAndSummaryOfTheEmptyPeriod_ListOnlyTheInvoicesWithNoVatPeriod()
         {
             // The registers window (Dokumenty > Rejestry VAT): register 3 and its "pusty" period chosen, then its sales register print.
             var boxes = new List<string>();
@@ -48,6 +48,11 @@ namespace Suite.Tests
                     Path.Combine(Path.GetTempPath(), "pr_wydruki_RejSS.pdf"), boxes), boxes);
                 Assert.Empty(boxes);
                 Assert.Equal(new[] { "3 FV/2/2026 200.00" }, rows.Select(r => $"{r["NRej"]} {r["Faktura"]} {decimal.Parse(r["Netto"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}"));
+                // The summary of the sales registers, which the window opens with the same period choice.
+                rows = SyrorixWydrukiTests.Wiersze(SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Field<ToolStripMenuItem>(okno, "btnPrintZS").PerformClick(),
+                    Path.Combine(Path.GetTempPath(), "pr_wydruki_RejZS.pdf"), boxes), boxes);
+                Assert.Empty(boxes);
+                Assert.Equal(new[] { "3 23 200.00" }, rows.Select(r => $"{r["NRej"]} {r["VAT"]} {decimal.Parse(r["Netto"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}"));
             }
             finally
             {

@@ -242,6 +242,7 @@ LEFT JOIN [dbo].[Fn_fkTypyRej]() TR ON GV.Typ = TR.Typ WHERE TR.Zak = " + (_iNrZ
                         lblPuste.Text = "Uwzględniać grupy VAT";
                         panPuste.Parent = panAktualne; panPuste.Visible = true; panPuste.TabIndex = 11;
                     }
+                    if(currBoolValue) chPustyOkr.Checked = true;
                     break;
                 }
                 #endregion
