@@ -57,6 +57,39 @@ GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('cztBudynki') AND name = 'uid_wspolnoty')
     ALTER TABLE cztBudynki ADD UID_Wspolnoty uniqueidentifier NULL
 GO
+-- A building's end date, a district's address, and the dated cards of a building (its kind of ownership) and of a decision
+-- (its areas and residents), as the buildings' cost groups (F_KosztyB_G, F_KosztyB_Bud) read them.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('cztBudynki') AND name = 'datado')
+    ALTER TABLE cztBudynki ADD DataDo datetime NULL
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('cztRejony') AND name = 'adres')
+    ALTER TABLE cztRejony ADD Adres nvarchar(100) NULL
+GO
+IF OBJECT_ID('cztKartotekaBudynkow') IS NULL
+CREATE TABLE cztKartotekaBudynkow (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    UID_Budynku uniqueidentifier NOT NULL,
+    DataZmiany datetime NOT NULL,
+    UID_TypuWlasnosci uniqueidentifier NULL
+)
+GO
+IF OBJECT_ID('cztKartotekaDecyzji') IS NULL
+CREATE TABLE cztKartotekaDecyzji (
+    UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
+    UID_Decyzji uniqueidentifier NOT NULL,
+    DataZmiany datetime NOT NULL,
+    UID_TypuWlasnosci uniqueidentifier NULL,
+    PowUzytkowa money NULL,
+    PowMieszkalna money NULL,
+    PowOgrzewcza money NULL,
+    IleMieszkancow int NULL
+)
+GO
+-- A building's register number, by which lists of buildings are ordered.
+CREATE OR REPLACE FUNCTION cz_BudynekE(p_uid uuid) RETURNS varchar LANGUAGE sql STABLE AS $$
+    SELECT nrewid::varchar FROM cztbudynki WHERE uid = p_uid
+$$;
+GO
 -- The unit's mark of a second rent transfer, which F_TransCz writes as 1/0 and reads as a bit.
 IF EXISTS (SELECT * FROM information_schema.columns WHERE table_name = 'fksjednkalk' AND column_name = 'czynszefk1' AND data_type = 'integer')
     ALTER TABLE fksJednKalk DROP COLUMN CzynszeFK1

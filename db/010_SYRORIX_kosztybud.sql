@@ -35,3 +35,35 @@ CREATE TABLE fktRozksiegowanieB (
     Uzytkownik nvarchar(50) NULL
 )
 GO
+-- The groups of buildings (F_KosztyB_G) over which a cost is split, each building of a group with its areas and residents,
+-- and the kinds of ownership whose usable area counts as the municipality's (F_KosztyB_LG: Typ 0, Tak).
+IF OBJECT_ID('fksRozksiegowanieB_G') IS NULL
+CREATE TABLE fksRozksiegowanieB_G (
+    Grupa varchar(10) NOT NULL PRIMARY KEY,
+    Nazwa nvarchar(100) NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL
+)
+GO
+IF OBJECT_ID('fksRozksiegowanieB_GS') IS NULL
+CREATE TABLE fksRozksiegowanieB_GS (
+    Grupa varchar(10) NOT NULL,
+    UID_Budynku uniqueidentifier NOT NULL,
+    PowUzytkowa money NULL,
+    PowUzGm money NULL,
+    PowMieszkalna money NULL,
+    PowOgrzewcza money NULL,
+    IleMieszkancow int NULL,
+    Aktualizacja datetime NULL,
+    Uzytkownik nvarchar(50) NULL,
+    PRIMARY KEY (Grupa, UID_Budynku)
+)
+GO
+IF OBJECT_ID('fksRozksiegowanieB_PG') IS NULL
+CREATE TABLE fksRozksiegowanieB_PG (
+    UID uniqueidentifier NOT NULL,
+    Typ int NOT NULL,
+    Tak bit NOT NULL DEFAULT 0,
+    PRIMARY KEY (UID, Typ)
+)
+GO

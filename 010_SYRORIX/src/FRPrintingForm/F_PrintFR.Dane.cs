@@ -458,6 +458,32 @@ namespace FRPrintingForm
                         }
                         break;
                     }
+                case zest.fk_KosztyB_G:
+                case zest.fk_KosztyB_BG:
+                    {
+                        // The groups of buildings with their buildings' areas and residents summed (G), or the buildings of the
+                        // chosen group (of each where none is chosen) with theirs (BG; "Tylko podsumowanie": the group's sums);
+                        // the areas left out unless "Drukować powierzchnie" is ticked.
+                        string[] pow = { "PowUzytkowa", "PowUzGm", "PowMieszkalna", "PowOgrzewcza", "IleMieszkancow" };
+                        dt = Dane(@"SELECT g.Grupa, g.Nazwa, b.NrEwid, Rtrim(IsNull(b.Miasto,''))+', '+Rtrim(IsNull(b.Ulica,''))+' '+IsNull(b.NrDomu,'') AS Adres,
+                            s.PowUzytkowa, s.PowUzGm, s.PowMieszkalna, s.PowOgrzewcza, s.IleMieszkancow
+                            FROM fksRozksiegowanieB_G g
+                            LEFT JOIN fksRozksiegowanieB_GS s ON s.Grupa = g.Grupa
+                            LEFT JOIN cztBudynki b ON b.UID = s.UID_Budynku
+                            WHERE @p0 = '' OR g.Grupa = @p0 ORDER BY g.Grupa, b.NrEwid", _iNrZest == zest.fk_KosztyB_BG && cbWyb1.Text.Length > 0 ? Convert.ToString(cbWyb1.SelectedValue) : string.Empty);
+                        if (_iNrZest == zest.fk_KosztyB_G || chTak1.Checked)
+                            dt = Sumy(dt, new[] { "Grupa", "Nazwa" }, pow);
+                        else
+                            dt = dt.Rows.Cast<DataRow>().Where(r => r["NrEwid"] != DBNull.Value).DoTabeli(dt);
+                        if (!chPuste.Checked)
+                            foreach (string c in pow)
+                                dt.Columns.Remove(c);
+                        break;
+                    }
+                case zest.fk_KosztyB_K:
+                    // The cost kinds of buildings, as their window lists them.
+                    dt = Dane("SELECT KosztB, Nazwa, Typ, Typ1, Vat, Aktualny FROM fksRozksiegowanieB ORDER BY KosztB");
+                    break;
                 case zest.fk_NieTransCz:
                     // The rent roll's charges that no import into the books took, of the period, area and building chosen (the roll
                     // holds no payments: "tylko wpłaty" finds none).

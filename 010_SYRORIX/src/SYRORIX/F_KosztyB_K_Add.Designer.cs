@@ -293,6 +293,7 @@ namespace SYRORIX
 					drv["Uzytkownik"] = CommonInfo.LoginName;
 					drv["Aktualizacja"] = DateTime.Now;
 					drv["Typ"] = 0;
+					drv["Aktualny"] = false; // Mono: EndEdit pulls no value from an untouched check box into the NOT NULL column
 					bs.ResetCurrentItem();
 
 					cbTyp.SelectedIndex = 0;

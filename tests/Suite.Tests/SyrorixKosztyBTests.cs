@@ -1,0 +1,106 @@
+using System.Data;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+using static Suite.Tests.SyrorixTests;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("SyrorixKosztyB", DisableParallelization = true)]
+    public class SyrorixKosztyBCollection : ICollectionFixture<SyrorixKosztyBTests.Baza>
+    {
+    }
+
+    /// <summary>010 SYRORIX's buildings' cost groups and cost kinds (Słowniki, issue 35): entered through their windows opened from
+    /// the menu, and their prints saved as PDF, on a database of its own (kb_grupy, made as SyrorixWydrukiTests' is). The rent
+    /// module's building, flat and decision (another program's, which no 010 window makes) are put in by SQL.</summary>
+    [Collection("SyrorixKosztyB")]
+    public class SyrorixKosztyBTests
+    {
+        public sealed class Baza : SyrorixWydrukiTests.Baza
+        {
+            public Baza() : base("kb_grupy")
+            {
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET KB=1 WHERE JK=1");
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO cztRejony (UID, NrEwid, Nazwa) VALUES ('11111111-0000-0000-0000-000000000001', '1', 'Centrum'); "
+                    + "INSERT INTO cztBudynki (UID, NrEwid, Ulica, NrDomu, Kod, Miasto, UID_Rejonu) VALUES ('11111111-0000-0000-0000-000000000002', 'B1', 'Polna', '3', '00-001', 'Warszawa', '11111111-0000-0000-0000-000000000001'); "
+                    + "INSERT INTO cztLokale (UID, UID_Budynku) VALUES ('11111111-0000-0000-0000-000000000003', '11111111-0000-0000-0000-000000000002'); "
+                    + "INSERT INTO cztDecyzje (UID, UID_Lokalu) VALUES ('11111111-0000-0000-0000-000000000004', '11111111-0000-0000-0000-000000000003'); "
+                    + "INSERT INTO cztKartotekaDecyzji (UID_Decyzji, DataZmiany, PowUzytkowa, PowMieszkalna, PowOgrzewcza, IleMieszkancow) VALUES ('11111111-0000-0000-0000-000000000004', '20250101', 50, 45, 40, 3)");
+            }
+        }
+
+        static string Kwota(decimal kwota) => kwota.ToString(null, System.Globalization.CultureInfo.CurrentCulture);
+
+        /// <summary>The window that the Słowniki menu item opens, with the print that druk opens saved as PDF: the rows it lists.</summary>
+        static void Okno(string menu, Action<Form, Func<string, List<Dictionary<string, string>>>> job, List<string> boxes)
+        {
+            using var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                Field<ToolStripMenuItem>(main, menu).PerformClick();
+                Application.DoEvents();
+                Form f = main.MdiChildren.Single();
+                job(f, druk => SyrorixWydrukiTests.Wiersze(SharedFormsTests.PdfFromMenu(typeof(F_Main).Assembly, () => Invoke(f, druk),
+                    Path.Combine(Path.GetTempPath(), "kb_" + druk + ".pdf"), boxes), boxes));
+            }
+            finally
+            {
+                foreach (var f in main.MdiChildren) f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void Groups_AGroupAndItsBuildingWithTheRentAreasListedAndPrinted()
+        {
+            var boxes = new List<string>();
+            Okno("mnuSlowniki_KB2", (f, druk) =>
+            {
+                boxes.AddRange(Run(null, "F_KosztyB_G_Add", () => Invoke(f, "btnAdd_Click"), x =>
+                {
+                    Field<TextBox>(x, "tbGrupa").Text = "G1";
+                    Field<TextBox>(x, "tbNazwa").Text = "Osiedle";
+                    Invoke(x, "BZapisz_Click");
+                    return true;
+                }));
+                Assert.Equal("G1 Osiedle", string.Join(" | ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => $"{r["Grupa"]} {r["Nazwa"]}")));
+                boxes.AddRange(Run(null, "F_KosztyB_GB_Add", () => Invoke(f, "btnAdd1_Click"), x =>
+                {
+                    Field<TextBox>(x, "tbBud").Text = "B1";
+                    Invoke(x, "tbBud_Leave");
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }));
+                // The areas and residents taken from the rent module's decisions.
+                Invoke(f, "cmsOpcje_1_Click");
+                Assert.Equal($"B1 Warszawa, Polna 3 {Kwota(50.0000m)} {Kwota(45.0000m)} {Kwota(40.0000m)} 3", string.Join(" | ", Field<DataTable>(f, "dtDetail").Rows.Cast<DataRow>()
+                    .Select(r => $"{r["NrEwid"]} {r["Adres"]} {r["PowUzytkowa"]} {r["PowMieszkalna"]} {r["PowOgrzewcza"]} {r["IleMieszkancow"]}")));
+                Assert.Equal($"G1 Osiedle {Kwota(50.0000m)} {Kwota(45.0000m)} 3", string.Join(" | ", druk("btnPrint1_Click")
+                    .Select(r => $"{r["Grupa"]} {r["Nazwa"]} {r["PowUzytkowa"]} {r["PowMieszkalna"]} {r["IleMieszkancow"]}")));
+                Assert.Equal($"G1 B1 Warszawa, Polna 3 {Kwota(50.0000m)} {Kwota(40.0000m)}", string.Join(" | ", druk("btnPrint2_Click")
+                    .Select(r => $"{r["Grupa"]} {r["NrEwid"]} {r["Adres"]} {r["PowUzytkowa"]} {r["PowOgrzewcza"]}")));
+            }, boxes);
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void CostKinds_AKindAddedThroughItsDialogIsPrinted()
+        {
+            var boxes = new List<string>();
+            Okno("mnuSlowniki_KB1", (f, druk) =>
+            {
+                boxes.AddRange(Run(null, "F_KosztyB_K_Add", () => Invoke(f, "btnAdd_Click"), x =>
+                {
+                    Field<TextBox>(x, "tbKoszt").Text = "EN";
+                    Field<TextBox>(x, "tbNazwa").Text = "Energia";
+                    Field<CheckBox>(x, "chbAktualny").Checked = true;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }));
+                Assert.Equal("EN Energia", string.Join(" | ", druk("btnPrint_Click").Select(r => $"{r["KosztB"]} {r["Nazwa"]}")));
+            }, boxes);
+            Assert.Empty(boxes);
+        }
+    }
+}
