@@ -26,7 +26,9 @@ namespace Suite.Tests
                     + "INSERT INTO cztBudynki (UID, NrEwid, Ulica, NrDomu, Kod, Miasto, UID_Rejonu) VALUES ('11111111-0000-0000-0000-000000000002', 'B1', 'Polna', '3', '00-001', 'Warszawa', '11111111-0000-0000-0000-000000000001'); "
                     + "INSERT INTO cztLokale (UID, UID_Budynku) VALUES ('11111111-0000-0000-0000-000000000003', '11111111-0000-0000-0000-000000000002'); "
                     + "INSERT INTO cztDecyzje (UID, UID_Lokalu) VALUES ('11111111-0000-0000-0000-000000000004', '11111111-0000-0000-0000-000000000003'); "
-                    + "INSERT INTO cztKartotekaDecyzji (UID_Decyzji, DataZmiany, PowUzytkowa, PowMieszkalna, PowOgrzewcza, IleMieszkancow) VALUES ('11111111-0000-0000-0000-000000000004', '20250101', 50, 45, 40, 3)");
+                    + "INSERT INTO czsTypyWlasnosci (UID, Nazwa) VALUES ('11111111-0000-0000-0000-000000000005', 'Gminny'); "
+                    + "INSERT INTO cztKartotekaDecyzji (UID_Decyzji, DataZmiany, UID_TypuWlasnosci, PowUzytkowa, PowMieszkalna, PowOgrzewcza, IleMieszkancow) "
+                    + "VALUES ('11111111-0000-0000-0000-000000000004', '20250101', '11111111-0000-0000-0000-000000000005', 50, 45, 40, 3)");
             }
         }
 
@@ -81,6 +83,18 @@ namespace Suite.Tests
                 Assert.Equal($"G1 B1 Warszawa, Polna 3 {Kwota(50.0000m)} {Kwota(40.0000m)}", string.Join(" | ", druk("btnPrint2_Click")
                     .Select(r => $"{r["Grupa"]} {r["NrEwid"]} {r["Adres"]} {r["PowUzytkowa"]} {r["PowOgrzewcza"]}")));
             }, boxes);
+            Assert.Empty(boxes);
+        }
+
+        /// <summary>The ownership kind ticked as the municipality's (Słowniki, F_KosztyB_LG) counts its usable area in the buildings' list
+        /// (F_KosztyB_Bud) as the municipality's; both windows open inside the main window.</summary>
+        [Fact]
+        public void BuildingsAreas_TheTickedOwnershipKindsAreaCountsAsTheMunicipalitys()
+        {
+            var boxes = new List<string>();
+            Okno("mnuSlowniki_KB3", (f, druk) => f.GetType().GetMethod("ZmienTak", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { 0 }), boxes);
+            Okno("mnuSlowniki_KB4", (f, druk) => Assert.Equal($"B1 Polna 3 {Kwota(50.0000m)} {Kwota(50.0000m)} {Kwota(45.0000m)} 3", string.Join(" | ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>()
+                .Select(r => $"{r["NrEwid"]} {r["Adres"]} {r["PowUz"]} {r["PowUzGm"]} {r["PowMie"]} {r["IloscOs"]}"))), boxes);
             Assert.Empty(boxes);
         }
 

@@ -25,12 +25,11 @@ namespace SYRORIX
 					{
 						return;
 					}
-					// Reuses the form if it is already open, so only one instance exists. A new
-					// form is parented to this form's MdiParent, not to this form.
+					// Reuses the form if it is already open, so only one instance exists.
 					if (CommonInfo.FindFormOpen("F_KosztyB_LG") is not F_KosztyB_LG f_KosztyB_LG)
 					{
 						f_KosztyB_LG = new F_KosztyB_LG();
-						f_KosztyB_LG.MdiParent = MdiParent;
+						f_KosztyB_LG.MdiParent = this;
 						f_KosztyB_LG.Show();
 					}
 					f_KosztyB_LG.BringToFront();
@@ -56,7 +55,7 @@ namespace SYRORIX
 					if (CommonInfo.FindFormOpen("F_KosztyB_Bud") is not F_KosztyB_Bud f_KosztyB_Bud)
 					{
 						f_KosztyB_Bud = new F_KosztyB_Bud();
-						f_KosztyB_Bud.MdiParent = MdiParent;
+						f_KosztyB_Bud.MdiParent = this;
 						f_KosztyB_Bud.Show();
 					}
 					f_KosztyB_Bud.BringToFront();
