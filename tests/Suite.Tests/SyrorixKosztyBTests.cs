@@ -32,6 +32,10 @@ namespace Suite.Tests
             }
         }
 
+        /// <summary>The rows a window's grid shows, each as its cells' texts.</summary>
+        static string Grid(Form f, string grid) => string.Join(" | ", Field<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>()
+            .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
+
         static string Kwota(decimal kwota) => kwota.ToString(null, System.Globalization.CultureInfo.CurrentCulture);
 
         /// <summary>The window that the Słowniki menu item opens, with the print that druk opens saved as PDF: the rows it lists.</summary>
@@ -66,7 +70,7 @@ namespace Suite.Tests
                     Invoke(x, "BZapisz_Click");
                     return true;
                 }));
-                Assert.Equal("G1 Osiedle", string.Join(" | ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => $"{r["Grupa"]} {r["Nazwa"]}")));
+                Assert.Equal("G1 Osiedle admin", Grid(f, "dgMain"));
                 boxes.AddRange(Run(null, "F_KosztyB_GB_Add", () => Invoke(f, "btnAdd1_Click"), x =>
                 {
                     Field<TextBox>(x, "tbBud").Text = "B1";
@@ -74,10 +78,10 @@ namespace Suite.Tests
                     Invoke(x, "btnSave_Click");
                     return true;
                 }));
-                // The areas and residents taken from the rent module's decisions.
+                // The areas and residents taken from the rent module's decisions (the municipality's where its ownership kind is ticked).
                 Invoke(f, "cmsOpcje_1_Click");
-                Assert.Equal($"B1 Warszawa, Polna 3 {Kwota(50.0000m)} {Kwota(45.0000m)} {Kwota(40.0000m)} 3", string.Join(" | ", Field<DataTable>(f, "dtDetail").Rows.Cast<DataRow>()
-                    .Select(r => $"{r["NrEwid"]} {r["Adres"]} {r["PowUzytkowa"]} {r["PowMieszkalna"]} {r["PowOgrzewcza"]} {r["IleMieszkancow"]}")));
+                string gminy = Count("SELECT COUNT(*) FROM fksRozksiegowanieB_PG WHERE Tak=1") > 0 ? Kwota(50.0000m) : "0";
+                Assert.Equal($"B1 Warszawa, Polna 3 {Kwota(50.0000m)} {gminy} {Kwota(45.0000m)} {Kwota(40.0000m)} 3 admin", Grid(f, "dgDetail"));
                 Assert.Equal($"G1 Osiedle {Kwota(50.0000m)} {Kwota(45.0000m)} 3", string.Join(" | ", druk("btnPrint1_Click")
                     .Select(r => $"{r["Grupa"]} {r["Nazwa"]} {r["PowUzytkowa"]} {r["PowMieszkalna"]} {r["IleMieszkancow"]}")));
                 Assert.Equal($"G1 B1 Warszawa, Polna 3 {Kwota(50.0000m)} {Kwota(40.0000m)}", string.Join(" | ", druk("btnPrint2_Click")
@@ -92,7 +96,11 @@ namespace Suite.Tests
         public void BuildingsAreas_TheTickedOwnershipKindsAreaCountsAsTheMunicipalitys()
         {
             var boxes = new List<string>();
-            Okno("mnuSlowniki_KB3", (f, druk) => f.GetType().GetMethod("ZmienTak", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { 0 }), boxes);
+            Okno("mnuSlowniki_KB3", (f, druk) =>
+            {
+                f.GetType().GetMethod("ZmienTak", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { 0 });
+                Assert.Equal("True Gminny", Grid(f, "dgMain"));
+            }, boxes);
             Okno("mnuSlowniki_KB4", (f, druk) => Assert.Equal($"B1 Polna 3 {Kwota(50.0000m)} {Kwota(50.0000m)} {Kwota(45.0000m)} 3", string.Join(" | ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>()
                 .Select(r => $"{r["NrEwid"]} {r["Adres"]} {r["PowUz"]} {r["PowUzGm"]} {r["PowMie"]} {r["IloscOs"]}"))), boxes);
             Assert.Empty(boxes);

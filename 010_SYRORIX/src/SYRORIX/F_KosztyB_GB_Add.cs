@@ -208,7 +208,7 @@ namespace SYRORIX
           bs.ResetCurrentItem();
           drv["Uzytkownik"] = CommonInfo.LoginName;
           drv["Aktualizacja"] = DateTime.Now;
-          bs.ResetCurrentItem();
+          bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
         }
         else
         {
