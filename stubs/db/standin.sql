@@ -158,6 +158,8 @@ CREATE OR REPLACE FUNCTION quotename(text, text) RETURNS text LANGUAGE sql IMMUT
 CREATE OR REPLACE FUNCTION isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$SELECT CASE WHEN $1 ~ '^\s*[-+]?([0-9]+\.?[0-9]*|\.[0-9]+)\s*$' THEN 1 ELSE 0 END$$;
 -- ISNULL(x, 0 or 1) (the rewriter sends those here, the others to COALESCE): a bit column is boolean.
 CREATE OR REPLACE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2 <> 0)';
+-- ISNULL(text column, 0): T-SQL gives the column's type, the number as its text.
+CREATE OR REPLACE FUNCTION isnull(varchar, integer) RETURNS varchar LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::varchar)';
 CREATE OR REPLACE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION iif(boolean, anyelement, anyelement) RETURNS anyelement LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END';
 

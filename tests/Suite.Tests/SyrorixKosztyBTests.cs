@@ -106,6 +106,44 @@ namespace Suite.Tests
             Assert.Empty(boxes);
         }
 
+        /// <summary>A voucher line's cost (the materials' 250 gross) split over a group's buildings by their usable area (F_KosztyB, its add
+        /// dialog F_KosztyB_Add, as the voucher line's button opens them): net and VAT proposed from the cost kind's rate, the last
+        /// building taking what rounding leaves. The group, its second building and the cost kind (a split over a group, by usable area)
+        /// are put in for this test and taken out after it.</summary>
+        [Fact]
+        public void Split_ALinesCostOverTheGroupsBuildingsByTheirArea()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO cztBudynki (UID, NrEwid, Ulica, NrDomu, Miasto) VALUES ('11111111-0000-0000-0000-000000000006', 'B2', 'Leśna', '1', 'Warszawa'); "
+                + "INSERT INTO fksRozksiegowanieB_G (Grupa, Nazwa) VALUES ('G2', 'Szkoły'); INSERT INTO fksRozksiegowanieB_GS (Grupa, UID_Budynku, PowUzytkowa) "
+                + "VALUES ('G2', '11111111-0000-0000-0000-000000000002', 50), ('G2', '11111111-0000-0000-0000-000000000006', 25); "
+                + "INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny, Typ, Typ1, Vat) VALUES ('CO', 'Ogrzewanie', 1, 3, 1, '23')");
+            var boxes = new List<string>();
+            var f = new F_KosztyB((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktDowodyKsSzcz WHERE Konto='401'"), 1, false);
+            using var watch = WatchBoxes(boxes);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                boxes.AddRange(Run(null, "F_KosztyB_Add", () => Invoke(f, "btnAdd_Click"), x =>
+                {
+                    Field<ComboBox>(x, "cbKoszt").SelectedValue = "CO";
+                    Invoke(x, "cbKoszt_Leave");
+                    Field<ComboBox>(x, "cbGrupa").SelectedValue = "G2";
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }));
+                Assert.Equal($"CO {Kwota(135.50m)} 23 {Kwota(31.17m)} B1 G2 | CO {Kwota(67.75m)} 23 {Kwota(15.58m)} B2 G2", string.Join(" | ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>()
+                    .Select(r => $"{r["KosztB"]} {r["KwotaNetto"]:N2} {r["Vat"]} {r["KwotaVat"]:N2} {r["NrEwid"]} {r["Grupa"]}")));
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRozksiegowanieB; DELETE FROM fksRozksiegowanieB WHERE KosztB='CO'; DELETE FROM fksRozksiegowanieB_GS WHERE Grupa='G2'; "
+                    + "DELETE FROM fksRozksiegowanieB_G WHERE Grupa='G2'; DELETE FROM cztBudynki WHERE NrEwid='B2'");
+            }
+            Assert.Empty(boxes);
+        }
+
         [Fact]
         public void CostKinds_AKindAddedThroughItsDialogIsPrinted()
         {

@@ -295,7 +295,7 @@ namespace SYRORIX
 
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                 }
                 else
                 {
@@ -667,7 +667,7 @@ namespace SYRORIX
 
                     drv["KwotaNetto"] = netto;
                     drv["KwotaVat"] = vatK;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
 
                     // A null Typ means the cost goes to a single building. Typ 1, 2 and 3 lead to
                     // district, ownership type and building group, and any other value falls back
