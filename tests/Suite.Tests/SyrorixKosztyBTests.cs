@@ -144,6 +144,38 @@ namespace Suite.Tests
             Assert.Empty(boxes);
         }
 
+        /// <summary>The same line's cost split over a district's standing buildings by their residents on the entry's date (the rent
+        /// module's decision cards): the district's one building takes it all, with its residents and the district kept.</summary>
+        [Fact]
+        public void Split_ALinesCostOverADistrictsBuildingsByTheirResidents()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny, Typ, Typ1, Vat) VALUES ('SM', 'Śmieci', 1, 1, 0, '8')");
+            var boxes = new List<string>();
+            var f = new F_KosztyB((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktDowodyKsSzcz WHERE Konto='401'"), 1, false);
+            using var watch = WatchBoxes(boxes);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                boxes.AddRange(Run(null, "F_KosztyB_Add", () => Invoke(f, "btnAdd_Click"), x =>
+                {
+                    Field<ComboBox>(x, "cbKoszt").SelectedValue = "SM";
+                    Invoke(x, "cbKoszt_Leave");
+                    Field<ComboBox>(x, "cbRejon").SelectedIndex = 0;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }));
+                Assert.Equal($"SM {Kwota(231.48m)} 8 {Kwota(18.52m)} B1 1 - Centrum 3", string.Join(" | ", Field<DataTable>(f, "dt").Rows.Cast<DataRow>()
+                    .Select(r => $"{r["KosztB"]} {r["KwotaNetto"]:N2} {r["Vat"]} {r["KwotaVat"]:N2} {r["NrEwid"]} {r["Rejon"]} {r["Osoby"]}")));
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRozksiegowanieB; DELETE FROM fksRozksiegowanieB WHERE KosztB='SM'");
+            }
+            Assert.Empty(boxes);
+        }
+
         [Fact]
         public void CostKinds_AKindAddedThroughItsDialogIsPrinted()
         {
