@@ -4,3 +4,7 @@
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDeklaracje') AND name = 'pomin')
     ALTER TABLE tblDeklaracje ADD Pomin bit NOT NULL DEFAULT (0)
 GO
+-- A register entry's KSeF number, which the register list shows and its KSeF print and the trade XML import read.
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktRejestr') AND name = 'nrksef')
+    ALTER TABLE fktRejestr ADD NrKSeF nvarchar(50) NULL
+GO

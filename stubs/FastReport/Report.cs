@@ -112,15 +112,16 @@ namespace FastReport
         }
 
         /// <summary>Registers business objects: one row an object, its properties as columns, nested objects' properties
-        /// flattened (Name.Sub) down to maxNestingLevel. Collections inside the objects are left out.</summary>
+        /// flattened (Name.Sub) down to maxNestingLevel; a list inside them (List&lt;T&gt;) is a data source of its own, Name.Path.</summary>
         public void RegisterData(IEnumerable data, string name, int maxNestingLevel)
         {
             var table = new DataTable(name);
             var rows = new List<Dictionary<string, object>>();
+            var lists = new Dictionary<string, List<object>>();
             foreach (object item in data)
             {
                 var values = new Dictionary<string, object>();
-                Flatten(item, string.Empty, maxNestingLevel, values);
+                Flatten(item, string.Empty, maxNestingLevel, values, lists);
                 rows.Add(values);
             }
             foreach (string column in rows.SelectMany(r => r.Keys).Distinct())
@@ -137,9 +138,13 @@ namespace FastReport
                 table.Rows.Add(row);
             }
             RegisterData(table, name);
+            foreach (KeyValuePair<string, List<object>> list in lists)
+            {
+                RegisterData(list.Value, name + "." + list.Key, maxNestingLevel - 1);
+            }
         }
 
-        private static void Flatten(object item, string prefix, int levels, Dictionary<string, object> values)
+        private static void Flatten(object item, string prefix, int levels, Dictionary<string, object> values, Dictionary<string, List<object>> lists)
         {
             foreach (var property in item.GetType().GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
             {
@@ -152,7 +157,15 @@ namespace FastReport
                 }
                 else if (value != null && levels > 1 && value is not IEnumerable)
                 {
-                    Flatten(value, prefix + property.Name + ".", levels - 1, values);
+                    Flatten(value, prefix + property.Name + ".", levels - 1, values, lists);
+                }
+                else if (value is IList items && type.IsGenericType && levels > 1)
+                {
+                    if (!lists.ContainsKey(prefix + property.Name))
+                    {
+                        lists[prefix + property.Name] = new List<object>();
+                    }
+                    lists[prefix + property.Name].AddRange(items.Cast<object>());
                 }
             }
         }

@@ -77,7 +77,8 @@ namespace FRPrintingForm
                         blDanych = lista.Cast<object>().Any();
                         if (blDanych && typWydruku != TypWydruku.Design)
                             eRes = ShowPreviewTable(ObjectToPrint);
-                        frReport.RegisterData(lista, ObjectType?.Name ?? "qSzczegoly", 2);
+                        // named by the listed type (Deklaracja, JPK_V7M, Faktura_v3), down to an invoice's or a register's lines
+                        frReport.RegisterData(lista, (ObjectType?.IsGenericType == true ? ObjectType.GetGenericArguments()[0] : ObjectType)?.Name ?? "qSzczegoly", 5);
                     }
                     else
                     {
