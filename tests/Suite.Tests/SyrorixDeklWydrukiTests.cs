@@ -293,8 +293,15 @@ namespace Suite.Tests
             {
                 f.Close();
             }
-            // The register entry the invoice was booked to (as the voucher's choice of a KSeF invoice links it): the register's print.
-            CommonInfo.ExecuteNonQuerySQL("UPDATE fktRejestr SET ID_Deklaracji=(SELECT MAX(ID) FROM tblDeklaracje WHERE TypDok='K'), NrKSeF='1111111111-20260110-ABCDEF123456-01' WHERE Faktura='FV/1/2026'");
+            // The register entry made from the invoice through its dialog (as a voucher's choice of a KSeF invoice hands it over): the register's print.
+            using (var r = new F_RejestrVAT(Guid.NewGuid(), Guid.Empty, 3, -1, 1, "2026", "202601"))
+                Drive(() => r.ShowDialog(), boxes, ("F_RejestrVAT", x =>
+                {
+                    r.PodstawFaktureKSeF("", Count("SELECT MAX(ID) FROM tblDeklaracje WHERE TypDok='K'"), "1111111111-20260110-ABCDEF123456-01", "");
+                    Field<TextBox>(x, "tbFaktura").Text = "FZ/7/2026";
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }), ("F_RejestrVAT", x => { Invoke(x, "btnExit_Click"); return true; }));
             var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
             try
             {
@@ -303,6 +310,8 @@ namespace Suite.Tests
                 var lista = main.MdiChildren.Single(x => x is F_RejestryVAT);
                 Field<ComboBox>(lista, "cbWykazRej").SelectedValue = 3;
                 lista.GetType().GetMethod("Nalicz", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lista, new object[] { true });
+                var bs = Field<BindingSource>(lista, "bs");
+                bs.Position = bs.List.Cast<DataRowView>().ToList().FindIndex(x => (string)x["Faktura"] == "FZ/7/2026");
                 var rows = Wydruk(() => Invoke(lista, "cmsOpcje_PokazWizualizacjęKSeF_Click"), "KSeFRejestr", "Faktura_v3", boxes);
                 Assert.Equal(new[] { "1111111111-20260110-ABCDEF123456-01 FZ/7/2026" }, rows.Select(r => $"{r["NrKSeF"]} {r["Fa.P_2"]}"));
             }
@@ -310,7 +319,7 @@ namespace Suite.Tests
             {
                 foreach (var x in main.MdiChildren) x.Close();
                 main.Close();
-                CommonInfo.ExecuteNonQuerySQL("UPDATE fktRejestr SET ID_Deklaracji=NULL, NrKSeF=NULL");
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRejestr WHERE Faktura='FZ/7/2026'");
             }
             Assert.Empty(boxes);
         }

@@ -176,10 +176,10 @@ namespace SYRORIX
             object dataSprz = dtpDataSprz.Value ?? (object)DBNull.Value;
             int typJPK = T1.Checked ? 1 : T2.Checked ? 2 : T3.Checked ? 3 : 0;
             string sql = _nowy
-                ? @"INSERT INTO fktRejestr (UID, JK, NRej, VatOkrSpr, IDKontrahenta, NrDok, DataDok, Faktura, DataWystawienia, DataDostawy, KorP, TypJPK)
-                    VALUES (@UID, @JK, @NRej, @VatOkrSpr, @IDK, @Faktura, @DataWyst, @Faktura, @DataWyst, @DataSprz, @KorP, @TypJPK)"
+                ? @"INSERT INTO fktRejestr (UID, JK, NRej, VatOkrSpr, IDKontrahenta, NrDok, DataDok, Faktura, DataWystawienia, DataDostawy, KorP, TypJPK, NrKSeF, ID_Deklaracji)
+                    VALUES (@UID, @JK, @NRej, @VatOkrSpr, @IDK, @Faktura, @DataWyst, @Faktura, @DataWyst, @DataSprz, @KorP, @TypJPK, @NrKSeF, @IDDekl)"
                 : @"UPDATE fktRejestr SET NRej=@NRej, IDKontrahenta=@IDK, NrDok=@Faktura, DataDok=@DataWyst, Faktura=@Faktura,
-                    DataWystawienia=@DataWyst, DataDostawy=@DataSprz, KorP=@KorP, TypJPK=@TypJPK WHERE UID=@UID";
+                    DataWystawienia=@DataWyst, DataDostawy=@DataSprz, KorP=@KorP, TypJPK=@TypJPK, NrKSeF=ISNULL(@NrKSeF, NrKSeF), ID_Deklaracji=ISNULL(@IDDekl, ID_Deklaracji) WHERE UID=@UID";
             try
             {
                 using (SqlCommand cmd = Cmd(sql,
@@ -192,7 +192,10 @@ namespace SYRORIX
                     new SqlParameter("@DataWyst", dataWyst),
                     new SqlParameter("@DataSprz", dataSprz),
                     new SqlParameter("@KorP", chKorP.Checked),
-                    new SqlParameter("@TypJPK", (byte)typJPK)))
+                    new SqlParameter("@TypJPK", (byte)typJPK),
+                    // the KSeF invoice the entry is made from (PodstawFaktureKSeF): its number and stored file
+                    new SqlParameter("@NrKSeF", mtbNrKSeF.MaskCompleted ? mtbNrKSeF.Text : (object)DBNull.Value) { SqlDbType = SqlDbType.NVarChar },
+                    new SqlParameter("@IDDekl", _ksefDeclarationId > 0 ? _ksefDeclarationId : (object)DBNull.Value) { SqlDbType = SqlDbType.Int }))
                     cmd.ExecuteNonQuery();
                 // A new entry made for a document is linked to it.
                 if (_nowy && _UIDd != Guid.Empty)
