@@ -120,7 +120,7 @@ namespace TorsaTec
                     continue;
                 }
                 var v = Wartosc(p);
-                var tekst = _kontrolki[p.Nazwa].Text.Trim();
+                var tekst = _kontrolki[p.Nazwa] is DateTimePicker ? string.Empty : _kontrolki[p.Nazwa].Text.Trim(); // an unticked date is NULL, not a wrong value
                 if (v == null && (p.Wymagane || tekst.Length > 0))
                 {
                     errorProv.SetError(_kontrolki[p.Nazwa], tekst.Length > 0 ? "Błędna wartość" : "Pole jest wymagane");
