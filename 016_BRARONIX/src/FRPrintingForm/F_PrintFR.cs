@@ -675,10 +675,7 @@ namespace FRPrintingForm
                         case zest.ew_ListaLokalizacji:
                             {
                                 // The unit's locations, as the locations window lists them.
-                                var cmd = new Microsoft.Data.SqlClient.SqlCommand("SELECT Lokalizacja FROM ewLokalizacja WHERE JK=@JK ORDER BY Lokalizacja", CommonInfo.Conn);
-                                cmd.Parameters.AddWithValue("@JK", Convert.ToInt16(CommonInfo.CurrentIDContext));
-                                qSzczegoly = new DataTable();
-                                new Microsoft.Data.SqlClient.SqlDataAdapter(cmd).Fill(qSzczegoly);
+                                qSzczegoly = DaneWydruku.Dane("SELECT Lokalizacja FROM ewLokalizacja WHERE JK=@p0 ORDER BY Lokalizacja", Convert.ToInt16(CommonInfo.CurrentIDContext));
                                 BlDanychSzczeg = qSzczegoly.Rows.Count > 0;
                                 dvSzczegoly = new DataView(qSzczegoly);
                                 if (BlDanychSzczeg && typWydruku != TypWydruku.Design)
