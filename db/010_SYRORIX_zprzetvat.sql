@@ -150,3 +150,39 @@ CREATE OR REPLACE FUNCTION fkr_FakturyNal(p_jk integer, p_rokobr varchar, p_data
     ORDER BY x.idk, x.dw, x.faktura
 $$;
 GO
+
+-- A purchase invoice of the payables' list (F_RozPzV, from the list's row p_uid of #lPrz150): what was issued of the goods it
+-- bought. Our reading: its receipts are the warehouse receipts (a code of Rodzaj 1) of its supplier that name it (tblDokMag.NrFaktury);
+-- a row is an issue from one of their deliveries (ID_Dostawy) made by the end of period p_okrspr (a period not found: all), at the
+-- delivery's record price, in the period whose dates hold it; iPz 1 a receipt in zloty, 2 one in another currency (import). Each
+-- row repeats the invoice's totals: KwotaF the invoice, KwotaZ what is paid of it, KwotaPz its receipts' value, Kwotas the value
+-- issued, Korekta the share of Kwotas still unpaid (Kwotas x (KwotaF - KwotaZ) / KwotaF), the costs to correct.
+CREATE OR REPLACE FUNCTION fk_ZobPrz150_rozPZ(p_uid uuid, p_okrspr varchar, p_x integer)
+    RETURNS TABLE (UID uuid, iPz integer, NrPz varchar, DataPz timestamp, OkrSpr varchar, WK integer, Indeks varchar, Nazwa varchar,
+        Jm varchar, Ilosc numeric, Cena numeric, Wartosc numeric, KwotaF numeric, KwotaZ numeric, KwotaPz numeric, Kwotas numeric,
+        Korekta numeric)
+    LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY
+    WITH f AS (SELECT l.idkontrahenta, l.faktura, CASE WHEN l.k = 1 THEN l.wn ELSE l.ma END AS kf, CASE WHEN l.k = 1 THEN l.ma ELSE l.wn END AS kz
+               FROM "#lprz150" l WHERE l.uid = p_uid),
+    pz AS (SELECT ds.id, ds.ilosc, COALESCE(ds.cenaewid, 0) AS cena, dm.nrdokum, dm.datawystawienia, COALESCE(NULLIF(dm.idwaluty, ''), 'PLN') AS wal
+           FROM f JOIN tbldokmag dm ON dm.idodbiorcy = f.idkontrahenta AND dm.nrfaktury = f.faktura
+           JOIN tslkodydok kd ON kd.nr_mag = dm.nr_mag AND kd.koddok = dm.koddok AND kd.rodzaj = 1
+           JOIN tbldokmagszcz ds ON ds.id_dokmag = dm.id AND ds.id_dostawy IS NULL),
+    r AS (SELECT md5(w.id::text)::uuid AS uid, CASE WHEN pz.wal = 'PLN' THEN 1 ELSE 2 END AS ipz, pz.nrdokum, pz.datawystawienia AS datapz,
+                 o.symbol AS okr, w.wk, w.indeks, w.ilosc, pz.cena, round(w.ilosc * pz.cena, 2) AS wartosc
+          FROM pz JOIN tbldokmagszcz w ON w.id_dostawy = pz.id JOIN tbldokmag wd ON wd.id = w.id_dokmag
+          LEFT JOIN LATERAL (SELECT s.symbol FROM fksokresyspraw s WHERE wd.datawystawienia::date BETWEEN s.dataod AND s.datado
+                             ORDER BY s.datado - s.dataod LIMIT 1) o ON true
+          WHERE wd.datawystawienia::date <= COALESCE((SELECT s.datado FROM fksokresyspraw s WHERE s.symbol = p_okrspr), wd.datawystawienia)::date),
+    t AS (SELECT f.kf, f.kz, (SELECT COALESCE(SUM(round(pz.ilosc * pz.cena, 2)), 0) FROM pz) AS kpz,
+                 (SELECT COALESCE(SUM(r.wartosc), 0) FROM r) AS ks FROM f)
+    SELECT r.uid, r.ipz, r.nrdokum::varchar, r.datapz::timestamp, r.okr::varchar, r.wk::integer, r.indeks::varchar, k.nazwa::varchar,
+        k.jm::varchar, r.ilosc::numeric, r.cena::numeric, r.wartosc::numeric, t.kf::numeric, t.kz::numeric, t.kpz::numeric, t.ks::numeric,
+        CASE WHEN t.kf = 0 THEN 0 ELSE round(t.ks * (t.kf - t.kz) / t.kf, 2) END::numeric
+    FROM r CROSS JOIN t LEFT JOIN tblkartop k ON k.wk = r.wk AND k.indeks = r.indeks
+    ORDER BY r.datapz, r.nrdokum, r.wk, r.indeks, r.okr;
+END
+$$;
+GO
