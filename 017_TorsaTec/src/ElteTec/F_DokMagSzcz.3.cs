@@ -631,8 +631,7 @@ namespace ElteTec
         }
         /// <summary>
         /// Closes any open print preview before opening the chosen report. For a document printout
-        /// it also offers the HDI/ŚJ sheets. 018 (ELTETEC) prints the price list of the document's
-        /// items; 017 has no price-list report.
+        /// it also offers the HDI/ŚJ sheets. The price list is of the document's items.
         /// </summary>
         void PrintIt(typWydruku typW)
         {
@@ -671,14 +670,12 @@ namespace ElteTec
                     fv.ReportFriendlyName = "Dokument magazynowy";
                     fv.ReportTitle = fv.ReportFriendlyName + " " + (((DataRowView)bs.Current)["NrDokum"] as string);
                     break;
-#if ELTETEC
                 case typWydruku.cennik:
                     // as the documents' list does: the document's warehouse, code, number and year
                     fv = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.ZestSprz_1Cennik);
                     fv.CurrTextID = string.Format(", {0}, {1}, '{2}', '{3}'", nrMag, kodDok, Convert.ToString(((DataRowView)bs.Current)["NrDokum"]), rokObr);
                     fv.ReportFriendlyName = "Cennik";
                     break;
-#endif
             }
             fv.MdiParent = MdiParent;
             fv.Show();

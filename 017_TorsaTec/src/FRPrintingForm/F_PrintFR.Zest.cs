@@ -15,6 +15,7 @@ namespace FRPrintingForm
             ZestMat_1Dokument,
             ZestMag_1ZestDokSzcz,
             Zest1_WykazNarzWyp,
+            ZestSprz_1Cennik,
             Wsp_Klienci1_SprVAT
         }
     }

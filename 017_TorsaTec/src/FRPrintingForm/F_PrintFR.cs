@@ -510,6 +510,18 @@ namespace FRPrintingForm
                     break;
                 case zest.Zest1_WykazNarzWyp:
                     break;
+                case zest.ZestSprz_1Cennik:
+                    panNaDzien.Parent = panParAkt;
+                    panNaDzien.TabIndex = i++;
+
+                    panPokaz1.Parent = panParAkt;
+                    panPokaz1.TabIndex = i++;
+                    // The price-list kinds (toolSysVars TC); tblCennik.Typ holds the kind's name. None chosen: every kind.
+                    lblPokaz1.Text = "Typ cennika:";
+                    CommonInfo.OpenSQLDataTable("select VAR_Name AS ID, VAR_ValueT AS Nazwa from toolSysVars WHERE VAR_Group='TC' ORDER BY VAR_ValueI", out dtTypCennika);
+                    cbPokaz1.DataSource = dtTypCennika;
+                    cbPokaz1.SelectedItem = null;
+                    break;
                 case zest.ZestDef:
                     break;
                 case zest.Wsp_Klienci1_SprVAT:
