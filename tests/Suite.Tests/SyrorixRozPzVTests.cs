@@ -55,8 +55,8 @@ namespace Suite.Tests
             CommonInfo.CurrentIDContext = (short)1;
             CommonInfo.CurrentStringContext = okres;
             CommonInfo.CurrentStringContext2 = rok;
-            ElteTecListaTests.Sql($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('{rok}', 0, '{rok}0101', '{rok}1231')");
-            ElteTecListaTests.Sql($"INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('{okres}', '{dzis:yyyyMM}01', '{new DateTime(dzis.Year, dzis.Month, 1).AddMonths(1).AddDays(-1):yyyyMMdd}')");
+            ElteTecListaTests.Sql($"INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) SELECT '{rok}', 0, '{rok}0101', '{rok}1231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='{rok}')");
+            ElteTecListaTests.Sql($"INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) SELECT '{okres}', '{dzis:yyyyMM}01', '{new DateTime(dzis.Year, dzis.Month, 1).AddMonths(1).AddDays(-1):yyyyMMdd}' WHERE NOT EXISTS (SELECT 1 FROM fksOkresySpraw WHERE Symbol='{okres}')");
             var p = Guid.NewGuid();
             ElteTecListaTests.Sql($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr, DataZatw) VALUES ('{p}', 1, 1, '{okres}', '{dzis:yyyyMMdd}')");
             ElteTecListaTests.Sql($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{p}', '{p}', 1, 'FZ1', '{d}')");
