@@ -231,15 +231,9 @@ namespace FRPrintingForm
 					{
 						// The prices valid on the day of the kind chosen, of the items of the document whose warehouse, code,
 						// number and year its window hands in CurrTextID (", nrMag, kodDok, 'NrDokum', 'RokObr'"), as 018's price list.
-						System.Text.RegularExpressions.Match dok = System.Text.RegularExpressions.Regex.Match(this.currTextID, @"^,\s*(-?\d+),\s*(-?\d+),\s*'(.*)',\s*'(.*)'$");
-						this.qSzczegoly = DaneWydruku.Dane(@"SELECT CE.Typ AS RodzajCennika, CE.Nr_Mag, CE.SymbolRynku, CE.IDOdbiorcy, CE.WK, CE.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ,
-							KO.Asortyment, CE.WazneOd, CE.WazneDo, CE.CenaZbytuNetto, CE.CenaZbytuBrutto, CE.Waluta
-							FROM tblCennik CE LEFT JOIN tblKartOp KO ON KO.WK = CE.WK AND KO.Indeks = CE.Indeks
-							WHERE CE.WazneOd < @p0 AND (CE.WazneDo IS NULL OR CE.WazneDo >= @p1) AND (@p2 = '' OR CE.Typ = @p2)
-							AND EXISTS (SELECT 1 FROM tblDokMagSzcz DS INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag WHERE DS.WK = CE.WK AND DS.Indeks = CE.Indeks
-							AND DM.Nr_Mag = @p3 AND DM.KodDok = @p4 AND DM.NrDokum = @p5 AND DM.RokObr = @p6) ORDER BY CE.WK, CE.Indeks",
-							this.dtpNaDzien.Value.Date.AddDays(1), this.dtpNaDzien.Value.Date, this.cbPokaz1.Text,
-							short.Parse(dok.Groups[1].Value), short.Parse(dok.Groups[2].Value), dok.Groups[3].Value, dok.Groups[4].Value);
+						DataTable cennik = DaneWydruku.Cennik(this.dtpNaDzien.Value.Date, this.currTextID);
+						this.qSzczegoly = cennik.Rows.Cast<DataRow>().Where(r => this.cbPokaz1.Text == string.Empty
+							|| string.Equals(Convert.ToString(r["RodzajCennika"]), this.cbPokaz1.Text, StringComparison.OrdinalIgnoreCase)).DoTabeli(cennik);
 						flag = this.qSzczegoly.Rows.Count > 0;
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
 						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)

@@ -336,22 +336,14 @@ namespace FRPrintingForm
                     {
                         // The prices valid on the day of the price list's kind chosen (tblCennik.Typ is the kind's name) and its
                         // warehouse, market segment or customer, with the item's card.
-                        DateTime naDzien = dtpNaDzien.Value.Date;
-                        DataTable dt = Dane(@"SELECT CE.Typ AS RodzajCennika, CE.Nr_Mag, CE.SymbolRynku, CE.IDOdbiorcy, CE.WK, CE.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ,
-                            KO.Asortyment, CE.WazneOd, CE.WazneDo, CE.CenaZbytuNetto, CE.CenaZbytuBrutto, CE.Waluta
-                            FROM tblCennik CE LEFT JOIN tblKartOp KO ON KO.WK = CE.WK AND KO.Indeks = CE.Indeks
-                            WHERE CE.WazneOd < @p0 AND (CE.WazneDo IS NULL OR CE.WazneDo >= @p1) ORDER BY CE.WK, CE.Indeks", naDzien.AddDays(1), naDzien);
-                        // A warehouse document's list or window hands its warehouse, code, number and year (CurrTextID
-                        // ", nrMag, kodDok, 'NrDokum', 'RokObr'"): then only the items of the document's lines.
-                        var dok = System.Text.RegularExpressions.Regex.Match(currTextID ?? string.Empty, @"^,\s*(-?\d+),\s*(-?\d+),\s*'(.*)',\s*'(.*)'$");
-                        var pozycje = !dok.Success ? null : new HashSet<string>(Dane(@"SELECT DS.WK, DS.Indeks FROM tblDokMagSzcz DS INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag
-                            WHERE DM.Nr_Mag = @p0 AND DM.KodDok = @p1 AND DM.NrDokum = @p2 AND DM.RokObr = @p3", short.Parse(dok.Groups[1].Value), short.Parse(dok.Groups[2].Value),
-                            dok.Groups[3].Value, dok.Groups[4].Value).Rows.Cast<DataRow>().Select(p => p["WK"] + "|" + p["Indeks"]), StringComparer.OrdinalIgnoreCase);
+                        // A warehouse document's list or window hands its warehouse, code, number and year in CurrTextID: then
+                        // only the prices of the document's items.
+                        DataTable dt = Cennik(dtpNaDzien.Value.Date, currTextID);
                         return dt.Rows.Cast<DataRow>().Where(r => (!Akt(panTypCennika) || cbTypCennika.Text == string.Empty || Convert.ToString(r["RodzajCennika"]) == cbTypCennika.Text)
                             && (!Akt(panMagazyn) || cbMagazyn.SelectedValue == null || Convert.ToString(r["Nr_Mag"]) == Convert.ToString(cbMagazyn.SelectedValue))
                             && (!Akt(panSegmentRynku) || cbSegment.SelectedValue == null || Convert.ToString(r["SymbolRynku"]) == Convert.ToString(cbSegment.SelectedValue))
                             && (!Akt(panKontrahent) || tbKontrahent.Text.Trim() == string.Empty || Convert.ToString(r["IDOdbiorcy"]) == tbKontrahent.Text.Trim())
-                            && Wybrany(r) && (pozycje == null || pozycje.Contains(r["WK"] + "|" + r["Indeks"]))).OrderBy(r => Convert.ToString(r[cbKolejnosc.SelectedIndex == 1 ? "Nazwa" : "Indeks"])).DoTabeli(dt);
+                            && Wybrany(r)).OrderBy(r => Convert.ToString(r[cbKolejnosc.SelectedIndex == 1 ? "Nazwa" : "Indeks"])).DoTabeli(dt);
                     }
                 case zest.ZestMag_1DokZakStan:
                     {
