@@ -508,7 +508,6 @@ namespace TorsaTec
                 // fields show who is editing now.
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
                 bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
 
                 // The cast needs Typ to be a non-null byte. New rows get 0 above; a row read from
