@@ -839,7 +839,7 @@ VALUES (@ID_ewInwWykaz, @Lp, @Grupa, @Symbol, @KodKresk, @Ilosc, @Poprawione, @U
                     }
                     else
                     {
-                        bsDetail.AddNew();
+                        bsDetail.Position = bsDetail.IndexOf(bsDetail.AddNew());
                         DataRowView drvps = (DataRowView)bsDetail.Current;
                         drvps["ID_ewInwWykaz"] = drv["ID"];
                         // LP follows the row index, not the number of rows actually added. For

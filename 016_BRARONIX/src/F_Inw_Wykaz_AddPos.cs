@@ -217,7 +217,7 @@ namespace BRARONIX
                 {
                     // A new line gets the list ID, the next Lp, a zero quantity and the current
                     // user and time.
-                    bs.AddNew();
+                    bs.Position = bs.IndexOf(bs.AddNew());
                     lblJM.Text = string.Empty;
                     lblNazwaIndeksu.Text = string.Empty;
                     drv = (DataRowView)bs.Current;

@@ -129,7 +129,7 @@ namespace SYRORIX
         {
             if (CommonInfo.LoginHasAppsRights("B", true, true))
                 return;
-            bs.AddNew();
+            bs.Position = bs.IndexOf(bs.AddNew());
             dgMain.CurrentCell = dgMain.Rows[bs.Position].Cells[0];
             dgMain.Focus();
         }

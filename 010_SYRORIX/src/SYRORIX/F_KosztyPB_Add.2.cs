@@ -183,7 +183,7 @@ namespace SYRORIX
                 // from SetUID4Clone seeds Koszt.
                 if (_Koszt == string.Empty)
                 {
-                    bs.AddNew();
+                    bs.Position = bs.IndexOf(bs.AddNew());
                     drv = (bs.Current as DataRowView);
 
                     drv["Aktualny"] = 1;

@@ -134,7 +134,7 @@ namespace SYRORIX
                     {
                         // AddNew appends the row and makes it Current. The row is committed when
                         // ResetCurrentItem or a later move ends the edit.
-                        bs.AddNew();
+                        bs.Position = bs.IndexOf(bs.AddNew());
                         rowAdd = bs.Current as DataRowView;
                         
                     }

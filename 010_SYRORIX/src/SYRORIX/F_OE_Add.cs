@@ -180,7 +180,7 @@ namespace SYRORIX
                     bs.DataSource = this.dt;
                     if (_uid == Guid.Empty)
                     {
-                        bs.AddNew();
+                        bs.Position = bs.IndexOf(bs.AddNew());
                         drv = bs.Current as DataRowView;
 
                         // The key is generated here, not by the database. The insert command sends

@@ -500,6 +500,7 @@ namespace SYRORIX
             if (addNew)
             {
                 DataRowView r = (DataRowView)bsU.AddNew();
+                bsU.Position = bsU.IndexOf(r);
                 r["Typ"] = 2;
                 r["P"] = 0;
                 bsU.EndEdit();
@@ -535,7 +536,7 @@ namespace SYRORIX
             if (tylkoOdczyt || drvW == null) return;
             if (addNew)
             {
-                bsS7.AddNew();
+                bsS7.Position = bsS7.IndexOf(bsS7.AddNew());
                 bsS7.EndEdit();
             }
             dgS7.Focus();

@@ -430,7 +430,7 @@ namespace TorsaTec
                 bs.DataSource = dt;
                 if (_uid == Guid.Empty)
                 {
-                    bs.AddNew();
+                    bs.Position = bs.IndexOf(bs.AddNew());
 
                     drv = bs.Current as DataRowView;
                     _uid = Guid.NewGuid();

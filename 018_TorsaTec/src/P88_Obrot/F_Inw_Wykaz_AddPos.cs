@@ -230,7 +230,7 @@ namespace ElteTec
                 // above returns no row and the new one is built here.
                 if (_nrArk == string.Empty || _LP == -1)
                 {
-                    bs.AddNew();
+                    bs.Position = bs.IndexOf(bs.AddNew());
                     lblJM.Text = string.Empty;
                     lblNazwaIndeksu.Text = string.Empty;
                     drv = bs.Current as DataRowView;

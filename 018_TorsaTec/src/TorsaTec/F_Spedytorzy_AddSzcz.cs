@@ -298,7 +298,7 @@ WHERE ID=@ID", da.SelectCommand.Connection);
 
                 if (_IDPoz == -1)
                 {
-                    bs.AddNew();
+                    bs.Position = bs.IndexOf(bs.AddNew());
                     drv = bs.Current as DataRowView;
                     // The "-1" default means no catalogue has been remembered yet. In that case WK
                     // stays empty, and the user must pick one before validation passes.

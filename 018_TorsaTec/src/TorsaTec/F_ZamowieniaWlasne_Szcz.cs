@@ -624,7 +624,7 @@ WHERE UIDMain='{0}'", MainUID), CommonInfo.Conn);
                                 // zero, and the delivery date is taken from the new header. The
                                 // first SqlException stops copying the rest, and lines already
                                 // written stay.
-                                _ = bsDetail.AddNew();
+                                bsDetail.Position = bsDetail.IndexOf(bsDetail.AddNew());
                                 try
                                 {
                                     DataRowView drvDet = (DataRowView)bsDetail.Current;

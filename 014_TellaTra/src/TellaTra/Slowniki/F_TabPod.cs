@@ -36,7 +36,7 @@ namespace TellaTra
 				dgMain.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = field, HeaderText = header, Name = "dgc" + field, Width = 140, DefaultCellStyle = { Format = format } });
 			dgMain.DataError += (s, e) => { MessageBox.Show("Błędna wartość: " + e.Exception.Message, "Uwaga"); e.ThrowException = false; };
 			toolStrip.Items.AddRange(new ToolStripItem[] { btnAdd, btnSave, btnDelete, new ToolStripSeparator(), btnExit });
-			btnAdd.Click += (s, e) => bs.AddNew();
+			btnAdd.Click += (s, e) => bs.Position = bs.IndexOf(bs.AddNew());
 			btnSave.Click += (s, e) => SaveData();
 			btnDelete.Click += (s, e) => { if (bs.Current != null) bs.RemoveCurrent(); };
 			btnExit.Click += (s, e) => Close();
