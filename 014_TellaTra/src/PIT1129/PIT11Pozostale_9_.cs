@@ -39,7 +39,7 @@ namespace PIT1129
 
         public TPodmiot2 Podmiot2 { get; set; }
 
-        public TPozycjeSzczegolowe PozycjeSzczegolowe { get; set; }
+        public PIT1129_40.TPozycjeSzczegolowe PozycjeSzczegolowe { get; set; }
     }
 
 }
