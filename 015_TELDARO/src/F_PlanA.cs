@@ -100,8 +100,8 @@ namespace TELDARO
             {
                 fPrt.MM = _mm;
                 fPrt.RR = _rr;
-                // true when the rbWMP option is selected, mirroring @Rodzaj = 1.
-                fPrt.CurrBoolValue = !rbKST.Checked;
+                // true when the rbKST option is selected: the print sends @Rodzaj = 0 for it, as the query below does.
+                fPrt.CurrBoolValue = rbKST.Checked;
                 fPrt.MdiParent = MdiParent;
                 fPrt.Show();
             }
