@@ -946,7 +946,7 @@ CREATE TABLE #tmpRozl
 	Symbol VARCHAR(20),
 	NazwaG VARCHAR(100),
 	Opis	VARCHAR(250),
-	KodKresk VARCHAR(10),
+	KodKresk VARCHAR(13),
 	JM VARCHAR(5),
 	Cena	MONEY,
 	Ilosc MONEY,
