@@ -236,9 +236,42 @@ $$;
 CREATE OR REPLACE FUNCTION fk_UserName(p_login varchar) RETURNS varchar LANGUAGE sql AS $$
     SELECT COALESCE((SELECT nazwa FROM toolsysuzytkownicy WHERE login = p_login), p_login)
 $$;
--- ewKartoteki.Ilosc (the label printout reads it) is the card's stock: receipts less issues, kept by its documents.
+-- A holder's placement of a card (ewRozmieszczenie: what the holder holds at a location) raised or lowered: a rise goes to
+-- the holder's row with no location yet, else to one of its rows, else to a new row with no location (the location window
+-- sets it); a fall takes from the holder's rows, unlocated first, and a row left with nothing goes.
+CREATE OR REPLACE FUNCTION ew_Rozmiesc(p_k uuid, p_uz varchar, p_ilosc integer) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE r record; x integer;
+BEGIN
+    IF p_uz IS NULL OR p_ilosc = 0 THEN RETURN; END IF;
+    IF p_ilosc > 0 THEN
+        UPDATE ewrozmieszczenie SET ilosc = ilosc + p_ilosc
+        WHERE uid = (SELECT uid FROM ewrozmieszczenie WHERE uid_kartoteka = p_k AND uz = p_uz ORDER BY lokalizacja NULLS FIRST LIMIT 1);
+        IF NOT FOUND THEN
+            INSERT INTO ewrozmieszczenie (uid, uid_kartoteka, uz, ilosc, aktualizacja) VALUES (gen_random_uuid(), p_k, p_uz, p_ilosc, now());
+        END IF;
+        RETURN;
+    END IF;
+    FOR r IN SELECT uid, ilosc FROM ewrozmieszczenie WHERE uid_kartoteka = p_k AND uz = p_uz ORDER BY lokalizacja NULLS FIRST LOOP
+        EXIT WHEN p_ilosc = 0;
+        x := LEAST(r.ilosc, -p_ilosc);
+        UPDATE ewrozmieszczenie SET ilosc = ilosc - x WHERE uid = r.uid;
+        p_ilosc := p_ilosc + x;
+    END LOOP;
+    DELETE FROM ewrozmieszczenie WHERE uid_kartoteka = p_k AND uz = p_uz AND ilosc <= 0;
+END $$;
+-- ewKartoteki.Ilosc (the label printout reads it) is the card's stock: receipts less issues, kept by its documents; so is
+-- the placement: a receipt (0, 1) or relocation (3) raises Uz_dokad's, an issue (2) or relocation lowers Uz_skad's, and a
+-- changed or deleted document first reverses its own.
 CREATE OR REPLACE FUNCTION ew_KartIlosc() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
+    IF TG_OP <> 'INSERT' THEN
+        PERFORM ew_Rozmiesc(OLD.uid_kartoteka, CASE WHEN OLD.typoperacji IN (0, 1, 3) THEN OLD.uz_dokad END, -OLD.ilosc);
+        PERFORM ew_Rozmiesc(OLD.uid_kartoteka, CASE WHEN OLD.typoperacji IN (2, 3) THEN OLD.uz_skad END, OLD.ilosc);
+    END IF;
+    IF TG_OP <> 'DELETE' THEN
+        PERFORM ew_Rozmiesc(NEW.uid_kartoteka, CASE WHEN NEW.typoperacji IN (0, 1, 3) THEN NEW.uz_dokad END, NEW.ilosc);
+        PERFORM ew_Rozmiesc(NEW.uid_kartoteka, CASE WHEN NEW.typoperacji IN (2, 3) THEN NEW.uz_skad END, -NEW.ilosc);
+    END IF;
     UPDATE ewkartoteki k SET ilosc = (SELECT COALESCE(SUM(CASE WHEN d.typoperacji IN (0, 1) THEN d.ilosc WHEN d.typoperacji = 2 THEN -d.ilosc ELSE 0 END), 0)
         FROM ewdokumenty d WHERE d.uid_kartoteka = k.uid)
     WHERE k.uid IN (SELECT x.uid_kartoteka FROM (SELECT NEW.uid_kartoteka WHERE TG_OP <> 'DELETE' UNION SELECT OLD.uid_kartoteka WHERE TG_OP <> 'INSERT') x(uid_kartoteka));
