@@ -152,22 +152,24 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblKartOp'
 GO
 
 -- Books one line of a warehouse document and gives its ID. A receipt (a code of Rodzaj 1) keeps its quantity as the
--- stock of a new delivery. An issue with no delivery named takes the quantity from the oldest deliveries of the item in
--- the warehouse that still hold some, one line for each (the ID given is that of the last); with too little stock
--- nothing is booked and an error is raised. A line naming its delivery (a correction, e.g. a tool given back with a
--- negative quantity) changes that delivery's stock by its quantity. An ID passed in (the editor names its output
--- parameter without OUTPUT) is not read.
+-- stock of a new delivery. An issue with no delivery named takes the quantity from the deliveries of the item in the
+-- warehouse that still hold some, in the order of the warehouse's MetodaRozchodu (2 LIFO: the newest first; 5 by the
+-- earliest TerminPrzydDoSpoz; else FIFO: the oldest first), one line for each (the ID given is that of the last); with
+-- too little stock nothing is booked and an error is raised. A line naming its delivery (a correction, e.g. a tool
+-- given back with a negative quantity) changes that delivery's stock by its quantity. An ID passed in (the editor names
+-- its output parameter without OUTPUT) is not read.
 CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Add(id_dokmag integer, lp integer, wk integer, indeks varchar, id_dostawy integer,
     ilosc numeric, indeksklienta varchar, iloscklienta numeric, cenadok numeric, cenaewid numeric, upust numeric, vat varchar,
     stan numeric, nrzlecenia varchar, konto varchar, terminprzyddospoz timestamp, nrzezw varchar, idkrajupochtowaru varchar,
     nrpartii varchar, opis varchar, aktualizacja timestamp, uzytkownik varchar, INOUT id integer DEFAULT NULL) LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE v_mag smallint; v_rodzaj smallint; v_reszta numeric; v_dost record; v_ile numeric; v_lp integer := lp;
+DECLARE v_mag smallint; v_mr integer; v_rodzaj smallint; v_reszta numeric; v_dost record; v_ile numeric; v_lp integer := lp;
 BEGIN
     -- The callers name no delivery with NULL or -1.
     IF id_dostawy <= 0 THEN id_dostawy := NULL; END IF;
-    SELECT dm.nr_mag, kd.rodzaj INTO v_mag, v_rodzaj FROM tbldokmag dm
-        JOIN tslkodydok kd ON kd.nr_mag = dm.nr_mag AND kd.koddok = dm.koddok WHERE dm.id = id_dokmag;
+    SELECT dm.nr_mag, kd.rodzaj, mg.metodarozchodu INTO v_mag, v_rodzaj, v_mr FROM tbldokmag dm
+        JOIN tslkodydok kd ON kd.nr_mag = dm.nr_mag AND kd.koddok = dm.koddok
+        LEFT JOIN tslmagazyn mg ON mg.nr_mag = dm.nr_mag WHERE dm.id = id_dokmag;
     IF v_rodzaj IS NULL THEN RAISE EXCEPTION 'Brak dokumentu % lub jego kodu', id_dokmag; END IF;
     IF id_dostawy IS NOT NULL OR v_rodzaj = 1 THEN
         INSERT INTO tbldokmagszcz (id_dokmag, lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust,
@@ -188,7 +190,8 @@ BEGIN
     v_reszta := ilosc;
     FOR v_dost IN SELECT d.id, d.stan, d.cenaewid FROM tbldokmagszcz d JOIN tbldokmag m ON m.id = d.id_dokmag
                   WHERE m.nr_mag = v_mag AND d.wk = wk AND d.indeks = indeks AND d.id_dostawy IS NULL AND d.stan > 0
-                  ORDER BY m.datawystawienia, d.id LOOP
+                  ORDER BY CASE WHEN v_mr = 5 THEN d.terminprzyddospoz END, CASE WHEN v_mr = 2 THEN m.datawystawienia END DESC,
+                      CASE WHEN v_mr = 2 THEN d.id END DESC, m.datawystawienia, d.id LOOP
         EXIT WHEN v_reszta <= 0;
         v_ile := LEAST(v_reszta, v_dost.stan);
         INSERT INTO tbldokmagszcz (id_dokmag, lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust,
@@ -353,6 +356,15 @@ LANGUAGE sql AS $$
     LEFT JOIN tblkartop k ON k.wk = d.wk AND k.indeks = d.indeks
     WHERE d.id_dokmag = p_id_dokmag
     ORDER BY d.lp
+$$;
+GO
+
+-- The summary of a warehouse document's print (qSzczegoly_D1): its lines' totals by VAT rate, net and gross at the
+-- document's prices, the VAT between them, and the value at the record price.
+CREATE OR REPLACE FUNCTION sp_DokMagSzcz_FR(p_id_dokmag integer) RETURNS TABLE (VAT varchar, Wartosc numeric, KwotaVAT numeric,
+    WartoscZVAT numeric, WartoscEwid numeric) LANGUAGE sql AS $$
+    SELECT w.vat, SUM(w.wartosc), SUM(w.wartosczvat) - SUM(w.wartosc), SUM(w.wartosczvat), SUM(w.wartoscewid)
+    FROM sp_DokMagSzcz_Widok(p_id_dokmag) w GROUP BY w.vat ORDER BY w.vat
 $$;
 GO
 
