@@ -109,18 +109,21 @@ public class FormSettingStore
 
     private const string SysVarWhere = "NazwaMod=@Mod AND VAR_Group=@Grp AND VAR_Name=@Name AND IsNull(JK,-1)=@JK";
 
+    /// <summary>The currency (group WAL) is the database's one, whatever module a program names: the seller queries read it with no module.</summary>
+    private static string SysVarModule(string module, string group) => group == "WAL" ? string.Empty : module ?? string.Empty;
+
     private static object ReadSysVar(string module, string group, string name, string connectionString, string column, int jk)
         => WithConnection(connectionString, conn =>
         {
             using SqlCommand cmd = Command(conn, $"SELECT TOP 1 {column} FROM toolSysVars WHERE {SysVarWhere}",
-                ("@Mod", module ?? string.Empty), ("@Grp", group), ("@Name", name), ("@JK", jk));
+                ("@Mod", SysVarModule(module, group)), ("@Grp", group), ("@Name", name), ("@JK", jk));
             return cmd.ExecuteScalar();
         });
 
     private static void WriteSysVar(string module, string group, string name, string description, string connectionString, string text, int? number, int jk)
         => WithConnection(connectionString, conn =>
         {
-            var args = new (string, object)[] { ("@Mod", module ?? string.Empty), ("@Grp", group), ("@Name", name), ("@JK", jk),
+            var args = new (string, object)[] { ("@Mod", SysVarModule(module, group)), ("@Grp", group), ("@Name", name), ("@JK", jk),
                 ("@Descr", description), ("@T", text), ("@I", number), ("@JKv", jk == -1 ? null : jk) };
             using SqlCommand upd = Command(conn, $"UPDATE toolSysVars SET VAR_ValueT=@T, VAR_ValueI=@I, VAR_Description=IsNull(@Descr, VAR_Description), Updated=GETDATE() WHERE {SysVarWhere}", args);
             if (upd.ExecuteNonQuery() == 0)
