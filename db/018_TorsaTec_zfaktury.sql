@@ -20,7 +20,8 @@ GO
 -- A customer order's "invoice" mark (tblZamowienia.Faktura) is a bit: the order editor binds it to a check box, and the
 -- invoices made from orders (F_Zamowienia) read it as one (an order without it gets a receipt). The orders' list also
 -- gives the customer's payer (IDPlatnika, Platnik_Akronim: the list's columns; the invoices from orders bill the payer
--- when the customer has one). The list's view and its procedure are made again over these.
+-- when the customer has one; its print of an order sends a copy to the payer's Platnik_Email). The list's view and its
+-- procedure are made again over these.
 CREATE OR REPLACE FUNCTION sp_Zamowienia_FakturaBit() RETURNS void LANGUAGE plpgsql AS $$
 DECLARE widok text;
 BEGIN
@@ -28,7 +29,7 @@ BEGIN
         widok := rtrim(pg_get_viewdef('vw_zamowienialista'::regclass), '; ' || chr(10));
         DROP VIEW vw_zamowienialista CASCADE;
         ALTER TABLE tblzamowienia ALTER COLUMN faktura TYPE boolean USING nullif(faktura::text, '')::boolean;
-        EXECUTE 'CREATE VIEW vw_zamowienialista AS SELECT v.*, k.idplatnika AS "IDPlatnika", p.akronim::varchar AS "Platnik_Akronim" FROM ('
+        EXECUTE 'CREATE VIEW vw_zamowienialista AS SELECT v.*, k.idplatnika AS "IDPlatnika", p.akronim::varchar AS "Platnik_Akronim", p.email::varchar AS "Platnik_Email" FROM ('
             || widok || ') v LEFT JOIN tblklienci k ON k.idodbiorcy = v."IDOdbiorcy" LEFT JOIN tblklienci p ON p.idodbiorcy = k.idplatnika';
     END IF;
 END $$;
