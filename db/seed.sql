@@ -7,7 +7,8 @@ INSERT INTO fksJednKalk (JK, Nazwa, TypJK, NazwaFirmy, NIP, REGON, IDWewn, Ulica
     Powiat, IDKraju, Telefon, Fax, WWW, EMAIL, NazwaBanku, KontoBankowe, ImieF, NazwiskoF, Konto490)
     VALUES (1, N'Firma', 0, N'Firma', N'', N'', N'', N'', N'', N'', N'', N'', N'', N'', N'', N'PL', N'', N'', N'', N'', N'', N'', N'', N'', N'')
 INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')
-INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('202601', 1, '20260101', '20260131')
+-- The period's ways of counting as the period window (F_OkresSpraw) gives a new one: the sales transfer reads them.
+INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo, SposobLiczeniaFa, SposobLiczeniaPar, FakturyEksportowe) VALUES ('202601', 1, '20260101', '20260131', 1, 1, 1)
 -- The countries: the unit's own, as the program's first rows (001's new database) begin them; the user adds the others.
 INSERT INTO tslKraje (IDKraju, Nazwa, Aktualizacja, Uzytkownik) VALUES (N'PL', N'Polska', GETDATE(), N'SA')
 GO

@@ -65,7 +65,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Runs action; a file dialog gets file, a question about the file's period is answered yes, other boxes are kept and closed.</summary>
-        static List<string> WithBoxes(string file, Action action)
+        internal static List<string> WithBoxes(string file, Action action)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());

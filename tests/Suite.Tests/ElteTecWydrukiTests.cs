@@ -41,7 +41,7 @@ namespace Suite.Tests
         }
 
         /// <summary>The report of the main window's menu command (its panels set by panele), saved to a PDF from its print window; its text.</summary>
-        static string Raport(string menu, List<string> boxes, Action<Form> panele = null)
+        internal static string Raport(string menu, List<string> boxes, Action<Form> panele = null)
         {
             var main = new EltePrg::ElteTec.F_Main();
             main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "F_Main_Shown");

@@ -68,7 +68,7 @@ namespace Suite.Tests
         static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
 
         /// <summary>Runs action; every message box that comes up meanwhile is answered (a question with No) and its text kept.</summary>
-        static List<string> ZKomunikatami(Action action, DialogResult pytanie = DialogResult.No, Func<Form, bool> inne = null)
+        internal static List<string> ZKomunikatami(Action action, DialogResult pytanie = DialogResult.No, Func<Form, bool> inne = null)
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
@@ -132,7 +132,7 @@ namespace Suite.Tests
             Assert.Equal(1, historia.Count);
         }
 
-        static string ZapiszFakture(string nip, string numer, decimal brutto)
+        internal static string ZapiszFakture(string nip, string numer, decimal brutto)
         {
             var fa = new Faktura_v3
             {

@@ -624,7 +624,7 @@ select 2 AS ID, UID, UpustProcent from tblUpustyKlienta WHERE IDODbiorcy={IDKlie
             AktProcent = 0;
           }
 
-          if (AktProcent > 0) // prog brany pod uwage
+          if (AktProcent > poprzedniProcent) // prog brany pod uwage
           {
             if (whichDiscount > 0)
             {

@@ -476,8 +476,8 @@ namespace FRPrintingForm
                 case zest.ZestKontr_1WZniezFA:
                 case zest.ZestKontr_1WZniezZAM:
                     {
-                        // The issues' lines of the dates with no sales document, or (on the day) one dated after the range.
-                        var linie = LinieMag().Where(r => W(r["DataWystawienia"]) && Convert.ToInt32(Kwota(r["Rodzaj"])) == 2).ToList();
+                        // The WZ lines (code function 2) of the dates with no sales document, or (on the day) one dated after the range.
+                        var linie = LinieMag().Where(r => W(r["DataWystawienia"]) && Convert.ToInt32(Kwota(r["FnDok"])) == 2).ToList();
                         var faktury = Dane("SELECT DM.ID, DS.DataWystawienia FROM tblDokMag DM INNER JOIN tblDokSprz DS ON DS.ID = DM.ID_DokSprz").Rows.Cast<DataRow>()
                             .ToDictionary(r => Convert.ToInt32(r["ID"]), r => (DateTime)r["DataWystawienia"]);
                         return linie.Where(r => !faktury.TryGetValue(Convert.ToInt32(r["ID_DokMag"]), out DateTime dataFa)
@@ -542,7 +542,7 @@ namespace FRPrintingForm
         /// the code's kind (1 a receipt) and the values at the record and the document's price.</summary>
         private IEnumerable<DataRow> LinieMag()
         {
-            WzorMag = Dane(@"SELECT DS.ID, DM.ID AS ID_DokMag, DM.Nr_Mag, DM.KodDok, KD.Symbol, KD.Rodzaj, DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy,
+            WzorMag = Dane(@"SELECT DS.ID, DM.ID AS ID_DokMag, DM.Nr_Mag, DM.KodDok, KD.Symbol, KD.Rodzaj, KD.FnDok, DM.NrDokum, DM.DataWystawienia, DM.IDOdbiorcy, KL.Nazwa_Firmy,
                 DS.LP, DS.WK, DS.Indeks, KO.Nazwa, KO.JM, KO.Akronim, KO.RodzajTowaru, KO.Grupa, KO.Typ, KO.Asortyment, DS.NrPartii, DS.ID_Dostawy, DM.TerminZaplaty, DS.Stan AS StanDostawy, DS.Ilosc, DS.CenaEwid, DS.CenaDok,
                 CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE 0 END AS Przychod, CASE WHEN KD.Rodzaj = 1 THEN 0 ELSE DS.Ilosc END AS Rozchod,
                 CASE WHEN KD.Rodzaj = 1 THEN DS.Ilosc ELSE -DS.Ilosc END AS IloscZnak,

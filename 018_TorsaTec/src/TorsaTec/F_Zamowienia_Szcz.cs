@@ -255,7 +255,7 @@ namespace TorsaTec
         /// <returns>Nowy numer</returns>
         private static int GetNewNrZam()
         {
-            return Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT TOP 1 ISNULL(Nr,0)+1 FROM tblZamowienia  ORDER BY Nr DESC"));
+            return Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT TOP 1 ISNULL(Nr,0)+1 FROM tblZamowienia  ORDER BY Nr DESC") ?? 1);
         }
 
 
