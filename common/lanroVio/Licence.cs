@@ -389,7 +389,13 @@ public class F_LicManagement : Form
         var close = new Button { Text = "Zamknij", DialogResult = DialogResult.Cancel };
         var remove = new Button { Text = "Usuń", Width = 90 };
         var add = new Button { Text = "Przypisz to stanowisko", Width = 150 };
-        add.Click += (_, _) => { Exec("INSERT INTO toolSysLicencjaWyk (NazwaMod, IDMaszyny) VALUES (@Mod, @Id)", Environment.MachineName.ToUpperInvariant()); LoadData(); };
+        // Only within the seats of a licence the module holds (a licence with no number of seats covers one).
+        add.Click += (_, _) =>
+        {
+            if (Exec("INSERT INTO toolSysLicencjaWyk (NazwaMod, IDMaszyny) SELECT @Mod, @Id FROM toolSysLicencja L WHERE L.NazwaMod=@Mod AND L.NrLicencji<>'' AND ISNULL(L.LiczbaLic, 1) > (SELECT COUNT(*) FROM toolSysLicencjaWyk W WHERE W.NazwaMod=@Mod)", Environment.MachineName.ToUpperInvariant()) == 0)
+                MsgBox.Warning("Nie przypisano stanowiska: moduł " + CommonInfo.ModuleName + " nie ma licencji albo wszystkie jej stanowiska są już przypisane.");
+            LoadData();
+        };
         remove.Click += (_, _) =>
         {
             if (dgMain.CurrentRow?.DataBoundItem is DataRowView drv && MsgBox.YesNo("Usunąć przypisanie stanowiska " + drv["IDMaszyny"] + "?", "Uwaga"))
@@ -405,14 +411,14 @@ public class F_LicManagement : Form
         Load += (_, _) => LoadData();
     }
 
-    private void Exec(string sql, string machineId)
+    private int Exec(string sql, string machineId)
     {
         using var conn = new SqlConnection(CommonInfo.ConnectionString);
         conn.Open();
         using var cmd = new SqlCommand(sql, conn);
         cmd.Parameters.AddWithValue("@Mod", CommonInfo.ModuleName);
         cmd.Parameters.AddWithValue("@Id", machineId);
-        cmd.ExecuteNonQuery();
+        return cmd.ExecuteNonQuery();
     }
 
     public void LoadData()

@@ -780,7 +780,8 @@ namespace Suite.Tests
         [Fact]
         public void LicenceAllocation_AssignsThisMachineToTheModule()
         {
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencjaWyk");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencjaWyk; DELETE FROM toolSysLicencja WHERE NazwaMod='TELLATRA'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysLicencja (NazwaMod, NrLicencji, TypLic, LiczbaLic) VALUES ('TELLATRA', 'TT/1', 'T', 2)"); // a licence of two seats
             // As Administracja > Alokacja licencji opens it for an admin login.
             using var f = new F_LicManagement(true);
             f.Show();
@@ -788,6 +789,7 @@ namespace Suite.Tests
             Wszystkie(f).OfType<Button>().Single(b => b.Text == "Przypisz to stanowisko").PerformClick();
             Assert.Equal(Environment.MachineName.ToUpperInvariant(), CommonInfo.ReturnSingleValueFromSQL("SELECT IDMaszyny FROM toolSysLicencjaWyk WHERE NazwaMod='TELLATRA'"));
             Assert.Equal(1, Wszystkie(f).OfType<DataGridView>().Single().Rows.Count);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencja WHERE NazwaMod='TELLATRA'");
         }
 
         [Fact]
