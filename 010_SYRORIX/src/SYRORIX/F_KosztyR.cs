@@ -111,6 +111,8 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
             _ = MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        // Mono's grid binds its columns only as its data source is set: set again once bs1 holds its table.
+        dgMain1.DataSource = null;
         dgMain1.DataSource = bs1;
         bindingNavi1.BindingSource = bs1;
 
@@ -174,6 +176,8 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
             _ = MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        // Mono's grid binds its columns only as its data source is set: set again once bs2 holds its table.
+        dgMain2.DataSource = null;
         dgMain2.DataSource = bs2;
         bindingNavi2.BindingSource = bs2;
 

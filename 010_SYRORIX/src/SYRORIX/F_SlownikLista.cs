@@ -25,7 +25,6 @@ namespace SYRORIX
         protected F_SlownikLista()
         {
             ClientSize = new Size(560, 420);
-            dgMain.DataSource = bs;
             dgMain.DoubleClick += (s, e) => AddEdit(false);
             var ts = new ToolStrip();
             ts.Items.Add("Dodaj", null, (s, e) => AddEdit(true));
@@ -44,6 +43,8 @@ namespace SYRORIX
                         AutoSizeMode = szer > 0 ? DataGridViewAutoSizeColumnMode.NotSet : DataGridViewAutoSizeColumnMode.Fill
                     });
                 LoadData(string.Empty);
+                // Bound once the list holds its table: Mono's grid binds its columns only as its data source is set.
+                dgMain.DataSource = bs;
             };
         }
 
