@@ -11,7 +11,7 @@ CREATE TABLE tslRejestrTD (
     Nazwa nvarchar(100) NULL,
     Kierunek tinyint NOT NULL DEFAULT (1),
     DniOdp int NULL,
-    TypR tinyint NULL,
+    TypR smallint NULL,
     WymagaIDKontr bit NOT NULL DEFAULT (0),
     NrMag smallint NULL,
     Aktualizacja datetime NULL,
