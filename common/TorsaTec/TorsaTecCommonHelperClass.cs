@@ -136,15 +136,15 @@ namespace TorsaTec
         }
 
         /// <summary>
-        /// Zakłada kontrahenta o podanym IDOdbiorcy; zwraca IDOdbiorcy albo -1. Pusty kraj to PL.
+        /// Zakłada kontrahenta (firmę, Rodzaj F, jak karta klienta) o podanym IDOdbiorcy; zwraca IDOdbiorcy albo -1. Pusty kraj to PL.
         /// </summary>
         public static int DodajKlienta(string statusKlienta, string typKlienta, string akronim, int IDOdbiorcy, int? IDPlatnika, string nazwaFirmy, string ulica, string miasto, string kodPoczt,
             string idKraju, string NIP, string PESEL, string email, string ID_UKlienta, string region, string grupa, string kanal, string obszar, string zrzeszenie, Guid UID)
         {
             static object Pusty(string s) => string.IsNullOrEmpty(s) ? DBNull.Value : s;
             NIP ??= string.Empty;
-            using var cmd = new SqlCommand(@"insert into tblKlienci (StatusKlienta, Typ_Klienta, Akronim, IDOdbiorcy, IDPlatnika, Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy, IDKraju, NIP_BEZ, NIP, PESEL, EMAIL, ID_UKlienta, Region, Grupa, Kanal, Obszar, Zrzeszenie, UID, Aktualizacja, Uzytkownik)
-                VALUES (@StatusKlienta, @TypKlienta, @Akronim, @IDOdbiorcy, @IDPlatnika, @NazwaFirmy, @Ulica, @Miasto, @KodPoczt, @IDKraju, @NIP_BEZ, @NIP, @PESEL, @EMAIL, @ID_UKlienta, @Region, @Grupa, @Kanal, @Obszar, @Zrzeszenie, @UID, GETDATE(), @Uzytkownik)", CommonInfo.Conn);
+            using var cmd = new SqlCommand(@"insert into tblKlienci (Rodzaj, StatusKlienta, Typ_Klienta, Akronim, IDOdbiorcy, IDPlatnika, Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy, IDKraju, NIP_BEZ, NIP, PESEL, EMAIL, ID_UKlienta, Region, Grupa, Kanal, Obszar, Zrzeszenie, UID, Aktualizacja, Uzytkownik)
+                VALUES ('F', @StatusKlienta, @TypKlienta, @Akronim, @IDOdbiorcy, @IDPlatnika, @NazwaFirmy, @Ulica, @Miasto, @KodPoczt, @IDKraju, @NIP_BEZ, @NIP, @PESEL, @EMAIL, @ID_UKlienta, @Region, @Grupa, @Kanal, @Obszar, @Zrzeszenie, @UID, GETDATE(), @Uzytkownik)", CommonInfo.Conn);
             cmd.Parameters.AddWithValue("@StatusKlienta", statusKlienta ?? string.Empty);
             cmd.Parameters.AddWithValue("@TypKlienta", typKlienta ?? string.Empty);
             cmd.Parameters.AddWithValue("@Akronim", akronim ?? string.Empty);
