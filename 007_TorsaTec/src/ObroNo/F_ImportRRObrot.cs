@@ -181,12 +181,12 @@ namespace ObroNo
                         {
                             #region RENRONEX-Obrot.NET
                             dtVAT = CommonInfo.OpenSQLDataTable(string.Format("sp_DokMagSzcz_Widok {0}", Convert.ToInt32(dtListaDok.Rows[i]["ID"])), false, null);
-                            // The new system supplies both net and gross per row. As above, the
-                            // last row wins, and both stay 0 when the procedure returns no rows.
+                            // The new system supplies both net and gross per row: they are added
+                            // up, and both stay 0 when the procedure returns no rows.
                             for (int t = 0; t < dtVAT.Rows.Count; t++)
                             {
-                                towarNetto = (decimal)dtVAT.Rows[t]["Wartosc"];
-                                towarBrutto = (decimal)dtVAT.Rows[t]["WartoscZVAT"];
+                                towarNetto += (decimal)dtVAT.Rows[t]["Wartosc"];
+                                towarBrutto += (decimal)dtVAT.Rows[t]["WartoscZVAT"];
                                 vat = dtVAT.Rows[t]["VAT"] as string ?? string.Empty;
                             }
                             // The VAT difference is always gross minus net, whichever system the
