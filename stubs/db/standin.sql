@@ -225,7 +225,7 @@ CREATE OR REPLACE VIEW sys.types AS
   FROM pg_type t WHERE t.typtype = 'b' AND t.typnamespace = 'pg_catalog'::regnamespace OR t.oid = to_regtype('tinyint');
 DROP VIEW IF EXISTS sys.columns CASCADE;
 CREATE OR REPLACE VIEW sys.columns AS
-  SELECT a.attrelid::int AS object_id, a.attname::text AS name, a.attnum::int AS column_id, a.atttypid::int AS system_type_id,
+  SELECT o.id::int AS object_id, a.attname::text AS name, a.attnum::int AS column_id, a.atttypid::int AS system_type_id,
          a.atttypid::int AS user_type_id,
          CASE WHEN a.atttypmod > 4 AND a.atttypid IN ('varchar'::regtype, 'bpchar'::regtype) THEN (a.atttypmod - 4) * 2 WHEN a.attlen > 0 THEN a.attlen
               WHEN a.atttypid = 'numeric'::regtype THEN 17 ELSE -1 END AS max_length,
@@ -234,6 +234,9 @@ CREATE OR REPLACE VIEW sys.columns AS
          NOT a.attnotnull AS is_nullable, a.attidentity <> '' AS is_identity, a.attgenerated <> '' AS is_computed,
          (SELECT co.collname::text FROM pg_collation co WHERE co.oid = a.attcollation) AS collation_name
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid
+       -- a table's or view's columns are also those of each function returning its rows (RETURNS SETOF tblklienci)
+       JOIN (SELECT oid, oid FROM pg_class UNION ALL SELECT t.typrelid, p.oid FROM pg_proc p JOIN pg_type t ON t.oid = p.prorettype
+             WHERE p.proretset AND t.typrelid <> 0) o(rel, id) ON o.rel = c.oid
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND c.relnamespace = 'public'::regnamespace
   UNION ALL -- the result columns of a table-valued function (RETURNS TABLE)
   SELECT p.oid::int, a.name::text, (row_number() OVER (PARTITION BY p.oid ORDER BY a.ord))::int, a.typ::int, a.typ::int,
@@ -331,8 +334,8 @@ CREATE OR REPLACE VIEW sys.sql_modules AS
   SELECT c.oid::int AS object_id, 'CREATE VIEW ' || c.relname || ' AS ' || pg_get_viewdef(c.oid) AS definition,
          true AS uses_ansi_nulls, true AS uses_quoted_identifier, false AS is_schema_bound, true AS uses_database_collation
   FROM pg_class c WHERE c.relkind = 'v' AND c.relnamespace = 'public'::regnamespace
-  UNION ALL
-  SELECT p.oid::int, pg_get_functiondef(p.oid), true, true, false, true
+  UNION ALL -- a function's CREATE OR REPLACE as CREATE, which the upgrade planner turns into ALTER
+  SELECT p.oid::int, regexp_replace(pg_get_functiondef(p.oid), '^CREATE OR REPLACE', 'CREATE'), true, true, false, true
   FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f';
 -- The server's roles as the database's principals (a role that can't log in is a database role) and their members.
 CREATE OR REPLACE VIEW sys.database_principals AS
@@ -355,9 +358,10 @@ CREATE OR REPLACE VIEW sys.sql_expression_dependencies AS
 CREATE OR REPLACE VIEW sys.dm_exec_requests AS
   SELECT pid AS session_id, upper(split_part(query, ' ', 1)) AS command, 0.0::float8 AS percent_complete
   FROM pg_stat_activity WHERE state = 'active';
--- Folders of the server for the backup path: drive C is the server's root folder.
+-- Folders of the server for the backup path: drive C is the server's root folder; xp_dirtree reads them as its owner, the
+-- superuser (pg_ls_dir takes an absolute path only from members of pg_read_server_files, which the suite's logins aren't).
 CREATE OR REPLACE FUNCTION xp_fixeddrives() RETURNS TABLE (drive text, free_mb integer) LANGUAGE sql AS $$SELECT 'C'::text, 0$$;
-CREATE OR REPLACE FUNCTION xp_dirtree(path text, depth integer, files integer) RETURNS TABLE (subdirectory text, depth integer) LANGUAGE sql AS $$
+CREATE OR REPLACE FUNCTION xp_dirtree(path text, depth integer, files integer) RETURNS TABLE (subdirectory text, depth integer) LANGUAGE sql SECURITY DEFINER AS $$
   SELECT f, 1 FROM pg_ls_dir('/' || trim(both '/' FROM replace(regexp_replace(path, '^[A-Za-z]:', ''), E'\\', '/'))) f
   WHERE (pg_stat_file('/' || trim(both '/' FROM replace(regexp_replace(path, '^[A-Za-z]:', ''), E'\\', '/')) || '/' || f)).isdir ORDER BY f $$;
 -- sp_rename 'dbo.table' or 'dbo.table.column' (objtype COLUMN) to a new bare name; sp_addrolemember as GRANT role TO member.
@@ -373,8 +377,6 @@ BEGIN
 END $$;
 CREATE OR REPLACE FUNCTION sp_addrolemember(rolename text, membername text) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN EXECUTE format('GRANT %I TO %I', lower(rolename), lower(membername)); END $$;
--- xp_dirtree lists the server's folders for the suite's logins.
-GRANT EXECUTE ON FUNCTION pg_ls_dir(text), pg_stat_file(text) TO suite;
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON ALL TABLES IN SCHEMA sys TO PUBLIC;
 

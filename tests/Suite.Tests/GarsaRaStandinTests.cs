@@ -1,0 +1,60 @@
+using System.Diagnostics;
+using GarsaRa.Service;
+using Xunit;
+
+namespace Suite.Tests;
+
+/// <summary>001 on a database made by setup.sh (h46_garsara), as the seed's admin: the planner's function stubs and the backup
+/// step's folder browser.</summary>
+public class GarsaRaStandinTests
+{
+    private const string Db = "h46_garsara";
+    private static readonly Lazy<string> Cs = new(() =>
+    {
+        var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+        while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
+        var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
+        psi.EnvironmentVariables["SUITE_DB"] = Db;
+        using (var setup = Process.Start(psi)) setup.WaitForExit();
+        return lanroVio.CommonInfo.ConnectionString = $"Data Source=localhost;Initial Catalog={Db};User ID=admin;Password=admin";
+    });
+
+    [Fact]
+    public void Upgrade_plan_stubs_the_functions_that_return_a_tables_or_views_rows()
+    {
+        var services = new SchemaServices(Cs.Value);
+        var template = services.Export(Db, new Version(2026, 12, 1));
+        // An older database that lacks them.
+        var older = services.Export(Db, new Version(0, 0));
+        older.Functions.RemoveAll(x => x.Name is "fn_kliencibiezdane" or "pp_tblzamowienia");
+
+        var plan = services.Compare(template, older);
+
+        Assert.Contains("AS [nazwa_firmy]", plan.Steps.Single(x => x.Id == "create-function-stub:fn_kliencibiezdane").Actions[1].Sql, StringComparison.OrdinalIgnoreCase);
+        Assert.Contains("create-function-stub:pp_tblzamowienia", plan.Steps.Select(x => x.Id));
+    }
+
+    [Fact]
+    public void Backup_folder_browser_opens_the_servers_folders()
+    {
+        using var dialog = new RENRONEX.SqlFolderBrowser.SqlFolderBrowserDialog(Cs.Value);
+        var boxes = new List<string>();
+        using var answer = new System.Windows.Forms.Timer { Interval = 100 };
+        answer.Tick += (_, _) =>
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
+            {
+                boxes.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
+                f.DialogResult = DialogResult.OK;
+            }
+        };
+        answer.Start();
+        dialog.Show();
+        Application.DoEvents();
+        var drive = dialog.Controls.OfType<TreeView>().Single().Nodes[0];
+        drive.Expand();
+
+        Assert.Empty(boxes);
+        Assert.Contains(@"C:\tmp", drive.Nodes.Cast<TreeNode>().Select(x => (string)x.Tag));
+    }
+}
