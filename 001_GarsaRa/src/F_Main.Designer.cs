@@ -90,6 +90,7 @@ namespace GarsaRa
             Controls.Add(panel2);
             Controls.Add(panel1);
             DoubleBuffered = true;
+            Font = new System.Drawing.Font("Segoe UI", 9F);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
