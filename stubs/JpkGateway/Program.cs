@@ -232,6 +232,24 @@ public sealed class Gateway
         }
     }
 
+    /// <summary>The form code (KodFormularza) the document holds, or the one of the declaration in the ZIP signed inside it
+    /// (a collective form, the content of a ds:Object); the root's name where there is none.</summary>
+    static string FormCode(XmlDocument doc)
+    {
+        var code = doc.GetElementsByTagName("KodFormularza", "*");
+        if (code.Count > 0) return code[0].InnerText;
+        foreach (XmlElement o in doc.GetElementsByTagName("Object", SignedXml.XmlDsigNamespaceUrl))
+            try
+            {
+                using var zip = new ZipArchive(new MemoryStream(Convert.FromBase64String(o.InnerText)));
+                var inner = new XmlDocument();
+                using (var s = zip.Entries[0].Open()) inner.Load(s);
+                return FormCode(inner);
+            }
+            catch (Exception err) when (err is FormatException or InvalidDataException) { }
+        return doc.DocumentElement.LocalName;
+    }
+
     static string Upo(string reference, string form, string hash) =>
         new XElement("Potwierdzenie",
             new XElement("NazwaPodmiotuPrzyjmujacego", "Stand-in bramki JPK"),
@@ -278,7 +296,7 @@ public sealed class Gateway
                         {
                             decl.Status = 200;
                             decl.Opis = "Przetwarzanie dokumentu zakończone poprawnie, pobierz UPO";
-                            decl.Upo = Upo(reference, signed.DocumentElement.LocalName, string.Empty);
+                            decl.Upo = Upo(reference, FormCode(signed), string.Empty);
                         }
                         else { decl.Status = 403; decl.Opis = "Dokument z niepoprawnym podpisem"; }
                     }
