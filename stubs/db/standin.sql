@@ -334,8 +334,9 @@ CREATE OR REPLACE VIEW sys.sql_modules AS
   SELECT c.oid::int AS object_id, 'CREATE VIEW ' || c.relname || ' AS ' || pg_get_viewdef(c.oid) AS definition,
          true AS uses_ansi_nulls, true AS uses_quoted_identifier, false AS is_schema_bound, true AS uses_database_collation
   FROM pg_class c WHERE c.relkind = 'v' AND c.relnamespace = 'public'::regnamespace
-  UNION ALL -- a function's CREATE OR REPLACE as CREATE, which the upgrade planner turns into ALTER
-  SELECT p.oid::int, regexp_replace(pg_get_functiondef(p.oid), '^CREATE OR REPLACE', 'CREATE'), true, true, false, true
+  UNION ALL -- a function's CREATE OR REPLACE FUNCTION as CREATE FUNCTION or PROCEDURE (as sys.objects names it), which the upgrade planner turns into ALTER
+  SELECT p.oid::int, regexp_replace(pg_get_functiondef(p.oid), '^CREATE OR REPLACE FUNCTION',
+           CASE WHEN p.prorettype = 'void'::regtype AND NOT p.proretset THEN 'CREATE PROCEDURE' ELSE 'CREATE FUNCTION' END), true, true, false, true
   FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f';
 -- The server's roles as the database's principals (a role that can't log in is a database role) and their members.
 CREATE OR REPLACE VIEW sys.database_principals AS

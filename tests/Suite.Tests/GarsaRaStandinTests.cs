@@ -20,18 +20,20 @@ public class GarsaRaStandinTests
     });
 
     [Fact]
-    public void Upgrade_plan_stubs_the_functions_that_return_a_tables_or_views_rows()
+    public void Upgrade_plan_from_an_older_template_adds_the_functions_and_procedures_it_lacks()
     {
         var services = new SchemaServices(Cs.Value);
         var template = services.Export(Db, new Version(2026, 12, 1));
-        // An older database that lacks them.
+        // An older template that lacks the functions returning a table's or view's rows, and a procedure.
         var older = services.Export(Db, new Version(0, 0));
         older.Functions.RemoveAll(x => x.Name is "fn_kliencibiezdane" or "pp_tblzamowienia");
+        older.Procedures.RemoveAll(x => x.Name == "ew_dokdel");
 
         var plan = services.Compare(template, older);
 
         Assert.Contains("AS [nazwa_firmy]", plan.Steps.Single(x => x.Id == "create-function-stub:fn_kliencibiezdane").Actions[1].Sql, StringComparison.OrdinalIgnoreCase);
         Assert.Contains("create-function-stub:pp_tblzamowienia", plan.Steps.Select(x => x.Id));
+        Assert.Contains("alter-procedure:ew_dokdel", plan.Steps.Select(x => x.Id));
     }
 
     [Fact]
