@@ -186,7 +186,7 @@ IF OBJECT_ID('tblRejestrVatSzcz') IS NULL
 CREATE TABLE tblRejestrVatSzcz (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ID_RejestrVAT int NOT NULL,
-    GrupaVAT char(1) NULL,
+    GrupaVAT nvarchar(10) NULL,
     VAT nvarchar(5) NULL,
     Kwota money NULL,
     KwotaVAT money NULL,

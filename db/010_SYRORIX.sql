@@ -381,7 +381,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyK
     ALTER TABLE fktDowodyKs ADD DataOperacji datetime NULL
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKs') AND name = 'kwotaopgosp')
-    ALTER TABLE fktDowodyKs ADD KwotaOpGosp money NULL
+    ALTER TABLE fktDowodyKs ADD KwotaOpGosp money NOT NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'pozdziennika')
     ALTER TABLE fktDowodyKsSzcz ADD PozDziennika bigint NULL

@@ -114,14 +114,14 @@ $$;
 GO
 
 -- Saves the rows of #fktMN marked V under p_uid as one reminder (or note) with its lines, and marks the invoices'
--- entries with it (F_Monity's delete clears that mark again).
+-- entries with it (F_Monity's delete clears that mark again); its number NrMonitu is 1, as F_Monity_AddAuto gives it.
 CREATE OR REPLACE FUNCTION fk_Monity_Zapis(p_uid varchar, p_idk integer, p_jk integer, p_rokobr varchar, p_data varchar,
     p_tabods varchar, p_tabodsu varchar, p_waluta varchar, p_typ varchar)
     RETURNS TABLE (UID uuid) LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO fktmonity (uid, jk, rokobr, typ, datamonitu, idkontrahenta, kwota, odsetki, anulowane, krd, tabodsetek, tabodseteku,
+    INSERT INTO fktmonity (uid, jk, rokobr, typ, datamonitu, nrmonitu, idkontrahenta, kwota, odsetki, anulowane, krd, tabodsetek, tabodseteku,
         idwaluty, aktualizacja, uzytkownik)
-    SELECT p_uid::uuid, p_jk, p_rokobr, p_typ, to_date(p_data, 'YYYYMMDD'), p_idk, COALESCE(SUM(m.wn), 0), COALESCE(SUM(m.odsetki), 0),
+    SELECT p_uid::uuid, p_jk, p_rokobr, p_typ, to_date(p_data, 'YYYYMMDD'), 1, p_idk, COALESCE(SUM(m.wn), 0), COALESCE(SUM(m.odsetki), 0),
         false, false, p_tabods, p_tabodsu, p_waluta, now(), current_user
     FROM "#fktmn" m WHERE m.uid_t = p_uid::uuid AND m.wsk = 'V';
     INSERT INTO fktmonityszcz (uid_fktmonity, uid_fktdowodyksszcz, faktura, konto, datawystawienia, terminzaplaty, kwotafaktury,

@@ -5,7 +5,8 @@ namespace gnCommonControls
 {
     /// <summary>
     /// DateTimePicker whose Value is an object that may be empty: with AllowNull, null or DBNull clears it (Delete or
-    /// Backspace does the same), it then shows NullText and Value reads null and Text "". Picking a date fills it again.
+    /// Backspace does the same), it then shows NullText and Value reads null and Text "". Without AllowNull, a null set by the
+    /// code (not a binding's DBNull) only blanks it: it shows NullText and Text reads "", Value keeps its date. Picking a date fills it again.
     /// ReadOnly keeps the date; ShowWeekNumbers shows week numbers in the drop-down calendar.
     /// </summary>
     public class gnDateTimePicker : DateTimePicker, ISupportInitialize
@@ -60,18 +61,18 @@ namespace gnCommonControls
         [Bindable(true), RefreshProperties(RefreshProperties.All)]
         public new object Value
         {
-            get => _isNull ? null : (object)base.Value;
+            get => _isNull && AllowNull ? null : (object)base.Value;
             set
             {
                 if (value == null || value == DBNull.Value)
                 {
-                    if (!AllowNull || _isNull) return;
+                    if (_isNull || !AllowNull && value == DBNull.Value) return;
                     _isNull = true;
                     _settingBase = true;
                     try
                     {
                         ShowFormat();
-                        OnValueChanged(EventArgs.Empty);
+                        if (AllowNull) OnValueChanged(EventArgs.Empty);
                     }
                     finally { _settingBase = false; }
                     return;
@@ -86,7 +87,7 @@ namespace gnCommonControls
                 {
                     if (wasNull) ShowFormat();
                     if (base.Value != date) base.Value = date;
-                    else if (wasNull) OnValueChanged(EventArgs.Empty);
+                    else if (wasNull && AllowNull) OnValueChanged(EventArgs.Empty);
                 }
                 finally { _settingBase = false; }
             }
@@ -109,7 +110,7 @@ namespace gnCommonControls
             }
             set
             {
-                if (string.IsNullOrEmpty(value)) Value = null;
+                if (string.IsNullOrEmpty(value)) { if (AllowNull) Value = null; }
                 else Value = DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); // as Windows' picker (Mono's reads only its own format)
             }
         }

@@ -38,7 +38,6 @@ namespace SYRORIX
             Name = "F_SwojePaczki";
             Text = "Paczki użytkowników";
             ClientSize = new System.Drawing.Size(640, 400);
-            dgMain.DataSource = bs;
             Load += (s, e) =>
             {
                 cbUzytkownik.DataSource = CommonInfo.OpenSQLDataTable("SELECT Login FROM toolSysUzytkownicy ORDER BY Login");
@@ -56,6 +55,7 @@ namespace SYRORIX
                 new SqlDataAdapter(cmd).Fill(dt);
             }
             bs.DataSource = dt;
+            dgMain.DataSource = bs; // Mono: a grid bound to a BindingSource before it had a list never shows the list set later
             if (dgMain.Columns.Contains("UID")) dgMain.Columns["UID"].Visible = false;
             int i = bs.Find("UID", uid);
             if (i >= 0) bs.Position = i;

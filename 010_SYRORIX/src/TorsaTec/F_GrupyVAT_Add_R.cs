@@ -172,9 +172,8 @@ namespace TorsaTec {
                 drv = (bs.Current as DataRowView);
                 drv["UID"] = Guid.NewGuid();
                 drv["Typ"] = _typRej;
-                // RejP is not given a value here, so a new row keeps whatever default the
-                // DataTable has for it.
                 drv["Sumowac"] = false;
+                drv["RejP"] = false; // Mono: EndEdit pulls no value from an untouched check box into the NOT NULL column
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
                 bs.ResetCurrentItem();
