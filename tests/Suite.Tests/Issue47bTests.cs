@@ -71,30 +71,23 @@ namespace Suite.Tests
             }
         }
 
-        static void Okresy()
-        {
-            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
-        }
-
         /// <summary>Item 7: Inne > Przeliczenie operacji gospodarczej sets a voucher's amount of business activity (here the credit
         /// total of an imported voucher, which names no such amount).</summary>
         [Fact]
         public void BusinessOperationAmount_IsSetOnAnImportedVoucher()
         {
-            Okresy();
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0) // the year the window's periods lie in
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
             Guid p = Guid.NewGuid(), d = Guid.NewGuid(), k1 = Guid.NewGuid(), k2 = Guid.NewGuid();
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES ('{k1}', 1, '2026', '201-47', 'Odbiorcy', 0), ('{k2}', 1, '2026', '700-47', 'Sprzedaż', 0)");
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr) VALUES ('{p}', 4701, 1, '202601')");
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d}', '{p}', 1, 'IMP/47', '20260110')");
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, UID_fktPlanKont, Konto, Strona, Kwota) VALUES ('{d}', 1, '{k1}', '201-47', 1, 250), ('{d}', 2, '{k2}', '700-47', 0, 250)");
             using var f = new F_UstawKwoteOpGosp(-1, string.Empty, string.Empty);
-            var boxes = Answering(() => Run(f, "F_UstawKwoteOpGosp", () => f.ShowDialog(), x =>
-            {
-                Field<ComboBox>(x, "cbOkresySpraw").SelectedValue = "202601";
-                Field<Button>(x, "btnSave").PerformClick();
-                return true;
-            }), DialogResult.Yes);
+            f.Show();
+            Application.DoEvents();
+            Field<ComboBox>(f, "cbOkresySpraw").SelectedValue = "202601";
+            Answering(() => Field<Button>(f, "btnSave").PerformClick(), DialogResult.Yes);
             Assert.Equal(250m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT KwotaOpGosp FROM fktDowodyKs WHERE UID='{d}'")));
         }
 
