@@ -79,9 +79,16 @@ BEGIN
 END $$;
 GO
 
+-- An account number as the own-bank window reads it (F_BankiW_Add, CommonInfo.IsValidIBAN): without spaces or dashes, in upper
+-- case, 26 digits taken as a Polish account (PL before them).
+CREATE OR REPLACE FUNCTION fkn_IBAN(p_konto varchar) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN s ~ '^[0-9]{26}$' THEN 'PL' || s ELSE s END FROM (SELECT upper(regexp_replace(COALESCE(p_konto, ''), '[[:space:]-]', '', 'g')) AS s) x
+$$;
+GO
+
 -- One voucher of type p_typ per statement of #TransBank (its rows with an account and Blad 0) in the batch p_uidp, numbered
 -- MM-Typ-n from fksNumeracjaDow like the other vouchers of the period: each operation on its account and side and, where
--- the statement's account is an own bank account with a ledger account (KontoK), the same amount there on the other side.
+-- the statement's account is an own bank account (fkn_IBAN) with a ledger account (KontoK), the same amount there on the other side.
 -- p_wskwaluty (a rate of tslKursyWalut, -1 none): the amounts are in its currency (KwotaW) and are booked at its rate.
 -- Returns the first and last numbers made (no row when none).
 CREATE OR REPLACE FUNCTION fkn_TransBank_nowyDok(p_uidp uuid, p_jk integer, p_okrspr varchar, p_typ varchar, p_datadow timestamp,
@@ -110,7 +117,7 @@ BEGIN
         WHERE uid_konta IS NOT NULL AND blad = 0 GROUP BY lpw ORDER BY lpw'
     LOOP
         SELECT b.kontok INTO v_kontob FROM fksbankiwlasne b WHERE b.jk = p_jk AND COALESCE(b.kontok, '') <> ''
-            AND replace(b.konto, ' ', '') = replace(COALESCE(w.rachunekw, ''), ' ', '') LIMIT 1;
+            AND fkn_IBAN(b.konto) = fkn_IBAN(w.rachunekw) LIMIT 1;
         v_uidd := gen_random_uuid();
         INSERT INTO fktdowodyks (uid, uid_fktpaczki, jk, typ, datadow, dataoperacji, dataks, aktualizacja, uzytkownik)
         VALUES (v_uidd, p_uidp, p_jk, p_typ, p_datadow, COALESCE(w.dataw, p_datadow), p_dataks, now(), p_uzytkownik);

@@ -3,13 +3,15 @@
 -- F_WykazRej, F_ZgodnRej, F_GrupyVAT, the VAT-7 and JPK_V7 algorithms), the VAT groups of each kind (F_GrupyVAT), the accounts
 -- of the register check (F_ZgodnRej) and the customer lookup of the imports (fkn_KontrH).
 
--- The kinds of register groups (fksGrupyRej.Typ, fksGrupyVAT.Typ); Zak 1 for the purchase kinds (F_GrupyVAT(true) lists those).
+-- The kinds of register groups (fksGrupyRej.Typ, fksGrupyVAT.Typ), numbered as the registers' prints list them (F_PrintFR: sales
+-- 2, 3, 5, 8, purchases 0, 1, 4, 6, 7, OSS 9, 10); Zak 1 for the purchase kinds (F_GrupyVAT(true) lists those).
 CREATE OR REPLACE FUNCTION Fn_fkTypyRej() RETURNS TABLE (typ tinyint, nazwa varchar, zak boolean)
     LANGUAGE sql AS $$
     SELECT t.typ::tinyint, t.nazwa::varchar, t.zak FROM (VALUES
-        (1, 'Sprzedaż', false), (2, 'Zakup', true), (3, 'Import towarów', true), (4, 'Wewnątrzwspólnotowe nabycie', true),
-        (5, 'Wewnątrzwspólnotowa dostawa', false), (6, 'Eksport', false), (7, 'Import usług', true),
-        (8, 'Świadczenie usług poza krajem', false), (9, 'Pozostałe', false)) t (typ, nazwa, zak)
+        (0, 'Zakup kraj', true), (1, 'Import', true), (2, 'Sprzedaż kraj', false), (3, 'Eksport', false),
+        (4, 'Nabycia wewnątrzwspólnotowe', true), (5, 'Dostawy wewnątrzwspólnotowe', false), (6, 'Faktury RR', true),
+        (7, 'Import usług', true), (8, 'Sprzedaż usług UE', false), (9, 'Dostawa towarów OSS', false),
+        (10, 'Dostawa usług OSS', false)) t (typ, nazwa, zak)
     ORDER BY 1
 $$;
 GO

@@ -16,7 +16,7 @@ CREATE TABLE fktKoszty (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
     UID_fktKosztyWykaz uniqueidentifier NOT NULL,
     Grupa int NULL,
-    Lp int NOT NULL DEFAULT 0,
+    Lp int NULL DEFAULT 0,
     Nazwa nvarchar(100) NULL,
     Algorytm nvarchar(1000) NULL,
     Algorytm1 nvarchar(1000) NULL,

@@ -451,7 +451,7 @@ namespace Suite.Tests
         public void TurnoverByCustomer_SalesAndPurchasesByPeriodWithTheLimitAndAnUnknownNumberShowsEveryCustomer()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksWykazRej; DELETE FROM fksGrupyRej; DELETE FROM fksLimityObrKontr; "
-                + "INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (1, 'Sprzedaż', 1), (2, 'Zakup', 2); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (1, 'RS', 1), (2, 'RZ', 2); "
+                + "INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES (1, 'Sprzedaż', 2), (2, 'Zakup', 0); INSERT INTO fksWykazRej (NRej, Nazwa, GRej) VALUES (1, 'RS', 1), (2, 'RZ', 2); "
                 + "INSERT INTO fksLimityObrKontr (UID, OkrSpr, L1, L2, L3) VALUES (NEWID(), '202601', 1000, 100, 500); "
                 + "DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7')");
             if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202602'") == 0)

@@ -7,8 +7,9 @@ using lanroVio;
 namespace SYRORIX
 {
     /// <summary>
-    /// Closing of the fiscal year: every period of the year gets its lock date. In mode 1 the unit's
-    /// chart of accounts is also carried over to the next year (fk_PlanKont_Copy), as the start offers it.
+    /// Closing of the fiscal year: the year's balances (fk_ZamRoku_Salda) become the next year's opening balance, a batch
+    /// marked BO with the chart of accounts (fk_ZamRoku_BO), in this unit or, in mode 1, in the database and unit chosen; then
+    /// every period of the year gets its lock date and the balances carried over are previewed (fk_ZamRoku).
     /// </summary>
     public partial class F_ZamRoku : Form
     {
@@ -16,6 +17,7 @@ namespace SYRORIX
         private readonly string _RokObr = CommonInfo.CurrentStringContext2;
         private readonly short _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
         private Label lblInfo;
+        private TextBox tbBaza, tbJK;
         private Button btnWykonaj, btnExit;
 
         public F_ZamRoku(byte tryb)
@@ -33,7 +35,13 @@ namespace SYRORIX
             btnExit.Click += (s, e) => Close();
             btnWykonaj.Click += (s, e) => Wykonaj();
             pnl.Controls.AddRange(new Control[] { btnExit, btnWykonaj });
+            // Mode 1: the database and unit of the next year's opening balance.
+            tbBaza = new TextBox { Name = "tbBaza", Width = 150, Text = CommonInfo.Conn?.Database };
+            tbJK = new TextBox { Name = "tbJK", Width = 50, Text = _JK.ToString() };
+            var pnlCel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, Visible = _Tryb == 1 };
+            pnlCel.Controls.AddRange(new Control[] { new Label { Text = "Baza danych:", AutoSize = true }, tbBaza, new Label { Text = "Jednostka:", AutoSize = true }, tbJK });
             Controls.Add(lblInfo);
+            Controls.Add(pnlCel);
             Controls.Add(pnl);
             Name = "F_ZamRoku";
             Text = "Zamknięcie roku " + _RokObr;
@@ -45,7 +53,7 @@ namespace SYRORIX
         {
             object otwarte = ("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol LIKE '" + (_RokObr ?? string.Empty).Replace("'", "''") + "%' AND DataBlokady IS NULL").ReturnSingleValueFromSQL();
             lblInfo.Text = "Rok obrotowy: " + _RokObr + "\r\nOkresy niezamknięte: " + Convert.ToString(otwarte)
-                + (_Tryb == 1 ? "\r\nPlan kont zostanie przeniesiony na rok " + NastRok() : string.Empty);
+                + "\r\nPlan kont i bilans otwarcia zostaną przeniesione na rok " + NastRok();
         }
 
         private string NastRok() => int.TryParse(_RokObr, out int r) ? (r + 1).ToString() : string.Empty;
@@ -53,22 +61,42 @@ namespace SYRORIX
         private void Wykonaj()
         {
             if (!sellaVex.MsgBox.YesNo("Czy zamknąć rok " + _RokObr + "?", "Uwaga")) return;
+            var salda = new DataTable("Salda");
+            try
+            {
+                using (var da = new SqlDataAdapter(new SqlCommand("EXEC fk_ZamRoku_Salda @RokZ,@JK", CommonInfo.Conn)))
+                {
+                    da.SelectCommand.Parameters.AddWithValue("@RokZ", _RokObr);
+                    da.SelectCommand.Parameters.AddWithValue("@JK", (int)_JK);
+                    da.Fill(salda);
+                }
+                var xml = new System.IO.StringWriter();
+                salda.WriteXml(xml);
+                bool inna = _Tryb == 1 && !string.Equals(tbBaza.Text.Trim(), CommonInfo.Conn.Database, StringComparison.OrdinalIgnoreCase);
+                using var baza = inna ? new SqlConnection(new SqlConnectionStringBuilder(CommonInfo.ConnectionString) { InitialCatalog = tbBaza.Text.Trim() }.ConnectionString) : null;
+                baza?.Open();
+                using var cmd = new SqlCommand("EXEC fk_ZamRoku_BO @RokDo,@JK,@Salda,@Uzytkownik", baza ?? CommonInfo.Conn);
+                cmd.Parameters.AddWithValue("@RokDo", NastRok());
+                cmd.Parameters.AddWithValue("@JK", int.TryParse(tbJK.Text, out int jk) ? jk : _JK);
+                cmd.Parameters.AddWithValue("@Salda", xml.ToString());
+                cmd.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName);
+                cmd.ExecuteNonQuery();
+            }
+            catch (SqlException ex)
+            {
+                CommonInfo.SQLErrorHandlerMsg(ex);
+                return;
+            }
             using (var cmd = new SqlCommand("UPDATE fksOkresySpraw SET DataBlokady=@Data WHERE Symbol LIKE @Rok AND DataBlokady IS NULL", CommonInfo.Conn))
             {
                 cmd.Parameters.AddWithValue("@Data", DateTime.Now);
                 cmd.Parameters.AddWithValue("@Rok", (_RokObr ?? string.Empty) + "%");
                 cmd.ExecuteNonQuery();
             }
-            if (_Tryb == 1 && NastRok() != string.Empty)
-            {
-                using var cmd = new SqlCommand("EXEC fk_PlanKont_Copy @RokZ,@RokDo,'','',@JK,@JK,'',''", CommonInfo.Conn);
-                cmd.Parameters.AddWithValue("@RokZ", _RokObr);
-                cmd.Parameters.AddWithValue("@RokDo", NastRok());
-                cmd.Parameters.AddWithValue("@JK", (int)_JK);
-                cmd.ExecuteNonQuery();
-            }
             Opis();
             sellaVex.MsgBox.Show("Rok " + _RokObr + " zamknięty", "Informacja");
+            new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_ZamRoku) { MdiParent = MdiParent, CurrJK = _JK,
+                DaneSzczegolowe = new DataView(salda, "Wn<>0 OR Ma<>0", "KontoBO", DataViewRowState.CurrentRows).ToTable() }.Show();
         }
     }
 }
