@@ -278,7 +278,7 @@ namespace Suite.Tests
         [Fact]
         public void RegisterCheck_ListsTheVatGroupsByRegisterKindAndADoubleClickLeavesOneOutOfTheCheck()
         {
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 2)");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 0)");
             var boxes = new List<string>();
             using var timer = WatchBoxes(boxes);
             var f = new F_ZgodnRej();
@@ -287,7 +287,7 @@ namespace Suite.Tests
                 f.Show();
                 Application.DoEvents();
                 var grupa = Field<DataTable>(f, "dt2").Rows.Cast<DataRow>().Single();
-                Assert.Equal(("Zakup", "23 - Zakup 23%", false), ((string)grupa["Typ"], (string)grupa["Nazwa"], Convert.ToBoolean(grupa["BezKontroli"])));
+                Assert.Equal(("Zakup kraj", "23 - Zakup 23%", false), ((string)grupa["Typ"], (string)grupa["Nazwa"], Convert.ToBoolean(grupa["BezKontroli"])));
                 Invoke(f, "dgMain2_DoubleClick");
                 Assert.True(Convert.ToBoolean(Field<DataTable>(f, "dt2").Rows[0]["BezKontroli"]));
                 Assert.Empty(boxes);

@@ -90,13 +90,18 @@ namespace Suite.Tests
         public void CostsByKind_AGroupNameIsAdded()
         {
             var w = new F_KosztyR(1);
-            List<string> boxes;
+            var boxes = new List<string>();
             try
             {
                 w.Show();
                 Application.DoEvents();
-                boxes = Run(w, "F_KosztyR_Add3", () => Invoke(w, "btnAdd3_Click"),
-                    x => { Field<Control>(x, "tbNazwa").Text = "Koszty rodzajowe"; Invoke(x, "btnSave_Click"); return true; });
+                boxes.AddRange(Run(w, "F_KosztyR_Add3", () => Invoke(w, "btnAdd3_Click"), x =>
+                {
+                    Field<Control>(x, "tbNazwa").Text = "Koszty rodzajowe";
+                    try { Invoke(x, "btnSave_Click"); }
+                    catch (TargetInvocationException e) { boxes.Add(e.InnerException.Message); x.DialogResult = DialogResult.Cancel; }
+                    return true;
+                }));
             }
             finally { w.Close(); }
             Assert.Empty(boxes);

@@ -246,22 +246,22 @@ namespace Suite.Tests
         [Fact]
         public void VatGroups_AreListedUnderTheChosenRegisterKindAndThePurchaseListHoldsThePurchaseKindsOnly()
         {
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 2), ('S', 'Sprzedaż 23%', 1)");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 0), ('S', 'Sprzedaż 23%', 2)");
             var f = new TorsaTec.F_GrupyVAT(false);
             try
             {
                 f.Show();
                 Application.DoEvents();
                 var rodzaje = Field<ComboBox>(f, "cbTypRej");
-                Assert.Equal(9, rodzaje.Items.Count);
-                rodzaje.SelectedIndex = 1;
-                Assert.Equal("Zakup", rodzaje.Text);
+                Assert.Equal(11, rodzaje.Items.Count);
+                rodzaje.SelectedIndex = 0;
+                Assert.Equal("Zakup kraj", rodzaje.Text);
                 Invoke(f, "btnRefresh_Click");
                 Assert.Equal("23", Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single()["GVat"]);
             }
             finally { f.Close(); }
             using var zakupy = new TorsaTec.F_GrupyVAT(true);
-            Assert.Equal(new[] { 2, 3, 4, 7 }, Field<DataTable>(zakupy, "dtTypR").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Typ"])));
+            Assert.Equal(new[] { 0, 1, 4, 6, 7 }, Field<DataTable>(zakupy, "dtTypR").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Typ"])));
         }
 
         /// <summary>Administracja > voucher types (F_TypyDowKs_Add): a type already there is refused, a new one is stored.</summary>
