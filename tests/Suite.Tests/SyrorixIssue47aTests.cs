@@ -108,13 +108,14 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktKoszty WHERE Lp=-1 AND Nazwa='Koszty rodzajowe'"));
         }
 
-        /// <summary>Point 3: Transmisje > the invoices' vouchers file: an invoice of a register kept gets its VAT register entry.</summary>
+        /// <summary>Point 3: Transmisje > the invoices' vouchers file: an invoice of a register kept gets its VAT register entry, with its JPK mark (FP: TypJPK 3).</summary>
         [Fact]
         public void InvoiceVouchersFile_AnInvoiceOfARegisterKeptIsEnteredInIt()
         {
             var plik = Path.Combine(Path.GetTempPath(), "h47a_fakdekrety.xml");
             var xml = new TorsaTec.P88XMLFakDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
-            xml.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura { Typ = "FaVat", NrDokumentu = "FV 10/2026", DataWystawienia = new DateTime(2026, 1, 12), DataDostawy = new DateTime(2026, 1, 12), NrRej = 3 });
+            xml.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura { Typ = "FaVat", NrDokumentu = "FV 10/2026", DataWystawienia = new DateTime(2026, 1, 12), DataDostawy = new DateTime(2026, 1, 12), NrRej = 3,
+                JPKAttrib = new TorsaTec.TJPKAttrib { JPKTypDok = new TorsaTec.TJPKTypDok { FP = 1 } } });
             using (var s = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLFakDekrety>().Serialize(s, xml);
             var boxes = new List<string>();
             using var f = new F_TransDekrety(Guid.Empty, -1, string.Empty, string.Empty);
@@ -134,7 +135,7 @@ namespace Suite.Tests
                     File.Delete(plik);
                 }
             Assert.StartsWith("Dow.ksiegowy: PK-", Assert.Single(boxes));
-            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktRejestr WHERE NRej=3 AND Faktura='FV 10/2026' AND Typ='FaVat' AND VatOkrSpr='202601' AND Uzytkownik='admin'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktRejestr WHERE NRej=3 AND Faktura='FV 10/2026' AND Typ='FaVat' AND VatOkrSpr='202601' AND Uzytkownik='admin' AND TypJPK=3"));
         }
 
         /// <summary>Point 4: an own bank account entered in its window as 26 digits (F_BankiW_Add) is the MT940 statement's :25:/PL… account:

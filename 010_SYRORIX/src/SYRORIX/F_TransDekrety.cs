@@ -633,7 +633,7 @@ namespace SYRORIX{
 						var jpk = FakDekrety.Faktury[k].JPKAttrib;
 						if (jpk != null){
 							if (jpk.JPKTypDok != null){
-								if (jpk.JPKTypDok.FP == 1) CommonInfo.ExecuteNonQuerySQL(String.Format("UPDATE fktRejestr  SET TypJKK=3 WHERE UID ='{0}'", UID_fm));
+								if (jpk.JPKTypDok.FP == 1) CommonInfo.ExecuteNonQuerySQL(String.Format("UPDATE fktRejestr  SET TypJPK=3 WHERE UID ='{0}'", UID_fm));
 								if (jpk.JPKTypDok.WEW == 1) CommonInfo.ExecuteNonQuerySQL(String.Format("UPDATE fktRejestr  SET TypJPK=2 WHERE UID='{0}'", UID_fm));
 							}
 							if (jpk.GTU != null){
