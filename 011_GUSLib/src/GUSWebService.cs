@@ -46,12 +46,12 @@ namespace GUSLib.GUSWebService
         public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) => WithoutSynchronizationContext(() => Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu));
 
         /// <summary>
-        /// The window calls the register on its own thread. Under Mono the WCF HTTP transport goes on
+        /// The window calls the register (and F_CheckVATUE the VIES check) on its own thread. Under Mono the WCF HTTP transport goes on
         /// through the calling thread's synchronization context, which a window runs only once the
         /// call has returned, so now and then a call sent nothing and waited for its timeout (60 s).
         /// The call stays on the same thread, so the sid header scope still holds.
         /// </summary>
-        static T WithoutSynchronizationContext<T>(Func<T> call)
+        internal static T WithoutSynchronizationContext<T>(Func<T> call)
         {
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);

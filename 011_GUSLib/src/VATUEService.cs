@@ -61,7 +61,7 @@ namespace GUSLib.VATUEService
         {
         }
 
-        checkVatResponse checkVatPortType.checkVat(checkVatRequest request) => Channel.checkVat(request);
+        checkVatResponse checkVatPortType.checkVat(checkVatRequest request) => GUSWebService.UslugaBIRzewnPublClient.WithoutSynchronizationContext(() => Channel.checkVat(request));
 
         /// <summary>
         /// Returns the date of the check; the codes come back as the service normalised them.
