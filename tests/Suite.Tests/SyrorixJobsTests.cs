@@ -327,7 +327,7 @@ namespace Suite.Tests
                 return Run(lista, dialog, () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
                     x => { zle?.Invoke(x); Invoke(x, "btnSave_Click"); return true; },
                     x => { wypelnij(x); Invoke(x, "btnSave_Click"); return true; },
-                    x => { if (zamknij) { x.AutoValidate = AutoValidate.Disable; x.Close(); } return true; });
+                    x => { if (zamknij) Invoke(x, "btnExit_Click"); return true; });
             }
             finally
             {
