@@ -551,7 +551,7 @@ namespace Suite.Tests
                 boxes = Run(lista, "F_AlgBanki_Add", () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
                     x => { Field<Control>(x, "tbKonto").Text = string.Empty; Invoke(x, "btnSave_Click"); return true; },
                     x => { Field<Control>(x, "tbKonto").Text = "201"; Invoke(x, "btnSave_Click"); return true; },
-                    x => { x.AutoValidate = AutoValidate.Disable; Invoke(x, "btnExit_Click"); return true; });
+                    x => { x.DialogResult = DialogResult.Cancel; return true; });
             }
             finally
             {

@@ -602,7 +602,7 @@ namespace SYRORIX
                             this._Sposob = -1;
                             if (this.drv["Sposob"] != System.DBNull.Value)
                                 this._Sposob = Convert.ToInt32(drv["Sposob"]);
-                            this.bs.AddNew();
+                            this.bs.Position = this.bs.IndexOf(this.bs.AddNew());
                             this.drv = this.bs.Current as DataRowView;
                             this.drv["JK"] = this._JK;
                             this.drv["OperT"] = 0;
