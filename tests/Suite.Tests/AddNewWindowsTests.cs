@@ -6,6 +6,7 @@ using System.Reflection;
 using lanroVio;
 using Xunit;
 using Braronix::BRARONIX;
+using static Suite.Tests.ElteTecListaTests;
 
 namespace Suite.Tests
 {
@@ -38,11 +39,6 @@ namespace Suite.Tests
 
             public void Dispose() => CommonInfo.Conn?.Close();
         }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        static object Call(object o, string name, params object[] args) =>
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
         static void Exec(string sql) => CommonInfo.ExecuteNonQuerySQL(sql);
 
