@@ -156,8 +156,8 @@ GO
 -- warehouse that still hold some, in the order of the warehouse's MetodaRozchodu (2 LIFO: the newest first; 5 by the
 -- earliest TerminPrzydDoSpoz; else FIFO: the oldest first), one line for each (the ID given is that of the last); with
 -- too little stock nothing is booked and an error is raised. A line naming its delivery (a correction, e.g. a tool
--- given back with a negative quantity) changes that delivery's stock by its quantity. An ID passed in (the editor names
--- its output parameter without OUTPUT) is not read.
+-- given back with a negative quantity) changes that delivery's stock by its quantity and takes its record price. An ID
+-- passed in (the editor names its output parameter without OUTPUT) is not read.
 CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Add(id_dokmag integer, lp integer, wk integer, indeks varchar, id_dostawy integer,
     ilosc numeric, indeksklienta varchar, iloscklienta numeric, cenadok numeric, cenaewid numeric, upust numeric, vat varchar,
     stan numeric, nrzlecenia varchar, konto varchar, terminprzyddospoz timestamp, nrzezw varchar, idkrajupochtowaru varchar,
@@ -174,7 +174,8 @@ BEGIN
     IF id_dostawy IS NOT NULL OR v_rodzaj = 1 THEN
         INSERT INTO tbldokmagszcz (id_dokmag, lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust,
             vat, stan, nrzlecenia, konto, terminprzyddospoz, nrzezw, idkrajupochtowaru, nrpartii, opis, aktualizacja, uzytkownik)
-        VALUES (id_dokmag, v_lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok, cenaewid, upust, vat,
+        VALUES (id_dokmag, v_lp, wk, indeks, id_dostawy, ilosc, indeksklienta, iloscklienta, cenadok,
+            COALESCE((SELECT d.cenaewid FROM tbldokmagszcz d WHERE d.id = id_dostawy), cenaewid), upust, vat,
             CASE WHEN id_dostawy IS NULL THEN ilosc ELSE 0 END, nrzlecenia, konto, terminprzyddospoz, nrzezw, idkrajupochtowaru,
             nrpartii, opis, aktualizacja, uzytkownik)
         RETURNING tbldokmagszcz.id INTO id;

@@ -16,13 +16,14 @@ CREATE TABLE tslNormy (
 GO
 
 -- The functions a document code may have (tslKodyDok.FnDok; ElteTec.F_KodyDok_Add lists them by the code's kind, 1 receipt,
--- 2 issue), as the warehouse code tells them apart: 1 PZ, 2 WZ, 3 MM, 9 stocktaking, 13 RW, 16 record price change,
--- 17 receipt into the purchase register, 18 sale of services (our reading of their uses).
+-- 2 issue), as the warehouse code tells them apart: 1 PZ, 2 WZ, 9 stocktaking, 13 RW or an MM issue, 14 PW or an MM
+-- receipt (an MM is the one naming the other warehouse, Nr_MagMM, as JPK_MAG takes it), 16 record price change,
+-- 17 receipt into the purchase register, 18 sale of services.
 CREATE OR REPLACE FUNCTION Fn_FunkcjeDok(p_rodzaj int) RETURNS TABLE (ID smallint, Name varchar) LANGUAGE sql IMMUTABLE AS $$
     SELECT f.id::smallint, f.name::varchar FROM (VALUES
         (1, 1, 'Przyjęcie zewnętrzne (PZ)'), (2, 2, 'Wydanie zewnętrzne (WZ)'),
-        (1, 3, 'Przesunięcie międzymagazynowe (MM)'), (2, 3, 'Przesunięcie międzymagazynowe (MM)'),
-        (1, 9, 'Inwentaryzacja'), (2, 9, 'Inwentaryzacja'), (2, 13, 'Rozchód wewnętrzny (RW)'),
+        (1, 14, 'Przychód wewnętrzny (PW), przesunięcie międzymagazynowe (MM)'),
+        (1, 9, 'Inwentaryzacja'), (2, 9, 'Inwentaryzacja'), (2, 13, 'Rozchód wewnętrzny (RW), przesunięcie międzymagazynowe (MM)'),
         (1, 16, 'Zmiana ceny ewidencyjnej'), (1, 17, 'Przychód z rejestrem zakupu'), (2, 18, 'Sprzedaż usług')
     ) AS f(rodzaj, id, name) WHERE f.rodzaj = p_rodzaj
 $$;

@@ -25,16 +25,18 @@ namespace Suite.Tests
         /// <summary>A database of its own (eltelista), made from db/*.sql, as the admin login in warehouse 1 (as the start leaves CommonInfo).</summary>
         public sealed class Baza : IDisposable
         {
-            public Baza()
+            public Baza() : this("eltelista") { }
+
+            internal Baza(string baza)
             {
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "eltelista";
+                psi.EnvironmentVariables["SUITE_DB"] = baza;
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
-                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "eltelista.settings.xml"); // the windows' settings of this class alone
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), baza + ".settings.xml"); // the windows' settings of this class alone
                 File.Delete(FormSettingStore.SettingsFile);
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=eltelista;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = $"Data Source=localhost;Initial Catalog={baza};User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";
@@ -165,7 +167,7 @@ namespace Suite.Tests
             Sql($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, CenaEwid) VALUES ({id}, 1, 1, 'SRUBA', {ilosc.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {cena.ToString(System.Globalization.CultureInfo.InvariantCulture)})");
         }
 
-        static List<string> FileJpkMag(DateTime from, DateTime to)
+        internal static List<string> FileJpkMag(DateTime from, DateTime to)
         {
             using var f = new F_OB_JPK_MAG();
             return WithForm(f, () =>
@@ -318,14 +320,14 @@ namespace Suite.Tests
 
         /// <summary>Warehouse 1's document codes as the tests below use them (PZ receipt, WZ and RW issues, MM issue to warehouse 2 and
         /// the MM receipt there), a second warehouse, and no documents of either.</summary>
-        static void Magazyny()
+        internal static void Magazyny()
         {
             Sql("DELETE FROM tblDokMagSzcz");
             Sql("DELETE FROM tblDokMag");
             Sql("UPDATE tslKartMag SET TypKartoteki=1 WHERE WK=1");
             Sql("UPDATE tslMagazyn SET MetodaRozchodu=1 WHERE Nr_Mag IN (1, 2)"); // FIFO: the line editor checks the stock // a stock register: receipts list only those
             Sql("INSERT INTO tslMagazyn (Nr_Mag, Nazwa, JK) SELECT 2, 'Filia', 1 WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=2)");
-            foreach (var (mag, kod, symbol, rodzaj, fn) in new (int, int, string, int, int)[] { (1, 101, "PZ", 1, 1), (1, 201, "WZ", 2, 2), (1, 213, "RW", 2, 13), (1, 250, "MM-", 2, 3), (2, 150, "MM+", 1, 3) })
+            foreach (var (mag, kod, symbol, rodzaj, fn) in new (int, int, string, int, int)[] { (1, 101, "PZ", 1, 1), (1, 201, "WZ", 2, 2), (1, 213, "RW", 2, 13), (1, 250, "MM-", 2, 13), (2, 150, "MM+", 1, 14) })
                 Sql($"INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT {mag}, {kod}, '{symbol}', 'Dokument {symbol}', {rodzaj}, {fn} WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag={mag} AND KodDok={kod})");
         }
 

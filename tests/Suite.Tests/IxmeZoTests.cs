@@ -40,16 +40,18 @@ namespace Suite.Tests
         {
             readonly string ustawienia = FormSettingStore.SettingsFile;
 
-            public Narzedziownia()
+            public Narzedziownia() : this("ixmezo") { }
+
+            internal Narzedziownia(string baza)
             {
                 // A settings file of the class's own: test hosts running side by side write the shared one at once.
                 FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "ixmezo-" + Guid.NewGuid().ToString("N") + ".settings.xml");
                 BezKomunikatow();
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = Root, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "ixmezo";
+                psi.EnvironmentVariables["SUITE_DB"] = baza;
                 using (var setup = Process.Start(psi))
                     setup.WaitForExit();
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=ixmezo;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = $"Data Source=localhost;Initial Catalog={baza};User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";
@@ -88,7 +90,7 @@ namespace Suite.Tests
         static decimal Liczba(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql) is object v && v != DBNull.Value ? Convert.ToDecimal(v) : 0m;
 
         /// <summary>A bought tool: a receipt (code 310) whose line is a delivery holding its quantity; gives the document's ID.</summary>
-        static int Zakup(int ilosc, string dzien = "20260102")
+        internal static int Zakup(int ilosc, string dzien = "20260102")
         {
             Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 310, '202601', 'PZ/{Guid.NewGuid().ToString("N").Substring(0, 8)}', '{dzien}', {Pracownik})");
             int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT MAX(ID) FROM tblDokMag WHERE Nr_Mag={Mag}"));
@@ -133,7 +135,7 @@ namespace Suite.Tests
         /// Opens the movement form as the main window's buttons do, reads the employee's RFID and the tool, sets the quantity
         /// and saves; message boxes are answered OK. Gives their texts.
         /// </summary>
-        static List<string> Ruch(short kodDok, short kodKoresp, bool rozchod, int ilosc, bool regeneracja = false)
+        internal static List<string> Ruch(short kodDok, short kodKoresp, bool rozchod, int ilosc, bool regeneracja = false)
         {
             var boxes = new List<string>();
             var przed = new HashSet<Form>(Otwarte());
@@ -313,7 +315,7 @@ namespace Suite.Tests
         /// The forms open now. The "Dodano" notice (SplashInfoThread) opens and closes its form on a thread of its own while
         /// the list is read: Mono's Application changes the list under a lock on itself, so it is copied under that lock.
         /// </summary>
-        static List<Form> Otwarte()
+        internal static List<Form> Otwarte()
         {
             lock (Application.OpenForms)
                 return Application.OpenForms.Cast<Form>().ToList();
@@ -323,7 +325,7 @@ namespace Suite.Tests
         static IEnumerable<Form> Nowe(HashSet<Form> przed) => Otwarte().Where(b => !przed.Contains(b) && !b.InvokeRequired);
 
         /// <summary>Closes what the test opened and left, so that no later test meets it.</summary>
-        static void Zamknij(HashSet<Form> przed)
+        internal static void Zamknij(HashSet<Form> przed)
         {
             foreach (var form in Nowe(przed).Reverse())
             {
@@ -336,7 +338,7 @@ namespace Suite.Tests
         /// The main window as after the login and the choice of the year (its splash answered), shown past the login (the
         /// stock card it reads back from the settings is kept): the stock and find windows read its buttons' codes.
         /// </summary>
-        static F_Main OknoGlowne(HashSet<Form> przed)
+        internal static F_Main OknoGlowne(HashSet<Form> przed)
         {
             new FormSettingStore("F_Main").SetGlobalAppSettingValue("StoreCodeList", "PN;700|ZN;701|PZ;310|WR;703|ZR;704");
             P88ObrNarzSettings.BrakRoku = false;

@@ -1,0 +1,67 @@
+using System.Data;
+using System.Xml.Linq;
+using lanroVio;
+using Xunit;
+using static Suite.Tests.ElteTecListaTests;
+
+namespace Suite.Tests
+{
+    /// <summary>Issue 55 (3, 4): 018's MM in JPK_MAG and 017's tool return at its record price, each on a fresh database of
+    /// its own (h55b_mm, h55b_zn), as the seed's admin.</summary>
+    public class Issue55bTests
+    {
+        [Fact]
+        public void JpkMag_AnMMOfTheCodeWindowsMMFunctionIsInItsMMPart()
+        {
+            // the window offered MM as function 3, which JPK_MAG doesn't read: the MM was missing from the file
+            using var baza = new Baza("h55b_mm");
+            Magazyny();
+            var boxes = ZMenu("mnuAdministracja_Slowniki_KodyDok_Click", "F_KodyDok", lista => Call(lista, "AddEdit", true, false), "F_KodyDok_Add", add =>
+            {
+                Field<Control>(add, "tbKodDok").Text = "260";
+                Field<Control>(add, "tbSymbol").Text = "MMW";
+                Field<Control>(add, "tbNazwa").Text = "Przesunięcie";
+                var rozchod = Field<RadioButton>(add, "rbRozchod");
+                rozchod.Focus();
+                rozchod.Checked = true;
+                var fn = Field<ComboBox>(add, "cbFnDok");
+                fn.Focus();
+                fn.SelectedIndex = fn.Items.Cast<DataRowView>().ToList().FindIndex(r => ((string)r["Name"]).Contains("(MM)"));
+                Field<CheckBox>(add, "chbMM").Checked = true;
+                Call(add, "SaveData");
+            });
+            NowyDokument(1, 101, 10m, 2.5m);
+            var (mm, b) = NowyDokument(1, 260, 3m, 0m, naglowek: d => d["Nr_MagMM"] = (short)2);
+            boxes.AddRange(b);
+            boxes.AddRange(FileJpkMag(DateTime.Today, DateTime.Today));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var xml = XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL("SELECT Zawartosc FROM tblDeklaracje"));
+            XNamespace ns = "http://jpk.mf.gov.pl/wzor/2016/03/09/03093/";
+            Assert.Equal(CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokMag WHERE ID={mm}"), (string)xml.Root.Element(ns + "MM")?.Element(ns + "MMWartosc")?.Element(ns + "NumerMM"));
+        }
+
+        [Fact]
+        public void ToolReturn_ItsPrintShowsTheToolsRecordPrice()
+        {
+            // 0.00 before: the return's line names its delivery and kept the price passed, 0
+            using var baza = new IxmeZoTests.Narzedziownia("h55b_zn");
+            IxmeZoTests.Zakup(1);
+            IxmeZoTests.Ruch(700, 701, true, 1);
+            IxmeZoTests.Ruch(701, 700, false, 1);
+            var przed = new HashSet<Form>(IxmeZoTests.Otwarte());
+            var main = IxmeZoTests.OknoGlowne(przed);
+            try
+            {
+                var boxes = new List<string>();
+                var text = SharedFormsTests.PdfFromMenu(main.GetType().Assembly, () => Call(main, "cmsPrint_Zwrot_Click", Field<object>(main, "cmsPrint_Zwrot"), EventArgs.Empty),
+                    Path.Combine(Path.GetTempPath(), "h55b_zn.pdf"), boxes);
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Contains("| -1.0000 | 40.0000 | -40.00", text);
+            }
+            finally
+            {
+                IxmeZoTests.Zamknij(przed);
+            }
+        }
+    }
+}
