@@ -319,12 +319,14 @@ GO
 
 -- Copy of a unit's chart of accounts from one fiscal year (and unit) to another: the start's check
 -- (F_Main.SprPlanKont) and F_JK_PlanKont_Copy. Accounts the target already holds stay as they are.
--- The callers pass empty strings in the third, fourth, seventh and eighth place; they select nothing here.
+-- The callers pass empty strings in the third, fourth, seventh and eighth place; they select nothing here. An account is copied
+-- whole (its settlements, opening balance and JPK marks too), under a new UID.
 CREATE OR REPLACE FUNCTION fk_PlanKont_Copy(p_rokz varchar, p_rokdo varchar, p_3 varchar, p_4 varchar,
     p_jkz integer, p_jkdo integer, p_7 varchar, p_8 varchar) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO fktplankont (jk, rokobr, konto, nazwa, sprawozd, aktualizacja, uzytkownik)
-    SELECT p_jkdo, p_rokdo, z.konto, z.nazwa, z.sprawozd, now(), current_user
+    INSERT INTO fktplankont
+    SELECT (jsonb_populate_record(z, jsonb_build_object('uid', gen_random_uuid(), 'jk', p_jkdo, 'rokobr', p_rokdo, 'aktualizacja', now(),
+        'uzytkownik', current_user))).*
     FROM fktplankont z
     WHERE z.jk = p_jkz AND z.rokobr = p_rokz
       AND NOT EXISTS (SELECT 1 FROM fktplankont d WHERE d.jk = p_jkdo AND d.rokobr = p_rokdo AND d.konto = z.konto);

@@ -30,7 +30,8 @@ GO
 
 -- fk_ZamRoku_BO: the next year's opening balance of a unit from fk_ZamRoku_Salda's rows (p_salda, as the window writes them in
 -- XML, so they may come from another database): the chart's accounts the year lacks, then a batch marked BO in the year's first
--- period with one voucher BO, a line for each side of each row that is not 0.
+-- period with one voucher BO, a line for each side of each row that is not 0. Run again on a closed year, it replaces that batch
+-- (the unit's BO batch of the period described 'BO', as made here) instead of adding another.
 CREATE OR REPLACE FUNCTION fk_ZamRoku_BO(p_rokdo varchar, p_jk integer, p_salda text, p_uzytkownik varchar) RETURNS void
     LANGUAGE plpgsql AS $$
 DECLARE
@@ -42,6 +43,9 @@ BEGIN
     IF NOT FOUND THEN
         RAISE EXCEPTION 'Brak okresów sprawozdawczych roku %', p_rokdo;
     END IF;
+    WITH p AS (DELETE FROM fktpaczki WHERE jk = p_jk AND okrspr = v_okr.symbol AND bo AND opis = 'BO' RETURNING uid),
+        d AS (DELETE FROM fktdowodyks WHERE uid_fktpaczki IN (SELECT uid FROM p) RETURNING uid)
+    DELETE FROM fktdowodyksszcz WHERE uid_fktdowodyks IN (SELECT uid FROM d);
     DROP TABLE IF EXISTS zamroku_salda;
     -- (the columns named as the stand-in gives them, in lower case)
     CREATE TEMP TABLE zamroku_salda AS SELECT * FROM XMLTABLE('//Salda' PASSING CAST(p_salda AS xml) COLUMNS konto varchar PATH 'konto',

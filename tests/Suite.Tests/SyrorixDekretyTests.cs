@@ -53,7 +53,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Answers each message box with the given answer, keeping its text.</summary>
-        static System.Windows.Forms.Timer Answer(List<string> boxes, Func<DialogResult> answer)
+        internal static System.Windows.Forms.Timer Answer(List<string> boxes, Func<DialogResult> answer)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>

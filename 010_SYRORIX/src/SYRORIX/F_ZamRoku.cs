@@ -8,8 +8,8 @@ namespace SYRORIX
 {
     /// <summary>
     /// Closing of the fiscal year: the year's balances (fk_ZamRoku_Salda) become the next year's opening balance, a batch
-    /// marked BO with the chart of accounts (fk_ZamRoku_BO), in this unit or, in mode 1, in the database and unit chosen; then
-    /// every period of the year gets its lock date and the balances carried over are previewed (fk_ZamRoku).
+    /// marked BO with the chart of accounts (fk_PlanKont_Copy, fk_ZamRoku_BO), in this unit or, in mode 1, in the database and unit
+    /// chosen; then every period of the year gets its lock date and the balances carried over are previewed (fk_ZamRoku).
     /// </summary>
     public partial class F_ZamRoku : Form
     {
@@ -75,6 +75,16 @@ namespace SYRORIX
                 bool inna = _Tryb == 1 && !string.Equals(tbBaza.Text.Trim(), CommonInfo.Conn.Database, StringComparison.OrdinalIgnoreCase);
                 using var baza = inna ? new SqlConnection(new SqlConnectionStringBuilder(CommonInfo.ConnectionString) { InitialCatalog = tbBaza.Text.Trim() }.ConnectionString) : null;
                 baza?.Open();
+                // The next year's chart in this database: the year's accounts whole (fk_ZamRoku_BO adds the others by name).
+                if (!inna)
+                    using (var kopia = new SqlCommand("EXEC fk_PlanKont_Copy @RokZ,@RokDo,'','',@JKz,@JKdo,'',''", CommonInfo.Conn))
+                    {
+                        kopia.Parameters.AddWithValue("@RokZ", _RokObr);
+                        kopia.Parameters.AddWithValue("@RokDo", NastRok());
+                        kopia.Parameters.AddWithValue("@JKz", (int)_JK);
+                        kopia.Parameters.AddWithValue("@JKdo", int.TryParse(tbJK.Text, out int jkDo) ? jkDo : _JK);
+                        kopia.ExecuteNonQuery();
+                    }
                 using var cmd = new SqlCommand("EXEC fk_ZamRoku_BO @RokDo,@JK,@Salda,@Uzytkownik", baza ?? CommonInfo.Conn);
                 cmd.Parameters.AddWithValue("@RokDo", NastRok());
                 cmd.Parameters.AddWithValue("@JK", int.TryParse(tbJK.Text, out int jk) ? jk : _JK);
