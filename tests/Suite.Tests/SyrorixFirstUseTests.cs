@@ -32,14 +32,14 @@ namespace Suite.Tests
         const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>The main window behind the licence check, the menu item clicked; gives the child window it opened.</summary>
-        static Form FromMenu(Form main, string menu, string window)
+        internal static Form FromMenu(Form main, string menu, string window)
         {
             Invoke(main, menu);
             Application.DoEvents();
             return main.MdiChildren.Single(f => f.GetType().Name == window);
         }
 
-        static void CloseAll(Form main)
+        internal static void CloseAll(Form main)
         {
             foreach (var f in main.MdiChildren) { f.AutoValidate = AutoValidate.Disable; f.Close(); }
             main.Close();

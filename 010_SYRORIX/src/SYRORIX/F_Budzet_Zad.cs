@@ -99,6 +99,11 @@ namespace SYRORIX
             if (CommonInfo.LoginHasAppsRights("B", true, true))
                 return;
             dgMain.EndEdit();
+            if (bs.Current is DataRowView v && string.IsNullOrWhiteSpace(v["Symbol"] as string))
+            {
+                MessageBox.Show("Podaj symbol zadania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             bs.EndEdit();
             foreach (DataRow row in dt.Rows)
             {

@@ -81,7 +81,6 @@ namespace SYRORIX
             {
                 bsCzesci[i] = new BindingSource();
                 dgCzesci[i].AutoGenerateColumns = false;
-                dgCzesci[i].DataSource = bsCzesci[i];
             }
             bsInf.DataSource = listaDodInf.Pliki;
             dgInfUzup.DataSource = bsInf;

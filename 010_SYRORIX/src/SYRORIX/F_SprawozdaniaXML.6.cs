@@ -252,6 +252,7 @@ namespace SYRORIX
             {
                 DataView dv = new DataView(w, "Zestawienie=" + i, "Lp", DataViewRowState.CurrentRows);
                 bsCzesci[i].DataSource = dv;
+                dgCzesci[i].DataSource = bsCzesci[i];
             }
         }
 

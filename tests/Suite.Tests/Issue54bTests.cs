@@ -1,0 +1,68 @@
+using System.Data;
+using lanroVio;
+using SYRORIX;
+using Xunit;
+using static Suite.Tests.SyrorixFirstUseTests;
+using static Suite.Tests.SyrorixTests;
+
+namespace Suite.Tests
+{
+    [CollectionDefinition("Issue54b", DisableParallelization = true)]
+    public class Issue54bCollection : ICollectionFixture<Issue54bTests.Baza>
+    {
+    }
+
+    /// <summary>Issue 54 (items 4, 5): 010's budget tasks and the statement's XML, opened from the main window behind the licence
+    /// check, on a database of their own (h54b_issue54).</summary>
+    [Collection("Issue54b")]
+    public class Issue54bTests
+    {
+        public sealed class Baza : IDisposable
+        {
+            readonly SyrorixTransmisjeTests.Baza baza = new SyrorixTransmisjeTests.Baza("h54b_issue54");
+
+            public void Dispose() => baza.Dispose();
+        }
+
+        [Fact]
+        public void BudgetTasks_ANewTaskWithANameAndNoSymbolIsRefusedWithTheWindowsMessage()
+        {
+            var boxes = new List<string>();
+            var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                var f = FromMenu(main, "mnuBudzet_Zad_Click", "F_Budzet_Zad");
+                Field<ToolStripButton>(f, "btnAdd").PerformClick();
+                ((DataRowView)Field<BindingSource>(f, "bs").Current)["Nazwa"] = "Administracja";
+                using (WatchBoxes(boxes))
+                    Field<ToolStripButton>(f, "btnSave").PerformClick();
+            }
+            finally { CloseAll(main); }
+            Assert.Equal(new[] { "Podaj symbol zadania" }, boxes);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fksBudzet_zad"));
+        }
+
+        /// <summary>Part 1 counted in the window, the window opened again: the balance sheet's grid holds its position's values.</summary>
+        [Fact]
+        public void StatementXml_TheBalanceSheetsGridShowsTheCountedPositionOnceOpenedAgain()
+        {
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest (UID, JK, Zestawienie, RokObr, Lp, Poziom, Nazwa) VALUES ('{Guid.NewGuid()}', 1, 1, '202601', 1, 0, 'Aktywa')");
+            var boxes = new List<string>();
+            var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
+            try
+            {
+                ((F_Main)main).UstawOkr("202601");
+                var f = FromMenu(main, "mnuSpr_Podst_Click", "F_SprawozdaniaXML");
+                Field<TabControl>(f, "SF").SelectedTab = Field<TabPage>(f, "tabBilans");
+                using (WatchBoxes(boxes))
+                    Field<Button>(f, "Nalicz1").PerformClick();
+                f.Close();
+                f = FromMenu(main, "mnuSpr_Podst_Click", "F_SprawozdaniaXML");
+                var dg = Field<DataGridView>(f, "dgS1");
+                Assert.Equal("1 Aktywa", string.Join(" | ", dg.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["dgcLp1"].FormattedValue} {r.Cells["dgcNazwa1"].FormattedValue}")));
+            }
+            finally { CloseAll(main); }
+            Assert.Empty(boxes);
+        }
+    }
+}
