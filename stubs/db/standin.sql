@@ -195,7 +195,9 @@ CREATE OR REPLACE VIEW sys.databases AS
 CREATE OR REPLACE VIEW sys.schemas AS
   SELECT CASE nspname WHEN 'public' THEN 'dbo' ELSE nspname::text END AS name, oid::int AS schema_id, 1 AS principal_id
   FROM pg_namespace WHERE nspname NOT LIKE 'pg\_%' AND nspname <> 'information_schema';
-CREATE OR REPLACE VIEW sys.objects AS
+-- Each catalog view is worked out once a query (MATERIALIZED), sys.tables straight from pg_catalog: PostgreSQL guessed a row
+-- or two of the views it joined and worked them out again for each row (001's schema export took tens of seconds).
+CREATE OR REPLACE VIEW sys.objects AS WITH x AS MATERIALIZED (
   SELECT c.relname::text AS name, c.oid::int AS object_id, c.relnamespace::int AS schema_id, 0 AS parent_object_id,
          CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END::char(2) AS type,
          CASE c.relkind WHEN 'v' THEN 'VIEW' ELSE 'USER_TABLE' END AS type_desc,
@@ -206,25 +208,28 @@ CREATE OR REPLACE VIEW sys.objects AS
          CASE WHEN p.proretset THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' WHEN p.prorettype = 'void'::regtype THEN 'SQL_STORED_PROCEDURE' ELSE 'SQL_SCALAR_FUNCTION' END,
          -- the stand-in's own functions (this file, run by the superuser) are SQL Server's built-ins
          (SELECT r.rolsuper FROM pg_roles r WHERE r.oid = p.proowner), now()::timestamp, now()::timestamp
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prorettype <> 'trigger'::regtype; -- a trigger's function is its trigger's body
-CREATE OR REPLACE VIEW sys.tables AS SELECT * FROM sys.objects WHERE type = 'U';
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prorettype <> 'trigger'::regtype) SELECT * FROM x; -- a trigger's function is its trigger's body
+CREATE OR REPLACE VIEW sys.tables AS WITH x AS MATERIALIZED (
+  SELECT c.relname::text AS name, c.oid::int AS object_id, c.relnamespace::int AS schema_id, 0 AS parent_object_id, 'U'::char(2) AS type,
+         'USER_TABLE'::text AS type_desc, false AS is_ms_shipped, now()::timestamp AS create_date, now()::timestamp AS modify_date
+  FROM pg_class c JOIN sys.schemas s ON s.schema_id = c.relnamespace::int WHERE c.relkind IN ('r', 'p')) SELECT * FROM x;
 CREATE OR REPLACE VIEW sys.views AS SELECT * FROM sys.objects WHERE type = 'V';
 -- A procedure of the suite is a PostgreSQL function (EXEC calls it as one): one that returns nothing is listed as a procedure, as are PostgreSQL's own procedures.
 DROP VIEW IF EXISTS sys.procedures CASCADE;
-CREATE OR REPLACE VIEW sys.procedures AS
+CREATE OR REPLACE VIEW sys.procedures AS WITH x AS MATERIALIZED (
   SELECT p.proname::text AS name, p.oid::int AS object_id, p.pronamespace::int AS schema_id, 0 AS parent_object_id, 'P'::char(2) AS type,
          'SQL_STORED_PROCEDURE' AS type_desc, (SELECT r.rolsuper FROM pg_roles r WHERE r.oid = p.proowner) AS is_ms_shipped,
          now()::timestamp AS create_date, now()::timestamp AS modify_date
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND (p.prokind = 'p' OR p.prorettype = 'void'::regtype AND NOT p.proretset);
-CREATE OR REPLACE VIEW sys.types AS
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND (p.prokind = 'p' OR p.prorettype = 'void'::regtype AND NOT p.proretset)) SELECT * FROM x;
+CREATE OR REPLACE VIEW sys.types AS WITH x AS MATERIALIZED (
   SELECT CASE t.typname WHEN 'int4' THEN 'int' WHEN 'int2' THEN 'smallint' WHEN 'int8' THEN 'bigint' WHEN 'bool' THEN 'bit'
            WHEN 'varchar' THEN 'nvarchar' WHEN 'bpchar' THEN 'nchar' WHEN 'timestamp' THEN 'datetime' WHEN 'float8' THEN 'float'
            WHEN 'float4' THEN 'real' WHEN 'uuid' THEN 'uniqueidentifier' WHEN 'bytea' THEN 'varbinary' WHEN 'text' THEN 'nvarchar'
            ELSE t.typname::text END AS name,
          t.oid::int AS system_type_id, t.oid::int AS user_type_id, false AS is_user_defined
-  FROM pg_type t WHERE t.typtype = 'b' AND t.typnamespace = 'pg_catalog'::regnamespace OR t.oid = to_regtype('tinyint');
+  FROM pg_type t WHERE t.typtype = 'b' AND t.typnamespace = 'pg_catalog'::regnamespace OR t.oid = to_regtype('tinyint')) SELECT * FROM x;
 DROP VIEW IF EXISTS sys.columns CASCADE;
-CREATE OR REPLACE VIEW sys.columns AS
+CREATE OR REPLACE VIEW sys.columns AS WITH x AS MATERIALIZED (
   SELECT o.id::int AS object_id, a.attname::text AS name, a.attnum::int AS column_id, a.atttypid::int AS system_type_id,
          a.atttypid::int AS user_type_id,
          CASE WHEN a.atttypmod > 4 AND a.atttypid IN ('varchar'::regtype, 'bpchar'::regtype) THEN (a.atttypmod - 4) * 2 WHEN a.attlen > 0 THEN a.attlen
@@ -243,7 +248,7 @@ CREATE OR REPLACE VIEW sys.columns AS
          CASE WHEN t.typlen > 0 THEN t.typlen ELSE -1 END, 0, 0, true, false, false, NULL::text
   FROM pg_proc p CROSS JOIN LATERAL unnest(p.proallargtypes, p.proargnames, p.proargmodes) WITH ORDINALITY AS a(typ, name, mode, ord)
        JOIN pg_type t ON t.oid = a.typ
-  WHERE p.pronamespace = 'public'::regnamespace AND a.mode = 't';
+  WHERE p.pronamespace = 'public'::regnamespace AND a.mode = 't') SELECT * FROM x;
 CREATE OR REPLACE VIEW sys.parameters AS
   SELECT p.oid::int AS object_id, '@' || a.name AS name, a.ord::int AS parameter_id, a.typ::int AS system_type_id, a.typ::int AS user_type_id,
          -1 AS max_length, 0 AS precision, 0 AS scale, a.mode IN ('o', 'b') AS is_output, false AS is_readonly, false AS has_default_value
@@ -275,69 +280,69 @@ CREATE OR REPLACE VIEW sys.change_tracking_databases AS
   SELECT 0 AS database_id, 0 AS retention_period, 0 AS retention_period_units, false AS is_auto_cleanup_on WHERE false;
 CREATE OR REPLACE VIEW sys.change_tracking_tables AS
   SELECT 0 AS object_id, false AS is_track_columns_updated_on WHERE false;
-CREATE OR REPLACE VIEW sys.identity_columns AS
+CREATE OR REPLACE VIEW sys.identity_columns AS WITH x AS MATERIALIZED (
   SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, s.seqstart AS seed_value, s.seqincrement AS increment_value
   FROM pg_attribute a
   JOIN pg_depend d ON d.refobjid = a.attrelid AND d.refobjsubid = a.attnum AND d.deptype = 'i'
   JOIN pg_sequence s ON s.seqrelid = d.objid
-  WHERE a.attidentity <> '';
-CREATE OR REPLACE VIEW sys.computed_columns AS
+  WHERE a.attidentity <> '') SELECT * FROM x;
+CREATE OR REPLACE VIEW sys.computed_columns AS WITH x AS MATERIALIZED (
   SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, pg_get_expr(ad.adbin, ad.adrelid) AS definition, true AS is_persisted
   FROM pg_attribute a JOIN pg_attrdef ad ON ad.adrelid = a.attrelid AND ad.adnum = a.attnum
-  WHERE a.attgenerated <> '';
+  WHERE a.attgenerated <> '') SELECT * FROM x;
 -- Indexes: type 1 (clustered) for a primary key, else 2 (nonclustered).
-CREATE OR REPLACE VIEW sys.indexes AS
+CREATE OR REPLACE VIEW sys.indexes AS WITH x AS MATERIALIZED (
   SELECT i.indrelid::int AS object_id, ic.relname::text AS name, i.indexrelid::int AS index_id, i.indisunique AS is_unique,
          i.indisprimary AS is_primary_key, coalesce(con.contype = 'u', false) AS is_unique_constraint,
          CASE WHEN i.indisprimary THEN 1 ELSE 2 END AS type, false AS is_hypothetical, pg_get_expr(i.indpred, i.indrelid) AS filter_definition
   FROM pg_index i
   JOIN pg_class ic ON ic.oid = i.indexrelid
-  LEFT JOIN pg_constraint con ON con.conindid = i.indexrelid AND con.conrelid = i.indrelid AND con.contype IN ('p', 'u');
-CREATE OR REPLACE VIEW sys.index_columns AS
+  LEFT JOIN pg_constraint con ON con.conindid = i.indexrelid AND con.conrelid = i.indrelid AND con.contype IN ('p', 'u')) SELECT * FROM x;
+CREATE OR REPLACE VIEW sys.index_columns AS WITH x AS MATERIALIZED (
   SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, k.attnum::int AS column_id,
          CASE WHEN k.ord <= i.indnkeyatts THEN k.ord ELSE 0 END::int AS key_ordinal, k.ord::int AS index_column_id,
          coalesce((k.opt::int & 1) = 1, false) AS is_descending_key, k.ord > i.indnkeyatts AS is_included_column
   FROM pg_index i
-  CROSS JOIN LATERAL ROWS FROM (regexp_split_to_table(i.indkey::text, ' '), regexp_split_to_table(i.indoption::text, ' ')) WITH ORDINALITY AS k(attnum, opt, ord);
-CREATE OR REPLACE VIEW sys.key_constraints AS
+  CROSS JOIN LATERAL ROWS FROM (regexp_split_to_table(i.indkey::text, ' '), regexp_split_to_table(i.indoption::text, ' ')) WITH ORDINALITY AS k(attnum, opt, ord)) SELECT * FROM x;
+CREATE OR REPLACE VIEW sys.key_constraints AS WITH x AS MATERIALIZED (
   SELECT c.conname::text AS name, c.oid::int AS object_id, c.conrelid::int AS parent_object_id,
          CASE c.contype WHEN 'p' THEN 'PK' ELSE 'UQ' END AS type, c.conindid::int AS unique_index_id
-  FROM pg_constraint c WHERE c.contype IN ('p', 'u');
+  FROM pg_constraint c WHERE c.contype IN ('p', 'u')) SELECT * FROM x;
 -- PostgreSQL's defaults have no name: DF_<table>_<column>.
-CREATE OR REPLACE VIEW sys.default_constraints AS
+CREATE OR REPLACE VIEW sys.default_constraints AS WITH x AS MATERIALIZED (
   SELECT 'DF_' || c.relname || '_' || a.attname AS name, ad.oid::int AS object_id, ad.adrelid::int AS parent_object_id,
          ad.adnum::int AS parent_column_id, '(' || pg_get_expr(ad.adbin, ad.adrelid) || ')' AS definition
   FROM pg_attrdef ad
   JOIN pg_class c ON c.oid = ad.adrelid
   JOIN pg_attribute a ON a.attrelid = ad.adrelid AND a.attnum = ad.adnum
-  WHERE a.attgenerated = '';
-CREATE OR REPLACE VIEW sys.check_constraints AS
+  WHERE a.attgenerated = '') SELECT * FROM x;
+CREATE OR REPLACE VIEW sys.check_constraints AS WITH x AS MATERIALIZED (
   SELECT c.conname::text AS name, c.oid::int AS object_id, c.conrelid::int AS parent_object_id,
          CASE WHEN array_length(c.conkey, 1) = 1 THEN array_to_string(c.conkey, '')::int ELSE 0 END AS parent_column_id,
          substr(pg_get_constraintdef(c.oid), 7) AS definition
-  FROM pg_constraint c WHERE c.contype = 'c';
+  FROM pg_constraint c WHERE c.contype = 'c') SELECT * FROM x;
 -- Referential actions as SQL Server numbers them: 0 no action, 1 cascade, 2 set null, 3 set default.
-CREATE OR REPLACE VIEW sys.foreign_keys AS
+CREATE OR REPLACE VIEW sys.foreign_keys AS WITH x AS MATERIALIZED (
   SELECT c.oid::int AS object_id, c.conname::text AS name, c.conrelid::int AS parent_object_id, c.confrelid::int AS referenced_object_id,
          c.conindid::int AS key_index_id,
          CASE c.confdeltype WHEN 'c' THEN 1 WHEN 'n' THEN 2 WHEN 'd' THEN 3 ELSE 0 END AS delete_referential_action,
          CASE c.confupdtype WHEN 'c' THEN 1 WHEN 'n' THEN 2 WHEN 'd' THEN 3 ELSE 0 END AS update_referential_action,
          false AS is_disabled, NOT c.convalidated AS is_not_trusted, false AS is_not_for_replication
-  FROM pg_constraint c WHERE c.contype = 'f';
-CREATE OR REPLACE VIEW sys.foreign_key_columns AS
+  FROM pg_constraint c WHERE c.contype = 'f') SELECT * FROM x;
+CREATE OR REPLACE VIEW sys.foreign_key_columns AS WITH x AS MATERIALIZED (
   SELECT c.oid::int AS constraint_object_id, k.ord::int AS constraint_column_id, c.conrelid::int AS parent_object_id,
          k.attnum::int AS parent_column_id, c.confrelid::int AS referenced_object_id, k.refnum::int AS referenced_column_id
   FROM pg_constraint c CROSS JOIN LATERAL unnest(c.conkey, c.confkey) WITH ORDINALITY AS k(attnum, refnum, ord)
-  WHERE c.contype = 'f';
+  WHERE c.contype = 'f') SELECT * FROM x;
 -- Module texts: a view as CREATE VIEW, a function as PostgreSQL writes it.
-CREATE OR REPLACE VIEW sys.sql_modules AS
+CREATE OR REPLACE VIEW sys.sql_modules AS WITH x AS MATERIALIZED (
   SELECT c.oid::int AS object_id, 'CREATE VIEW ' || c.relname || ' AS ' || pg_get_viewdef(c.oid) AS definition,
          true AS uses_ansi_nulls, true AS uses_quoted_identifier, false AS is_schema_bound, true AS uses_database_collation
   FROM pg_class c WHERE c.relkind = 'v' AND c.relnamespace = 'public'::regnamespace
   UNION ALL -- a function's CREATE OR REPLACE FUNCTION as CREATE FUNCTION or PROCEDURE (as sys.objects names it), which the upgrade planner turns into ALTER
   SELECT p.oid::int, regexp_replace(pg_get_functiondef(p.oid), '^CREATE OR REPLACE FUNCTION',
            CASE WHEN p.prorettype = 'void'::regtype AND NOT p.proretset THEN 'CREATE PROCEDURE' ELSE 'CREATE FUNCTION' END), true, true, false, true
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f';
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f') SELECT * FROM x;
 -- The server's roles as the database's principals (a role that can't log in is a database role) and their members.
 CREATE OR REPLACE VIEW sys.database_principals AS
   SELECT r.rolname::text AS name, r.oid::int AS principal_id, (CASE WHEN r.rolcanlogin THEN 'S' ELSE 'R' END)::char(1) AS type,
@@ -347,14 +352,14 @@ CREATE OR REPLACE VIEW sys.database_role_members AS
   SELECT m.roleid::int AS role_principal_id, m.member::int AS member_principal_id FROM pg_auth_members m;
 CREATE OR REPLACE VIEW sys.extended_properties AS
   SELECT 1 AS class, 0 AS major_id, 0 AS minor_id, ''::text AS name, ''::text AS value WHERE false;
-CREATE OR REPLACE VIEW sys.sql_expression_dependencies AS
+CREATE OR REPLACE VIEW sys.sql_expression_dependencies AS WITH x AS MATERIALIZED (
   SELECT v.oid::int AS referencing_id, t.oid::int AS referenced_id, t.relname::text AS referenced_entity_name, 'dbo'::text AS referenced_schema_name
   FROM pg_class v
   JOIN pg_rewrite r ON r.ev_class = v.oid
   JOIN pg_depend d ON d.objid = r.oid AND d.classid = 'pg_rewrite'::regclass AND d.refclassid = 'pg_class'::regclass
   JOIN pg_class t ON t.oid = d.refobjid AND t.oid <> v.oid
   WHERE v.relkind = 'v' AND v.relnamespace = 'public'::regnamespace
-  GROUP BY v.oid, t.oid, t.relname;
+  GROUP BY v.oid, t.oid, t.relname) SELECT * FROM x;
 -- Requests running on the server: a backup shows none.
 CREATE OR REPLACE VIEW sys.dm_exec_requests AS
   SELECT pid AS session_id, upper(split_part(query, ' ', 1)) AS command, 0.0::float8 AS percent_complete
