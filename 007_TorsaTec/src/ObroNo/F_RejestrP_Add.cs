@@ -1441,7 +1441,7 @@ namespace ObroNo
             {
                 e.Cancel = !UstawDaneKlienta(tbKlient.TextAsInt());
                 (tbKlient.DataBindings[0]).WriteValue();
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
             }
 
             if (e.Cancel)

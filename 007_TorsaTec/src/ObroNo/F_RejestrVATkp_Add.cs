@@ -1337,7 +1337,7 @@ WHERE RK.ID_RejestrVAT={_ID}", CommonInfo.Conn);
             this.tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
             this.tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
 
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
 
             // A KSeF marker above zero disables the number box and drops the mask so the marker's
             // description can be shown in place of a number.
@@ -1353,7 +1353,7 @@ WHERE RK.ID_RejestrVAT={_ID}", CommonInfo.Conn);
             else
             {
                 this.mtbNrKSeF.Enabled = true;
-                this.mtbNrKSeF.Mask = _KSEFmask;
+                if (this.mtbNrKSeF.Mask != _KSEFmask) this.mtbNrKSeF.Mask = _KSEFmask; // Mono's MaskedTextBox drops its text when given a mask, even the one it holds
             }
         }
 
