@@ -46,7 +46,7 @@ namespace GUSLib.GUSWebService
         public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) => WithoutSynchronizationContext(() => Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu));
 
         /// <summary>
-        /// The window calls the register (and F_CheckVATUE the VIES check) on its own thread. Under Mono the WCF HTTP transport goes on
+        /// The window calls the register (F_CheckVATUE the VIES check, F_CheckVATActivity the VAT payer status) on its own thread. Under Mono the WCF HTTP transport goes on
         /// through the calling thread's synchronization context, which a window runs only once the
         /// call has returned, so now and then a call sent nothing and waited for its timeout (60 s).
         /// The call stays on the same thread, so the sid header scope still holds.

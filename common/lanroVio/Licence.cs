@@ -387,13 +387,14 @@ public class F_LicManagement : Form
         StartPosition = FormStartPosition.CenterScreen;
         var panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
         var close = new Button { Text = "Zamknij", DialogResult = DialogResult.Cancel };
+        close.Click += (_, _) => Close(); // the programs open it as an MDI child too, which a DialogResult does not close
         var remove = new Button { Text = "Usuń", Width = 90 };
         var add = new Button { Text = "Przypisz to stanowisko", Width = 150 };
-        // Only within the seats of a licence the module holds (a licence with no number of seats covers one).
+        // Only within the seats of a licence the module holds (a licence with no number of seats covers one), and once a machine.
         add.Click += (_, _) =>
         {
-            if (Exec("INSERT INTO toolSysLicencjaWyk (NazwaMod, IDMaszyny) SELECT @Mod, @Id FROM toolSysLicencja L WHERE L.NazwaMod=@Mod AND L.NrLicencji<>'' AND ISNULL(L.LiczbaLic, 1) > (SELECT COUNT(*) FROM toolSysLicencjaWyk W WHERE W.NazwaMod=@Mod)", Environment.MachineName.ToUpperInvariant()) == 0)
-                MsgBox.Warning("Nie przypisano stanowiska: moduł " + CommonInfo.ModuleName + " nie ma licencji albo wszystkie jej stanowiska są już przypisane.");
+            if (Exec("INSERT INTO toolSysLicencjaWyk (NazwaMod, IDMaszyny) SELECT @Mod, @Id FROM toolSysLicencja L WHERE L.NazwaMod=@Mod AND L.NrLicencji<>'' AND ISNULL(L.LiczbaLic, 1) > (SELECT COUNT(*) FROM toolSysLicencjaWyk W WHERE W.NazwaMod=@Mod) AND NOT EXISTS (SELECT 1 FROM toolSysLicencjaWyk W WHERE W.NazwaMod=@Mod AND W.IDMaszyny=@Id)", Environment.MachineName.ToUpperInvariant()) == 0)
+                MsgBox.Warning("Nie przypisano stanowiska: moduł " + CommonInfo.ModuleName + " nie ma licencji, wszystkie jej stanowiska są już przypisane albo to stanowisko już jest przypisane.");
             LoadData();
         };
         remove.Click += (_, _) =>

@@ -68,7 +68,7 @@ namespace Suite.Tests
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencjaWyk");
             boxes.AddRange(Run(null, "-", przypisz.PerformClick));
             Assert.Equal((id, 1), ((string)Scalar("SELECT MAX(IDMaszyny) FROM toolSysLicencjaWyk"), Convert.ToInt32(Scalar("SELECT COUNT(*) FROM toolSysLicencjaWyk"))));
-            Assert.Equal(Enumerable.Repeat("Nie przypisano stanowiska: moduł OBRONO nie ma licencji albo wszystkie jej stanowiska są już przypisane.", 2), boxes);
+            Assert.Equal(Enumerable.Repeat("Nie przypisano stanowiska: moduł OBRONO nie ma licencji, wszystkie jej stanowiska są już przypisane albo to stanowisko już jest przypisane.", 2), boxes);
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencjaWyk; DELETE FROM toolSysLicencja");
         }
 

@@ -98,7 +98,7 @@ namespace GUSLib.weryfikacjaVAT
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         SprawdzNIPOdpowiedz weryfikacjaVAT.WeryfikacjaVAT.SprawdzNIP(SprawdzNIPZapytanie request) {
-            return base.Channel.SprawdzNIP(request);
+            return GUSWebService.UslugaBIRzewnPublClient.WithoutSynchronizationContext(() => base.Channel.SprawdzNIP(request));
         }
         
         public TWynikWeryfikacjiVAT SprawdzNIP(string NIP) {
