@@ -198,8 +198,8 @@ namespace FRPrintingForm
                 case zest.fk_RejSZ:
                     loSelector = "";
                     // Reads Typ of the selected dtWyb1 row. Types 1 and 4 use the "i" template
-                    // key. The check only runs when the combo has text.
-                    if (cbWyb1.Text.Length > 0)
+                    // key. The check only runs when a register is selected.
+                    if (cbWyb1.SelectedIndex >= 0)
                         if (Convert.ToInt32(dtWyb1.Rows[cbWyb1.SelectedIndex]["Typ"]) == 1 ||
                             Convert.ToInt32(dtWyb1.Rows[cbWyb1.SelectedIndex]["Typ"]) == 4)
                             loSelector = "i";

@@ -614,7 +614,7 @@ namespace SYRORIX
                                 this.drv["Sposob"] = this._Sposob;
                             this.drv["Aktualizacja"] = DateTime.Now;
                             this.drv["Uzytkownik"] = CommonInfo.LoginName;
-                            this.bs.ResetCurrentItem();
+                            this.bs.ResetBindings(false); // Mono: ResetCurrentItem leaves the controls of a row added with AddNew empty
                         }
                         else
                         {

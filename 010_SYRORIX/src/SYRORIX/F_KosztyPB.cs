@@ -37,13 +37,13 @@ namespace SYRORIX
         /// </summary>
         public void LoadData(string UID)
         {
-            // Fresh objects replace the old ones, so any position held in the previous binding
-            // source is dropped.
-            bs = new BindingSource();
-            dt = new DataTable();
-
             tvMain.BeginUpdate();
             tvMain.Nodes.Clear();
+            // Fresh objects replace the old ones, so any position held in the previous binding
+            // source is dropped. Made after the clear: Mono's Clear selects another node, whose
+            // AfterSelect looks it up in bs.
+            bs = new BindingSource();
+            dt = new DataTable();
             try
             {
                 // A null Aktualny counts as current. ORDER BY Koszt puts a parent symbol before

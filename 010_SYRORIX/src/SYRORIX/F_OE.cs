@@ -27,12 +27,13 @@ namespace SYRORIX {
         }
 
         public void LoadData(System.Guid UID) {
-            // Fresh binding source and table on every load, so the rows and position from the
-            // previous load are not carried over.
-            bs = new BindingSource();
-            dt = new System.Data.DataTable();
             tvMain.BeginUpdate();
             tvMain.Nodes.Clear();
+            // Fresh binding source and table on every load, so the rows and position from the
+            // previous load are not carried over. Made after the clear: Mono's Clear selects
+            // another node, whose AfterSelect looks it up in bs.
+            bs = new BindingSource();
+            dt = new System.Data.DataTable();
             try {
                 SqlCommand sc = new SqlCommand("select * from fksObiektyEwidencyjne ORDER BY OE", CommonInfo.Conn);
 
