@@ -91,7 +91,7 @@ namespace Suite.Tests
                 var boxes = Run(lista, "F_AlgBanki_Add", () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnAdd_Click"); },
                     x => { Field<Control>(x, "tbKonto").Text = "201"; Invoke(x, "btnSave_Click"); return true; },
                     x => { Field<Control>(x, "tbKonto").Text = "202"; Invoke(x, "btnSave_Click"); return true; },
-                    x => { x.DialogResult = DialogResult.Cancel; return true; }); // its Zakończ stays open under Mono (SyrorixJobsTests)
+                    x => { Field<Button>(x, "btnExit").PerformClick(); return true; });
                 Assert.Empty(boxes);
             }
             finally
