@@ -124,12 +124,12 @@ namespace Microsoft.Data.SqlClient
         private Dictionary<string, SqlParameter> _locals;
 
         /// <summary>Runs a statement of the batch that sets local variables (DECLARE, SET @v, SELECT @v = ...) or runs one
-        /// (EXEC (@v)); false for any other statement.</summary>
+        /// (EXEC (@v)) or a text (EXEC sys.sp_executesql N'...'); false for any other statement.</summary>
         private bool Local(string text)
         {
             if (Cursor(text)) return true;
-            var exec = Regex.Match(text, @"^\s*EXEC(UTE)?\s*\(\s*(@\w+)\s*\)\s*;?\s*$", RegexOptions.IgnoreCase);
-            if (exec.Success) { new SqlCommand(System.Convert.ToString(Value(exec.Groups[2].Value)), _connection, _transaction).ExecuteNonQuery(); return true; }
+            var exec = Regex.Match(text, @"^\s*EXEC(UTE)?\s*(\(\s*(@\w+)\s*\)|(sys\.)?sp_executesql\s+N?'(?<sql>(''|[^'])*)')\s*;?\s*$", RegexOptions.IgnoreCase);
+            if (exec.Success) { new SqlCommand(exec.Groups["sql"].Success ? exec.Groups["sql"].Value.Replace("''", "'") : System.Convert.ToString(Value(exec.Groups[3].Value)), _connection, _transaction).ExecuteNonQuery(); return true; }
             if (!TSqlRewriter.Assignment(text, out var vars, out string query)) return false;
             _locals ??= new Dictionary<string, SqlParameter>(StringComparer.OrdinalIgnoreCase);
             object[] row = null;

@@ -59,6 +59,8 @@ namespace Microsoft.Data.SqlClient
             // the old password first).
             var login = AlterLogin(sql);
             if (login.Success) return "ALTER ROLE " + Name(login.Groups["login"].Value).Text + " PASSWORD '" + login.Groups["new"].Value + "'";
+            var module = Module(sql);
+            if (module != null) return module;
             var t = Tokenize(sql);
             XmlValue(t);
             database = ThreePartNames(t);
@@ -115,6 +117,28 @@ namespace Microsoft.Data.SqlClient
 
         /// <summary>@@FETCH_STATUS: a local variable of the batch, which SqlCommand sets at each FETCH.</summary>
         public const string FetchStatus = "@fetch_status__";
+
+        /// <summary>The upgrade wizard's modules. Its stubs, CREATE FUNCTION or PROCEDURE in T-SQL (a scalar function returning a
+        /// constant, a table-valued one returning no rows, a procedure doing nothing): the PostgreSQL function of that name,
+        /// parameters and result. ALTER FUNCTION or PROCEDURE with a function's text of sys.sql_modules: sys.alter_routine
+        /// (stubs/db/standin.sql) makes it. Else null.</summary>
+        private static string Module(string sql)
+        {
+            var alter = Regex.Match(sql, @"^\s*ALTER\s+(FUNCTION|PROCEDURE)\s+(?<def>(public\.)?(?<name>\w+)\s*\(.*?\)\s.*\sAS\s+\$\w*\$.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (alter.Success) return "SELECT sys.alter_routine('" + alter.Groups["name"].Value + "', '" + alter.Groups["def"].Value.Replace("'", "''") + "')";
+            const string type = @"\w+(\s*\([^()]*\))?";
+            var m = Regex.Match(sql, @"^\s*CREATE\s+(FUNCTION\s+(?<name>\S+)\s*\((?<args>([^()]|\([^()]*\))*)\)\s*RETURNS\s+((?<type>" + type + @")\s+AS\s+BEGIN\s+RETURN\s+(?<value>[^;]*);\s*END"
+                + @"|TABLE\s+AS\s+RETURN\s*\(\s*(?<select>SELECT\s.*\sWHERE\s+1\s*=\s*0)\s*\)|@\w+\s+TABLE\s*\((?<columns>([^()]|\([^()]*\))*)\)\s*AS\s+BEGIN\s+RETURN;\s*END)"
+                + @"|PROCEDURE\s+(?<name>\S+)\s+AS\s+BEGIN\s+SET\s+NOCOUNT\s+ON;\s*END)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success) return null;
+            string Pg(string s) { var t = Tokenize(s); MapType(t, 0, false); return Text(t, 0, t.Count - 1); }
+            string List(string s, string item) => string.Join(", ", Regex.Matches(s, item).Cast<Match>().Select(x => Name(x.Groups["n"].Value).Text + " " + Pg(x.Groups["t"].Value)));
+            string head = "CREATE FUNCTION " + Rewrite(m.Groups["name"].Value) + "(" + List(m.Groups["args"].Value, @"@(?<n>\w+)\s+(?<t>" + type + ")") + ") RETURNS ";
+            return m.Groups["value"].Success ? head + Pg(m.Groups["type"].Value) + " LANGUAGE plpgsql AS $$BEGIN RETURN " + Rewrite(m.Groups["value"].Value) + "; END$$"
+                : m.Groups["select"].Success ? head + "TABLE (" + List(m.Groups["select"].Value, @"CAST\(NULL AS (?<t>" + type + @")\) AS \[(?<n>[^\]]*)\]") + ") LANGUAGE sql AS $$" + Rewrite(m.Groups["select"].Value) + "$$"
+                : m.Groups["columns"].Success ? head + "TABLE (" + List(m.Groups["columns"].Value, @"\[(?<n>[^\]]*)\]\s+(?<t>" + type + ")") + ") LANGUAGE plpgsql AS $$BEGIN RETURN; END$$"
+                : head + "void LANGUAGE sql AS ''";
+        }
 
         public static Match AlterLogin(string sql) => Regex.Match(sql,
             @"^\s*ALTER\s+LOGIN\s+(\[(?<login>(\]\]|[^\]])+)\]|(?<login>\w+))\s+WITH\s+PASSWORD\s*=\s*N?'(?<new>(''|[^'])*)'(\s*,?\s*OLD_PASSWORD\s*=\s*N?'(?<old>(''|[^'])*)')?\s*;?\s*$",
@@ -623,6 +647,8 @@ namespace Microsoft.Data.SqlClient
             string name = t[i].Text.Trim('"');
             int open = Next(t, i);
             bool sized = IsAt(t, open, "(");
+            // numeric(0,0): how the stand-in's catalog views give a numeric of no precision
+            if (sized && Regex.IsMatch(name, "^(numeric|decimal)$", RegexOptions.IgnoreCase) && t[Next(t, open)].Text == "0") { Drop(t, open, Close(t, open)); return i; }
             if (!Types.TryGetValue(name, out string pg)) return sized ? Close(t, open) : i;
             bool max = sized && IsAt(t, Next(t, open), "MAX");
             bool keepSize = sized && !max && (pg == "varchar" || pg == "char");

@@ -246,13 +246,13 @@ CREATE OR REPLACE VIEW sys.columns AS
   WHERE p.pronamespace = 'public'::regnamespace AND a.mode = 't';
 CREATE OR REPLACE VIEW sys.parameters AS
   SELECT p.oid::int AS object_id, '@' || a.name AS name, a.ord::int AS parameter_id, a.typ::int AS system_type_id, a.typ::int AS user_type_id,
-         -1 AS max_length, 0 AS precision, 0 AS scale, a.mode IN ('o', 'b') AS is_output, false AS is_readonly, false AS has_default_value
+         CASE WHEN t.typlen > 0 THEN t.typlen WHEN a.typ = 'numeric'::regtype THEN 17 ELSE -1 END AS max_length, 0 AS precision, 0 AS scale, a.mode IN ('o', 'b') AS is_output, false AS is_readonly, false AS has_default_value
   FROM pg_proc p CROSS JOIN LATERAL unnest(coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargnames, coalesce(p.proargmodes, array_fill('i'::"char", array[p.pronargs])))
-       WITH ORDINALITY AS a(typ, name, mode, ord)
+       WITH ORDINALITY AS a(typ, name, mode, ord) JOIN pg_type t ON t.oid = a.typ
   WHERE p.pronamespace = 'public'::regnamespace AND a.mode IN ('i', 'o', 'b')
   UNION ALL -- parameter 0: the return type of a scalar function
-  SELECT p.oid::int, '', 0, p.prorettype::int, p.prorettype::int, -1, 0, 0, true, false, false
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f' AND NOT p.proretset AND p.prorettype <> 'void'::regtype;
+  SELECT p.oid::int, '', 0, p.prorettype::int, p.prorettype::int, CASE WHEN t.typlen > 0 THEN t.typlen WHEN t.oid = 'numeric'::regtype THEN 17 ELSE -1 END, 0, 0, true, false, false
+  FROM pg_proc p JOIN pg_type t ON t.oid = p.prorettype WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f' AND NOT p.proretset AND p.prorettype <> 'void'::regtype;
 CREATE OR REPLACE VIEW sys.triggers AS
   SELECT t.oid::int AS object_id, t.tgname::text AS name, t.tgrelid::int AS parent_id, 1 AS parent_class, false AS is_ms_shipped,
          t.tgenabled = 'D' AS is_disabled, (t.tgtype & 64) <> 0 AS is_instead_of_trigger, false AS is_not_for_replication
@@ -378,6 +378,18 @@ BEGIN
 END $$;
 CREATE OR REPLACE FUNCTION sp_addrolemember(rolename text, membername text) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN EXECUTE format('GRANT %I TO %I', lower(rolename), lower(membername)); END $$;
+-- ALTER FUNCTION or PROCEDURE with a body (the upgrade wizard's: a function's text from sys.sql_modules, CREATE turned into ALTER;
+-- the rewriter sends it here): SQL Server keeps one module a name, so the routines of that name (the wizard's stub, of other
+-- parameters or result) are dropped, unless something depends on them, and the function is created or replaced.
+CREATE OR REPLACE FUNCTION sys.alter_routine(name text, def text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE r regprocedure;
+BEGIN
+  BEGIN
+    FOR r IN SELECT p.oid FROM pg_proc p WHERE p.proname = lower(name) AND p.pronamespace = 'public'::regnamespace LOOP EXECUTE 'DROP ROUTINE ' || r; END LOOP;
+  EXCEPTION WHEN dependent_objects_still_exist THEN
+  END;
+  EXECUTE 'CREATE OR REPLACE FUNCTION ' || def;
+END $$;
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON ALL TABLES IN SCHEMA sys TO PUBLIC;
 

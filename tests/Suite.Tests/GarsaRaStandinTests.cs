@@ -24,16 +24,20 @@ public class GarsaRaStandinTests
     {
         var services = new SchemaServices(Cs.Value);
         var template = services.Export(Db, new Version(2026, 12, 1));
-        // An older template that lacks the functions returning a table's or view's rows, and a procedure.
-        var older = services.Export(Db, new Version(0, 0));
-        older.Functions.RemoveAll(x => x.Name is "fn_kliencibiezdane" or "pp_tblzamowienia");
-        older.Procedures.RemoveAll(x => x.Name == "ew_dokdel");
+        // An older database that lacks the functions returning a table's or view's rows, and a procedure.
+        using var c = new Microsoft.Data.SqlClient.SqlConnection(lanroVio.CommonInfo.ConnectionString);
+        c.Open();
+        new Microsoft.Data.SqlClient.SqlCommand("DROP FUNCTION fn_kliencibiezdane; DROP FUNCTION pp_tblzamowienia; DROP FUNCTION ew_dokdel", c).ExecuteNonQuery();
 
-        var plan = services.Compare(template, older);
+        // The wizard's run: the plan against the database, then executed.
+        var plan = services.Compare(template, Db);
 
         Assert.Contains("AS [nazwa_firmy]", plan.Steps.Single(x => x.Id == "create-function-stub:fn_kliencibiezdane").Actions[1].Sql, StringComparison.OrdinalIgnoreCase);
-        Assert.Contains("create-function-stub:pp_tblzamowienia", plan.Steps.Select(x => x.Id));
-        Assert.Contains("alter-procedure:ew_dokdel", plan.Steps.Select(x => x.Id));
+        plan.Execute();
+        var upgraded = services.Export(Db, new Version(0, 0));
+        Assert.Equal(template.Functions.Select(x => (x.Name, x.DefinitionHash)), upgraded.Functions.Select(x => (x.Name, x.DefinitionHash)));
+        Assert.Equal(template.Procedures.Select(x => (x.Name, x.DefinitionHash)), upgraded.Procedures.Select(x => (x.Name, x.DefinitionHash)));
+        Assert.Equal(2026, Convert.ToInt32(new Microsoft.Data.SqlClient.SqlCommand("SELECT NrGlowny FROM toolSysVersion WHERE DEL = 0", c).ExecuteScalar()));
     }
 
     [Fact]
