@@ -249,7 +249,7 @@ CREATE OR REPLACE VIEW sys.columns AS WITH x AS MATERIALIZED (
   FROM pg_proc p CROSS JOIN LATERAL unnest(p.proallargtypes, p.proargnames, p.proargmodes) WITH ORDINALITY AS a(typ, name, mode, ord)
        JOIN pg_type t ON t.oid = a.typ
   WHERE p.pronamespace = 'public'::regnamespace AND a.mode = 't') SELECT * FROM x;
-CREATE OR REPLACE VIEW sys.parameters AS
+CREATE OR REPLACE VIEW sys.parameters AS WITH x AS MATERIALIZED (
   SELECT p.oid::int AS object_id, '@' || a.name AS name, a.ord::int AS parameter_id, a.typ::int AS system_type_id, a.typ::int AS user_type_id,
          CASE WHEN t.typlen > 0 THEN t.typlen WHEN a.typ = 'numeric'::regtype THEN 17 ELSE -1 END AS max_length, 0 AS precision, 0 AS scale, a.mode IN ('o', 'b') AS is_output, false AS is_readonly, false AS has_default_value
   FROM pg_proc p CROSS JOIN LATERAL unnest(coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargnames, coalesce(p.proargmodes, array_fill('i'::"char", array[p.pronargs])))
@@ -257,7 +257,7 @@ CREATE OR REPLACE VIEW sys.parameters AS
   WHERE p.pronamespace = 'public'::regnamespace AND a.mode IN ('i', 'o', 'b')
   UNION ALL -- parameter 0: the return type of a scalar function
   SELECT p.oid::int, '', 0, p.prorettype::int, p.prorettype::int, CASE WHEN t.typlen > 0 THEN t.typlen WHEN t.oid = 'numeric'::regtype THEN 17 ELSE -1 END, 0, 0, true, false, false
-  FROM pg_proc p JOIN pg_type t ON t.oid = p.prorettype WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f' AND NOT p.proretset AND p.prorettype <> 'void'::regtype;
+  FROM pg_proc p JOIN pg_type t ON t.oid = p.prorettype WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f' AND NOT p.proretset AND p.prorettype <> 'void'::regtype) SELECT * FROM x;
 CREATE OR REPLACE VIEW sys.triggers AS
   SELECT t.oid::int AS object_id, t.tgname::text AS name, t.tgrelid::int AS parent_id, 1 AS parent_class, false AS is_ms_shipped,
          t.tgenabled = 'D' AS is_disabled, (t.tgtype & 64) <> 0 AS is_instead_of_trigger, false AS is_not_for_replication
