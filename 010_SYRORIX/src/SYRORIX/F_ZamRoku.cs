@@ -75,19 +75,21 @@ namespace SYRORIX
                 bool inna = _Tryb == 1 && !string.Equals(tbBaza.Text.Trim(), CommonInfo.Conn.Database, StringComparison.OrdinalIgnoreCase);
                 using var baza = inna ? new SqlConnection(new SqlConnectionStringBuilder(CommonInfo.ConnectionString) { InitialCatalog = tbBaza.Text.Trim() }.ConnectionString) : null;
                 baza?.Open();
+                string rokDo = NastRok();
+                int jkDo = int.TryParse(tbJK.Text, out int jk) ? jk : _JK;
                 // The next year's chart in this database: the year's accounts whole (fk_ZamRoku_BO adds the others by name).
                 if (!inna)
                     using (var kopia = new SqlCommand("EXEC fk_PlanKont_Copy @RokZ,@RokDo,'','',@JKz,@JKdo,'',''", CommonInfo.Conn))
                     {
                         kopia.Parameters.AddWithValue("@RokZ", _RokObr);
-                        kopia.Parameters.AddWithValue("@RokDo", NastRok());
+                        kopia.Parameters.AddWithValue("@RokDo", rokDo);
                         kopia.Parameters.AddWithValue("@JKz", (int)_JK);
-                        kopia.Parameters.AddWithValue("@JKdo", int.TryParse(tbJK.Text, out int jkDo) ? jkDo : _JK);
+                        kopia.Parameters.AddWithValue("@JKdo", jkDo);
                         kopia.ExecuteNonQuery();
                     }
                 using var cmd = new SqlCommand("EXEC fk_ZamRoku_BO @RokDo,@JK,@Salda,@Uzytkownik", baza ?? CommonInfo.Conn);
-                cmd.Parameters.AddWithValue("@RokDo", NastRok());
-                cmd.Parameters.AddWithValue("@JK", int.TryParse(tbJK.Text, out int jk) ? jk : _JK);
+                cmd.Parameters.AddWithValue("@RokDo", rokDo);
+                cmd.Parameters.AddWithValue("@JK", jkDo);
                 cmd.Parameters.AddWithValue("@Salda", xml.ToString());
                 cmd.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName);
                 cmd.ExecuteNonQuery();
