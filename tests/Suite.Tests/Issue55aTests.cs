@@ -3,6 +3,7 @@ using System.Diagnostics;
 using lanroVio;
 using Xunit;
 using static Suite.Tests.ObroNoTests;
+using static Suite.Tests.ObroNoRejestrTests;
 using F_RejestrP_Add = ObroNo::ObroNo.F_RejestrP_Add;
 using F_RejestrVATkp_Add = ObroNo::ObroNo.F_RejestrVATkp_Add;
 
@@ -44,8 +45,6 @@ namespace Suite.Tests
             }
         }
 
-        static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
-        static T Ctl<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
         static F_RejestrP_Add Pismo() => new F_RejestrP_Add(-1, "202601", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), -1); // as the register's Dodaj opens it
 
         [Fact]

@@ -53,11 +53,11 @@ namespace Suite.Tests
 
         const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
+        internal static object Scalar(string sql) => CommonInfo.ReturnSingleValueFromSQL(sql);
 
         static T Pole<T>(object f, string name) => (T)f.GetType().GetField(name, Ukryte).GetValue(f);
 
-        static T Ctl<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        internal static T Ctl<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
 
         /// <summary>
         /// Does what the user clicks; every modal window that comes up meanwhile is handled: <paramref name="okno"/> may take it
