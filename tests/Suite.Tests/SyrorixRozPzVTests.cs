@@ -78,7 +78,8 @@ namespace Suite.Tests
                 using var okno = new System.Windows.Forms.Timer { Interval = 100 };
                 okno.Tick += (s, e) =>
                 {
-                    var r = Application.OpenForms.OfType<F_RozPzV>().FirstOrDefault(x => x.Visible);
+                    // once its Shown has loaded the rows (its load pumps messages while its progress window shows)
+                    var r = Application.OpenForms.OfType<F_RozPzV>().FirstOrDefault(x => x.Visible && Field<Label>(x, "lbl5").Text.StartsWith("Korekta kosztów: "));
                     if (r == null) return;
                     okno.Stop();
                     rozchody = Field<DataTable>(r, "dt");

@@ -164,7 +164,7 @@ namespace Suite.Tests
                 Field<Button>(d, "btnSave").PerformClick();
             };
             timer.Start();
-            Assert.Empty(Answering(() => Call(f, "AddEdit", true)));
+            Assert.Empty(Answering(() => Call(f, "AddEdit", true), skip: b => b is Braronix::BRARONIX.F_Lokalizacja_Add));
             var boxes = new List<string>();
             var text = SharedFormsTests.PdfFromMenu(typeof(Braronix::BRARONIX.F_Lokalizacja).Assembly, () => Call(f, "PrintIt"), Path.Combine(Path.GetTempPath(), "sw_lokalizacje.pdf"), boxes);
             Assert.Empty(boxes);
