@@ -76,7 +76,8 @@ namespace Suite.Tests
             using var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => !open.Contains(b) && answered.Add(b)).ToList())
+                // a progress window is no message: whether a tick sees it depends on the machine's speed
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => !open.Contains(b) && b is not F_ProgressForm && answered.Add(b)).ToList())
                 {
                     if (inne != null && inne(box)) continue; // a window the test answers itself
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
@@ -250,7 +251,7 @@ namespace Suite.Tests
                 strony.Rows.Add(1, new byte[] { 0x25, 0x50, 0x44, 0x46 }, "pdf");
                 typeof(F_RejestrP_Add).GetField("imgList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, strony);
                 boxes = ZKomunikatami(() => typeof(F_RejestrP_Add).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
-                Assert.All(boxes, b => Assert.Equal("Proszę czekać...", b)); // the pages' progress, no message
+                Assert.Empty(boxes); // no message
 
                 var pismo = CommonInfo.OpenSQLDataTable($"SELECT Dokument, ID_Uzytkownika FROM tblRejestrP WHERE ID={f.CurrID}").Rows[0];
                 Assert.Equal("Pismo 77", pismo["Dokument"]);
@@ -697,7 +698,7 @@ namespace Suite.Tests
                 id = (int)w.GetType().GetProperty("CurrID").GetValue(w);
                 return true;
             });
-            Assert.All(boxes, b => Assert.Equal("Proszę czekać...", b)); // the pages' progress, no message
+            Assert.Empty(boxes); // no message
             Assert.NotNull(id);
             var dok = CommonInfo.OpenSQLDataTable($"SELECT JK, Grupa, Nazwa, Lokalizacja, Uzytkownik FROM [obrono_DocImg].dbo.tblDokWykaz WHERE ID={id}").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { (short)1, "Uchwały", "Uchwała zarządu 3/2026", "Segregator 2", "admin" }, new[] { Convert.ToInt16(dok["JK"]), dok["Grupa"], dok["Nazwa"], dok["Lokalizacja"], dok["Uzytkownik"] });
