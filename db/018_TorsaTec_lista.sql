@@ -1,13 +1,5 @@
--- 018 ElteTec: the sales-document list (F_DokSprzedazy), its period corrections (F_DokSprzedazy_PozycjeKorektyOkr), the
--- recurring invoices (F_DokSprzedazy_Cykliczne) and the JPK_MAG file (F_OB_JPK_MAG).
-
--- JPK_MAG's internal issues (RW) leave out the documents that move goods to another warehouse or take them from one.
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'nr_magpmm')
-    ALTER TABLE tblDokMag ADD Nr_MagPMM smallint NULL
-GO
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('tblDokMag') AND name = 'z_nr_mag')
-    ALTER TABLE tblDokMag ADD Z_Nr_Mag smallint NULL
-GO
+-- 018 ElteTec: the sales-document list (F_DokSprzedazy), its period corrections (F_DokSprzedazy_PozycjeKorektyOkr) and the
+-- recurring invoices (F_DokSprzedazy_Cykliczne).
 
 -- The warehouse's flags the sales list reads: its invoices carry the customers' own item codes (IndObceNaFa); it sells
 -- through a cash register (UzywajKase).

@@ -6,7 +6,7 @@ using static Suite.Tests.ElteTecListaTests;
 
 namespace Suite.Tests
 {
-    /// <summary>Issue 55 (3, 4): 018's MM in JPK_MAG and 017's tool return at its record price, each on a fresh database of
+    /// <summary>Issue 55 (3, 4) and 59 (3): 018's MM in JPK_MAG (in its MM part alone) and 017's tool return at its record price, each on a fresh database of
     /// its own (h55b_mm, h55b_zn), as the seed's admin.</summary>
     public class Issue55bTests
     {
@@ -33,11 +33,16 @@ namespace Suite.Tests
             NowyDokument(1, 101, 10m, 2.5m);
             var (mm, b) = NowyDokument(1, 260, 3m, 0m, naglowek: d => d["Nr_MagMM"] = (short)2);
             boxes.AddRange(b);
+            var (rw, b2) = NowyDokument(1, 213, 2m, 0m);
+            boxes.AddRange(b2);
             boxes.AddRange(FileJpkMag(DateTime.Today, DateTime.Today));
             Assert.True(boxes.Count == 0, string.Join("\n", boxes));
             var xml = XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL("SELECT Zawartosc FROM tblDeklaracje"));
             XNamespace ns = "http://jpk.mf.gov.pl/wzor/2016/03/09/03093/";
             Assert.Equal(CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokMag WHERE ID={mm}"), (string)xml.Root.Element(ns + "MM")?.Element(ns + "MMWartosc")?.Element(ns + "NumerMM"));
+            // the MM was in the RW part too: its query left MMs out by two columns that nothing writes
+            Assert.Equal(new[] { CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokMag WHERE ID={rw}") },
+                xml.Root.Element(ns + "RW").Elements(ns + "RWWartosc").Select(w => (object)(string)w.Element(ns + "NumerRW")));
         }
 
         [Fact]

@@ -340,7 +340,7 @@ namespace TorsaTec
                             FROM tblDokMag DM
                             INNER JOIN tslKodyDok KD ON KD.Nr_Mag = DM.Nr_Mag AND KD.KodDok = DM.KodDok
                             INNER JOIN tblKlienci KL ON KL.IDODbiorcy = DM.IDOdbiorcy
-                            WHERE DM.Nr_Mag={(short)cbMagazyn.SelectedValue} AND DM.DataWystawienia BETWEEN '{dtpOdDnia.Value:yyyyMMdd}' AND '{dtpDoDnia.Value:yyyyMMdd}' AND KD.FnDok=13 AND (DM.Nr_MagPMM IS NULL AND DM.Z_Nr_Mag IS NULL)", false);
+                            WHERE DM.Nr_Mag={(short)cbMagazyn.SelectedValue} AND DM.DataWystawienia BETWEEN '{dtpOdDnia.Value:yyyyMMdd}' AND '{dtpDoDnia.Value:yyyyMMdd}' AND KD.FnDok=13 AND DM.Nr_MagMM IS NULL", false);
                 if (tablica.Rows.Count > 0)
                 {
                     JPK_MAG.JPKRW JPKRW = new JPK_MAG.JPKRW();
