@@ -42,24 +42,32 @@ namespace Suite.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM fksBudzet_zad"));
         }
 
-        /// <summary>Part 1 counted in the window, the window opened again: the balance sheet's grid holds its position's values.</summary>
+        /// <summary>Parts 1 and 2 counted in the window, and the window opened again: each part's grid holds its own position (issue 59,
+        /// item 1: each grid listed the positions of all parts).</summary>
         [Fact]
         public void StatementXml_TheBalanceSheetsGridShowsTheCountedPositionOnceOpenedAgain()
         {
             CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest (UID, JK, Zestawienie, RokObr, Lp, Poziom, Nazwa) VALUES ('{Guid.NewGuid()}', 1, 1, '202601', 1, 0, 'Aktywa')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fkrZest (UID, JK, Zestawienie, RokObr, Lp, Poziom, Nazwa) VALUES ('{Guid.NewGuid()}', 1, 2, '202601', 1, 0, 'Przychody')");
             var boxes = new List<string>();
             var main = SharedFormsTests.MainBehindLicence(typeof(F_Main));
             try
             {
                 ((F_Main)main).UstawOkr("202601");
                 var f = FromMenu(main, "mnuSpr_Podst_Click", "F_SprawozdaniaXML");
+                Func<int, string> czesc = i => string.Join(" | ", Field<DataGridView>(f, "dgS" + i).Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["dgcLp" + i].FormattedValue} {r.Cells["dgcNazwa" + i].FormattedValue}"));
                 Field<TabControl>(f, "SF").SelectedTab = Field<TabPage>(f, "tabBilans");
                 using (WatchBoxes(boxes))
+                {
                     Field<Button>(f, "Nalicz1").PerformClick();
+                    Field<TabControl>(f, "SF").SelectedTab = Field<TabPage>(f, "tabRZiSPor");
+                    Field<Button>(f, "Nalicz2").PerformClick();
+                }
+                var poNaliczeniu = (czesc(1), czesc(2));
                 f.Close();
                 f = FromMenu(main, "mnuSpr_Podst_Click", "F_SprawozdaniaXML");
-                var dg = Field<DataGridView>(f, "dgS1");
-                Assert.Equal("1 Aktywa", string.Join(" | ", dg.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["dgcLp1"].FormattedValue} {r.Cells["dgcNazwa1"].FormattedValue}")));
+                Assert.Equal(("1 Aktywa", "1 Przychody"), poNaliczeniu);
+                Assert.Equal(("1 Aktywa", "1 Przychody"), (czesc(1), czesc(2)));
             }
             finally { CloseAll(main); }
             Assert.Empty(boxes);

@@ -250,8 +250,9 @@ namespace SYRORIX
             DataTable w = CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinW WHERE ID_fksSprFin={0} ORDER BY Zestawienie, Lp", (int)drvW["ID"]), false, null);
             for (int i = 1; i <= 6; i++)
             {
-                DataView dv = new DataView(w, "Zestawienie=" + i, "Lp", DataViewRowState.CurrentRows);
-                bsCzesci[i].DataSource = dv;
+                bsCzesci[i].DataSource = new DataView(w);
+                bsCzesci[i].Filter = "Zestawienie=" + i;
+                bsCzesci[i].Sort = "Lp";
                 dgCzesci[i].DataSource = bsCzesci[i];
             }
         }
