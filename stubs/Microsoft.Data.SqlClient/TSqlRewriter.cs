@@ -118,19 +118,26 @@ namespace Microsoft.Data.SqlClient
         /// <summary>@@FETCH_STATUS: a local variable of the batch, which SqlCommand sets at each FETCH.</summary>
         public const string FetchStatus = "@fetch_status__";
 
-        /// <summary>The upgrade wizard's modules. Its stubs, CREATE FUNCTION or PROCEDURE in T-SQL (a scalar function returning a
-        /// constant, a table-valued one returning no rows, a procedure doing nothing): the PostgreSQL function of that name,
-        /// parameters and result. ALTER FUNCTION or PROCEDURE with a function's text of sys.sql_modules: sys.alter_routine
-        /// (stubs/db/standin.sql) makes it. Else null.</summary>
+        /// <summary>The upgrade wizard's modules. Its stubs, CREATE FUNCTION, PROCEDURE or TRIGGER in T-SQL (a scalar function
+        /// returning a constant, a table-valued one returning no rows, a procedure or trigger doing nothing): the PostgreSQL
+        /// function of that name, parameters and result, or the trigger on that table and events calling sys.trigger_stub.
+        /// ALTER FUNCTION or PROCEDURE with a function's text of sys.sql_modules: sys.alter_routine (stubs/db/standin.sql)
+        /// makes it; ALTER TRIGGER with a trigger's text: sys.alter_trigger. Else null.</summary>
         private static string Module(string sql)
         {
             var alter = Regex.Match(sql, @"^\s*ALTER\s+(FUNCTION|PROCEDURE)\s+(?<def>(public\.)?(?<name>\w+)\s*\(.*?\)\s.*\sAS\s+\$\w*\$.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (alter.Success) return "SELECT sys.alter_routine('" + alter.Groups["name"].Value + "', '" + alter.Groups["def"].Value.Replace("'", "''") + "')";
+            var trigger = Regex.Match(sql, @"^\s*ALTER\s+(?<def>TRIGGER\s+(?<name>\w+)\s[^;]*;.*\sAS\s+\$\w*\$.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (trigger.Success) return "SELECT sys.alter_trigger('" + trigger.Groups["name"].Value + "', '" + trigger.Groups["def"].Value.Replace("'", "''") + "')";
             const string type = @"\w+(\s*\([^()]*\))?";
             var m = Regex.Match(sql, @"^\s*CREATE\s+(FUNCTION\s+(?<name>\S+)\s*\((?<args>([^()]|\([^()]*\))*)\)\s*RETURNS\s+((?<type>" + type + @")\s+AS\s+BEGIN\s+RETURN\s+(?<value>[^;]*);\s*END"
                 + @"|TABLE\s+AS\s+RETURN\s*\(\s*(?<select>SELECT\s.*\sWHERE\s+1\s*=\s*0)\s*\)|@\w+\s+TABLE\s*\((?<columns>([^()]|\([^()]*\))*)\)\s*AS\s+BEGIN\s+RETURN;\s*END)"
-                + @"|PROCEDURE\s+(?<name>\S+)\s+AS\s+BEGIN\s+SET\s+NOCOUNT\s+ON;\s*END)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                + @"|PROCEDURE\s+(?<name>\S+)\s+AS\s+BEGIN\s+SET\s+NOCOUNT\s+ON;\s*END"
+                + @"|TRIGGER\s+(?<name>\S+)\s+ON\s+(?<table>\S+)\s+(?<timing>AFTER|INSTEAD\s+OF)\s+(?<events>\w+(\s*,\s*\w+)*)\s+AS\s+BEGIN\s+SET\s+NOCOUNT\s+ON;\s*END)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return null;
+            if (m.Groups["table"].Success)
+                return "CREATE TRIGGER " + Rewrite(m.Groups["name"].Value) + " " + m.Groups["timing"].Value + " " + Regex.Replace(m.Groups["events"].Value, @"\s*,\s*", " OR ")
+                    + " ON " + Rewrite(m.Groups["table"].Value) + " FOR EACH ROW EXECUTE FUNCTION sys.trigger_stub()";
             string Pg(string s) { var t = Tokenize(s); MapType(t, 0, false); return Text(t, 0, t.Count - 1); }
             string List(string s, string item) => string.Join(", ", Regex.Matches(s, item).Cast<Match>().Select(x => Name(x.Groups["n"].Value).Text + " " + Pg(x.Groups["t"].Value)));
             string head = "CREATE FUNCTION " + Rewrite(m.Groups["name"].Value) + "(" + List(m.Groups["args"].Value, @"@(?<n>\w+)\s+(?<t>" + type + ")") + ") RETURNS ";
@@ -489,11 +496,13 @@ namespace Microsoft.Data.SqlClient
                 int nx = Next(t, i);
                 if ((t[i].Is("DISABLE") || t[i].Is("ENABLE")) && IsAt(t, nx, "TRIGGER"))
                 {
-                    int name = Next(t, nx), on = Next(t, name);
+                    int name = Next(t, nx);
+                    while (IsAt(t, Next(t, name), ".")) name = Next(t, Next(t, name)); // dbo.x: Simple drops the dbo.
+                    int on = Next(t, name);
                     if (!IsAt(t, on, "ON")) continue;
                     int table = Next(t, on), end = table;
                     while (IsAt(t, Next(t, end), ".")) end = Next(t, Next(t, end));
-                    string tableName = Text(t, table, end);
+                    string tableName = Regex.Replace(Text(t, table, end), @"^\s*(dbo|""dbo"")\s*\.\s*", "", RegexOptions.IgnoreCase);
                     Drop(t, on, end);
                     t[i].Text = "ALTER TABLE " + tableName + " " + t[i].Text.ToUpperInvariant();
                 }

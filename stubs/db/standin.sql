@@ -171,10 +171,11 @@ CREATE OR REPLACE FUNCTION user_name() RETURNS text LANGUAGE sql STABLE AS 'SELE
 CREATE OR REPLACE FUNCTION host_name() RETURNS text LANGUAGE sql STABLE AS $$SELECT coalesce(host(inet_client_addr()), 'localhost')$$;
 CREATE OR REPLACE FUNCTION ident_current(text) RETURNS bigint LANGUAGE sql VOLATILE AS $$
   SELECT last_value FROM pg_sequences WHERE sequencename = pg_get_serial_sequence(lower($1), (SELECT attname FROM pg_attribute WHERE attrelid = to_regclass(lower($1)) AND attidentity <> '' LIMIT 1))::regclass::text LIMIT 1 $$;
--- OBJECT_ID: the table, view or function of that name (brackets, dbo. and tempdb.. ignored, names in lower case; a
--- #temp table by its quoted name, as the rewriter creates it), else NULL.
+-- OBJECT_ID: the table, view, function or trigger of that name (a trigger's function is its trigger's body; brackets, dbo. and
+-- tempdb.. ignored, names in lower case; a #temp table by its quoted name, as the rewriter creates it), else NULL.
 CREATE OR REPLACE FUNCTION object_id(name text, kind text DEFAULT NULL) RETURNS integer LANGUAGE sql STABLE AS $$
-  SELECT coalesce(to_regclass(n)::oid::int, (SELECT p.oid::int FROM pg_proc p WHERE p.proname = split_part(n, '.', array_length(string_to_array(n, '.'), 1)) LIMIT 1))
+  SELECT coalesce(to_regclass(n)::oid::int, (SELECT p.oid::int FROM pg_proc p WHERE p.proname = split_part(n, '.', array_length(string_to_array(n, '.'), 1)) AND p.prorettype <> 'trigger'::regtype LIMIT 1),
+                  (SELECT t.oid::int FROM pg_trigger t WHERE t.tgname = split_part(n, '.', array_length(string_to_array(n, '.'), 1)) AND NOT t.tgisinternal LIMIT 1))
   FROM (SELECT CASE WHEN m LIKE '#%' THEN '"' || m || '"' ELSE m END AS n
         FROM (SELECT regexp_replace(lower(replace(replace(name, '[', ''), ']', '')), '^(tempdb\.[a-z_]*\.|dbo\.)', '') AS m) y) x $$;
 -- COL_LENGTH: the column's defined length in bytes (a varchar's n, else its type's size), NULL when table or column isn't there.
@@ -334,7 +335,7 @@ CREATE OR REPLACE VIEW sys.foreign_key_columns AS WITH x AS MATERIALIZED (
          k.attnum::int AS parent_column_id, c.confrelid::int AS referenced_object_id, k.refnum::int AS referenced_column_id
   FROM pg_constraint c CROSS JOIN LATERAL unnest(c.conkey, c.confkey) WITH ORDINALITY AS k(attnum, refnum, ord)
   WHERE c.contype = 'f') SELECT * FROM x;
--- Module texts: a view as CREATE VIEW, a function as PostgreSQL writes it.
+-- Module texts: a view as CREATE VIEW, a function or trigger as PostgreSQL writes it.
 CREATE OR REPLACE VIEW sys.sql_modules AS WITH x AS MATERIALIZED (
   SELECT c.oid::int AS object_id, 'CREATE VIEW ' || c.relname || ' AS ' || pg_get_viewdef(c.oid) AS definition,
          true AS uses_ansi_nulls, true AS uses_quoted_identifier, false AS is_schema_bound, true AS uses_database_collation
@@ -342,7 +343,10 @@ CREATE OR REPLACE VIEW sys.sql_modules AS WITH x AS MATERIALIZED (
   UNION ALL -- a function's CREATE OR REPLACE FUNCTION as CREATE FUNCTION or PROCEDURE (as sys.objects names it), which the upgrade planner turns into ALTER
   SELECT p.oid::int, regexp_replace(pg_get_functiondef(p.oid), '^CREATE OR REPLACE FUNCTION',
            CASE WHEN p.prorettype = 'void'::regtype AND NOT p.proretset THEN 'CREATE PROCEDURE' ELSE 'CREATE FUNCTION' END), true, true, false, true
-  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f') SELECT * FROM x;
+  FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.prokind = 'f'
+  UNION ALL -- a trigger's CREATE TRIGGER, then its function's text (sys.alter_trigger makes both)
+  SELECT t.oid::int, pg_get_triggerdef(t.oid) || E';\n' || pg_get_functiondef(t.tgfoid), true, true, false, true
+  FROM pg_trigger t WHERE NOT t.tgisinternal) SELECT * FROM x;
 -- The server's roles as the database's principals (a role that can't log in is a database role) and their members.
 CREATE OR REPLACE VIEW sys.database_principals AS
   SELECT r.rolname::text AS name, r.oid::int AS principal_id, (CASE WHEN r.rolcanlogin THEN 'S' ELSE 'R' END)::char(1) AS type,
@@ -394,6 +398,19 @@ BEGIN
   EXCEPTION WHEN dependent_objects_still_exist THEN
   END;
   EXECUTE 'CREATE OR REPLACE FUNCTION ' || def;
+END $$;
+-- The upgrade wizard's trigger stub (CREATE TRIGGER ... AS BEGIN SET NOCOUNT ON; END; the rewriter makes it a trigger calling
+-- this): a trigger doing nothing.
+CREATE OR REPLACE FUNCTION sys.trigger_stub() RETURNS trigger LANGUAGE plpgsql AS $$BEGIN RETURN NULL; END$$;
+-- ALTER TRIGGER with a trigger's text of sys.sql_modules (the upgrade wizard's; the rewriter sends it here, from TRIGGER on):
+-- its function, the text after the trigger's statement, is created or replaced, then the trigger of that name (the wizard's
+-- stub) is dropped and created as the text has it.
+CREATE OR REPLACE FUNCTION sys.alter_trigger(name text, def text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE r regclass;
+BEGIN
+  EXECUTE substr(def, strpos(def, ';') + 1);
+  FOR r IN SELECT t.tgrelid FROM pg_trigger t WHERE t.tgname = lower(name) AND NOT t.tgisinternal LOOP EXECUTE format('DROP TRIGGER %I ON %s', lower(name), r); END LOOP;
+  EXECUTE 'CREATE ' || split_part(def, ';', 1);
 END $$;
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON ALL TABLES IN SCHEMA sys TO PUBLIC;

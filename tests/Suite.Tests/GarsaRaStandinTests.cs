@@ -4,8 +4,8 @@ using Xunit;
 
 namespace Suite.Tests;
 
-/// <summary>001 on a database made by setup.sh (h46_garsara), as the seed's admin: the planner's function stubs and the backup
-/// step's folder browser.</summary>
+/// <summary>001 on a database made by setup.sh (h46_garsara), as the seed's admin: the planner's function and trigger stubs and
+/// the backup step's folder browser.</summary>
 public class GarsaRaStandinTests
 {
     private const string Db = "h46_garsara";
@@ -38,6 +38,25 @@ public class GarsaRaStandinTests
         Assert.Equal(template.Functions.Select(x => (x.Name, x.DefinitionHash)), upgraded.Functions.Select(x => (x.Name, x.DefinitionHash)));
         Assert.Equal(template.Procedures.Select(x => (x.Name, x.DefinitionHash)), upgraded.Procedures.Select(x => (x.Name, x.DefinitionHash)));
         Assert.Equal(2026, Convert.ToInt32(new Microsoft.Data.SqlClient.SqlCommand("SELECT NrGlowny FROM toolSysVersion WHERE DEL = 0", c).ExecuteScalar()));
+    }
+
+    [Fact]
+    public void Template_carries_the_triggers_and_the_upgrade_restores_a_dropped_one()
+    {
+        var services = new SchemaServices(Cs.Value);
+        var template = services.Export(Db, new Version(2026, 12, 1));
+        Assert.Equal(new[] { "ewdokumenty_ilosc", "fktdowodyks_jk", "fktdowodyksszcz_konto", "fktpaczki_numer", "tblklienci_numer" }, template.Triggers.Select(x => x.Name).OrderBy(x => x));
+        using var c = new Microsoft.Data.SqlClient.SqlConnection(lanroVio.CommonInfo.ConnectionString);
+        c.Open();
+        new Microsoft.Data.SqlClient.SqlCommand("DROP TRIGGER tblKlienci_Numer ON tblKlienci", c).ExecuteNonQuery();
+
+        var plan = services.Compare(template, Db);
+
+        Assert.Equal(new[] { "create-trigger-stub:tblklienci_numer", "alter-trigger:tblklienci_numer" }, plan.Steps.Where(x => x.Kind == GarsaRa.Migration.MigrationStepKind.CreateOrAlterTrigger).Select(x => x.Id));
+        plan.Execute();
+        // The trigger is back as the template has it (a plan to the template has no trigger step) and numbers a new customer.
+        Assert.DoesNotContain(services.Compare(template, Db).Steps, x => x.Kind == GarsaRa.Migration.MigrationStepKind.CreateOrAlterTrigger);
+        Assert.True(Convert.ToInt32(new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) OUTPUT INSERTED.IDOdbiorcy VALUES (0, 'Nowy')", c).ExecuteScalar()) > 0);
     }
 
     [Fact]
