@@ -122,13 +122,15 @@ namespace Microsoft.Data.SqlClient
         /// returning a constant, a table-valued one returning no rows, a procedure or trigger doing nothing): the PostgreSQL
         /// function of that name, parameters and result, or the trigger on that table and events calling sys.trigger_stub.
         /// ALTER FUNCTION or PROCEDURE with a function's text of sys.sql_modules: sys.alter_routine (stubs/db/standin.sql)
-        /// makes it; ALTER TRIGGER with a trigger's text: sys.alter_trigger. Else null.</summary>
+        /// makes it; ALTER TRIGGER with a trigger's text: sys.alter_trigger; DROP TRIGGER with no table: sys.drop_trigger. Else null.</summary>
         private static string Module(string sql)
         {
             var alter = Regex.Match(sql, @"^\s*ALTER\s+(FUNCTION|PROCEDURE)\s+(?<def>(public\.)?(?<name>\w+)\s*\(.*?\)\s.*\sAS\s+\$\w*\$.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (alter.Success) return "SELECT sys.alter_routine('" + alter.Groups["name"].Value + "', '" + alter.Groups["def"].Value.Replace("'", "''") + "')";
             var trigger = Regex.Match(sql, @"^\s*ALTER\s+(?<def>TRIGGER\s+(?<name>\w+)\s[^;]*;.*\sAS\s+\$\w*\$.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (trigger.Success) return "SELECT sys.alter_trigger('" + trigger.Groups["name"].Value + "', '" + trigger.Groups["def"].Value.Replace("'", "''") + "')";
+            var drop = Regex.Match(sql, @"^\s*DROP\s+TRIGGER\s+(\[?dbo\]?\.)?\[?(?<name>\w+)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
+            if (drop.Success) return "SELECT sys.drop_trigger('" + drop.Groups["name"].Value + "')";
             const string type = @"\w+(\s*\([^()]*\))?";
             var m = Regex.Match(sql, @"^\s*CREATE\s+(FUNCTION\s+(?<name>\S+)\s*\((?<args>([^()]|\([^()]*\))*)\)\s*RETURNS\s+((?<type>" + type + @")\s+AS\s+BEGIN\s+RETURN\s+(?<value>[^;]*);\s*END"
                 + @"|TABLE\s+AS\s+RETURN\s*\(\s*(?<select>SELECT\s.*\sWHERE\s+1\s*=\s*0)\s*\)|@\w+\s+TABLE\s*\((?<columns>([^()]|\([^()]*\))*)\)\s*AS\s+BEGIN\s+RETURN;\s*END)"

@@ -402,14 +402,19 @@ END $$;
 -- The upgrade wizard's trigger stub (CREATE TRIGGER ... AS BEGIN SET NOCOUNT ON; END; the rewriter makes it a trigger calling
 -- this): a trigger doing nothing.
 CREATE OR REPLACE FUNCTION sys.trigger_stub() RETURNS trigger LANGUAGE plpgsql AS $$BEGIN RETURN NULL; END$$;
+-- DROP TRIGGER x, as T-SQL names a trigger with no table (the upgrade wizard's): the trigger of that name, on its table.
+CREATE OR REPLACE FUNCTION sys.drop_trigger(name text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE r regclass;
+BEGIN
+  FOR r IN SELECT t.tgrelid FROM pg_trigger t WHERE t.tgname = lower(name) AND NOT t.tgisinternal LOOP EXECUTE format('DROP TRIGGER %I ON %s', lower(name), r); END LOOP;
+END $$;
 -- ALTER TRIGGER with a trigger's text of sys.sql_modules (the upgrade wizard's; the rewriter sends it here, from TRIGGER on):
 -- its function, the text after the trigger's statement, is created or replaced, then the trigger of that name (the wizard's
 -- stub) is dropped and created as the text has it.
 CREATE OR REPLACE FUNCTION sys.alter_trigger(name text, def text) RETURNS void LANGUAGE plpgsql AS $$
-DECLARE r regclass;
 BEGIN
   EXECUTE substr(def, strpos(def, ';') + 1);
-  FOR r IN SELECT t.tgrelid FROM pg_trigger t WHERE t.tgname = lower(name) AND NOT t.tgisinternal LOOP EXECUTE format('DROP TRIGGER %I ON %s', lower(name), r); END LOOP;
+  PERFORM sys.drop_trigger(name);
   EXECUTE 'CREATE ' || split_part(def, ';', 1);
 END $$;
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
