@@ -2,6 +2,7 @@ using System.Data;
 using KSeF.Client;
 using KSeF.Client.Core.Models.Invoices;
 using lanroVio;
+using Microsoft.Data.SqlClient;
 using sellaVex;
 
 namespace TorsaTec
@@ -160,6 +161,13 @@ namespace TorsaTec
                         id = TorsaTecCommonHelperClass.SaveXMLToDatabase(plik, _JK, "K", "FA", 3, 1, data, data, false, true);
                         File.Delete(plik);
                         if (id <= 0) continue;
+                        // Numer KSeF i skrót faktury (SHA-256 pliku, Base64) tam, gdzie czyta je F_ListaFakturKSeFDekl: w UPO i ZawartoscUPO
+                        using var sha = System.Security.Cryptography.SHA256.Create();
+                        using var cmd = new SqlCommand("UPDATE tblDeklaracje SET UPO=@UPO, ZawartoscUPO=@Hash WHERE ID=@ID", CommonInfo.Conn);
+                        cmd.Parameters.AddWithValue("@UPO", nr);
+                        cmd.Parameters.AddWithValue("@Hash", Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(xml))));
+                        cmd.Parameters.AddWithValue("@ID", id);
+                        cmd.ExecuteNonQuery();
                     }
                     dtWybrane.Rows.Add(nr, id, xml);
                 }

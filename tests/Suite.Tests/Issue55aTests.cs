@@ -1,9 +1,13 @@
 extern alias ObroNo;
+using System.Data;
 using System.Diagnostics;
+using System.Reflection;
 using lanroVio;
 using Xunit;
 using static Suite.Tests.ObroNoTests;
 using static Suite.Tests.ObroNoRejestrTests;
+using F_ListaFakturKSeFDekl = ObroNo::TorsaTec.F_ListaFakturKSeFDekl;
+using F_RejestrP = ObroNo::ObroNo.F_RejestrP;
 using F_RejestrP_Add = ObroNo::ObroNo.F_RejestrP_Add;
 using F_RejestrVATkp_Add = ObroNo::ObroNo.F_RejestrVATkp_Add;
 
@@ -14,7 +18,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 55 (items 1, 2): 007's incoming letter and the VAT entry of its KSeF invoice, behind the licence check
+    /// <summary>Issue 55 (items 1, 2), issue 59 (2): 007's incoming letter and the VAT entry of its KSeF invoice, behind the licence check
     /// on a database of their own (h55a_issue55a).</summary>
     [Collection("Issue55a")]
     public class Issue55aTests
@@ -64,6 +68,71 @@ namespace Suite.Tests
             boxes.AddRange(ZKomunikatami(Ctl<Button>(vat, "btnSave").PerformClick));
             Assert.Equal(new[] { f.Text, vat.Text }, boxes);
             Assert.Equal(nr, Scalar($"SELECT NrKSeF FROM tblRejestrVAT WHERE ID_RejestrP={f.CurrID}"));
+        }
+
+        [Fact]
+        public void InvoiceTakenFromTheKSeFList_PutIntoTheRegisterByPodstaw_KeepsItsKSeFNumber()
+        {
+            // the list stored the invoice without its KSeF number (UPO) and hash (ZawartoscUPO): "Podstaw…" gave the VAT entry the masked box's blank text
+            using var usluga = UslugaKSeF("h55a-ksef-");
+            try
+            {
+                var wyslana = WyslijDoKSeF("7740001454", "FV/59/2026", 246.00M);
+                Assert.NotNull(wyslana);
+                var od = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1); // a period of today, when the invoice is taken
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('{od:yyyyMM}', '{od:yyyyMMdd}', '{od.AddMonths(1).AddSeconds(-1):yyyyMMdd HH:mm:ss}'); "
+                    + "INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ, Aktualny, Rodzaj) VALUES ('Dostawca z listy KSeF', '774-000-14-54', '7740001454', 1, 'F'); "
+                    + "INSERT INTO tslSposobyZaplat (Nazwa, TekstNaFa, Zapl) VALUES ('przelew 59', 'przelew', 0)");
+                int typ = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZK', 'Faktura z KSeF', 1, 0, 1); SELECT SCOPE_IDENTITY()"));
+                new FormSettingStore("F_Parametry").SetGlobalAppSettingValue("OtworzRejestrVAT", "T");
+                CommonInfo.CompanyVatID = "123-456-32-18"; // the invoice's buyer
+
+                CommonInfo.ModuleName = "SYRORIX"; // 010 (RENRONEX-JPK) takes it from the KSeF list, as its KSeF invoices' window does
+                var boxes = new List<string>();
+                using (var lista = new TorsaTec.F_ListaFakturKSeF(1, "1234563218", 1))
+                {
+                    lista.Show();
+                    boxes.AddRange(ZKomunikatami(() =>
+                    {
+                        Ctl<DateTimePicker>(lista, "dtpOd").Value = new DateTime(2026, 1, 1);
+                        Ctl<Button>(lista, "btnPobierz").PerformClick();
+                        var grid = lista.Controls.OfType<DataGridView>().Single();
+                        grid.ClearSelection();
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["KsefNumber"] == wyslana.KsefNumber).Selected = true;
+                        Ctl<Button>(lista, "btnOK").PerformClick();
+                    }));
+                }
+                CommonInfo.ModuleName = "OBRONO";
+
+                // 007: Korespondencja przychodząca > Dodaj > "Podstaw pobraną z KSeF przez RENRONEX-JPK", the invoice listed chosen, the letter and its VAT entry saved
+                int pismo = -1;
+                bool Okna(Form okno)
+                {
+                    if (okno is F_ListaFakturKSeFDekl dekl)
+                        okno.BeginInvoke((Action)(() => typeof(F_ListaFakturKSeFDekl).GetMethod("btnChoose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dekl, new object[] { null, EventArgs.Empty })));
+                    else if (okno is F_RejestrP_Add add)
+                        okno.BeginInvoke((Action)(() =>
+                        {
+                            Ctl<ComboBox>(add, "cbTypDok").SelectedValue = typ;
+                            Ctl<Button>(add, "btnSave").PerformClick();
+                            pismo = add.CurrID;
+                        }));
+                    return okno is F_RejestrP || okno is F_ListaFakturKSeFDekl || okno is F_RejestrP_Add || okno is F_RejestrVATkp_Add;
+                }
+                using var rejestr = new F_RejestrP();
+                boxes.AddRange(ZKomunikatami(rejestr.Show, inne: Okna));
+                boxes.AddRange(ZKomunikatami(() => typeof(F_RejestrP).GetMethod("btnAdd_FromKSEFDekl_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejestr, new object[] { null, EventArgs.Empty }), inne: Okna));
+                using var vat = Application.OpenForms.OfType<F_RejestrVATkp_Add>().Single();
+                boxes.AddRange(ZKomunikatami(Ctl<Button>(vat, "btnSave").PerformClick));
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+                Assert.Equal(wyslana.KsefNumber, Scalar($"SELECT NrKSeF FROM tblRejestrVAT WHERE ID_RejestrP={pismo}"));
+                Assert.Equal(wyslana.InvoiceHash, Scalar($"SELECT ZawartoscUPO FROM tblDeklaracje WHERE UPO='{wyslana.KsefNumber}'")); // the print's verification link
+            }
+            finally
+            {
+                CommonInfo.ModuleName = "OBRONO";
+                usluga.Kill();
+            }
         }
 
         [Fact]

@@ -1146,8 +1146,8 @@ namespace Suite.Tests
             Assert.Equal("110,20260120,123456,10901014,0,61109010140000071219812874,27114020040000300201355387,Firma  Testowa   Sp. z o.o.||Polna 1|00-950 Warszawa,Dostawca||Leśna 2|30-001 Kraków,0,11402004,FV/7/2026|||,,,51,",
                 File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(Ctl<ComboBox>(f, "cbKodowanie").Text)).Single());
         }
-            [Fact]
-        public void InvoiceReceivedInKSeF_IsTakenIntoThePurchaseVatRegister()
+        /// <summary>The KSeF service stand-in on a free port of this machine, named to the program by KSEF_API_URL; its store is a folder named from <paramref name="nazwa"/>.</summary>
+        internal static Process UslugaKSeF(string nazwa)
         {
             var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();
@@ -1157,26 +1157,38 @@ namespace Suite.Tests
             Environment.SetEnvironmentVariable("KSEF_API_URL", url);
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
-            var psi = new ProcessStartInfo("mono", $"stubs/KSeF.Client/Service/bin/Debug/KsefService.exe \"{Path.Combine(Path.GetTempPath(), "obrono-ksef-" + port)}\"")
+            var psi = new ProcessStartInfo("mono", $"stubs/KSeF.Client/Service/bin/Debug/KsefService.exe \"{Path.Combine(Path.GetTempPath(), nazwa + port)}\"")
             { WorkingDirectory = dir.FullName, UseShellExecute = false, RedirectStandardInput = true };
             psi.EnvironmentVariables["KSEF_API_URL"] = url;
-            using var service = Process.Start(psi);
+            return Process.Start(psi);
+        }
+
+        /// <summary>An invoice of the seller <paramref name="nip"/> to this company, sent to KSeF once the service answers: as KSeF took it (number, hash), or null.</summary>
+        internal static KSeF.Client.Core.Models.Sessions.SessionInvoice WyslijDoKSeF(string nip, string numer, decimal brutto)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using var k = new KSeF.Client.KsefClient();
+                    k.AuthenticateAsync(nip).GetAwaiter().GetResult();
+                    string sesja = k.OpenSessionAsync().GetAwaiter().GetResult();
+                    k.SendInvoiceAsync(sesja, File.ReadAllText(ZapiszFakture(nip, numer, brutto))).GetAwaiter().GetResult();
+                    k.CloseSessionAsync(sesja).GetAwaiter().GetResult();
+                    return k.GetSessionInvoicesAsync(sesja).GetAwaiter().GetResult().Single();
+                }
+                catch (HttpRequestException) { Thread.Sleep(100); }
+            }
+            return null;
+        }
+
+            [Fact]
+        public void InvoiceReceivedInKSeF_IsTakenIntoThePurchaseVatRegister()
+        {
+            using var service = UslugaKSeF("obrono-ksef-");
             try
             {
-                string nrKSeF = null;
-                for (int i = 0; i < 100 && nrKSeF == null; i++)
-                {
-                    try
-                    {
-                        using var k = new KSeF.Client.KsefClient();
-                        k.AuthenticateAsync("5260250274").GetAwaiter().GetResult();
-                        string sesja = k.OpenSessionAsync().GetAwaiter().GetResult();
-                        k.SendInvoiceAsync(sesja, File.ReadAllText(ZapiszFakture("5260250274", "FV/KSEF/1", 246.00M))).GetAwaiter().GetResult();
-                        k.CloseSessionAsync(sesja).GetAwaiter().GetResult();
-                        nrKSeF = k.GetSessionInvoicesAsync(sesja).GetAwaiter().GetResult().Single().KsefNumber;
-                    }
-                    catch (HttpRequestException) { Thread.Sleep(100); }
-                }
+                string nrKSeF = WyslijDoKSeF("5260250274", "FV/KSEF/1", 246.00M)?.KsefNumber;
                 Assert.NotNull(nrKSeF);
                 int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ, Aktualny, Rodzaj) VALUES ('Dostawca KSeF', '526-025-02-74', '5260250274', 1, 'F'); SELECT SCOPE_IDENTITY()"));
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('przelew', 0)");
