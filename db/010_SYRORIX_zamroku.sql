@@ -29,10 +29,11 @@ $$;
 GO
 
 -- fk_ZamRoku_BO: the next year's opening balance of a unit from fk_ZamRoku_Salda's rows (p_salda, as the window writes them in
--- XML, so they may come from another database): the chart's accounts the year lacks, then a batch marked BO in the year's first
--- period with one voucher BO, a line for each side of each row that is not 0. Run again on a closed year, it replaces that batch
--- (the unit's BO batch of the period described 'BO', as made here) instead of adding another.
-CREATE OR REPLACE FUNCTION fk_ZamRoku_BO(p_rokdo varchar, p_jk integer, p_salda text, p_uzytkownik varchar) RETURNS void
+-- XML, so they may come from another database): the chart's accounts the year lacks (those of p_plan, the closed year's chart rows
+-- the window writes in XML for another database, whole as fk_PlanKont_Copy copies them; the others by name), then a batch marked
+-- BO in the year's first period with one voucher BO, a line for each side of each row that is not 0. Run again on a closed year,
+-- it replaces that batch (the unit's BO batch of the period described 'BO', as made here) instead of adding another.
+CREATE OR REPLACE FUNCTION fk_ZamRoku_BO(p_rokdo varchar, p_jk integer, p_salda text, p_uzytkownik varchar, p_plan text) RETURNS void
     LANGUAGE plpgsql AS $$
 DECLARE
     v_okr record;
@@ -52,6 +53,12 @@ BEGIN
         nazwa varchar PATH 'nazwa', sprawozd smallint PATH 'sprawozd', kontobo varchar PATH 'kontobo', idk integer PATH 'idkontrahenta',
         faktura varchar PATH 'faktura', dataw timestamp PATH 'datawystawienia', termin timestamp PATH 'terminzaplaty',
         wn numeric PATH 'wn', ma numeric PATH 'ma');
+    INSERT INTO fktplankont
+    SELECT (jsonb_populate_record(NULL::fktplankont, (SELECT jsonb_object_agg(c.n, c.v) FROM XMLTABLE('/Plan/*' PASSING z.w COLUMNS n text PATH 'name()',
+        v text PATH '.') c) || jsonb_build_object('uid', gen_random_uuid(), 'jk', p_jk, 'rokobr', p_rokdo, 'aktualizacja', now(),
+        'uzytkownik', p_uzytkownik))).*
+    FROM XMLTABLE('//Plan' PASSING CAST(p_plan AS xml) COLUMNS konto varchar PATH 'konto', w xml PATH '.') z
+    WHERE NOT EXISTS (SELECT 1 FROM fktplankont k WHERE k.jk = p_jk AND k.rokobr = p_rokdo AND k.konto = z.konto);
     INSERT INTO fktplankont (jk, rokobr, konto, nazwa, sprawozd, aktualizacja, uzytkownik)
     SELECT DISTINCT p_jk, p_rokdo, s.konto, s.nazwa, COALESCE(s.sprawozd, 0), now(), p_uzytkownik FROM zamroku_salda s
     WHERE NOT EXISTS (SELECT 1 FROM fktplankont k WHERE k.jk = p_jk AND k.rokobr = p_rokdo AND k.konto = s.konto);

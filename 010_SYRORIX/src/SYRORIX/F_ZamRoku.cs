@@ -77,8 +77,17 @@ namespace SYRORIX
                 baza?.Open();
                 string rokDo = NastRok();
                 int jkDo = int.TryParse(tbJK.Text, out int jk) ? jk : _JK;
-                // The next year's chart in this database: the year's accounts whole (fk_ZamRoku_BO adds the others by name).
-                if (!inna)
+                // The next year's chart: the year's accounts whole, in this database by fk_PlanKont_Copy, in another by fk_ZamRoku_BO from
+                // the year's chart rows in XML (plan); fk_ZamRoku_BO adds the others by name.
+                var plan = new DataTable("Plan");
+                if (inna)
+                    using (var da = new SqlDataAdapter(new SqlCommand("SELECT * FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokZ", CommonInfo.Conn)))
+                    {
+                        da.SelectCommand.Parameters.AddWithValue("@JK", (int)_JK);
+                        da.SelectCommand.Parameters.AddWithValue("@RokZ", _RokObr);
+                        da.Fill(plan);
+                    }
+                else
                     using (var kopia = new SqlCommand("EXEC fk_PlanKont_Copy @RokZ,@RokDo,'','',@JKz,@JKdo,'',''", CommonInfo.Conn))
                     {
                         kopia.Parameters.AddWithValue("@RokZ", _RokObr);
@@ -87,11 +96,14 @@ namespace SYRORIX
                         kopia.Parameters.AddWithValue("@JKdo", jkDo);
                         kopia.ExecuteNonQuery();
                     }
-                using var cmd = new SqlCommand("EXEC fk_ZamRoku_BO @RokDo,@JK,@Salda,@Uzytkownik", baza ?? CommonInfo.Conn);
+                var xmlPlan = new System.IO.StringWriter();
+                plan.WriteXml(xmlPlan);
+                using var cmd = new SqlCommand("EXEC fk_ZamRoku_BO @RokDo,@JK,@Salda,@Uzytkownik,@Plan", baza ?? CommonInfo.Conn);
                 cmd.Parameters.AddWithValue("@RokDo", rokDo);
                 cmd.Parameters.AddWithValue("@JK", jkDo);
                 cmd.Parameters.AddWithValue("@Salda", xml.ToString());
                 cmd.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName);
+                cmd.Parameters.AddWithValue("@Plan", xmlPlan.ToString());
                 cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
