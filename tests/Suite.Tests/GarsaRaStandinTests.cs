@@ -41,7 +41,7 @@ public class GarsaRaStandinTests
     }
 
     [Fact]
-    public void Template_carries_the_triggers_and_the_upgrade_restores_a_dropped_one()
+    public void Template_carries_the_triggers_and_the_upgrade_restores_a_dropped_one_and_drops_one_it_lacks()
     {
         var services = new SchemaServices(Cs.Value);
         var template = services.Export(Db, new Version(2026, 12, 1));
@@ -49,13 +49,16 @@ public class GarsaRaStandinTests
         using var c = new Microsoft.Data.SqlClient.SqlConnection(lanroVio.CommonInfo.ConnectionString);
         c.Open();
         new Microsoft.Data.SqlClient.SqlCommand("DROP TRIGGER tblKlienci_Numer ON tblKlienci", c).ExecuteNonQuery();
+        new Microsoft.Data.SqlClient.SqlCommand("CREATE TRIGGER [dbo].[nadmiarowy] ON [dbo].[tblKlienci] AFTER INSERT AS BEGIN SET NOCOUNT ON; END;", c).ExecuteNonQuery();
 
         var plan = services.Compare(template, Db);
 
         Assert.Equal(new[] { "create-trigger-stub:tblklienci_numer", "alter-trigger:tblklienci_numer" }, plan.Steps.Where(x => x.Kind == GarsaRa.Migration.MigrationStepKind.CreateOrAlterTrigger).Select(x => x.Id));
+        Assert.Contains(plan.Steps, x => x.Id == "drop-trigger:nadmiarowy");
         plan.Execute();
-        // The trigger is back as the template has it (a plan to the template has no trigger step) and numbers a new customer.
-        Assert.DoesNotContain(services.Compare(template, Db).Steps, x => x.Kind == GarsaRa.Migration.MigrationStepKind.CreateOrAlterTrigger);
+        // The trigger is back as the template has it and the one it lacks is gone (a plan to the template has no trigger step),
+        // and it numbers a new customer.
+        Assert.DoesNotContain(services.Compare(template, Db).Steps, x => x.Kind == GarsaRa.Migration.MigrationStepKind.CreateOrAlterTrigger || x.Kind == GarsaRa.Migration.MigrationStepKind.DropTrigger);
         Assert.True(Convert.ToInt32(new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) OUTPUT INSERTED.IDOdbiorcy VALUES (0, 'Nowy')", c).ExecuteScalar()) > 0);
     }
 

@@ -56,7 +56,7 @@ namespace Suite.Tests
                 $"{r["Konto"]} {r["IDKontrahenta"]} {r["Faktura"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
         }
 
-        /// <summary>Issue 59, item 4: 2026 closed by "Zamkniecie roku - BO w innej bazie lub jednostce" into another database (h4_zamroku_bo,
+        /// <summary>Issue 59, item 4: 2026 closed by "Zamkniecie roku - BO w innej bazie lub jednostce" into another database (h54c_zamroku_bo,
         /// fresh, with the year 2027): its 2027 chart holds 201 and 221 with this one's settlements and JPK marks.</summary>
         [Fact]
         public void YearsClosingIntoAnotherDatabase_ItsNextYearsChartHoldsTheAccountsWhole()
@@ -64,9 +64,9 @@ namespace Suite.Tests
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
             var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-            psi.EnvironmentVariables["SUITE_DB"] = "h4_zamroku_bo";
+            psi.EnvironmentVariables["SUITE_DB"] = "h54c_zamroku_bo";
             using (var setup = Process.Start(psi)) setup.WaitForExit();
-            string inna = new SqlConnectionStringBuilder(CommonInfo.ConnectionString) { InitialCatalog = "h4_zamroku_bo" }.ConnectionString;
+            string inna = new SqlConnectionStringBuilder(CommonInfo.ConnectionString) { InitialCatalog = "h54c_zamroku_bo" }.ConnectionString;
             using (var c = new SqlConnection(inna))
             {
                 c.Open();
@@ -81,7 +81,7 @@ namespace Suite.Tests
                 ((F_Main)main).UstawOkr("202601");
                 Field<ToolStripMenuItem>(main, "mnuProbram_ZamRokuB").PerformClick();
                 var okno = main.MdiChildren.Single(f => f is F_ZamRoku);
-                Field<TextBox>(okno, "tbBaza").Text = "h4_zamroku_bo";
+                Field<TextBox>(okno, "tbBaza").Text = "h54c_zamroku_bo";
                 using (SyrorixDekretyTests.Answer(boxes, () => DialogResult.Yes))
                     Field<Button>(okno, "btnWykonaj").PerformClick();
                 foreach (var f in main.MdiChildren) f.Close();
