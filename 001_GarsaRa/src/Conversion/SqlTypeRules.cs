@@ -253,7 +253,7 @@ public static class SqlTypeRules
         // validation; anything to length -1 widens.
         var lengthWidened = fromLength == toLength ||
                             toLength == -1 ||
-                            fromLength is not null && toLength is not null && toLength >= fromLength;
+                            fromLength is not null && toLength is not null && fromLength != -1 && toLength >= fromLength;
         var needsValidation = !lengthWidened || NeedsNullabilityValidation(from, to);
 
         return new ColumnTypeChangePlan
@@ -273,7 +273,7 @@ public static class SqlTypeRules
         // Same length rule as text: -1 means max and counts as widest.
         var lengthWidened = fromLength == toLength ||
                             toLength == -1 ||
-                            fromLength is not null && toLength is not null && toLength >= fromLength;
+                            fromLength is not null && toLength is not null && fromLength != -1 && toLength >= fromLength;
 
         return new ColumnTypeChangePlan
         {
@@ -308,8 +308,8 @@ public static class SqlTypeRules
         var fromScale = from.Type.Scale ?? 0;
         var toPrecision = to.Type.Precision ?? DefaultDecimalPrecision;
         var toScale = to.Type.Scale ?? 0;
-        // Both must grow or stay; example: (10,2) to (12,4) widens, but (10,2) to (12,1) does not.
-        var widened = toPrecision >= fromPrecision && toScale >= fromScale;
+        // Scale and integer digits must grow or stay; example: (10,2) to (12,4) widens, but (10,2) to (12,1) does not.
+        var widened = toPrecision - toScale >= fromPrecision - fromScale && toScale >= fromScale;
 
         return new ColumnTypeChangePlan
         {
@@ -341,7 +341,8 @@ public static class SqlTypeRules
     {
         // Any change between different date/time types is validated, even ones that look like
         // widening, such as date to datetime2.
-        var sameType = fromFamily == toFamily;
+        var sameType = fromFamily == toFamily &&
+                       string.Equals(from.Type.ToString(), to.Type.ToString(), StringComparison.OrdinalIgnoreCase);
         return new ColumnTypeChangePlan
         {
             Strategy = sameType && !NeedsNullabilityValidation(from, to)
