@@ -127,8 +127,10 @@ namespace GarsaRa
         {
             if (_stepStack.Count == 0) return;
             btnNext.Text = "&Dalej";
-            _stepStack.Pop();
+            var removed = _stepStack.Pop();
             ShowStep();
+            // A final step's run may still go on in the background: it is left to end on its own.
+            if (removed is not IFinalStep) removed.Dispose();
         }
 
         //---------------------------------------------------------------------
@@ -245,6 +247,7 @@ namespace GarsaRa
                     case IDM_MODYFIKATOR:
                     case IDM_SKRYPCIARZ:
                         // Reset the step stack and start the chosen wizard from its first step.
+                        foreach (var oldStep in _stepStack) if (oldStep is not IFinalStep) oldStep.Dispose();
                         _stepStack.Clear();
                         if ((nint)cmd == (nint)IDM_MODYFIKATOR)
                         {
