@@ -385,7 +385,7 @@ public sealed class MigrationPlan
         // therefore stays last.
         step.Order = versionStep.Order;
 
-        foreach (var existingStep in Steps.Where(x => x.Order >= versionStep.Order))
+        foreach (var existingStep in Steps.Where(x => x.Order >= versionStep.Order).ToList())
         {
             existingStep.Order++;
         }
