@@ -349,7 +349,8 @@ public sealed partial class MigrationPlanner
 
     /// <summary>
     /// Builds the comparison key used to detect changes. Keys and defaults compare table and
-    /// lower-cased column list, for example "pk|Orders|id,line". Checks compare their normalized
+    /// lower-cased column list, for example "pk|Orders|id,line"; defaults also compare their
+    /// normalized definition. Checks compare their normalized
     /// definition and ignore columns. The table part keeps its original case, so callers compare
     /// with OrdinalIgnoreCase.
     /// </summary>
@@ -360,7 +361,7 @@ public sealed partial class MigrationPlanner
         {
             ConstraintKind.PrimaryKey => "pk|" + constraint.Table + "|" + columns, 
             ConstraintKind.Unique => "uq|" + constraint.Table + "|" + columns, 
-            ConstraintKind.Default => "d|" + constraint.Table + "|" + columns, 
+            ConstraintKind.Default => "d|" + constraint.Table + "|" + columns + "|" + NormalizeDefinition(constraint.Definition), 
             ConstraintKind.Check => "c|" + constraint.Table + "|" + NormalizeDefinition(constraint.Definition), 
             _ => throw new NotSupportedException($"Unsupported constraint kind: {constraint.Kind}"), 
         };
