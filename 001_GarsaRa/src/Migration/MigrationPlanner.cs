@@ -94,11 +94,11 @@ public sealed partial class MigrationPlanner
  foreach (var table in targetSchema.Tables.OrderBy(x => x.Name, StringComparer.OrdinalIgnoreCase))
  {
  var source = sourceSchema.Tables.FirstOrDefault(x => x.Name.Equals(table.Name, StringComparison.OrdinalIgnoreCase));
- // A table is skipped while database change tracking stays on and its sourceSchema entry does not
- // explicitly turn tracking off. A table missing from sourceSchema yields null here, and null is
+ // A table is skipped while database change tracking stays on and its sourceSchema entry neither
+ // explicitly turns tracking off nor changes its settings. A table missing from sourceSchema yields null here, and null is
  // not false, so it is skipped too. When database change tracking is off in sourceSchema, every
  // enabled table is disabled first.
- if (sourceSchema.ChangeTracking.IsEnabled && source?.ChangeTracking?.IsEnabled != false) continue;
+ if (sourceSchema.ChangeTracking.IsEnabled && source?.ChangeTracking?.IsEnabled != false && (source is null || source.ChangeTracking == table.ChangeTracking)) continue;
  PlanDisableTableChangeTracking(table.Name);
  }
  // ALTER DATABASE cannot run inside a user transaction, so this step runs before it. The rollback
