@@ -121,9 +121,7 @@ public static partial class MigrationPreflightSqlBuilder
         var groupBy = match.Groups["groupBy"].Value.Trim();
 
         // Pomijamy zapytania z RETURN, IF, BEGIN
-        if (from.Contains("RETURN", StringComparison.OrdinalIgnoreCase) ||
-            from.Contains("IF", StringComparison.OrdinalIgnoreCase) ||
-            from.Contains("BEGIN", StringComparison.OrdinalIgnoreCase))
+        if (Regex.IsMatch(from, @"\b(?:RETURN|IF|BEGIN)\b", RegexOptions.IgnoreCase))
             return false;
 
         // Adds the duplicate count per group; TOP limits groups returned, not rows.
