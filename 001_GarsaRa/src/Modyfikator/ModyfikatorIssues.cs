@@ -275,10 +275,10 @@ public partial class ModyfikatorIssues : Form
             return;
         }
 
-        // Blocking rows take precedence over the missing-choice message; a skippable row still on
-        // None must be decided explicitly before continuing.
+        // Blocking rows take precedence over the missing-choice message; a row that can be both
+        // skipped and enabled and is still on None must be decided explicitly before continuing.
         var hasBlockingIssues = _rows.Any(x => !x.CanSelect);
-        var missingSelection = _rows.Any(x => x is { CanDisableStep: true, Action: MigrationIssueAction.None });
+        var missingSelection = _rows.Any(x => x is { CanDisableStep: true, CanEnableStep: true, Action: MigrationIssueAction.None });
 
         if (hasBlockingIssues)
         {
