@@ -47,9 +47,9 @@ namespace GarsaRa.Modyfikator
 
 					using (var command = connection.CreateCommand())
 					{
-						// Zero removes the command timeout, so a server that hangs here blocks the
-						// load with no limit.
-						command.CommandTimeout = 0;
+						// Uses the connection's configured timeout, so a server that hangs here
+						// fails the load for that database instead of blocking it.
+						command.CommandTimeout = connection.ConnectionTimeout;
 						command.CommandText = "SELECT 1 FROM sys.databases WHERE name = @name";
 						command.Parameters.AddWithValue("@name", lic.InitialCatalog ?? "");
 

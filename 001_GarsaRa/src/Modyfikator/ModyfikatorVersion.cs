@@ -39,7 +39,7 @@ namespace GarsaRa.Modyfikator {
 					conn.Open();
 
 					using (var cmdCheck = conn.CreateCommand()) {
-						cmdCheck.CommandTimeout = 0;
+						cmdCheck.CommandTimeout = conn.ConnectionTimeout;
 						cmdCheck.CommandText = "SELECT 1 FROM sys.databases WHERE name = @name";
 						cmdCheck.Parameters.AddWithValue("@name", (object?)connectionString.InitialCatalog ?? DBNull.Value);
 						// Only a row from sys.databases yields an int; a missing database gives
