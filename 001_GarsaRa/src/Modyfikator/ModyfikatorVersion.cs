@@ -25,8 +25,10 @@ namespace GarsaRa.Modyfikator {
 			tbTemplateDate.Text = meta.CreatedAt.LocalDateTime.ToString("dd.MM.yyyy HH:mm:ss");
 
 			// Cleared because Load can run again for the same control; the grid rows and a kept
-			// exception are not reset here.
+			// exception are reset here too.
 			_newerOrSameVersions.Clear();
+			dgMain.Rows.Clear();
+			_exception = null;
 
 			foreach (var connectionString in ModyfikatorOptions.Connections) {
 				string nrWersji = "-";
