@@ -40,7 +40,7 @@ public sealed record FunctionSchema
     {
         get;
         set;
-    }
+    } = new();
 
     /// <summary>
     /// XmlSerializer reads this XxxSpecified pattern, so an empty parameter list writes no
@@ -61,7 +61,7 @@ public sealed record FunctionSchema
     {
         get;
         set;
-    }
+    } = new();
 
     /// <summary>
     /// Scalar functions keep ReturnColumns empty, and this hides the element for them.
@@ -75,7 +75,7 @@ public sealed record FunctionSchema
     {
         get;
         set;
-    }
+    } = new();
 
     [XmlIgnore]
     [EditorBrowsable(EditorBrowsableState.Never)]
