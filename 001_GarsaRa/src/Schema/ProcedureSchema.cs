@@ -40,6 +40,8 @@ public sealed record ProcedureSchema
     public ProcedureSchema()
     {
         Options = new ModuleOptionsSchema();
+        Parameters = new List<SqlParameterSchema>();
+        Dependencies = new List<SqlObjectReference>();
     }
 
     public required ModuleOptionsSchema Options { get; set; }
