@@ -94,6 +94,8 @@ public sealed class SchemaServices
     private SqlConnection CreateConnection(string databaseName)
     {
         SqlConnection connection = new(_connectionString);
+        try
+        {
         connection.Open();
 
         using SqlCommand command = connection.CreateCommand();
@@ -113,6 +115,12 @@ CREATE DATABASE [{databaseName.Replace("]", "]]")}]";
         connection.ChangeDatabase(databaseName);
 
         return connection;
+        }
+        catch
+        {
+            connection.Dispose();
+            throw;
+        }
     }
 
 
