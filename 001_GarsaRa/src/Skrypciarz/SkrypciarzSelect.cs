@@ -83,8 +83,9 @@ public partial class SkrypciarzSelect : UserControl, IStep
     private void lbVersion_DoubleClick(object sender, EventArgs e)
     {
         // Double-clicking the current database version copies it into the fields and clears the
-        // touched flag. An empty label, after a failed read, makes Parse throw.
-        var version = Version.Parse(lbVersion.Text);
+        // touched flag. An empty label, after a failed read, is ignored.
+        if (!Version.TryParse(lbVersion.Text, out var version))
+            return;
 
         SilentUpdate(nudVersionMajor, version.Major);
         SilentUpdate(nudVersionMinor, version.Minor);
@@ -124,7 +125,17 @@ public partial class SkrypciarzSelect : UserControl, IStep
                 SilentUpdate(nudVersionBuild, versionRes.NrPodrzedny_2);
             }
         }
-        catch { }
+        catch (Exception ex)
+        {
+            txt = "";
+            if (!_versionTouched)
+            {
+                SilentUpdate(nudVersionMajor, 0);
+                SilentUpdate(nudVersionMinor, 0);
+                SilentUpdate(nudVersionBuild, 0);
+            }
+            sellaVex.MsgBox.Error(ex.Message);
+        }
         lbVersion.Text = txt;
     }
 
