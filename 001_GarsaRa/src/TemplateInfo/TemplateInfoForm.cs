@@ -16,7 +16,7 @@ namespace GarsaRa.TemplateInfo
         /// are listed before plain JOIN so "LEFT JOIN" stays on one line.
         /// </summary>
         private static readonly Regex SqlDefinitionLineBreakRegex = new(
-            "\\s+(?=(CREATE|ALTER|AS|BEGIN|END|SELECT|FROM|WHERE|INNER\\s+JOIN|LEFT\\s+JOIN|RIGHT\\s+JOIN|FULL\\s+JOIN|JOIN|ON|AND|OR|GROUP\\s+BY|ORDER\\s+BY|HAVING|UNION|INSERT|UPDATE|DELETE|VALUES|SET)\\b)",
+            "\\s+(?=(CREATE|ALTER|AS|BEGIN|END|SELECT|FROM|WHERE|INNER\\s+JOIN|LEFT\\s+JOIN|RIGHT\\s+JOIN|FULL\\s+JOIN|(?<!\\b(?:INNER|LEFT|RIGHT|FULL)\\s+)JOIN|ON|AND|OR|GROUP\\s+BY|ORDER\\s+BY|HAVING|UNION|INSERT|UPDATE|DELETE|VALUES|SET)\\b)",
             RegexOptions.IgnoreCase
         );
         private readonly TextBox _pathTextBox = new();
