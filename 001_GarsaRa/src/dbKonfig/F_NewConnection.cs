@@ -34,6 +34,8 @@ namespace dbKonfig
                 // wait cursor repaint before this blocking network scan.
                 DataTable sqlInstances = SqlDataSourceEnumerator.Instance.GetDataSources();
 
+                cbServerList.Items.Clear();
+
                 foreach (DataRow dataRow in sqlInstances.Rows)
                 {
                     // InstanceName is DBNull for default instances, so the "is string" test picks
@@ -42,8 +44,8 @@ namespace dbKonfig
                         ? $@"{dataRow["ServerName"]}\{dataRow["InstanceName"]}"
                         : dataRow["ServerName"];
 
-                    // Items are appended without clearing, so pressing the button again adds
-                    // duplicates.
+                    // The list is cleared before the scan results are appended, so pressing the
+                    // button again replaces the entries.
                     cbServerList.Items.Add(itemString);
                 }
             }
