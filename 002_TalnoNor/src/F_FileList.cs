@@ -99,16 +99,23 @@ public class F_FileList : Form
 
     private void btnPobierz_Click(object sender, EventArgs e)
     {
-        var ping = new Ping();
+        using var ping = new Ping();
         // The host pinged before the download list opens: the setting PluginServicePingHost, else 8.8.8.8.
         var address = ConfigurationManager.AppSettings["PluginServicePingHost"] ?? "8.8.8.8";
         byte[] buffer = new byte[32];
         var timeout = 1000;
         var options = new PingOptions();
-        var reply = ping.Send(address, timeout, buffer, options);
+        PingReply reply = null;
+        try
+        {
+            reply = ping.Send(address, timeout, buffer, options);
+        }
+        catch (PingException)
+        {
+        }
         // Any status other than success, including a timeout, is reported as no internet
         // connection and the download list is not opened.
-        if (reply.Status != 0)
+        if (reply == null || reply.Status != 0)
         {
             MessageBox.Show("Nie nawiązano połączenia z internetem", "Uwaga");
         }
