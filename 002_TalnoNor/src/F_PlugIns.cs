@@ -301,7 +301,14 @@ namespace TalnoNor
             if (this.Validate())
             {
                 bs.EndEdit();
-                da.Update(dt);
+                try
+                {
+                    da.Update(dt);
+                }
+                catch (SqlException ex)
+                {
+                    lanroVio.CommonInfo.SQLErrorHandlerMsg(ex);
+                }
             }
             this.LoadData(-1);
         }
