@@ -71,15 +71,25 @@ namespace TalnoNor
 
         private void btnPobierz_Click(object sender, EventArgs e)
         {
-            System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
-            string host = "8.8.8.8";
-            byte[] buffer = new byte[32];
-            int timeout = 1000;
-            System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
-            // A one-second ping decides whether the remote list is opened at all. Send blocks the
-            // UI thread until it replies or times out.
-            System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout, buffer, pingOptions);
-            bool _online = (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+            bool _online;
+            using (System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping())
+            {
+                string host = "8.8.8.8";
+                byte[] buffer = new byte[32];
+                int timeout = 1000;
+                System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
+                // A one-second ping decides whether the remote list is opened at all. Send blocks the
+                // UI thread until it replies or times out.
+                try
+                {
+                    System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout, buffer, pingOptions);
+                    _online = (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+                }
+                catch (System.Net.NetworkInformation.PingException)
+                {
+                    _online = false;
+                }
+            }
             if (_online)
             {
                 using (F_RemoteFileList f= new F_RemoteFileList(_plugInPath, _moduleName))
