@@ -279,7 +279,8 @@ namespace FastReport.Olap.Chart
       {
         // The chart is rendered to an in-memory BMP and turned into a Bitmap for the clipboard.
         chart.SaveImage(stream, ChartImageFormat.Bmp);
-        Clipboard.SetImage(new Bitmap(stream));
+        using (Bitmap bitmap = new Bitmap(stream))
+          Clipboard.SetImage(bitmap);
       }
     }
   }
