@@ -71,6 +71,7 @@ namespace FastReport.Olap.Cloud.StorageClient
       string ext = "";
       if (export != null)
       {
+        filename = cube != null ? "Cube" : "Slice";
         export.Cube = cube;
         export.Slice = slice;
         // Forced off because the result goes to remote storage, not to a local file.
