@@ -29,7 +29,7 @@ namespace FastReport.Olap.Code.Editor
       this.typePanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
       this.typePanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
       this.typePanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 27F));
-      this.typePanel.Controls.Add(this.btn, 0, 0);
+      this.typePanel.Controls.Add(this.btn, 2, 0);
       this.typePanel.Controls.Add(this.editor, 0, 0);
       this.typePanel.Controls.Add(this.rbExpression, 0, 1);
       this.typePanel.Controls.Add(this.rbScriptMethod, 1, 1);
