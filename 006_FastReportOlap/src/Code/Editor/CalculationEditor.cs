@@ -37,6 +37,10 @@ namespace FastReport.Olap.Code.Editor
       rbScriptMethod.Checked = this.calculationType == CalculationType.ScriptMethod;
       editor.DropDownStyle = (this.calculationType == CalculationType.Expression) ?
         ComboBoxStyle.Simple : ComboBoxStyle.DropDown;
+      if (this.calculationType == CalculationType.ScriptMethod && this.slice != null)
+        UpdateCombo();
+      else
+        editor.Items.Clear();
     }
 
     /// <summary>
@@ -190,6 +194,7 @@ namespace FastReport.Olap.Code.Editor
           {
             this.Value = editor.ExpressionText;
           }
+          editor.Dispose();
           break;
 
         case CalculationType.ScriptMethod:
