@@ -24,6 +24,8 @@ namespace FastReport.Olap.Code.Editor
     private Slice.Slice slice;
     private int defaultHintDelay;
     private int defaultCompletionDelay;
+    private static readonly int libraryHintDelay = SyntaxConsts.DefaultHintDelay;
+    private static readonly int libraryCompletionDelay = SyntaxConsts.DefaultCompletionDelay;
     private FlowLayoutPanel btnPanel;
 
     /// <summary>
@@ -114,8 +116,8 @@ namespace FastReport.Olap.Code.Editor
       editInitialized = true;
       // Keep the library delays so that UpdateOptions can restore them after setting them to
       // Int32.MaxValue.
-      defaultHintDelay = SyntaxConsts.DefaultHintDelay;
-      defaultCompletionDelay = SyntaxConsts.DefaultCompletionDelay;
+      defaultHintDelay = libraryHintDelay;
+      defaultCompletionDelay = libraryCompletionDelay;
 
       source = new TextSource();
 
