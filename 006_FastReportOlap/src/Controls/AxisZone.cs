@@ -452,6 +452,7 @@ namespace FastReport.Olap.Controls
                     
                 }
             }
+            base.OnMouseDoubleClick(e);
         }
 
         protected override bool AcceptDrag(object dragItem)
@@ -1299,7 +1300,7 @@ namespace FastReport.Olap.Controls
                 if (firstVisibleLevel != value)
                 {
                     firstVisibleLevel = value;
-                    Invalidate();
+                    UpdateLayout();
                 }
             }
         }
