@@ -203,7 +203,8 @@ namespace FastReport.Olap.Controls
         r.Width = 18;
         r.Height = e.Bounds.Height - 5;
 
-        e.Graphics.FillRectangle(new SolidBrush(ci.Color), r);
+        using (SolidBrush swatchBrush = new SolidBrush(ci.Color))
+          e.Graphics.FillRectangle(swatchBrush, r);
         e.Graphics.DrawRectangle(SystemPens.WindowText, r);
 
         Brush brush;
@@ -212,10 +213,10 @@ namespace FastReport.Olap.Controls
         else
           brush = SystemBrushes.WindowText;
 
-        // The text X adds Bounds.X to r.X, which already includes Bounds.X. The offset is doubled
-        // for any item not drawn at X 0.
+        // The text X starts from r.X, which already includes Bounds.X, so the offset is applied
+        // once for any item.
         e.Graphics.DrawString(ci.Text, this.Font, brush,
-          e.Bounds.X + r.X + r.Width + 2,
+          r.X + r.Width + 2,
           e.Bounds.Y + (e.Bounds.Height - this.Font.Height) / 2);
 
         if ((e.State & DrawItemState.NoFocusRect) == 0)
