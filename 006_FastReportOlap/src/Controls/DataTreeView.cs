@@ -205,7 +205,9 @@ namespace FastReport.Olap.Controls
             foreach (TreeNode node in nodes)
             {
                 string val = "";
-                if (val == selectedItem)
+                if (node.Tag is MeasureField || node.Tag is AxisField || node.Tag is SliceField)
+                    val = node.Text;
+                if (val != "" && val == selectedItem)
                 {
                     SelectedNode = node;
                     return;
