@@ -108,10 +108,10 @@ namespace FastReport.Olap.Controls
         /// </summary>
         private int GetIndexAt(Point pt)
         {
-            if (!(pt.X > FrameSize && pt.Y > FrameSize && pt.X < ClientSize.Width - FrameSize * 2 && pt.Y < ClientSize.Height - FrameSize * 2))
+            if (!(pt.X > FrameSize && pt.Y > FrameSize && pt.X < ClientSize.Width - FrameSize && pt.Y < ClientSize.Height - FrameSize))
                 return -2;
-            int rowH = (pt.Y) / (Images.ImageSize.Height + VSpacing * 2);
-            int colW = (pt.X) / (Images.ImageSize.Width + HSpacing * 2);
+            int rowH = (pt.Y - FrameSize) / (Images.ImageSize.Height + VSpacing * 2);
+            int colW = (pt.X - FrameSize) / (Images.ImageSize.Width + HSpacing * 2);
             // Row 0 is always the "no image" row, whatever column was hit.
             if (rowH == 0)
             {
