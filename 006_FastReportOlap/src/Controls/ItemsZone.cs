@@ -152,7 +152,7 @@ namespace FastReport.Olap.Controls
         protected void InvalidateItem(int Index)
         {
             // Indexes before the first visible item have nothing on screen to repaint.
-            if (Index < firstVisibleItem || Index > ItemCount)
+            if (Index < firstVisibleItem || Index >= ItemCount)
                 return;
 
             Invalidate(GetItemRect(Index));
@@ -739,7 +739,7 @@ namespace FastReport.Olap.Controls
                         // When items drop down on click, a plain item click never starts a drag.
                         if (dropDownFromItem && popupWindow == null)
                             DropDown(lastPointInfo.Index);
-                        else if (AllowDrag)
+                        else if (AllowDrag && !dropDownFromItem)
                         {
                             // A drag only begins later, in OnMouseMove, once the pointer has gone
                             // further than the system drag size; mouse capture keeps those moves
