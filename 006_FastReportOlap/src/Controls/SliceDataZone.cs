@@ -675,7 +675,7 @@ namespace FastReport.Olap.Controls
                 DetailGrid.ShowDetails(Grid.Slice, cell, detailColumns, Grid.UIStyle);
             }
 
-            base.OnDoubleClick(e);
+            base.OnMouseDoubleClick(e);
         }
 
         /// <summary>
