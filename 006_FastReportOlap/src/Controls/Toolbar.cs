@@ -85,8 +85,8 @@ namespace FastReport.Olap.Controls
         var xml = Config.Root.FindItem("FtpServer").FindItem("StorageSettings");
         string ftpServer = xml.GetProp("FtpServer");
         string ftpUsername = xml.GetProp("FtpUsername");
-        FtpStorageClientForm ftpForm = new FtpStorageClientForm(ftpServer, ftpUsername, "", sliceToolbar.Grid.Slice.Cube, sliceToolbar.Grid.Slice);
-        ftpForm.ShowDialog();
+        using (FtpStorageClientForm ftpForm = new FtpStorageClientForm(ftpServer, ftpUsername, "", sliceToolbar.Grid.Slice.Cube, sliceToolbar.Grid.Slice))
+          ftpForm.ShowDialog();
       }
       else if (client is DropboxStorageClient)
       {
@@ -95,12 +95,14 @@ namespace FastReport.Olap.Controls
         // including an empty value if the dialog was dismissed.
         if (string.IsNullOrEmpty(accessToken))
         {
-          ApplicationInfoForm form = new ApplicationInfoForm();
-          form.ShowDialog();
-          accessToken = form.AccessToken;
+          using (ApplicationInfoForm form = new ApplicationInfoForm())
+          {
+            form.ShowDialog();
+            accessToken = form.AccessToken;
+          }
         }
-        var DropboxStorageClientForm = new DropboxStorageClientForm(accessToken, sliceToolbar.Grid.Slice.Cube, sliceToolbar.Grid.Slice);
-        DropboxStorageClientForm.ShowDialog();
+        using (var DropboxStorageClientForm = new DropboxStorageClientForm(accessToken, sliceToolbar.Grid.Slice.Cube, sliceToolbar.Grid.Slice))
+          DropboxStorageClientForm.ShowDialog();
       }
       else if (client is GoogleDriveStorageClient)
       {
@@ -112,13 +114,15 @@ namespace FastReport.Olap.Controls
         // are taken from the form.
         if (string.IsNullOrEmpty(clientId) || string.IsNullOrEmpty(clientSecret))
         {
-          ClientInfoForm form = new ClientInfoForm();
-          form.ShowDialog();
-          clientId = form.Id;
-          clientSecret = form.Secret;
+          using (ClientInfoForm form = new ClientInfoForm())
+          {
+            form.ShowDialog();
+            clientId = form.Id;
+            clientSecret = form.Secret;
+          }
         }
-        GoogleDriveStorageClientForm GDClientForm = new GoogleDriveStorageClientForm(new Cloud.ClientInfo("",clientId, clientSecret), sliceToolbar.Grid.Slice.Cube, sliceToolbar.Grid.Slice);
-        GDClientForm.ShowDialog();
+        using (GoogleDriveStorageClientForm GDClientForm = new GoogleDriveStorageClientForm(new Cloud.ClientInfo("",clientId, clientSecret), sliceToolbar.Grid.Slice.Cube, sliceToolbar.Grid.Slice))
+          GDClientForm.ShowDialog();
       }
     }
 
@@ -547,7 +551,8 @@ namespace FastReport.Olap.Controls
 
     public override void DoClick(Toolbar toolbar)
     {
-      new CubeOptionsForm((toolbar as SliceGridToolbar).Grid.Slice).ShowDialog();
+      using (CubeOptionsForm form = new CubeOptionsForm((toolbar as SliceGridToolbar).Grid.Slice))
+        form.ShowDialog();
     }
   }
 
