@@ -189,6 +189,7 @@ namespace FastReport.Olap.Controls
                 VerticalScroll.Maximum = 0;
                 VerticalScroll.LargeChange = 0;
                 VerticalScroll.Value = 0;
+                FirstVisibleRow = 0;
             }
         }
 
@@ -975,7 +976,7 @@ namespace FastReport.Olap.Controls
             {
                 if ((keyData & Keys.Shift) != 0)
                 {
-                    if ((keyData & ~Keys.Shift) == Keys.V)
+                    if ((keyData & ~Keys.Shift) == Keys.Insert)
                         IncSearch(Clipboard.GetText());
                 }
                 else
