@@ -166,6 +166,16 @@ namespace FastReport.Olap.Cube
             return result;
         }
 
+        private static int findOrdinal(IDataReader reader, string dataFieldName)
+        {
+            for (int i = 0; i < reader.FieldCount; i++)
+            {
+                if (string.Equals(reader.GetName(i), dataFieldName, StringComparison.OrdinalIgnoreCase))
+                    return reader.GetOrdinal(dataFieldName);
+            }
+            return -1;
+        }
+
         public override int GetFieldCount()
         {
             int result = 0;
@@ -241,7 +251,7 @@ namespace FastReport.Olap.Cube
 
             if (dataReader != null)
             {
-                result.Index = dataReader.GetOrdinal(dataFieldName);
+                result.Index = findOrdinal(dataReader, dataFieldName);
                 // FieldType and Visible are set only when the ordinal is non-negative.
                 if (result.Index >= 0)
                 {
@@ -257,7 +267,7 @@ namespace FastReport.Olap.Cube
                     {
                         try
                         {
-                            result.Index = reader.GetOrdinal(dataFieldName);
+                            result.Index = findOrdinal(reader, dataFieldName);
                             if (result.Index >= 0)
                             {
                                 result.FieldType = reader.GetFieldType(result.Index).TypeToDataType();
