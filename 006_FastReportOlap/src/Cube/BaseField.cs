@@ -154,7 +154,7 @@ namespace FastReport.Olap.Cube
       }
       if (!dataField.FieldExists())
       {
-        msg.Append(prefix).AppendLine("Field ").Append(dataField.DataFieldName).Append(" not exists in ").Append(prefix).Append("IDbCommand").AppendLine(";");
+        msg.Append(prefix).Append("Field ").Append(dataField.DataFieldName).Append(" not exists in ").Append(prefix).Append("IDbCommand").AppendLine(";");
         result = false;
       }
       // DataSource.InitFields reads this to decide whether to initialize a Reference field.
