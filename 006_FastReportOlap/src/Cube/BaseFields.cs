@@ -72,6 +72,7 @@ namespace FastReport.Olap.Cube
     /// <param name="source">A collection to copy elements from.</param>
     public void Assign(BaseFields<T> source)
     {
+      foreach (T old in this) old.PropertyChanged -= ItemChanged;
       this.Clear();
       // Items are added by reference, not copied. Each one gets this list as Owner and is
       // initialized against this list's data set.
