@@ -342,17 +342,17 @@ namespace FastReport.Olap.Cube
                     // Slices get the new caption while the old one is still stored, and the cube
                     // change is closed only after the caption is assigned.
                     cubeFields.Cube.StartChange();
-                    if (cubeFields != null && cubeFields.ComparerType == FieldComparerType.ByCaption)
-                    {
-                        // When fields are sorted by caption, Reindex is called here, before the
-                        // new caption is stored.
-                        cubeFields.Reindex();
-                    }
                     for (int i = 0; i < cubeFields.Cube.slicesManager.Count; i++)
                     {
                         cubeFields.Cube.slicesManager.GetSlice(i).UpdateCubeFieldCaption(this, value);
                     }
                     caption = value;
+                    if (cubeFields != null && cubeFields.ComparerType == FieldComparerType.ByCaption)
+                    {
+                        // When fields are sorted by caption, Reindex is called here, after the
+                        // new caption is stored.
+                        cubeFields.Reindex();
+                    }
                     cubeFields.Cube.StopChange(CubeAlerts.Choosen, -1);
                 }
             }
@@ -1025,7 +1025,7 @@ namespace FastReport.Olap.Cube
 
         /// <summary>
         /// Sends DeletingOneSplit before the field is deleted and DeletedOneSplit after, each in
-        /// its own change. This method returns false even when it deletes a field.
+        /// its own change. This method returns true when it deletes a field.
         /// </summary>
         public bool RemoveDateTimeSplit(DateTimePart dateTimePart)
         {
@@ -1039,6 +1039,7 @@ namespace FastReport.Olap.Cube
                     cubeFields.Cube.StartChange();
                     cubeFields.Delete(removingField);
                     cubeFields.Cube.StopChange(CubeAlerts.DeletedOneSplit, removingField.index);
+                    return true;
                 }
             }
             return false;
@@ -1224,10 +1225,10 @@ namespace FastReport.Olap.Cube
                             }
                             // Every parent value must map to some child value, so a parent value
                             // with no matching row gets the child's null value, added first when
-                            // the null flag is set.
+                            // the child has no null value yet.
                             if (children[i].Values.childValueIdsAtParentValueIds[j] == -1)
                             {
-                                if (children[i].Values.hasNull)
+                                if (!children[i].Values.hasNull)
                                 {
                                     children[i].Values.AddNullValue();
                                 }
