@@ -314,6 +314,7 @@ namespace FastReport.Olap.Cube
                     count--;
                     Array.Copy(fields, i + 1, fields, i, count - i);
                     Array.Resize(ref fields, count);
+                    Array.Resize(ref indexes, count);
 
                     Reindex();
                     break;
@@ -538,6 +539,8 @@ namespace FastReport.Olap.Cube
                 return false;
             for (Int32 i = 0; i < xmlItem.Count; i++)
             {
+                if (fld >= count)
+                    return false;
                 CubeField field = fields[fld++];
                 if (!CheckFieldFromXML(xmlItem[i], field))
                     return false;
