@@ -84,7 +84,16 @@ namespace FastReport.Olap.Cube
 
                 if (canExecute)
                 {
-                    result = dbCommand.ExecuteReader(commandBehavior);
+                    try
+                    {
+                        result = dbCommand.ExecuteReader(commandBehavior);
+                    }
+                    catch (Exception)
+                    {
+                        if ((commandBehavior & CommandBehavior.CloseConnection) != 0)
+                            dbCommand.Connection.Close();
+                        throw;
+                    }
                 }
             }
             return result;
