@@ -477,6 +477,7 @@ namespace FastReport.Olap.Cube
             // value id and group index.
             int cGroups = reader.ReadInt32();
             int otherGroupIndex = reader.ReadInt32();
+            Group[] loaded = new Group[cGroups];
             for (int i = 0; i < cGroups; i++)
             {
                 if (i == otherGroupIndex)
@@ -485,9 +486,9 @@ namespace FastReport.Olap.Cube
                 }
                 else
                 {
-                    // Groups are created from the stored list order, but lookup below goes by
-                    // display order through GetGroupByOrder.
-                    CreateGroup(reader.ReadUTF8String());
+                    // Groups are created from the stored list order and remembered by their
+                    // stored list position for the lookup below.
+                    loaded[i] = CreateGroup(reader.ReadUTF8String());
                 }
             }
 
@@ -496,7 +497,7 @@ namespace FastReport.Olap.Cube
             {
                 int valueId = reader.ReadInt32();
                 int groupIndex = reader.ReadInt32();
-                AddUniqueValueIdToGroup(valueId, GetGroupByOrder(groupIndex));
+                AddUniqueValueIdToGroup(valueId, loaded[groupIndex]);
             }
         }
 
@@ -526,13 +527,16 @@ namespace FastReport.Olap.Cube
                 // tempIndex translates the stored value id to this cube's value id.
                 int valueId = cubeField.Values.tempIndex[reader.ReadInt32()];
                 int groupIndex = reader.ReadInt32();
-                AddUniqueValueIdToGroup(valueId, GetGroupByOrder(orders[groupIndex]));
+                AddUniqueValueIdToGroup(valueId, groups[orders[groupIndex]]);
             }
         }
 
         internal void LoadGroups(XmlItem gItem)
         {
-            existsOtherGroup = gItem.GetBoolProp("ExistsOther");
+            if (gItem.GetBoolProp("ExistsOther"))
+                CreateOtherGroup(null);
+            else
+                RemoveOtherGroup();
             OtherGroup.Name = gItem.GetProp("OtherCaption");
             XmlItem groupItem;
             Group grp;
@@ -594,7 +598,7 @@ namespace FastReport.Olap.Cube
                 {
                     // Writes only members of named groups, with the value's order and the group's
                     // list index; the count written above matches.
-                    if (groupOfUniqueValues[valueId] != otherGroup)
+                    if ((groupOfUniqueValues != null) && (groupOfUniqueValues[valueId] != otherGroup))
                     {
                         writer.Write(cubeField.Values.GetOrderFromValueId(valueId));
                         writer.Write(groupOfUniqueValues[valueId].GroupIndex);
@@ -698,13 +702,12 @@ namespace FastReport.Olap.Cube
         internal void Remove(int valueId)
         {
             // An empty other group implicitly holds every value. On the first removal it is
-            // expanded to all ids but valueId. Example: with 4 values, removing 2 gives 0,1,3 and
-            // a trailing 0 in a slot of length 4.
+            // expanded to all ids but valueId. Example: with 4 values, removing 2 gives 0,1,3.
             if ((Other)&&(groupUniqueValues.Length == 0))
             {
-                groupUniqueValues = new int[groupsManager.cubeField.Values.Count()];
+                groupUniqueValues = new int[groupsManager.cubeField.Values.Count() - 1];
                 int k = 0;
-                for (int i = 0; i < groupUniqueValues.Length; i++)
+                for (int i = 0; i < groupUniqueValues.Length + 1; i++)
                 {
                     if (valueId == i)
                     {
