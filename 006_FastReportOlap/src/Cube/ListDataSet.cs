@@ -75,7 +75,7 @@ namespace FastReport.Olap.Cube
                 // The first Read positions on item 0 instead of advancing past it.
                 source.MoveFirst();
                 moved = true;
-                return true;
+                return this.source.Count > 0;
             }
             // Check the bound because BindingSource.MoveNext at the last item stays put rather
             // than failing. Without it, Read would return the last row forever.
