@@ -256,7 +256,7 @@ namespace FastReport.Olap.Cube
           nullIndex = reader.ReadInt32();
         else 
         {
-          if (hasNull)
+          if (hasNullRd)
             nullIndex = 0;
         }
         for (int i = 0; i < tempCount; i++)
@@ -408,7 +408,7 @@ namespace FastReport.Olap.Cube
         nullValueId = values.Count;
         values.Count++;
         values[nullValueId] = dataTypeProcessor.VariantToValue((string)null);
-        insertNewValueIndex(values.Count - 1, nullValueId);
+        insertNewValueIndex(values.Count - 1, 0);
       }
       return nullValueId;
     }
@@ -555,9 +555,9 @@ namespace FastReport.Olap.Cube
           nativeIndexes[i] = i;
         if (hasNull)
         {
-          // With the null value plus only one other value, the order is already final, so sorting
-          // needs more than two values.
-          if (values.Count > 2)
+          // With the null value plus at least one other value, null must still be moved to the
+          // first position before sorting the rest.
+          if (values.Count > 1)
           {
             // Swaps the null value's valueId into slot 0 so that sorting can start at index 1 and
             // leave null first.
@@ -589,7 +589,7 @@ namespace FastReport.Olap.Cube
       }
       if (hasNull)
       {
-        if (values.Count > 2)
+        if (values.Count > 1)
         {
           keyIndexes[nullValueId] = 0;
           keyIndexes[0] = nullValueId;
