@@ -60,8 +60,8 @@ namespace FastReport.Olap.Export.BIFF8
             int pos = 0;
             foreach (char c in value)
             {
-                Data[pos++] = (byte)(c >> 8);       //Must be uik
-                Data[pos++] = (byte)(c);
+                Data[pos++] = (byte)(c);       //Must be uik
+                Data[pos++] = (byte)(c >> 8);
             }
             Data[pos++] = 0;
             Data[pos] = 0;
