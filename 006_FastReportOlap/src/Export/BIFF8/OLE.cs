@@ -78,9 +78,9 @@ namespace FastReport.Olap.Export.BIFF8
                     {
                         byte[] data = System.Text.Encoding.Unicode.GetBytes(str);
                         uint size = (uint)data.Length;
-                        // This count is derived from the byte length, so for "Ab" (4 bytes) it is
-                        // (4 + 1) * 2 = 10.
-                        s.WriteUint((size + 1) * 2);
+                        // This count is in characters including the terminating zero, so for "Ab"
+                        // (4 bytes) it is 4 / 2 + 1 = 3.
+                        s.WriteUint(size / 2 + 1);
                         s.WriteBytes(data);
                         s.WriteUshort(0);
                         // align to the next dword, if needed
