@@ -517,7 +517,7 @@ namespace FastReport.Olap.Export.BIFF8
             int dist;
             int best = firstIndex;
             int bestDist = ColorDiff(colors[best], color);
-            for (int i = firstIndex + 1; i < colors.Length; i++)
+            for (int i = firstIndex + 1; i < palUsed; i++)
             {
                 dist = ColorDiff(colors[i], color);
                 if (dist < bestDist)
