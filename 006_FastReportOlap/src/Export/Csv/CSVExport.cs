@@ -73,14 +73,14 @@ namespace FastReport.Olap.Export.Csv
         }
 
         /// <summary>
-        /// Quotes are only wrapped around the value; embedded quote characters are not doubled, so
-        /// a value containing a quote or the separator stays as it is inside the quotes.
+        /// Quotes are wrapped around the value and embedded quote characters are doubled, so
+        /// a value containing a quote or the separator stays intact inside the quotes.
         /// </summary>
         private string GetQuotedString(string str)
         {
             if (!noQuotes)
             {
-                return "\"" + str + "\"";
+                return "\"" + (str ?? string.Empty).Replace("\"", "\"\"") + "\"";
             }
             else
             {
