@@ -311,8 +311,15 @@ namespace FastReport.Olap.Export
       this.fileName = fileName;
       // FileMode.Create truncates an existing file. The using block closes the file once the
       // export returns or throws.
-      using (FileStream file = new FileStream(fileName, FileMode.Create))
-        Export(file);
+      try
+      {
+        using (FileStream file = new FileStream(fileName, FileMode.Create))
+          Export(file);
+      }
+      finally
+      {
+        this.fileName = "";
+      }
     }
 
     /// <summary>
@@ -354,7 +361,7 @@ namespace FastReport.Olap.Export
         cube.SetOperation(CubeOperation.None);
         // Elapsed milliseconds. Unchecked int subtraction stays correct across one TickCount wrap.
         exportTickCount = Environment.TickCount - exportTickCount;
-        if (openAfter && AllowOpenAfter && stream != null)
+        if (openAfter && AllowOpenAfter && stream != null && !string.IsNullOrEmpty(fileName))
         {
           // Closed before opening so the associated program sees the fully written file. The outer
           // using disposing it again has no further effect.
@@ -422,13 +429,15 @@ namespace FastReport.Olap.Export
     /// <returns>Returns true if Ok button was pressed, otherwise false.</returns>
     public virtual bool ShowDialog()
     {
-      BaseExportForm dialog = CreateDialog();
-      dialog.AdjustHeight();
-      // ApplyDialog runs only when the dialog returns OK.
-      bool result = dialog.ShowDialog() == DialogResult.OK;
-      if (result)
-        ApplyDialog(dialog);
-      return result;
+      using (BaseExportForm dialog = CreateDialog())
+      {
+        dialog.AdjustHeight();
+        // ApplyDialog runs only when the dialog returns OK.
+        bool result = dialog.ShowDialog() == DialogResult.OK;
+        if (result)
+          ApplyDialog(dialog);
+        return result;
+      }
     }
 
     /// <summary>
