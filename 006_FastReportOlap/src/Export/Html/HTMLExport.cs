@@ -125,7 +125,7 @@ namespace FastReport.Olap.Export.Html
       string u = (font.Style & FontStyle.Underline) != 0 ? " text-decoration: underline" : string.Empty;
       // When underline is also set, line-through is appended to the underline value.
       if ((font.Style & FontStyle.Strikeout) != 0)
-        u = u == string.Empty ? " text-decoration: line-through" : u + " | line-through";
+        u = u == string.Empty ? " text-decoration: line-through" : u + " line-through";
       if (u != string.Empty)
         u = u + ";";
 
@@ -356,41 +356,39 @@ namespace FastReport.Olap.Export.Html
 
       // tempArray is reused for row headers, one entry per visible row node, and is indexed by row
       // number below.
-      tempArray = new string[Slice.YAxisContainer.VisibleNodeCount];
+      tempArray = new string[Math.Max(Slice.YAxisContainer.VisibleNodeCount, Slice.RowCount)];
       StringBuilder sb = new StringBuilder();
       if (Slice.YAxisContainer.VisibleLevelsCount > 0)
-      {
         Slice.YAxisContainer.TraverseAxis(0, Slice.YAxisContainer.VisibleLevelsCount - 1, 0, YAxisDrawProc);
 
-        for (int j = 0; j < Slice.RowCount; j++)
+      for (int j = 0; j < Slice.RowCount; j++)
+      {
+        sb.Append(tempArray[j]);
+        if (Slice.XAxisContainer.VisibleLevelsCount > 0)
         {
-          sb.Append(tempArray[j]);
-          if (Slice.XAxisContainer.VisibleLevelsCount > 0)
+          for (int i = 0; i < Slice.ColCount; i++)
           {
-            for (int i = 0; i < Slice.ColCount; i++)
-            {
-              MeasureCell mc = Slice.GetMeasureCell(i, j);
-              string s;
-              // A measure shown in a non-default form, such as a percentage, always exports its
-              // display text, even to Excel.
-              if ((mc.MeasureIndex >= 0) && (Slice.MeasuresContainer.GetMeasureField(mc.MeasureIndex).DisplayValueAs > DisplayValueAs.Default))
-                s = mc.Text;
-              else if ((ExportFormat == HTMLFormat.Excel) && (mc.Value.IsNumeric))
-                s = mc.Value.ToString();
-              else
-                s = mc.Text;
+            MeasureCell mc = Slice.GetMeasureCell(i, j);
+            string s;
+            // A measure shown in a non-default form, such as a percentage, always exports its
+            // display text, even to Excel.
+            if ((mc.MeasureIndex >= 0) && (Slice.MeasuresContainer.GetMeasureField(mc.MeasureIndex).DisplayValueAs > DisplayValueAs.Default))
+              s = mc.Text;
+            else if ((ExportFormat == HTMLFormat.Excel) && (mc.Value.IsNumeric))
+              s = mc.Value.ToString();
+            else
+              s = mc.Text;
 
-              sb.Append("\r\n");
-              if ((mc.IsTotal) || (mc.IsGrandTotal))
-                sb.Append(GetHTMLDataCell(s, mc.Alignment, 5));
-              else
-                sb.Append(GetHTMLDataCell(s, mc.Alignment, 4));
-            }
+            sb.Append("\r\n");
+            if ((mc.IsTotal) || (mc.IsGrandTotal))
+              sb.Append(GetHTMLDataCell(s, mc.Alignment, 5));
+            else
+              sb.Append(GetHTMLDataCell(s, mc.Alignment, 4));
           }
-          WriteLn(GetTR(sb.ToString()));
-          sb.Clear();
-          DoProgress(String.Empty, j, Slice.RowCount);
         }
+        WriteLn(GetTR(sb.ToString()));
+        sb.Clear();
+        DoProgress(String.Empty, j, Slice.RowCount);
       }
     }
 
