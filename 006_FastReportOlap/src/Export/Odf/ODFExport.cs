@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -175,8 +176,8 @@ namespace FastReport.Olap.Export.Odf
             str.Append("<office:document-meta ").Append("xmlns:office=\"urn:oasis:names:tc:opendocument:xmlns:office:1.0\" ").Append("xmlns:xlink=\"http://www.w3.org/1999/xlink\" ").Append("xmlns:dc=\"http://purl.org/dc/elements/1.1/\" ").AppendLine("xmlns:meta=\"urn:oasis:names:tc:opendocument:xmlns:meta:1.0\">");
             str.AppendLine("  <office:meta>"); 
             str.Append("    <meta:generator>tabulo.example/Fast Cube.NET/build:").Append(Config.Version).AppendLine("</meta:generator>");
-            str.Append("    <meta:initial-creator>").Append(Creator).AppendLine("</meta:initial-creator>");
-            str.Append("    <meta:creation-date>").Append(DateTime.Now.Date.ToShortDateString()).Append("T").Append(DateTime.Now.TimeOfDay.ToString()).AppendLine("</meta:creation-date>");
+            str.Append("    <meta:initial-creator>").Append(System.Security.SecurityElement.Escape(Creator)).AppendLine("</meta:initial-creator>");
+            str.Append("    <meta:creation-date>").Append(DateTime.Now.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)).AppendLine("</meta:creation-date>");
             str.AppendLine("  </office:meta>");
             str.AppendLine("</office:document-meta>");
             MemoryStream tmpFile = new MemoryStream();
@@ -243,7 +244,7 @@ namespace FastReport.Olap.Export.Odf
 
             rowStyleNames = new List<string>();
 
-            rootItem = new XmlItem();
+            rootItem = styleCache.StyleNode.Add();
             rootItem.Name = "style:style";
             rootItem.SetProp("style:name", "ta1");
             rootItem.SetProp("style:family", "table");
@@ -465,7 +466,7 @@ namespace FastReport.Olap.Export.Odf
             // the column headers. Slice rows therefore start one past that. With two visible X
             // levels, slice row 0 goes to sheet row 3.
             int baseRow = Slice.XAxisContainer.VisibleLevelsCount + 1;
-            int styleIndex = styleCache.GetStyleId(StyleIndex.XHeader, rec.Alignment, null);
+            int styleIndex = styleCache.GetStyleId(StyleIndex.YHeader, rec.Alignment, null);
 
             if (repeatValues)
             {
