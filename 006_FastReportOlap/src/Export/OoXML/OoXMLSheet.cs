@@ -300,7 +300,7 @@ namespace FastReport.Olap.Export.OoXML
                         AddEmptyCell(x, y, StyleIndex);
                     }
                 }
-                if ((startAxisX >= 0) && (lastAxisY >= 0) && OoXML.MergeCells)
+                if ((startAxisX >= 0) && (lastAxisY >= 0) && ((startAxisX > 0) || (lastAxisY > 0)) && OoXML.MergeCells)
                 {
                     // Offsets: (0,0,1,1) covers "A1:B2", a 2x2 block.
                     MergeCells(0, 0, startAxisX, lastAxisY);
@@ -469,9 +469,9 @@ namespace FastReport.Olap.Export.OoXML
                 rowCount = OoXML.DoGetCubeRowCount();
             }
 
-            // The declared range runs from A1 to columnCount/rowCount+1, both counts being used as
-            // zero-based offsets, so it takes in the header row.
-            sb.Append("<dimension ref=\"").Append(GetCellReference(0, 1)).Append(':').Append(GetCellReference(columnCount, rowCount + 1)).AppendLine("\"/>");
+            // The declared range runs from A1 to the last written column and row rowCount+1, so it
+            // takes in the header row.
+            sb.Append("<dimension ref=\"").Append(GetCellReference(0, 1)).Append(':').Append(GetCellReference(Math.Max(columnCount - 1, 0), rowCount + 1)).AppendLine("\"/>");
             sb.Append("<sheetViews>");
             sb.Append("<sheetView tabSelected=\"1\" workbookViewId=\"0\" />");
             sb.AppendLine("</sheetViews>");
