@@ -340,15 +340,15 @@ namespace FastReport.Olap.Export.Xml
       item.SetProp("name", "FlatDS");
       item = item.Add();
       item.Name = "xs:complexType";
-      item.Add().Name = "xs:sequence";
+      XmlItem sequence = item.Add();
+      sequence.Name = "xs:sequence";
       // Only visible columns are described. The row loop in BuildDataset walks the same visible
       // columns, so the schema and the data stay aligned.
       for (int i = 0; i < columns.VisibleCount; i++)
       {
         CubeDataColumn col = columns.GetCubeDataColumnAtIndex(i);
-        // Each column element is nested inside the previous item rather than added to the
-        // sequence. The loop keeps reassigning item, so the output depends on this chaining.
-        item = item.Add();
+        // Each column element is added directly to the sequence.
+        item = sequence.Add();
         item.Name = "xs:element";
         item.SetProp("name", CheckFieldName(col.Field.Name));
         item.SetProp("type", "xs:" + DataTypeToXSD(col.Field.DataType));
