@@ -137,9 +137,11 @@ namespace FastReport.Olap.Forms
 
     public static bool Edit(AxisContainer axis, int tabIndex = 0)
     {
-      AxisEditorForm form = new AxisEditorForm(axis);
-      form.tabControl1.SelectedIndex = tabIndex;
-      return form.Execute();
+      using (AxisEditorForm form = new AxisEditorForm(axis))
+      {
+        form.tabControl1.SelectedIndex = tabIndex;
+        return form.Execute();
+      }
     }
 
     /// <summary>
