@@ -196,12 +196,13 @@ namespace FastReport.Olap.Forms
     public static bool Edit(Slice.AxisField field, int tabIndex = 0)
     {
       // Slice is taken from the field itself, so the field must already belong to a slice.
-      return new DimensionEditorForm
+      using (var form = new DimensionEditorForm
       {
         Slice = field.slice,
         Field = field,
         tabControl1 = {SelectedIndex = tabIndex}
-      }.Execute();
+      })
+        return form.Execute();
     }
 
     /// <summary>
