@@ -98,7 +98,7 @@ namespace FastReport.Olap.Forms.Highlight
 
         private void lineBox_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = ((Control)sender).ClientRectangle;
             // Centres a 3-pixel bar vertically: with a height of 23, padding is 8 and the bar
             // covers rows 8 to 10.
             int padding = r.Height / 2 - 3;
