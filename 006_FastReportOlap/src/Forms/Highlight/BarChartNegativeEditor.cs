@@ -100,10 +100,12 @@ namespace FastReport.Olap.Forms.Highlight
         /// </summary>
         public static void Edit(ContinuousHighlight highlight)
         {
-            BarChartNegativeEditor e = new BarChartNegativeEditor();
-            e.Highlight = highlight;
-            if (e.ShowDialog() == DialogResult.OK)
-                highlight.Assign(e.Highlight);
+            using (BarChartNegativeEditor e = new BarChartNegativeEditor())
+            {
+                e.Highlight = highlight;
+                if (e.ShowDialog() == DialogResult.OK)
+                    highlight.Assign(e.Highlight);
+            }
         }
 
         #endregion // Public methods
@@ -118,8 +120,10 @@ namespace FastReport.Olap.Forms.Highlight
 
             // An empty negative colour means the positive bar's colour is reused. The disabled
             // combo then shows red.
+            inUpdate = true;
             cbFillColor.SelectedValue = highlight.NegativeBarColorIsEmpty ? Color.Red : highlight.NegativeBarColor;
             cbFrameColor.SelectedValue = highlight.NegativeFrameColorIsEmpty ? Color.Red : highlight.NegativeFrameColor;
+            inUpdate = false;
             cbSameFillColor.Checked = highlight.NegativeBarColorIsEmpty;
             cbSameFrameColor.Checked = highlight.NegativeFrameColorIsEmpty;
 
@@ -146,11 +150,13 @@ namespace FastReport.Olap.Forms.Highlight
 
         private void cbFrameColor_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (inUpdate) return;
             this.Highlight.NegativeFrameColor = cbFrameColor.SelectedValue;
         }
 
         private void cbFillColor_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (inUpdate) return;
             this.Highlight.NegativeBarColor = cbFillColor.SelectedValue;
         }
 
