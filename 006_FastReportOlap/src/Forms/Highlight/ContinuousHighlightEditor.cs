@@ -321,7 +321,7 @@ namespace FastReport.Olap.Forms.Highlight
       lblFrameColor.Text = Res.Get("Strings,sFrameColor") + ":";
       lblExample.Text = Res.Get("Strings,sExample") + ":";
       // The Min and Max type combos start with an extra "min"/"max" item. This makes their combo
-      // index equal the enum value directly. The Mid combo has no such item, so it is offset by 2.
+      // index equal the enum value directly. The Mid combo has no such item, so it is offset by 1.
       cbMinValueType.Items.Add(Res.Get("Strings,sMinValue"));
       cbMaxValueType.Items.Add(Res.Get("Strings,sMaxValue"));
       for (ContinuousHighlightValueType type = ContinuousHighlightValueType.Number; type <= ContinuousHighlightValueType.Percentile; type++)
@@ -406,8 +406,8 @@ namespace FastReport.Olap.Forms.Highlight
           lblMinValue.Text = Res.Get("Strings,sMinValue") + ":";
           lblMaxValue.Text = Res.Get("Strings,sMaxValue") + ":";
           cbMinValueType.SelectedIndex = Convert.ToInt32(Highlight.MinValueType);
-          // The Mid combo has no "mid value" item, so its index is the enum value minus 2.
-          cbMidValueType.SelectedIndex = Convert.ToInt32(Highlight.MidValueType) - 2;
+          // The Mid combo has no "mid value" item, so its index is the enum value minus 1.
+          cbMidValueType.SelectedIndex = Convert.ToInt32(Highlight.MidValueType) - 1;
           cbMaxValueType.SelectedIndex = Convert.ToInt32(Highlight.MaxValueType);
           cbMinValueColor.SelectedValue = Highlight.MinValueColor;
           cbMidValueColor.SelectedValue = Highlight.MidValueColor;
@@ -474,9 +474,9 @@ namespace FastReport.Olap.Forms.Highlight
 
     private void cbMidValueType_SelectedIndexChanged(object sender, EventArgs e)
     {
-      // Adds back the offset of 2 from the Mid combo, which starts at a later enum value than the
+      // Adds back the offset of 1 from the Mid combo, which lacks the leading item of the
       // Min and Max combos.
-      ContinuousHighlightValueType type = (ContinuousHighlightValueType)(cbMidValueType.SelectedIndex + 2);
+      ContinuousHighlightValueType type = (ContinuousHighlightValueType)(cbMidValueType.SelectedIndex + 1);
       Highlight.MidValueType = type;
       edMidValue.Text = Highlight.MidValue.ToString();
     }
