@@ -40,6 +40,7 @@ namespace FastReport.Olap.Forms.Highlight
             // doubles as the list index; this relies on TopType values running 0, 1, 2 without
             // gaps.
             cbTopType.SelectedIndex = Convert.ToInt32(Highlight.TopType);
+            this.udTopCount.Maximum = Math.Max(this.udTopCount.Maximum, Highlight.TopCount);
             this.udTopCount.Value = Highlight.TopCount;
             this.cbPercent.Checked = Highlight.TopPercent;
             base.Localize();
@@ -50,6 +51,7 @@ namespace FastReport.Olap.Forms.Highlight
         {
             base.HighlightChanged(sender, e);
             cbTopType.SelectedIndex = Convert.ToInt32(Highlight.TopType);
+            this.udTopCount.Maximum = Math.Max(this.udTopCount.Maximum, Highlight.TopCount);
             this.udTopCount.Value = Highlight.TopCount;
             this.cbPercent.Checked = Highlight.TopPercent;
         }
@@ -121,7 +123,7 @@ namespace FastReport.Olap.Forms.Highlight
 
         private void lineBox_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = ((Control)sender).ClientRectangle;
             // Draws a 3-pixel separator centred vertically; for a 23-pixel box it starts at 23 / 2
             // - 3 = 8.
             int marginLine = rect.Height / 2 - 3;
