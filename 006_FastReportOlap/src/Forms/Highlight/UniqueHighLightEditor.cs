@@ -111,7 +111,7 @@ namespace FastReport.Olap.Forms.Highlight
 
         private void lineBox_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = ((Control)sender).ClientRectangle;
             // Centres a 3-pixel separator bar; with a 23-pixel box the bar starts at row 8.
             int marginLine = rect.Height / 2 - 3;
             rect.Y += marginLine;
