@@ -291,6 +291,8 @@ namespace FastReport.Olap.Forms
     {
       if (disposing && components != null)
         components.Dispose();
+      if (disposing && range != null)
+        range.Changed -= new EventHandler(RangeChanged);
       base.Dispose(disposing);
     }
 

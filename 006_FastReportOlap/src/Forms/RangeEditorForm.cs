@@ -42,11 +42,13 @@ namespace FastReport.Olap.Forms
     /// <returns></returns>
     public static bool Edit(Ranges ranges)
     {
-      RangeEditorForm f = new RangeEditorForm();
-      // Changes are written to ranges while the dialog is open. The result only tells whether Ok
-      // closed it.
-      f.Ranges = ranges;
-      return f.ShowDialog() == DialogResult.OK;
+      using (RangeEditorForm f = new RangeEditorForm())
+      {
+        // Changes are written to ranges while the dialog is open. The result only tells whether Ok
+        // closed it.
+        f.Ranges = ranges;
+        return f.ShowDialog() == DialogResult.OK;
+      }
     }
 
     /// <inheritdoc/>
@@ -209,6 +211,8 @@ namespace FastReport.Olap.Forms
       {
         components.Dispose();
       }
+      if (disposing && ranges != null)
+        ranges.Changed -= RangesChanged;
       base.Dispose(disposing);
     }
 
