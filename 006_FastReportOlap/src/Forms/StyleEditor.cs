@@ -121,7 +121,14 @@ namespace FastReport.Olap.Forms
       f.Controls.Add(editor);
       f.StartPosition = FormStartPosition.CenterScreen;
       f.MinimizeBox = f.MaximizeBox = false;
-      return f.ShowDialog() == DialogResult.OK;
+      try
+      {
+        return f.ShowDialog() == DialogResult.OK;
+      }
+      finally
+      {
+        f.Dispose();
+      }
     }
     #endregion // Static Methods
 
