@@ -431,7 +431,7 @@ namespace FastReport.Olap.Slice
                                 // function. For example, with 3 functions, measure 2 and function
                                 // 1 use slot 2 * 3 + 1 = 7.
                                 for (int k = 0; k < GetCountAdditionalTotalFunctionsInLevel(parentSortTreeNode.Level); k++)
-                                    AddCellPropertiesByNodeAdditionalTotalSelf(parentSortTreeNode.Index, parentSortTreeNode.Level, j, j * GetCountAdditionalTotalFunctionsInLevel(parentSortTreeNode.Level) + k, (byte)AxisProperty.Visible);
+                                    AddCellPropertiesByNodeAdditionalTotalSelf(parentSortTreeNode.Index, parentSortTreeNode.Level, j, k, (byte)AxisProperty.Visible);
                             }
                         }
                         else
@@ -442,7 +442,7 @@ namespace FastReport.Olap.Slice
                             if (parentSortTreeNode.Level == -1)
                             {
                                 for (int k = 0; k < GetCountAdditionalTotalFunctionsInLevel(parentSortTreeNode.Level); k++)
-                                    RemoveCellPropertiesByNodeAdditionalTotalSelf(parentSortTreeNode.Index, parentSortTreeNode.Level, j, j * GetCountAdditionalTotalFunctionsInLevel(parentSortTreeNode.Level) + k, (byte)AxisProperty.Visible);
+                                    RemoveCellPropertiesByNodeAdditionalTotalSelf(parentSortTreeNode.Index, parentSortTreeNode.Level, j, k, (byte)AxisProperty.Visible);
                             }
                         }
                     }
@@ -481,7 +481,7 @@ namespace FastReport.Olap.Slice
                 // instead of by value.
                 tw.wayArrayIndex[i] = currIndexInLevel; // store item's adress
                 // Moves to the parent's index on the level above for the next step.
-                currIndexInLevel = axisTree.AxisTreeLevels[i].Nodes[currIndexInLevel].IndParent;
+                currIndexInLevel = axisTree.AxisTreeLevels[i + 1].Nodes[currIndexInLevel].IndParent;
             }
             // Entries above targetLevelIndex are left at their default values.
             return tw;
@@ -505,7 +505,7 @@ namespace FastReport.Olap.Slice
                 return indexInLevel;
             // Path from the root to the start level: positions are used up to the offset level,
             // and type and Id below it.
-            TreeWay tw = new TreeWay(startLevelIndex + 1); // from 0 to startLevelIndex ("+ 1")
+            TreeWay tw = CollectWay(startLevelIndex, 0, indexInLevel); // from 0 to startLevelIndex ("+ 1")
             SortTreeNode currOutSortTreeNode = axisSortTree.rootNode;
             // finding a node in offset
             for (int i = 0; i <= startLevelIndex; i++)
@@ -599,7 +599,7 @@ namespace FastReport.Olap.Slice
             if (axisTree.AxisTreeLevels[offsetLevelIndex].AxisLevelType == AxisLevelType.Measures)
                 return indexInLevel;
             // The way arrays cover levels 0..startLevelIndex, hence the + 1.
-            TreeWay tw = new TreeWay(startLevelIndex + 1); // from 0 to startLevelIndex ("+ 1")
+            TreeWay tw = CollectWay(startLevelIndex, 0, indexInLevel); // from 0 to startLevelIndex ("+ 1")
             int nodeIndex = -1;
             // findning
             for (int j = axisTree.AxisTreeLevels[offsetLevelIndex].Nodes[axisTree.AxisTreeLevels[offsetLevelIndex + 1].Nodes[tw.wayArrayIndex[offsetLevelIndex]].IndParent].IndFirst; j <= axisTree.AxisTreeLevels[offsetLevelIndex].Nodes[axisTree.AxisTreeLevels[offsetLevelIndex + 1].Nodes[tw.wayArrayIndex[offsetLevelIndex]].IndParent].IndLast; j++)
@@ -621,6 +621,7 @@ namespace FastReport.Olap.Slice
                 // -1.
                 for (int i = offsetLevelIndex + 1; i <= startLevelIndex; i++)
                 {
+                    finded = false;
                     for (int j = axisTree.AxisTreeLevels[i].Nodes[nodeIndex].IndFirst; j <= axisTree.AxisTreeLevels[i].Nodes[nodeIndex].IndLast; j++)
                     {
                         SourceTreeNode stn = axisTree.AxisTreeLevels[i + 1].Nodes[j].SelfNode;
