@@ -490,7 +490,7 @@ namespace FastReport.Olap.Slice
                                 if ((axisSourceTree.sourceTreeLevels[levelIndex + 1].GroupSubLevelVisible) &&
                                     (((axisTree.AxisTreeLevels[levelIndex + 1].Nodes[nodeIndex].SourceTreeNodes[axisTree.AxisTreeLevels[levelIndex + 1].Nodes[nodeIndex].Index].NodeType &
                                     AxisTreeNodeType.OtherValue) != 0) |
-                                    (GetCellPropertiesByNodeSelf(nodeIndex, levelIndex + 1, measureIndex & 4) == 0))) //last value in group
+                                    ((GetCellPropertiesByNodeSelf(nodeIndex, levelIndex + 1, measureIndex) & 4) == 0))) //last value in group
                                 {
                                     InvertCellPropertiesByNodeSelf(axisTree.AxisTreeLevels[levelIndex + 1].Nodes[nodeIndex].IndFirst, levelIndex + 1, measureIndex, 1);
                                     if ((GetCellPropertiesByNodeSelf(axisTree.AxisTreeLevels[levelIndex + 1].Nodes[nodeIndex].IndFirst,
