@@ -43,6 +43,7 @@ namespace FastReport.Olap.Slice
                 // Running cell position, passed by ref through every nested draw call so the cells
                 // are numbered in drawing order.
                 int cellsPos = 0;
+                hasNonCollapsedTotal = false;
                 // Works out whether at least one measure's grand total is not collapsed. If every
                 // measure's total is collapsed, nothing below the root is drawn, because descent
                 // is gated on hasNonCollapsedTotal.
