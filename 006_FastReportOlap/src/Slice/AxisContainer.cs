@@ -122,9 +122,8 @@ namespace FastReport.Olap.Slice
           case ShowTotalAs.AsParentValue:
             return GetDisplayValueLI(axisTree.levelOf[index], i, -1, -1);
           case ShowTotalAs.AsTotalStringWithParentValue:
-            // The parent value is read at levelIndex - 1, the level just above the one being
-            // captioned.
-            return Res.Get("Strings,sTotal") + " " + GetDisplayValueLI(levelIndex - 1, i, -1, -1);
+            // The parent value is read at the node's own level, where i is its offset.
+            return Res.Get("Strings,sTotal") + " " + GetDisplayValueLI(axisTree.levelOf[index], i, -1, -1);
           default:
             return Res.Get("Strings,sTotal");
         }
