@@ -114,15 +114,15 @@ namespace FastReport.Olap.Slice
                     sliceDrawHeader.CellProperties |= PropertyOfCellAxis.TreeCellWithMeasure;
 
 
-                // Unlike the leaf variant, alignment and ValueIndex are looked up by levelIndex,
-                // not nodeLevelInternal.
-                if (levelIndex >= 0)
-                    sliceDrawHeader.Alignment = axisContainer.AxisFields.GetAxisFieldByIndex(levelIndex).Alignment;
+                // As in the leaf variant, alignment and ValueIndex are looked up by nodeLevelInternal,
+                // not levelIndex.
+                if (nodeLevelInternal >= 0)
+                    sliceDrawHeader.Alignment = axisContainer.AxisFields.GetAxisFieldByIndex(nodeLevelInternal).Alignment;
                 else
                     sliceDrawHeader.Alignment = axisContainer.Alignment;
 
                 if ((sliceDrawHeader.CellProperties & (PropertyOfCellAxis.GrandTotal | PropertyOfCellAxis.StartTotal)) == 0)
-                    sliceDrawHeader.ValueIndex = axisTree.AxisTreeLevels[levelIndex + 1].Nodes[nodeIndexInternal].SourceTreeNodes[axisTree.AxisTreeLevels[levelIndex + 1].Nodes[nodeIndexInternal].Index].Id;
+                    sliceDrawHeader.ValueIndex = axisTree.AxisTreeLevels[nodeLevelInternal + 1].Nodes[nodeIndexInternal].SourceTreeNodes[axisTree.AxisTreeLevels[nodeLevelInternal + 1].Nodes[nodeIndexInternal].Index].Id;
                 else
                     sliceDrawHeader.ValueIndex = -2;
 
@@ -247,7 +247,8 @@ namespace FastReport.Olap.Slice
                     startDrawMeasureIndex = 0;
 
                 // The scan stops at the first measure whose grand total at node (0, -1) is not
-                // collapsed. hasNonCollapsedTotal is only ever set to true here, never cleared.
+                // collapsed. hasNonCollapsedTotal is cleared before the scan and set to true here.
+                hasNonCollapsedTotal = false;
                 for (var i = 0; i < measuresCountOrOne; i++)
                 {
                     if ((axisContainer.GetCellPropertiesByNodeTotalSelf(0, -1, i) & (byte)PropertiesOfCell.Collapsed) == 0)
