@@ -79,8 +79,10 @@ namespace FastReport.Olap.Slice
             // A null value sorts before a non-null one.
             if (measureValue1 == null && measureValue2 != null)
                 return -1;
-            else if (measureValue2 == null)
+            else if (measureValue2 == null && measureValue1 != null)
                 return 1;
+            else if (measureValue1 == null)
+                return node1.Index.CompareTo(node2.Index);
             else if (measureValue1 > measureValue2)
                 return 1;
             else if (measureValue1 < measureValue2)
@@ -142,8 +144,10 @@ namespace FastReport.Olap.Slice
 
             if (measureValue1 == null && measureValue2 != null)
                 return -1;
-            else if (measureValue2 == null)
+            else if (measureValue2 == null && measureValue1 != null)
                 return 1;
+            else if (measureValue1 == null)
+                return node1.Index.CompareTo(node2.Index);
             else if (measureValue1 > measureValue2)
                 return 1;
             else if (measureValue1 < measureValue2)
