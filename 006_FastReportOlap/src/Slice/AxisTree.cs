@@ -419,7 +419,7 @@ namespace FastReport.Olap.Slice
         this.AxisTreeLevels[this.measuresLevel + 1].Count = AxisTreeLevels[this.measuresLevel].Count;
         this.AxisTreeLevels[this.measuresLevel + 1].CountWithTotals = AxisTreeLevels[this.measuresLevel].CountWithTotals;
         this.AxisTreeLevels[this.measuresLevel + 1].IndexInLastLevel = new int[this.AxisTreeLevels[this.measuresLevel + 1].Capacity];
-        System.Array.Copy(this.AxisTreeLevels[this.measuresLevel].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].Capacity);
+        System.Array.Copy(this.AxisTreeLevels[this.measuresLevel].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].Count);
         this.AxisTreeLevels[this.measuresLevel + 1].Nodes = new AxisTreeNode[this.AxisTreeLevels[this.measuresLevel + 1].Capacity];
         System.Array.Copy(this.AxisTreeLevels[this.measuresLevel].Nodes, this.AxisTreeLevels[this.measuresLevel + 1].Nodes, this.AxisTreeLevels[this.measuresLevel + 1].Capacity);
         // Each node above gets exactly one child, the node at the same position in the new level.
@@ -508,7 +508,7 @@ namespace FastReport.Olap.Slice
         this.AxisTreeLevels[this.measuresLevel + 1].CountWithTotals = this.AxisTreeLevels[this.measuresLevel].CountWithTotals;
 
         this.AxisTreeLevels[this.measuresLevel + 1].IndexInLastLevel = new int[this.AxisTreeLevels[this.measuresLevel + 1].Capacity];
-        System.Array.Copy(this.AxisTreeLevels[this.measuresLevel].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].Capacity);
+        System.Array.Copy(this.AxisTreeLevels[this.measuresLevel].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].IndexInLastLevel, this.AxisTreeLevels[this.measuresLevel + 1].Count);
         this.AxisTreeLevels[this.measuresLevel + 1].Nodes = new AxisTreeNode[this.AxisTreeLevels[this.measuresLevel + 1].Capacity];
         System.Array.Copy(this.AxisTreeLevels[this.measuresLevel].Nodes, this.AxisTreeLevels[this.measuresLevel + 1].Nodes, this.AxisTreeLevels[this.measuresLevel + 1].Capacity);
         for (int i = 0; i < this.AxisTreeLevels[this.measuresLevel + 1].Count; i++)
@@ -527,8 +527,8 @@ namespace FastReport.Olap.Slice
       {
         this.FillIndexes();
       }
-      // Only slots 0 to levelsCount - 1 get their position type refreshed.
-      for (int i = 0; i < this.levelsCount; i++)
+      // Slots 0 to levelsCount get their position type refreshed.
+      for (int i = 0; i <= this.levelsCount; i++)
         AxisTreeLevels[i].LevelPositionType = this.axisSourceTree.sourceTreeLevels[i].LevelPositionType;
     }
   }
