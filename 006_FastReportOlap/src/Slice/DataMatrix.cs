@@ -1087,7 +1087,7 @@ namespace FastReport.Olap.Slice
                             else
                             {
                                 tempValueArray[j] = measureField.DistinctSliceField.GetUniqueValueIdFromRecord(slice.FilterManager.GetSourceRecordIndex(slice.TopNs.GetGoodIndex(i)));
-                                variantArray[j] = measureField.BaseSliceField.GetUniqueValueIdFromRecord(slice.FilterManager.GetSourceRecordIndex(slice.TopNs.GetGoodIndex(i)));
+                                variantArray[j] = measureField.BaseSliceField.GetUniqueValueFromRecord(slice.FilterManager.GetSourceRecordIndex(slice.TopNs.GetGoodIndex(i)));
                             }
 
                             if (measureField.BaseSliceField == measureField.ExtraSliceField)
@@ -1413,7 +1413,7 @@ namespace FastReport.Olap.Slice
                             ind = this.secondContainer.AxisTree.AxisTreeLevels[countSecondLevels].IndexInLastLevel[LevelsIntersections[baseLevelIndex + 1, countSecondLevels].indexes[indexInBaseLevel][l]];
                         if ((ind != -1) && (secondContainer.GetIndexOfTotalInLevel(ind, secondLevelIndex) == totalIndex))
                             if (begin + LevelsIntersections[baseLevelIndex + 1, countSecondLevels].cellDetailInfoPositions[indexInBaseLevel][l].Count > recordIndex)
-                                return SecondDetailRecords[l].Records[LevelsIntersections[baseLevelIndex + 1, countSecondLevels].cellDetailInfoPositions[indexInBaseLevel][l].Start + recordIndex - begin];
+                                return SecondDetailRecords[LevelsIntersections[baseLevelIndex + 1, countSecondLevels].simpleFlags[indexInBaseLevel] ? l : LevelsIntersections[baseLevelIndex + 1, countSecondLevels].indexes[indexInBaseLevel][l]].Records[LevelsIntersections[baseLevelIndex + 1, countSecondLevels].cellDetailInfoPositions[indexInBaseLevel][l].Start + recordIndex - begin];
                             else
                                 begin += LevelsIntersections[baseLevelIndex + 1, countSecondLevels].cellDetailInfoPositions[indexInBaseLevel][l].Count;
                     }
@@ -1894,7 +1894,7 @@ namespace FastReport.Olap.Slice
                                     lastTotalIndex = dataMatrix.baseContainer.axisTree.AxisTreeLevels[baseLevelIndexPlusOne].Nodes[indexInBaseLevel].IndParent;
                                     sumValue = val;
                                     uniValues = new DoubleArray(0);
-                                    uniValues.Add(val, realIndexInSecondLevel);
+                                    uniValues.Add(val, indexInBaseLevel);
                                 }
                                 else if (dataMatrix.baseContainer.axisTree.AxisTreeLevels[baseLevelIndexPlusOne].Nodes[indexInBaseLevel].IndParent != lastTotalIndex)
                                 {
@@ -1903,16 +1903,22 @@ namespace FastReport.Olap.Slice
                                     valueCount = 0;
                                     sumValue = val;
                                     uniValues = new DoubleArray(0);
-                                    uniValues.Add(val, realIndexInSecondLevel);
+                                    uniValues.Add(val, indexInBaseLevel);
                                 }
                                 else
                                 {
                                     sumValue += val;
-                                    int ind = uniValues.AddUnique(val, realIndexInSecondLevel);
+                                    int ind = uniValues.AddUnique(val, indexInBaseLevel);
                                     if (uniValues.GetCountAtIndex(ind) > 1)
                                     {
                                         if (uniValues.GetCountAtIndex(ind) == 2)
-                                            measureField.MeasureLevelsIntersections[baseLevelIndexPlusOne, secondLevelIndexPlusOne].baseIsRepeatable[indexInBaseLevel].Set(uniValues.GetFirstValueIndexAtIndex(ind), true);
+                                        {
+                                            int firstBaseIndex = uniValues.GetFirstValueIndexAtIndex(ind);
+                                            int firstSecondIndex = indexInSecondLevel;
+                                            if (!dataMatrix.LevelsIntersections[baseLevelIndexPlusOne, secondLevelIndexPlusOne].simpleFlags[firstBaseIndex] && !measureField.MeasureLevelsIntersections[baseLevelIndexPlusOne, secondLevelIndexPlusOne].CreateAllCells)
+                                                dataMatrix.LevelsIntersections[baseLevelIndexPlusOne, secondLevelIndexPlusOne].FindByIndex(firstBaseIndex, firstSecondIndex, ref firstSecondIndex);
+                                            measureField.MeasureLevelsIntersections[baseLevelIndexPlusOne, secondLevelIndexPlusOne].baseIsRepeatable[firstBaseIndex].Set(firstSecondIndex, true);
+                                        }
                                         measureField.MeasureLevelsIntersections[baseLevelIndexPlusOne, secondLevelIndexPlusOne].baseIsRepeatable[indexInBaseLevel].Set(realIndexInSecondLevel, true);
                                     }
                                 }
