@@ -413,6 +413,18 @@ namespace FastReport.Olap.Slice
                 tempValues[indexInBaseLevel] = new Variant[count];
             }
 
+            internal override void NewMeasureValue(int indexInBaseLevel, int realIndexInSecondLevel)
+            {
+                base.NewMeasureValue(indexInBaseLevel, realIndexInSecondLevel);
+                tempValues[indexInBaseLevel][realIndexInSecondLevel] = new Variant(new UnAssigned());
+            }
+
+            internal override void Move(int indexInBaseLevel, int realIndexInSecondLevel, int moveCount)
+            {
+                base.Move(indexInBaseLevel, realIndexInSecondLevel, moveCount);
+                Array.Copy(tempValues[indexInBaseLevel], realIndexInSecondLevel, tempValues[indexInBaseLevel], realIndexInSecondLevel + 1, moveCount);
+            }
+
             /// <summary>
             /// Drops the scratch state once aggregation is done. Only values and counts remain
             /// readable.
