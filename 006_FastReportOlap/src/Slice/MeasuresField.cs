@@ -33,7 +33,7 @@ namespace FastReport.Olap.Slice
         #region Public Methods        
         public void Reset ()
         {
-            caption = Res.Get("Strings,sMeasures");
+            caption = "";
         }
         #endregion //Public Methods
 
