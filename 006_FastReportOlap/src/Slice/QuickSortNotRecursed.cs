@@ -138,9 +138,8 @@ namespace FastReport.Olap.Slice
             {
                 SortTreeNode val = nodes[i];
                 int j;
-                // The lower limit is j >= 0 rather than leftIndex, so the scan can continue to the
-                // left of the range while elements there compare greater.
-                for (j = i - 1; j >= 0 && this.sortTreeNodeCompare(nodes[j], val) > 0; --j)
+                // The lower limit is leftIndex, so the scan stays within the range.
+                for (j = i - 1; j >= leftIndex && this.sortTreeNodeCompare(nodes[j], val) > 0; --j)
                     nodes[j + 1] = nodes[j];
                 nodes[j + 1] = val;
             }
