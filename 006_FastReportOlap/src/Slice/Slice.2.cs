@@ -24,11 +24,28 @@ namespace FastReport.Olap.Slice
 		public bool Allow
 		{
 			get { return allow; }
+			set { allow = value; }
 		}
 		/// <summary>
-		/// Starts as true, and nothing shown here changes it.
+		/// Starts as true; a handler may set it to false.
 		/// </summary>
 		bool allow = true;
+
+		/// <summary>
+		/// The item which will be transferred.
+		/// </summary>
+		public AxisField AxisField
+		{
+			get { return axisField; }
+		}
+
+		/// <summary>
+		/// The type of the container where the item will be moved.
+		/// </summary>
+		public SliceContainerType SliceContainerType
+		{
+			get { return sliceContainerType; }
+		}
 
 		/// <summary>
 		/// Constructor.
