@@ -273,6 +273,7 @@ namespace FastReport.Olap.Slice
           // The "all values" item is added only to check-box trees and only when ShowAllValues is
           // set.
           FastReport.Olap.Types.Tree tree = field.BuildUniqueValuesTree(field.PopupShowAvailable);
+          allValues = null;
           if (field.UVFilterType != UniqueValuesFilterType.Single)
             if (ShowAllValues)
             {
