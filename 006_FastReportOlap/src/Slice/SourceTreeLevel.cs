@@ -339,12 +339,14 @@ namespace FastReport.Olap.Slice
                 for (int i = 0; i < this.PropSelfCount; i++)
                 {
                     Array.Copy(this.PropSelf[i], oldIndex, this.PropSelf[i], newIndex, countToCopy);
+                    Array.Clear(this.PropSelf[i], startIndex, newCount);
                     Array.Resize<byte>(ref this.PropSelf[i], newFullNodeCount);
                 }
 
                 for (int i = 0; i < this.PropTotalSelfCount; i++)
                 {
                     Array.Copy(this.PropTotalSelf[i], oldIndex, this.PropTotalSelf[i], newIndex, countToCopy);
+                    Array.Clear(this.PropTotalSelf[i], startIndex, newCount);
                     Array.Resize<byte>(ref this.PropTotalSelf[i], newFullNodeCount);
                 }
 
@@ -353,6 +355,9 @@ namespace FastReport.Olap.Slice
                     Array.Copy(this.PropAdditionalTotalSelf[i], oldIndex, this.PropAdditionalTotalSelf[i], newIndex, countToCopy);
                     Array.Copy(this.AdditionalTotalWidths[i], oldIndex, this.AdditionalTotalWidths[i], newIndex, countToCopy);
                     Array.Copy(this.AdditionalTotalHeights[i], oldIndex, this.AdditionalTotalHeights[i], newIndex, countToCopy);
+                    Array.Clear(this.PropAdditionalTotalSelf[i], startIndex, newCount);
+                    Array.Clear(this.AdditionalTotalWidths[i], startIndex, newCount);
+                    Array.Clear(this.AdditionalTotalHeights[i], startIndex, newCount);
                     Array.Resize<byte>(ref this.PropAdditionalTotalSelf[i], newFullNodeCount);
                     Array.Resize<short>(ref this.AdditionalTotalWidths[i], newFullNodeCount);
                     Array.Resize<short>(ref this.AdditionalTotalHeights[i], newFullNodeCount);
@@ -362,6 +367,8 @@ namespace FastReport.Olap.Slice
                 {
                     Array.Copy(this.Widths[i], oldIndex, this.Widths[i], newIndex, countToCopy);
                     Array.Copy(this.Heights[i], oldIndex, this.Heights[i], newIndex, countToCopy);
+                    Array.Clear(this.Widths[i], startIndex, newCount);
+                    Array.Clear(this.Heights[i], startIndex, newCount);
                     Array.Resize<short>(ref this.Widths[i], newFullNodeCount);
                     Array.Resize<short>(ref this.Heights[i], newFullNodeCount);
                 }
