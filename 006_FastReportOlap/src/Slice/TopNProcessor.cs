@@ -371,6 +371,7 @@ namespace FastReport.Olap.Slice
       // step 0 turns off the index remapping in GetGoodTopNRec and GetGoodIndex until Calculate
       // runs again.
       step = 0;
+      goodRecCount = 0;
       goodRecIndex = null;
       goodRecIndexReverse = null;
     }
@@ -978,7 +979,7 @@ namespace FastReport.Olap.Slice
         {
           #region случай "2" - проходим по всем элементам интерсекшна
           indexInSecondLevel = 0;
-          while (indexInSecondLevel < axisTreeLevel.Count)
+          while (indexInSecondLevel < countInSecondLevel)
           {
             // Unlike case "1", empty values are not skipped here.
             Variant value = measureProcessor.values[0][indexInSecondLevel];
