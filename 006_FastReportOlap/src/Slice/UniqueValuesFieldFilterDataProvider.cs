@@ -170,11 +170,12 @@ namespace FastReport.Olap.Slice
             else
             {
               // Nothing changes when the same value is chosen again. Otherwise the old node is
-              // refreshed before SingleIndex moves, so its radio clears.
+              // refreshed after SingleIndex moves, so its radio clears.
               if (filter.SingleIndex != nodeIndex)
               {
-                DoStateChanged(Tree.FindByData(filter.SingleIndex));
+                var oldNode = Tree.FindByData(filter.SingleIndex);
                 filter.SingleIndex = nodeIndex;
+                DoStateChanged(oldNode);
                 DoStateChanged(node);
               }
             }
