@@ -261,6 +261,7 @@ namespace FastReport.Olap.Styling
                 g.SmoothingMode = SmoothingMode.Default;
             g.DrawLine(pen, start, end);
             g.SmoothingMode = mode;
+            pen.Dispose();
         }
 
         public static LinearGradientBrush CreateLinearGradientBrush(Rectangle r, Color color1, Color color2, LinearGradientMode mode)
@@ -325,6 +326,7 @@ namespace FastReport.Olap.Styling
                     GraphicsPath path1 = new GraphicsPath();
                     path1.AddRectangle(r);
                     brush = new PathGradientBrush(path1);
+                    path1.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Left, r.Top);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
@@ -334,6 +336,7 @@ namespace FastReport.Olap.Styling
                     GraphicsPath path2 = new GraphicsPath();
                     path2.AddRectangle(r);
                     brush = new PathGradientBrush(path2);
+                    path2.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Right, r.Top);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
@@ -343,6 +346,7 @@ namespace FastReport.Olap.Styling
                     GraphicsPath path3 = new GraphicsPath();
                     path3.AddRectangle(r);
                     brush = new PathGradientBrush(path3);
+                    path3.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Right, r.Bottom);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
@@ -352,6 +356,7 @@ namespace FastReport.Olap.Styling
                     GraphicsPath path4 = new GraphicsPath();
                     path4.AddRectangle(r);
                     brush = new PathGradientBrush(path4);
+                    path4.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Left, r.Bottom);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
@@ -361,6 +366,7 @@ namespace FastReport.Olap.Styling
                     GraphicsPath path5 = new GraphicsPath();
                     path5.AddRectangle(r);
                     brush = new PathGradientBrush(path5);
+                    path5.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c2;
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c1 };
                     break;
@@ -439,9 +445,9 @@ namespace FastReport.Olap.Styling
                 r1.Inflate(0, -(spacing >> 1));
                 TextRenderer.DrawText(g, text1, f, r1, SystemColors.Window, SystemColors.WindowText, flags);
                 // The remaining rectangle moves past the selection so the tail is drawn to its
-                // right. It is not moved past the head.
-                r.X += r1.Width;
-                r.Width -= +r1.Width;
+                // right. It is also moved past the head.
+                r.X += sz1.Width + r1.Width;
+                r.Width -= sz1.Width + r1.Width;
             }
 
             if (text2 != "")
@@ -1012,7 +1018,7 @@ namespace FastReport.Olap.Styling
                     int oldWidth = textSize.Width;
                     // Height of one line of text. The screen size is passed as the limit so the
                     // single-line measurement is never clipped.
-                    int oldHeight = TextRenderer.MeasureText(text, f, Screen.GetBounds(new Point()).Size, flags | TextFormatFlags.SingleLine).Height;
+                    int oldHeight = TextRenderer.MeasureText(text == "" ? "X" : text, f, Screen.GetBounds(new Point()).Size, flags | TextFormatFlags.SingleLine).Height;
                     // Widens the box in proportion to how many lines the text needs. Example:
                     // width 60, maxHeight 45 and line height 15 give a new width of 60*45/15 =
                     // 180.
@@ -1098,6 +1104,7 @@ namespace FastReport.Olap.Styling
                 {
                     images.Draw(g, r.Location, imageIndex);
                     r.X = r.X + (images.ImageSize.Width + axisCellSpacing);
+                    r.Width = r.Width - (images.ImageSize.Width + axisCellSpacing);
                 }
 
                 if (text != "")
