@@ -42,8 +42,8 @@ namespace FastReport.Olap.Styling
         /// </summary>
         public override Color ToolStripBorder
         {
-            // The border reuses the dark separator color, so both always match.
-            get { return SeparatorDark; }
+            // The border uses its own dedicated color.
+            get { return _toolStripBorder; }
         }
 
         /// <summary>
