@@ -175,6 +175,7 @@ namespace FastReport.Olap.Styling
       item.SetProp("Name", font.Name);
       item.SetIntProp("Size", (int)Math.Round(font.SizeInPoints));
       item.SetIntProp("Style", Convert.ToInt32(VCLTypeConverter.GetVCLFontStyle(font.Style)));
+      item.SetIntProp("Charset", font.GdiCharSet);
     }
     #endregion
 
@@ -543,9 +544,9 @@ namespace FastReport.Olap.Styling
     /// <param name="style">The style instance.</param>
     protected override void InternalSetStyle(int index, Style style)
     {
-      // The slot is filled without the base call, so the style's index and Changed subscription
-      // are not set here.
+      // The slot is filled, and the base call sets the style's index and Changed subscription.
       styles[index] = style;
+      base.InternalSetStyle(index, style);
     }
 
     protected override void SetDefaultValues()
