@@ -174,8 +174,8 @@ namespace FastReport.Olap.Types
       if (Node == null)
         return -1;
 
-      // If Node is not reached (hidden or absent), the walk ends without a match and the result
-      // equals the visible node count, not -1.
+      // If Node is not reached (hidden or absent), the walk ends without a match and -1 is
+      // returned.
       int result = 0;
       ProviderTraverseHandler handler = delegate (object TraverseNode)
       {
@@ -185,7 +185,8 @@ namespace FastReport.Olap.Types
         return false;
       };
 
-      TraverseVisible(GetFirstNode(), handler);
+      if (TraverseVisible(GetFirstNode(), handler) == null)
+        return -1;
 
       return result;
     }
