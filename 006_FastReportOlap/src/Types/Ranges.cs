@@ -59,7 +59,8 @@ namespace FastReport.Olap.Types
     /// <param name="index">Index of range that should be deleted.</param>
     public void Delete(int index)
     {
-      // The removed range's Changed handler stays attached.
+      // The removed range's Changed handler is detached.
+      this[index].Changed -= ItemChanged;
       List.RemoveAt(index);
     }
 
