@@ -520,7 +520,7 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length];
-                BaseStream.Read(data, 0, length);
+                ReadFully(data);
                 return encoding.GetString(data, 0, length);
             }
             return "";
@@ -536,7 +536,7 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length];
-                BaseStream.Read(data, 0, length);
+                ReadFully(data);
                 return Encoding.ASCII.GetString(data, 0, length);
             }
             return "";
@@ -552,7 +552,7 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length];
-                BaseStream.Read(data, 0, length);
+                ReadFully(data);
                 return Encoding.UTF8.GetString(data, 0, length);
             }
             return "";
@@ -570,10 +570,22 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length * 2];
-                BaseStream.Read(data, 0, data.Length);
+                ReadFully(data);
                 return Encoding.Unicode.GetString(data, 0, data.Length);
             }
             return "";
+        }
+
+        private void ReadFully(byte[] data)
+        {
+            int offset = 0;
+            while (offset < data.Length)
+            {
+                int readBytes = BaseStream.Read(data, offset, data.Length - offset);
+                if (readBytes <= 0)
+                    break;
+                offset += readBytes;
+            }
         }
 
         /// <summary>
@@ -820,7 +832,14 @@ namespace FastReport.Olap.Utils
             if (source.Length > 0)
             {
                 byte[] data = new byte[source.Length];
-                source.Read(data, 0, (int)source.Length);
+                int offset = 0;
+                while (offset < data.Length)
+                {
+                    int readBytes = source.Read(data, offset, data.Length - offset);
+                    if (readBytes <= 0)
+                        break;
+                    offset += readBytes;
+                }
                 BaseStream.Write(data, 0, data.Length);
             }
         }
@@ -839,6 +858,8 @@ namespace FastReport.Olap.Utils
             // the digits. For example, -12.5 gives "125".
             decimal value2 = new decimal(bits[0], bits[1], bits[2], false, 0);
             string s = value2.ToString("G");
+            if (s.Length < scale)
+                s = s.PadLeft(scale, '0');
 
             // FB BCD format:
             //   1  byte - Precision
