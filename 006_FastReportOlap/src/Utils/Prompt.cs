@@ -52,6 +52,7 @@ namespace FastReport.Olap.Utils
             // check the result before trusting value.
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
