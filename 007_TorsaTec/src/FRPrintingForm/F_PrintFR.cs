@@ -556,7 +556,7 @@ namespace FRPrintingForm
             panWersja.TabIndex = 0;
             for (int i = panParameters.Controls.Count - 1; i > 0; i--)
             {
-                if ((panParameters.Controls[i] is Panel) && (!(panParameters.Controls[i].Name.Equals(panWersja.ToString()))))
+                if ((panParameters.Controls[i] is Panel) && (!(panParameters.Controls[i].Name.Equals(panWersja.Name))))
                 {
                     ((Panel)panParameters.Controls[i]).TabIndex = NumerTab++;
                 }
@@ -1063,7 +1063,7 @@ WHERE RP.JK={Convert.ToInt32(CommonInfo.CurrentIDContext)} AND RP.DataPrz BETWEE
                                             (
 	                                            select ID_RejestrVATsp, SUM(Kwota) AS Zaplacono, MAX(DataWplaty) AS DataOstWplaty from tblRejestrVATspWplaty GROUP BY ID_RejestrVATsp
                                             ) A ON A.ID_RejestrVATsp = RV.ID
-                                            WHERE RV.JK = {Convert.ToInt32(CommonInfo.CurrentIDContext)} AND RV.DataWystawienia BETWEEN '{dtpOdDnia.Value.Date:yyyyMMdd}' AND '{dtpDoDnia.Value.Date:yyyyMMdd}'";
+                                            WHERE RV.JK = {Convert.ToInt32(CommonInfo.CurrentIDContext)} AND RV.DataWystawienia BETWEEN '{dtpOdDnia.Value.Date:yyyyMMdd}' AND '{dtpDoDnia.Value.Date:yyyyMMdd}'" + filtrWaluta;
 
                             if (CommonInfo.OpenSQLDataTable(sql, out qSzczegoly) && (qSzczegoly.Rows.Count > 0))
                             {
@@ -1591,8 +1591,8 @@ ORDER BY VS.IDWaluty, RP.DataPrz";
 
         private void F_PrintFR_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The chosen template is stored with the enum name as key.
-            frmSettings.SetSettingValue(this, _iNrZest.ToString(), cbSzablon.Text);
+            // The chosen template is stored with the enum name plus version as key.
+            frmSettings.SetSettingValue(this, _iNrZest.ToString() + reportVersion, cbSzablon.Text);
 
             frmSettings.SaveSettings(this);
 
