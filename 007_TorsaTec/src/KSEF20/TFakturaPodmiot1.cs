@@ -22,6 +22,7 @@ namespace KSEF20
         /// An empty list is treated like null, so no DaneKontaktowe element is written.
         /// </summary>
         public bool ShouldSerializeDaneKontaktoweList() => DaneKontaktoweList != null && DaneKontaktoweList.Count > 0;
+        public bool ShouldSerializeStatusInfoPodatnika() => StatusInfoPodatnika.HasValue;
         #endregion
 
         [XmlSkipIfNullOrEmpty()]
@@ -42,8 +43,7 @@ namespace KSEF20
         public List<TDaneKontaktowe> DaneKontaktoweList { get; set; }
 
         /// <summary>
-        /// Nullable int without an XmlSerializer ShouldSerialize or Specified member, so a null is
-        /// written as an xsi:nil element.
+        /// Nullable int with an XmlSerializer ShouldSerialize member, so a null is not written.
         /// </summary>
         [XmlSkipIfNull()]
         public int? StatusInfoPodatnika { get; set; }
