@@ -58,6 +58,7 @@ namespace KSEF20
         public bool ShouldSerializeNrVatUE() => !string.IsNullOrEmpty(NrVatUE);
         public bool ShouldSerializeKodKraju() => !string.IsNullOrEmpty(KodKraju);
         public bool ShouldSerializeNrID() => !string.IsNullOrEmpty(NrID);
+        public bool ShouldSerializeBrakID() => BrakID.HasValue;
         public bool ShouldSerializeNazwa() => !string.IsNullOrEmpty(Nazwa);
         #endregion
 
@@ -77,8 +78,8 @@ namespace KSEF20
         public string NrID { get; set; }
 
         /// <summary>
-        /// Nullable without a ShouldSerialize method, so a null BrakID is written as an xsi:nil
-        /// element, not dropped.
+        /// Nullable with a ShouldSerialize method, so a null BrakID is dropped rather than written
+        /// as an xsi:nil element.
         /// </summary>
         [XmlSkipIfNull()]
         public byte? BrakID { get; set; }
