@@ -13,9 +13,9 @@ namespace KSEF20
         [XmlElement(ElementName = "DataWytworzeniaFa")]
         public string DataWytworzeniaFaAsString
         {
-            // Formats the value as is and appends a literal Z without converting to UTC, e.g.
-            // local 14:30 gives "2025-01-05T14:30:00Z".
-            get { return DataWytworzeniaFa.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture); }
+            // Converts the value to UTC before formatting and appends a literal Z, e.g.
+            // local 14:30 at UTC+1 gives "2025-01-05T13:30:00Z".
+            get { return DataWytworzeniaFa.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture); }
             set
             {
                 // Unparseable input is ignored silently, leaving the previous value,
