@@ -331,7 +331,7 @@ namespace ObroNo
 
             string parameterName;
             parameterName = "ID";
-            cmdInsertRejP.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.SmallInt));
+            cmdInsertRejP.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.Int));
             cmdInsertRejP.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
             cmdInsertRejP.Parameters["@" + parameterName].SourceColumn = parameterName;
             cmdInsertRejP.Parameters["@" + parameterName].Direction = ParameterDirection.Output;
