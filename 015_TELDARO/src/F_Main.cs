@@ -52,10 +52,7 @@ public partial class F_Main : Form
                 if (oldRk is not null && rk is not null)
                 {
                     oldRk.RegistryCopyTo(rk);
-                    // The last segment of the full key path is the name passed to DeleteSubKeyTree
-                    // on the opened old key.
-                    string oldKeyName = oldRk.Name.Split('\\').Last();
-                    oldRk.DeleteSubKeyTree(oldKeyName);
+                    Registry.CurrentUser.DeleteSubKeyTree(oldregRootPath);
                 }
             }
         }

@@ -61,10 +61,8 @@ namespace BRARONIX
                     {
                         //skopiuj stare do nowej
                         reg.RegistryCopyTo(newReg);
-                        string KeyName = reg.Name.Split('\\').Last();
-                        // Deletes the copied key by its last name segment, after its values have
-                        // been copied to the new key.
-                        reg.DeleteSubKeyTree(KeyName);
+                        // Deletes the old key after its values have been copied to the new key.
+                        Registry.CurrentUser.DeleteSubKeyTree(oldRegistryKey);
                     }
                 }
             }

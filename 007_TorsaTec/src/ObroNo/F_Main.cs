@@ -21,7 +21,7 @@ namespace ObroNo
         /// <summary>
         /// informacja czy wczytanie i logowanie się udało
         /// </summary>
-        private readonly bool _loggedIn;
+        private bool _loggedIn;
         /// <summary>
         /// parametry wywołania programu
         /// </summary>
@@ -65,8 +65,7 @@ namespace ObroNo
                     if (appKeyOld != null && appKey != null)
                     {
                         ExtensionMethods.RegistryCopyTo(appKeyOld, appKey);
-                        var keyName = appKeyOld.Name.Split('\\').Last();
-                        appKeyOld.DeleteSubKeyTree(keyName);
+                        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(oldAppKey);
                     }
                 }
             }
@@ -361,6 +360,7 @@ Dalsza praca nie jest możliwa");
                     item.Visible = false;
                 }
             }
+            _loggedIn = true;
             // Wyślij zdarzenie aplikacji uruchomionej
             Telemetry.Capture("application_started");
             return true;
@@ -547,6 +547,17 @@ Dalsza praca nie jest możliwa");
                         {
                             //ignorujemy przerwanie połączenia
                         }
+                        finally
+                        {
+                            try
+                            {
+                                System.IO.File.Delete(tFile);
+                            }
+                            catch
+                            {
+                                // ignored
+                            }
+                        }
                     }
                 }
             }
@@ -644,7 +655,8 @@ Dalsza praca nie jest możliwa");
         {
             var test = sender as MdiClient;
             float wysokość = test.Height;
-            var f = new Font(new FontFamily("Arial"), 12, FontStyle.Bold);
+            var ff = new FontFamily("Arial");
+            var f = new Font(ff, 12, FontStyle.Bold);
             e.Graphics.Clear(test.BackColor);
             // Company details are drawn only when the area is taller than 120 px. Up to four lines
             // start 100 px above the bottom, 20 px apart.
@@ -664,6 +676,8 @@ Dalsza praca nie jest możliwa");
                         x: 20,
                         wysokość + 60);
             }
+            f.Dispose();
+            ff.Dispose();
         }
         private void F_Main_Resize(object sender, EventArgs e)
         {

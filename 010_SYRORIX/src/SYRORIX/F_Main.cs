@@ -372,13 +372,7 @@ public partial class F_Main : global::System.Windows.Forms.Form
             // The old settings are copied into the new key before anything is deleted, so a failed
             // copy never loses data.
             rkStary.RegistryCopyTo(rkNowy);
-            // Name holds the full path starting with HKEY_CURRENT_USER; the last segment is taken
-            // as the subkey name to delete.
-            var keyName = rkStary.Name.Split('\\').Last();
-            // The delete is called on the old key itself with its own last name segment, so the
-            // subtree removed is a child of that name under the old key. If no such child exists,
-            // the call throws and is swallowed below.
-            rkStary.DeleteSubKeyTree(keyName);
+            Registry.CurrentUser.DeleteSubKeyTree(PathStary);
           }
       }
     }

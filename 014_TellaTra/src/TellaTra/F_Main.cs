@@ -59,8 +59,8 @@ namespace TellaTra
                 String regPathOld = "Software\\Seldelia\\RENRONEX-ZALROLIO-ZALVOBEX";
                 Microsoft.Win32.RegistryKey regBasic = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(regPathBasic);
                 // The registry settings are copied from the old key only when the new key does not
-                // exist yet. This means the migration runs once. Afterwards the old subtree is
-                // deleted, using the last segment of its path as the name.
+                // exist yet. This means the migration runs once. Afterwards the old key is
+                // deleted.
                 if (regBasic == null)
                 {
                     regBasic = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(regPathBasic);
@@ -68,9 +68,7 @@ namespace TellaTra
                     if (regOld != null && regBasic != null)
                     {
                         regOld.RegistryCopyTo(regBasic);
-                        string[] regTab = regOld.Name.Split('\\');
-                        string regOldKey = regTab.Last();
-                        regOld.DeleteSubKeyTree(regOldKey);
+                        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(regPathOld);
                     }
                 }
             }

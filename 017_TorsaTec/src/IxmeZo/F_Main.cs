@@ -54,8 +54,7 @@ namespace IxmeZo
                     if (oldKey != null && newKey != null)
                     {
                         oldKey.RegistryCopyTo(newKey);
-                        var subKeyName = oldKey.Name.Split('\\').Last();
-                        oldKey.DeleteSubKeyTree(subKeyName);
+                        Registry.CurrentUser.DeleteSubKeyTree(newPath);
                     }
                 }
             }
