@@ -208,7 +208,7 @@ namespace ObroNo
             btnAdd.RightToLeftAutoMirrorImage = true;
             btnAdd.Size = new System.Drawing.Size(32, 23);
             btnAdd.Text = "Dodaj nowy";
-            btnAdd.Click += btnAdd_Click;
+            btnAdd.ButtonClick += btnAdd_Click;
             btnAdd.MouseEnter += btnAdd_MouseEnter;
             // 
             // btnAdd_Add
