@@ -79,8 +79,8 @@ namespace Suite.Tests
             {
                 var wyslana = WyslijDoKSeF("7740001454", "FV/59/2026", 246.00M);
                 Assert.NotNull(wyslana);
-                var od = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1); // a period of today, when the invoice is taken
-                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('{od:yyyyMM}', '{od:yyyyMMdd}', '{od.AddMonths(1).AddSeconds(-1):yyyyMMdd HH:mm:ss}'); "
+                var od = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1); // a period of today, when the invoice is taken, from the invoice's month on: the letter's receipt date is the invoice's creation date (10 January)
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('{od:yyyyMM}', '20260101', '{od.AddMonths(1).AddSeconds(-1):yyyyMMdd HH:mm:ss}'); "
                     + "INSERT INTO tblKlienci (Nazwa_Firmy, NIP, NIP_BEZ, Aktualny, Rodzaj) VALUES ('Dostawca z listy KSeF', '774-000-14-54', '7740001454', 1, 'F'); "
                     + "INSERT INTO tslSposobyZaplat (Nazwa, TekstNaFa, Zapl) VALUES ('przelew 59', 'przelew', 0)");
                 int typ = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZK', 'Faktura z KSeF', 1, 0, 1); SELECT SCOPE_IDENTITY()"));

@@ -955,11 +955,11 @@ namespace ObroNo
             if (CommonInfo.LoginHasAppsRights("K", true, false))
                 return;
 
-            tbDW.Tag = null;
             using (F_RejestrP_DW fRejestrPdw = new F_RejestrP_DW(_ID, drv["ID_Uzytkownika"] == DBNull.Value ? -1 : (int)drv["ID_Uzytkownika"]))
             {
                 if (fRejestrPdw.ShowDialog() == DialogResult.OK)
                 {
+                    tbDW.Tag = null;
                     if (_ID == -1)
                     {
                         StringBuilder sb = new StringBuilder();
@@ -1354,13 +1354,10 @@ namespace ObroNo
 
         private void dtpDataPrz_Validating(object sender, CancelEventArgs e)
         {
-            if (((DateTime)dtpDataPrz.Value).Date < _dataOdOkr)
+            if (((DateTime)dtpDataPrz.Value).Date < _dataOdOkr || ((DateTime)dtpDataPrz.Value).Date > _dataDoOkr)
             {
-                if (((DateTime)dtpDataPrz.Value).Date > _dataDoOkr)
-                {
-                    e.Cancel = true;
-                    errorProv.SetError(dtpDataPrz,String.Format("Data spoza zakresu okresu sprawozdawczego {0:d} - {1:d}", _dataOdOkr, _dataDoOkr));
-                }
+                e.Cancel = true;
+                errorProv.SetError(dtpDataPrz,String.Format("Data spoza zakresu okresu sprawozdawczego {0:d} - {1:d}", _dataOdOkr, _dataDoOkr));
             }
         }
 
@@ -1371,7 +1368,9 @@ namespace ObroNo
 
         private void tbPozDz_Validating(object sender, CancelEventArgs e)
         {
-            int numExist = Convert.ToInt32(SekretariatData.Sprawdz_RejestrP_PozDz(Convert.ToInt16(CommonInfo.CurrentIDContext), _rokObr, Convert.ToInt32(drv["ID"]), Convert.ToInt32(tbPozDz.Text)));
+            if (!int.TryParse(tbPozDz.Text, out int pozDz))
+                return;
+            int numExist = Convert.ToInt32(SekretariatData.Sprawdz_RejestrP_PozDz(Convert.ToInt16(CommonInfo.CurrentIDContext), _rokObr, Convert.ToInt32(drv["ID"]), pozDz));
             if (numExist > 0)
             {
                 e.Cancel = true;
