@@ -658,7 +658,8 @@ namespace ObroNo
                                     drv["Kwota"] = Math.Round(this._kwotaDok * myKurs, 2);
                             }
                         }
-                        drv["kwota"] = this._kwotaDok;
+                        if (drv["Kwota"] == DBNull.Value)
+                            drv["kwota"] = this._kwotaDok;
 
                         // A payment supplied from outside is only placed in the displayed Wplata
                         // column; it reaches the payments table only through the insert in
