@@ -214,12 +214,14 @@ namespace ObroNo
                 .AddString("Dotyczy", "Dotyczy")
                 .AddString("DokPrz", "Odp. na");
 
-            var filterForm = new F_FilterBuilderForm(fltr);
-            filterForm.DefaultField = "PozDz";
-            filterForm.Location = new Point(Location.X + 20, Location.Y + 20);
-            filterForm.ShowDialog();
-            // The filter applies only to the rows already loaded. The next LoadData discards it.
-            bs.Filter = filterForm.GetFiter();
+            using (var filterForm = new F_FilterBuilderForm(fltr))
+            {
+                filterForm.DefaultField = "PozDz";
+                filterForm.Location = new Point(Location.X + 20, Location.Y + 20);
+                filterForm.ShowDialog();
+                // The filter applies only to the rows already loaded. The next LoadData discards it.
+                bs.Filter = filterForm.GetFiter();
+            }
         }
 
         private void SearchIt()
