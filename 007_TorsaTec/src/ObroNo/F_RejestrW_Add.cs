@@ -89,8 +89,8 @@ namespace ObroNo
 
                 for (int r = 0; r < imgList.Rows.Count; r++)
                 {
-                    // The counter shown starts at 0, so the first page reads "0 z N".
-                    prgF.StepMsg = String.Format("Przetwarzam obraz {0} z {1}", r, imgList.Rows.Count);
+                    // The counter shown starts at 1, so the first page reads "1 z N".
+                    prgF.StepMsg = String.Format("Przetwarzam obraz {0} z {1}", r + 1, imgList.Rows.Count);
                     try
                     {
                         SqlCommand imgCmd = new SqlCommand(imgInsQry, imgConn);
@@ -695,8 +695,9 @@ namespace ObroNo
             cbTypKorWych.DrawItem += (_, args) =>
             {
                 args.DrawBackground();
-                // Index is -1 when the control paints with no item, and this cast does not guard
-                // against that.
+                // Index is -1 when the control paints with no item, and then nothing more is drawn.
+                if (args.Index < 0)
+                    return;
                 var item = (DataRowView)cbTypKorWych.Items[args.Index];
                 string znaczek = item["Znaczek"] == DBNull.Value ? String.Empty : Convert.ToDecimal(item["Znaczek"]).ToString("0.00");
                 string nazwa = item["Nazwa"].ToString();
@@ -1030,8 +1031,16 @@ namespace ObroNo
         {
 
             // Checks whether another entry in this context and year already uses the position,
-            // excluding this row by its ID. An empty field makes Convert.ToInt32 throw.
-            if (Convert.ToInt32(SekretariatData.Sprawdz_RejestrW_PozDz(Convert.ToInt16(CommonInfo.CurrentIDContext), _rokObr, Convert.ToInt32(drv["ID"]), Convert.ToInt32(tbPozDz.Text))) > 0)
+            // excluding this row by its ID. An empty field (no position) is not checked; a
+            // non-numeric one fails validation.
+            if (tbPozDz.Text.Length == 0)
+                return;
+            if (!Int32.TryParse(tbPozDz.Text, out int pozDz))
+            {
+                e.Cancel = true;
+                errorProv.SetError(tbPozDz, "Pozycja dziennika musi być liczbą");
+            }
+            else if (Convert.ToInt32(SekretariatData.Sprawdz_RejestrW_PozDz(Convert.ToInt16(CommonInfo.CurrentIDContext), _rokObr, Convert.ToInt32(drv["ID"]), pozDz)) > 0)
             {
                 e.Cancel = true;
                 errorProv.SetError(tbPozDz, "Taka pozycja dziennika już istnieje, wygeneruj nową");
