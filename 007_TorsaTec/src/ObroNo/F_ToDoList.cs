@@ -266,8 +266,7 @@ UPDATE tblRejestrP_UzytkDW SET DataPrzek = NULL WHERE ID = @UDW_ID_POP", conn);
                         operRights |= F_PodgladDok.OperRights.DeleteOwnOnly;
                         break;
                 }
-                if (CommonInfo.FindFormOpen<F_PodgladDok>() != null)
-                    this.Close();
+                CommonInfo.FindFormOpen<F_PodgladDok>()?.Close();
                 var frm = new F_PodgladDok(imgDatabase, idRejP, "RejestrP", operRights)
                 {
                     WindowState = FormWindowState.Maximized
