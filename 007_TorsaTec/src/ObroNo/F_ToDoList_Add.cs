@@ -49,7 +49,7 @@ namespace ObroNo
         {
             if (ValidateChildren(ValidationConstraints.Enabled))
             {
-                if (Validate())
+                if (drv != null && Validate())
                 {
                     try
                     {
