@@ -82,12 +82,16 @@ namespace ObroNo
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
         }
 
         private void F_TypyKorWych_Add_Load(object sender, EventArgs e)
         {
             OpenData();
+            if (DialogResult == DialogResult.Cancel)
+                return;
             // Limits come from the loaded table's schema, so this must follow OpenData; a
             // MaxLength of -1 from the column leaves the box with no limit.
             tbSymbol.MaxLength = dataTable.Columns["Symbol"].MaxLength;
