@@ -65,6 +65,11 @@ namespace ObroNo
 
         private const string DeleteTypKorWych = "DELETE FROM [tslRejestrTK] WHERE (([ID] = @Original_ID) AND ([JK] = @Original_JK) AND ([Symbol] = @Original_Symbol) AND ((@IsNull_Nazwa = 1 AND [Nazwa] IS NULL) OR ([Nazwa] = @Original_Nazwa)) AND ((@IsNull_Znaczek = 1 AND [Znaczek] IS NULL) OR ([Znaczek] = @Original_Znaczek)) AND ((@IsNull_Waga = 1 AND [Waga] IS NULL) OR ([Waga] = @Original_Waga)))";
 
+        private const string UpdateTypKorWychBezAktualizacji = """
+            UPDATE [tslRejestrTK] SET [JK] = @JK, [Symbol] = @Symbol, [Nazwa] = @Nazwa, [Znaczek] = @Znaczek, [Waga] = @Waga WHERE (([ID] = @Original_ID) AND ([JK] = @Original_JK) AND ([Symbol] = @Original_Symbol) AND ((@IsNull_Nazwa = 1 AND [Nazwa] IS NULL) OR ([Nazwa] = @Original_Nazwa)) AND ((@IsNull_Znaczek = 1 AND [Znaczek] IS NULL) OR ([Znaczek] = @Original_Znaczek)) AND ((@IsNull_Waga = 1 AND [Waga] IS NULL) OR ([Waga] = @Original_Waga)));
+            SELECT ID, JK, Symbol, Nazwa, Znaczek, Waga, Aktualizacja, Uzytkownik FROM tslRejestrTK WHERE (ID = @ID)
+            """;
+
         internal static DataTable CreateOkresSprawSchema() => CreateTableSchema(OkresColumns);
 
         internal static DataTable CreateTypKorWychSchema()
@@ -341,13 +346,17 @@ namespace ObroNo
             command.CommandText = row.RowState switch
             {
                 DataRowState.Added => InsertTypKorWych,
-                DataRowState.Modified => UpdateTypKorWych,
+                DataRowState.Modified => row.Table.Columns.Contains("Aktualizacja") ? UpdateTypKorWych : UpdateTypKorWychBezAktualizacji,
                 DataRowState.Deleted => DeleteTypKorWych,
                 _ => throw new InvalidOperationException()
             };
             if (row.RowState != DataRowState.Deleted)
             {
-                AddCurrentParameters(command, row, TypKorColumns);
+                AddCurrentParameters(command, row, TypKorColumns.Where(column => row.Table.Columns.Contains(column.Name)));
+                foreach ((string name, SqlDbType type) in TypKorColumns.Where(column => !row.Table.Columns.Contains(column.Name)))
+                {
+                    command.Parameters.Add("@" + name, type).Value = DBNull.Value;
+                }
             }
 
             if (row.RowState != DataRowState.Added)
