@@ -550,6 +550,7 @@ namespace TorsaTec
 
             decimal fdoZaplaty = 0;
             decimal fdoZaplatyVat = 0;
+            decimal sumaDodanych = 0;
             StringBuilder tytul = new StringBuilder();
 
             int cntr = 0;
@@ -581,7 +582,10 @@ namespace TorsaTec
                     // dropped along with its invoice ids.
                     if (fdoZaplaty > 0)
                     {
+                        int dodanoPrzed = dodanoPrzelew;
                         AddToBankTransfer(splitPayment, currIDOdbiorcy, currIDBanku, currNazwaKlienta, currDataDokumentu, tytul.ToString(), fdoZaplaty, fdoZaplatyVat, currIDWaluty, currTerminZaplaty, idRV, sposobZaplaty, dataZaplaty);
+                        if (dodanoPrzelew > dodanoPrzed)
+                            sumaDodanych += fdoZaplaty;
                     }
 
                     // The list of ids, the sums and the title are reset together, so each transfer
@@ -597,6 +601,8 @@ namespace TorsaTec
                         currTerminZaplaty = (DateTime)((DataRowView)dgv.SelectedRows[cntr].DataBoundItem)["TerminZaplaty"];
                     }
                     currNazwaKlienta = ((string)((DataRowView)dgv.SelectedRows[cntr].DataBoundItem)["Nazwa"]).Replace(Environment.NewLine, " ").Replace("'", " ").Replace("\"", " ");
+                    currDataDokumentu = (DateTime)((DataRowView)dgv.SelectedRows[cntr].DataBoundItem)["DataDok"];
+                    currIDWaluty = ((DataRowView)dgv.SelectedRows[cntr].DataBoundItem)["IDWaluty"] as string ?? string.Empty;
 
                     fdoZaplaty += Convert.ToDecimal(((DataRowView)dgv.SelectedRows[cntr].DataBoundItem)["DoZaplaty"]);
                     // The VAT part is summed only for split payments, and NULL VAT rows are
@@ -629,7 +635,12 @@ namespace TorsaTec
             // The last open group is flushed after the loop, because the loop only flushes when a
             // new group starts.
             if (fdoZaplaty > 0)
+            {
+                int dodanoPrzed = dodanoPrzelew;
                 AddToBankTransfer(splitPayment, currIDOdbiorcy, currIDBanku, currNazwaKlienta, currDataDokumentu, tytul.ToString(), fdoZaplaty, fdoZaplatyVat, currIDWaluty, currTerminZaplaty, idRV, sposobZaplaty, dataZaplaty);
+                if (dodanoPrzelew > dodanoPrzed)
+                    sumaDodanych += fdoZaplaty;
+            }
 
             // Counts suppliers skipped because no bank account was found or the user made no
             // choice.
@@ -639,7 +650,7 @@ namespace TorsaTec
             }
             if (dodanoPrzelew > 0)
             {
-                UpdateSumBankTranfer(fdoZaplaty);
+                UpdateSumBankTranfer(sumaDodanych);
             }
 
             // Reloaded so the Przel marks and the remaining balances reflect what was just queued.
@@ -789,7 +800,7 @@ namespace TorsaTec
                             // Invoices in the default currency, or with no currency, use Kwota.
                             // Any other currency uses KwotaW. Both have the amount already paid
                             // subtracted.
-                            if ((dt.Rows[0]["IDWaluty"] as string ?? domyslnaWaluta).Equals(domyslnaWaluta, StringComparison.CurrentCultureIgnoreCase))
+                            if (String.IsNullOrEmpty(dt.Rows[0]["IDWaluty"] as string) || (dt.Rows[0]["IDWaluty"] as string).Equals(domyslnaWaluta, StringComparison.CurrentCultureIgnoreCase))
                             {
                                 kwotaZaplaty = Convert.ToDecimal(dt.Rows[0]["Kwota"]) - Convert.ToDecimal(dt.Rows[0]["Zaplacono"]);
                             }
@@ -826,7 +837,8 @@ namespace TorsaTec
         {
             // The amount is added to whatever total the label already shows, so the figure grows
             // across several additions in one session.
-            decimal currSum = ParseExtensions.ParseOrDefault<decimal>(lblOgolemPrzelewy.Text, 0);
+            string sumText = lblOgolemPrzelewy.Text.StartsWith(etykietaOgolemPrzelewy) ? lblOgolemPrzelewy.Text.Substring(etykietaOgolemPrzelewy.Length) : lblOgolemPrzelewy.Text;
+            decimal currSum = ParseExtensions.ParseOrDefault<decimal>(sumText.Trim(), 0);
             // A zero or negative amount hides the total and the transfer-file button.
             if (_suma > 0)
             {
