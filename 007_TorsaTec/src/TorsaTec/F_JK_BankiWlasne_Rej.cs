@@ -242,9 +242,9 @@ namespace TorsaTec
                 cbBankiWlasne.DisplayMember = "Nazwa";
                 cbBankiWlasne.ValueMember = "ID";
                 cbBankiWlasne.DataSource = fksBankiWlasne;
-                // Selects the first account. This happens while formIsLoading is true and before
+                // Selects the first account, if any. This happens while formIsLoading is true and before
                 // the combo has focus, so no reload is triggered.
-                cbBankiWlasne.SelectedIndex = 0;
+                cbBankiWlasne.SelectedIndex = fksBankiWlasne.Rows.Count > 0 ? 0 : -1;
             }
 
             var result2 = CommonInfo.OpenSQLDataTable("SELECT * from tblOkresySpraw ORDER BY Symbol DESC", out tblOkresySpraw, false, null);
@@ -440,7 +440,12 @@ namespace TorsaTec
                 // Restores the last used account. A missing or unmatched setting is ignored and
                 // leaves the default selection.
                 ostatniRejestr = Convert.ToInt32(frmSettings.GetSettingValue("Rejestr", "0"));
+                int domyslnyIndeks = cbBankiWlasne.SelectedIndex;
                 cbBankiWlasne.SelectedValue = ostatniRejestr;
+                if (cbBankiWlasne.SelectedIndex == -1)
+                {
+                    cbBankiWlasne.SelectedIndex = domyslnyIndeks;
+                }
             }
             catch { }
             // Cleared only now, so account changes made during loading do not start extra reloads
@@ -461,7 +466,7 @@ namespace TorsaTec
         {
             // The account is written to settings only when it differs from the one restored on
             // open.
-            if (ostatniRejestr != (int)cbBankiWlasne.SelectedValue)
+            if (cbBankiWlasne.SelectedValue != null && ostatniRejestr != (int)cbBankiWlasne.SelectedValue)
             {
                 frmSettings.SetSettingValue("Rejestr", ((int)cbBankiWlasne.SelectedValue).ToString());
             }
@@ -629,7 +634,7 @@ namespace TorsaTec
         private void btnZatwierdz_Click(object sender, EventArgs e)
         {
             var result = MessageBox.Show("Czy zatwierdzić raport?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result == DialogResult.Yes)
+            if (result == DialogResult.Yes && bs.Current != null)
             {
                 int rejestrID = Convert.ToInt32(((DataRowView)bs.Current)["ID"]);
                 // Reports must be approved in date order. Approval is refused while any earlier
@@ -807,7 +812,7 @@ namespace TorsaTec
             // 
             // dgcIDWaluty
             // 
-            dgcIDWaluty.DataPropertyName = "Wal";
+            dgcIDWaluty.DataPropertyName = "IDWaluty";
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgcIDWaluty.DefaultCellStyle = dataGridViewCellStyle5;
             dgcIDWaluty.HeaderText = "Wal";
