@@ -464,7 +464,7 @@ WHERE RE.ID={_id}");
 
         private void FilterIt()
         {
-            F_FilterBuilderForm frmFilter = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder()
+            using F_FilterBuilderForm frmFilter = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder()
                 .AddNumber("LP", "Lp")
                 .AddString("NrDokKas", "Nr dok.")
                 .AddString("Nazwa_Firmy", "Nazwa")
@@ -613,6 +613,7 @@ WHERE RE.ID={_id}");
             fieldName = "NrDokKas";
             cmdAdd.Parameters.Add(new SqlParameter("@" + fieldName, SqlDbType.VarChar));
             cmdAdd.Parameters["@" + fieldName].Value = GenerateNewDocNumber(TypDok, (DateTime)dtpDataOd.Value);
+            if (string.IsNullOrEmpty((string)cmdAdd.Parameters["@" + fieldName].Value)) return ret;
 
             fieldName = "Strona";
             cmdAdd.Parameters.Add(new SqlParameter("@" + fieldName, SqlDbType.Bit));
@@ -745,7 +746,7 @@ WHERE RE.ID={_id}");
                 if (oLastNr == null) oLastNr = string.Empty;
                 newNr = CommonInfo.GenerateNewNumber((string)oLastNr, strMskUk);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             return newNr;
         }
 
