@@ -813,7 +813,7 @@ namespace TorsaTec
               _val = Convert.ToDecimal(dgMain[dgcDoZaplNal.Index, iRozl].Value);
               if (_val > doZaplNal)
                 _val = doZaplNal;
-              dgMain[dgcRozliczono.Index, iRozl].Value = -_val;
+              dgMain[dgcRozliczono.Index, iRozl].Value = _val;
               doZaplNal -= _val;
             }
           }
