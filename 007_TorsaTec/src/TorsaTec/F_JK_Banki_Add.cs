@@ -369,6 +369,13 @@ namespace TorsaTec
                     // An existing record keeps its register type, so the combo is locked.
                     // BeginEdit starts the edit that bs.EndEdit commits in SaveData.
                     drv = bs.Current as DataRowView;
+                    if (drv == null)
+                    {
+                        MessageBox.Show("Wybrana pozycja nie istnieje", "Uwaga",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        Close();
+                        return;
+                    }
                     cbRK.Enabled = false;
                     drv.BeginEdit();
                 }
