@@ -839,6 +839,7 @@ namespace TorsaTec
             da.MissingSchemaAction = System.Data.MissingSchemaAction.AddWithKey;
             da.Fill(dt);
             bs.DataSource = dt;
+            bs.Filter = (filtrPrzeterminowanych != string.Empty && filtrUzytkownika != string.Empty) ? filtrPrzeterminowanych + " AND " + filtrUzytkownika : filtrPrzeterminowanych + filtrUzytkownika;
             }
             catch (Microsoft.Data.SqlClient.SqlException sqle)
             {
@@ -1071,6 +1072,7 @@ namespace TorsaTec
                         break;
 
                     case lanroVio.Accelerators.Refresh:
+                        RefreshIt();
                         break;
                 }
                 e.Handled = true;
