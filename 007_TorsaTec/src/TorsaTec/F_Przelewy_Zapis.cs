@@ -48,6 +48,7 @@ namespace TorsaTec
 		public F_Przelewy_Zapis(DataTable dtPrzelewy, bool terminZFaktury)
 		{
 			InitializeComponent();
+			dtpData.Value = DateTime.Today;
 			frmSetting = new FormSettingStore(this.Name);
 			_dtPrzelewy = dtPrzelewy;
 			lblDataPrzelewu.Visible=!terminZFaktury;
@@ -179,9 +180,8 @@ namespace TorsaTec
 								pozycja.RACH_OBC = Rachunek;
 								pozycja.RACHUNEK = ((string)_dtPrzelewy.Rows[i]["Konto"]).Replace(" ", "");
 								pozycja.BANK_SWIFT = ((string)_dtPrzelewy.Rows[i]["SWIFT"]);
-								// "N2" follows the current culture, so the decimal and group
-								// separators in KWOTA depend on the user's regional settings.
-								pozycja.KWOTA = ((decimal)_dtPrzelewy.Rows[i]["Kwota"]).ToString("N2");
+								// "F2" writes KWOTA without the group separators that "N2" puts in.
+								pozycja.KWOTA = ((decimal)_dtPrzelewy.Rows[i]["Kwota"]).ToString("F2");
 								pozycja.NAZWA1 = (string)_dtPrzelewy.Rows[i]["NazwaKlienta_1"];
 								pozycja.NAZWA2 = (string)_dtPrzelewy.Rows[i]["NazwaKlienta_2"];
 								pozycja.NAZWA3 = (string)_dtPrzelewy.Rows[i]["AdresKlienta_1"];
@@ -227,6 +227,7 @@ namespace TorsaTec
 							catch (Exception e2)
 							{
 								MessageBox.Show("Błąd: " + e2.Message);
+								return;
 							}
 							break;
 					}
