@@ -40,6 +40,14 @@ public partial class F_RejestrVATkp : Form
 						return;
 					}
 
+					if (dataRowView["ID"] == DBNull.Value)
+					{
+						MessageBox.Show("Ta pozycja korespondencji nie ma jeszcze powiązanego rejestru!", "Uwaga",
+							MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+							MessageBoxDefaultButton.Button1);
+						return;
+					}
+
 					id = Convert.ToInt32(dataRowView["ID"]);
 					typeOfTrans = Convert.ToInt16(dataRowView["TypR"]);
 				}
@@ -395,7 +403,7 @@ public partial class F_RejestrVATkp : Form
 				.AddString("Uzytkownik_Nazwa", "Przekazano do")
 				.AddDate("Uzytkownik_DataOtrz", "Data otrzymania");
 			defaultField = defaultFieldSetting;
-			F_FilterBuilderForm fbdForm = new F_FilterBuilderForm(filtrDef);
+			using F_FilterBuilderForm fbdForm = new F_FilterBuilderForm(filtrDef);
 			fbdForm.DefaultField = defaultField;
 			fbdForm.Location = new Point(Location.X + 20, Location.Y + 20);
 			fbdForm.ShowDialog();
