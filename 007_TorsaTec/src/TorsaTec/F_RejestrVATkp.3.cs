@@ -389,6 +389,8 @@ namespace TorsaTec
                     if (splitPayment)
                         sumaVAT += Convert.ToDecimal(((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["KwotaVAT"]) - vatZaplaconePoz;
                     idBanku = ((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["ID_tslBanki"];
+                    dataDok = (DateTime)((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["DataDok"];
+                    waluta = ((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["IDWaluty"] as string ?? string.Empty;
                     tytul.Append(buildString + " ");
                     if (uzupelnijDotyczyZFaktury)
                     {
