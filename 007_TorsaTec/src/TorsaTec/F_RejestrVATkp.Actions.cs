@@ -75,7 +75,7 @@ namespace TorsaTec
 
         private void btnAdd_DodajIZalozDziennikKSEFDekl_Click(object sender, EventArgs e)
         {
-            F_ListaFakturKSeFDekl FormKSeF = new F_ListaFakturKSeFDekl(_JK, tscbOkresSpraw.Text, "");
+            using (F_ListaFakturKSeFDekl FormKSeF = new F_ListaFakturKSeFDekl(_JK, tscbOkresSpraw.Text, ""))
             if (FormKSeF.ShowDialog() == DialogResult.OK)
             {
                 if (FormKSeF.CurFileName.Length == 0) return;
@@ -284,6 +284,8 @@ namespace TorsaTec
                                 pgf.InfoMsg = "Przetwarzam płatności";
                                 pgf.Show();
 
+                                try
+                                {
                                 for (int i = 0; i < dgMain.SelectedRows.Count; i++)
                                 {
                                     pgf.StepMsg = string.Format("Wpłata {0} z {1}", i + 1, dgMain.SelectedRows.Count);
@@ -300,14 +302,18 @@ namespace TorsaTec
                                     }
                                     // Each row gets only its outstanding amount. A row already
                                     // fully paid gets a zero payment.
-                                    d0 -= (decimal)((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["Zaplacono"];
+                                    d0 -= ((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["Zaplacono"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["Zaplacono"]);
                                     // The amount is formatted with the invariant culture so the
                                     // SQL literal always uses a dot as the decimal separator. The
                                     // date uses yyyyMMdd, which SQL Server reads the same under
                                     // any language setting. Text values have their quotes doubled.
                                     CommonInfo.ExecuteNonQuerySQL(string.Format(query, ((DataRowView)dgMain.SelectedRows[i].DataBoundItem)["ID"], d0.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), f.CurrTerminZaplaty.ToString("yyyyMMdd"), Convert.ToString(f.CurrSposobZaplaty)?.Replace("'", "''"), CommonInfo.LoginName?.Replace("'", "''")));
                                 }
-                                pgf.Close();
+                                }
+                                finally
+                                {
+                                    pgf.Close();
+                                }
                                 LoadData(-1, true);
                             }
                         }
@@ -399,7 +405,7 @@ namespace TorsaTec
 
         private void dgMain_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == dgcTerminZaplaty.Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgcTerminZaplaty.Index && dgMain.Rows[e.RowIndex].DataBoundItem != null)
             {
                 bool bw = false;
                 // A null Wymagalny counts as not due, so the cell keeps its normal colour.
