@@ -619,7 +619,7 @@ namespace TorsaTec
             else
             {
                 e.Cancel = ((tbKwotaVAT.TextAsDecimal() < tbKwota.TextAsDecimal()) ||
-                           (tbKwotaVAT.TextAsDecimal() < (tbKwotaFakturyVAT.TextAsDecimal() + tbZaplVAT.TextAsDecimal())));
+                           (tbKwotaVAT.TextAsDecimal() < (tbKwotaFakturyVAT.TextAsDecimal() - tbZaplVAT.TextAsDecimal())));
             }
 
             if (e.Cancel)
