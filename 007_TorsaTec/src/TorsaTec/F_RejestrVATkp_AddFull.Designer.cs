@@ -1304,7 +1304,7 @@ namespace TorsaTec {
             // 
             // toolTip
             // 
-            toolTip.AutoPopDelay = 500;
+            toolTip.AutoPopDelay = 5000;
             toolTip.BackColor = System.Drawing.Color.MistyRose;
             toolTip.InitialDelay = 500;
             toolTip.ReshowDelay = 100;
