@@ -74,6 +74,10 @@ namespace TorsaTec
     /// </summary>
     private void SaveData()
     {
+      if ( drv == null )
+      {
+        return;
+      }
       if ( ValidateChildren( ValidationConstraints.Enabled ) )
       {
         if ( Validate() )
@@ -301,9 +305,14 @@ namespace TorsaTec
       string NrFaktury = string.Empty;
       //Sprawdzenie ile zapłacono i przepisanie na formatkę
       DataTable ZaplapcaTabVAT = CommonInfo.OpenSQLDataTable(
-                  $@"SELECT SUM(WP.Kwota) AS Kwota, SUM(WP.KwotaVAT) AS KwotaVAT FROM tblRejestrVATspWplaty WP WHERE WP.ID_RejestrVATsp = {idRej}" );
+                  $@"SELECT SUM(WP.Kwota) AS Kwota, SUM(WP.KwotaVAT) AS KwotaVAT FROM tblRejestrVATspWplaty WP WHERE WP.ID_RejestrVATsp = {idRej} AND WP.ID<>{_ID}" );
       decimal Zaplacono = 0;
       decimal ZaplaconoVAT = 0;
+      if ( ZaplapcaTabVAT != null && ZaplapcaTabVAT.Rows.Count > 0 )
+      {
+        Zaplacono = ZaplapcaTabVAT.Rows[ 0 ][ "Kwota" ] as decimal? ?? 0;
+        ZaplaconoVAT = ZaplapcaTabVAT.Rows[ 0 ][ "KwotaVAT" ] as decimal? ?? 0;
+      }
       tbZaplacono.Text = Zaplacono.ToString( "N2" );
       tbZaplVAT.Text = ZaplaconoVAT.ToString( "N2" );
 
@@ -423,19 +432,19 @@ namespace TorsaTec
     }
 
     /// <summary>
-    /// Copies the displayed remaining amount into the payment; ResetCurrentItem refreshes the text
-    /// box, which recalculates the remainder.
+    /// Copies the amount remaining before this payment into the payment; ResetCurrentItem refreshes
+    /// the text box, which recalculates the remainder.
     /// </summary>
     private void btnPrzepisz_Click( object sender , EventArgs e )
     {
-      decimal naleznosc = ParseExtensions.ParseOrDefault( tbPozostalo.Text , 0.0m );
+      decimal naleznosc = ParseExtensions.ParseOrDefault( tbPozostalo.Text , 0.0m ) + tbKwota.TextAsDecimal();
       drv[ "Kwota" ] = naleznosc;
       bs.ResetCurrentItem();
     }
 
     private void btnPrzepiszVAT_Click( object sender , EventArgs e )
     {
-      decimal naleznosc = ParseExtensions.ParseOrDefault( tbPozostaloVAT.Text , 0.0m );
+      decimal naleznosc = ParseExtensions.ParseOrDefault( tbPozostaloVAT.Text , 0.0m ) + tbKwotaVAT.TextAsDecimal();
       drv[ "KwotaVAT" ] = naleznosc;
       bs.ResetCurrentItem();
     }
