@@ -223,7 +223,7 @@ namespace TorsaTec
                 }
 
                 IDPozRozliczeniowej = Convert.ToInt32(drv["ID"]);
-                iREJESTRVATsp_ID = Convert.ToInt16(drv["ID_RejestrVATsp"]);
+                iREJESTRVATsp_ID = Convert.ToInt32(drv["ID_RejestrVATsp"]);
             }
 
             DateTime DataOd = DateTime.Now.Date, DataDo = DateTime.Now.Date;
@@ -265,6 +265,7 @@ namespace TorsaTec
             ff.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             ff.ShowDialog();
             bs.Filter = ff.GetFiter();
+            ff.Dispose();
             btnFilter.Checked = !string.IsNullOrEmpty(bs.Filter);
         }
 
