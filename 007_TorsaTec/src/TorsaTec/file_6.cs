@@ -77,16 +77,16 @@ namespace TorsaTec
 				par.Value = Tresc1;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@Tresc2", SqlDbType.NVarChar);
-				// Convert.ToString turns a null string into an empty string, so both null and ""
+				// String.IsNullOrEmpty covers both a null and an empty string, so both null and ""
 				// end up as DB NULL here; the same pattern applies to Tresc3, Tresc4, SWIFT, wal
 				// and refID.
-				par.Value = (Convert.ToString(Tresc2) == String.Empty) ? System.DBNull.Value : (object)Tresc2;
+				par.Value = String.IsNullOrEmpty(Tresc2) ? System.DBNull.Value : (object)Tresc2;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@Tresc3", SqlDbType.NVarChar);
-				par.Value = (Convert.ToString(Tresc3) == String.Empty) ? System.DBNull.Value : (object)Tresc3;
+				par.Value = String.IsNullOrEmpty(Tresc3) ? System.DBNull.Value : (object)Tresc3;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@Tresc4", SqlDbType.NVarChar);
-				par.Value = (Convert.ToString(Tresc4) == String.Empty) ? System.DBNull.Value : (object)Tresc4;
+				par.Value = String.IsNullOrEmpty(Tresc4) ? System.DBNull.Value : (object)Tresc4;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@Kwota", SqlDbType.Money);
 				par.Value = Kwota;
@@ -111,12 +111,12 @@ namespace TorsaTec
 				par.Value = DateTime.Now;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@SWIFT", SqlDbType.VarChar);
-				par.Value = (Convert.ToString(SWIFT) == String.Empty) ? System.DBNull.Value : (object)SWIFT;
+				par.Value = String.IsNullOrEmpty(SWIFT) ? System.DBNull.Value : (object)SWIFT;
 				iiCmd.Parameters.Add(par);
 				// SQL Server parameter names are case-insensitive, so "@waluta" binds to @Waluta
 				// in the statement.
 				par = new SqlParameter("@waluta", SqlDbType.NVarChar);
-				par.Value = (Convert.ToString(wal) == String.Empty) ? System.DBNull.Value : (object)wal;
+				par.Value = String.IsNullOrEmpty(wal) ? System.DBNull.Value : (object)wal;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@Stan", SqlDbType.TinyInt);
 				par.Value = stan;
@@ -125,7 +125,7 @@ namespace TorsaTec
 				par.Value = dataSpr is null ? System.DBNull.Value : (object)dataSpr.Value;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@RefID", SqlDbType.VarChar);
-				par.Value = (Convert.ToString(refID) == String.Empty) ? System.DBNull.Value : (object)refID;
+				par.Value = String.IsNullOrEmpty(refID) ? System.DBNull.Value : (object)refID;
 				iiCmd.Parameters.Add(par);
 				par = new SqlParameter("@ID", SqlDbType.Int);
 				par.Direction = ParameterDirection.Output;
