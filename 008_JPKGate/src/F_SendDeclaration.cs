@@ -59,6 +59,8 @@ namespace JPKGate
             bool result = false;
             try
             {
+                if (drv == null)
+                    return result;
                 // The user and time are stamped just before commit, so every save records who last
                 // touched the row.
                 drv["Uzytkownik"] = CommonInfo.LoginName;
@@ -216,8 +218,8 @@ namespace JPKGate
             try
             {
                 // Each send gets its own randomly named subfolder, so files from different
-                // declarations do not collide. Directory.Delete later is non-recursive and
-                // succeeds only once the folder is empty.
+                // declarations do not collide. After a send the folder is deleted with its
+                // contents unless temporary files are kept.
                 folderXml = Path.Combine(folderXml, Path.GetFileNameWithoutExtension(Path.GetRandomFileName()));
                 Directory.CreateDirectory(folderXml);
             }
@@ -359,7 +361,7 @@ namespace JPKGate
             {
                 lblStatus.Text = "Uruchamiam zewnętrzny program do podpisu, proszę czekać";
 
-                Process p = new Process
+                using Process p = new Process
                 {
                     StartInfo =
                     {
@@ -455,7 +457,7 @@ namespace JPKGate
 
                     try
                     {
-                        Directory.Delete(folderXml);
+                        Directory.Delete(folderXml, true);
                     }
                     catch { }
                 }
@@ -510,7 +512,7 @@ namespace JPKGate
                 {
                     try
                     {
-                        Directory.Delete(folderXml);
+                        Directory.Delete(folderXml, true);
                     }
                     catch { }
                 }
@@ -611,7 +613,7 @@ namespace JPKGate
 
                 while (true)
                 {
-                    // breakIt is set only by btnExit_Click. It is cleared on entry to ProcessUPO,
+                    // breakIt is set by btnExit_Click and when the form closes. It is cleared on entry to ProcessUPO,
                     // so each polling run starts fresh.
                     if (breakIt)
                         break;
@@ -762,6 +764,7 @@ namespace JPKGate
         {
             // Changes from sending or polling are saved only here, including when the form is
             // closed by btnExit mid-poll.
+            breakIt = true;
             SaveData();
         }
 
