@@ -206,6 +206,8 @@ namespace JPKGate
         private bool SaveData()
         {
             bool RetVal = false;
+            if (drv == null || da == null)
+                return RetVal;
             try
             {
                 drv["Uzytkownik"] = CommonInfo.LoginName;
@@ -796,7 +798,7 @@ namespace JPKGate
             {
                 lblStatus.Text = "Uruchamiam zewnętrzny program do podpisu, proszę czekać";
 
-                Process procSign = new Process();
+                using Process procSign = new Process();
                 procSign.StartInfo.FileName = pathToSignApp;
                 switch (AplikacjaDoPodpisania.ToUpper())
                 {
@@ -995,10 +997,10 @@ namespace JPKGate
                         }
                         else // (response.StatusCode == 500)
                         {
-                            P88_JPK.JPKServerError serverError = JsonSerializer.Deserialize<P88_JPK.JPKServerError>(response.JSONresponse);
+                            P88_JPK.JPKServerError serverError = string.IsNullOrEmpty(response.JSONresponse) ? null : JsonSerializer.Deserialize<P88_JPK.JPKServerError>(response.JSONresponse);
                             // The one-second pause takes place before the error dialog is shown.
                             Thread.Sleep(1000);
-                            using (F_ErrorInfo form = new F_ErrorInfo(lblStatus.Text, serverError.Message))
+                            using (F_ErrorInfo form = new F_ErrorInfo(lblStatus.Text, serverError?.Message ?? response.StatusMessage))
                             {
                                 form.ShowDialog();
                             }
@@ -1018,9 +1020,9 @@ namespace JPKGate
                 else // 500
                 {
                     lblStatus.Text = "500 - Internal server error";
-                    P88_JPK.JPKServerError serverError = JsonSerializer.Deserialize<P88_JPK.JPKServerError>(response.JSONresponse);
+                    P88_JPK.JPKServerError serverError = string.IsNullOrEmpty(response.JSONresponse) ? null : JsonSerializer.Deserialize<P88_JPK.JPKServerError>(response.JSONresponse);
                     Thread.Sleep(1000);
-                    using (F_ErrorInfo form = new F_ErrorInfo(lblStatus.Text, serverError.Message))
+                    using (F_ErrorInfo form = new F_ErrorInfo(lblStatus.Text, serverError?.Message ?? response.StatusMessage))
                     {
                         form.ShowDialog();
                     }
