@@ -135,10 +135,10 @@ namespace JPKGate
 
         private void btnSendToUBD_Click(object sender, EventArgs e)
         {
-            // The combo is a DropDownList, so SelectedItem is null only when nothing is chosen; in
-            // that case Text is usually empty, so the check then requires an existing path file.
+            // The combo is a DropDownList, so Text matches the selected item; any selected
+            // application then requires an existing path file.
             // "Wbudowany" and "Profil zaufany" need no external executable.
-            if (cbAplikacjaDoPodpisu.SelectedItem == null)
+            if (cbAplikacjaDoPodpisu.SelectedItem != null)
             {
                 string app = cbAplikacjaDoPodpisu.Text;
                 if (app != "Wbudowany" && app != "Profil zaufany" && !File.Exists(tbSciezkaDoApp.Text))
