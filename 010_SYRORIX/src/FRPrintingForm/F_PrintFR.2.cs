@@ -200,7 +200,7 @@ namespace FRPrintingForm {
                     // register-type list above and with the per-register queries in the fk_RejSS
                     // cases.
                     if(_iNrZest == zest.fk_RejZZ) {
-                        dtWyb1 = CommonInfo.OpenSQLDataTable("select Napis=GRej+' - '+IsNull(Nazwa,''),GRej FROM fksGrupyRej WHERE (Typ < 2) OR (Typ = 4)  OR (Typ = 7) OR (Typ = 7) ORDER BY GRej");
+                        dtWyb1 = CommonInfo.OpenSQLDataTable("select Napis=GRej+' - '+IsNull(Nazwa,''),GRej FROM fksGrupyRej WHERE (Typ < 2) OR (Typ = 4)  OR (Typ = 6) OR (Typ = 7) ORDER BY GRej");
                     } else if(_iNrZest == zest.fk_RejZS) {
                         dtWyb1 = CommonInfo.OpenSQLDataTable("select Napis=GRej+' - '+IsNull(Nazwa,''),GRej FROM fksGrupyRej WHERE (Typ = 2) OR (Typ = 3)  OR (Typ = 5) OR (Typ = 8)  ORDER BY GRej");
                     } else {
@@ -1414,7 +1414,7 @@ LEFT JOIN [dbo].[Fn_fkTypyRej]() TR ON GV.Typ = TR.Typ WHERE TR.Zak = " + (_iNrZ
                     tbKwota.Location = new Point(220, 2);
                     // The days-overdue mode sits under panKwota. Its label is blank, and it is
                     // aligned with the days box at x = 220.
-                    panPokaz4.Parent = panAktualne; panPokaz4.Visible = true; panPokaz4.TabIndex = 5;
+                    panPokaz4.Parent = panAktualne; panPokaz4.Visible = true; panPokaz4.TabIndex = 11;
                     cbPokaz4.Items.AddRange(new object[] { "nie sumować powyżej dni", "pokazać tylko pozycje powyżej dni", "tylko kontrahenci z pozycjami powyżej dni" });
                     cbPokaz4.SelectedIndex = 0;
                     lblPokaz4.Text = "";
@@ -1591,7 +1591,7 @@ LEFT JOIN [dbo].[Fn_fkTypyRej]() TR ON GV.Typ = TR.Typ WHERE TR.Zak = " + (_iNrZ
                         panPodajWartosc1.Parent = panAktualne; tbPodajWartosc1.AllowInputCharacters = gnTextBoxCtrl.CharactersAllowed.AllChars;
                         lblPodajWartosc1.Text = "Tylko symbol dowodu"; panPodajWartosc1.TabIndex = 9;
                         panPodajWartosc2.Parent = panAktualne; tbPodajWartosc2.AllowInputCharacters = gnTextBoxCtrl.CharactersAllowed.AllChars;
-                        lblPodajWartosc2.Text = "Bez symbolu dowodu"; panPodajWartosc2.TabIndex = 9;
+                        lblPodajWartosc2.Text = "Bez symbolu dowodu"; panPodajWartosc2.TabIndex = 10;
                         panPodajWartosc3.Parent = panAktualne; tbPodajWartosc3.AllowInputCharacters = gnTextBoxCtrl.CharactersAllowed.AllChars;
                         lblPodajWartosc3.Text = "Tylko faktura (maska)"; panPodajWartosc3.TabIndex = 11;
                     }
@@ -1803,7 +1803,7 @@ LEFT JOIN [dbo].[Fn_fkTypyRej]() TR ON GV.Typ = TR.Typ WHERE TR.Zak = " + (_iNrZ
                     cbPokaz1.Items.AddRange(new object[] { "wszystkie", "tylko z paczek zatwierdzonych" });
                     cbPokaz1.SelectedIndex = 0;
                     lblPokaz1.Text = "Uwzględnić dokumenty:";
-                    panPokaz2.Parent = panAktualne; panPokaz2.Visible = true; panPokaz2.TabIndex = 2;
+                    panPokaz2.Parent = panAktualne; panPokaz2.Visible = true; panPokaz2.TabIndex = 3;
                     cbPokaz2.Items.AddRange(new object[] { "wszystkie", "tylko konta synteryczne" });
                     cbPokaz2.SelectedIndex = 0;
                     lblPokaz2.Text = "Konta:";
@@ -2000,7 +2000,7 @@ LEFT JOIN [dbo].[Fn_fkTypyRej]() TR ON GV.Typ = TR.Typ WHERE TR.Zak = " + (_iNrZ
                         tbMM.Text = Convert.ToString(dtTmp.Rows[0]["MM"]);
                         tbRR.Text = Convert.ToString(dtTmp.Rows[0]["RR"]);
                     }
-                    panPoziom.Parent = panAktualne; panPoziom.Visible = true; panPoziom.TabIndex = 5;
+                    panPoziom.Parent = panAktualne; panPoziom.Visible = true; panPoziom.TabIndex = 4;
                     lblPoziom.Text = "Numer wersji deklaracji";
                     tbPoziom.Text = "1";
                     panPuste.Parent = panAktualne; panPuste.Visible = true; panPuste.TabIndex = 5;
