@@ -22,12 +22,12 @@ namespace FRPrintingForm
             if (Baza.Length > 0)
             {
                 // Adres1 joins street, house and flat, adding "ul. " only when a street is
-                // present. Adres2 is NULL whenever KodPocztowy is empty, because the CASE has no
-                // ELSE and concatenating with NULL yields NULL.
+                // present. Adres2 joins postal code and city, leaving out the code when it is
+                // empty.
                 strW = string.Format(@"select JK, j.Nazwa, NazwaFirmy, j.Ulica, j.NrDomu, j.NrLokalu, j.Miasto, j.KodPocztowy AS Kod_Pocztowy, 
                 j.IDKRaju, NIP, REGON, Telefon, Fax, NazwaBanku AS Bank, j.KontoBankowe AS Konto,
                 Adres1=CASE WHEN len(IsNull(j.Ulica,''))>0 THEN 'ul. '+Rtrim(j.Ulica) +'  ' ELSE '' END +IsNull(j.NrDomu,'')+CASE WHEN Len(IsNull(j.NrLokalu,''))>0 THEN ' / '+j.NrLokalu ELSE '' END,
-                Adres2=CASE WHEN len(IsNull(j.KodPocztowy,''))>0 THEN j.KodPocztowy END+'  '+IsNull(j.Miasto,''),
+                Adres2=CASE WHEN len(IsNull(j.KodPocztowy,''))>0 THEN j.KodPocztowy ELSE '' END+'  '+IsNull(j.Miasto,''),
                 j.Powiat,GminaDZielnica,j.Poczta,u.KodU,Wojewodztwo=w.Nazwa
                 from {0}..fksJednKalk j
                 LEFT OUTER JOIN {0}..fksUrzedyWykaz u ON j.UrzSkarbowyID = u.ID
@@ -39,7 +39,7 @@ namespace FRPrintingForm
                 strW = string.Format(@"select JK, j.Nazwa, NazwaFirmy, j.Ulica, j.NrDomu, j.NrLokalu, j.Miasto, j.KodPocztowy AS Kod_Pocztowy, 
                 j.IDKRaju, NIP, REGON, Telefon, Fax, NazwaBanku AS Bank, j.KontoBankowe AS Konto,
                 Adres1=CASE WHEN len(IsNull(j.Ulica,''))>0 THEN 'ul. '+Rtrim(j.Ulica) +'  ' ELSE '' END +IsNull(j.NrDomu,'')+CASE WHEN Len(IsNull(j.NrLokalu,''))>0 THEN ' / '+j.NrLokalu ELSE '' END,
-                Adres2=CASE WHEN len(IsNull(j.KodPocztowy,''))>0 THEN j.KodPocztowy END+'  '+IsNull(j.Miasto,''),
+                Adres2=CASE WHEN len(IsNull(j.KodPocztowy,''))>0 THEN j.KodPocztowy ELSE '' END+'  '+IsNull(j.Miasto,''),
                 j.Powiat,GminaDZielnica,j.Poczta,u.KodU,Wojewodztwo=w.Nazwa
                 FROM fksJednKalk  j
                 LEFT OUTER JOIN fksUrzedyWykaz u ON j.UrzSkarbowyID = u.ID
