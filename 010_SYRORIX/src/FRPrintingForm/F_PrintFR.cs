@@ -94,7 +94,13 @@ namespace FRPrintingForm
                 try { E1 = Convert.ToInt32(tbPrac.Text); }
                 catch
                 { S1 = tbPrac.Text; }
-                if (S1.Length == 0)
+                if (S1.Length == 0 && E1 <= 0)
+                {
+                    UIDp = Guid.Empty;
+                    tbPrac.Text = "";
+                    lblPrac.Text = "";
+                }
+                else if (S1.Length == 0)
                     NazwaPrac(Guid.Empty, E1, S1);
                 else
                     WyszukajPracownika(S1);
