@@ -40,8 +40,7 @@ public class TKontoZapisCtrl
     public decimal SumaMa { get; set; }
     
     /// <summary>
-    /// With no ShouldSerialize method for this one, a zero credit sum is still written, as an empty
-    /// element.
+    /// With no ShouldSerialize method for this one, a zero credit sum is still written, as 0.00.
     /// </summary>
     [XmlElement(ElementName="SumaMa")]
     public string SumaMaAsString
@@ -49,7 +48,7 @@ public class TKontoZapisCtrl
         get
         {
             var value = SumaMa;
-            return value == decimal.Zero ? "" : value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+            return value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
         }
         set
         {
