@@ -35,11 +35,12 @@ namespace P88_JPK
             // and only rows with no REFID; for type "K" it also matches the file name, so several
             // invoices can share one period. Single quotes in the file name are doubled so the
             // literal stays well formed.
-            string cmd1 = "SELECT ID FROM tblDeklaracje WHERE Modul='{0}' AND JK={1} AND TypDok='{2}' AND Okres = '{3}' AND Wersja={4} AND Cel={5} AND REFID IS NULL " + (typ == "K" ? "AND Plik='" + Path.GetFileName(fileName).Replace("'", "''") + "'" : string.Empty);
+            string cmd1 = "SELECT ID FROM tblDeklaracje WHERE Modul='{0}' AND JK={1} AND TypDok='{2}' AND Okres = '{3}' AND Wersja={4} AND Cel={5} AND REFID IS NULL " + (typ == "K" ? "AND Plik='" + Path.GetFileName(fileName).Replace("'", "''").Replace("{", "{{").Replace("}", "}}") + "'" : string.Empty);
 
             DataTable data = new DataTable();
             BindingSource bs = new BindingSource();
             string sekEwi;
+            bool usunPoprzednia = false;
 
             // The period string must be built the same way as the one stored in Okres below, or an
             // existing row is never found. For type "J" it is a range such as "2025-01-01 -
@@ -53,7 +54,7 @@ namespace P88_JPK
                 // can then exist.
                 if (MsgBox.YesNo("Istnieje już taka " + (typ == "J" ? "deklaracja" : "faktura") + ", czy nadpisać poprzednią?", "Uwaga"))
                 {
-                    CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM tblDeklaracje WHERE ID={0}", idIstniejacej));
+                    usunPoprzednia = true;
                 }
             }
 
@@ -212,6 +213,11 @@ namespace P88_JPK
                     // Update runs the insert and fills ID from SCOPE_IDENTITY; if it throws, the
                     // file is not deleted and -1 is returned.
                     adapter.Update(data);
+
+                    if (usunPoprzednia)
+                    {
+                        CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM tblDeklaracje WHERE ID={0}", idIstniejacej));
+                    }
 
                     if (automatycznieUsun)
                     {
