@@ -403,7 +403,7 @@ namespace SYRORIX
             // dgcROR
             // 
             this.dgcROR.DataPropertyName = "ROR";
-            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.BottomLeft;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.dgcROR.DefaultCellStyle = dataGridViewCellStyle4;
             this.dgcROR.HeaderText = "ROR";
             this.dgcROR.Name = "dgcROR";
