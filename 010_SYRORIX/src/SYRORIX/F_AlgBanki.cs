@@ -264,6 +264,7 @@ namespace SYRORIX
             // The filter from the dialog replaces any existing filter on bs, and LoadData keeps it
             // across reloads.
             bs.Filter = frm.GetFiter();
+            frm.Dispose();
         }
 
         /// <summary>
