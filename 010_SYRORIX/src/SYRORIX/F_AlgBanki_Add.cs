@@ -253,7 +253,7 @@ namespace SYRORIX
             if (this.tbROR.Text.Length == 0)
             {
                 this.tbROR.SelectedItem = null;
-                drv["ROR"] = null;
+                drv["ROR"] = System.DBNull.Value;
                 bs.ResetCurrentItem();
             }
             switch (Roz)
@@ -716,6 +716,11 @@ namespace SYRORIX
         private void F_AlgBanki_Add_Shown(object sender, System.EventArgs e)
         {
             OpenData();
+            if (this.dt.Columns.Count == 0)
+            {
+                this.Close();
+                return;
+            }
             // Lp is shown in format N0.
             this.tbLp.DataBindings.Add("Text", this.bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
             this.cbSposob.DataBindings.Add("SelectedValue", this.bs, "Sposob", true, DataSourceUpdateMode.OnPropertyChanged);
