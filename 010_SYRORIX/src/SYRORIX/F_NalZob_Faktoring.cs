@@ -977,7 +977,7 @@ namespace SYRORIX
             {
                 dtKontr = CommonInfo.OpenSQLDataTable($@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') {(this._Podp.Length == 0 ? "" : "," + SqlIdent(_Podp))} FROM tblKlienci WHERE
-                            AND (Substring((IsNull(Nazwa_Firmy,''),1,{S1.Length})='{SqlText(S1)}')");
+                            (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{SqlText(S1)}')");
             }
             if (dtKontr.Rows.Count > 0)
             {

@@ -466,7 +466,7 @@ namespace SYRORIX
             {
                 arch = OpenSqlWithParams(string.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            AND (Substring((IsNull(Nazwa_Firmy,''),1,{0})=@S1)", S1.Length),
+                            (Substring(IsNull(Nazwa_Firmy,''),1,{0})=@S1)", S1.Length),
                     new SqlParameter("@S1", S1));
             }
             // Only the first matching row is used. The partner flag is raised only when its ID

@@ -519,7 +519,7 @@ namespace SYRORIX
             {
                 dt = lanroVio.CommonInfo.OpenSQLDataTable($@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            AND (Substring((IsNull(Nazwa_Firmy,''),1,{S1.Length})='{S1.Replace("'", "''")}')");
+                            (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{S1.Replace("'", "''")}')");
             }
 
             if (dt.Rows.Count > 0)
