@@ -285,7 +285,7 @@ namespace SYRORIX
             // dgcWn
             // 
             this.dgcWn.DataPropertyName = "Wn";
-            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopRight;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
             this.dgcWn.DefaultCellStyle = dataGridViewCellStyle4;
