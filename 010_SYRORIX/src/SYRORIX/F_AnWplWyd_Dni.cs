@@ -132,7 +132,7 @@ namespace SYRORIX
             lblKontr.Text = _Kontr;
 
             // Selecting the period may raise SelectedIndexChanged, which also calls LoadData.
-            cbOkres.SelectedValue = _OkrSpr;
+            Slowniki();
 
             LoadData();
         }
@@ -187,6 +187,13 @@ namespace SYRORIX
             bs.CurrentChanged
                 += new System.EventHandler(this.bs_CurrentChanged);
             dt = new DataTable();
+
+            if (cbOkres.SelectedIndex < 0)
+            {
+                dgMain.DataSource = bs;
+                bindingNavi.BindingSource = bs;
+                return;
+            }
 
             try
             {
