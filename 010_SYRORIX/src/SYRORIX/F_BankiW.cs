@@ -108,10 +108,14 @@ namespace SYRORIX
             catch (SqlException ex)
             {
                 MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.bs.DataSource = this.dt;
             }
 
             this.dgMain.DataSource = this.bs;
             this.bindingNavi.BindingSource = this.bs;
+
+            if (this.dt.Columns.Count == 0)
+                return;
 
             // Sorting comes before the position is looked up, so the Find below returns the row's
             // index in sorted order.
