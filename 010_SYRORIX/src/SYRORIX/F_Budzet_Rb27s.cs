@@ -316,7 +316,6 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + @"' Order by OS.DataDo DESC", false);
                 btnEditP.Visible = true;
                 EditPar( true);
             }
-            bsS = new BindingSource();
             dtS = new DataTable();
             //na wszelki wypadek
             CommonInfo.ExecuteNonQuerySQL(string.Format(@"if (SELECT count(*) FROM fktBudzet_Par where JK={0})=0
@@ -435,7 +434,7 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + @"' Order by OS.DataDo DESC", false);
 
             }
             catch (SqlException SqlEx)
-            { MessageBox.Show(SqlEx.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            { MessageBox.Show(SqlEx.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
             // Assumes the table returned a row; the insert above is meant to guarantee one. TypJ
             // and Podlega are unboxed as Byte, which matches the TinyInt parameters.
@@ -979,8 +978,8 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + @"' Order by OS.DataDo DESC", false);
             UstawWyswietlanie();
             _Start = false;
             LoadPar();
-            // The bindings are made to the bsS instance current at this point. Any later LoadPar
-            // that replaces bsS leaves these controls on the old source.
+            // The bindings are made to the bsS instance current at this point. Later LoadPar calls
+            // keep this instance and only change its data source.
             tbNazwa1.DataBindings.Add("Text", bsS, "Nazwa1", true, DataSourceUpdateMode.OnPropertyChanged);
             tbNazwa1.MaxLength = dtS.Columns["Nazwa1"].MaxLength;
             tbNazwa2.DataBindings.Add("Text", bsS, "Nazwa2", true, DataSourceUpdateMode.OnPropertyChanged);
