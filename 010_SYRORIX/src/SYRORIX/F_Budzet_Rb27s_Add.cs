@@ -40,6 +40,7 @@ namespace SYRORIX
 
         private void SaveData()
         {
+            if (drv == null) return;
             try
             {
                 // These values are stamped on every save. Aktualizacja keeps only the date here,
