@@ -267,10 +267,9 @@ WHERE RO.Symbol='" + _RokObr?.Replace("'", "''") + @"' Order by OS.DataDo DESC")
                 btnEditP.Visible = true;
                 EditPar(true);
             }
-            // New binding source and table objects are created here. The text-box bindings added
-            // in the Shown handler hold on to the first bsS, so later reloads reach those boxes
-            // only through the shared drv row and not through the bindings.
-            bsS = new BindingSource();
+            // A new table object is created here and handed to the same bsS, so the text-box
+            // bindings added in the Shown handler follow every reload.
+            if (bsS == null) bsS = new BindingSource();
             dtS = new DataTable();
             // The header row is created on first use by copying name, REGON and gmina from the
             // unit master data. The default values 0, 2, 0, 0 and 1 go into Zatw, Typ, Puste, TypJ
@@ -831,7 +830,7 @@ WHERE RO.Symbol='" + _RokObr?.Replace("'", "''") + @"' Order by OS.DataDo DESC")
             Slowniki();
             _Start = false;
             LoadPar();
-            // The binding goes to the bsS that LoadPar has just built. MaxLength is taken from the
+            // The binding goes to the bsS that LoadPar has just filled. MaxLength is taken from the
             // schema loaded with the key, so typed text never exceeds the column size.
             tbNazwa1.DataBindings.Add("Text", this.bsS, "Nazwa1", true, DataSourceUpdateMode.OnPropertyChanged);
             tbNazwa1.MaxLength = dtS.Columns["Nazwa1"].MaxLength;
