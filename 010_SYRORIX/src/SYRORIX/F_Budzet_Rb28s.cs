@@ -298,7 +298,8 @@ namespace SYRORIX
                 EditPar(true);
 
             }
-            bsS = new BindingSource();
+            if (bsS == null)
+                bsS = new BindingSource();
             dtS = new DataTable();
             // This creates the parameter row on first use for the unit. Its values are copied from
             // fksJednKalk, with TypJ 0 and Podlega 1 as defaults. If fksJednKalk has no row for
@@ -1037,8 +1038,8 @@ namespace SYRORIX
             Slowniki();
             _Start = false;
             LoadPar();
-            // The bindings refer to the bsS instance that exists at this point. LoadPar later
-            // creates a new bsS, and these bindings do not follow it.
+            // The bindings refer to the bsS instance. LoadPar keeps that instance and only
+            // replaces its data source, so these bindings follow each reload.
             tbNazwa1.DataBindings.Add("Text", bsS, "Nazwa1", true, DataSourceUpdateMode.OnPropertyChanged);
             tbNazwa1.MaxLength = dtS.Columns["Nazwa1"].MaxLength;
 
