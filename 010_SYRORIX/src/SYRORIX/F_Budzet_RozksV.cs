@@ -124,7 +124,7 @@ namespace SYRORIX
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
 
-            if (sortColumn != null)
+            if (sortColumn != null && bs.SupportsSorting)
             {
                 dgMain.Sort(sortColumn, (sortOrder == System.Windows.Forms.SortOrder.Ascending) ? ListSortDirection.Ascending : ListSortDirection.Descending);
             }
