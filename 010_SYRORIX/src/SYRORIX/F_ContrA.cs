@@ -134,8 +134,9 @@ namespace SYRORIX
                     this.bs.EndEdit();
                     this.da.Update(this.dt);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
 
@@ -153,8 +154,9 @@ namespace SYRORIX
                     this.bsW.EndEdit();
                     this.daW.Update(this.dtW);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
 
@@ -317,6 +319,7 @@ namespace SYRORIX
                 _JK = jkn;
                 _RokObr = rok;
                 Zawsze = false;
+                _UIDzest = Guid.Empty;
 
                 LoadData(gg);
             }
@@ -553,6 +556,8 @@ namespace SYRORIX
             _Start = false;
 
             //odswież zapyannie dla aktualnego JK
+            if (cbJedn.SelectedValue == null && cbJedn.Items.Count > 0) cbJedn.SelectedIndex = 0;
+            if (cbJedn.SelectedValue == null) return;
             _JK = (short)cbJedn.SelectedValue;
             LoadData(Guid.Empty);
         }

@@ -1426,8 +1426,8 @@ public partial class F_ZestW_Def : Form
 	}
 
 	/// <summary>
-	/// The combos must be filled before the unit is read back from cbJedn. The cast requires that a
-	/// unit ends up selected.
+	/// The combos must be filled before the unit is read back from cbJedn. A unit missing from the list
+	/// falls back to the first one.
 	/// </summary>
 	private void F_ZestW_Def_Shown(object sender, EventArgs e)
 	{
@@ -1435,6 +1435,8 @@ public partial class F_ZestW_Def : Form
 		// Cleared only after Slowniki has set the combo values, so that setup does not trigger a
 		// reload.
 		_Start = false;
+		if (cbJedn.SelectedValue == null && cbJedn.Items.Count > 0) cbJedn.SelectedIndex = 0;
+		if (cbJedn.SelectedValue == null) return;
 		_JK = (short)cbJedn.SelectedValue;
 		LoadData(_UIDz);
 		_UIDzestW = Guid.Empty;
