@@ -38,6 +38,10 @@ namespace SYRORIX
     {
       // ValidateChildren runs the Validating handlers of all enabled fields. This is where the
       // uniqueness and non-empty checks are enforced before anything is written.
+      if (drv == null)
+      {
+        return;
+      }
       if (ValidateChildren(ValidationConstraints.Enabled)) // sprawdz poprawnosc wszystkich aktywnych pol
       {
         if (this.Validate())
