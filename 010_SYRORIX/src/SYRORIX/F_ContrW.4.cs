@@ -127,15 +127,14 @@ namespace SYRORIX
                 {
                     shCounter++;
 
-                    // A found period makes the P and K columns visible and sets all four headers.
-                    // W and pr are never made visible in this method. They are only hidden for
-                    // missing periods, so their visibility for existing periods is whatever it
-                    // already was.
+                    // A found period makes all four columns visible and sets all four headers.
                     switch (shCounter)
                     {
                         case 1:
                             dgcP1.Visible = true;
                             dgcK1.Visible = true;
+                            dgcW1.Visible = true;
+                            dgcpr1.Visible = true;
                             // The header cast to string throws if a Symbol is NULL.
                             dgcP1.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK1.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -145,6 +144,8 @@ namespace SYRORIX
                         case 2:
                             dgcP2.Visible = true;
                             dgcK2.Visible = true;
+                            dgcW2.Visible = true;
+                            dgcpr2.Visible = true;
                             dgcP2.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK2.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW2.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -153,6 +154,8 @@ namespace SYRORIX
                         case 3:
                             dgcP3.Visible = true;
                             dgcK3.Visible = true;
+                            dgcW3.Visible = true;
+                            dgcpr3.Visible = true;
                             dgcP3.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK3.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW3.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -161,6 +164,8 @@ namespace SYRORIX
                         case 4:
                             dgcP4.Visible = true;
                             dgcK4.Visible = true;
+                            dgcW4.Visible = true;
+                            dgcpr4.Visible = true;
                             dgcP4.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK4.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW4.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -169,6 +174,8 @@ namespace SYRORIX
                         case 5:
                             dgcP5.Visible = true;
                             dgcK5.Visible = true;
+                            dgcW5.Visible = true;
+                            dgcpr5.Visible = true;
                             dgcP5.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK5.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW5.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -177,6 +184,8 @@ namespace SYRORIX
                         case 6:
                             dgcP6.Visible = true;
                             dgcK6.Visible = true;
+                            dgcW6.Visible = true;
+                            dgcpr6.Visible = true;
                             dgcP6.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK6.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW6.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -185,6 +194,8 @@ namespace SYRORIX
                         case 7:
                             dgcP7.Visible = true;
                             dgcK7.Visible = true;
+                            dgcW7.Visible = true;
+                            dgcpr7.Visible = true;
                             dgcP7.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK7.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW7.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -193,6 +204,8 @@ namespace SYRORIX
                         case 8:
                             dgcP8.Visible = true;
                             dgcK8.Visible = true;
+                            dgcW8.Visible = true;
+                            dgcpr8.Visible = true;
                             dgcP8.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK8.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW8.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -201,6 +214,8 @@ namespace SYRORIX
                         case 9:
                             dgcP9.Visible = true;
                             dgcK9.Visible = true;
+                            dgcW9.Visible = true;
+                            dgcpr9.Visible = true;
                             dgcP9.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK9.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW9.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -209,6 +224,8 @@ namespace SYRORIX
                         case 10:
                             dgcP10.Visible = true;
                             dgcK10.Visible = true;
+                            dgcW10.Visible = true;
+                            dgcpr10.Visible = true;
                             dgcP10.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK10.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW10.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -217,6 +234,8 @@ namespace SYRORIX
                         case 11:
                             dgcP11.Visible = true;
                             dgcK11.Visible = true;
+                            dgcW11.Visible = true;
+                            dgcpr11.Visible = true;
                             dgcP11.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK11.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW11.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -225,6 +244,8 @@ namespace SYRORIX
                         case 12:
                             dgcP12.Visible = true;
                             dgcK12.Visible = true;
+                            dgcW12.Visible = true;
+                            dgcpr12.Visible = true;
                             dgcP12.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK12.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW12.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -233,6 +254,8 @@ namespace SYRORIX
                         case 13:
                             dgcP13.Visible = true;
                             dgcK13.Visible = true;
+                            dgcW13.Visible = true;
+                            dgcpr13.Visible = true;
                             dgcP13.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK13.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW13.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -241,6 +264,8 @@ namespace SYRORIX
                         case 14:
                             dgcP14.Visible = true;
                             dgcK14.Visible = true;
+                            dgcW14.Visible = true;
+                            dgcpr14.Visible = true;
                             dgcP14.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK14.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW14.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -249,6 +274,8 @@ namespace SYRORIX
                         case 15:
                             dgcP15.Visible = true;
                             dgcK15.Visible = true;
+                            dgcW15.Visible = true;
+                            dgcpr15.Visible = true;
                             dgcP15.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK15.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW15.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -257,6 +284,8 @@ namespace SYRORIX
                         case 16:
                             dgcP16.Visible = true;
                             dgcK16.Visible = true;
+                            dgcW16.Visible = true;
+                            dgcpr16.Visible = true;
                             dgcP16.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK16.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW16.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -265,6 +294,8 @@ namespace SYRORIX
                         case 17:
                             dgcP17.Visible = true;
                             dgcK17.Visible = true;
+                            dgcW17.Visible = true;
+                            dgcpr17.Visible = true;
                             dgcP17.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK17.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW17.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
@@ -273,6 +304,8 @@ namespace SYRORIX
                         case 18:
                             dgcP18.Visible = true;
                             dgcK18.Visible = true;
+                            dgcW18.Visible = true;
+                            dgcpr18.Visible = true;
                             dgcP18.HeaderText = "Plan- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcK18.HeaderText = "Korekta- " + (string)dtOkres.Rows[z]["Symbol"];
                             dgcW18.HeaderText = "Wyk- " + (string)dtOkres.Rows[z]["Symbol"];
