@@ -100,10 +100,9 @@ namespace SYRORIX
 
 			Guid UID = Guid.Empty;			
 			DataRowView currentRow = bs.Current as DataRowView;
-			if (currentRow == null)
-				return;
 			// The current row's UID is passed on to the reload after a confirmed recalculation.
-			UID = (Guid)currentRow["UID"];
+			if (currentRow != null)
+				UID = (Guid)currentRow["UID"];
 
 			using (F_ContrW_Nalicz F = new F_ContrW_Nalicz(_NrZest, _RokObr, _JK))
 			{
