@@ -333,7 +333,7 @@ namespace SYRORIX
                             , false, null);
                         if (tabk.Rows.Count > 0)
                         {
-                            // Konto, account, side and text are cast without a null check, so a
+                            // Konto, account and side are cast without a null check, so a
                             // copied line with a null in any of them throws an invalid cast here,
                             // outside the try above.
                             drv["Konto"] = (string)tabk.Rows[0]["konto"];
@@ -341,7 +341,8 @@ namespace SYRORIX
                             // Strona is read as byte, matching the TinyInt column; another SQL
                             // type in that column would throw here.
                             drv["Strona"] = (byte)tabk.Rows[0]["Strona"];
-                            drv["Tresc"] = (string)tabk.Rows[0]["Tresc"];
+                            if (tabk.Rows[0]["Tresc"] != System.DBNull.Value)
+                                drv["Tresc"] = (string)tabk.Rows[0]["Tresc"];
                             if (tabk.Rows[0]["Kwota"] != System.DBNull.Value)
                                 drv["Kwota"] = (decimal)tabk.Rows[0]["Kwota"];
                             if (tabk.Rows[0]["VatSP"] != System.DBNull.Value)
@@ -436,7 +437,7 @@ namespace SYRORIX
                         {
                             DataTable tab2 = CommonInfo.OpenSQLDataTable(string.Format(@"SELECT Tresc  FROM fktDowodyKsSzcz  WHERE UID_fktDowodyKs='{0}' ORDER BY IsNull(lpw,lp) DESC,lp DESC", _UIDDok)
                                 , false, null);
-                            if (tab2.Rows.Count > 0)
+                            if (tab2.Rows.Count > 0 && tab2.Rows[0]["Tresc"] != System.DBNull.Value)
                                 drv["Tresc"] = (string)tab2.Rows[0]["Tresc"];
                         }
                     }
