@@ -264,9 +264,8 @@ namespace SYRORIX
                         param = new SqlParameter();
                         param.DbType = DbType.String;
                         param.ParameterName = "@Tresc";
-                        // Tresc is cast without a null check, so an empty content column throws
-                        // here instead of sending NULL.
-                        param.Value = (string)drv["Tresc"];
+                        // An empty content column is sent as NULL.
+                        param.Value = drv["Tresc"] == DBNull.Value ? DBNull.Value : (string)drv["Tresc"];
                         cmd.Parameters.Add(param);
                         param = new SqlParameter();
                         param.DbType = DbType.Byte;
@@ -274,8 +273,8 @@ namespace SYRORIX
                         param.Value = chLokata.Checked ? 1 : 0;
                         cmd.Parameters.Add(param);
 
-                        // A SQL error is shown and swallowed here, so dtc stays empty and the flow
-                        // below treats it as fully settled and closes.
+                        // A SQL error is shown and the save stops here, leaving the form open
+                        // without treating the empty result as settled.
                         try
                         {
                             using (SqlDataAdapter adapter = new(cmd))
@@ -286,6 +285,7 @@ namespace SYRORIX
                         catch (SqlException ex)
                         {
                             CommonInfo.SQLErrorHandlerMsg(ex);
+                            return;
                         }
                     }
                 }
