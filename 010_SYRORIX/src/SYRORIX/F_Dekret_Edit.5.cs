@@ -23,6 +23,7 @@ namespace SYRORIX
             if (Kon.Length == 0)
             {
                 ((Control)lblKonto).Text = "Podaj konto !!!";
+                _UIDk = Guid.Empty;
                 Blokada();
                 return;
             }
