@@ -124,11 +124,58 @@ public class GarsaRaLibraryTests
     [InlineData("int", null, "bigint", null, ColumnChangeStrategy.AlterColumn, MigrationRisk.Safe)]
     [InlineData("bigint", null, "int", null, ColumnChangeStrategy.AlterColumnWithValidation, MigrationRisk.Warning)]
     [InlineData("text", null, "nvarchar", -1, ColumnChangeStrategy.Unsupported, MigrationRisk.Unsupported)]
+    [InlineData("nvarchar", -1, "nvarchar", 100, ColumnChangeStrategy.AlterColumnWithValidation, MigrationRisk.Warning)]
     public void Type_rules_classify_a_column_change(string fromType, int? fromLength, string toType, int? toLength, ColumnChangeStrategy strategy, MigrationRisk risk)
     {
         var plan = SqlTypeRules.Classify(Column("C", 1, fromType, fromLength), Column("C", 1, toType, toLength));
 
         Assert.Equal((strategy, risk), (plan.Strategy, plan.Risk));
+    }
+
+    [Fact]
+    public void Type_rules_validate_a_change_that_can_lose_integer_digits_or_fractional_seconds()
+    {
+        ColumnSchema Typed(string type, byte? precision, byte? scale) =>
+            Column("C", 1, type) with { Type = new SqlTypeSchema { Name = type, MaxLength = null, Precision = precision, Scale = scale } };
+
+        Assert.Equal((ColumnChangeStrategy.AlterColumnWithValidation, ColumnChangeStrategy.AlterColumnWithValidation),
+            (SqlTypeRules.Classify(Typed("decimal", 10, 2), Typed("decimal", 10, 4)).Strategy,
+             SqlTypeRules.Classify(Typed("datetime2", null, 7), Typed("datetime2", null, 3)).Strategy));
+    }
+
+    [Fact]
+    public void Changed_tracked_columns_option_disables_the_table_tracking_before_enabling_it_again()
+    {
+        DatabaseSchema Tracked(bool trackColumnsUpdated)
+        {
+            var schema = Schema(Table("Klienci", Column("Id", 1, "int", nullable: false)));
+            schema.ChangeTracking = schema.ChangeTracking with { IsEnabled = true };
+            schema.Tables[0].ChangeTracking = new TableChangeTrackingSchema { IsEnabled = true, TrackColumnsUpdated = trackColumnsUpdated };
+            schema.Constraints = [PrimaryKey("Klienci")];
+            return schema;
+        }
+
+        MigrationPlan plan = new MigrationPlanner(Tracked(true), Tracked(false)).Build();
+
+        Assert.Equal(["disable-table-change-tracking:Klienci", "enable-table-change-tracking:Klienci"],
+            plan.Steps.Where(x => x.Kind == MigrationStepKind.TableChangeTracking).OrderBy(x => x.Order).Select(x => x.Id));
+    }
+
+    [Fact]
+    public void Default_with_another_value_is_dropped_and_created_again()
+    {
+        DatabaseSchema WithDefault(string definition)
+        {
+            var schema = Schema(Table("Klienci", Column("Id", 1, "int", nullable: false), Column("Aktywny", 2, "bit")));
+            schema.Constraints = [new ConstraintSchema { Name = "DF_Klienci_Aktywny", Kind = ConstraintKind.Default, IndexKind = null, Table = "Klienci", Columns = ["Aktywny"], Definition = definition }];
+            return schema;
+        }
+
+        MigrationPlan plan = new MigrationPlanner(WithDefault("((1))"), WithDefault("((0))")).Build();
+
+        string sql = string.Join("\n", plan.Steps.OrderBy(x => x.Order).SelectMany(x => x.Actions).Select(x => x.Sql));
+        Assert.Contains("DROP CONSTRAINT [DF_Klienci_Aktywny]", sql);
+        Assert.Contains("DEFAULT ((1))", sql);
     }
 
     [Fact]
