@@ -569,6 +569,20 @@ public class GarsaRaTests
     }
 
     [Fact]
+    public void Issues_dialog_lets_the_user_execute_a_step_that_could_only_be_skipped()
+    {
+        using var dialog = new GarsaRa.Modyfikator.ModyfikatorIssues([new GarsaRa.Migration.MigrationPreflightIssue { StepId = "s", StepTitle = "Krok", Message = "m", Sql = "SELECT 1", CanDisableStep = true }]);
+        dialog.Show();
+        var continueButton = All(dialog).Single(x => x.Name == "btnContinue");
+        Assert.True(continueButton.Enabled);
+
+        // "Wykonaj" is the choice to run the step after all.
+        All(dialog).OfType<DataGridView>().Single().Rows[0].Cells["colAction"].Value = GarsaRa.Modyfikator.MigrationIssueAction.None;
+
+        Assert.True(continueButton.Enabled);
+    }
+
+    [Fact]
     public void Template_of_the_suite_database_holds_one_function_a_name_and_plans_the_upgrade_of_the_database()
     {
         string cs = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(SqlStandInTests.Database.Value) { UserID = "admin", Password = "admin" }.ConnectionString;
