@@ -979,6 +979,20 @@ namespace Suite.Tests
             Assert.Equal(0, Declarations());
         }
 
+        [Fact]
+        public void JpkKr_AMonthWithoutEntriesWritesItsCreditSumAsZero()
+        {
+            BooksKR(numbered: true);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz WHERE UID_fktDowodyKs IN (SELECT UID FROM fktDowodyKs WHERE NrDow='FV/12'); DELETE FROM fktDowodyKs WHERE NrDow='FV/12'");
+            using var f = new F_JPK_KR_Add(1);
+            AddJpk(f);
+
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var xml = XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL($"SELECT Zawartosc FROM tblDeklaracje WHERE ID={f.ID}"));
+            var ctrl = xml.Root.Elements().Single(e => e.Name.LocalName == "KontoZapisCtrl");
+            Assert.Equal("0.00", ctrl.Elements().Single(c => c.Name.LocalName == "SumaMa").Value);
+        }
+
         /// <summary>Runs the form of unit 1 for December 2025 (the period 202512 where it asks for one, its first bank account where it asks for
         /// one); closes the summary it prints.</summary>
         static List<string> AddJpk(Form f)
