@@ -170,6 +170,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void CollectiveDeclarationSentLeavesNoTemporaryFolder()
+        {
+            int id = Deklaracja("PIT-11Z", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Deklaracja xmlns=\"http://crd.gov.pl/wzor/2024/12/05/13430/\"><Naglowek><KodFormularza>PIT-11Z</KodFormularza></Naglowek></Deklaracja>");
+            string folder = CommonInfo.GetFilesPath("JPK");
+            Directory.CreateDirectory(folder);
+            var before = Directory.GetDirectories(folder);
+
+            Pokaz(new JPKGate.F_SendDeclaration(id, false));
+
+            Assert.False(string.IsNullOrEmpty(Pole(id, "RefID") as string));
+            Assert.Equal(before, Directory.GetDirectories(folder));
+        }
+
+        [Fact]
         public void SendingFromTheFilingWindowStopsWithoutTheModulesLicenceAndKeepsTheProgramsModule()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysLicencja WHERE NazwaMod='P88-JPK'");
