@@ -411,6 +411,101 @@ namespace Suite.Tests
             }
         }
 
+        /// <summary>A slice of one table: rows by rowField (none when null), columns by colField, the sum of measure.</summary>
+        private static FastReport.Olap.Slice.Slice SliceOf(DataTable t, string rowField, string colField, string measure)
+        {
+            Cube cube = new Cube();
+            FastReport.Olap.Slice.Slice slice = new FastReport.Olap.Slice.Slice { Cube = cube };
+            cube.SourceType = SourceType.DTDataSet;
+            cube.DataSource = new DataSource { DataSet = new DTDataSet { DataTable = t } };
+            Assert.True(cube.Open());
+            slice.BeginUpdate();
+            if (rowField != null)
+                slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName(rowField));
+            slice.XAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName(colField));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, AggregateFunction.Sum, slice.SliceFields.GetFieldByName(measure)));
+            slice.XAxisContainer.AddMeasuresField();
+            slice.EndUpdate();
+            return slice;
+        }
+
+        [Fact]
+        public void CsvExportDoublesAQuoteInsideAValue()
+        {
+            DataTable t = new DataTable("Towary");
+            t.Columns.Add("Towar", typeof(string));
+            t.Columns.Add("Magazyn", typeof(string));
+            t.Columns.Add("Ilosc", typeof(int));
+            t.Rows.Add("Rura 1/2\"", "M1", 4);
+            t.Rows.Add("Kolano", "M1", 2);
+            string csv = System.Text.Encoding.UTF8.GetString(Export(new FastReport.Olap.Export.Csv.CSVExport(), SliceOf(t, "Towar", "Magazyn", "Ilosc")));
+            Assert.Contains("\"Rura 1/2\"\"\",\"4\"", csv);
+        }
+
+        [Fact]
+        public void HtmlExportWritesTheValuesOfASliceWithFieldsOnlyOnTheColumns()
+        {
+            DataTable t = new DataTable("Place");
+            t.Columns.Add("Skladnik", typeof(string));
+            t.Columns.Add("Kwota", typeof(decimal));
+            t.Rows.Add("ZAS", 5000.00m);
+            t.Rows.Add("PREMIA", 800.00m);
+            string html = System.Text.Encoding.UTF8.GetString(Export(new FastReport.Olap.Export.Html.HTMLExport(), SliceOf(t, null, "Skladnik", "Kwota"))).Replace(" ", "");
+            Assert.Contains(">800<", html);
+            Assert.Contains(">5800<", html);
+        }
+
+        [Fact]
+        public void XlsxExportMergesNoSingleCellCorner()
+        {
+            string sheet = Part(Export(new FastReport.Olap.Export.OoXML.Excel2007Export(), PayrollSlice(false)), "xl/worksheets/sheet1.xml");
+            Assert.DoesNotContain("<mergeCell ref=\"A1:A1\"/>", sheet);
+        }
+
+        [Fact]
+        public void XmlDatasetExportDescribesEachColumnInTheSequence()
+        {
+            FastReport.Olap.Export.Xml.XMLExport export = new FastReport.Olap.Export.Xml.XMLExport { ExportFormat = FastReport.Olap.Export.Xml.XMLFormat.Dataset, Cube = SalesSlice().Cube, ShowProgress = false };
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            export.Export(stream);
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
+            System.Xml.XmlNode sequence = doc.GetElementsByTagName("xs:sequence")[0];
+            Assert.Equal(new[] { "Region", "Year", "Qty" }, sequence.ChildNodes.Cast<System.Xml.XmlNode>().Select(n => n.Attributes["name"].Value).ToArray());
+        }
+
+        [Fact]
+        public void NamedGroupsComeBackFromASavedCubeInTheirGroups()
+        {
+            Cube cube = SalesSlice().Cube;
+            CubeField region = cube.CubeFields.GetFieldByName("Region");
+            // Created out of alphabetical order.
+            region.GroupsManager.AddUniqueValueIdToGroup(region.Values.GetValueIdAtValue("North"), region.GroupsManager.CreateGroup("Zachód"));
+            region.GroupsManager.AddUniqueValueIdToGroup(region.Values.GetValueIdAtValue("South"), region.GroupsManager.CreateGroup("Południe"));
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            cube.Save(stream, false, null);
+            stream.Position = 0;
+            Cube loaded = new Cube();
+            loaded.Load(stream);
+            CubeField field = loaded.CubeFields.GetFieldByName("Region");
+            string GroupOf(string value) => field.GroupsManager.GetGroupById(field.GroupsManager.GetGroupIdOfUniqieValueId(field.Values.GetValueIdAtValue(value))).Name;
+            Assert.Equal("Zachód", GroupOf("North"));
+            Assert.Equal("Południe", GroupOf("South"));
+        }
+
+        [Fact]
+        public void ACubeWithAnEmptyNamedGroupIsSavedAndLoaded()
+        {
+            Cube cube = SalesSlice().Cube;
+            cube.CubeFields.GetFieldByName("Region").GroupsManager.CreateGroup("Nowa grupa");
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            cube.Save(stream, false, null);
+            stream.Position = 0;
+            Cube loaded = new Cube();
+            loaded.Load(stream);
+            Assert.NotNull(loaded.CubeFields.GetFieldByName("Region").GroupsManager.GetGroupByName("Nowa grupa"));
+        }
+
         private static T Find<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
