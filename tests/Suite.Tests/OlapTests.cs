@@ -105,6 +105,20 @@ namespace Suite.Tests
             Assert.Equal(3, format.DecimalDigits);
         }
 
+        [Fact]
+        public void ADecimalWithMoreScaleThanDigitsReadsBackFromTheCubeStream()
+        {
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            CubeWriter writer = new CubeWriter(stream);
+            writer.WriteBCD(0.05m);
+            writer.WriteBCD(-12.5m);
+            writer.Flush();
+            stream.Position = 0;
+            CubeReader reader = new CubeReader(stream);
+            Assert.Equal(0.05m, reader.ReadBCD());
+            Assert.Equal(-12.5m, reader.ReadBCD());
+        }
+
         private static FastReport.Olap.Slice.Slice SalesSlice()
         {
             DataTable t = new DataTable("Sales");
@@ -148,6 +162,37 @@ namespace Suite.Tests
             Assert.Equal(3.0, Cell(slice, "South", "2,024"));
             Assert.Equal(8.0, Cell(slice, "North", "GrandTotal"));
             Assert.Equal(18.0, Cell(slice, "GrandTotal", "GrandTotal"));
+        }
+
+        [Fact]
+        public void ADistinctSumAddsTheMeasureValueOncePerDistinctRecord()
+        {
+            DataTable t = new DataTable("Orders");
+            t.Columns.Add("Order", typeof(string));
+            t.Columns.Add("Region", typeof(string));
+            t.Columns.Add("Freight", typeof(int));
+            // Order A has two lines, each carrying the order's freight.
+            t.Rows.Add("A", "North", 40);
+            t.Rows.Add("A", "North", 40);
+            t.Rows.Add("B", "North", 7);
+            t.Rows.Add("C", "South", 12);
+            Cube cube = new Cube();
+            FastReport.Olap.Slice.Slice slice = new FastReport.Olap.Slice.Slice { Cube = cube };
+            cube.SourceType = SourceType.DTDataSet;
+            cube.DataSource = new DataSource { DataSet = new DTDataSet { DataTable = t } };
+            Assert.True(cube.Open());
+            slice.BeginUpdate();
+            slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Region"));
+            FastReport.Olap.Slice.MeasureField freight = new FastReport.Olap.Slice.MeasureField(slice, AggregateFunction.Sum, slice.SliceFields.GetFieldByName("Freight"));
+            freight.Distinct = true;
+            freight.DistinctSliceField = slice.SliceFields.GetFieldByName("Order");
+            slice.MeasuresContainer.AddMeasure(freight);
+            slice.XAxisContainer.AddMeasuresField();
+            slice.EndUpdate();
+            int north = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == "North");
+            int total = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == "GrandTotal");
+            Assert.Equal(47.0, slice.GetMeasureValue(0, north).ToDouble());
+            Assert.Equal(59.0, slice.GetMeasureValue(0, total).ToDouble());
         }
 
         [Fact]
