@@ -165,6 +165,21 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void AFilterTopNKeepsTheSameCellsWhenTheSliceIsRecalculated()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            FastReport.Olap.Slice.AxisField region = slice.YAxisContainer.AxisFields.GetAxisFieldByIndex(0);
+            FastReport.Olap.Slice.MeasureField qty = slice.MeasuresContainer.MeasureFields.GetMeasureFieldByIndex(0);
+            slice.TopNs.SetTopN(region, qty, TopType.Max, 1, false);
+            Assert.Equal(10.0, Cell(slice, "South", "GrandTotal"));
+            // Setting it again recalculates the slice with the same filter.
+            slice.TopNs.SetTopN(region, qty, TopType.Max, 1, false);
+            Assert.Equal(1, slice.RowCount);
+            Assert.Equal(10.0, Cell(slice, "South", "GrandTotal"));
+            Assert.Equal(7.0, Cell(slice, "South", "2,025"));
+        }
+
+        [Fact]
         public void ADistinctSumAddsTheMeasureValueOncePerDistinctRecord()
         {
             DataTable t = new DataTable("Orders");
