@@ -119,6 +119,21 @@ namespace Suite.Tests
             Assert.Equal(-12.5m, reader.ReadBCD());
         }
 
+        [Fact]
+        public void TheNegativeBarEditorKeepsAnEmptyNegativeColourItLoads()
+        {
+            FastReport.Olap.Highlight.ContinuousHighlight highlight = new FastReport.Olap.Highlight.ContinuousHighlight(null);
+            // An empty negative colour means the positive bar's colour is used.
+            highlight.NegativeBarColor = Color.Empty;
+            highlight.NegativeFrameColor = Color.Empty;
+            using (FastReport.Olap.Forms.Highlight.BarChartNegativeEditor editor = new FastReport.Olap.Forms.Highlight.BarChartNegativeEditor())
+            {
+                editor.Highlight = highlight;
+                Assert.True(editor.Highlight.NegativeBarColorIsEmpty);
+                Assert.True(editor.Highlight.NegativeFrameColorIsEmpty);
+            }
+        }
+
         private static FastReport.Olap.Slice.Slice SalesSlice()
         {
             DataTable t = new DataTable("Sales");
