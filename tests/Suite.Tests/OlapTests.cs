@@ -134,6 +134,20 @@ namespace Suite.Tests
             }
         }
 
+        [Fact]
+        public void TheTopHighlightEditorLoadsATopCountAboveAHundred()
+        {
+            FastReport.Olap.Highlight.TopHighlight highlight = new FastReport.Olap.Highlight.TopHighlight(null);
+            highlight.TopCount = 150;
+            using (FastReport.Olap.Forms.Highlight.TopHighlightEditor editor = new FastReport.Olap.Forms.Highlight.TopHighlightEditor())
+            {
+                // As MeasureEditorForm does: the editor is localized, then given the highlight.
+                editor.Localize();
+                editor.Highlight = highlight;
+                Assert.Equal(150, editor.Highlight.TopCount);
+            }
+        }
+
         private static FastReport.Olap.Slice.Slice SalesSlice()
         {
             DataTable t = new DataTable("Sales");
