@@ -561,5 +561,75 @@ namespace Suite.Tests
                 Zamknij(lista);
             }
         }
+
+        /// <summary>A letter received after the end of its reporting period is refused on saving, as one received before its start is.</summary>
+        [Fact]
+        public void LetterReceivedAfterItsReportingPeriod_IsRefusedAndNothingIsSaved()
+        {
+            int kto = Uzytkownik("Sekretariat (data)");
+            using var add = new F_RejestrP_Add(-1, "202601", new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), -1);
+            string blad = null;
+            var boxes = Klik(() => add.ShowDialog(), okno: (f, b) => f == add && Po(add, b, () =>
+            {
+                Ctl<ComboBox>(add, "cbTypDok").SelectedValue = TypDok();
+                Ctl<ComboBox>(add, "cbDoKogo").SelectedValue = kto;
+                Ctl<TextBox>(add, "tbDokument").Text = "Pismo/LUTY";
+                Ctl<TextBox>(add, "tbNazwa").Text = "Urząd Skarbowy";
+                var data = Ctl<gnCommonControls.gnDateTimePicker>(add, "dtpDataPrz");
+                data.Value = new DateTime(2026, 2, 3);
+                Ctl<Button>(add, "btnSave").PerformClick();
+                blad = Pole<ErrorProvider>(add, "errorProv").GetError(data);
+                Wymus(add);
+            }));
+            Assert.Equal(new[] { "Nie wszystkie pola zostały prawidłowo wypełnione" }, boxes);
+            Assert.StartsWith("Data spoza zakresu okresu sprawozdawczego", blad);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblRejestrP WHERE Dokument='Pismo/LUTY'")));
+        }
+
+        /// <summary>An outgoing letter whose journal position the user clears is saved: the position may be empty (its column allows it).</summary>
+        [Fact]
+        public void OutgoingLetterWithItsJournalPositionCleared_IsSaved()
+        {
+            int typ = Convert.ToInt32(Scalar("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek) VALUES (1, 'BPD', 'Pismo bez pozycji', 0); SELECT SCOPE_IDENTITY()"));
+            int kto = Uzytkownik("Kancelaria (bez pozycji)");
+            using var w = new ObroNo::ObroNo.F_RejestrW_Add(-1, "202601", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), -1);
+            var boxes = Klik(() => w.ShowDialog(), okno: (f, b) => f == w && Po(w, b, () =>
+            {
+                Ctl<TextBox>(w, "tbDokument").Text = "WYCH/BEZ POZ";
+                Ctl<TextBox>(w, "tbNazwa").Text = "Urząd Gminy";
+                Ctl<ComboBox>(w, "cbTypDok").SelectedValue = typ;
+                Ctl<ComboBox>(w, "cbDoKogo").SelectedValue = kto;
+                Ctl<gnCommonControls.gnDateTimePicker>(w, "dtpDataPrz").Value = new DateTime(2026, 1, 20);
+                Ctl<TextBox>(w, "tbPozDz").Text = string.Empty;
+                Ctl<Button>(w, "btnSave").PerformClick();
+            }));
+            Bez(boxes);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblRejestrW WHERE Dokument='WYCH/BEZ POZ'")));
+        }
+
+        /// <summary>The VAT entry of a letter's KSeF invoice in euro, the rate of the day before the invoice's date known, keeps its amount in złoty at that rate.</summary>
+        [Fact]
+        public void VatEntryOfAKSeFInvoiceInEuro_KeepsItsAmountInZlotyAtTheRate()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKursyWalut (IDWaluty, Dzien, Rok, NrTabeli, Kurs, Przelicznik) VALUES ('EUR', '20260109', 2026, '006/A/NBP/2026', 4.3, 1)");
+            int id = Pismo("FV/EUR/2026");
+            var vat = new ObroNo::ObroNo.F_RejestrVATkp_Add(id, 0, "202601")
+            {
+                SetKSEFFileName = Path.Combine(Path.GetTempPath(), "obronorej_eur.xml"), // as the letter hands over its invoice
+                SetIDWaluty = "EUR",
+                SetDataDokumentu = new DateTime(2026, 1, 10),
+                SetKwotaDok = 100.00M,
+            };
+            try
+            {
+                Bez(Klik(vat.Show));
+                var drv = Pole<DataRowView>(vat, "drv");
+                Assert.Equal((100.00M, 430.00M), (Convert.ToDecimal(drv["KwotaW"]), Convert.ToDecimal(drv["Kwota"])));
+            }
+            finally
+            {
+                Zamknij(vat);
+            }
+        }
     }
 }
