@@ -1515,6 +1515,25 @@ namespace Suite.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM tblRejestrVATspWplaty WHERE ID_RejestrVATsp={idS}")));
             lista.Close();
         }
+        [Fact]
+        public void PaymentOfASalesDocumentNumberedPast32767_OpensForEditShowingWhatItsOtherPaymentsPaid()
+        {
+            int idKl = Convert.ToInt32(Scalar("INSERT INTO tblKlienci (Nazwa_Firmy, Ulica, Miasto, Kod_Pocztowy) VALUES ('Kupiec Dwóch Wpłat', 'Rynek 2', 'Bochnia', '32-700'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVATsp (ID, JK, RokObr, NrDokumentu, IDPlatnika, Kwota, KwotaVAT, DataWystawienia, TerminZaplaty) VALUES (40000, 1, '202601', 'FS/56/2026', {idKl}, 1230.00, 230.00, '20260115', '20260115')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, KwotaVAT, DataWplaty) VALUES (40000, 100.00, 20.00, '20260116')");
+            int idW = Convert.ToInt32(Scalar("INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota, KwotaVAT, DataWplaty) VALUES (40000, 300.00, 0, '20260117'); SELECT SCOPE_IDENTITY()"));
+            using var lista = new ObroNo::TorsaTec.F_RejestrVATspWplaty(); // as the registers menu opens it
+            ZKomunikatami(lista.Show);
+            Pole<ToolStripComboBox>(lista, "tscbOkresSpraw").ComboBox.SelectedValue = "202601";
+            lista.LoadData(idW, false);
+
+            (string, string, string) zaplacono = default;
+            WOknie<ObroNo::TorsaTec.F_RejestrVATspWplaty_Add>(() => Klik(lista, "btnEdit_Click"), w =>
+                zaplacono = (Ctl<Control>(w, "tbZaplacono").Text, Ctl<Control>(w, "tbZaplVAT").Text, Ctl<Control>(w, "tbPozostalo").Text), out var wyjatek);
+            Assert.Null(wyjatek);
+            Assert.Equal((100.00M.ToString("N2"), 20.00M.ToString("N2"), 830.00M.ToString("0.00")), zaplacono); // the other payment; 1230.00 - 100.00 - 300.00 left
+            lista.Close();
+        }
             [Fact]
         public void TransferFormatReadFromItsXmlFile_IsSavedWithItsRowsAndASecondOfTheSameNameIsRefused()
         {
