@@ -517,6 +517,39 @@ namespace Suite.Tests
             finally { w.Close(); }
         }
 
+        [Fact]
+        public void BudgetReports_TheUnitsNameEditedAgainAfterASaveIsStored()
+        {
+            // Rb-27S, Rb-28S and Rb-27ZZ keep unit 1's name in fktBudzet_Par; each window saves it twice.
+            string rok = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            var boxes = new List<string>();
+            using var timer = SyrorixTests.WatchBoxes(boxes);
+            try
+            {
+                foreach (var (f, nazwa) in new (Form, string)[] { (new F_Budzet_Rb27s("202601", "202601", 1), "Gmina Rb-27S"),
+                    (new F_Budzet_Rb28s("202601", "202601", 1), "Gmina Rb-28S"), (new F_Budzet_Rb27zz(string.Empty, string.Empty, -1), "Gmina Rb-27ZZ") })
+                {
+                    try
+                    {
+                        f.Show();
+                        ((TabControl)Find(f, "tC1")).SelectedTab = (TabPage)Find(f, "tP2");
+                        Application.DoEvents();
+                        foreach (var n in new[] { "Gmina", nazwa })
+                        {
+                            SyrorixTests.Invoke(f, "btnEditP_Click");
+                            Find(f, "tbNazwa1").Text = n;
+                            SyrorixTests.Invoke(f, "btnSaveP_Click");
+                        }
+                        Assert.Equal(nazwa, CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa1 FROM fktBudzet_Par WHERE JK=1"));
+                    }
+                    finally { f.Close(); }
+                }
+                Assert.Empty(boxes);
+            }
+            finally { CommonInfo.CurrentStringContext2 = rok; }
+        }
+
         /// <summary>Fills a line of the income-tax algorithm of unit 1, fiscal year 2026 (a correcting revenue line) and saves it.</summary>
         static List<string> SaveTaxLine(string lp)
         {
