@@ -254,6 +254,32 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Controlling_AStatementNotYetCountedIsCountedFromItsWindowAndItsExecutionShown()
+        {
+            Controlling();
+            string rokObr = CommonInfo.CurrentStringContext2;
+            CommonInfo.CurrentStringContext2 = "202601";
+            var f = new F_ContrW();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                var dg = (DataGridView)Find(f, "dgMain");
+                Assert.Equal(0, dg.Rows.Count);
+                var boxes = SyrorixTests.Run(f, "F_ContrW_Nalicz", () => SyrorixTests.Invoke(f, "btnNalicz_Click"), x => Click(x, "BNalicz"));
+                Assert.Empty(boxes);
+                Assert.Equal(2, dg.Rows.Count);
+                // The period's execution is shown next to its plan.
+                Assert.True(dg.Columns["dgcW1"].Visible && dg.Columns["dgcpr1"].Visible);
+            }
+            finally
+            {
+                f.Close();
+                CommonInfo.CurrentStringContext2 = rokObr;
+            }
+        }
+
+        [Fact]
         public void ControllingDefinition_ANewLineIsStoredAndTheLevelsOfTheLinesReadingOthersAreSetOnClosing()
         {
             Controlling();
