@@ -520,7 +520,7 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length];
-                ReadFully(data);
+                ReadFully(BaseStream, data);
                 return encoding.GetString(data, 0, length);
             }
             return "";
@@ -536,7 +536,7 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length];
-                ReadFully(data);
+                ReadFully(BaseStream, data);
                 return Encoding.ASCII.GetString(data, 0, length);
             }
             return "";
@@ -552,7 +552,7 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length];
-                ReadFully(data);
+                ReadFully(BaseStream, data);
                 return Encoding.UTF8.GetString(data, 0, length);
             }
             return "";
@@ -570,18 +570,21 @@ namespace FastReport.Olap.Utils
             if (length > 0)
             {
                 byte[] data = new byte[length * 2];
-                ReadFully(data);
+                ReadFully(BaseStream, data);
                 return Encoding.Unicode.GetString(data, 0, data.Length);
             }
             return "";
         }
 
-        private void ReadFully(byte[] data)
+        /// <summary>
+        /// Fills data from source, stopping early only at the end of the input.
+        /// </summary>
+        internal static void ReadFully(Stream source, byte[] data)
         {
             int offset = 0;
             while (offset < data.Length)
             {
-                int readBytes = BaseStream.Read(data, offset, data.Length - offset);
+                int readBytes = source.Read(data, offset, data.Length - offset);
                 if (readBytes <= 0)
                     break;
                 offset += readBytes;
@@ -832,14 +835,7 @@ namespace FastReport.Olap.Utils
             if (source.Length > 0)
             {
                 byte[] data = new byte[source.Length];
-                int offset = 0;
-                while (offset < data.Length)
-                {
-                    int readBytes = source.Read(data, offset, data.Length - offset);
-                    if (readBytes <= 0)
-                        break;
-                    offset += readBytes;
-                }
+                CubeReader.ReadFully(source, data);
                 BaseStream.Write(data, 0, data.Length);
             }
         }
