@@ -587,7 +587,7 @@ namespace SYRORIX
         #region Zdarzenia
         private void tbFaktura_Leave(object sender, EventArgs e)
         {
-            if (tbFaktura.Focused == true)
+            if (this.drv != null)
             {
                 this.bs.ResetCurrentItem();
                 Tresc();
@@ -944,6 +944,7 @@ namespace SYRORIX
                     // An open secretariat window is closed and a new one opened for this
                     // document's secretariat ID.
                     frmSekr?.Close();
+                    frmSekr = null;
                     if (frmSekr == null)
                     {
                         frmSekr = new F_SekretariatPoz((int)dt.Rows[0]["IDSekr"],_JK);
