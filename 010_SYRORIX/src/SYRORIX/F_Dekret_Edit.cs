@@ -378,7 +378,7 @@ namespace SYRORIX
             DataTable dt1 = CommonInfo.OpenSQLDataTable(string.Format(sqlA, _Rozrachunki, TakSP, _UIDDok,
                 dtpDataZapl.Text.Length == 0 ? "Null" : "'" + ((DateTime)dtpDataZapl.Value).ToString("yyyyMMdd") + "'",
                 Convert.ToString(tbROR.SelectedValue).Replace("'", "''"), Roznica.ToString("0.00", CultureInfo.InvariantCulture),
-                !panWaluta.Enabled ? "Null" : Convert.ToString(cbKurs.SelectedValue),
+                !panWaluta.Enabled || string.IsNullOrEmpty(Convert.ToString(cbKurs.SelectedValue)) ? "Null" : Convert.ToString(cbKurs.SelectedValue),
                 tbOE.Text.Length == 0 ? "Null" : "'" + tbOE.Text.Trim().Replace("'", "''") + "'",
                 tbZlecenie.Text.Length == 0 ? "Null" : "'" + tbZlecenie.Text.Trim().Replace("'", "''") + "'", _LpP,
                 (CommonInfo.LoginName ?? "").Replace("'", "''"), takKP ? 1 : 0), false);
