@@ -1071,6 +1071,7 @@ namespace SYRORIX
             {
                 this._Rozrachunki = 0;
                 this._TypJN = string.Empty;
+                this._UIDk = System.Guid.Empty;
                 Rozrachunki();
                 this.lblKonto.Text = "";
                 this.drv["UID_fktPlanKont"] = System.DBNull.Value;
@@ -1490,7 +1491,7 @@ namespace SYRORIX
                 {
                     if (this.dtpDataWyst.Value == null)
                     {
-                        this.dtpDataTabeli.Value = this._DataK.AddDays(-1);
+                        this.dtpDataTabeli.Value = this._DataK;
                     }
                     else
                     {
