@@ -82,20 +82,23 @@ namespace SYRORIX
 
     private void OpenData()
     {
-      // LEFT JOIN lets the document row come back without a batch; the casts of JK, OkrSpr and
-      // UIDp then fail on DBNull.
+      // LEFT JOIN lets the document row come back without a batch; the batch fields are then left
+      // unset.
       DataTable dataTable1 = CommonInfo.OpenSQLDataTable(string.Format("SELECT UIDp=p.UID,p.JK,p.OkrSpr,p.NrPaczki,p.Opis,  d.NrDow\r\n            FROM  fktDowodyKs d \r\n            LEFT OUTER JOIN fktPaczki p ON d.UID_fktPaczki=p.UID   WHERE d.UID='{0}'", (object) this._UIDd));
       if (dataTable1.Rows.Count > 0)
       {
-        this._JK = (short) dataTable1.Rows[0]["JK"];
-        // _OkrSpr is used both for display and as the key of the year lookup below, so it must be
-        // loaded first.
-        this._OkrSpr = (string) dataTable1.Rows[0]["OkrSpr"];
-        this._UIDp = (Guid) dataTable1.Rows[0]["UIDp"];
-        this.LOkr.Text = this._OkrSpr;
-        this.LPaczka.Text = ((int) dataTable1.Rows[0]["NrPaczki"]).ToString();
-        if (dataTable1.Rows[0]["Opis"] != DBNull.Value)
-          this.LPaczka.Text = this.LPaczka.Text + " - " + (string) dataTable1.Rows[0]["Opis"];
+        if (dataTable1.Rows[0]["UIDp"] != DBNull.Value)
+        {
+          this._JK = (short) dataTable1.Rows[0]["JK"];
+          // _OkrSpr is used both for display and as the key of the year lookup below, so it must be
+          // loaded first.
+          this._OkrSpr = (string) dataTable1.Rows[0]["OkrSpr"];
+          this._UIDp = (Guid) dataTable1.Rows[0]["UIDp"];
+          this.LOkr.Text = this._OkrSpr;
+          this.LPaczka.Text = ((int) dataTable1.Rows[0]["NrPaczki"]).ToString();
+          if (dataTable1.Rows[0]["Opis"] != DBNull.Value)
+            this.LPaczka.Text = this.LPaczka.Text + " - " + (string) dataTable1.Rows[0]["Opis"];
+        }
         this.lblNrDow.Text = (string) dataTable1.Rows[0]["NrDow"];
       }
       // Finds the fiscal-year symbol whose date range contains the start of the reporting period;
