@@ -108,6 +108,7 @@ namespace SYRORIX
         /// </summary>
         private void SaveData()
         {
+            if (drv == null) return;
             try
             {
                 // Typ1 is copied from the unbound radio buttons before EndEdit, so the choice is
@@ -485,6 +486,7 @@ namespace SYRORIX
                 else
                 {
                     drv = bs.Current as DataRowView;
+                    if (drv == null) return;
                     // Editing starts here so that SaveData's EndEdit commits everything as one
                     // change of the row.
                     drv.BeginEdit();
@@ -587,6 +589,7 @@ namespace SYRORIX
                             tbKonto2.Text=KeyValue;
                     }
                 }
+            FSF.Dispose();
             // Runs even when the search was cancelled, so the name label always matches the
             // current text.
             Konto(Co);
