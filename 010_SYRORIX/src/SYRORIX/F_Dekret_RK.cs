@@ -497,8 +497,9 @@ namespace SYRORIX
                 bs1.EndEdit();
                 da1.Update(dt1);
             }
-            catch
+            catch (Exception err)
             {
+                MessageBox.Show(err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             LoadData1(IDp);
@@ -563,7 +564,7 @@ namespace SYRORIX
             }
             catch (SqlException er)
             {
-                string sError = er.Message;
+                MessageBox.Show(er.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             LoadData2(IDp);
