@@ -443,6 +443,8 @@ namespace SYRORIX
         private void F_Dekret_RK_Add_Shown(object sender, EventArgs e)
 		{
 			OpenData();
+            if (drv == null)
+                return;
             // N0 shows Lp as a whole number. OnPropertyChanged writes each keystroke into the row.
             tbLp.DataBindings.Add("Text", bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged,null,"N0");
     		tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
