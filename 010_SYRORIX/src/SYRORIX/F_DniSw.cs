@@ -120,6 +120,9 @@ namespace SYRORIX
 
         private void DeleteIt()
         {
+            // Deleting with an empty or fully filtered list does nothing.
+            if (bs.Current == null)
+                return;
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
             {
                 // The row is only marked as deleted in dt; SaveData then sends the DELETE to the
@@ -141,6 +144,7 @@ namespace SYRORIX
 
             // Each filter replaces the previous one; it does not narrow it further.
             bs.Filter = frmFilter.GetFiter();
+            frmFilter.Dispose();
         }
 
         private void SaveData()
