@@ -239,10 +239,10 @@ namespace SYRORIX
         private void tbSymbol_Validating(object sender, CancelEventArgs e)
         {
             // The day fails if the picker is empty or the day is already stored. On edit the
-            // stored row is that day itself, so the count is 1 and the check fails there too.
+            // stored row is that day itself and the key is locked, so the lookup is skipped.
             e.Cancel = dtpDzien.Text.Length == 0;
 
-            if (!e.Cancel)
+            if (!e.Cancel && _Dzien == DateTime.MinValue)
             {
                 // Only the date part of the picker is used in the lookup, e.g. '20180213',
                 // whatever the time of day.
