@@ -730,7 +730,7 @@ namespace SYRORIX
                     Guid UIDdet = Guid.Empty;
 
                     if (bsDetail.Count > 0)
-                        if (bsDetail.Position > 0) UIDdet = (Guid)((DataRowView)bsDetail[bsDetail.Position])["UID"];
+                        if (bsDetail.Position >= 0) UIDdet = (Guid)((DataRowView)bsDetail[bsDetail.Position])["UID"];
 
                     LoadData(UIDdet);
                 }
