@@ -267,12 +267,13 @@ namespace SYRORIX
             {
                 if (dgMain.Columns[e.ColumnIndex].Name == "dgcdetKonto" && ((DataRowView)dgMain.Rows[e.RowIndex].DataBoundItem)["WskKolor"] != System.DBNull.Value
                     && (byte)((DataRowView)dgMain.Rows[e.RowIndex].DataBoundItem)["WskKolor"] == 1) e.CellStyle.BackColor = Color.MistyRose;
-                // These checks index dtDetail by grid row index, which matches only while the grid
-                // shows dtDetail rows in their table order.
-                if (dgMain.Columns[e.ColumnIndex].Name == "dgcdetRozks" && dtDetail.Rows[e.RowIndex]["TakRozks" ] != System.DBNull.Value
-                   && dtDetail.Rows[e.RowIndex]["Rozks"] != System.DBNull.Value && (string)dtDetail.Rows[e.RowIndex]["TakRozks"] == "V" && (string)dtDetail.Rows[e.RowIndex]["Rozks"] != "V") e.CellStyle.BackColor = Color.MistyRose;
-                if (dgMain.Columns[e.ColumnIndex].Name == "dgcdetTresc" && dtDetail.Rows[e.RowIndex]["niezgOE"] != System.DBNull.Value
-                   && (string)dtDetail.Rows[e.RowIndex]["niezgOE"] == "B")
+                // These checks read the row bound to the grid row, so they hold whatever order the
+                // grid shows.
+                DataRowView rv = (DataRowView)dgMain.Rows[e.RowIndex].DataBoundItem;
+                if (dgMain.Columns[e.ColumnIndex].Name == "dgcdetRozks" && rv["TakRozks" ] != System.DBNull.Value
+                   && rv["Rozks"] != System.DBNull.Value && (string)rv["TakRozks"] == "V" && (string)rv["Rozks"] != "V") e.CellStyle.BackColor = Color.MistyRose;
+                if (dgMain.Columns[e.ColumnIndex].Name == "dgcdetTresc" && rv["niezgOE"] != System.DBNull.Value
+                   && (string)rv["niezgOE"] == "B")
                     e.CellStyle.BackColor = Color.DodgerBlue;
             }
         }
@@ -312,7 +313,7 @@ namespace SYRORIX
             DataRowView dr = (DataRowView)bsDetail.Current;
             if (dr == null) return;
             Guid inUID = (Guid)dr["UID"];
-            if ((string)dr["TakRozks"]=="V")
+            if (Convert.ToString(dr["TakRozks"])=="V")
             {
                 using (F_KosztyP okno = new F_KosztyP(inUID, _Blokada))
                 {
