@@ -267,6 +267,8 @@ namespace SYRORIX
 
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć dowód księgowy: " + Convert.ToString(((DataRowView)bs.Current)["NrDow"]) + "?", "Uwaga!!!"))
             {
+                string sqlNumer = null;
+                DataRow rowDel = ((DataRowView)bs.Current).Row;
                 if (_NumDow == 1)
                 {
                     string s = Convert.ToString(((DataRowView)bs.Current)["NrDow"]);
@@ -298,7 +300,7 @@ namespace SYRORIX
                                 // someone else in between is not changed.
                                 if (Convert.ToInt32(d.Rows[0]["Nr"]) == l)
                                 {
-                                    CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE fksNumeracjaDow SET Numer=Numer-1 WHERE (JK = {0}) AND(OkrSpr = '{1}') AND (Typ = '{2}')  AND (Numer={3})",
+                                    sqlNumer = (string.Format("UPDATE fksNumeracjaDow SET Numer=Numer-1 WHERE (JK = {0}) AND(OkrSpr = '{1}') AND (Typ = '{2}')  AND (Numer={3})",
                                         _JK, _OkrSpr?.Replace("'", "''"), Convert.ToString(((DataRowView)bs.Current)["Typ"]).Replace("'", "''"), l));
                                 }
                             }
@@ -313,6 +315,10 @@ namespace SYRORIX
                 // SaveData sends the delete to the database and reloads the list, selecting the
                 // remembered neighbour.
                 SaveData(UID);
+                if (sqlNumer != null && rowDel.RowState == DataRowState.Detached)
+                {
+                    CommonInfo.ExecuteNonQuerySQL(sqlNumer);
+                }
             }
         }
 
