@@ -120,6 +120,7 @@ namespace SYRORIX
 
             frm.ShowDialog();
             bs.Filter = frm.GetFiter();
+            frm.Dispose();
             // The toolbar button shows as pressed only while a non-empty filter is active.
             btnFilter.Checked = (bs.Filter != string.Empty);
 
