@@ -260,8 +260,8 @@ namespace SYRORIX
             {
                 MessageBox.Show(e.Message);
             }
-            // Nothing below runs if the fill failed. drv then stays null, and SaveData and
-            // dtpDataDow_Enter would fail on it.
+            // Nothing below runs if the fill failed. drv then stays null, and the Shown handler
+            // closes the form.
             if (loaded)
             {
                 //wyliczanie najwcześniejszej i najpóźniejszej dat potrzebnej do ustawienia defaultowych wartości i sprawdzenia poprawności
@@ -588,6 +588,11 @@ namespace SYRORIX
             // Bindings are attached only after OpenData has created the row. Binding earlier would
             // show the empty table.
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
             //datadow
             dtpDataDow.DataBindings.Add("Value", this.bs, "DataDow", true, DataSourceUpdateMode.OnPropertyChanged);
             //dataKs
