@@ -235,7 +235,7 @@ namespace SYRORIX
                 {
                     // Grouping by d.UID keeps vouchers with the same number on separate rows.
                     // NrEwid is grouped so it can be used in ORDER BY.
-                    deklaracja = String.Format($@"SELECT  p.NrPaczki, p.DataZatw, d.NrDow, d.DataDow, d.DataKs, p.UID,
+                    deklaracja = String.Format($@"SELECT  p.NrPaczki, p.DataZatw, d.NrDow, d.DataDow, d.DataKs, d.UID,
 	                    Wn4= SUM(CASE WHEN ((substring(k.Konto,1,1)='4') AND (ds.Strona =1))    THEN ds.Kwota ELSE NUll END),
 	                    Wn5= SUM(CASE WHEN ((ds.Strona =1)  AND (substring(k.Konto,1,1)='5')) THEN ds.Kwota ELSE NUll END),
 	                    R5_4= SUM(CASE WHEN (ds.Strona =1)  THEN (CASE WHEN  (substring(k.Konto,1,1)='5')  THEN ds.Kwota ELSE -ds.Kwota END) ELSE NUll END),{OstRek}  
