@@ -130,7 +130,15 @@ namespace SYRORIX
             // Cleared on each export so rows from an earlier run never carry over.
             dt=new DataTable();
 
-            OpenData();
+            try
+            {
+                OpenData();
+            }
+            catch
+            {
+                f.Close();
+                throw;
+            }
 
 
             if (dt.Rows.Count > 0)
