@@ -292,9 +292,9 @@ namespace SYRORIX
             }
 
             dtTemplateDetail = new DataTable();
-            // The detail query filters only on Nr and not on TT, unlike the header query. With no
+            // The detail query filters on TT and Nr, like the header query. With no
             // selection, nr stays 0.
-            dtTemplateDetail = CommonInfo.OpenSQLDataTable($"SELECT LP, Typ, Format, Ogr FROM fksTransTxt WHERE (Nr={nr}) AND (Lp>0) ORDER By lp");
+            dtTemplateDetail = CommonInfo.OpenSQLDataTable($"SELECT LP, Typ, Format, Ogr FROM fksTransTxt WHERE (TT='D') AND (Nr={nr}) AND (Lp>0) ORDER By lp");
             int count = dtTemplateDetail.Rows.Count;
             for (int i = 0; i < count; i++)
             {
@@ -508,19 +508,18 @@ namespace SYRORIX
                             text4 = text4.TrimStart(c).TrimEnd(c);
                             if (dgMain.Columns[num3].Tag != null && ((PolImpDekStruct)dgMain.Columns[num3].Tag).typDanych == "D")
                             {
+                                string text5 = text3.Trim().Trim(c).Trim();
                                 text4 = string.Empty;
                                 // A date cell is parsed only when its trimmed length equals the
                                 // pattern length. Any other length, or a failed parse, leaves the
                                 // cell empty instead of raw text.
-                                if (text3.Trim().Length == text2.Length)
+                                if (text5.Length == text2.Length)
                                 {
                                     try
                                     {
-                                        // Parses text3, the untrimmed raw field, not the value
-                                        // stripped of the delimiter. A quoted date or one with
-                                        // surrounding spaces therefore fails the exact match and
-                                        // ends up empty.
-                                        if (DateTime.TryParseExact(text3, text2, null, System.Globalization.DateTimeStyles.None, out var result))
+                                        // Parses text5, the field stripped of spaces and the
+                                        // delimiter, so a quoted or padded date still matches.
+                                        if (DateTime.TryParseExact(text5, text2, null, System.Globalization.DateTimeStyles.None, out var result))
                                         {
                                             text4 = result.ToShortDateString();
                                         }
@@ -651,9 +650,9 @@ namespace SYRORIX
 
                             break;
                         default:
-                            // Text columns have no try block, so a null cell value here throws out
-                            // of ValidateRows.
-                            dataRow[nazwaDB] = dgMain[k, j].Value.ToString();
+                            // Text columns have no try block; a null cell value becomes an
+                            // empty string.
+                            dataRow[nazwaDB] = Convert.ToString(dgMain[k, j].Value);
                             break;
                     }
                 }
@@ -741,7 +740,7 @@ namespace SYRORIX
                 }
                 else
                 {
-                    F_ProgressForm f_ProgressForm = new F_ProgressForm();
+                    using F_ProgressForm f_ProgressForm = new F_ProgressForm();
                     f_ProgressForm.HideProgressBar = true;
                     f_ProgressForm.StepMsg = "Wczytanie pliku ";
                     f_ProgressForm.InfoMsg = "Konstrukcja importu " + p88XML_ImportDekCSV.Nazwa;
@@ -786,9 +785,9 @@ namespace SYRORIX
             }
 
             // Row 0 is the header (Lp=0), and the rows after it are fields ordered by Lp. Fewer
-            // than 2 rows means the template has no fields to export. The query has no ORDER BY,
-            // so the header-first order depends on the order the database returns.
-            DataTable dataTable = CommonInfo.OpenSQLDataTable($"SELECT ID, TT, Lp, Typ, Format, Ogr, LinieP, LinieK, Sep, Kodowanie, Aktualizacja, Uzytkownik  from fksTransTxt WHERE (TT='D') AND (Lp>=0) AND Nr={Convert.ToByte(((DataRowView)cbSzablonImportu.SelectedItem)["Nr"])}");
+            // than 2 rows means the template has no fields to export. The query orders by Lp,
+            // so the header row comes first.
+            DataTable dataTable = CommonInfo.OpenSQLDataTable($"SELECT ID, TT, Lp, Typ, Format, Ogr, LinieP, LinieK, Sep, Kodowanie, Aktualizacja, Uzytkownik  from fksTransTxt WHERE (TT='D') AND (Lp>=0) AND Nr={Convert.ToByte(((DataRowView)cbSzablonImportu.SelectedItem)["Nr"])} ORDER BY Lp");
             if (dataTable.Rows.Count < 2)
             {
                 new Thread(SplashInfoThread.DoWork).Start("Szablon nie zawiera definicji");
@@ -801,6 +800,10 @@ namespace SYRORIX
             p88XML_ImportDekCSV.FormatDaty = dataTable.Rows[0]["Format"] as string ?? string.Empty;
             p88XML_ImportDekCSV.Separator = dataTable.Rows[0]["Sep"] as string ?? string.Empty;
             p88XML_ImportDekCSV.Ogranicznik = dataTable.Rows[0]["Ogr"] as string ?? string.Empty;
+            if (dataTable.Rows[0]["Kodowanie"] != DBNull.Value)
+            {
+                p88XML_ImportDekCSV.Kodowanie = Convert.ToInt16(dataTable.Rows[0]["Kodowanie"]);
+            }
             if (dataTable.Rows[0]["LinieP"] != DBNull.Value)
             {
                 p88XML_ImportDekCSV.LinieP = Convert.ToInt16(dataTable.Rows[0]["LinieP"]);
