@@ -89,6 +89,7 @@ namespace SYRORIX
             dgMain1.DataSource = bs1;
             bindingNavi1.BindingSource = bs1;
 
+            bs1.CurrentChanged -= new System.EventHandler(bs1_CurrentChanged);
             bs1.CurrentChanged += new System.EventHandler(bs1_CurrentChanged);
             // Called by hand because rebinding does not always raise CurrentChanged. Without this
             // call the object and attribute tabs could keep showing data for the type that was
@@ -144,8 +145,9 @@ namespace SYRORIX
                     bs1.EndEdit();
                     da1?.Update(dt1);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             LoadData1(Typ);
@@ -184,6 +186,7 @@ namespace SYRORIX
             bindingNavi2.BindingSource = bs2;
 
             // Chains the reload down to the attribute tab, the same way bs1 chains to this tab.
+            bs2.CurrentChanged -= new System.EventHandler(bs2_CurrentChanged);
             bs2.CurrentChanged += new System.EventHandler(bs2_CurrentChanged);
             bs2_CurrentChanged(null, EventArgs.Empty);
 
@@ -222,8 +225,9 @@ namespace SYRORIX
                     bs2.EndEdit();
                     da2?.Update(dt2);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             LoadData2(Symbol);
@@ -283,8 +287,9 @@ namespace SYRORIX
                     bs3.EndEdit();
                     da3?.Update(dt3);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             LoadData3(UID);
