@@ -467,8 +467,11 @@ select {_JK}, {_Wersja}, Lp, Nazwa, Typ, GrupyRej, TypyRej, Rejestry, StawkiVAT,
                 XmlReader reader;
                 // CloseInput makes reader.Close also close the FileStream.
                 reader = XmlReader.Create(new FileStream(xmlFileName, FileMode.Open), new XmlReaderSettings { CloseInput = true });
-                cons = (P88XML_AlgJPK_V7)cs.Deserialize(reader);
-                reader.Close();
+                try {
+                    cons = (P88XML_AlgJPK_V7)cs.Deserialize(reader);
+                } finally {
+                    reader.Close();
+                }
                 // Rejects XML files of other form kinds.
                 if (cons.kodFormularza.KodSystemowy != "P88XML_AlgJPK_V7") {
                     MessageBox.Show("Błedny typ formularza konstrukcji sprawozdania");
@@ -502,9 +505,9 @@ select {_JK}, {_Wersja}, Lp, Nazwa, Typ, GrupyRej, TypyRej, Rejestry, StawkiVAT,
                 // after the loop.
                 DataTable dt = new DataTable();
                 for (int i = 0; i < cons.Wiersze.Count; i++) {
+                    dt = new DataTable();
                     // pobieranie definicji z wcześniejszej wersji przy wpisie wcześniejszej wersji
                     if (cons.Wiersze[i].PoprzLp > 0) {
-                        dt = new DataTable();
                         if (_Wersja == 21)
                             m_strSQLCommand = string.Format(@"SELECT Top 1 GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT
                                 FROM fktVat7 WHERE (((TypD='7') AND (Wersja=20)) OR ((TypD='7K') AND (Wersja=14)))
