@@ -146,9 +146,9 @@ namespace SYRORIX
                 return false;
             }
             string strSQL = $"SELECT ID FROM fktVat7 WHERE (JK={_JK}) AND (TypD='{_TypD?.Replace("'", "''")}') AND (Wersja={_Wersja}) AND (Lp={Lp})";
-            if (CommonInfo.OpenSQLDataTable(strSQL).Rows.Count > 0)
+            foreach (DataRow r in CommonInfo.OpenSQLDataTable(strSQL).Rows)
             {
-                if ((int)drv["ID"] != _ID)
+                if (Convert.ToInt32(r["ID"]) != _ID)
                     return false;
             }
             if (_Wersja == 21)
@@ -1269,6 +1269,7 @@ namespace SYRORIX
             x2.TabIndex = 2;
             x2.Text = "podatku naliczonego";
             x2.UseVisualStyleBackColor = true;
+            x2.Click += x1_Click;
             // 
             // x1
             // 
