@@ -80,7 +80,7 @@ namespace SYRORIX
                             mee = Convert.ToInt32(etykieta.Naglowek.Miesiac);
                             rok = Convert.ToInt32(etykieta.Naglowek.Rok);
                             // The variant falls back to 0 when the declaration header is absent.
-                            wariant = etykieta.Deklaracja.NaglowekDekl?.WariantFormularzaDekl ?? 0;
+                            wariant = etykieta.Deklaracja?.NaglowekDekl?.WariantFormularzaDekl ?? 0;
                             // CelZlozenia is narrowed to a byte. The value 1 marks a first filing,
                             // and every other value is handled as a correction further down.
                             Cel = (byte)etykieta.Naglowek.CelZlozenia.Value;
@@ -654,7 +654,7 @@ namespace SYRORIX
                             // label below uses _k and _m, not mee.
                             mee = Convert.ToInt32(etykieta.Naglowek.Kwartal);
                             rok = Convert.ToInt32(etykieta.Naglowek.Rok);
-                            wariant = etykieta.Deklaracja.NaglowekDekl?.WariantFormularzaDekl ?? 0;
+                            wariant = etykieta.Deklaracja?.NaglowekDekl?.WariantFormularzaDekl ?? 0;
                             Cel = (byte)etykieta.Naglowek.CelZlozenia.Value;
                             tbKodUrz.Text = etykieta.Naglowek.KodUrzedu;
                             if (etykieta.Podmiot1.OsobaFizyczna != null)
@@ -698,7 +698,7 @@ namespace SYRORIX
                             DeklaracjaV7K = etykieta;
                             kodSystemowy = etykieta.Naglowek.KodFormularza.kodSystemowy;
                             rok = Convert.ToInt32(etykieta.Naglowek.Rok);
-                            wariant = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7K).Deklaracja.NaglowekDekl?.WariantFormularzaDekl ?? 0;
+                            wariant = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7K).Deklaracja?.NaglowekDekl?.WariantFormularzaDekl ?? 0;
                             Cel = (byte)etykieta.Naglowek.CelZlozenia.Value;
                             tbKodUrz.Text = etykieta.Naglowek.KodUrzedu;
                             if (etykieta.Podmiot1.OsobaFizyczna != null)
@@ -719,7 +719,7 @@ namespace SYRORIX
                             // instead of the main header. When that header is absent the quarter
                             // is 0, and a register-only correction then never locks the purpose
                             // group.
-                            _k = etykieta.Deklaracja.NaglowekDekl?.Kwartal ?? 0;
+                            _k = etykieta.Deklaracja?.NaglowekDekl?.Kwartal ?? 0;
                             _m = Convert.ToInt32(etykieta.Naglowek.Miesiac);
                         }
                         else if (_Wersja == 17)
@@ -1189,9 +1189,10 @@ namespace SYRORIX
                     catch (Exception ex)
                     {
 
-                        // In the quarterly path a failure is only reported. The form is not closed
-                        // here.
+                        // Any failure while deserializing or filling the form is reported and the
+                        // form is closed.
                         MessageBox.Show("Błąd: " + ex.Message);
+                        Close();
                     }
                 }
                 else
