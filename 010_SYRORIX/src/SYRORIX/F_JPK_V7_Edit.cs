@@ -15,9 +15,11 @@ namespace SYRORIX
 	public partial class F_JPK_V7_Edit : Form {
 		
 		private void ZapiszDeklaracje()	{
-			// GetTempFileName creates an empty .tmp file; only the .xml name derived from it is
-			// written and deleted later.
-			string path = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+			// GetTempFileName creates an empty .tmp file; it is removed at once and only the .xml
+			// name derived from it is written and deleted later.
+			string tmpPath = Path.GetTempFileName();
+			string path = Path.ChangeExtension(tmpPath, "xml");
+			File.Delete(tmpPath);
 			try {				
 				using(StreamWriter	outputStream = new StreamWriter(path)) {
 					XmlSerializerNamespaces xmlSerializerNamespaces = new();
@@ -72,15 +74,19 @@ namespace SYRORIX
 					outputStream.Flush();
 				}
 				
-				// ZapiszV7 reports its SQL errors itself and does not rethrow, so the form still
-				// closes with OK even when the update failed.
+				// ZapiszV7 reports its SQL errors itself and does not rethrow; it leaves the file in
+				// place when the update failed, so the form then stays open.
 				ZapiszV7(path);
+				if(File.Exists(path))
+					return;
 
 				DialogResult = DialogResult.OK;
 				Close();
 			} catch(Exception exc) {
 				MessageBox.Show("Błąd: " + exc.Message);
 				return;
+			} finally {
+				File.Delete(path);
 			}
 		}
 		/// <summary>
@@ -164,12 +170,13 @@ namespace SYRORIX
 			}
 		}
 		/// <summary>
-		/// Sets the refund options and labels for the current _Wersja; only 22 and 23 are handled
-		/// explicitly, so every other version falls to default.
+		/// Sets the refund options and labels for the current _Wersja; only 22/16 and 23/17 are
+		/// handled explicitly, so every other version falls to default.
 		/// </summary>
 		public void UstawWersje()
 		{
 			switch(_Wersja) {
+				case 16:
 				case 22:
 					ch540.Enabled = true;
             ch560.Enabled = true;
@@ -181,6 +188,7 @@ namespace SYRORIX
             lblP660.Enabled = true;
 					break;
 
+				case 17:
 				case 23:
 					ch540.Enabled = true;
 					ch560.Enabled = true;
