@@ -42,6 +42,8 @@ namespace SYRORIX
         // zapis danych w tabeli uwag
         private void SaveData()
         {
+            if (drv == null)
+                return;
             try
             {
                 drv["Uzytkownik"]  =  lanroVio.CommonInfo.LoginName;
