@@ -140,7 +140,7 @@ namespace SYRORIX
 
         private void cbTypD_Validating(object sender, CancelEventArgs e)
         {
-            if (cbTypD.Text.Length == 0)
+            if (cbTypD.Text.Length == 0 || cbTypD.SelectedValue == null)
             {
                 e.Cancel = true;
                 if (e.Cancel)
@@ -292,6 +292,10 @@ namespace SYRORIX
                     // the period. The same is done for MaxDate below.
                     if ((DateTime)dtpDataKs.Value < _DataOdO)
                     {
+                        if (_DataOdO > dtpDataKs.MaxDate)
+                        {
+                            dtpDataKs.MaxDate = _DataOdO;
+                        }
                         dtpDataKs.Value = _DataOdO;
                     }
                     dtpDataKs.MinDate = _DataOdO;
