@@ -1466,7 +1466,7 @@ public class F_Kompensaty : Form
 
             // A settlement that is already linked to a ledger voucher (Zap>0) cannot be edited.
             // Its detail lines are guarded the same way in the methods below.
-            if (Convert.ToInt16(dt.Rows[bs.Position]["Zap"]) > 0)
+            if (Convert.ToInt16((bs.Current as DataRowView)["Zap"]) > 0)
             {
                 return;
             }
@@ -1497,7 +1497,7 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (Convert.ToInt16(dt.Rows[bs.Position]["Zap"]) > 0)
+            if (Convert.ToInt16((bs.Current as DataRowView)["Zap"]) > 0)
             {
                 return;
             }
@@ -1540,7 +1540,7 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (Convert.ToInt16(dt.Rows[bs.Position]["Zap"]) > 0)
+            if (Convert.ToInt16((bs.Current as DataRowView)["Zap"]) > 0)
             {
                 return;
             }
@@ -1614,7 +1614,7 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (bs.Count > 0 && Convert.ToByte(dt.Rows[bs.Position]["Zap"]) == 0)
+            if (bs.Count > 0 && Convert.ToByte((bs.Current as DataRowView)["Zap"]) == 0)
             {
                 if (bsZ.Count > 0 && MsgBox.YesNo("Czy na pewno chcesz usunąć pozycje zobowiązań ? ", "Uwaga!!!"))
                 {
@@ -1623,12 +1623,12 @@ public class F_Kompensaty : Form
                     {
                         // The ID of the line above is kept so the selection can return near the
                         // deleted line after the refresh.
-                        previous = Convert.ToInt16(dtZ.Rows[bsZ.Position - 1]["ID"]);
+                        previous = Convert.ToInt16((bsZ[bsZ.Position - 1] as DataRowView)["ID"]);
                     }
 
                     // Line deletions bypass the adapter and go straight to the database. RefreshIt
                     // then reloads both the totals and the detail grids.
-                    short IDSzcz = Convert.ToInt16(dtZ.Rows[bsZ.Position]["ID"]);
+                    short IDSzcz = Convert.ToInt16((bsZ.Current as DataRowView)["ID"]);
 
                     CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM  fktKompensataSzcz  WHERE ID={0}", IDSzcz));
 
@@ -1661,17 +1661,17 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (bs.Count > 0 && Convert.ToByte(dt.Rows[bs.Position]["Zap"]) == 0)
+            if (bs.Count > 0 && Convert.ToByte((bs.Current as DataRowView)["Zap"]) == 0)
             {
                 if (bsN.Count > 0 && MsgBox.YesNo("Czy na pewno chcesz usunąć pozycje należności ? ", "Uwaga!!!"))
                 {
                     short previous = -1;
                     if (bsN.Position > 0)
                     {
-                        previous = Convert.ToInt16(dtN.Rows[bsN.Position - 1]["ID"]);
+                        previous = Convert.ToInt16((bsN[bsN.Position - 1] as DataRowView)["ID"]);
                     }
 
-                    short IDSzcz = Convert.ToInt16(dtN.Rows[bsN.Position]["ID"]);
+                    short IDSzcz = Convert.ToInt16((bsN.Current as DataRowView)["ID"]);
 
                     CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM  fktKompensataSzcz  WHERE ID={0}", IDSzcz));
 
@@ -2145,14 +2145,15 @@ public class F_Kompensaty : Form
 
             if (bs.Count > 0)
             {
-                int IDd = (int)dt.Rows[bs.Position]["ID"];
-                if (!(bool)dt.Rows[bs.Position]["Arch"])
+                DataRow row = (bs.Current as DataRowView).Row;
+                int IDd = (int)row["ID"];
+                if (!(bool)row["Arch"])
                 {
-                    dt.Rows[bs.Position]["Arch"] = 1;
+                    row["Arch"] = 1;
                 }
                 else
                 {
-                    dt.Rows[bs.Position]["Arch"] = 0;
+                    row["Arch"] = 0;
                 }
 
                 // The database value is toggled with a single statement, and the local row was
@@ -2184,13 +2185,17 @@ public class F_Kompensaty : Form
 
     private void cmsOpcje_D_Click(object sender, EventArgs e)
     {
+        if (_Blokada || CommonInfo.LoginHasAppsRights("D", true, false))
+        {
+            return;
+        }
         DowodKs();
     }
 
     private void DowodKs()
     {
         // Only settlements not yet linked to a voucher (Zap 0) can be posted.
-        if (bs.Count > 0 && Convert.ToInt16(dt.Rows[bs.Position]["Zap"]) == 0)
+        if (bs.Count > 0 && Convert.ToInt16((bs.Current as DataRowView)["Zap"]) == 0)
         {
             // The list is reloaded only when the voucher dialog confirms with OK, because only
             // then does Zap and the voucher number change.
@@ -2225,12 +2230,12 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (bs.Count > 0 && Convert.ToByte(dt.Rows[bs.Position]["Zap"]) == 0)
+            if (bs.Count > 0 && Convert.ToByte((bs.Current as DataRowView)["Zap"]) == 0)
             {
                 if (bsZ.Count > 0)
                 {
-                    short IDm = Convert.ToInt16(dt.Rows[bs.Position]["ID"]);
-                    short IDSzcz = Convert.ToInt16(dtZ.Rows[bsZ.Position]["ID"]);
+                    short IDm = Convert.ToInt16((bs.Current as DataRowView)["ID"]);
+                    short IDSzcz = Convert.ToInt16((bsZ.Current as DataRowView)["ID"]);
 
                     // One UPDATE covers every line of the settlement on both sides. Exactly the
                     // chosen line gets Zostaje=1 and all others get 0, so picking a receivable
@@ -2261,11 +2266,11 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (bs.Count > 0 && Convert.ToByte(dt.Rows[bs.Position]["Zap"]) == 0)
+            if (bs.Count > 0 && Convert.ToByte((bs.Current as DataRowView)["Zap"]) == 0)
             {
                 if (bsZ.Count > 0)
                 {
-                    short IDSzcz = Convert.ToInt16(dtZ.Rows[bsZ.Position]["ID"]);
+                    short IDSzcz = Convert.ToInt16((bsZ.Current as DataRowView)["ID"]);
 
                     // The line changes side and its amount changes sign, so the settlement's Saldo
                     // stays the same. Example: a payable of 150 becomes a receivable of -150. Zob
@@ -2308,12 +2313,12 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (bs.Count > 0 && Convert.ToByte(dt.Rows[bs.Position]["Zap"]) == 0)
+            if (bs.Count > 0 && Convert.ToByte((bs.Current as DataRowView)["Zap"]) == 0)
             {
                 if (bsN.Count > 0)
                 {
-                    short IDm = Convert.ToInt16(dt.Rows[bs.Position]["ID"]);
-                    short IDSzcz = Convert.ToInt16(dtN.Rows[bsN.Position]["ID"]);
+                    short IDm = Convert.ToInt16((bs.Current as DataRowView)["ID"]);
+                    short IDSzcz = Convert.ToInt16((bsN.Current as DataRowView)["ID"]);
 
                     // Same rule as for payables: the chosen line becomes the only one in the whole
                     // settlement with Zostaje=1.
@@ -2343,11 +2348,11 @@ public class F_Kompensaty : Form
                 return;
             }
 
-            if (bs.Count > 0 && Convert.ToByte(dt.Rows[bs.Position]["Zap"]) == 0)
+            if (bs.Count > 0 && Convert.ToByte((bs.Current as DataRowView)["Zap"]) == 0)
             {
                 if (bsN.Count > 0)
                 {
-                    short IDSzcz = Convert.ToInt16(dtN.Rows[bsN.Position]["ID"]);
+                    short IDSzcz = Convert.ToInt16((bsN.Current as DataRowView)["ID"]);
 
                     // This is the reverse move. The sign flip again keeps Saldo unchanged. A full
                     // reload follows because the settlement totals in the main grid change.
