@@ -1024,6 +1024,10 @@ namespace SYRORIX
 
 		private void btnDeleteW_Click(object sender, EventArgs e)
 		{
+			//sprawdzenie uprawnień do modyfikacji
+			if (CommonInfo.LoginHasAppsRights(@"D", true, false))
+				return;
+			if (_Blokada) { return; }
 			if (MsgBox.YesNo("Czy na pewno chcesz usunąć wszystkie pozycje ?", "Uwaga!!!"))
 			{
 				// Deletes directly in the database for the whole entry line. SaveData then finds
@@ -1058,9 +1062,9 @@ namespace SYRORIX
 				{
 					//odczyt kursora na rekord
 					if (_UIDp == Guid.Empty) { _UIDp = fdef_Add.CurrUID; }
-					// Only the grid is reloaded here, so the totals labels keep their earlier
-					// values until refresh.
+					// The grid is reloaded and the totals labels are recalculated.
 					LoadData(_UIDp);
+					KwRozks();
 				}
 				
 			}
