@@ -104,7 +104,7 @@ namespace SYRORIX
             System.Data.DataTable dtA = lanroVio.CommonInfo.OpenSQLDataTable(sql);
             // When the entry has no header row, dat stays DateTime.MinValue and is still passed to
             // the procedure in that form.
-            if (dtA.Rows.Count != 0)
+            if (dtA.Rows.Count != 0 && dtA.Rows[0]["DataOperacji"] != DBNull.Value)
             {
                 dat = (DateTime)dtA.Rows[0]["DataOperacji"];
             }
