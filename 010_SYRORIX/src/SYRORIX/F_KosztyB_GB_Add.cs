@@ -423,13 +423,13 @@ namespace SYRORIX
     }
 
     /// <summary>
-    /// With TakIns set (new record) this always passes, so an empty or unresolved building number
-    /// is caught here only when editing. When editing, both an empty text and a text that did not
-    /// resolve to a UID_Budynku cancel validation.
+    /// When editing (TakIns not set) this always passes, since the building is fixed. For a new
+    /// record, both an empty text and a text that did not resolve to a UID_Budynku cancel
+    /// validation.
     /// </summary>
     private void tbBud_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
-      if (!TakIns)
+      if (TakIns)
       {
       e.Cancel = tbBud.TextLength==0;
       if (!e.Cancel && drv["UID_Budynku"] == DBNull.Value) e.Cancel = true;
