@@ -121,8 +121,8 @@ namespace SYRORIX {
                             Tag = key
                         };
 
-                        // Aktualny is cast straight to bool, so a NULL in that column throws here.
-                        if ((bool)dt.Rows[i]["Aktualny"] == false) {
+                        // A NULL in Aktualny counts as current, matching the load filter.
+                        if (dt.Rows[i]["Aktualny"] is false) {
                             child.Text += "  (nieaktualny)";
                         }
                         node[0].Nodes.Add(child);
@@ -139,7 +139,7 @@ namespace SYRORIX {
                         Text = key + " " + (string)dt.Rows[i]["Nazwa"],
                         Tag = key
                     });
-                    if ((bool)dt.Rows[i]["Aktualny"] == false) {
+                    if (dt.Rows[i]["Aktualny"] is false) {
                         treeView.Nodes[treeView.Nodes.Count - 1].Text += "  (nieaktualny)";
                     }
                 }
@@ -448,7 +448,7 @@ namespace SYRORIX {
             }
 
             lblRoz.Text = "";
-            if ((bool)dwv["Aktualny"] == false) {
+            if (dwv["Aktualny"] is false) {
                 lblRoz.Text = "nieaktualny";
             }
         }
