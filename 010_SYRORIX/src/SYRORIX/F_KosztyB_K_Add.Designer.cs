@@ -266,6 +266,8 @@ namespace SYRORIX
 			catch (System.Exception err)
 			{
 				MessageBox.Show(err.Message);
+				this.DialogResult = DialogResult.Cancel;
+				this.Close();
 			}
 
 			if (bStatus)
