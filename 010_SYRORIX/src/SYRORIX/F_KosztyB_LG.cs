@@ -143,13 +143,16 @@ namespace SYRORIX
                         base.Close();
                         break;
 
+                    case Accelerators.Refresh:
+                        this.RefreshIt();
+                        break;
+
                     case Accelerators.Insert:
                     case Accelerators.Edit:
                     case Accelerators.Save:
                     case Accelerators.Cancel:
                     case Accelerators.Delete:
                     case Accelerators.Print:
-                    case Accelerators.Refresh:
                     case Accelerators.Filter:
                     case Accelerators.Search:
                         break;
