@@ -331,7 +331,7 @@ public partial class F_KosztyBud : Form
                 .AddString("Koszt", "Koszt")
                 .AddString("Budynek", "Budynek");
 
-        F_FilterBuilderForm f = new F_FilterBuilderForm((FilterDefinition[])definition);
+        using F_FilterBuilderForm f = new F_FilterBuilderForm((FilterDefinition[])definition);
         f.DefaultField = "Konto";
         f.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
         f.ShowDialog();
