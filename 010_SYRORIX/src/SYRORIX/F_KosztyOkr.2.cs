@@ -113,8 +113,8 @@ namespace SYRORIX
         }
         public void SaveData1(Guid UIDp)
         {
-            // On a failed Validate, or when the update throws, the change is dropped without a
-            // message, and the reload below brings the row back from the database.
+            // On a failed Validate the change is dropped without a message; when the update throws,
+            // the error is shown. Either way the reload below brings the row back from the database.
             if (Validate())
             {
                 try
@@ -122,8 +122,9 @@ namespace SYRORIX
                     bs1.EndEdit();
                     da1.Update(dt1);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd (SaveData1):", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // Always reloads, so the grid matches the database whether or not the save went
