@@ -154,7 +154,7 @@ namespace SYRORIX
 
         private void cbTypD_Validating(object sender, CancelEventArgs e)
         {
-            if (cbTypD.Text.Length == 0)
+            if (cbTypD.Text.Length == 0 || cbTypD.SelectedValue == null)
             {
                 e.Cancel = true;
                 if (e.Cancel)
