@@ -250,8 +250,9 @@ namespace SYRORIX
                     bs.EndEdit();
                     da.Update(dt);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // The reload runs even when validation or the update fails, so the grid always shows
