@@ -48,7 +48,7 @@ namespace SYRORIX
             {
                 // A null Aktualny counts as current. ORDER BY Koszt puts a parent symbol before
                 // its longer children, which PopulateTreeView depends on.
-                var strSQL = "select * from fksRozksiegowanie WHERE IsNull(Aktualny,1)=1 ORDER BY Koszt";
+                var strSQL = "select * from fksRozksiegowanie " + (TylkoAktualne ? "WHERE IsNull(Aktualny,1)=1 " : "") + "ORDER BY Koszt";
                 var cmd = new SqlCommand(strSQL, CommonInfo.Conn);
                 da = new SqlDataAdapter(cmd);
                 // AddWithKey loads the primary key, which the DeleteCommand row mapping and
@@ -114,14 +114,14 @@ namespace SYRORIX
                 var Name = (string)dt.Rows[i]["Koszt"];
                 var ss = Name;
                 int start = ss.Length - 1;
-                while (start > -1)
+                while (start > 0)
                 {
 
                     ss = ss.Substring(0, start);
                     var T = treeView.Nodes.Find(ss, true);
                     if (T.Length > 0)
                     {
-                        // -2 marks "parent found" and ends the loop. -1 is left only when every
+                        // -2 marks "parent found" and ends the loop. 0 is left only when every
                         // prefix failed, which triggers the root insert below.
                         start = -2;
                         var ParentNode = T[0];
@@ -131,7 +131,7 @@ namespace SYRORIX
                         Node.Name = Name;
                         Node.Text = Name + " " + (string)dt.Rows[i]["Nazwa"];
                         Node.Tag = (string)dt.Rows[i]["Koszt"];
-                        if (!(Boolean)dt.Rows[i]["Aktualny"])
+                        if (dt.Rows[i]["Aktualny"] is false)
                             Node.Text = Node.Text + "  (nieaktualny)";
                         ParentNode.Nodes.Add(Node);
                     }
@@ -140,13 +140,13 @@ namespace SYRORIX
                         start = ss.Length - 1;
                     }
                 }
-                if (start == -1)
+                if (start == 0)
                 {
                     TreeNode Node = new TreeNode();
                     Node.Name = Name;
                     Node.Text = Name + " " + (string)dt.Rows[i]["Nazwa"];
                     Node.Tag = (string)dt.Rows[i]["Koszt"];
-                    if (!(Boolean)dt.Rows[i]["Aktualny"])
+                    if (dt.Rows[i]["Aktualny"] is false)
                         Node.Text = Node.Text + "  (nieaktualny)";
                     treeView.Nodes.Add(Node);
                 }
@@ -497,7 +497,7 @@ namespace SYRORIX
                 return;
             lblNazwa.Text = (string)drView["Koszt"] + "  " + (string)drView["Nazwa"];
             lblRoz.Text = ""; 
-            if (!(Boolean)drView["Aktualny"])
+            if (drView["Aktualny"] is false)
                 lblRoz.Text = "nieaktualny";
 
         }
