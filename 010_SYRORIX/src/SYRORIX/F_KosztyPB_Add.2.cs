@@ -167,6 +167,7 @@ namespace SYRORIX
                 da.InsertCommand = insCom;
                 da.UpdateCommand = updCom;
 
+                dt.Clear();
                 da.Fill(dt);
 
                 init = true;
@@ -174,6 +175,7 @@ namespace SYRORIX
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                Exit();
             }
 
             if (init)
@@ -198,7 +200,7 @@ namespace SYRORIX
                     // In edit mode the row found by the select is held in edit so EndEdit in
                     // SaveData commits all bound changes at once; if no row matched, drv is null.
                     drv = (bs.Current as DataRowView);
-                    drv.BeginEdit();
+                    drv?.BeginEdit();
                     bs.ResetCurrentItem();
 
                 }
@@ -232,8 +234,8 @@ namespace SYRORIX
                         {
                             frmKosztyPB.LoadData(drv["Koszt"] != DBNull.Value ? (string)drv["Koszt"] : string.Empty);
                             _Koszt = string.Empty;
-                            // OpenData fills the same dt again without clearing it, so the table
-                            // keeps previously saved rows.
+                            // OpenData clears and refills the same dt, so previously saved rows
+                            // do not stay in the table.
                             OpenData();
                             tbKonto.Focus();
                         }
@@ -273,6 +275,11 @@ namespace SYRORIX
             // exists; OpenData runs on every save in add mode but bindings are added only once
             // here.
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
 
             tbKonto.DataBindings.Add("Text", bs, "Koszt", true, DataSourceUpdateMode.OnPropertyChanged, string.Empty);
             tbKonto.MaxLength = dt.Columns["Koszt"].MaxLength;
