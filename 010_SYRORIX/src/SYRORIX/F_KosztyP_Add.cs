@@ -581,6 +581,11 @@ namespace SYRORIX
         private void F_KosztyP_Add_Shown(object sender, EventArgs e)
         {
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
 
             if (_TakJK == false)
             {
@@ -753,8 +758,12 @@ namespace SYRORIX
 
                  // The filters as last used are kept on F_Main for the next search.
                  _defValues = SearchForm.DefaultValues;
-                frmMain._ParKontr = _defValues;
+                if (frmMain != null)
+                {
+                    frmMain._ParKontr = _defValues;
+                }
             }
+            SearchForm.Dispose();
 
 
         }
@@ -790,7 +799,7 @@ namespace SYRORIX
 
                 // Line breaks in the name are replaced with spaces. City and street are appended
                 // as " ,city" and " ,street".
-                sNazwa = ((string)dt.Rows[0]["Nazwa"])?.Replace(Environment.NewLine, " ");
+                sNazwa = (dt.Rows[0]["Nazwa"] as string)?.Replace(Environment.NewLine, " ");
                 if (dt.Rows[0]["Miasto"] != DBNull.Value)
                 {
                     sNazwa += " ," + (string)dt.Rows[0]["Miasto"];
@@ -868,6 +877,7 @@ namespace SYRORIX
                 }
                 tbPrzedstawiciel.Focus();
             }
+            SearchForm.Dispose();
         }
 
         /// <summary>
@@ -951,6 +961,7 @@ namespace SYRORIX
                 bs.ResetCurrentItem();
                 tbZlecenie.Focus();
             }
+            SearchForm.Dispose();
         }
         #endregion
 
