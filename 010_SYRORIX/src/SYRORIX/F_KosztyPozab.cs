@@ -932,7 +932,7 @@ namespace SYRORIX
                 .AddString("Faktura", "Faktura")
                 .AddString("Platnik", "Kontrahent")
                 .AddString("Akwizytor", "Przedstawiciel handlowy")
-                .AddString("Rejon", "Rejon")
+                .AddString("Region", "Rejon")
                 .AddString("Dystrybutor", "Dystrybutor")
                 .AddString("NrZlecenia", "Zlecenie")
                 .AddString("NrDow", "Dowód. księgowy")
