@@ -62,8 +62,8 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
         dgcLp2.HeaderCell.Style.Font = new Font(dgMain2.Font.Name, 10, FontStyle.Regular);
         dgcGrupa2.HeaderCell.Style.Font = dgcLp2.HeaderCell.Style.Font;
         dgcNazwa2.HeaderCell.Style.Font = dgcLp2.HeaderCell.Style.Font;
-        dgcAlgorytm.HeaderCell.Style.Font = dgcAlgorytm.HeaderCell.Style.Font;
-        dgcAlgorytm1.HeaderCell.Style.Font = dgcAlgorytm1.HeaderCell.Style.Font;
+        dgcAlgorytm.HeaderCell.Style.Font = dgcLp2.HeaderCell.Style.Font;
+        dgcAlgorytm1.HeaderCell.Style.Font = dgcLp2.HeaderCell.Style.Font;
         #endregion Zestawienia - Lp > -1
 
         #region Zestawienia - Lp = -1
@@ -137,7 +137,9 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
                 bs1.EndEdit();
                 da1.Update(dt1);
             }
-            catch { }
+            catch (Exception ex) {
+                _ = MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         LoadData1(UIDp);
 
@@ -195,7 +197,9 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
                 bs2.EndEdit();
                 da2.Update(dt2);
             }
-            catch { }
+            catch (Exception ex) {
+                _ = MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         LoadData2(UIDp);
 
@@ -270,7 +274,9 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
                 bs3.EndEdit();
                 da3.Update(dt3);
             }
-            catch { }
+            catch (Exception ex) {
+                _ = MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         LoadData3(UIDp);
     }
@@ -346,6 +352,9 @@ public partial class F_KosztyR : System.Windows.Forms.Form {
                     }
                     else if (Tc1.SelectedTab == Ts2) {
                         RefreshIt2();
+                    }
+                    else if (Tc1.SelectedTab == Ts3) {
+                        RefreshIt3();
                     }
                     break;
                 case Accelerators.Filter:
