@@ -245,6 +245,7 @@ namespace Suite.Tests
                 Run(f, "F_KosztyR_Add1", () => f.ShowDialog(), x =>
                 {
                     if (Field<DataRowView>(x, "drv") == null) return false;
+                    Field<TextBox>(x, "tbSymbol").Text = "1";
                     Field<TextBox>(x, "tbNazwa").Text = "Koszty okresu";
                     Invoke(x, "btnSave_Click");
                     return true;

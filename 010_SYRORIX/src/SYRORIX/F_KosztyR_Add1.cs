@@ -49,6 +49,10 @@ namespace SYRORIX
 
         private void SaveData()
         {
+            if (drv == null || da == null)
+                return;
+            if (!ValidateChildren())
+                return;
             try
             {
                 drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
