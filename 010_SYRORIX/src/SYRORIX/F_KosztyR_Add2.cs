@@ -225,10 +225,10 @@ namespace SYRORIX
                     drv["UID_fktKosztyWykaz"] = _UIDz;
                     drv["Lp"] = 1;
                     dtx = new DataTable();
-                    // The next Lp is taken from the row with the highest Grupa in this list, not
-                    // from the highest Lp. Example: if that row has Lp 4, the new line gets 5. If
+                    // The next Lp is taken from the highest Lp within the highest Grupa in this
+                    // list. Example: if that row has Lp 4, the new line gets 5. If
                     // the list is empty, the default of 1 stays.
-                    dtx = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT Top 1 Lp FROM fktKoszty WHERE (UID_fktKosztyWykaz='{0}') ORDER BY Grupa DESC ", _UIDz), false);
+                    dtx = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT Top 1 Lp FROM fktKoszty WHERE (UID_fktKosztyWykaz='{0}') ORDER BY Grupa DESC, Lp DESC ", _UIDz), false);
                     if (dtx.Rows.Count > 0)
                     {
                         // The cast assumes Lp comes back as a non-null int; a NULL Lp in that row
@@ -397,6 +397,7 @@ namespace SYRORIX
                     }
                 }
             }
+            psf.Dispose();
         }
 
     }
