@@ -55,6 +55,8 @@ namespace SYRORIX
         /// </summary>
         private void SaveData()
         {
+            if (_drv == null)
+                return;
             try
             {
                 _drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
