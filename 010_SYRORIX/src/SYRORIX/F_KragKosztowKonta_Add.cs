@@ -227,7 +227,7 @@ namespace SYRORIX
         /// <param name="PoczKonta">O ile podane to wyszukuje od poczatków zdefiniowanego konta</param>
         private void WyszukajKonto(string PoczKonta)
         {
-            var frmS = new F_SearchForm
+            using var frmS = new F_SearchForm
             {
                 SearchQuery = $"SELECT <DisplayFields> FROM fktPlanKont WHERE  (JK={CommonInfo.CurrentIDContext}) AND (RokObr='{CommonInfo.CurrentStringContext2}') AND <SearchFields> ORDER BY Konto",
                 KeyField = "Konto",
