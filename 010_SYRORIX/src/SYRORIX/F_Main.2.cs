@@ -256,6 +256,7 @@ namespace SYRORIX
                     return;
                 }
             }
+            CommonInfo.CurrentIDContext = null;
             if (JK == -1)
             {
                 this.WybierzJednostke();
@@ -460,6 +461,10 @@ namespace SYRORIX
                     catch
                     {
 
+                    }
+                    finally
+                    {
+                        try { System.IO.File.Delete(tempFile); } catch { }
                     }
                 }
             }
