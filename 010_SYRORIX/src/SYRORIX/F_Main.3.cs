@@ -16,7 +16,8 @@ namespace SYRORIX {
             MdiClient mdiClient = sender as MdiClient;
             float windowHeight = mdiClient.Height;
             float windowWidth = mdiClient.Width;
-            System.Drawing.Font drawFont = new System.Drawing.Font(new System.Drawing.FontFamily("Arial"), 12, System.Drawing.FontStyle.Bold);
+            using System.Drawing.FontFamily drawFontFamily = new System.Drawing.FontFamily("Arial");
+            using System.Drawing.Font drawFont = new System.Drawing.Font(drawFontFamily, 12, System.Drawing.FontStyle.Bold);
             e.Graphics.Clear(mdiClient.BackColor);
             // Five text lines are drawn 20 px apart, starting 120 px above the bottom edge. With a
             // height of 600 the first line sits at 480 and the last at 560. At 140 px or less
