@@ -719,19 +719,20 @@ namespace SYRORIX
 			}
 		}
 		/// <summary>
-		/// All four WW menus share a single F_SlownikiWW instance found by type. If one variant is
-		/// open, choosing another only reloads the open one. The number passed to the constructor
-		/// (1-4) takes effect only when no instance exists, so the variant the user asked for may
-		/// not be the one shown.
+		/// All four WW menus share a single F_SlownikiWW instance found by type. The variant
+		/// number (1-4) is kept in Tag. If another variant is open, it is closed and the chosen
+		/// one is opened; if the same variant is open, it is only reloaded.
 		/// </summary>
 		private void mnuSlowniki_WW1_Click(System.Object sender, System.EventArgs e)
 		{
 			if (CommonInfo.LoginHasAppsRights("S"))
 			{
 				F_SlownikiWW NewF = CommonInfo.FindFormOpen<F_SlownikiWW>();
+				if (NewF != null && !Equals(NewF.Tag, 1)) { NewF.Close(); NewF = null; }
 				if (NewF == null)
 				{
 					NewF = new F_SlownikiWW(1);
+					NewF.Tag = 1;
 					NewF.MdiParent = this;
 					NewF.Show();
 				}
@@ -747,9 +748,11 @@ namespace SYRORIX
 			if (CommonInfo.LoginHasAppsRights("S"))
 			{
 				F_SlownikiWW NewF = CommonInfo.FindFormOpen<F_SlownikiWW>();
+				if (NewF != null && !Equals(NewF.Tag, 2)) { NewF.Close(); NewF = null; }
 				if (NewF == null)
 				{
 					NewF = new F_SlownikiWW(2);
+					NewF.Tag = 2;
 					NewF.MdiParent = this;
 					NewF.Show();
 				}
@@ -765,9 +768,11 @@ namespace SYRORIX
 			if (CommonInfo.LoginHasAppsRights("S"))
 			{
 				F_SlownikiWW NewF = CommonInfo.FindFormOpen<F_SlownikiWW>();
+				if (NewF != null && !Equals(NewF.Tag, 3)) { NewF.Close(); NewF = null; }
 				if (NewF == null)
 				{
 					NewF = new F_SlownikiWW(3);
+					NewF.Tag = 3;
 					NewF.MdiParent = this;
 					NewF.Show();
 				}
@@ -783,9 +788,11 @@ namespace SYRORIX
 			if (CommonInfo.LoginHasAppsRights("S"))
 			{
 				F_SlownikiWW NewF = CommonInfo.FindFormOpen<F_SlownikiWW>();
+				if (NewF != null && !Equals(NewF.Tag, 4)) { NewF.Close(); NewF = null; }
 				if (NewF == null)
 				{
 					NewF = new F_SlownikiWW(4);
+					NewF.Tag = 4;
 					NewF.MdiParent = this;
 					NewF.Show();
 				}
