@@ -665,6 +665,7 @@ namespace SYRORIX
 
         void ZmienWSK(int p)
         {
+            p = dt.Rows.IndexOf(((DataRowView)bs[p]).Row);
             string wn1 = "Wn";
             string ma1 = "Ma";
             // Position mode 4 totals the WnW and MaW columns instead of Wn and Ma, so ticking the
