@@ -64,6 +64,7 @@ namespace SYRORIX
                 _defValues = f_SearchForm.DefaultValues;
                 f_Main._ParKontr = _defValues;
             }
+            f_SearchForm.Dispose();
         }
 
         private void NazwaKontr(int E1, string S1)
@@ -196,7 +197,7 @@ namespace SYRORIX
                 },
                 new F_SearchForm4DT.FieldsDefinition
                 {
-                    FieldName = "Vat)",
+                    FieldName = "Vat",
                     DisplayName = "Vat (zł)",
                     Type = F_SearchForm4DT.FieldTypes.N,
                     ColWidth = 90
