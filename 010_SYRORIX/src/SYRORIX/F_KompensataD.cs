@@ -15,7 +15,7 @@ namespace SYRORIX
         private string _RokObr = CommonInfo.CurrentStringContext2;
         private string _OkrSpr = CommonInfo.CurrentStringContext;
         private short _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
-        private readonly short _ID = -1;
+        private readonly int _ID = -1;
         private DataTable dtPaczki;
         private DataTable dtOkrSpr;
         private DateTime _DataOdO = DateTime.MinValue;
@@ -26,7 +26,7 @@ namespace SYRORIX
         private bool _Blokada;
         private bool _BlokadaR;
         private bool _Start = true;
-        public F_KompensataD(Int16 ID)
+        public F_KompensataD(int ID)
         {
             InitializeComponent();
             _ID = ID;

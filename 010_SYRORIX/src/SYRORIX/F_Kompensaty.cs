@@ -1618,17 +1618,17 @@ public class F_Kompensaty : Form
             {
                 if (bsZ.Count > 0 && MsgBox.YesNo("Czy na pewno chcesz usunąć pozycje zobowiązań ? ", "Uwaga!!!"))
                 {
-                    short previous = -1;
+                    int previous = -1;
                     if (bsZ.Position > 0)
                     {
                         // The ID of the line above is kept so the selection can return near the
                         // deleted line after the refresh.
-                        previous = Convert.ToInt16((bsZ[bsZ.Position - 1] as DataRowView)["ID"]);
+                        previous = Convert.ToInt32((bsZ[bsZ.Position - 1] as DataRowView)["ID"]);
                     }
 
                     // Line deletions bypass the adapter and go straight to the database. RefreshIt
                     // then reloads both the totals and the detail grids.
-                    short IDSzcz = Convert.ToInt16((bsZ.Current as DataRowView)["ID"]);
+                    int IDSzcz = Convert.ToInt32((bsZ.Current as DataRowView)["ID"]);
 
                     CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM  fktKompensataSzcz  WHERE ID={0}", IDSzcz));
 
@@ -1665,13 +1665,13 @@ public class F_Kompensaty : Form
             {
                 if (bsN.Count > 0 && MsgBox.YesNo("Czy na pewno chcesz usunąć pozycje należności ? ", "Uwaga!!!"))
                 {
-                    short previous = -1;
+                    int previous = -1;
                     if (bsN.Position > 0)
                     {
-                        previous = Convert.ToInt16((bsN[bsN.Position - 1] as DataRowView)["ID"]);
+                        previous = Convert.ToInt32((bsN[bsN.Position - 1] as DataRowView)["ID"]);
                     }
 
-                    short IDSzcz = Convert.ToInt16((bsN.Current as DataRowView)["ID"]);
+                    int IDSzcz = Convert.ToInt32((bsN.Current as DataRowView)["ID"]);
 
                     CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM  fktKompensataSzcz  WHERE ID={0}", IDSzcz));
 
@@ -1926,10 +1926,10 @@ public class F_Kompensaty : Form
 
     private void RefreshIt()
     {
-        short IDd = -1;
+        int IDd = -1;
         if (bs.Current != null)
         {
-            IDd = Convert.ToInt16((bs.Current as DataRowView)["ID"]);
+            IDd = Convert.ToInt32((bs.Current as DataRowView)["ID"]);
         }
         LoadData(IDd, true);
     }
@@ -2199,7 +2199,7 @@ public class F_Kompensaty : Form
         {
             // The list is reloaded only when the voucher dialog confirms with OK, because only
             // then does Zap and the voucher number change.
-            using var F_KompensataD = new F_KompensataD(Convert.ToInt16((bs.Current as DataRowView)["ID"]));
+            using var F_KompensataD = new F_KompensataD(Convert.ToInt32((bs.Current as DataRowView)["ID"]));
             if (F_KompensataD.ShowDialog() == DialogResult.OK)
             {
                 RefreshIt();
@@ -2234,8 +2234,8 @@ public class F_Kompensaty : Form
             {
                 if (bsZ.Count > 0)
                 {
-                    short IDm = Convert.ToInt16((bs.Current as DataRowView)["ID"]);
-                    short IDSzcz = Convert.ToInt16((bsZ.Current as DataRowView)["ID"]);
+                    int IDm = Convert.ToInt32((bs.Current as DataRowView)["ID"]);
+                    int IDSzcz = Convert.ToInt32((bsZ.Current as DataRowView)["ID"]);
 
                     // One UPDATE covers every line of the settlement on both sides. Exactly the
                     // chosen line gets Zostaje=1 and all others get 0, so picking a receivable
@@ -2270,7 +2270,7 @@ public class F_Kompensaty : Form
             {
                 if (bsZ.Count > 0)
                 {
-                    short IDSzcz = Convert.ToInt16((bsZ.Current as DataRowView)["ID"]);
+                    int IDSzcz = Convert.ToInt32((bsZ.Current as DataRowView)["ID"]);
 
                     // The line changes side and its amount changes sign, so the settlement's Saldo
                     // stays the same. Example: a payable of 150 becomes a receivable of -150. Zob
@@ -2317,8 +2317,8 @@ public class F_Kompensaty : Form
             {
                 if (bsN.Count > 0)
                 {
-                    short IDm = Convert.ToInt16((bs.Current as DataRowView)["ID"]);
-                    short IDSzcz = Convert.ToInt16((bsN.Current as DataRowView)["ID"]);
+                    int IDm = Convert.ToInt32((bs.Current as DataRowView)["ID"]);
+                    int IDSzcz = Convert.ToInt32((bsN.Current as DataRowView)["ID"]);
 
                     // Same rule as for payables: the chosen line becomes the only one in the whole
                     // settlement with Zostaje=1.
@@ -2352,7 +2352,7 @@ public class F_Kompensaty : Form
             {
                 if (bsN.Count > 0)
                 {
-                    short IDSzcz = Convert.ToInt16((bsN.Current as DataRowView)["ID"]);
+                    int IDSzcz = Convert.ToInt32((bsN.Current as DataRowView)["ID"]);
 
                     // This is the reverse move. The sign flip again keeps Saldo unchanged. A full
                     // reload follows because the settlement totals in the main grid change.

@@ -117,7 +117,7 @@ namespace SYRORIX
                     // always a dot whatever the Windows locale is. Lp numbers receivables and
                     // payables separately, each starting at 1.
                     S = $@"INSERT INTO fktKompensataSzcz(ID_fktKompensata, UID_fktDowodyKsSzcz, Typ, Kwota, Lp)
-                        Values ({System.Convert.ToInt16(dTbl.Rows[0]["ID"])}, '{(System.Guid)dTemp.Rows[r]["UID"]}', '{(string)dTemp.Rows[r]["Typ"]}',{kwota.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)},{(Int16)dTemp.Rows[r]["Lp"]})";
+                        Values ({System.Convert.ToInt64(dTbl.Rows[0]["ID"])}, '{(System.Guid)dTemp.Rows[r]["UID"]}', '{(string)dTemp.Rows[r]["Typ"]}',{kwota.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)},{(Int16)dTemp.Rows[r]["Lp"]})";
 
                     lanroVio.CommonInfo.ExecuteNonQuerySQL(S);
                 }
@@ -128,11 +128,11 @@ namespace SYRORIX
                 // least the absolute balance. For example, -20 becomes 20, and an "N" line of 70
                 // or more qualifies.
                 if (kwotaSuma >= 0)
-                    S = $"SELECT TOP 1 ID FROM  fktKompensataSzcz  WHERE (ID_fktKompensata={System.Convert.ToInt16(dTbl.Rows[0]["ID"])}) AND (Kwota>={kwotaSuma.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}) ORDER BY Typ DESC,Kwota DESC";
+                    S = $"SELECT TOP 1 ID FROM  fktKompensataSzcz  WHERE (ID_fktKompensata={System.Convert.ToInt64(dTbl.Rows[0]["ID"])}) AND (Kwota>={kwotaSuma.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}) ORDER BY Typ DESC,Kwota DESC";
                 else
                 {
                     kwotaSuma = -kwotaSuma;
-                    S = $"SELECT TOP 1 ID FROM  fktKompensataSzcz  WHERE (ID_fktKompensata={System.Convert.ToInt16(dTbl.Rows[0]["ID"])}) AND (Kwota>={kwotaSuma.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}) ORDER BY Typ,Kwota DESC";
+                    S = $"SELECT TOP 1 ID FROM  fktKompensataSzcz  WHERE (ID_fktKompensata={System.Convert.ToInt64(dTbl.Rows[0]["ID"])}) AND (Kwota>={kwotaSuma.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}) ORDER BY Typ,Kwota DESC";
                 }
 
                 dTbl = new System.Data.DataTable();
@@ -140,7 +140,7 @@ namespace SYRORIX
                 // If no single line covers the balance, no line gets Zostaje set.
                 if (dTbl.Rows.Count > 0)
                 {
-                    S = $"UPDATE fktKompensataSzcz SET Zostaje=1 WHERE ID={System.Convert.ToInt16(dTbl.Rows[0]["ID"])}";
+                    S = $"UPDATE fktKompensataSzcz SET Zostaje=1 WHERE ID={System.Convert.ToInt64(dTbl.Rows[0]["ID"])}";
                     lanroVio.CommonInfo.ExecuteNonQuerySQL(S);
                 }
             }
