@@ -45,7 +45,7 @@ namespace SYRORIX
             _JK = JK;
             _IDKontr = IDKontr;
             _Pozycje = Pozycje;
-            _Zatw = true;
+            _Zatw = TylkoZatw;
             _UIDk = UIDk;
 
 
@@ -142,14 +142,16 @@ namespace SYRORIX
             }
 
             xZatw.Checked = TylkoZatw;
+            _Pozycje = Pozycje > 3 ? (byte)0 : Pozycje;
+            _Zatw = TylkoZatw;
             _JK = JK;
             _RokObr = RokObr;
             _IDKontr = IDKontr;
             _UIDk = UIDk;
             NazwaKontr();
             NazwaKonta();
-            // Ustaw sets the radio buttons and checkbox but not _Pozycje or _Zatw; LoadData
-            // therefore uses the values held before this call until Nalicz reads the controls.
+            // Ustaw sets the radio buttons and checkbox together with _Pozycje and _Zatw, so
+            // LoadData uses the values given to this call.
             this.LoadData(0, Guid.Empty);
         }
         #endregion
@@ -367,7 +369,16 @@ namespace SYRORIX
             }
 
             NazwaKontr();
+            if (IsDisposed)
+            {
+                return;
+            }
+
             NazwaKonta();
+            if (IsDisposed)
+            {
+                return;
+            }
 
             // This changes a shared CommonInfo setting for the whole program, not only for this
             // window.
