@@ -233,11 +233,6 @@ namespace SYRORIX
                     {
                         drv["Uzytkownik"] = CommonInfo.LoginName;
                         drv["Aktualizacja"] = DateTime.Now;
-                        // In add mode the next blank record is filled from this one. After saving
-                        // symbol "A1", the next new row starts with OE "A1", which the uniqueness
-                        // check rejects until the user changes it.
-                        this._prevUID = this._uid;
-                        _uidZ = _uid;
                         // Aktualny is copied from the checkbox explicitly, so the saved flag
                         // matches what is shown.
                         drv["Aktualny"] = this.chbAktualny.Checked;
@@ -249,6 +244,12 @@ namespace SYRORIX
                         // Only insert and update commands are set. A deleted row in dt would make
                         // Update throw.
                         da.Update(this.dt);
+
+                        // In add mode the next blank record is filled from this one. After saving
+                        // symbol "A1", the next new row starts with OE "A1", which the uniqueness
+                        // check rejects until the user changes it.
+                        this._prevUID = this._uid;
+                        _uidZ = _uid;
 
                         this.tbKonto.Focus();
 
@@ -311,6 +312,12 @@ namespace SYRORIX
             // The data must be loaded before binding, because the bindings need bs to have a data
             // source and a current row.
             OpenData();
+
+            if (drv == null)
+            {
+                this.Close();
+                return;
+            }
 
             // Data Bindings section
             this.tbKonto.DataBindings.Add("Text", this.bs, "OE", true, DataSourceUpdateMode.OnPropertyChanged, String.Empty);
