@@ -329,7 +329,7 @@ namespace SYRORIX
             // dgcSprz
             // 
             this.dgcSprz.DataPropertyName = "Sprz";
-            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopRight;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
             this.dgcSprz.DefaultCellStyle = dataGridViewCellStyle4;
