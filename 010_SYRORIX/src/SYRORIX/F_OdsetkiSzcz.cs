@@ -220,6 +220,7 @@ namespace SYRORIX
             // The rates panel is disabled until the header is saved, which also blocks the
             // keyboard shortcut path into this method.
             if (panSzcz.Enabled == false) return;
+            if ((addNew ? btnAdd.Enabled : btnEdit.Enabled) == false) return;
             Guid _UID = System.Guid.Empty;
             DataRowView drv = (DataRowView)bsDetail.Current;
 
@@ -244,6 +245,7 @@ namespace SYRORIX
 
         void DeleteIt()
         {
+            if (btnDelete.Enabled == false) return;
             DataRowView drv = bsDetail.Current as System.Data.DataRowView;
             if (drv != null)
             {
@@ -273,6 +275,7 @@ namespace SYRORIX
             // The filter text from the dialog is applied to the view only; the database query is
             // unchanged.
             this.bsDetail.Filter = flt.GetFiter();
+            flt.Dispose();
         }
 
         /// <returns>string.Empty jeżeli sukces lub komunikat błędu jeżeli nie sukces</returns>
