@@ -194,7 +194,7 @@ namespace SYRORIX
             { dgMain.Sort(sortColumn, (sortDirection == System.Windows.Forms.SortOrder.Ascending ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending)); }
 
             // Find runs after the sort is restored so Position points at the sorted row index.
-            if (Konto != string.Empty)
+            if (Konto != string.Empty && this.bs.DataSource != null)
             {
                 int recordPtr = bs.Find("Konto", Konto);
                 // If the account no longer appears after reload, the position is left where
