@@ -222,7 +222,7 @@ namespace SYRORIX {
         private void FilterIt() {
             // The user filter and the built-in filter are kept apart and joined here, so that
             // changing one does not drop the other.
-            F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(FilterDefinition.Builder()
+            using F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(FilterDefinition.Builder()
                 .AddNumber("NrPaczki", "Nr paczki")
                 .AddString("Opis", "Opis paczki")
                 .AddBoolean("BO", "BO")
@@ -1057,7 +1057,7 @@ ORDER BY p.NrPaczki DESC", filtrDodORS),
                                     DateTime dataZatw = DateTime.Now.Date;
                                     if (CommonInfo.LoginType != TypesOfLogin.User) {
                                         if (MsgBox.YesNo("Czy chcesz podać datę zatwierdzenia paczki?", "Uwaga")) {
-                                            TorsaTec.F_PodajDate frmData = new TorsaTec.F_PodajDate();
+                                            using TorsaTec.F_PodajDate frmData = new TorsaTec.F_PodajDate();
                                             frmData.SetTitle("Podaj datę zatwierdzenia");
                                             frmData.EnteredValue = dataZatw;
                                             if (frmData.ShowDialog() == DialogResult.OK) {
