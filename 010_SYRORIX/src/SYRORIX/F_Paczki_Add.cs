@@ -58,6 +58,9 @@ namespace SYRORIX
 
         private void SaveData()
         {
+            if (drv == null)
+                return;
+            bool tak5Wej = tak5;
             try
             {
                 // Only the date part is stored on save, while a new row is first stamped with the
@@ -98,6 +101,7 @@ namespace SYRORIX
             { 
                 // On a SQL error the dialog stays open with no DialogResult, so the user can retry
                 // or cancel.
+                tak5 = tak5Wej;
                 CommonInfo.SQLErrorHandlerMsg(ex);
             }
         }
@@ -131,6 +135,7 @@ namespace SYRORIX
             }
             catch 
             { 
+                throw;
             }
         }
 
