@@ -153,7 +153,14 @@ namespace SYRORIX
             if (this.Validate())
             {
                 this.bs.EndEdit();
-                this.da.Update(this.dt);
+                try
+                {
+                    this.da.Update(this.dt);
+                }
+                catch (SqlException exception)
+                {
+                    MessageBox.Show(exception.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
             // Reloading always runs, even when Validate fails, so the grid shows the database
             // state and not a half-edited table.
