@@ -305,7 +305,7 @@ namespace SYRORIX
                         }
                         else
                         {
-                            drv["Parametry"] = null;
+                            drv["Parametry"] = DBNull.Value;
                         }
 
                         // The user and time are stamped just before EndEdit, so the stored values
