@@ -160,6 +160,8 @@ namespace SYRORIX
             if (_Start)
                 return;
             string nRokObr = (string)cbRok.SelectedValue;
+            if (cbJedn.SelectedValue == null)
+                return;
             Int16 nJK = (Int16)cbJedn.SelectedValue;
             string krajID = "";
             // With no country picked, krajID stays empty; the query then matches no foreign names,
