@@ -49,6 +49,10 @@ namespace SYRORIX
         //--------------------------------------------
         private void SaveData()
         {
+            if (drv == null)
+            {
+                return;
+            }
             try
             {
                 // User and date are set again on each save, so the record shows who saved last,
