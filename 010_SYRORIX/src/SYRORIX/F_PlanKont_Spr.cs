@@ -82,7 +82,7 @@ namespace SYRORIX
                 // spaces and gets a trailing %, so it matches any account that starts with it. For
                 // example, pattern '20*' becomes '20%%' and matches account '201-01'.
                 SqlCommand sqlcom = new(
-                    @"select DISTINCT z.Zestawienie,z.Lp,NazwaLp=z.Nazwa,z.Algorytm,
+                    @"select DISTINCT z.UID,z.Zestawienie,z.Lp,NazwaLp=z.Nazwa,z.Algorytm,
                 NazwaZ=CASE WHEN z.Zestawienie=1 THEN 'Bilans'
                             WHEN z.Zestawienie=2 THEN 'Rachunek zysków i strat (wariant kalkulacyjny)'
                             WHEN z.Zestawienie=3 THEN 'Rachunek zysków i strat (wariant porównawczy)'
