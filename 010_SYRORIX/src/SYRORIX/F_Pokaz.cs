@@ -563,6 +563,7 @@ namespace SYRORIX
             _KwotaVatW = 0;
             // _KwotaR is not cleared here. When _Kwota is 0, it keeps its earlier value.
             _KwotaVatR = 0;
+            lblVat.Text = "";
 
             for (int i = 0; i < dgMain.Rows.Count; i++)
             {
@@ -583,8 +584,8 @@ namespace SYRORIX
                             {
                                 _KwotaVatW += (decimal)row["VatP"];
                             }
-                            // The VAT label is updated only inside the loop, so it is not cleared
-                            // when no row with split payment is chosen.
+                            // The VAT label is cleared before the loop and updated here for each
+                            // chosen row.
                             if (_KwotaVatW == 0)
                                 lblVat.Text = "";
                             else
