@@ -73,9 +73,10 @@ namespace SYRORIX {
 			}
 			else
 			{
-				// When the entry is not found, the form closes, but the rest of this method still
-				// runs.
+				// When the entry is not found, the form closes and the rest of this method is
+				// skipped.
 				Close();
+				return;
 			}
 			bool f = false;
 			try
@@ -126,6 +127,7 @@ namespace SYRORIX {
 			catch (Exception exc)
 			{
 				MessageBox.Show(exc.Message);
+				Close();
 			}
 			if (f)
 			{
@@ -253,6 +255,8 @@ namespace SYRORIX {
 			// Loading here, after the form is shown, lets OpenData close the dialog when no row is
 			// found.
 			OpenData();
+			if (drv == null)
+				return;
 			tbFaktura.DataBindings.Add("Text", bs, "Faktura", true, DataSourceUpdateMode.OnPropertyChanged);
 			tbFaktura.MaxLength = dt.Columns["Faktura"].MaxLength;
 			dtpTerminZaplaty.DataBindings.Add("Value", bs, "TerminZaplaty", true, DataSourceUpdateMode.OnPropertyChanged);
