@@ -220,7 +220,7 @@ namespace SYRORIX
                         this.lblPaczka2.Text = "paczka dekretów: " + Convert.ToString(dtX.Rows[0]["NrPaczki"]);
                         Application.DoEvents();
 
-                        this.OpenData1(0);
+                        this.OpenData2(0);
                         this.lblCzekaj.Text = "";
                         Application.DoEvents();
 
