@@ -217,7 +217,7 @@ namespace SYRORIX
 
         private void FilterIt()
         {
-            F_FilterBuilderForm flt = new F_FilterBuilderForm(FilterDefinition.Builder()
+            using F_FilterBuilderForm flt = new F_FilterBuilderForm(FilterDefinition.Builder()
                 .AddString("ROR", "ROR")
                 .AddString("Nazwa", "Nazwa"
             )) { DefaultField = "ROR", Location = new Point(Location.X + 20, Location.Y + 20) };
