@@ -49,7 +49,7 @@ namespace SYRORIX
                     filtrRej = string.Format(filtrDodatkowy, _JK, _OkrSpr);
                 }
                 // Placeholders: {0} is the business unit, {1} the register number, {2} an optional
-                // extra condition that depends on the period mode.
+                // extra condition that depends on the period mode, {3} the additional filter.
                 string sql2 = @"
                     SELECT r.*,KS.Symbol AS OznKSeFSymbol, PP1=CASE WHEN PP=1 THEN 'TAK' ELSE 'NIE' END,
                     DataDostawy=IsNull(r.DataSprzedazy,r.DataWplywu),
@@ -68,20 +68,20 @@ namespace SYRORIX
                     LEFT OUTER JOIN tblKlienci k ON r.IDKontrahenta=k.IDOdbiorcy
                     LEFT OUTER JOIN fktDowodyKs d ON r.UID=d.UID_fktRejestr 
                     lEFT OUTER JOIN fktPaczki p ON d.UID_fktPaczki=p.UID
-                    WHERE (r.JK={0}) AND (r.Nrej={1}) {2}
+                    WHERE (r.JK={0}) AND (r.Nrej={1}) {2} {3}
                     ORDER BY r.DataWystawienia DESC";
                 // Mode 0 lists entries with no VAT period assigned, mode 1 lists every entry, and
                 // any other value lists only entries whose VatOkrSpr equals the chosen period.
                 switch (_wOkr)
                 {
                     case 0:
-                        sql2 = String.Format(sql2, _JK, _NRej, "  AND (len(IsNull(r.VatOkrSpr,''))=0) ");
+                        sql2 = String.Format(sql2, _JK, _NRej, "  AND (len(IsNull(r.VatOkrSpr,''))=0) ", filtrRej);
                         break;
                     case 1:
-                        sql2 = String.Format(sql2, _JK, _NRej, "");
+                        sql2 = String.Format(sql2, _JK, _NRej, "", filtrRej);
                         break;
                     default:
-                        sql2 = String.Format(sql2, _JK, _NRej, " AND (r.VatOkrSpr=@OkrSpr)");
+                        sql2 = String.Format(sql2, _JK, _NRej, " AND (r.VatOkrSpr=@OkrSpr)", filtrRej);
                         break;
                 }
                 var sqlCmd = new Microsoft.Data.SqlClient.SqlCommand(sql2, CommonInfo.Conn);
@@ -170,8 +170,9 @@ namespace SYRORIX
                         // row given by UIDp is selected again.
                         da.Update(dt);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
             }
             LoadData(UIDp, true);
@@ -196,7 +197,7 @@ namespace SYRORIX
                 tsmItmTX.Tag = colName[i];
                 tsmItmTX.Text = dgMain.Columns[colName[i]].HeaderText;
                 tsmItmTX.CheckOnClick = true;
-                if (columns2hide.Contains(colName[i]))
+                if ((";" + columns2hide).Contains(";" + colName[i] + ";"))
                 {
                     tsmItmTX.Checked = false;
                     dgMain.Columns[colName[i]].Visible = false;
@@ -538,6 +539,7 @@ namespace SYRORIX
                             }
                             dgMain.Columns[60].Visible = true;
                             dgMain.Columns[61].Visible = false;
+                            dgMain.Columns[59].Visible = false;
                         }
                         else
                         {
@@ -547,6 +549,7 @@ namespace SYRORIX
                             }
                             dgMain.Columns[58].Visible = false;
                             dgMain.Columns[59].Visible = true;
+                            dgMain.Columns[60].Visible = false;
                         }
                     }
                 }
