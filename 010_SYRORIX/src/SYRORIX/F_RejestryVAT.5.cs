@@ -26,8 +26,7 @@ namespace SYRORIX
 					logWin.ProgressBarMaxValue(dgMain.SelectedRows.Count);
 					logWin.Show();
 					int VATSatus;
-					// refID is not reset per customer, so a later row can reuse the reference from
-					// an earlier three-part reply.
+					// refID is reset per customer, so a row never takes the reference of an earlier reply.
 					string refID = string.Empty;
 					DateTime dataStanu = DateTime.Now.Date;
 					// A 1000 ms delay is passed to each check only when several customers are
@@ -48,7 +47,10 @@ namespace SYRORIX
 							if (tryKAS)
 							{
 								var status = ((F_CheckVATWLActivity)form).VATStatus.Split('|');
+								// A reply that doesn't have exactly three '|' parts keeps the
+								// status at -1, so nothing is recorded for it.
 								VATSatus = -1;
+								refID = string.Empty;
 								if (status.Length == 3)
 								{
 									VATSatus = status[0].ParseOrDefault(0);
@@ -61,10 +63,6 @@ namespace SYRORIX
 									catch { }
 									refID = status[2];
 								}
-								// status[0] is parsed again here, so a reply that doesn't have
-								// exactly three '|' parts still gives a status, but dataStanu and
-								// refID keep their previous values.
-								VATSatus = status[0].ParseOrDefault(0);
 							}
 							else
 							{
@@ -82,7 +80,7 @@ namespace SYRORIX
 								// for the SQL string.
 								CommonInfo.ExecuteNonQuerySQL(string.Format(insertStr, row["IDKontrahenta"], 0, dataStanu, Convert.ToByte(VATSatus), refID == string.Empty ? "NULL" : ("'" + refID.Replace("'", "''") + "'"), (CommonInfo.LoginName ?? string.Empty).Replace("'", "''")));
 							}
-							logWin.PosStateMessage(UstawStatusVAT(tryKAS ? (byte)0 : (byte)1, dataStanu, Convert.ToByte(VATSatus)));
+							logWin.PosStateMessage(UstawStatusVAT(tryKAS ? (byte)0 : (byte)1, dataStanu, VATSatus >= 0 ? Convert.ToByte(VATSatus) : byte.MaxValue));
 							logWin.PosStateOK();
 						}
 						else
