@@ -441,11 +441,13 @@ namespace SYRORIX
                 .AddString("Typ", "Typ dowodu")
                 .AddString("NrDow", "Nr dowodu")
                 .AddString("Uzytkownik", "Użytkownik");
-            F_FilterBuilderForm filter = new F_FilterBuilderForm(fdl);
-            filter.DefaultField = "Typ";
-            filter.Location = new Point(Location.X + 20, Location.Y + 20);
-            filter.ShowDialog();
-            bs.Filter = filter.GetFiter();
+            using (F_FilterBuilderForm filter = new F_FilterBuilderForm(fdl))
+            {
+                filter.DefaultField = "Typ";
+                filter.Location = new Point(Location.X + 20, Location.Y + 20);
+                filter.ShowDialog();
+                bs.Filter = filter.GetFiter();
+            }
             btnFilter.Checked = bs.Filter != string.Empty;
         }
         /// <summary>
