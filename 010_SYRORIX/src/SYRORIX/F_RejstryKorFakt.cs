@@ -104,6 +104,7 @@ namespace SYRORIX
                 if (dtr.Rows[0]["VatOkrSpr"] != DBNull.Value)
                     lOkr.Text += (string)dtr.Rows[0]["VatOkrSpr"];
 
+                _IDKontrahenta = -1;
                 if (dtr.Rows[0]["IDKontrahenta"] != DBNull.Value)
                 {
                     _IDKontrahenta = (int)dtr.Rows[0]["IDKontrahenta"];
