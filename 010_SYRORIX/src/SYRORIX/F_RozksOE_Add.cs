@@ -347,7 +347,7 @@ namespace SYRORIX
                 panJN.Enabled = false;
             else Slowniki();
             OpenData();
-            if (drv["OE"] == DBNull.Value) lblOE.Text = "";
+            if (drv == null || drv["OE"] == DBNull.Value) lblOE.Text = "";
             else NazwaOE();
         }
 
