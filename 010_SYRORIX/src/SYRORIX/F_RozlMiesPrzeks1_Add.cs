@@ -344,6 +344,8 @@ namespace SYRORIX
                 else
                 {
                     drv = bs.Current as DataRowView;
+                    if (drv == null)
+                        return;
                     // In edit mode the found row is put into edit state so the binding changes are
                     // held until bs.EndEdit in SaveData.
                     drv.BeginEdit();
@@ -463,6 +465,11 @@ namespace SYRORIX
         void F_RozlMiesPrzeks1_Add_Shown(object sender, EventArgs e)
         {
             OpenData();
+            if (drv == null)
+            {
+                this.Close();
+                return;
+            }
 			
 			// Lp is shown without decimals using the N0 format and is written back only on
 			// validation.
@@ -677,7 +684,7 @@ namespace SYRORIX
         }
         void K3_Click(object sender, EventArgs e)
         {
-            if(K0.Checked)
+            if(K3.Checked)
             { 
                 K0.Checked = false;
                 K1.Checked = false;
