@@ -455,6 +455,11 @@ namespace SYRORIX
         private void F_RozlMiesPrzeks_Add_Shown(object sender, System.EventArgs e)
         {
             OpenData();
+            if (bs.DataSource == null)
+            {
+                this.Close();
+                return;
+            }
             // Lp is shown with format N0, so it displays as a whole number.
             this.tbLp.DataBindings.Add("Text", bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
             this.tbKontoA.DataBindings.Add("Text", bs, "KontoA", true, DataSourceUpdateMode.OnPropertyChanged, null);
@@ -667,7 +672,7 @@ namespace SYRORIX
 
         private void K3_Click(object sender, EventArgs e)
         {
-            if (K0.Checked)
+            if (K3.Checked)
             {
                 K0.Checked = false;
                 K1.Checked = false;
