@@ -328,6 +328,11 @@ namespace SYRORIX
             // Data must be loaded before the bindings below, since they attach to bs and read
             // column lengths from dt.
             OpenData();
+            if (bs.DataSource == null)
+            {
+                this.Close();
+                return;
+            }
             // N0 shows Lp with no decimals and N2 shows Wsk with two, and OnPropertyChanged pushes
             // each keystroke into the row.
             tbLp.DataBindings.Add("Text", this.bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
