@@ -258,7 +258,7 @@ namespace SYRORIX
 
 		private void cbTypD_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (cbTypD.Text.Length == 0)
+			if (cbTypD.Text.Length == 0 || cbTypD.SelectedValue == null)
 			{
 				e.Cancel = true;
 				if (e.Cancel) errorProv.SetError(cbTypD, "Pole nie może być puste");
@@ -514,7 +514,7 @@ namespace SYRORIX
 
 		private void WyszukajKonto(string PoczKonta, byte Co)
 		{
-			var dlg = new F_SearchForm();
+			using var dlg = new F_SearchForm();
 
 			dlg.SearchQuery = $"SELECT <DisplayFields> FROM fktPlanKont WHERE (Wprow=1) AND (JK={_JK}) AND (RokObr='{_RokObr}') AND <SearchFields> ORDER BY Konto";
 			dlg.KeyField = "Konto";
@@ -585,7 +585,7 @@ namespace SYRORIX
 
 		private void WyszukajOE(string PoczOE, byte typ)
 		{
-			var dlg = new F_SearchForm();
+			using var dlg = new F_SearchForm();
 
 			dlg.SearchQuery = "SELECT <DisplayFields> FROM fksObiektyEwidencyjne " +
 				"WHERE Aktualny = 1 AND <SearchFields> ORDER BY OE";
@@ -677,7 +677,7 @@ namespace SYRORIX
 
 		private void WyszukajKontrahenta(byte Co)
 		{
-			var dlg = new F_SearchForm();
+			using var dlg = new F_SearchForm();
 
 			dlg.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE  (Rodzaj='F') AND <SearchFields>";
 
