@@ -200,6 +200,7 @@ namespace SYRORIX
                 // keeps ArchROR=1 (archive), and 0 adds nothing (all rows).
                 SqlCommand con = new SqlCommand(string.Format(SQL, _Zatw == 0 ? "" : " AND (p.DataZatw IS NOT NULL)",
                     _Pozycje == 2 ? " AND (ds.ArchROR=1)" : (_Pozycje == 1 ? " AND (ds.ArchROR=0)" : "")), lanroVio.CommonInfo.Conn);
+                con.CommandTimeout = lanroVio.CommonInfo.SQLCommandTimeout;
                 con.Parameters.AddWithValue("@JK", _JK);
                 con.Parameters.AddWithValue("@RokObr", (object)_RokObr ?? DBNull.Value);
 
@@ -212,6 +213,9 @@ namespace SYRORIX
             catch (SqlException ex)
             {
                 MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.dgMain.DataSource = this.bs;
+                this.bindingNavi.BindingSource = this.bs;
+                return;
             }
 
             // The filter is reapplied only when withFilter was true; otherwise the reload shows
@@ -522,7 +526,8 @@ namespace SYRORIX
         {
             var hit = dgMain.HitTest(e.X, e.Y);
             dgMain.ClearSelection();
-            dgMain.Rows[hit.RowIndex].Selected = true;
+            if (hit.RowIndex >= 0)
+                dgMain.Rows[hit.RowIndex].Selected = true;
         }
         /// <summary>
         /// The Focused check makes only user changes reload; programmatic SelectedValue assignments
@@ -575,7 +580,7 @@ namespace SYRORIX
         private void FilterIt()
         {
             lanroVio.F_FilterBuilderForm f = new lanroVio.F_FilterBuilderForm(lanroVio.FilterDefinition.Builder().
-                AddString("Konto", "Konto").AddString("Nazwa", "Nazwa konta").AddString("TypR", "Typ rozrachunków"));
+                AddString("Konto", "Konto").AddString("Nazwa", "Nazwa konta").AddString("NazwaR", "Typ rozrachunków"));
             f.DefaultField = "Konto";
             f.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
             f.ShowDialog();
