@@ -131,6 +131,8 @@ namespace SYRORIX
 
             xZatw.Checked = TylkoZatw;
 
+            _JK = JK;
+            _RokObr = RokObr;
             _Konto = Konto;
             tbKonto.Text = _Konto;
             NazwaKonta();
@@ -904,7 +906,7 @@ namespace SYRORIX
                         // A "V" row from another settlement is moved as well, because its UID_ROR
                         // is simply overwritten.
                         if ((String)dt.Rows[i]["WSK"] == "V" ||
-                              ((Guid)dt.Rows[i]["UID_R"] == uidr && dt.Rows[i]["UID_ROR"] == System.DBNull.Value))
+                              (uidr.Equals(dt.Rows[i]["UID_R"]) && dt.Rows[i]["UID_ROR"] == System.DBNull.Value))
                         {
                             Guid uidSzcz = (Guid)dt.Rows[i]["UID_fktDowodyKsSzcz"];
                             CommonInfo.ExecuteNonQuerySQL(String.Format(@"UPDATE fktDowodyKsSzcz SET UID_ROR = '{0}', WskTriger = 1 WHERE UID='{1}'"
@@ -951,7 +953,7 @@ namespace SYRORIX
             //ODLACZENIE
             if (bs.Count > 0)
             {
-                Guid uidr = (Guid)dt.Rows[bs.Position]["UID_R"];
+                Guid uidr = dt.Rows[bs.Position]["UID_R"] as Guid? ?? Guid.Empty;
                 Int16 count = Convert.ToInt16(bs.Count);
                 for (Int16 i = 0; i < count; i++)
                 {
@@ -1219,13 +1221,14 @@ namespace SYRORIX
         private void cmsOpcje_11_Click(object sender, EventArgs e)
         {
             //AUTOMAT. ROZLACZ KONT. I DOWOD.
-            Guid uidr = (Guid)dt.Rows[bs.Position]["UID_R"];
+            Guid uidr = dt.Rows[bs.Position]["UID_R"] as Guid? ?? Guid.Empty;
 
             String query = String.Format(@"UPDATE fktDowodyKsSzcz SET UID_ROR = Null, WskTriger =1
             WHERE (ArchROR=0) AND (UID_fktPlanKont='{0}' AND UID_ROR  IN
             (SELECT UID_ROR FROM fktDowodyKsSzcz WHERE (ArchROR=0) AND (UID_ROR Is NOT Null)  
             AND (UID_fktPlanKont='{0}')
-            GROUP BY UID_ROR HAVING SUM(CASE WHEN Strona=1 THEN Kwota ELSE -Kwota END)<>0)", _UIDk);
+            GROUP BY UID_ROR HAVING SUM(CASE WHEN Strona=1 THEN Kwota ELSE -Kwota END)<>0))", _UIDk);
+            CommonInfo.ExecuteNonQuerySQL(query);
 
             LoadData(0, uidr);
         }
