@@ -88,17 +88,14 @@ public partial class F_Rozrachunki_Obroty : Form
         if (Pozycje > 0)
             _Pozycje = Pozycje;
 
-        // Passing false never clears the stored approved-only flag, though the check box below
-        // follows the argument.
-        if (TylkoZatw)
-            _Zatw = true;
+        // The stored approved-only flag follows the argument, as does the check box below.
+        _Zatw = TylkoZatw;
 
         _IDKontrahenta = IDKontrahenta;
         _UIDprac = UIDprac;
 
         // Position filter 1 selects working entries, 2 the archive, and anything else all entries.
-        // Value 3 is shown and stored as 1; 0 keeps the previous stored filter but still checks
-        // the all-entries button.
+        // Value 3 is shown and stored as 1; 0 is stored as given and checks the all-entries button.
         if (Pozycje == 1)
             xR.Checked = true;
         else if (Pozycje == 2)
@@ -109,12 +106,17 @@ public partial class F_Rozrachunki_Obroty : Form
             xR.Checked = true;
         } 
         else
+        {
+            _Pozycje = Pozycje;
             xW.Checked = true;
+        }
 
         xZatw.Checked = TylkoZatw;
 
         lblKontrahent.Text = _Kontrahent;
         KontoN();
+        if (IsDisposed)
+            return;
         LoadData();
     }
 
@@ -123,7 +125,7 @@ public partial class F_Rozrachunki_Obroty : Form
         string sq = string.Format("select Konto,Nazwa FROM fktPlanKont where uid='{0}'", _UIDk);
         DataTable dtK = CommonInfo.OpenSQLDataTable(sq, false);
 
-        // An unknown account uid closes the window; callers still run LoadData afterwards.
+        // An unknown account uid closes the window; callers then skip LoadData.
         if (dtK.Rows.Count == 0)
         {
             Close();
@@ -205,6 +207,7 @@ public partial class F_Rozrachunki_Obroty : Form
                     _Zatw == true ? 1 : 0, _Pozycje};
 
             SqlCommand cmd = new SqlCommand(string.Format(sqlq, param), CommonInfo.Conn);
+            cmd.CommandTimeout = CommonInfo.SQLCommandTimeout;
 
             da = new SqlDataAdapter(cmd);
             da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
@@ -428,6 +431,8 @@ public partial class F_Rozrachunki_Obroty : Form
 
         lblKontrahent.Text = _Kontrahent;
         KontoN();
+        if (IsDisposed)
+            return;
         // The global command timeout is raised before the first load because the turnover
         // procedure runs over a whole year.
         CommonInfo.SQLCommandTimeout = 3000;
