@@ -432,9 +432,8 @@ WHERE RDW.ID_RejestrP = @ID ORDER BY RDW.DataOtrz DESC", CommonInfo.Conn);
                 bool dowodOp = false;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // A null Rozrachunki (a row with no matching account) makes Convert throw
-                    // here, and that exception is not a SqlException.
-                    int r = Convert.ToInt32(dt.Rows[i]["Rozrachunki"]);
+                    // A null Rozrachunki (a row with no matching account) is treated as 0.
+                    int r = dt.Rows[i]["Rozrachunki"] == DBNull.Value ? 0 : Convert.ToInt32(dt.Rows[i]["Rozrachunki"]);
                     if (r == 2 || r == 3)
                     {
                         if ((dt.Rows[i]["Faktura"] as string ?? string.Empty) != string.Empty)
@@ -458,7 +457,7 @@ WHERE RDW.ID_RejestrP = @ID ORDER BY RDW.DataOtrz DESC", CommonInfo.Conn);
                     tbOpisOpGosp.Text = _paczkaInfo;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        if ((dt.Rows[i]["Sprawozd"] as int?).GetValueOrDefault() == 0)
+                        if (dt.Rows[i]["Sprawozd"] == DBNull.Value || Convert.ToInt32(dt.Rows[i]["Sprawozd"]) == 0)
                             suma += (dt.Rows[i]["Wn"] as decimal?).GetValueOrDefault();
                     }
                     tbKwotaOpGosp.Text = suma.ToString("N2");
