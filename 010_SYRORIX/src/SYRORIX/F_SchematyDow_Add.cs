@@ -82,7 +82,7 @@ namespace SYRORIX
             bsROR.DataSource = dtROR;
             tbROR.DisplayMember = "Napis";
             tbROR.ValueMember = "ROR";
-            tbROR.DataSource = dtROR;
+            tbROR.DataSource = bsROR;
             tbROR.SelectedItem = null;
             //WALUTY
             dtWaluta = CommonInfo.OpenSQLDataTable("SELECT *  FROM tslWaluta ORDER BY IDWaluty", false, null);
