@@ -312,6 +312,7 @@ namespace SYRORIX
             f.Location = new Point(Location.X + 20, Location.Y + 20);
             f.ShowDialog();
             bsDetail.Filter = f.GetFiter();
+            f.Dispose();
         }
         private string SaveData()
         {
