@@ -244,7 +244,7 @@ namespace SYRORIX
 			
 			tbROR.DisplayMember = "Napis";
 			tbROR.ValueMember = "ROR";
-			tbROR.DataSource = dtROR;			
+			tbROR.DataSource = bsROR;			
 			// No register is preselected. KontoInfo picks one later only for accounts with
 			// settlements.
 			tbROR.SelectedItem = null;
@@ -593,6 +593,7 @@ namespace SYRORIX
 					}
 				}
 			}
+			szukaj.Dispose();
 		}
 				
 
@@ -612,6 +613,10 @@ namespace SYRORIX
 			// Data must be loaded before binding. The bindings need bs filled and dt's schema for
 			// MaxLength.
 			this.OpenData();
+			if (this.drv == null)
+			{
+				return;
+			}
 
 			this.tbLP.DataBindings.Add("Text", this.bs, "LP", true, DataSourceUpdateMode.OnPropertyChanged); // Kontrolka, Property, Ojciec, sciezka, Meta (true), Zapisywanie Text
 			// Four digits keep LP within the SmallInt parameter (max 9999).
@@ -840,6 +845,7 @@ namespace SYRORIX
 					}
 				}
 			}
+			szukaj.Dispose();
 		}
 
 		/// <summary>
