@@ -91,7 +91,7 @@ namespace SYRORIX
                 DataTable dtgSQL = new DataTable();
 
 
-                if (drv["ID_Klas"] != DBNull.Value)
+                if (drv != null && drv["ID_Klas"] != DBNull.Value)
                 {
                     // Symbol and name are joined with three spaces, and a null part becomes empty.
                     // For example, Symbol "A1" and Nazwa "Pisma" give "A1   Pisma".
@@ -102,7 +102,7 @@ namespace SYRORIX
                     }
                 }
 
-                if (drv["ID_TypDok"] != DBNull.Value)
+                if (drv != null && drv["ID_TypDok"] != DBNull.Value)
                 {
                     dtgSQL = new DataTable();
                     dtgSQL = CommonInfo.OpenSQLDataTable(String.Format("select Nazwa from tslRejestrTD WHERE ID={0}", (int)drv["ID_TypDok"]), false, null);
@@ -112,7 +112,7 @@ namespace SYRORIX
                     }
                 }
 
-                if (drv["ID_Uzytkownika"] != DBNull.Value)
+                if (drv != null && drv["ID_Uzytkownika"] != DBNull.Value)
                 {
                     dtgSQL = new DataTable();
                     // The addressee's name is found by scanning the user list returned for _JK and
@@ -303,7 +303,7 @@ namespace SYRORIX
             {
                 e.Cancel = true;
                 dgMain.CancelEdit();
-                cancelIt = true;
+                cancelIt = false;
             }
         }
 
