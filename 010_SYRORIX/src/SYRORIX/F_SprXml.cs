@@ -616,9 +616,8 @@ namespace SYRORIX
             f_PrintFR.Text += "    Deklaracja JPK-V7 - ewidencja ";
             f_PrintFR.ReportFriendlyName = "EwidencjaV7";
 
-            // The MDI parent is set before loading, because any of the early returns below leave
-            // the window unshown.
-            f_PrintFR.MdiParent = this.MdiParent;
+            // The MDI parent is set only when the window is shown, because any of the early
+            // returns below leave the window unshown.
             
             string XMLString = (CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", ID)) as string) ?? string.Empty;
 
@@ -735,6 +734,7 @@ namespace SYRORIX
                 // The report also receives the row ID and unit, besides the deserialized object.
                 f_PrintFR.CurrID = Convert.ToInt32(curr["ID"]);
                 f_PrintFR.CurrJK = _JK;
+                f_PrintFR.MdiParent = this.MdiParent;
                 f_PrintFR.Show();
             }
 
@@ -876,17 +876,18 @@ namespace SYRORIX
                                                .AddNumber("Cel", "Cel")
                                                .AddString("Okres", "Okres");
 
-            var F = new F_FilterBuilderForm(fd)
+            using (var F = new F_FilterBuilderForm(fd)
             {
                 DefaultField = "Typ",
                 Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20)
-            };
-            
-            F.ShowDialog();
+            })
+            {
+                F.ShowDialog();
 
-            // If the dialog is cancelled, whatever GetFiter returns still replaces the current
-            // filter.
-            bs.Filter = F.GetFiter();
+                // If the dialog is cancelled, whatever GetFiter returns still replaces the current
+                // filter.
+                bs.Filter = F.GetFiter();
+            }
         }
         
 
@@ -906,8 +907,8 @@ namespace SYRORIX
                 // set in F_SprXML_Shown. They are recalculated only for other users.
                 if (!CommonInfo.LoginHasAppsRights("P", true, false))
                 {
-                    // This reads btnXMLView.Enabled before it is updated below for the new row.
-                    btnSendToGate.Enabled = btnXMLView.Enabled && refID == string.Empty;
+                    // This uses the XML state of the current row.
+                    btnSendToGate.Enabled = isXML && refID == string.Empty;
                     // A receipt can be fetched only after the file was sent (RefID present) and
                     // before a receipt is stored.
                     btnGetUPO.Enabled = refID != string.Empty && upo == string.Empty;
