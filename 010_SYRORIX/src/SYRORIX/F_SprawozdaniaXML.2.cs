@@ -672,11 +672,9 @@ namespace SYRORIX {
                     }
                     item2_P_ID_6.PozycjaUzytkownika = uzytkownik;
                 }
-                // Unlike the other P=1 queries, this filter looks only at the current-year
-                // amounts. A Typ=6 row with non-zero previous-year amounts but zero or NULL
-                // current-year amounts returns nothing, and Pozostale stays unset.
+                // For Typ=6, only the first matching row becomes Pozostale.
                 dtInna = lanroVio.CommonInfo.OpenSQLDataTable("SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),kwotap=IsNull(Kwota1p,0)+IsNull(Kwota2p,0),* \r\n            FROM fksSprFinU \r\n            WHERE (Typ=6) AND (P=1) AND (ID_fksSprFin=" + drvW["ID"].ToString() +
-                            ") \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
+                            ") \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0) OR (IsNull(Kwota1p,0)<>0) OR (IsNull(Kwota2p,0)<>0))");
                 if (dtInna.Rows.Count > 0)
                 {
                     XMLStrukturyDanychSprFin.TKwotaOkresInformacjiDodatkowej ko = new XMLStrukturyDanychSprFin.TKwotaOkresInformacjiDodatkowej();
