@@ -177,7 +177,7 @@ namespace SYRORIX
                 else
                 {
                     strSQLCommand = string.Format(@"select Symbol, DataDo from fksOkresySpraw 
-                     WHERE  DataDo<=(SELECT DataDo FROM tblOkresySpraw WHERE Symbol='{0}') ", _RokObr?.Replace("'", "''"));
+                     WHERE  DataDo<=(SELECT DataDo FROM tblOkresySpraw WHERE Symbol='{0}') ORDER BY DataDo DESC", _RokObr?.Replace("'", "''"));
                     dt = lanroVio.CommonInfo.OpenSQLDataTable(strSQLCommand, false, null);
                     if (dt.Rows.Count == 0)
                     {
