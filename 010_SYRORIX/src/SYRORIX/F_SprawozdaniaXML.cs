@@ -753,14 +753,13 @@ namespace SYRORIX
                 P_ID_6.PozycjaUzytkownika = P_ID_6a;
             }
 
-            // Unlike the other P=1 queries, this one keeps a row only for a nonzero current-year
-            // part. A Typ=6 row with amounts only in Kwota1p or Kwota2p is not selected, so no
-            // Pozostale is produced from it.
+            // Like the other P=1 queries, this one keeps a row with any nonzero part, current-year
+            // or previous-year.
             DataTableA = lanroVio.CommonInfo.OpenSQLDataTable(
             string.Format(@"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),kwotap=IsNull(Kwota1p,0)+IsNull(Kwota2p,0),* 
             FROM fksSprFinU 
             WHERE (Typ=6) AND (P=1) AND (ID_fksSprFin={0}) 
-            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))", (int)drvW["ID"]), false, null);
+            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0) OR (IsNull(Kwota1p,0)<>0) OR (IsNull(Kwota2p,0)<>0))", (int)drvW["ID"]), false, null);
 
             if (DataTableA.Rows.Count > 0)
             {
@@ -1081,7 +1080,7 @@ namespace SYRORIX
                 P_ID_9.PozycjaUzytkownika = P_ID_9a;
             }
 
-            // Same P=1 filter as the other types except Typ=6. Previous-year amounts alone are
+            // Same P=1 filter as the other types. Previous-year amounts alone are
             // enough to select the row.
             DataTableA = lanroVio.CommonInfo.OpenSQLDataTable(
             string.Format(@"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),kwotap=IsNull(Kwota1p,0)+IsNull(Kwota2p,0),* FROM fksSprFinU 
