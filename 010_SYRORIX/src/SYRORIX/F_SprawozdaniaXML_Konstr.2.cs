@@ -288,6 +288,7 @@ private void AddEdit5 (bool addNew)
     {
         // Any failure is reported with its message; rows inserted before the failure stay in
         // place.
+        F_ProgressForm frm = null;
         try
         {
         P88KonstrSpr formSpr = new P88KonstrSpr();
@@ -313,7 +314,7 @@ private void AddEdit5 (bool addNew)
                             "\n Czy wpisać je w kontrukcje roku obrotowego: " + _RokObr + "  ?",
                             "Uwaga", MessageBoxButtons.YesNo) == DialogResult.No)   return;
 
-        F_ProgressForm frm = new F_ProgressForm();
+        frm = new F_ProgressForm();
         frm.HideProgressBar = true;
         frm.StepMsg = "Wczytanie pliku ";
         frm.InfoMsg = "Konstrukcja sprawozdania finansowego";
@@ -364,6 +365,7 @@ private void AddEdit5 (bool addNew)
         }
         catch(Exception ex)
         {
+        frm?.Close();
         MessageBox.Show("Błąd importu XML: " + ex.Message);
         }
 
