@@ -302,7 +302,7 @@ public class F_StanyKont : Form
     /// </summary>
     private void FilterIt()
     {
-        lanroVio.F_FilterBuilderForm f_FilterBuilderForm = new(lanroVio.FilterDefinition.Builder()
+        using lanroVio.F_FilterBuilderForm f_FilterBuilderForm = new(lanroVio.FilterDefinition.Builder()
                                                                   .AddString("Konto", "Konto")
                                                                   .AddString("Typ", "Typ")
                                                                   .AddString("Nazwa", "Nazwa")
