@@ -711,21 +711,21 @@ namespace SYRORIX
 						if (NOS == "RAZEM" || NOS == "SALDO")
 						{
 							// Assumes the grid ends with the last period, then "RAZEM", then
-							// "SALDO". "RAZEM" maps to the row at RC-1 and "SALDO" to the row at
-							// RC-2, so which period each one yields depends on the row order the
-							// procedure returns.
+							// "SALDO". Both "RAZEM" and "SALDO" map to the row at RC-3, the last
+							// period, so the result depends on the row order the procedure
+							// returns.
 							int RC = dgMain.RowCount;
 							try
 							{
 								if (NOS == "RAZEM")
 								{
 									NOS = Convert.ToString((
-										(DataRowView)dgMain.Rows[RC - 1].DataBoundItem)["OkrSpr"]);
+										(DataRowView)dgMain.Rows[RC - 3].DataBoundItem)["OkrSpr"]);
 								}
 								else
 								{
 									NOS = Convert.ToString((
-										(DataRowView)dgMain.Rows[RC - 2].DataBoundItem)["OkrSpr"]);
+										(DataRowView)dgMain.Rows[RC - 3].DataBoundItem)["OkrSpr"]);
 								}
 							}
 							catch
