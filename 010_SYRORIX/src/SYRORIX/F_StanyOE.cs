@@ -474,7 +474,7 @@ namespace SYRORIX
             byte Co = 0;
             // Only the Rozw column reacts, and only when it holds "+" or "-"; the position is
             // moved first so Zmiana reads the clicked row and not the previous current one.
-            if (bs.Count > 0 && dgcRozw.Index == e.ColumnIndex && dgMain[e.ColumnIndex, e.RowIndex].Value != System.DBNull.Value)
+            if (bs.Count > 0 && e.RowIndex >= 0 && dgcRozw.Index == e.ColumnIndex && dgMain[e.ColumnIndex, e.RowIndex].Value != System.DBNull.Value)
             {
                 if ((string)dgMain[e.ColumnIndex, e.RowIndex].Value == "+") Co = 1;
                 else if ((string)dgMain[e.ColumnIndex, e.RowIndex].Value == "-") Co = 2;
