@@ -61,7 +61,7 @@ namespace SYRORIX
             {
                 // Loads only the header row of a template (Lp=0). Column rows share TT and Nr with
                 // it and use Lp 1..n, so header and columns form one group keyed by TT+Nr.
-                SqlCommand selectCommand = new(String.Format(@"SELECT ID, TT, Nr, Lp, Typ, Format, Ogr, LinieP, LinieK, Sep, Kodowanie, Aktualizacja, Uzytkownik  from fksTransTxt WHERE (TT='D') AND (Lp=0) AND ID={0}", _ID), CommonInfo.Conn);
+                SqlCommand selectCommand = new(String.Format(@"SELECT ID, TT, Nr, Lp, Typ, Format, Ogr, LinieP, LinieK, Sep, Kodowanie, Aktualizacja, Uzytkownik  from fksTransTxt WHERE (Lp=0) AND ID={0}", _ID), CommonInfo.Conn);
 
                 da = new SqlDataAdapter(selectCommand);
                 // AddWithKey brings in the primary key and column MaxLength values, which the Load
