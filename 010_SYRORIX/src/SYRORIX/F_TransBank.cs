@@ -254,7 +254,7 @@ namespace SYRORIX
                             return;
                         }
                     }
-                    ZapiszXML();
+                    if (tbPlik.TextLength == 0) return;
 
                 }
 
@@ -448,7 +448,7 @@ namespace SYRORIX
 
                         dtr = new DataTable();
                         dtr = CommonInfo.OpenSQLDataTable("SELECT Ile=count(*) FROM #TransBank WHERE (UID_konta is Not Null) AND (Blad=0)");
-                        if (dtr.Rows.Count == 0)
+                        if (dtr.Rows.Count == 0 || Convert.ToInt32(dtr.Rows[0]["Ile"]) == 0)
                         {
                             MessageBox.Show("Brak poprawnych danych do transmisji ???", "Uwaga",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -725,8 +725,8 @@ namespace SYRORIX
                                     else
                                     if ((Tem.Substring(0, 3) == ":62") && (Tem.Substring(4, 1) == ":") || (sa == ":64:"))
                                     {
+                                        if (takP) ZapiszOperacje();
                                         takP = false;
-                                        ZapiszOperacje();
                                         Tem = t;
                                     }
                                     else Tem = t;
@@ -775,7 +775,7 @@ namespace SYRORIX
                 // or format leaves ss empty and the date MinValue.
                 if (parMT940.Data_gdzie == 0)
                 {
-                    if (parMT940.Data_format.Length > 0 && (parMT940.Data_od > 0))
+                    if (!string.IsNullOrEmpty(parMT940.Data_format) && (parMT940.Data_od > 0))
                     {
                         data_fo = parMT940.Data_format.ToUpper();
                         data_d = parMT940.Data_od;
@@ -1328,7 +1328,7 @@ namespace SYRORIX
                             t = t.Substring(0, il);
                             // With an "OD:" marker, a value that is only "DO:" means the sender
                             // field was empty. It is blanked so "DO:" is not taken as a name.
-                            if (xx.ToUpper() == "OD:" && t.ToUpper() == "DO:")
+                            if ((xx.ToUpper() == "OD:" || xx.ToUpper() == (parMT940.Znak + "OD:").ToUpper()) && t.ToUpper() == "DO:")
                                 t = "";
                         }
                         ss = t;
@@ -1892,7 +1892,7 @@ LEFT JOIN toolSysPlugIns PL ON PL.ID = PA.Wtyczka WHERE PA.JK={_JK} ORDER By PA.
         /// </summary>
         private void F_TransBank_Activated(object sender, EventArgs e)
         {
-            if (cbSposob.Text.Length == 0)
+            if (cbSposob.Text.Length > 0)
                 _ID =Convert.ToInt32(cbSposob.SelectedValue);
             else _ID = -1;
             Sposob(_ID);
