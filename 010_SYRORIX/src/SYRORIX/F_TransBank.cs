@@ -23,6 +23,7 @@ namespace SYRORIX
         private DateTime _DataDoO = DateTime.MinValue;
         private DateTime _DataDo = DateTime.MinValue;
         private bool _Blokada = false;
+        private bool _Zapis;
         private int _ID = -1;
         private Guid UIDp = Guid.Empty;
         private readonly Guid _UIDp = Guid.Empty;
@@ -1513,14 +1514,29 @@ namespace SYRORIX
             }
         }
 
+        private void SaveDataOnce(bool Zamknij)
+        {
+            if (_Zapis)
+                return;
+            _Zapis = true;
+            try
+            {
+                SaveData(Zamknij);
+            }
+            finally
+            {
+                _Zapis = false;
+            }
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveData(true);
+            SaveDataOnce(true);
         }
 
         private void btnSave1_Click(object sender, EventArgs e)
         {
-            SaveData(false);
+            SaveDataOnce(false);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -1540,7 +1556,7 @@ namespace SYRORIX
                         Close();
                         break;
                     case Accelerators.Save:
-                        SaveData(true);
+                        SaveDataOnce(true);
                         break;
                 }
                 e.Handled = true;

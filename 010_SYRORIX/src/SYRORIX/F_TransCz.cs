@@ -14,6 +14,7 @@ namespace SYRORIX
         private RadioButton xP;
         private RadioButton xN;
         private bool _Blokada;
+        private bool _Zapis;
         private string _OkrSpr = lanroVio.CommonInfo.CurrentStringContext;
         private string _RokObr = lanroVio.CommonInfo.CurrentStringContext2;
         private short _JK = Convert.ToInt16(lanroVio.CommonInfo.CurrentIDContext);
@@ -381,9 +382,24 @@ namespace SYRORIX
 
         #region EVENTS
 
+        private void SaveDataOnce()
+        {
+            if (_Zapis)
+                return;
+            _Zapis = true;
+            try
+            {
+                SaveData();
+            }
+            finally
+            {
+                _Zapis = false;
+            }
+        }
+
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            SaveData();
+            SaveDataOnce();
         }
 
         private void btnExit_Click(object sender, System.EventArgs e)
@@ -405,7 +421,7 @@ namespace SYRORIX
                         Close();
                         break;
                     case lanroVio.Accelerators.Save:
-                        SaveData();
+                        SaveDataOnce();
                         break;
                 }
                 e.Handled = true;

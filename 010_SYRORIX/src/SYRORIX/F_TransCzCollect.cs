@@ -22,6 +22,7 @@ namespace SYRORIX
         private readonly string _RokObr = CommonInfo.CurrentStringContext2;
         private readonly Int16 _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
         private bool _Blokada=false;
+        private bool _Zapis;
         private DateTime _DataOdO = DateTime.MinValue;
         private DateTime _DataDoO = DateTime.MinValue;
         private DateTime _DataDo = DateTime.MinValue;
@@ -694,14 +695,29 @@ namespace SYRORIX
             }
             return IleTranz;
         }
+        private void SaveDataOnce(bool Zamknij)
+        {
+            if (_Zapis)
+                return;
+            _Zapis = true;
+            try
+            {
+                SaveData(Zamknij);
+            }
+            finally
+            {
+                _Zapis = false;
+            }
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveData(true);
+            SaveDataOnce(true);
         }
 
         private void btnSave1_Click(object sender, EventArgs e)
         {
-            SaveData(false);
+            SaveDataOnce(false);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -725,7 +741,7 @@ namespace SYRORIX
                         Close();
                         break;
                     case Accelerators.Save:
-                        SaveData(true);
+                        SaveDataOnce(true);
                         break;
                 }
                 e.Handled = true;
