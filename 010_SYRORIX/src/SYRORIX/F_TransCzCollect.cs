@@ -312,6 +312,7 @@ namespace SYRORIX
                             }
                             catch (SqlException ex)
                             {
+                                dt.RejectChanges();
                                 MessageBox.Show(ex.Message);
                             }
                         }
@@ -410,10 +411,9 @@ namespace SYRORIX
             TypDow = (String)cbTypD.SelectedValue;
             lblUwagi.Text = "FK paczka: " + NrPaczki.ToString();
             Application.DoEvents();
-            // A new voucher is numbered only when neither a batch nor a voucher was chosen. In
-            // every other case the selected voucher is used. If a batch was picked without a
-            // voucher, cbDowod.SelectedValue is null here.
-            if (cbPaczki.Text.Length == 0 && cbDowod.Text.Length == 0)
+            // A new voucher is numbered whenever no voucher was chosen, in a new or a selected
+            // batch. Otherwise the selected voucher is used.
+            if (cbDowod.Text.Length == 0)
             {
                 Byte TypNum=0;
                 mySel = String.Format("SELECT NumDow FROM fksJednKalk WHERE JK={0}", _JK);
@@ -448,7 +448,7 @@ namespace SYRORIX
                     }
                     else if (dtt.Rows[0]["Numer"] == DBNull.Value)
                     {
-                        NrD = 1;
+                        NrD = 0;
                     }
                     else
                     {
@@ -474,8 +474,8 @@ namespace SYRORIX
                             NrD = Convert.ToInt32(dtt.Rows[0]["KNrDow"]);
                         }
                     }
-                    // This branch runs only when no batch was selected, so NrD starts at 0 and the
-                    // first voucher gets counter 1.
+                    // When no batch was selected, NrD stays 0 and the first voucher gets
+                    // counter 1.
                     NrD++;
                     NrDow = TypDow.Trim() + "-" + NrPaczki.ToString().Trim() + "-" + NrD.ToString();
                 }
