@@ -260,7 +260,7 @@ namespace SYRORIX
                         .AddString("KontoFK", "Konto")
                         .AddString("RejonCz", "Rejon")
                         .AddString("DecyzjaCz", "Decyzja");
-            var dlg = new F_FilterBuilderForm(filter);
+            using var dlg = new F_FilterBuilderForm(filter);
             dlg.DefaultField = "SymbolKLienta";
             dlg.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
             dlg.ShowDialog();
