@@ -115,7 +115,7 @@ namespace SYRORIX
                         KontoFK,StronaFK,TrescFK, RejonCz,DecyzjaCz,TrescCz,Aktualizacja,Uzytkownik)
                         Values (@UID,@JK,@Lp,@SymbolKlienta, @KontoFK,@StronaFK,@TrescFK,@RejonCz,@DecyzjaCz,@TrescCz,
                         @Aktualizacja,@Uzytkownik)", da.SelectCommand.Connection);
-                SqlCommand UpCmd = new SqlCommand(@"Update fktTransmisjaBankCz_Alg SET Lp=@Lp,
+                SqlCommand UpCmd = new SqlCommand(@"Update fktTransmisjaBankCz_Alg SET Lp=@Lp,SymbolKlienta=@SymbolKlienta,
                         KontoFK=@KontoFK,StronaFk=@StronaFK,TrescFk=@TrescFK, RejonCz=@RejonCz,DecyzjaCz=@DecyzjaCz,TrescCz=@TrescCz,
                         Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik WHERE UID=@UID", da.SelectCommand.Connection);
 
