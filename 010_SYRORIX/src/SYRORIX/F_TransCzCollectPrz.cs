@@ -94,8 +94,10 @@ namespace SYRORIX
                     bs.EndEdit(); 
                     da.Update(dt);
                 }
-                catch
-                { }
+                catch (Exception exception)
+                {
+                    MessageBox.Show(exception.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             // The reload runs whether or not the update succeeded, so the grid always shows what
             // the database now holds.
