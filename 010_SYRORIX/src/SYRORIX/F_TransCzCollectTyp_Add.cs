@@ -293,6 +293,11 @@ namespace SYRORIX
       // their data and schema there.
       Slowniki();
       OpenData();
+      if (bs.DataSource == null)
+      {
+        Close();
+        return;
+      }
       // The N0 format shows Lp as a whole number. OnPropertyChanged writes each keystroke straight
       // into the row.
       tbLp.DataBindings.Add("Text", bs, "lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
