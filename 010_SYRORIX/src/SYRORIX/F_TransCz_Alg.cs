@@ -168,9 +168,9 @@ namespace SYRORIX
         {
             InitializeComponent();
             frmSettings = new FormSettingStore(Name);
-            // The JK argument replaces the unit from CommonInfo.CurrentIDContext, except when that
-            // context value is -1. In that case the context unit is kept.
-            if (_JK != -1)
+            // The JK argument replaces the unit from CommonInfo.CurrentIDContext, except when the
+            // argument is -1. In that case the context unit is kept.
+            if (JK != -1)
             {
                 _JK = JK;
             }
@@ -550,6 +550,8 @@ namespace SYRORIX
         {
             if (!btnDeleteWy.Enabled)
                 return;
+            if (bsWy.Current == null)
+                return;
 
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
             {
@@ -573,6 +575,8 @@ namespace SYRORIX
         {
             if (!btnDeleteWp.Enabled)
                 return;
+            if (bsWp.Current == null)
+                return;
 
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
             {
@@ -590,6 +594,8 @@ namespace SYRORIX
         private void DeleteItF()
         {
             if (!btnDeleteF.Enabled)
+                return;
+            if (bsF.Current == null)
                 return;
 
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
@@ -977,6 +983,10 @@ namespace SYRORIX
                         else if (tabC.SelectedTab == Ts2)
                         {
                             FilterItWp();
+                        }
+                        else if (tabC.SelectedTab == Ts3)
+                        {
+                            FilterItF();
                         }
                         break;
                     case Accelerators.Delete:
