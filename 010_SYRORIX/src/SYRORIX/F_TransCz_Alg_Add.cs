@@ -808,6 +808,12 @@ namespace SYRORIX
             // SelectedValue has no list to match against.
             OpenData();
 
+            if (drv == null)
+            {
+                this.Close();
+                return;
+            }
+
             // "N0" shows Lp as a whole number. The value is pushed to the row on every change.
             tbLp.DataBindings.Add("Text", bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
 
