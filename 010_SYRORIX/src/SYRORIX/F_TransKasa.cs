@@ -163,6 +163,8 @@ public class F_TransKasa : Form
 
 	private Button btnWydrBl;
 
+	private bool _Wykonywanie;
+
 	/// <summary>
 	/// Arguments override the context defaults only when given: a non-empty GUID, a JK other than
 	/// -1 and non-empty strings. A preset batch GUID is kept in _UIDp, and Paczki then locks the
@@ -197,7 +199,7 @@ public class F_TransKasa : Form
 		{
 			return;
 		}
-		if (_Blokada)
+		if (_Blokada || _Wykonywanie)
 		{
 			return;
 		}
@@ -250,6 +252,9 @@ public class F_TransKasa : Form
 			UIDp = (Guid)dataTable.Rows[0]["UID"];
 			NrPaczki = Convert.ToInt16(dataTable.Rows[0]["NrPaczki"]);
 		}
+		_Wykonywanie = true;
+		try
+		{
 		if (xN.Checked)
 		{
 			lblUwagi.Text = "Proszę czekać - wybieram dane do transmisji !!!";
@@ -358,6 +363,11 @@ public class F_TransKasa : Form
 			// the voucher prefix from the batch number. It reserves exactly count numbers, one for
 			// each row returned by the grouping query.
 			NumDow(count);
+			if (Nr_Dow.Length == 0)
+			{
+				lblUwagi.Text = "";
+				return;
+			}
 			for (int i = 0; i < count; i++)
 			{
 				lblUwagi.Text = "paczka: " + NrPaczki + "   raport: " + Convert.ToString(dataTable.Rows[i]["NrRap"]) + "  " + Convert.ToString(dataTable.Rows[i]["Symbol"]) + Convert.ToString(dataTable.Rows[i]["NrDok"]);
@@ -433,6 +443,11 @@ public class F_TransKasa : Form
 				Paczki();
 			}
 		}
+		}
+		finally
+		{
+			_Wykonywanie = false;
+		}
 	}
 
 	/// <summary>
@@ -477,6 +492,7 @@ public class F_TransKasa : Form
 				else
 				{
 					btnSave.Enabled = true;
+					Nr_Dow = string.Empty;
 					return;
 				}
 			}

@@ -21,6 +21,7 @@ namespace SYRORIX
 
         string napis = String.Empty;
         private bool _Blokada;
+        private bool _Wykonywanie;
         Guid UIDp = Guid.Empty;
         Guid _UIDp = Guid.Empty;
         string NrDow = String.Empty;
@@ -90,7 +91,10 @@ namespace SYRORIX
         private void SaveData(bool Zamknij)
         {
             if (lanroVio.CommonInfo.LoginHasAppsRights("T", true, false)) { return; }
-            if (_Blokada) { return; }
+            if (_Blokada || _Wykonywanie) { return; }
+            _Wykonywanie = true;
+            try
+            {
             if (cbKasa.Text.Length==0)
             {
                 MessageBox.Show("Podaj z jakiej kasy transmisja ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -270,6 +274,11 @@ namespace SYRORIX
             else { Paczki(); }
             this.lblUwagi.Text = "";
             Application.DoEvents();
+            }
+            finally
+            {
+                _Wykonywanie = false;
+            }
         }
 
         /// <summary>

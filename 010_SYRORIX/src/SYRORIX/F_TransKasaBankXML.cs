@@ -34,6 +34,7 @@ namespace SYRORIX
         DataTable dtBledy = new DataTable();
         FormSettingStore frmSettings;
         bool _Blokada = false;
+        bool _Wykonywanie = false;
         short NrPaczki = -1;
         Guid UIDp = Guid.Empty;
         Guid _UIDp = Guid.Empty;
@@ -69,7 +70,7 @@ namespace SYRORIX
         private void SaveData()
         {
             if (CommonInfo.LoginHasAppsRights("T", true, false)) return;
-            if (_Blokada) return;
+            if (_Blokada || _Wykonywanie) return;
             takHistoria = true;
 
             if (cbSposob.Text.Length == 0)
@@ -114,7 +115,9 @@ namespace SYRORIX
                 }
                 else return;
                 NrDow = ""; NrDow1 = "";
-                Transmisja();
+                _Wykonywanie = true;
+                try { Transmisja(); }
+                finally { _Wykonywanie = false; }
             }
         }
 
