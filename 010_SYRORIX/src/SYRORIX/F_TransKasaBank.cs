@@ -188,6 +188,7 @@ namespace SYRORIX
             // NumDow must run after NrPaczki is known, since the batch-based prefix includes the
             // batch number. It sets Nr_Dow and the starting Lp_Dow for the loop below.
             NumDow(dataBufCount);
+            if (Nr_Dow.Length == 0) { this.lblUwagi.Text = ""; return; }
             for (int i = 0; i < dataBufCount; i++)
             {
                 this.lblUwagi.Text = "paczka: " + NrPaczki.ToString() + "   raport: " + Convert.ToString(daneBuf.Rows[i]["NrRej"]) + "   " + Convert.ToString(daneBuf.Rows[i]["Dok"]);
@@ -316,6 +317,7 @@ namespace SYRORIX
                     else
                     {
                         btnSave.Enabled = true;
+                        Nr_Dow = String.Empty;
                         return;
                     }
                 }
