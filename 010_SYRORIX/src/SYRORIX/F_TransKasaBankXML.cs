@@ -40,6 +40,7 @@ namespace SYRORIX
         Guid _UIDp = Guid.Empty;
 
         int Lp_Dow;
+        bool _NumAnulowano = false;
 
         P88XMLKasaBank kbDekrety = new P88XMLKasaBank();
 
@@ -129,8 +130,11 @@ namespace SYRORIX
             {
                 kbDekrety = new P88XMLKasaBank();
                 xmlser = new XmlSerializer<P88XMLKasaBank>();
-                reader = XmlReader.Create(new FileStream(tbPlik.Text, FileMode.Open));
-                kbDekrety = (P88XMLKasaBank)xmlser.Deserialize(reader);
+                using (FileStream fs = new FileStream(tbPlik.Text, FileMode.Open, FileAccess.Read))
+                using (reader = XmlReader.Create(fs))
+                {
+                    kbDekrety = (P88XMLKasaBank)xmlser.Deserialize(reader);
+                }
                 if(kbDekrety.kodFormularza.KodSystemowy != KodSystemu)
                 {
                     MessageBox.Show("Błedny typ formularza wczytania dekretów");
@@ -287,6 +291,7 @@ namespace SYRORIX
 
             iRep = t.Rows.Count;
             NumDow(iRep); // numer i typ jest w NrDow
+            if (_NumAnulowano) { lblUwagi.Text = ""; return; }
 
             for (int i = 0; i < iRep; i++)
             {
@@ -371,6 +376,7 @@ namespace SYRORIX
             byte TypNumDow = 0;
             TypDow = (string)cbTypD.SelectedValue;
             Lp_Dow = 0; DataTable dt; string Query;
+            _NumAnulowano = false;
 
             Query = String.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk  WHERE JK={0}", _JK);
             dt = CommonInfo.OpenSQLDataTable(Query, false);
@@ -391,7 +397,7 @@ namespace SYRORIX
                         + Convert.ToString(dt.Rows[0]["NrN"]) + "     Czy kontynuować ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         Lp_Dow = Convert.ToInt32(dt.Rows[0]["NrN"]);
                     else
-                    { btnSave.Enabled = true; return; };
+                    { btnSave.Enabled = true; _NumAnulowano = true; return; };
                 }
                 else
                 {
