@@ -24,6 +24,7 @@ namespace SYRORIX
         private readonly string _RokObr = CommonInfo.CurrentStringContext2;
         private readonly Int16 _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
         private int i;
+        private bool _Trwa = false;                         //transmisja w toku
 
         private DateTime _DataOdO = DateTime.MinValue;       //daty okresu
         private DateTime _DataDoO = DateTime.MinValue;       //daty okresu
@@ -143,6 +144,26 @@ namespace SYRORIX
         private static string SqlText(string value)
         {
             return value?.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Runs SaveData once at a time; the save button stays disabled until the run ends.
+        /// </summary>
+        private void SaveDataRaz()
+        {
+            if (_Trwa)
+                return;
+            _Trwa = true;
+            btnSave.Enabled = false;
+            try
+            {
+                SaveData();
+            }
+            finally
+            {
+                _Trwa = false;
+                btnSave.Enabled = !_Blokada;
+            }
         }
 
         /// <summary>
@@ -889,7 +910,7 @@ namespace SYRORIX
         #region zdarzenia
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            SaveData();
+            SaveDataRaz();
         }
         private void btnExit_Click(object sender, System.EventArgs e)
         {
@@ -909,7 +930,7 @@ namespace SYRORIX
                         Close();
                         break;
                     case Accelerators.Save:
-                        SaveData();
+                        SaveDataRaz();
                         break;
                 }
                 e.Handled = true;
