@@ -573,7 +573,7 @@ namespace SYRORIX
 						{
 							// Free-typed text must be a plain number. Anything else, or a negative
 							// value, clears NrMag.
-							_NrMag = Convert.ToInt32(cbMag.Text);
+							_NrMag = Math.Max(Convert.ToInt32(cbMag.Text), -1);
 						}
 						catch
 						{
