@@ -147,7 +147,7 @@ namespace SYRORIX
 			}
 
 
-			if ((NrMag_S == -1) || (NrMag_D == -1))
+			if ((NrMag_S == -1) || (NrMag_D == -1) || (NrMag_S == NrMag_D))
 			{
 				MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
@@ -164,9 +164,9 @@ namespace SYRORIX
 				lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format(SQL, _JK, NrMag_S, NrMag_D, _typ));
 
 				// Reads back the highest ID for this context and type, taken as the last row
-				// copied. It is not filtered by warehouse, and if the source had no rules, CurrID
-				// keeps its old value.
-				DataTable dt = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT Top 1 ID FROM fktTransObrot_alg WHERE (JK={0}) AND (Typ={1}) ORDER BY ID Desc", _JK, _typ), false, null);
+				// copied. It is filtered by the target warehouse, and if the source had no rules,
+				// nothing is returned and CurrID keeps its old value.
+				DataTable dt = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT Top 1 ID FROM fktTransObrot_alg WHERE (JK={0}) AND (Typ={1}) AND (NrMag={2}) AND EXISTS (SELECT 1 FROM fktTransObrot_alg WHERE (JK={0}) AND (Typ={1}) AND (NrMag={3})) ORDER BY ID Desc", _JK, _typ, NrMag_D, NrMag_S), false, null);
 				if (dt.Rows.Count > 0)
 					_IDPoz = Convert.ToInt32(dt.Rows[0]["ID"]);
 				
