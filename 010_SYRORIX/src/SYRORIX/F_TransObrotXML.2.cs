@@ -913,6 +913,7 @@ SET ANSI_WARNINGS OFF";
                                         {
                                             logForm.PosStateError("Błąd zapisu " + ex.Message);
                                             isError = true;
+                                            IloscBledow++;
                                         }
                                     }
                                     else
@@ -1344,6 +1345,7 @@ SET ANSI_WARNINGS OFF";
                         {
                             logForm.PosStateError($"Błąd deserializacji XML faktury: {ex.Message}" + (ex.InnerException != null ? Environment.NewLine + ex.InnerException.Message : string.Empty));
                             isError = true;
+                            IloscBledow++;
                         }
                     }
                 }
@@ -2050,7 +2052,7 @@ SET ANSI_WARNINGS OFF";
                         (DateTime)dt.Rows[ch]["DataTabeli"], (DateTime)dt.Rows[ch]["DataTabeli"],
                         nrTab.Replace("'", "''"),
                         idWaluty,
-                        ((decimal)dt.Rows[ch]["Kurs"]).ToString("0.00", CultureInfo.InvariantCulture),
+                        ((decimal)dt.Rows[ch]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture),
                         ((decimal)dt.Rows[ch]["Przelicznik"]).ToString("0.00", CultureInfo.InvariantCulture));
                     CommonInfo.ExecuteNonQuerySQL(s);
 
