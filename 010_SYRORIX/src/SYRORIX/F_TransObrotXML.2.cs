@@ -2052,8 +2052,8 @@ SET ANSI_WARNINGS OFF";
                         (DateTime)dt.Rows[ch]["DataTabeli"], (DateTime)dt.Rows[ch]["DataTabeli"],
                         nrTab.Replace("'", "''"),
                         idWaluty,
-                        ((decimal)dt.Rows[ch]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture),
-                        ((decimal)dt.Rows[ch]["Przelicznik"]).ToString("0.00", CultureInfo.InvariantCulture));
+                        dt.Rows[ch]["Kurs"] == DBNull.Value ? "Null" : ((decimal)dt.Rows[ch]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture),
+                        dt.Rows[ch]["Przelicznik"] == DBNull.Value ? "Null" : ((decimal)dt.Rows[ch]["Przelicznik"]).ToString("0.00", CultureInfo.InvariantCulture));
                     CommonInfo.ExecuteNonQuerySQL(s);
 
                     s = string.Format("SELECT ID FROM tslKursyWalut WHERE (IDWaluty='{0}') AND (NrTabeli='{1}') AND  (Dzien='{2:yyyyMMdd}')",
@@ -2070,10 +2070,12 @@ SET ANSI_WARNINGS OFF";
                     if (il2 > -1)
                     {
                         s = "UPDATE #tblDok SET ID_KursyWalut= {0} \r\n" +
-                            "                        WHERE (IDWaluty='{1}') AND (NrTabeli='{2}') AND (DataTabeli='{3:yyyyMMdd}')";
+                            "                        WHERE (IDWaluty='{1}') AND (NrTabeli='{2}') AND (DataTabeli='{3:yyyyMMdd}') AND (ID_KursyWalut Is Null) AND (IsNull(Kurs,-1)={4}) AND (IsNull(Przelicznik,-1)={5})";
                         s = string.Format(s, il2, idWaluty,
                             ((string)dt.Rows[ch]["NrTabeli"]).Replace("'", "''"),
-                            (DateTime)dt.Rows[ch]["DataTabeli"]);
+                            (DateTime)dt.Rows[ch]["DataTabeli"],
+                            dt.Rows[ch]["Kurs"] == DBNull.Value ? "-1" : ((decimal)dt.Rows[ch]["Kurs"]).ToString(CultureInfo.InvariantCulture),
+                            dt.Rows[ch]["Przelicznik"] == DBNull.Value ? "-1" : ((decimal)dt.Rows[ch]["Przelicznik"]).ToString(CultureInfo.InvariantCulture));
                         CommonInfo.ExecuteNonQuerySQL(s);
                     }
                 }

@@ -525,8 +525,8 @@ namespace SYRORIX
                         cmd.Parameters.AddWithValue("@IDWaluty", (string)dt.Rows[i]["IDWaluty"]);
                         // Rate and factor are rounded half away from zero to 4 places; for example
                         // 4.12345 is stored as 4.1235.
-                        cmd.Parameters.AddWithValue("@Kurs", Math.Round((decimal)dt.Rows[i]["Kurs"], 4, MidpointRounding.AwayFromZero));
-                        cmd.Parameters.AddWithValue("@Przelicznik", Math.Round((decimal)dt.Rows[i]["Przelicznik"], 4, MidpointRounding.AwayFromZero));
+                        cmd.Parameters.AddWithValue("@Kurs", dt.Rows[i]["Kurs"] != DBNull.Value ? Math.Round((decimal)dt.Rows[i]["Kurs"], 4, MidpointRounding.AwayFromZero) : (object)DBNull.Value);
+                        cmd.Parameters.AddWithValue("@Przelicznik", dt.Rows[i]["Przelicznik"] != DBNull.Value ? Math.Round((decimal)dt.Rows[i]["Przelicznik"], 4, MidpointRounding.AwayFromZero) : (object)DBNull.Value);
                         try
                         {
                             cmd.ExecuteNonQuery();
@@ -565,12 +565,15 @@ namespace SYRORIX
                         // suffix, so they pick up the new entry's ID even when it was stored as
                         // "/1".
                         Sqleks = @"UPDATE #tblDok SET ID_KursyWalut= @ID 
-                        WHERE (IDWaluty=@IDWaluty) AND (NrTabeli=@NrTabeli) AND (DataTabeli=@Dzien)";
+                        WHERE (IDWaluty=@IDWaluty) AND (NrTabeli=@NrTabeli) AND (DataTabeli=@Dzien) AND (ID_KursyWalut Is Null)
+                        AND ((Kurs=@Kurs) OR (Kurs Is Null AND @Kurs Is Null)) AND ((Przelicznik=@Przelicznik) OR (Przelicznik Is Null AND @Przelicznik Is Null))";
                         using (SqlCommand cmd = new SqlCommand(Sqleks, CommonInfo.Conn))
                         {
                             cmd.Parameters.AddWithValue("@ID", j);
                             cmd.Parameters.AddWithValue("@IDWaluty", (string)dt.Rows[i]["IDWaluty"]);
                             cmd.Parameters.AddWithValue("@NrTabeli", (string)dt.Rows[i]["NrTabeli"]);
+                            cmd.Parameters.AddWithValue("@Kurs", dt.Rows[i]["Kurs"]);
+                            cmd.Parameters.AddWithValue("@Przelicznik", dt.Rows[i]["Przelicznik"]);
                             cmd.Parameters.AddWithValue("@Dzien", ((DateTime)dt.Rows[i]["DataTabeli"]).Date);
                             try
                             {
@@ -881,8 +884,11 @@ namespace SYRORIX
                         }
                         if (idx == -1)
                         {
-                            // This reads row 0 with no count check, so a procedure that returns no
-                            // rows, or fails, reaches this line with an empty table.
+                            // With no candidates at all, this counterparty is skipped.
+                            if (dtTmp.Rows.Count == 0)
+                            {
+                                continue;
+                            }
                             idx = (int)dtTmp.Rows[0]["IDOdbiorcy"];
                         }
                     }
