@@ -448,12 +448,14 @@ namespace SYRORIX
                 katalog_p = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             }
 
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Filter = "Pliki XML|*.xml|Wszystkie|*.*";
-            openFileDialog1.InitialDirectory = katalog_p;
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
             {
-                tbPlik.Text = openFileDialog1.FileName;
+                openFileDialog1.Filter = "Pliki XML|*.xml|Wszystkie|*.*";
+                openFileDialog1.InitialDirectory = katalog_p;
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    tbPlik.Text = openFileDialog1.FileName;
+                }
             }
         }
 
