@@ -225,7 +225,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
 
                     const string SQL1 = "INSERT INTO fktPaczki (UID, JK,OkrSpr,DataOtwarcia,Opis,Uzytkownik)\r\n" +
                                         "                             Values('{0}',{1},'{2}',dbo.Fn_DateWithoutTime(getdate()),'Transmisja z pliku XML {3}','{4}')";
-                    SQLStr = string.Format(SQL1, _UIDp, (short)_JK, _OkrSpr,(xMagOs.Checked)? " (mag: " + Convert.ToString(p) + ")" :"",
+                    SQLStr = string.Format(SQL1, _UIDp, (short)_JK, _OkrSpr,(xMagOs.Checked)? " (mag: " + Convert.ToString(Convert.ToInt16(dtZest.Rows[i]["NrMag"])) + ")" :"",
                                            SqlTxt(CommonInfo.LoginName));
 
                     
@@ -253,6 +253,17 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                 }
                 if (p != Convert.ToInt16(dtZest.Rows[i]["NrMag"]) || TypDow != (string)dtZest.Rows[i]["TypDow"])
                   {
+                    if (NumDow == 1 && !(xMagOs.Checked && p != Convert.ToInt16(dtZest.Rows[i]["NrMag"])))
+                    {
+                        SQLStr = string.Format("EXEC fk_NumDowTyp2 {0},'{1}','{2}'", _JK, _OkrSpr, SqlTxt(TypDow));
+                        dtP = CommonInfo.OpenSQLDataTable(SQLStr);
+                        if (NrN < NumN && (int) dtP.Rows[0]["Numer"] == NumN)
+                        {
+                            const string SQL3 = "UPDATE fksNumeracjaDow SET Numer={0} WHERE (JK={1}) AND  (OkrSpr='{2}') AND (Typ='{3}')";
+                            SQLStr = string.Format(SQL3, NrN, _JK, _OkrSpr, SqlTxt(TypDow));
+                            CommonInfo.ExecuteNonQuerySQL(SQLStr);
+                        }
+                    }
                     p = Convert.ToInt16(dtZest.Rows[i]["NrMag"]);
                     TypDow = (string)dtZest.Rows[i]["TypDow"];
                     if (NumDow == 1)
