@@ -722,7 +722,7 @@ namespace SYRORIX
             {
                 P88XML_ImportDekCSV p88XML_ImportDekCSV = new P88XML_ImportDekCSV();
                 XmlSerializer<P88XML_ImportDekCSV> xmlSerializer = new XmlSerializer<P88XML_ImportDekCSV>();
-                using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                 {
                     p88XML_ImportDekCSV = (P88XML_ImportDekCSV)((System.Xml.Serialization.XmlSerializer)xmlSerializer).Deserialize(System.Xml.XmlReader.Create(fileStream));
                 }

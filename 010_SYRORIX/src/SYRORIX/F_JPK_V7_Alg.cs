@@ -466,7 +466,7 @@ select {_JK}, {_Wersja}, Lp, Nazwa, Typ, GrupyRej, TypyRej, Rejestry, StawkiVAT,
                 XmlSerializer cs = new XmlSerializer(typeof(P88XML_AlgJPK_V7));
                 XmlReader reader;
                 // CloseInput makes reader.Close also close the FileStream.
-                reader = XmlReader.Create(new FileStream(xmlFileName, FileMode.Open), new XmlReaderSettings { CloseInput = true });
+                reader = XmlReader.Create(new FileStream(xmlFileName, FileMode.Open, FileAccess.Read), new XmlReaderSettings { CloseInput = true });
                 try {
                     cons = (P88XML_AlgJPK_V7)cs.Deserialize(reader);
                 } finally {

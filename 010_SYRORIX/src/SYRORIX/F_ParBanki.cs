@@ -173,7 +173,7 @@ namespace SYRORIX
             {
                 P88XMLFormatWyciagu wyciag = new P88XMLFormatWyciagu();
                 System.Xml.Serialization.XmlSerializer serializer = new XmlSerializer(typeof(P88XMLFormatWyciagu));
-                using (FileStream stream = new FileStream(xmlFileName, FileMode.Open))
+                using (FileStream stream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                 using (XmlReader reader = XmlReader.Create(stream))
                 {
                     try

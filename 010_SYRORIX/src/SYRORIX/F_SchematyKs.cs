@@ -386,7 +386,7 @@ namespace SYRORIX
 
                 System.Xml.XmlReader r = System.Xml.XmlReader.Create(new System.IO.FileStream(
                                                                     xmlFileName,
-                                                                    System.IO.FileMode.Open), settings);
+                                                                    System.IO.FileMode.Open, System.IO.FileAccess.Read), settings);
 
                 try
                 {

@@ -1502,7 +1502,7 @@ namespace SYRORIX
             xmlWB = new P88XML_WB();
             try
             {
-                using (System.IO.Stream reader = new FileStream(tbPlik.Text, FileMode.Open))
+                using (System.IO.Stream reader = new FileStream(tbPlik.Text, FileMode.Open, FileAccess.Read))
                 {
                     XmlSerializer ser = new XmlSerializer(typeof(P88XML_WB));
                     xmlWB = (P88XML_WB)ser.Deserialize(reader);

@@ -161,6 +161,7 @@ namespace SYRORIX
             // DoEvents repaints the wait message before the long transfer blocks the UI thread.
             Application.DoEvents();
             btnSave.Enabled = false;
+            TypFD = 0;
 
             if (cbSposob.SelectedIndex == 0)  // Plik XML
             {
@@ -197,7 +198,7 @@ namespace SYRORIX
                         }
                         // The plug-in form receives its own path, the login name and the
                         // connection string; only an OK result goes on to read its XML file.
-                        Form ff = (Form)Activator.CreateInstance(t, new object[] { CommonInfo.GetPluginPath(HardWeryfy, null, true), CommonInfo.LoginName, CommonInfo.ConnectionString });
+                        using (Form ff = (Form)Activator.CreateInstance(t, new object[] { CommonInfo.GetPluginPath(HardWeryfy, null, true), CommonInfo.LoginName, CommonInfo.ConnectionString }))
                         if (ff.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             // The plug-in hands back the path of the XML file it made, which is
@@ -286,7 +287,7 @@ namespace SYRORIX
                     // one of the project's own usings and is used here only through the base
                     // XmlSerializer.
                     System.Xml.Serialization.XmlSerializer xr = new XmlSerializer<P88XMLFaktury>();
-                    using (var reader = new FileStream(tbPlik.Text, FileMode.Open))
+                    using (var reader = new FileStream(tbPlik.Text, FileMode.Open, FileAccess.Read))
                     {
                         // Invoice files are read with character checking off, so characters
                         // outside the XML range do not stop deserialization; the documents branch
@@ -324,7 +325,7 @@ namespace SYRORIX
                 {
                     Dokumenty = new P88XMLDokumenty();
                     XmlSerializer xr = new XmlSerializer<P88XMLDokumenty>();
-                    using (var reader = new FileStream(tbPlik.Text, FileMode.Open))
+                    using (var reader = new FileStream(tbPlik.Text, FileMode.Open, FileAccess.Read))
                     {
                         XmlReader nset = XmlReader.Create(reader);
                         Dokumenty = (P88XMLDokumenty)xr.Deserialize(nset);
@@ -336,7 +337,11 @@ namespace SYRORIX
                         TypFD = 0;
                     }
                 }
-                catch { }
+                catch (Exception E)
+                {
+                    MessageBox.Show("Błąd pliku pośredniego XML: " + E.Message + (E.InnerException != null ? Environment.NewLine + E.InnerException.Message : string.Empty), "Uwaga");
+                    TypFD = 0;
+                }
             }
         }
 

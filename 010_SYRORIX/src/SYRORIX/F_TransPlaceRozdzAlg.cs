@@ -363,7 +363,7 @@ namespace SYRORIX
 
                 // CloseInput means that closing the reader in finally also releases the
                 // FileStream, including when deserialization fails.
-                var xr = XmlReader.Create(new FileStream(xmlFileName, FileMode.Open), new XmlReaderSettings { CloseInput = true });
+                var xr = XmlReader.Create(new FileStream(xmlFileName, FileMode.Open, FileAccess.Read), new XmlReaderSettings { CloseInput = true });
 
                 #region Load xml
 

@@ -329,7 +329,7 @@ namespace SYRORIX
                 P88XMLGrupyVAT XMLDefGrupyVAT = new();
                 System.Xml.Serialization.XmlSerializer xmlSerializer = new XmlSerializer<P88XMLGrupyVAT>();
                 XmlReader xmlReader;
-                using FileStream xmlStream = new(xmlFileName, FileMode.Open);
+                using FileStream xmlStream = new(xmlFileName, FileMode.Open, FileAccess.Read);
                 xmlReader = XmlReader.Create(xmlStream);
                 try
                 {

@@ -310,7 +310,7 @@ namespace SYRORIX
                
 
           
-                using (var stream = new System.IO.FileStream(xmlFileName, System.IO.FileMode.Open))
+                using (var stream = new System.IO.FileStream(xmlFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 using (var reader = System.Xml.XmlReader.Create(stream))
                 {
                     try

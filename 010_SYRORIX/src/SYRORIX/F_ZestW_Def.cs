@@ -882,7 +882,7 @@ public partial class F_ZestW_Def : Form
 		{
 			P88XMLSprW p88XMLSprW = new P88XMLSprW();
 			XmlSerializer xmlSerializer = new lanroVio.XmlSerializer<P88XMLSprW>();
-			using FileStream fileStream = new FileStream(xmlFileName, FileMode.Open);
+			using FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read);
 			using XmlReader xmlReader = XmlReader.Create(fileStream);
 			try
 			{
