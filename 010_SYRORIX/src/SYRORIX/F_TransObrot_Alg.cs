@@ -371,7 +371,7 @@ namespace SYRORIX
                 // Typ 1 rows map an invoice type in a warehouse to a voucher type. Each label is
                 // the code, plus " - name" when the lookup has a non-empty name. For example,
                 // warehouse 5 with no name shows just "5".
-                String SQLCmdF1 = string.Format(@"SELECT a.ID,
+                String SQLCmdF1 = string.Format(@"SELECT a.ID,a.NrMag,a.TypFakt,a.TypDowFK,
                 Magazyn=Convert(varchar(10),a.NrMag)+CASE WHEN len(IsNull(m.Nazwa,''))>0 THEN ' - '+m.Nazwa ELSE '' END,
                 TypFaktury=a.TypFakt+CASE WHEN len(IsNull(f.Nazwa,''))>0 THEN ' - '+f.Nazwa ELSE '' END,
                 TypDowodu=a.TypDowFk+CASE WHEN len(IsNull(t.Nazwa,''))>0 THEN ' - '+t.Nazwa ELSE '' END
@@ -422,7 +422,7 @@ namespace SYRORIX
             {
                 // Typ 2 rows map a warehouse document code to a voucher type. The document name is
                 // looked up per warehouse, because KodDok alone is not unique across warehouses.
-                String SQLCmdD1 = string.Format(@"SELECT a.ID,
+                String SQLCmdD1 = string.Format(@"SELECT a.ID,a.NrMag,a.KodDok,a.TypDowFK,
                 Magazyn=Convert(varchar(10),a.NrMag)+CASE WHEN len(IsNull(m.Nazwa,''))>0 THEN ' - '+m.Nazwa ELSE '' END,
                 KodDokumentu=Convert(varchar(3),a.KodDok)+CASE WHEN len(IsNull(f.Nazwa,''))>0 THEN ' - '+f.Nazwa ELSE '' END,
                 TypDowodu=a.TypDowFk+CASE WHEN len(IsNull(t.Nazwa,''))>0 THEN ' - '+t.Nazwa ELSE '' END
@@ -924,7 +924,8 @@ namespace SYRORIX
                 var serializer = new XmlSerializer<P88XMLDekretyDef>();
                 // The reader is created outside the inner try, so a missing or locked file is
                 // reported by the outer catch as an import error.
-                System.Xml.XmlReader xmlR = System.Xml.XmlReader.Create(new FileStream(xmlFileName, FileMode.Open));
+                using FileStream xmlFs = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read);
+                using System.Xml.XmlReader xmlR = System.Xml.XmlReader.Create(xmlFs);
                 P88XMLDekretyDef def = null;
                 try
                 {
@@ -961,6 +962,7 @@ namespace SYRORIX
                 pf.Show();
                 {
                     pf.MaxProgressValue = def.Dekrety.Count;
+                    int failed = 0;
                     #region importuj dekrety
                     try
                     {
@@ -979,9 +981,8 @@ namespace SYRORIX
                         @Asortyment,@AsortymentP,@Konto,@Strona,@Algorytm,@Tresc,@ROR,@NRej,@NRejP,@TypOkrSpr,@OEw,@Aktualizacja,@Uzytkownik)",
                                 CommonInfo.Conn))
                             {
-                                // The unit comes from the current context, not from the unit
-                                // chosen in cbJedn.
-                                cmd.Parameters.AddWithValue("@JK", CommonInfo.CurrentIDContext);
+                                // The unit is the one chosen in cbJedn.
+                                cmd.Parameters.AddWithValue("@JK", _JK);
                                 // Typ is taken from the file, so rows exported from the Typ 3 list
                                 // arrive as Typ 3 even when the screen shows Typ 13.
                                 cmd.Parameters.AddWithValue("@Typ", dek.Typ);
@@ -1013,11 +1014,11 @@ namespace SYRORIX
                                 cmd.Parameters.AddWithValue("@Aktualizacja", DateTime.Now);
                                 cmd.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName);
 
-                                // A failing row is skipped silently and the loop moves on to the
+                                // A failing row is skipped and counted, and the loop moves on to the
                                 // next one, so the progress counter also counts rejected rows.
                                 try
                                 { cmd.ExecuteScalar(); }
-                                catch { }
+                                catch { failed++; }
                             }
 
                             pf.StepProgress();
@@ -1032,6 +1033,8 @@ namespace SYRORIX
 
                     // Reloads without a filter, starting at the top.
                     LoadDataF(-1, false);
+                    if (failed > 0)
+                    { MessageBox.Show("Nie wczytano wierszy: " + failed, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                 }
             }
             catch (Exception ex)
