@@ -149,13 +149,13 @@ namespace SYRORIX
             {
                 return;
             }
-            if (tbMod.Text.Length == 0 && tbMdo.Text.Length == 0 && tbMdo.Text.Length == 0 && tbMdo.Text.Length == 0 && dtpDataWod.Text.Length == 0 && dtpDataWod.Text.Length == 0)
+            if (tbMod.Text.Length == 0 && tbMdo.Text.Length == 0 && dtpDataWod.Text.Length == 0 && dtpDataWdo.Text.Length == 0)
             {
                 MessageBox.Show("Podaj okresu transmisji (miesiące lub daty) ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 tbMod.Focus();
                 return;
             }
-            if (cbTypD.Text.Length == 0)
+            if (cbTypD.Text.Length == 0 || cbTypD.SelectedValue == null)
             {
                 MessageBox.Show("Podaj typ dowodów ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 cbTypD.Focus();
@@ -180,7 +180,7 @@ namespace SYRORIX
             // NrPaczki is taken from it for the voucher number and the final message.
             if (cbPaczki.Text.Length > 0)
             {
-                e = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fktPaczki WHERE (DataZatw Is Null) AND (UID='{0}')", (Guid)cbPaczki.SelectedValue), false, null);
+                e = cbPaczki.SelectedValue == null ? new DataTable() : lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fktPaczki WHERE (DataZatw Is Null) AND (UID='{0}')", (Guid)cbPaczki.SelectedValue), false, null);
                 if (e.Rows.Count == 0)
                 {
                     MessageBox.Show("Nie ma takiej paczki lub jest już zatwierdzona ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -189,6 +189,8 @@ namespace SYRORIX
                 UIDp = (Guid)e.Rows[0]["UID"];
                 m = Convert.ToInt16(e.Rows[0]["NrPaczki"]);
             }
+            btnSave.Enabled = false;
+            btnSaveZ.Enabled = false;
             lblUwagi.Text = "Proszę czekać - wybieram dane do transmisji !!!";
             // Lets the status label repaint before the long-running SQL calls block the UI thread.
             Application.DoEvents();
@@ -201,6 +203,8 @@ namespace SYRORIX
             if (e.Rows.Count == 0)
             {
                 lblUwagi.Text = "";
+                btnSave.Enabled = true;
+                btnSaveZ.Enabled = true;
                 Application.DoEvents();
                 MessageBox.Show("Brak danych do transmisji ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -210,6 +214,8 @@ namespace SYRORIX
             if ((int)e.Rows[0]["il"] == 0)
             {
                 lblUwagi.Text = "";
+                btnSave.Enabled = true;
+                btnSaveZ.Enabled = true;
                 Application.DoEvents();
                 MessageBox.Show("Brak danych do transmisji ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -230,6 +236,8 @@ namespace SYRORIX
                 if (e.Rows.Count == 0)
                 {
                     MessageBox.Show("Paczka nie powstała ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    btnSave.Enabled = true;
+                    btnSaveZ.Enabled = true;
                     return;
                 }
                 m = Convert.ToInt16(e.Rows[0]["NrPaczki"]);
@@ -316,6 +324,8 @@ namespace SYRORIX
                 return;
             }
             // The form stays open, so the batch list is reloaded to include a newly created batch.
+            btnSave.Enabled = true;
+            btnSaveZ.Enabled = true;
             Paczki();
         }
 
@@ -592,7 +602,7 @@ namespace SYRORIX
         {
             Guid c = Guid.Empty;
             // The selection is captured before the rebind, because setting DataSource resets it.
-            if (cbPaczki.Enabled && cbPaczki.Text.Length > 0)
+            if (cbPaczki.Enabled && cbPaczki.Text.Length > 0 && cbPaczki.SelectedValue != null)
             {
                 c = (Guid)cbPaczki.SelectedValue;
             }
