@@ -435,7 +435,7 @@ VALUES (@UID, @JK, @Typ, @LP, @Komorka, @Algorytm, @Konto, @Strona, @OE, @Opis, 
                             // Parametry
 
                             cmd.Parameters.AddWithValue("@UID", Guid.NewGuid());
-                            cmd.Parameters.AddWithValue("@JK", _JK);
+                            cmd.Parameters.AddWithValue("@JK", _JKZalrolio);
                             cmd.Parameters.AddWithValue("@Lp", rozdzPlac.Algorytmy[i].Lp);
                             cmd.Parameters.AddWithValue("@Typ", rozdzPlac.Algorytmy[i].Typ);
                             cmd.Parameters.AddWithValue("@Komorka", rozdzPlac.Algorytmy[i].Komorka);
