@@ -332,10 +332,16 @@ namespace SYRORIX
                         lblOE.Text = "";
                 }
             }
+            f.Dispose();
         }
 
         private void NazwaOE(string S1)
         {
+            if (S1.Length == 0)
+            {
+                lblOE.Text = string.Empty;
+                return;
+            }
             // Matches by prefix. The first code in sort order that starts with S1 is taken, and
             // when it differs from the typed text the row is switched to the full code. For
             // example, typing "AB" can become "AB01".
