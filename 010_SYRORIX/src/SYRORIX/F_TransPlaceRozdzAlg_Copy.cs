@@ -59,10 +59,10 @@ namespace SYRORIX
 		/////////////////////////////////////////////////////////////////////////
 		private void SaveData()
 		{
-			// Copying onto the same version and cost centre is refused. Both pairs are compared as
-			// text ignoring case, so version "01" against "1" counts as different and is let
-			// through.
-			if (tbWersjaSkad.Text.Equals(tbWersjaDokad.Text,StringComparison.CurrentCultureIgnoreCase) && tbKomorka.Text.Equals(tbKomorkaDokad.Text,StringComparison.CurrentCultureIgnoreCase))
+			// Copying onto the same version and cost centre is refused. Versions are compared as
+			// the numbers the insert uses, so version "01" against "1" counts as the same; cost
+			// centres are compared as text ignoring case.
+			if (tbWersjaSkad.TextAsInt() == tbWersjaDokad.TextAsInt() && tbKomorka.Text.Equals(tbKomorkaDokad.Text,StringComparison.CurrentCultureIgnoreCase))
 			{
 				MsgBox.Show("Chcesz skopiować te same dane, operacja zabroniona", "Uwaga");
 			}
