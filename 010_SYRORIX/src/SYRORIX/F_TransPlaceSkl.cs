@@ -121,7 +121,7 @@ namespace SYRORIX
         {
             if (CommonInfo.LoginHasAppsRights("T", true, false) || this._Blokada)
                 return;
-            if (this.tbMod.Text.Length == 0 && this.tbMdo.Text.Length == 0 && this.tbMdo.Text.Length == 0 && this.tbMdo.Text.Length == 0 && this.dtpDataWod.Text.Length == 0 && this.dtpDataWod.Text.Length == 0)
+            if (this.tbMod.Text.Length == 0 && this.tbMdo.Text.Length == 0 && this.tbRod.Text.Length == 0 && this.tbRdo.Text.Length == 0 && this.dtpDataWod.Text.Length == 0 && this.dtpDataWdo.Text.Length == 0)
             {
                 int num = (int)MessageBox.Show("Podaj okresu transmisji (miesiące lub daty) ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.tbMod.Focus();
@@ -218,7 +218,7 @@ namespace SYRORIX
                                 num7 = Convert.ToInt32(dataTable.Rows[0]["NrN"]);
                             }
                             else
-                                num7 = dataTable.Rows[0]["Numer"] != DBNull.Value ? Convert.ToInt32(dataTable.Rows[0]["Numer"]) : 1;
+                                num7 = dataTable.Rows[0]["Numer"] != DBNull.Value ? Convert.ToInt32(dataTable.Rows[0]["Numer"]) : 0;
                             int num8 = num7 + 1;
                             CommonInfo.ExecuteNonQuerySQL($"UPDATE fksNumeracjaDow SET Numer={(object)num8} WHERE (JK={(object)this._JK}) AND  (OkrSpr='{this._OkrSpr}') AND (Typ='{typ}')");
                             str1 = this._DataOdO.ToString("MM") + "-" + typ.Trim() + "-" + num8.ToString();
@@ -473,6 +473,8 @@ namespace SYRORIX
             Guid rhs2 = Guid.Empty;
             if (this.cbPaczki.Enabled && this.cbPaczki.Text.Length > 0)
                 rhs1 = (Guid)this.cbPaczki.SelectedValue;
+            else if (!this.cbPaczki.Enabled)
+                rhs1 = this._UIDp;
             if (rhs1 != Guid.Empty && this.cbDowody.Text.Length > 0)
                 rhs2 = (Guid)this.cbDowody.SelectedValue;
             this.dtDowody = new DataTable();
