@@ -150,12 +150,14 @@ namespace SYRORIX
                 .AddString("Opis", "Treść")
                 .AddString("OE", "Obiekt ew.");
 
-            F_FilterBuilderForm filterForm = new F_FilterBuilderForm(fd);
-            filterForm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
-            filterForm.ShowDialog();
-            // The filter is applied to the binding source, and LoadData replaces that source, so a
-            // reload after add, edit or delete drops the filter.
-            bs.Filter = filterForm.GetFiter();
+            using (F_FilterBuilderForm filterForm = new F_FilterBuilderForm(fd))
+            {
+                filterForm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
+                filterForm.ShowDialog();
+                // The filter is applied to the binding source, and LoadData replaces that source, so a
+                // reload after add, edit or delete drops the filter.
+                bs.Filter = filterForm.GetFiter();
+            }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

@@ -220,7 +220,7 @@ namespace SYRORIX
                 System.Windows.Forms.MessageBox.Show($"{errCount} z {dgMain.SelectedRows.Count} ma już przypisane konta rozpoznane przez algorytmy, nie jest możliwa zmiana kont", "Uwaga");
                 return;
             }
-            F_SearchForm frm = new F_SearchForm();
+            using F_SearchForm frm = new F_SearchForm();
             // <DisplayFields> and <SearchFields> are placeholders filled in by the search form.
             // The year value has its quotes doubled because it is placed straight into the SQL
             // text.
@@ -302,7 +302,7 @@ namespace SYRORIX
 
         private void FilterIt()
         {
-            F_FilterBuilderForm f = new F_FilterBuilderForm
+            using F_FilterBuilderForm f = new F_FilterBuilderForm
             (
                 FilterDefinition.Builder()
                 .AddString("BladN", "Info")
