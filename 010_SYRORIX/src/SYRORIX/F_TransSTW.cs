@@ -270,7 +270,7 @@ namespace SYRORIX
           }
         }
         else if(tblView.Rows[0]["Numer"] == DBNull.Value)
-          KNrDow = 1;
+          KNrDow = 0;
         else
           KNrDow = Convert.ToInt32(tblView.Rows[0]["Numer"]);
         
