@@ -157,7 +157,7 @@ namespace SYRORIX
 
         void FilterIt()
         {
-            var frmFilter = new F_FilterBuilderForm(FilterDefinition.Builder()
+            using var frmFilter = new F_FilterBuilderForm(FilterDefinition.Builder()
                 .AddString("Typ", "Typ")
                 .AddString("Nazwa", "Nazwa"));
             frmFilter.DefaultField = "Typ";
