@@ -76,7 +76,7 @@ namespace SYRORIX
                     $"INNER JOIN fktDowodyKs d ON p.UID = d.UID_fktPaczki\r\n" +
                     $"INNER JOIN fktDowodyKsSzcz ds ON d.UID = ds.UID_fktDowodyKs\r\n" +
                     $"INNER JOIN fktPlanKont k on k.UID=ds.UID_fktPlanKont\r\n"+
-                    $"WHERE (p.JK = 1)  \r\n" +
+                    $"WHERE (p.JK = {_JK})  \r\n" +
                     $" {sql1}  AND (p.BO = 0)  AND (k.Sprawozd = 0)\r\n" +
                     $"            AND (k.RokObr = '{_RokObr?.Replace("'", "''")}') AND p.OkrSpr='{_OkrSpr?.Replace("'", "''")}'\r\n" +
                     $"			{sql0}\r\n" +
@@ -89,7 +89,7 @@ namespace SYRORIX
                     $"	 INNER JOIN fktDowodyKs d ON p.UID = d.UID_fktPaczki\r\n" +
                     $"	 INNER JOIN fktDowodyKsSzcz ds ON ds.UID_fktDowodyKs = d.UID\r\n" +
                     $"	 INNER JOIN fktPlanKont k on k.UID=DS.UID_fktPlanKont\r\n" +
-                    $"	 WHERE  (p.JK = 1)  \r\n" +
+                    $"	 WHERE  (p.JK = {_JK})  \r\n" +
                     $"		{sql1}  AND (p.BO = 0)  AND (k.Sprawozd = 0)\r\n" +
                     $"            AND (k.RokObr = '{_RokObr?.Replace("'", "''")}') AND p.OkrSpr='{_OkrSpr?.Replace("'", "''")}'\r\n" +
                     $"	   \t    and d.UID_fktRejestr IS NOT NULL AND ds.UID_ROR IS NOT NULL \r\n" +
@@ -107,9 +107,8 @@ namespace SYRORIX
 						Guid uid = (Guid)dt.Rows[i]["uid"];
 						String nr_dow = (String)dt.Rows[i]["NrDow"];
 						lblInfo.Text = "Czekaj, przetwarzam dowód " + nr_dow;
-						// This lets the label repaint between documents, but it also processes
-						// other queued input while the loop runs.
-						Application.DoEvents();
+						// This repaints the label between documents.
+						lblInfo.Refresh();
 						Kwota = 0;
 						// The settlement total wins, the credit total is the fallback, and 0 is
 						// used when both are NULL. For example, KwotaFaktury NULL and Ma 250 gives
@@ -166,7 +165,8 @@ namespace SYRORIX
 			cbOkresySpraw.DisplayMember = "Symbol";
 			cbOkresySpraw.ValueMember = "Symbol";
 			cbOkresySpraw.DataSource = dtOkresySpraw;
-			cbOkresySpraw.SelectedItem = _OkrSpr;
+			int idxOkrSpr = cbOkresySpraw.FindStringExact(_OkrSpr);
+			if (idxOkrSpr >= 0) cbOkresySpraw.SelectedIndex = idxOkrSpr;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
