@@ -45,6 +45,7 @@ namespace SYRORIX
             // A new BindingSource and table are made on every load and bound again below, so the
             // grid, the navigator and the later position search all use the fresh source, even
             // when the query fails and the table stays empty.
+            string filter = bs.Filter;
             bs = new BindingSource();
             dt = new DataTable();
             try
@@ -75,6 +76,7 @@ namespace SYRORIX
 
                 da.Fill(dt);
                 bs.DataSource = dt;
+                bs.Filter = filter;
             }
             catch (SqlException ex)
             {
@@ -154,8 +156,7 @@ namespace SYRORIX
             {
                 filterForm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
                 filterForm.ShowDialog();
-                // The filter is applied to the binding source, and LoadData replaces that source, so a
-                // reload after add, edit or delete drops the filter.
+                // The filter is applied to the binding source; LoadData carries it to the new source.
                 bs.Filter = filterForm.GetFiter();
             }
         }

@@ -47,6 +47,7 @@ namespace SYRORIX
         {
             // A fresh BindingSource and table are built on every load. They are bound below,
             // outside the try, so the grid and navigator are rebound even after an SQL error.
+            string filter = bs.Filter;
             bs = new BindingSource();
             dt = new DataTable();
             try
@@ -94,6 +95,7 @@ namespace SYRORIX
                 da.DeleteCommand = q;
                 da.Fill(dt);
                 bs.DataSource = dt;
+                bs.Filter = filter;
             }
             catch (SqlException e)
             {
