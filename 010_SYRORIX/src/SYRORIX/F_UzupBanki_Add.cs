@@ -114,8 +114,8 @@ namespace SYRORIX
                 MessageBox.Show(ee.Message);
             }
 
-            // drv is set only when loading succeeded. After a failed load, the Shown handler reads
-            // drv anyway.
+            // drv is set only when loading succeeded. After a failed load, the Shown handler closes
+            // the dialog.
             if (dataOpen)
             {
                 bs.DataSource = dt;
@@ -174,7 +174,7 @@ namespace SYRORIX
 
         private void Zapisz()
         {
-            var rachunek = (string)drv["NumerRachunku"];
+            var rachunek = drv["NumerRachunku"] as string ?? string.Empty;
 
             if (drv["IDKontrahenta"] != DBNull.Value)        // kontrahent jest klientem krajowym
             {
@@ -182,7 +182,7 @@ namespace SYRORIX
                 // selected but the current line has no account number. Then only the listed IDs
                 // are updated. Otherwise the choice is spread to every line with the same account
                 // number.
-                if (ListaPozycji != null && (ListaPozycji.Count > 1 || ListaPozycji.Count == 1 && ((string)drv["NumerRachunku"]).Trim().Length == 0))
+                if (ListaPozycji != null && (ListaPozycji.Count > 1 || ListaPozycji.Count == 1 && rachunek.Trim().Length == 0))
                 {
                     for (var p = 0; p < ListaPozycji.Count; p++)
                     {
@@ -194,14 +194,22 @@ namespace SYRORIX
                 {
                     // Only lines whose Rozrachunki is 2, 3, 4, 6 or 8 are touched. Those are the
                     // settlement kinds that take a client, so lines of another kind sharing the
-                    // account keep their assignment.
-                    CommonInfo.ExecuteNonQuerySQL(@$"UPDATE #TransBank
-                    SET Blad=0,IDKontrahenta={(int)drv["IDKontrahenta"]}  WHERE (NumerRachunku='{SqlText((string)drv["NumerRachunku"])}') AND (Rozrachunki=2 or Rozrachunki=3 or Rozrachunki=4 or Rozrachunki=6 or Rozrachunki=8)");
+                    // account keep their assignment. An empty account number updates only this line.
+                    if (rachunek.Trim().Length > 0)
+                    {
+                        CommonInfo.ExecuteNonQuerySQL(@$"UPDATE #TransBank
+                        SET Blad=0,IDKontrahenta={(int)drv["IDKontrahenta"]}  WHERE (NumerRachunku='{SqlText(rachunek)}') AND (Rozrachunki=2 or Rozrachunki=3 or Rozrachunki=4 or Rozrachunki=6 or Rozrachunki=8)");
+                    }
+                    else
+                    {
+                        CommonInfo.ExecuteNonQuerySQL(@$"UPDATE #TransBank
+                        SET Blad=0,IDKontrahenta={(int)drv["IDKontrahenta"]}  WHERE ID={_IDPoz}");
+                    }
                 }
             }
             else if (drv["IDUrzedu"] != DBNull.Value)        // kontrahent jest urzędem
             {
-                if (ListaPozycji != null && (ListaPozycji.Count > 1 || ListaPozycji.Count == 1 && ((string)drv["NumerRachunku"]).Trim().Length == 0))
+                if (ListaPozycji != null && (ListaPozycji.Count > 1 || ListaPozycji.Count == 1 && rachunek.Trim().Length == 0))
                 {
                     for (var p = 0; p < ListaPozycji.Count; p++)
                     {
@@ -213,16 +221,16 @@ namespace SYRORIX
                 {
                     // Unlike the client branch, an empty account number here updates nothing. A
                     // blank NumerRachunku would otherwise match every line with an empty account.
-                    if (((string)drv["NumerRachunku"]).Trim().Length > 0)
+                    if (rachunek.Trim().Length > 0)
                     {
                         CommonInfo.ExecuteNonQuerySQL(@$"UPDATE #TransBank
-                        SET Blad=0,IDUrzedu={(int)drv["IDUrzedu"]}  WHERE (NumerRachunku='{SqlText((string)drv["NumerRachunku"])}') AND (Rozrachunki=7)");
+                        SET Blad=0,IDUrzedu={(int)drv["IDUrzedu"]}  WHERE (NumerRachunku='{SqlText(rachunek)}') AND (Rozrachunki=7)");
                     }
                 }
             }
             else if (drv["UID_tblPracownicy"] != DBNull.Value)        // kontrahent jest pracownikiem
             {
-                if (ListaPozycji != null && (ListaPozycji.Count > 1 || ListaPozycji.Count == 1 && ((string)drv["NumerRachunku"]).Trim().Length == 0))
+                if (ListaPozycji != null && (ListaPozycji.Count > 1 || ListaPozycji.Count == 1 && rachunek.Trim().Length == 0))
                 {
                     for (var p = 0; p < ListaPozycji.Count; p++)
                     {
@@ -232,13 +240,13 @@ namespace SYRORIX
                 }
                 else
                 {
-                    if (((string)drv["NumerRachunku"]).Trim().Length > 0)
+                    if (rachunek.Trim().Length > 0)
                     {
                         // Rozrachunki 1 and 5 are the kinds that take an employee. Every line with
                         // this account number and one of those kinds receives the same
                         // UID_tblPracownicy.
                         CommonInfo.ExecuteNonQuerySQL(@$"UPDATE #TransBank
-                        SET Blad=0,UID_tblPracownicy='{(Guid)drv["UID_tblPracownicy"]}'  WHERE (NumerRachunku='{SqlText((string)drv["NumerRachunku"])}') AND (Rozrachunki=1 or Rozrachunki=5)");
+                        SET Blad=0,UID_tblPracownicy='{(Guid)drv["UID_tblPracownicy"]}'  WHERE (NumerRachunku='{SqlText(rachunek)}') AND (Rozrachunki=1 or Rozrachunki=5)");
                     }
                 }
             }
@@ -252,7 +260,7 @@ namespace SYRORIX
             // Only a client assignment is remembered, and only when the account number is
             // non-empty after trimming. The account is inserted as both Nazwa and Konto for every
             // tblKlienci row with that IDOdbiorcy.
-            var conto = ((string)drv["NumerRachunku"]).Trim();
+            var conto = (drv["NumerRachunku"] as string ?? string.Empty).Trim();
 
             if (conto.Length > 0)
             {
@@ -352,6 +360,11 @@ namespace SYRORIX
             lRachunek.Text = "";
 
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
 
             // Wyświetlenie danych pamiętaych z bieżącej pozycji w głównej funkcji
             if (drv["Lp"] != DBNull.Value)
@@ -454,7 +467,7 @@ namespace SYRORIX
 
         private void WyszukajPrac(string defNazwisko = "")
         {
-            var L20fSearch = new F_SearchForm();
+            using var L20fSearch = new F_SearchForm();
 
             var okres = "";
             try
@@ -572,7 +585,7 @@ namespace SYRORIX
 
         private void WyszukajIDKontr()
         {
-            F_SearchForm L20fSearch = new();
+            using F_SearchForm L20fSearch = new();
 
             L20fSearch.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE " +
                                     "ISNULL(IDPlatnika, IDOdbiorcy)=IDOdbiorcy AND Rodzaj='F' AND Aktualny=1 AND <SearchFields>";
@@ -652,7 +665,7 @@ namespace SYRORIX
 
         private void WyszukajUrzad()
         {
-            F_SearchForm L20fSearch = new();
+            using F_SearchForm L20fSearch = new();
             L20fSearch.SearchQuery = "SELECT <DisplayFields> FROM fksUrzedyWykaz WHERE  <SearchFields>";
             L20fSearch.KeyField = "ID";
             L20fSearch.KeyFieldVisble = true;
