@@ -309,7 +309,9 @@ namespace SYRORIX
         private void ZapiszDeklaracje()
         {
             // zapis do pliku z serializacja
-            string fn = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tmp = Path.GetTempFileName();
+            File.Delete(tmp);
+            string fn = Path.ChangeExtension(tmp, "xml");
 
             try
             {
@@ -337,6 +339,10 @@ namespace SYRORIX
             catch (Exception e)
             {
                 MessageBox.Show("Błąd: " + e.Message);
+            }
+            finally
+            {
+                File.Delete(fn);
             }
         }
 
