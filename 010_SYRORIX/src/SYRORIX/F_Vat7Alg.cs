@@ -204,7 +204,7 @@ namespace SYRORIX
 
 		/// <summary>
 		/// Deletes are only marked on the bound table; nothing reaches the database until da.Update
-		/// runs here. Any database error is swallowed, and the reload that follows shows what was
+		/// runs here. Any database error is shown to the user, and the reload that follows shows what was
 		/// actually stored.
 		/// </summary>
 		public void SaveData(Int32 IDp)
@@ -216,8 +216,9 @@ namespace SYRORIX
 					bs.EndEdit();
 					da.Update(dt);
 				}
-				catch
+				catch (Exception err)
 				{
+					MessageBox.Show(err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			LoadData(IDp);
