@@ -362,7 +362,8 @@ namespace SYRORIX
                 SqlCommand insertCommand = new SqlCommand(@"insert into tblDeklaracje
                         (Modul, JK, DataW, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Aktualizacja, Uzytkownik)
                         VALUES
-                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'BRAK', @Zawartosc, @Aktualizacja, @Uzytkownik)"
+                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'BRAK', @Zawartosc, @Aktualizacja, @Uzytkownik);
+                        SELECT CAST(SCOPE_IDENTITY() AS int) AS ID"
                             , CommonInfo.Conn);
                 String f = "Modul"; insertCommand.Parameters.Add(new SqlParameter("@" + f, System.Data.SqlDbType.VarChar)); insertCommand.Parameters["@" + f].SourceVersion = DataRowVersion.Current; insertCommand.Parameters["@" + f].SourceColumn = f;
                 f = "JK"; insertCommand.Parameters.Add(new SqlParameter("@" + f, System.Data.SqlDbType.SmallInt)); insertCommand.Parameters["@" + f].SourceVersion = DataRowVersion.Current; insertCommand.Parameters["@" + f].SourceColumn = f;

@@ -539,7 +539,8 @@ namespace SYRORIX
                 SqlCommand vSqlCmdInsert = new SqlCommand(@"insert into tblDeklaracje
                         (Modul, JK, DataW, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Aktualizacja, Uzytkownik)
                         VALUES
-                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'BRAK', @Zawartosc, @Aktualizacja, @Uzytkownik)", CommonInfo.Conn);
+                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'BRAK', @Zawartosc, @Aktualizacja, @Uzytkownik);
+                        SELECT CAST(SCOPE_IDENTITY() AS int) AS ID", CommonInfo.Conn);
 
                 // set the InsertCommand variable of the adapter to the command to insert a record
                 string sPar = "Modul"; vSqlCmdInsert.Parameters.Add(new SqlParameter("@" + sPar, System.Data.SqlDbType.VarChar));
@@ -817,7 +818,7 @@ namespace SYRORIX
 
                 tbKw.Text = kw.ToString();
                 tbRok.Text = rr.ToString();
-                okr = rr.ToString().Trim().Substring(2, 2)  + "K" + mm.ToString().Trim();
+                okr = rr.ToString().Trim().Substring(2, 2)  + "K" + kw.ToString().Trim();
             }
             PodpOkr();
 
