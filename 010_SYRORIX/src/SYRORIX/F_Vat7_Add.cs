@@ -467,7 +467,9 @@ namespace SYRORIX
         /// </summary>
         private void ZapiszDeklaracje()
         {
-            string fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tempName = Path.GetTempFileName();
+            File.Delete(tempName);
+            string fileName = Path.ChangeExtension(tempName, "xml");
             try
             {
                 using (StreamWriter writer = new StreamWriter(fileName))

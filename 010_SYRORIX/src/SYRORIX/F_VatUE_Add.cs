@@ -1012,7 +1012,9 @@ namespace SYRORIX
             // The serializer writes to a file with an .xml extension derived from a fresh temp
             // name. ZapiszVatUE reads this file back as UTF-8 and deletes it only after the
             // database update succeeds.
-            string fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tempName = Path.GetTempFileName();
+            File.Delete(tempName);
+            string fileName = Path.ChangeExtension(tempName, "xml");
             try
             {
                 using (StreamWriter writer = new StreamWriter(fileName))
@@ -1056,7 +1058,9 @@ namespace SYRORIX
 
         private void ZapiszDeklaracje5_10()
         {
-            string fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tempName = Path.GetTempFileName();
+            File.Delete(tempName);
+            string fileName = Path.ChangeExtension(tempName, "xml");
             try
             {
                 using (StreamWriter writer = new StreamWriter(fileName))
@@ -1097,7 +1101,9 @@ namespace SYRORIX
 
         private void ZapiszDeklaracje5_20()
         {
-            string fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tempName = Path.GetTempFileName();
+            File.Delete(tempName);
+            string fileName = Path.ChangeExtension(tempName, "xml");
             try
             {
                 using (StreamWriter writer = new StreamWriter(fileName))
@@ -1160,7 +1166,9 @@ namespace SYRORIX
                 SqlCommand cms = new SqlCommand(@"insert into tblDeklaracje
                         (Modul, JK, DataW, TypDok, Typ, Wersja, Cel, Okres, Plik, Zawartosc, Aktualizacja, Uzytkownik)
                         VALUES
-                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'BRAK', @Zawartosc, @Aktualizacja, @Uzytkownik)", CommonInfo.Conn);
+                        (@Modul, @JK, @DataW, @TypDok, @Typ, @Wersja, @Cel, @Okres, 'BRAK', @Zawartosc, @Aktualizacja, @Uzytkownik);
+                        SELECT ID = CAST(SCOPE_IDENTITY() AS int)", CommonInfo.Conn);
+                cms.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
                 // Each parameter takes its value from the same-named column of the added row
                 // through SourceColumn. Parameter names and column names must therefore stay
                 // identical.
