@@ -403,6 +403,11 @@ namespace SYRORIX
         private void F_VatUE_EditP_Shown(object sender, EventArgs e)
         {
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
 
             // bindings
             tbLp.DataBindings.Add("Text", bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
