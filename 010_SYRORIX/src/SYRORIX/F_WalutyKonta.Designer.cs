@@ -292,7 +292,7 @@ namespace SYRORIX
             // dgcKwotaMaB
             // 
             this.dgcKwotaMaB.DataPropertyName = "KwotaMaB";
-            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopRight;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
             this.dgcKwotaMaB.DefaultCellStyle = dataGridViewCellStyle4;
