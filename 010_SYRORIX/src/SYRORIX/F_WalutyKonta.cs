@@ -526,7 +526,7 @@ namespace SYRORIX
 
         private void tbKonto_Leave(object sender, EventArgs e)
         {
-            if (tbKonto.Focused) Nalicz();
+            Nalicz();
         }
 
         private void btnKontoOd_Click(object sender, EventArgs e)
