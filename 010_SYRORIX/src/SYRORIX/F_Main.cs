@@ -354,9 +354,10 @@ public partial class F_Main : global::System.Windows.Forms.Form
     {
       const string PathNowy = @"Software\RENRONEX Sp. z o.o.\SYRORIX";
       const string PathStary = @"Software\Old Vendor\SYRORIX";
-      // The opened key handle is never disposed here; it only serves to test whether the new
-      // location exists.
+      // The opened key handle only serves to test whether the new location exists, so it is
+      // disposed at once.
       var rkNowy = Registry.CurrentUser.OpenSubKey(PathNowy);
+      rkNowy?.Dispose();
       // Migration runs only on the first start with no key at the new path; after that, the old
       // path is never read again.
       if (rkNowy == null)
@@ -364,8 +365,9 @@ public partial class F_Main : global::System.Windows.Forms.Form
         // The new key is created even when no old key exists, so the check on the next start skips
         // migration.
         rkNowy = Registry.CurrentUser.CreateSubKey(PathNowy);
-        var rkStary = Registry.CurrentUser.OpenSubKey(PathStary);
+        using var rkStary = Registry.CurrentUser.OpenSubKey(PathStary);
 
+        using (rkNowy)
         if (rkStary != null)
           if (rkNowy != null)
           {
