@@ -769,7 +769,7 @@ namespace SYRORIX
         }
 
         /// <summary>
-        /// An id above zero is looked up directly; otherwise S1 is matched as a prefix of the
+        /// An id above zero is looked up directly; otherwise a non-empty S1 is matched as a prefix of the
         /// company name. For example, "ABC" matches any name starting with ABC. The first row wins,
         /// and no match clears the field to DBNull.
         /// </summary>
@@ -782,7 +782,7 @@ namespace SYRORIX
                 dt = CommonInfo.OpenSQLDataTable(string.Format(
                 @"SELECT IDOdbiorcy,Nazwa=Nazwa_Firmy,Miasto,Ulica FROM tblKlienci WHERE (IDOdbiorcy={0})", E1), false);
             }
-            else
+            else if (S1.Length > 0)
             {
                 dt = CommonInfo.OpenSQLDataTable(string.Format(
                     @"SELECT IDOdbiorcy,Nazwa=Nazwa_Firmy,Miasto,Ulica FROM tblKlienci WHERE

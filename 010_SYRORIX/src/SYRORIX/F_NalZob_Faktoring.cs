@@ -506,6 +506,7 @@ namespace SYRORIX
                 zmKontr = true;
                 _JK = JK;
                 StrCSV();
+                PolaMain();
             }
             // Position mode: 0 means all (xZ), 1 means xB, 2 means xW, 3 means xWZ and 4 means
             // xWW. The number is passed straight to the procedure.
@@ -961,6 +962,7 @@ namespace SYRORIX
                 ftf._ParKontr = _defValues;
                 Nalicz();
             }
+            frmChild.Dispose();
         }
         /// <summary>
         /// Looks up a contractor by ID when E1 is positive, otherwise by a name prefix S1. The
@@ -977,7 +979,7 @@ namespace SYRORIX
             {
                 dtKontr = CommonInfo.OpenSQLDataTable($@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') {(this._Podp.Length == 0 ? "" : "," + SqlIdent(_Podp))} FROM tblKlienci WHERE
-                            (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{SqlText(S1)}')");
+                            ({S1.Length} > 0) AND (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{SqlText(S1)}')");
             }
             if (dtKontr.Rows.Count > 0)
             {
@@ -1029,6 +1031,7 @@ namespace SYRORIX
                 tbKontr.Text = "";
                 lblNIP.Text = "";
                 lblKontr.Text = "???";
+                _IDKontr = -1;
                 zmKontr = true;
                 if (!_Start)
                     Nalicz();
@@ -1085,7 +1088,7 @@ namespace SYRORIX
                 tbKonto.Focus();
                 Nalicz();
             }
-
+            frmChild.Dispose();
         }
 
         private void tbKonto_Leave(object sender, EventArgs e)

@@ -70,14 +70,14 @@ namespace SYRORIX
         private void NazwaKontr(int E1, string S1)
         {
             DataTable dataTable = new DataTable();
-            // A positive number looks up by ID. Otherwise the text is matched first as a name
+            // A positive number looks up by ID. Otherwise a non-empty text is matched first as a name
             // prefix and then as a substring anywhere. The first returned row wins.
             if (E1 > 0)
             {
                 dataTable = CommonInfo.OpenSQLDataTable(String.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                     Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE (IDOdbiorcy={0})", E1), false, null);
             }
-            else
+            else if (S1.Length > 0)
             {
                 dataTable = CommonInfo.OpenSQLDataTable(String.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
