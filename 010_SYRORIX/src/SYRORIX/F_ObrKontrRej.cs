@@ -276,15 +276,15 @@ namespace SYRORIX
         {
             DataTable dtK = new DataTable();
             if (E1 > 0)
-                dtK = CommonInfo.OpenSQLDataTable($"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),\r\n                    Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE (IDOdbiorcy={E1})", false, null);
+                dtK = CommonInfo.OpenSQLDataTable($"SELECT UID,IDOdbiorcy,Nazwa=IsNull(Nazwa_Firmy,''), KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),\r\n                    Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE (IDOdbiorcy={E1})", false, null);
             else
-                dtK = CommonInfo.OpenSQLDataTable($"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),\r\n                            Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE\r\n                            (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{S1.Replace("'", "''")}')", false, null);
+                dtK = CommonInfo.OpenSQLDataTable($"SELECT UID,IDOdbiorcy,Nazwa=IsNull(Nazwa_Firmy,''), KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),\r\n                            Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE\r\n                            ({S1.Length} > 0) AND (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{S1.Replace("'", "''")}')", false, null);
 
             if (dtK.Rows.Count > 0)
             {
                 tbKontr.Text = Convert.ToString(dtK.Rows[0]["IDOdbiorcy"]);
                 // The casts to string rely on the query wrapping each of these fields in
-                // IsNull(...,''); Nazwa is not wrapped, so a null company name would fail here.
+                // IsNull(...,'').
                 lblKontr.Text = ((string)dtK.Rows[0]["Nazwa"]).Trim() + ", " + ((string)dtK.Rows[0]["KodP"]).Trim() + " " + ((string)dtK.Rows[0]["Miasto"]).Trim() + ", " + ((string)dtK.Rows[0]["Ulica"]).Trim();
                 lblNIP.Text = " NIP: " + ((string)dtK.Rows[0]["Nip"]).Trim();
                 // Read back from the row rather than taken from E1, so a prefix lookup also sets
