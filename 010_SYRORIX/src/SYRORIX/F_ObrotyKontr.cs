@@ -228,7 +228,7 @@ namespace SYRORIX
             frm.Text += "    obroty kontrahenta: " + tbKontr.Text;
             frm.CurrJK = Convert.ToInt16(cbJedn.SelectedValue);
             frm.CurrRokObr = cbRok.Text;
-            frm.CurrID = Convert.ToInt32(tbKontr.Text);
+            frm.CurrID = _IDKontrahenta;
             frm.ReportFriendlyName = "ObrotyKontr";
             frm.MdiParent = MdiParent;
             frm.Show();
@@ -329,12 +329,12 @@ namespace SYRORIX
             }
             else
             {
-                KontrTbl = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),\r\n                            Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE\r\n                            (Substring(IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")), false, null);
+                KontrTbl = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),\r\n                            Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE\r\n                            ({0} > 0) AND (Substring(IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")), false, null);
             }
             if (KontrTbl.Rows.Count > 0)
             {
                 tbKontr.Text = Convert.ToString(KontrTbl.Rows[0]["IDOdbiorcy"]);
-                lKontr.Text = ((string)KontrTbl.Rows[0]["Nazwa"]).Trim()
+                lKontr.Text = Convert.ToString(KontrTbl.Rows[0]["Nazwa"]).Trim()
                             + ", " + ((string)KontrTbl.Rows[0]["KodP"]).Trim() + " " + ((string)KontrTbl.Rows[0]["Miasto"]).Trim()
                             + ", " + ((string)KontrTbl.Rows[0]["Ulica"]).Trim()
                             + ", NIP:" + ((string)KontrTbl.Rows[0]["Nip"]).Trim();
