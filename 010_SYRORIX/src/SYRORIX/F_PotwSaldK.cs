@@ -247,9 +247,9 @@ namespace SYRORIX
                     this.bs.EndEdit();
                     this.da.Update(dt);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // The grid is reloaded whether or not Update succeeded, so what the user sees comes
@@ -466,7 +466,7 @@ namespace SYRORIX
             {
                 arch = OpenSqlWithParams(string.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            (Substring(IsNull(Nazwa_Firmy,''),1,{0})=@S1)", S1.Length),
+                            ({0} > 0) AND (Substring(IsNull(Nazwa_Firmy,''),1,{0})=@S1)", S1.Length),
                     new SqlParameter("@S1", S1));
             }
             // Only the first matching row is used. The partner flag is raised only when its ID
