@@ -519,7 +519,7 @@ namespace SYRORIX
             {
                 dt = lanroVio.CommonInfo.OpenSQLDataTable($@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{S1.Replace("'", "''")}')");
+                            ({S1.Length} > 0) AND (Substring(IsNull(Nazwa_Firmy,''),1,{S1.Length})='{S1.Replace("'", "''")}')");
             }
 
             if (dt.Rows.Count > 0)
@@ -909,14 +909,14 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                                   TerminZaplaty, SposobZaplaty, IDKontrahenta, UID_ROR, WskTriger)
                                 Values ('{0}','{1}', {2}, '{3}', '{4}', {5}, '{6}', '{7:yyyyMMdd}', '{7:yyyyMMdd}', '{7:yyyyMMdd}', 'Przelew', {8}, '{9}',1)";
                             zap = string.Format(zap, UIDd, (Guid)dt_Adr.Rows[0]["UID_fktPlanKont"], Str, ((string)dt_Adr.Rows[0]["ROR"]).Replace("'", "''"), k.Replace("'", "''"), kw, ((string)dt_Adr.Rows[0]["Faktura"]).Replace("'", "''"),
-                            dtpDataKs.Value, Convert.ToInt16(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            dtpDataKs.Value, Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                         }
                         else
                         {
                             zap = @"INSERT INTO fktDowodyKsSzcz(UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, DataZaplaty, IDKontrahenta, UID_ROR, WskTriger)
                                  Values ('{0}','{1}', {2}, '{3}', '{4}', {5}, '{6}', '{7:yyyyMMdd}', {8}, '{9}',1)";
                             zap = string.Format(zap, UIDd, (Guid)dt_Adr.Rows[0]["UID_fktPlanKont"], Str, ((string)dt_Adr.Rows[0]["ROR"]).Replace("'", "''"), k.Replace("'", "''"), kw, ((string)dt_Adr.Rows[0]["Faktura"]).Replace("'", "''"),
-                            dtpDataKs.Value, Convert.ToInt16(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            dtpDataKs.Value, Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                         }
                         lanroVio.CommonInfo.ExecuteNonQuerySQL(zap);
 
@@ -1061,7 +1061,7 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             // reference line.
                             zap = string.Format(zap, UIDd, (Guid)dt_Adr.Rows[0]["UID_fktPlanKont"], Str, ((string)dt_Adr.Rows[0]["ROR"]).Replace("'", "''"), k.Replace("'", "''"), kwW, kw, Convert.ToInt16(dt_Adr.Rows[0]["WskWaluty"]),
                             ((string)dt_Adr.Rows[0]["Faktura"]).Replace("'", "''"),
-                            dtpDataKs.Value, Convert.ToInt16(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            dtpDataKs.Value, Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                         }
                         else
                         {
@@ -1070,7 +1070,7 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                                  Values ('{0}','{1}', {2}, '{3}', '{4}', {5}, {6},{7},'{8}', '{9:yyyyMMdd}', {10}, '{11}',1)";
                             zap = string.Format(zap, UIDd, (Guid)dt_Adr.Rows[0]["UID_fktPlanKont"], Str, ((string)dt_Adr.Rows[0]["ROR"]).Replace("'", "''"), k.Replace("'", "''"), kwW, kw, Convert.ToInt16(dt_Adr.Rows[0]["WskWaluty"]),
                             ((string)dt_Adr.Rows[0]["Faktura"]).Replace("'", "''"),
-                            dtpDataKs.Value, Convert.ToInt16(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            dtpDataKs.Value, Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                         }
                         lanroVio.CommonInfo.ExecuteNonQuerySQL(zap);
 
@@ -1091,7 +1091,7 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                         {
                             zap = @"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont,  Strona,  Tresc, Kwota, WskTriger)
 	                        Values ('{0}','{1}', {2},'{3}',{4}, 1)";
-                            zap = string.Format(zap, UIDd, uidk, Str, k.Replace("'", "''"), kw);
+                            zap = string.Format(zap, UIDd, uidk, Str, k.Replace("'", "''"), kwW);
                         }
                         lanroVio.CommonInfo.ExecuteNonQuerySQL(zap);
                     }
@@ -1250,10 +1250,10 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             if (dt_Adr.Rows.Count > 0)
                             {
                                 r1 = dt_Adr.Rows[0]["ROR"] as string ?? string.Empty;
-                                a1 = (string)dt_Adr.Rows[0]["Faktura"];
+                                a1 = dt_Adr.Rows[0]["Faktura"] as string ?? string.Empty;
                                 // The invoice is put first in the text, then the employee text,
                                 // and the result is cut to 100 characters.
-                                k = (string)dt_Adr.Rows[0]["Faktura"] + $"; P: " + k + " - automatyczne przeksięgowanie różnicy salda";
+                                k = a1 + $"; P: " + k + " - automatyczne przeksięgowanie różnicy salda";
                                 if (k.Length > 100) { k = k.Substring(0, 100); }
                             }
                             zap = @"INSERT INTO fktDowodyKsSzcz(UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, UID_tblPracownicy, UID_ROR, WskTriger)
@@ -1274,8 +1274,8 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             if (dt_Adr.Rows.Count > 0)
                             {
                                 r1 = dt_Adr.Rows[0]["ROR"] as string ?? string.Empty;
-                                a1 = (string)dt_Adr.Rows[0]["Faktura"];
-                                k = (string)dt_Adr.Rows[0]["Faktura"] + $";K: " + Convert.ToString(dt_OstDOK.Rows[i]["IDKOntrahenta"]) + " - automatyczne przeksięgowanie różnicy salda";
+                                a1 = dt_Adr.Rows[0]["Faktura"] as string ?? string.Empty;
+                                k = a1 + $";K: " + Convert.ToString(dt_OstDOK.Rows[i]["IDKOntrahenta"]) + " - automatyczne przeksięgowanie różnicy salda";
                                 if (k.Length > 100) { k = k.Substring(0, 100); }
                             }
                             zap = @"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, IDKontrahenta, UID_ROR, WskTriger)
@@ -1293,8 +1293,8 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             if (dt_Adr.Rows.Count > 0)
                             {
                                 r1 = dt_Adr.Rows[0]["ROR"] as string ?? string.Empty;
-                                a1 = (string)dt_Adr.Rows[0]["Faktura"];
-                                k = (string)dt_Adr.Rows[0]["Faktura"] + $";U: " + Convert.ToString(dt_OstDOK.Rows[i]["IDKontrahenta"]) + " - automatyczne przeksięgowanie różnicy salda";
+                                a1 = dt_Adr.Rows[0]["Faktura"] as string ?? string.Empty;
+                                k = a1 + $";U: " + Convert.ToString(dt_OstDOK.Rows[i]["IDKontrahenta"]) + " - automatyczne przeksięgowanie różnicy salda";
                             }
                             zap = @"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, IDUrzedu, UID_ROR, WskTriger)
                             Values ('{0}','{1}',{2},'{3}','{4}',{5},'{6}',{7},'{8}',1)";
