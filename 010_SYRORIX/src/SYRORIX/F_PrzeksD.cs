@@ -80,6 +80,12 @@ namespace SYRORIX
                     try
                     {
 
+                        if ((cbTypD.SelectedValue == null) || ((_Typ == 0) && !int.TryParse(this.tbKontr.Text, out _)) || ((_Typ == 1) && (_UIDk == Guid.Empty)))
+                        {
+                            MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
+
                         if (_Typ == 0)
                         {
                             ZmianaKontrahenta();
@@ -230,7 +236,7 @@ namespace SYRORIX
                     if (DateTime.Now > _DataDoR) dtpDataKs.Value = _DataDoR;
                     else dtpDataKs.Value = DateTime.Now;
             }
-            else this.Close();
+            else { this.Close(); return; }
 
             if (_Typ == 0)
             {
@@ -253,10 +259,12 @@ namespace SYRORIX
             cbOkr.SelectedValue = _OkrSpr;
             if (cbOkr.SelectedItem == null)
             {
+                if (dtOkrSpr.Rows.Count == 0) { this.Close(); return; }
                 _OkrSpr = (string)dtOkrSpr.Rows[0]["Symbol"];
                 if (_OkrSpr.Length == 0)
                 {
                     this.Close();
+                    return;
                    
                 }
                 cbOkr.SelectedValue = _OkrSpr;
@@ -400,6 +408,7 @@ namespace SYRORIX
                 fMain._ParKontr = _defValues;
 
             }
+            tmpForm.Dispose();
         }
         private void NazwaKontr(int E1, string S1)
         {
@@ -413,7 +422,7 @@ namespace SYRORIX
             {
                 dt = CommonInfo.OpenSQLDataTable(string.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            (Substring(IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")));
+                            ({0} > 0) AND (Substring(IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")));
             }
             if (dt.Rows.Count > 0)
             {
@@ -464,6 +473,7 @@ namespace SYRORIX
                     this.lblKontr.Text = "";
                 }
             }
+            tmpForm.Dispose();
 
             Konto();
         }
