@@ -158,6 +158,23 @@ namespace Suite.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM fksDniSw"));
         }
 
+        [Fact]
+        public void Holidays_AStoredDayIsSavedWithTheNameChangedInItsCard()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksDniSw");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksDniSw (Dzien, Opis) VALUES ('20261111', 'Święto')");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            using var f = new F_DniSw_Add(new DateTime(2026, 11, 11));
+            f.Show();
+            Field<Control>(f, "tbNazwa").Text = "Narodowe Święto Niepodległości";
+            Invoke(f, "btnSave_Click");
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal("Narodowe Święto Niepodległości", CommonInfo.ReturnSingleValueFromSQL("SELECT Opis FROM fksDniSw WHERE Dzien='20261111'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fksDniSw"));
+        }
+
         static void Scheme()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksAutomatySzcz; DELETE FROM fksAutomaty");
