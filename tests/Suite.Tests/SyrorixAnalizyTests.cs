@@ -448,6 +448,30 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Compensations_ArchivingInTheSortedListMarksTheSettlementSelected()
+        {
+            // The list's position was read against the unsorted table, so with the list sorted another settlement was archived.
+            Books();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKompensataSzcz; DELETE FROM fktKompensata; DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7'); "
+                + "INSERT INTO fktKompensata (JK, RokObr, IDKontrahenta, DataKompensaty) VALUES (1, '2026', 7, '20260110'); INSERT INTO fktKompensata (JK, RokObr, IDKontrahenta, DataKompensaty) VALUES (1, '2026', 7, '20260125')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktKompensataSzcz (ID_fktKompensata, UID_fktDowodyKsSzcz, Typ, Kwota, Lp, Zostaje) SELECT k.ID, ds.UID, 'N', ds.Kwota, 1, CAST(1 AS bit) FROM fktKompensata k, fktDowodyKsSzcz ds WHERE ds.Konto='201'");
+            var oldest = Count("SELECT MIN(ID) FROM fktKompensata");
+            using var f = new F_Kompensaty(false, 7, "2026", 1);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                // The list comes newest first; sorted by date as its column header does, the oldest is on top and is the one marked.
+                var bs = Field<BindingSource>(f, "bs");
+                bs.Sort = "DataKompensaty";
+                bs.Position = 0;
+                Invoke(f, "btnA_Click");
+                Assert.Equal((1, oldest), (Count("SELECT COUNT(*) FROM fktKompensata WHERE Arch=1"), Count("SELECT MAX(ID) FROM fktKompensata WHERE Arch=1")));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void TurnoverByCustomer_SalesAndPurchasesByPeriodWithTheLimitAndAnUnknownNumberShowsEveryCustomer()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRejestrSzcz; DELETE FROM fktRejestr; DELETE FROM fksWykazRej; DELETE FROM fksGrupyRej; DELETE FROM fksLimityObrKontr; "
@@ -585,6 +609,31 @@ namespace Suite.Tests
             Assert.False(otwarte);
             Assert.Equal("Nie wszystkie pola zostały prawidłowo wypełnione", Assert.Single(boxes));
             Assert.Equal((2, 2), (Count("SELECT COUNT(*) FROM fktPaczki"), Count("SELECT COUNT(*) FROM fktDowodyKs")));
+        }
+
+        [Fact]
+        public void Compensations_PostingMovedToALaterPeriodTakesThatPeriodsDate()
+        {
+            // The booking date was moved past the earlier period's last day before that limit was widened, and the choice failed.
+            Books();
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKompensataSzcz; DELETE FROM fktKompensata; DELETE FROM tblKlienci WHERE IDOdbiorcy=7; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7, 'Odbiorca 7'); "
+                + "INSERT INTO fktKompensata (JK, RokObr, IDKontrahenta, DataKompensaty) VALUES (1, '2026', 7, '20260125')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202602'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202602', '20260201', '20260228')");
+            using var d = new F_KompensataD((short)Count("SELECT MAX(ID) FROM fktKompensata"));
+            DateTime data = default;
+            Exception blad = null;
+            List<string> boxes;
+            try
+            {
+                boxes = Run(d, "F_KompensataD", () => d.ShowDialog(),
+                    x => { var okr = Field<ComboBox>(x, "cbOkr"); okr.Focus(); try { okr.SelectedValue = "202602"; } catch (Exception e) { blad = e; } return true; },
+                    x => { data = Field<DateTimePicker>(x, "dtpDataKs").Value; x.DialogResult = DialogResult.Cancel; return true; });
+            }
+            finally { CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksOkresySpraw WHERE Symbol='202602'"); }
+            Assert.Null(blad);
+            Assert.Empty(boxes);
+            Assert.Equal((2026, 2), (data.Year, data.Month));
         }
 
         [Fact]
