@@ -840,5 +840,29 @@ namespace Suite.Tests
             finally { timer.Dispose(); }
             Assert.Empty(bledy);
         }
+
+        /// <summary>Factoring with no customer chosen (the card's Ustaw with -1, a typed 0) takes no customer at random: the box stays empty.</summary>
+        [Fact]
+        public void Factoring_NoCustomerChosenLeavesTheCustomerEmptyInsteadOfTakingTheFirstOne()
+        {
+            Books(("201", 0, 100m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKlienci WHERE IDOdbiorcy IN (7, 8); INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Rodzaj) VALUES (7, 'Odbiorca 7', 'F'), (8, 'Odbiorca 8', 'F')");
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            try
+            {
+                using var f = new F_NalZob_Faktoring(1, "2026", 7, false);
+                f.Show();
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                f.Ustaw(1, "2026", -1, false);
+                Assert.Equal(("", -1), (Field<TextBox>(f, "tbKontr").Text, Field<int>(f, "_IDKontr")));
+                Field<TextBox>(f, "tbKontr").Text = "0";
+                Invoke(f, "tbKontr_Leave");
+                Assert.Equal(("", -1), (Field<TextBox>(f, "tbKontr").Text, Field<int>(f, "_IDKontr")));
+                f.Close();
+            }
+            finally { timer.Dispose(); }
+            Assert.Empty(bledy);
+        }
     }
 }
