@@ -690,6 +690,32 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ReceivablesDifferences_TheRestOfACustomerNumberedAbove32767IsPosted()
+        {
+            // FV/1 of customer 40000 (201 Wn 123, a receivables account) paid 122.50: the posting of its 0.50 left stopped on the
+            // customer's number after the batch and the voucher had been written.
+            Books(("201", 0, 122.5m, "FV/1"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktDowodyKs SET DataKs=DataDow; UPDATE fktDowodyKsSzcz SET UID_ROR='{Guid.NewGuid()}', ArchROR=0, IDKontrahenta=40000 WHERE Konto='201'; UPDATE fktPlanKont SET Rozrachunki=2, Wprow=1 WHERE Konto='201'; "
+                + "INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '750', 'Przychody operacyjne', 0, 1); "
+                + "DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            using var d = new F_Przeks(1, "2026", string.Empty, 0, -1, Guid.Empty);
+            Exception blad = null;
+            var boxes = Run(d, "F_Przeks", () => d.ShowDialog(), x =>
+            {
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "xKontoWn").Text = "750";
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "xKontoMa").Text = "750";
+                Field<gnCommonControls.gnTextBoxCtrl>(x, "xKwota").Text = "1";
+                Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                try { Invoke(x, "btnSave_Click"); } catch (TargetInvocationException e) { blad = e.InnerException; x.DialogResult = DialogResult.Cancel; }
+                return true;
+            });
+            Assert.Null(blad);
+            Assert.StartsWith("Dowody ksiegowe zostały zapisane w paczce:", Assert.Single(boxes));
+            Assert.Equal("201 0 0.50 40000 | 750 1 0.50", string.Join(" | ", CommonInfo.OpenSQLDataTable("SELECT k.Konto, s.Strona, s.Kwota, s.IDKontrahenta FROM fktDowodyKsSzcz s INNER JOIN fktPlanKont k ON k.UID = s.UID_fktPlanKont WHERE s.Tresc LIKE '%automatyczne%' ORDER BY s.Strona")
+                .Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)} {r["IDKontrahenta"]}".Trim())));
+        }
+
+        [Fact]
         public void ChangeOfCustomer_TheMarkedEntryIsTakenOffItsCustomerAndPutOnTheOneGivenAndNoneGivenIsRefused()
         {
             // FV/1 (201 Wn 123 of customer 7) marked on the card and moved to customer 8, as the card's "Przeksięgowanie na kontrahenta" hands it on.
