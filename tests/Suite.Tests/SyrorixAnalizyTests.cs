@@ -319,6 +319,28 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void AccountSettlements_TheAutomaticDisconnectTakesApartOnlyTheSettlementsThatDoNotBalance()
+        {
+            // FV/1 (Wn 123) settled with a payment of 50 leaves 73 open, so it is taken apart; FV/3 (Wn 30, Ma 30) balances and stays.
+            Books(("201", 0, 50m, "FV/1"), ("201", 1, 30m, "FV/3"), ("201", 0, 30m, "FV/3"));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE fktPlanKont SET Rozrachunki=1 WHERE Konto='201'; UPDATE fktDowodyKsSzcz SET ArchROR=0 WHERE Konto='201'; "
+                + $"UPDATE fktDowodyKsSzcz SET UID_ROR='{Guid.NewGuid()}' WHERE Faktura='FV/1'; UPDATE fktDowodyKsSzcz SET UID_ROR='{Guid.NewGuid()}' WHERE Faktura='FV/3'");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            using var f = new F_Rozrachunki_Konto(1, "2026", "201", 0, false);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Invoke(f, "cmsOpcje_11_Click");
+                Assert.Equal("FV/1 - | FV/1 - | FV/3 V | FV/3 V", string.Join(" | ", CommonInfo.OpenSQLDataTable("SELECT Faktura, UID_ROR FROM fktDowodyKsSzcz WHERE Konto='201'")
+                    .Rows.Cast<DataRow>().Select(r => $"{r["Faktura"]} {(r["UID_ROR"] is DBNull ? "-" : "V")}").OrderBy(x => x)));
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void EntrySearch_AnAccountMaskFindsTheRangesEntriesAndAPrefixWithoutAWildcardFindsNone()
         {
             Books(("201", 0, 23m, "FV/1"));
@@ -849,6 +871,27 @@ namespace Suite.Tests
                 Assert.Equal("paczka dekretów: 3", Field<Label>(f, "lblPaczka2").Text);
                 Assert.Equal("01-VP-1:222:1:18.70|01-VP-1:201:0:18.70 FV/1:30:100.0000:81.3000:18.7000", Posted(3));
                 Assert.Same(Field<TabPage>(f, "Tkp"), Field<TabControl>(f, "Tc1").SelectedTab);
+            }
+            finally { f.Close(); f.Dispose(); timer.Dispose(); }
+            Assert.Empty(bledy);
+        }
+
+        [Fact]
+        public void BadDebtRelief_AfterPostingFromTheSecondListThatListNoLongerOffersThePostedPayment()
+        {
+            // The posting unmarks the payment it posted; the second list shown afterwards must not keep it marked for a second posting.
+            var bledy = new List<string>();
+            var timer = WatchBoxes(bledy);
+            var f = Relief();
+            try
+            {
+                Field<TextBox>(f, "tbDniOd2").Text = "5";
+                Invoke(f, "tbDniOd2_Leave");
+                f.GetType().GetMethod("ZmienTak2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 0 });
+                Assert.Equal("V", (string)Assert.Single(Field<DataTable>(f, "dt2").Rows.Cast<DataRow>())["tak"]);
+                Post(f, "btnPDp_Click");
+                Assert.Equal("paczka dekretów: 3", Field<Label>(f, "lblPaczka2").Text);
+                Assert.NotEqual("V", (string)Assert.Single(Field<DataTable>(f, "dt2").Rows.Cast<DataRow>())["tak"]);
             }
             finally { f.Close(); f.Dispose(); timer.Dispose(); }
             Assert.Empty(bledy);
