@@ -635,6 +635,27 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void SchemeLines_TheOperationAmountSumsOnlyTheDebitsOfNonReportingAccountsAndALineWithoutAnAccountLoads()
+        {
+            // The lines a scheme gave a voucher without an invoice, with their accounts' flags: 201 (reporting) Wn 100, 401 Wn 23 and
+            // 999 (not in the plan, so no flags) Ma 123.
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_SchematyDow("FZ", Guid.NewGuid());
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (var (konto, strona, kwota, sprawozd, rozrachunki) in new[] { ("201", 1, 100, "1", "0"), ("401", 1, 23, "0", "0"), ("999", 0, 123, "NULL", "NULL") })
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO #fktSchematyKs (UID_fktPlanKont, Konto, Strona, Kwota, Sprawozd, Rozrachunki, lp, lp1) SELECT (SELECT UID FROM fktPlanKont WHERE JK=1 AND RokObr='2026' AND Konto='{konto}'), '{konto}', {strona}, {kwota}, {sprawozd}, {rozrachunki}, 1, {strona}");
+                f.LoadData(-1);
+                Assert.Equal(3, Field<DataTable>(f, "dt").Rows.Count);
+                Assert.Equal(23m.ToString("N2"), Field<TextBox>(f, "tbKwotaOpGosp").Text);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void VoucherLines_ADebitAndACreditLineAreSavedAndAnUnknownAccountLocksTheLine()
         {
             var p = Guid.NewGuid();
