@@ -561,6 +561,58 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktTransmisjaWyc_alg WHERE JK=1 AND Konto='201' AND Lp=1"));
         }
 
+        /// <summary>Transmisje > rent payments' bank collection file into an open batch chosen without a voucher (F_TransCzCollect): a
+        /// new voucher is made in that batch, numbered next after the batch's own, and takes the payments.</summary>
+        [Fact]
+        public void RentCollectionFile_IntoABatchChosenWithoutAVoucherMakesTheBatchsNextVoucher()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransmisjaBankCz_Alg; DELETE FROM fktTransmisjaBankCz_typCz; DELETE FROM fktTransmisjaBankCz_wykS; DELETE FROM fktTransmisjaBankCz_wyk; DELETE FROM czsTypyWplat");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='WB'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('WB', 'Wyciąg bankowy')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '139', 'Do wyjaśnienia', 0)");
+            Guid czynsz = Guid.NewGuid(), paczka = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO czsTypyWplat (UID, Opis) VALUES ('{czynsz}', 'Czynsz')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktTransmisjaBankCz_Alg (UID, JK, Lp, SymbolKlienta, KontoFK, StronaFK, TrescFK) VALUES ('{Guid.NewGuid()}', 1, 1, '', '139', 0, 'Wpłata %Wpl')");
+            // Batch 7 of the period, open, already holding voucher WB-7-1.
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr) VALUES ('{paczka}', 7, 1, '202601')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, Typ) VALUES (NEWID(), '{paczka}', 1, 'WB-7-1', 'WB')");
+
+            var plik = Path.Combine(Path.GetTempPath(), $"collect-{Guid.NewGuid()}.csv");
+            File.WriteAllLines(plik, new[] { "01,PL61109010140000071219812874,MASKA,20260115",
+                "02,1,PL2,5000,20260115,20260114,Anna,Nowak,,,10201026,5,990000000999,KTR,opłata,,,,TR1",
+                "03,1,5000" }, System.Text.Encoding.GetEncoding(1250));
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransCzCollect(paczka, Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(paczka, Field<ComboBox>(f, "cbPaczki").SelectedValue);
+                Assert.Equal(string.Empty, Field<ComboBox>(f, "cbDowod").Text);
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "WB";
+                Field<ComboBox>(f, "cbTypCz").SelectedValue = czynsz;
+                Field<CheckBox>(f, "chKontaCz").Checked = false;
+                Field<CheckBox>(f, "chAutRoz").Checked = false;
+                Field<TextBox>(f, "tbPlik").Text = plik;
+                Invoke(f, "btnSave1_Click");
+                Assert.Equal("TRANSMISJA ZAKOŃCZONA", Field<Label>(f, "lblUwagi").Text);
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+                File.Delete(plik);
+            }
+            var dt = CommonInfo.OpenSQLDataTable($"SELECT d.NrDow, k.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID WHERE d.UID_fktPaczki = '{paczka}'");
+            Assert.Equal("WB-7-2 139 0 50", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktPaczki"));
+        }
+
         /// <summary>Transmisje > rent payments' bank collection file (F_TransCzCollect, db/010_SYRORIX_czynszebank.sql): a file not
         /// opening with its header is refused; then each payment is matched with the first rule by its client number, the payments
         /// of one account, side and text make one entry of the new voucher, and those of a district and decision go to a rent batch.</summary>
