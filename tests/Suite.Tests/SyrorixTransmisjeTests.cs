@@ -191,6 +191,70 @@ namespace SYRORIX_Plugins
             Assert.Equal(("Zaplata /INV/FV/7", "FV/7", 7), ((string)dt.Rows[0]["Tresc"], (string)dt.Rows[0]["Faktura"], Convert.ToInt32(dt.Rows[0]["IDKontrahenta"])));
         }
 
+        /// <summary>A statement closing with its balances :62F:, :64: and :65: books the same operations: the :64: tag after the
+        /// closing balance adds no operation of its own.</summary>
+        [Fact]
+        public void BankStatementMT940_TheClosingBalanceTagsAddNoOperation()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fksNumeracjaDow; DELETE FROM fktTransmisjaWyc_par; DELETE FROM fktTransmisjaWyc_alg; DELETE FROM fksBankiWlasne WHERE JK=1");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='WB'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('WB', 'Wyciąg bankowy')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '130', 'Bank', 0), (NEWID(), 1, '2026', '402', 'Usługi', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksBankiWlasne (ID, JK, Nazwa, Konto, RK, KontoK) VALUES (90, 1, 'Bank', 'PL61 1090 1014 0000 0712 1981 2874', 'R', '130')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransmisjaWyc_alg (JK, Lp, Typ, Konto, Strona, Oper1) VALUES (1, 1, 3, '402', NULL, NULL)");
+            using (var m = new F_ParBanki_Add(1, -1))
+                Run(m, "F_ParBanki_Add", () => m.ShowDialog(), x =>
+                {
+                    Field<TextBox>(x, "tbNazwa").Text = "MT940";
+                    Field<ComboBox>(x, "cbTyp").SelectedValue = "MT940";
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                });
+
+            var plik = Path.Combine(Path.GetTempPath(), $"wyciag-{Guid.NewGuid()}.sta");
+            File.WriteAllLines(plik, new[] { ":20:260120", ":25:/PL61109010140000071219812874", ":28C:1/2026", ":60F:C260120PLN1000,00",
+                ":61:2601200120DN20,00FCHGNONREF", ":86:073;TYT.:Oplata za rachunek",
+                ":62F:C260120PLN980,00", ":64:C260120PLN980,00", ":65:C260121PLN980,00" });
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            // An operation the rules cannot place would open the completion window: it is noted and cancelled.
+            using var uzup = new System.Windows.Forms.Timer { Interval = 200 };
+            uzup.Tick += (s, e) =>
+            {
+                foreach (var u in Application.OpenForms.OfType<F_UzupBanki>().Where(u => u.Visible).ToList())
+                {
+                    boxes.Add(nameof(F_UzupBanki));
+                    u.DialogResult = DialogResult.Cancel;
+                }
+            };
+            uzup.Start();
+            var f = new F_TransBank(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbSposob").SelectedIndex = 0;
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "WB";
+                Field<CheckBox>(f, "xPP").Checked = true;
+                Field<CheckBox>(f, "xPPf").Checked = false;
+                Field<CheckBox>(f, "x54").Checked = false;
+                Field<TextBox>(f, "tbPlik").Text = plik;
+                Invoke(f, "btnSave1_Click");
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                File.Delete(plik);
+            }
+            Assert.Equal(new[] { "Dow.ksiegowy: 01-WB-1  w paczce: 1" }, boxes);
+            var dt = CommonInfo.OpenSQLDataTable("SELECT ds.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID WHERE d.NrDow = '01-WB-1' ORDER BY ds.lp");
+            Assert.Equal("402 1 20,130 0 20", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
+        }
+
         /// <summary>The cash module's approved report into the books (F_TransKasa, db/010_SYRORIX_transkasa.sql).</summary>
         [Fact]
         public void CashTransfer_WantsATillThenBooksEachPositionAgainstTheTillsAccountAndMarksItBooked()
