@@ -561,6 +561,29 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktTransmisjaWyc_alg WHERE JK=1 AND Konto='201' AND Lp=1"));
         }
 
+        /// <summary>Transmisje > rent payments' bank collection rules (F_TransCzCollectAlg_Add, opened from F_TransCzCollectAlg): a
+        /// rule edited to another client number is stored with it.</summary>
+        [Fact]
+        public void RentCollectionRules_AnEditedClientNumberIsStored()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktTransmisjaBankCz_Alg");
+            var uid = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktTransmisjaBankCz_Alg (UID, JK, Lp, SymbolKlienta, KontoFK, StronaFK, TrescFK) VALUES ('{uid}', 1, 1, '01', '139', 0, 'Wpłata %Wpl')");
+            var lista = new F_TransCzCollectAlg();
+            List<string> boxes;
+            try
+            {
+                boxes = Run(lista, "F_TransCzCollectAlg_Add", () => { lista.Show(); Application.DoEvents(); Invoke(lista, "btnEdit_Click"); },
+                    x => { Field<Control>(x, "tbSymbolKlienta").Text = "02"; Invoke(x, "btnSave_Click"); return true; });
+            }
+            finally
+            {
+                lista.Close();
+            }
+            Assert.Empty(boxes);
+            Assert.Equal("02 139", string.Join(",", CommonInfo.OpenSQLDataTable($"SELECT SymbolKlienta, KontoFK FROM fktTransmisjaBankCz_Alg WHERE UID='{uid}'").Rows.Cast<DataRow>().Select(r => $"{r["SymbolKlienta"]} {r["KontoFK"]}")));
+        }
+
         /// <summary>Transmisje > rent payments' bank collection file into an open batch chosen without a voucher (F_TransCzCollect): a
         /// new voucher is made in that batch, numbered next after the batch's own, and takes the payments.</summary>
         [Fact]
