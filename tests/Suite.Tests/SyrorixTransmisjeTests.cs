@@ -763,6 +763,37 @@ namespace SYRORIX_Plugins
             }
         }
 
+        /// <summary>Trade XML import of an invoice in a foreign currency: the file's exchange-rate table is added to tslKursyWalut
+        /// with the rate as the file gives it, to four places (4.2345, not 4.23).</summary>
+        [Fact]
+        public void TradeXmlImport_AddsTheFilesExchangeRateWithItsFourPlaces()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fktTransObrot_alg; DELETE FROM fksTypyDow WHERE Typ='FX'; DELETE FROM tslKursyWalut WHERE IDWaluty='EUR' AND NrTabeli LIKE '009/A/NBP/2026%'");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FX', 'Faktury z pliku')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '201', 'Odbiorcy', 0), (NEWID(), 1, '2026', '730', 'Sprzedaż', 0), (NEWID(), 1, '2026', '222', 'VAT należny', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktTransObrot_alg (JK, Typ, NrMag, Lp, Lp1, Konto, Strona, Algorytm) VALUES (1, 13, '94', 1, 1, '201', 1, '3'), (1, 13, '94', 1, 2, '730', 0, '1'), (1, 13, '94', 1, 3, '222', 0, '2')");
+            string plik = Path.Combine(Path.GetTempPath(), "syrorixtr_faktury_eur.xml");
+            File.WriteAllText(plik, @"<P88XMLFaktury><KodFormularza Wersja=""1-3"" KodSystemowy=""P88XML_FAK"" /><Faktury><Faktura>
+<NrMag>94</NrMag><Typ>FVA</Typ><NrDokumentu>FVA 8/2026</NrDokumentu><DataWystawienia>2026-01-15</DataWystawienia>
+<DataDostawy>2026-01-15</DataDostawy><Waluta>EUR</Waluta><Kurs>4.2345</Kurs><Przelicznik>1.00</Przelicznik><NrTabeli>009/A/NBP/2026</NrTabeli>
+<DataTabeli>2026-01-14</DataTabeli><PodliczeniaVAT><PodliczenieVAT><Netto>100.00</Netto><Vat>23.00</Vat><StawkaVAT>23</StawkaVAT>
+</PodliczenieVAT></PodliczeniaVAT></Faktura></Faktury></P88XMLFaktury>");
+            try
+            {
+                using var f = new F_TransObrotXML(Guid.Empty, 1, "202601", "2026");
+                Assert.Empty(ImportZPliku(f, plik));
+                var dt = CommonInfo.OpenSQLDataTable("SELECT Kurs FROM tslKursyWalut WHERE IDWaluty='EUR' AND NrTabeli='009/A/NBP/2026'");
+                Assert.Equal(new[] { 4.2345m }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Kurs"])));
+            }
+            finally
+            {
+                CommonInfo.FindFormOpen("F_PrintFR")?.Close();
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKursyWalut WHERE IDWaluty='EUR' AND NrTabeli LIKE '009/A/NBP/2026%'");
+            }
+        }
+
         /// <summary>Trade XML import: a file of another version of the form than 1-3 is refused and nothing is booked.</summary>
         [Fact]
         public void TradeXmlImport_RefusesAFileOfAnotherFormVersion()
