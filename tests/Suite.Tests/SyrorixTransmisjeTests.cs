@@ -894,6 +894,39 @@ namespace SYRORIX_Plugins
             }
         }
 
+        /// <summary>The trade rules window (F_TransObrot_Alg) opened for another unit than the session's: the rules read from a
+        /// definitions file (P88XML_DekretyDef) go into the unit the window shows.</summary>
+        [Fact]
+        public void TradeRules_ReadFromAFileGoIntoTheWindowsUnit()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktTransObrot_alg");
+            bool nowa = Count("SELECT COUNT(*) FROM fksJednKalk WHERE JK=2") == 0;
+            if (nowa)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksJednKalk (JK, Nazwa, TypJK) VALUES (2, 'Oddział', 0)");
+            string plik = Path.Combine(Path.GetTempPath(), "syrorixtr_dekretydef.xml");
+            File.WriteAllText(plik, @"<P88XMLDekretyDef><DekretyDef><Dekrety><Typ>3</Typ><NrMag>5</NrMag><Lp>1</Lp><Lp1>1</Lp1><RozOst>0</RozOst>
+<Konto>201</Konto><Strona>1</Strona><Algorytm>3</Algorytm><TypOkrSpr>0</TypOkrSpr></Dekrety></DekretyDef>
+<KodFormularza Wersja=""1-0"" KodSystemowy=""P88XML_DekretyDef"" /></P88XMLDekretyDef>");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransObrot_Alg(2, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                f.GetType().GetMethod("ReadFromXML", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { plik });
+                Assert.Empty(boxes);
+                Assert.Equal(new[] { "2 201" }, CommonInfo.OpenSQLDataTable("SELECT JK, Konto FROM fktTransObrot_alg").Rows.Cast<DataRow>().Select(r => $"{r["JK"]} {r["Konto"]}"));
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktTransObrot_alg");
+                if (nowa)
+                    CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksJednKalk WHERE JK=2");
+            }
+        }
+
         /// <summary>Trade XML import from KSeF ("Pobrane z KSeF przez P88-JPK"): it wants the warehouse first; asked to download from
         /// KSeF first, it needs P88-JPK's licence of the function ImportSprzKSeF, which no row holds: refused, nothing is read.</summary>
         [Fact]
