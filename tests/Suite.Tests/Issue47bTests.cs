@@ -91,6 +91,29 @@ namespace Suite.Tests
             Assert.Equal(250m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT KwotaOpGosp FROM fktDowodyKs WHERE UID='{d}'")));
         }
 
+        /// <summary>Issue 65: the recalculation works on the unit the window is given (here unit 2), not on unit 1.</summary>
+        [Fact]
+        public void BusinessOperationAmount_IsSetOnAVoucherOfTheUnitGiven()
+        {
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksJednKalk WHERE JK=2") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksJednKalk (JK, Nazwa, TypJK) VALUES (2, 'Oddział', 0)");
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid(), k1 = Guid.NewGuid(), k2 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES ('{k1}', 2, '2026', '201-65', 'Odbiorcy', 0), ('{k2}', 2, '2026', '700-65', 'Sprzedaż', 0)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki (UID, NrPaczki, JK, OkrSpr) VALUES ('{p}', 6501, 2, '202601')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, JK, NrDow, DataDow) VALUES ('{d}', '{p}', 2, 'IMP/65', '20260110')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, lp, UID_fktPlanKont, Konto, Strona, Kwota) VALUES ('{d}', 1, '{k1}', '201-65', 1, 320), ('{d}', 2, '{k2}', '700-65', 0, 320)");
+            using var f = new F_UstawKwoteOpGosp(2, "2026", "202601");
+            f.Show();
+            Application.DoEvents();
+            Field<ComboBox>(f, "cbOkresySpraw").SelectedValue = "202601";
+            Answering(() => Field<Button>(f, "btnSave").PerformClick(), DialogResult.Yes);
+            Assert.Equal(320m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT KwotaOpGosp FROM fktDowodyKs WHERE UID='{d}'")));
+        }
+
         /// <summary>Item 8: Inne > Paczki użytkowników lists the unit's open batches.</summary>
         [Fact]
         public void UsersBatches_ListTheUnitsOpenBatches()
