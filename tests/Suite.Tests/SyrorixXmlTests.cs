@@ -943,6 +943,32 @@ namespace Suite.Tests
             Assert.False(poz.ContainsKey("P_51"));
         }
 
+        /// <summary>Issue 65: a saved VAT-7 return gives the ID of its stored row (F_SprXML goes to that row), not the window's placeholder.</summary>
+        [Fact]
+        public void Vat7_TheSavedReturnGivesTheIDOfItsStoredRow()
+        {
+            Registers(algorithm: true);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksUrzedyWykaz WHERE ID=91; INSERT INTO fksUrzedyWykaz (ID, KodU, Nazwa) VALUES (91, '1471', 'US Test')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksJednKalk SET UrzSkarbowyID=91, NIP='111-222-33-44', NazwaFirmy='Firma', OsobaFizyczna=0 WHERE JK=1");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDeklaracje (Modul, JK, TypDok, Typ, Wersja, Cel, Okres, Plik) VALUES ('SYRORIX', 1, 'D', 'VAT-7', 20, '1', '25M12', 'BRAK')");
+            using var f = new F_Vat7_Add(1);
+            var boxes = Run(f, x =>
+            {
+                if (!x.Visible)
+                    return false;
+                Find(x, "tbRok").Text = "2026";
+                Find(x, "tbMies").Text = "1";
+                ((ComboBox)Find(x, "cbOkrOd")).SelectedValue = "202601";
+                ((ComboBox)Find(x, "cbOkrDo")).SelectedValue = "202601";
+                Find(x, "tbKwota").Text = "10";
+                return Click(x, "btnSave");
+            }, x => x.DialogResult == DialogResult.OK || Click(x, "btnExit"));
+
+            Assert.Empty(boxes);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tblDeklaracje WHERE Okres='26M01'")), f.ID);
+        }
+
         [Fact]
         public void Vat7Edit_AFieldChangedIsStoredAndTheSendingStatusCleared()
         {
