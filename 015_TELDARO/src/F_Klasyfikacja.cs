@@ -595,12 +595,12 @@ namespace TELDARO
 				// touched.
 				if (myPropos.KodFormularza.KodSystemowy != "P88XML_KlasyfikacjaSTW")
 				{
-					MessageBox.Show("Błędny kod formularza konstrukcji klasyfikacji STW", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+					MessageBox.Show("Błędny kod formularza konstrukcji klasyfikacji STW", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				if (myPropos.Klasyfikacje == null || myPropos.Klasyfikacje.Count == 0)
 				{
-					MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+					MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				byte Typ = myPropos.Typ;

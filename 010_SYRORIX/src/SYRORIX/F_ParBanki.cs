@@ -190,12 +190,12 @@ namespace SYRORIX
                 // passes this check; only a file carrying a different code is rejected.
                 if (wyciag.KodFormularza.KodSystemowy != "P88XML_FormatWyciagu")
                 {
-                    MessageBox.Show(@"Błędny kod formularza konstrukcji formatu wyciągu", @"Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+                    MessageBox.Show(@"Błędny kod formularza konstrukcji formatu wyciągu", @"Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 if (wyciag.Parametry == null)
                 {
-                    MessageBox.Show(@"Definicja nie zawiera parametrów formatu", @"Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+                    MessageBox.Show(@"Definicja nie zawiera parametrów formatu", @"Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 int id;
@@ -212,7 +212,7 @@ namespace SYRORIX
                 }
                 if (id > 0)
                 {
-                    MessageBox.Show(@"Format o takiej nazwie i typie już istnieje", @"Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+                    MessageBox.Show(@"Format o takiej nazwie i typie już istnieje", @"Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 // OUTPUT INSERTED.ID returns the new key in the same round trip, so LoadData can

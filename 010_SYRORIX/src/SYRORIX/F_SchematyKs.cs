@@ -406,13 +406,13 @@ namespace SYRORIX
                 // KodFormularza's default are rejected.
                 if (f.KodFormularza.KodSystemowy != "P88XML_FKSchematKS")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji schematów księgowych", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji schematów księgowych", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
                 if(f.ElementySchematu == null || f.ElementySchematu.Count == 0)
                 {
-                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 
@@ -420,7 +420,7 @@ namespace SYRORIX
                 // with the same symbol is never overwritten.
                 if(Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($@"SELECT COUNT(*) FROM fksAutomaty WHERE SK='{f.SK?.Replace("'", "''")}'")) > 0)
                 {
-                    MessageBox.Show($@"Schemat o symbolu {f.SK} już istnieje", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show($@"Schemat o symbolu {f.SK} już istnieje", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 // The header row is inserted first, and the lines are inserted only if that insert

@@ -941,7 +941,7 @@ namespace SYRORIX
                 // null-conditional makes the comparison false.
                 if (def?.KodFormularza.KodSystemowy != "P88XML_DekretyDef")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji dekretów", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji dekretów", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -949,7 +949,7 @@ namespace SYRORIX
                 if ((def.Dekrety == null)
                   || (def.Dekrety.Count == 0))
                 {
-                    System.Windows.Forms.MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
 
                 }

@@ -392,7 +392,7 @@ namespace SYRORIX
                 if (rozdzPlac.KodFormularza.KodSystemowy != "P88XML_RozdzielnikPlac")
                 {
                     MessageBox.Show(@"Błędny kod formularza konstrukcji rozdzielnika płac", @"Uwaga",
-                        MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -405,7 +405,7 @@ namespace SYRORIX
                 if (rozdzPlac.Algorytmy == null || rozdzPlac.Algorytmy.Count == 0)
                 {
                     MessageBox.Show(@"Definicja nie zawiera żadnych wierszy do wczytania", @"Uwaga",
-                        MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 

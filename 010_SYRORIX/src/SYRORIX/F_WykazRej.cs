@@ -347,13 +347,13 @@ namespace SYRORIX
                 // file from another dictionary is rejected.
                 if (XMLDefGrupyVAT.KodFormularza.KodSystemowy != "P88XML_GrupyVAT")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji grup rejestrów VAT", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji grup rejestrów VAT", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
                 if (XMLDefGrupyVAT.GrupyVAT == null || XMLDefGrupyVAT.GrupyVAT.Count == 0)
                 {
-                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -437,8 +437,9 @@ namespace SYRORIX
                                         }
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    _ = MessageBox.Show("Błąd importu grupy " + XMLDefGrupyVAT.GrupyVAT[i].GrupaRej + ": " + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                         }

@@ -309,14 +309,14 @@ namespace TorsaTec
                 // code, are imported.
                 if (xml.KodFormularza.KodSystemowy != "P88XML_Gminy")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji gmin", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji gmin", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 // A file without a ListaGmin element leaves Gmina null. Both null and empty lists
                 // stop the import before any insert.
                 if (xml.Gmina == null || xml.Gmina.Count == 0)
                 {
-                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 //---------------------------------------------------------------------
