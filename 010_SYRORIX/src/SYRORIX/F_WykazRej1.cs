@@ -211,7 +211,7 @@ namespace SYRORIX
 
         private void FilterIt()
         {
-            F_FilterBuilderForm filter = new F_FilterBuilderForm(lanroVio.FilterDefinition.Builder()
+            using F_FilterBuilderForm filter = new F_FilterBuilderForm(lanroVio.FilterDefinition.Builder()
                 .AddNumber("NRej", "Rejestr")
                 .AddString("Nazwa", "Nazwa rejestru")
                 .AddString("GRej", "Grupa rejestrów")
