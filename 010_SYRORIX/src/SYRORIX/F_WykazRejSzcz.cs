@@ -306,6 +306,7 @@ namespace SYRORIX
             // GetFiter's result replaces any earlier filter. The next LoadDetailData drops it,
             // because a new BindingSource is created.
             bsDetail.Filter = frmFinder.GetFiter();
+            frmFinder.Dispose();
         }
 
         // Saving detail
@@ -390,7 +391,7 @@ namespace SYRORIX
         private void F_SchematySzcz_Shown(object sender, EventArgs e)
         {
             // When LoginHasAppsRights returns true for "T", saving the header and add, edit and
-            // delete are turned off. Keyboard accelerators still call AddEdit and DeleteIt.
+            // delete are turned off. Keyboard accelerators follow the state of these buttons.
             if (CommonInfo.LoginHasAppsRights("T", true, false))
             {
                 btnSaveHdrData.Enabled = false;
@@ -440,13 +441,13 @@ namespace SYRORIX
                         Close();
                         break;
                     case Accelerators.Insert:
-                        AddEdit(true);
+                        if (btnAdd.Enabled) AddEdit(true);
                         break;
                     case Accelerators.Edit:
-                        AddEdit(false);
+                        if (btnEdit.Enabled) AddEdit(false);
                         break;
                     case Accelerators.Delete:
-                        DeleteIt();
+                        if (btnDelete.Enabled) DeleteIt();
                         break;
                     case Accelerators.Print:
                         PrintIt();
