@@ -332,6 +332,11 @@ namespace SYRORIX
         private void F_DokSprzedazySzcz_Add_Shown(object sender, EventArgs e)
         {
             OpenData(_GR);
+            if (drv == null)
+            {
+                this.Close();
+                return;
+            }
 
             // OnPropertyChanged writes each keystroke into the row, not only when the field loses
             // focus.
