@@ -353,6 +353,10 @@ namespace SYRORIX
         /// </summary>
         private void SaveData()
         {
+            if (!ValidateChildren())
+            {
+                return;
+            }
             try
             {
                 drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
@@ -470,6 +474,7 @@ namespace SYRORIX
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Close();
             }
 
             if (ok)
