@@ -53,7 +53,7 @@ namespace SYRORIX
                 // adapter finds no changed row.
                 bs.EndEdit();
                 // Update sends INSERT for a row added through AddNew and UPDATE, keyed on ID, for
-                // an edited one. Only a SqlException is caught, and then the dialog stays open.
+                // an edited one. On any error the message is shown and the dialog stays open.
                 da.Update(dt);
                 DialogResult = DialogResult.OK;
                 Close();
@@ -61,6 +61,10 @@ namespace SYRORIX
             catch (SqlException ex)
             {
                 CommonInfo.SQLErrorHandlerMsg(ex);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
         private void OpenData()
@@ -241,7 +245,7 @@ namespace SYRORIX
             DataTable dtJedn = CommonInfo.OpenSQLDataTable(string.Format("SELECT j.JK,j.Nazwa FROM fktPod p LEFT OUTER JOIN fksJednKalk j ON p.JK=j.JK WHERE p.ID={0}", _IDs), false);
             if (dtJedn.Rows.Count != 0)
             {
-                LJedn.Text = Convert.ToString(dtJedn.Rows[0]["JK"]) + " - " + (string)dtJedn.Rows[0]["Nazwa"];
+                LJedn.Text = Convert.ToString(dtJedn.Rows[0]["JK"]) + " - " + Convert.ToString(dtJedn.Rows[0]["Nazwa"]);
             };
         }
 
