@@ -143,8 +143,8 @@ namespace SYRORIX
         private void FilterIt()
         {
             F_FilterBuilderForm filterForm = new F_FilterBuilderForm(FilterDefinition.Builder().
-                    AddString("Nz", "Nz").AddString("Opis", "Opis paczki").AddString("BO", "BO").AddString("BZ", "BZ").AddString("Typ", "Typ")
-                    .AddNumber("NrEwid", "Nr ewid.").AddDate("DataDow", "Data dowodu").AddDate("DataOper", "Data operacji").AddNumber("Rejestr", "Rejestr")
+                    AddString("Nz", "Nz").AddString("OpisPaczki", "Opis paczki").AddString("BO", "BO").AddString("BZ", "BZ").AddString("Typ", "Typ")
+                    .AddNumber("NrEwid", "Nr ewid.").AddDate("DataDow", "Data dowodu").AddDate("DataOperacji", "Data operacji").AddNumber("Rejestr", "Rejestr")
                     .AddNumber("KwotaWn", "KwotaWn")
                     .AddNumber("KwotaMa", "KwotaMa").AddNumber("Kurs", "Kurs").AddString("NrTabeli", "NrTabeli")
                     .AddDate("DataTabeli", "DataTabeli").AddNumber("KwotaWnW", "KwotaWnW").AddNumber("KwotaMaW", "KwotaMaW")
@@ -152,7 +152,7 @@ namespace SYRORIX
                     .AddNumber("PozDziennika", "PozDziennika").AddString("ROR", "ROR").AddString("ArchiwumROR", "ArchiwumROR")
                     .AddString("Faktura", "Faktura").AddDate("DataWystawienia", "DataWystawienia").AddDate("DataDostawy", "DataDostawy")
                     .AddString("SposobZaplaty", "SposobZaplaty").AddDate("TerminZaplaty", "TerminZaplaty").AddDate("DataZaplaty", "DataZaplaty")
-                    .AddNumber("IDKontrhenta", "IDKontrhenta").AddString("Kontrahent", "Kontrahent").AddString("Pracownik", "Pracownik")
+                    .AddNumber("IDKontrahenta", "IDKontrhenta").AddString("Kontrahent", "Kontrahent").AddString("Pracownik", "Pracownik")
                     .AddString("Urzad", "Urzad")
                     );
             string defaultField = frmSettings.GetSettingValue("PoleFiltru", "Nazwa");
@@ -777,7 +777,7 @@ namespace SYRORIX
         {
             if (bs.Count > 0)
             {
-                if (dgcOEr.Index == e.ColumnIndex)
+                if (dgcOEr.Index == e.ColumnIndex && e.RowIndex >= 0)
                 {
                     // "+" in the OEr column marks an entry split into cost objects. Clicking it
                     // opens that split, or retargets an F_DekretOE that is already open.
@@ -802,7 +802,7 @@ namespace SYRORIX
                         }
                     }
                 }
-                else if (e.ColumnIndex == dgcDokSekr.Index)
+                else if (e.ColumnIndex == dgcDokSekr.Index && bs.Current != null && ((DataRowView)bs.Current)["IDSekr"] != DBNull.Value)
                 { PokazDokSekr(); }
             }
         }
