@@ -289,6 +289,7 @@ namespace SYRORIX
         private void F_ZamKontAlg_Add_Shown(object sender, EventArgs e)
         {
             OpenData();
+            if (drv == null) return;
             // OnPropertyChanged writes each keystroke to the row. N0 shows Lp as a whole number.
             tbLp.DataBindings.Add("Text", bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged,null,"N0");
             tbKontoZ.DataBindings.Add("Text", bs, "KontoZ", true, DataSourceUpdateMode.OnPropertyChanged);
