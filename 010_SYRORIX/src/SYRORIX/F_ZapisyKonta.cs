@@ -193,13 +193,13 @@ namespace SYRORIX
             var def = FilterDefinition.Builder()
                 .AddString("Nz", "Nz")
                 .AddNumber("NrPaczki", "Nr paczki")
-                .AddString("Opis", "Opis paczki")
+                .AddString("OpisPaczki", "Opis paczki")
                 .AddString("BO", "BO")
                 .AddString("Typ", "Typ")
                 .AddString("NrDow", "Nr dowodu")
                 .AddNumber("NrEwid", "Nr ewid.")
                 .AddDate("DataDow", "Data dowodu")
-                .AddDate("DataOper", "Data operacji")
+                .AddDate("DataOperacji", "Data operacji")
                 .AddDate("DataKs", "Data księgowania")
                 .AddNumber("Rejestr", "Rejestr")
                 .AddString("Tresc", "Tresc")
@@ -226,7 +226,7 @@ namespace SYRORIX
                 .AddString("SposobZaplaty", "SposobZaplaty")
                 .AddDate("TerminZaplaty", "TerminZaplaty")
                 .AddDate("DataZaplaty", "DataZaplaty")
-                .AddNumber("IDKontrhenta", "IDKontrhenta")
+                .AddNumber("IDKontrahenta", "IDKontrhenta")
                 .AddString("Kontrahent", "Kontrahent")
                 .AddString("Pracownik", "Pracownik")
                 .AddString("Urzad", "Urzad")
@@ -244,6 +244,7 @@ namespace SYRORIX
             }
             //Zapamiętuje w ustawieniach nowe domyślne pole, jeśli takowe zostało wybrane - koniec
             filtrUzytkownika = FB.GetFiter();
+            FB.Dispose();
             // Same rule as in FiltrW: each non-empty part is used alone, both are joined with AND,
             // and none clears the filter. Both methods must keep this rule alike, or a period or
             // approval change would drop the user's condition.
@@ -677,7 +678,7 @@ namespace SYRORIX
                 switch ((Accelerators)(Parametry.accelHash[e.KeyData]))
                 {
                     case Accelerators.Exit:
-                        Save();
+                        Close();
                         break;
                     case Accelerators.Filter:
                         FilterIt();
@@ -743,6 +744,7 @@ namespace SYRORIX
                         // A period with no matching year is rejected and the previous period is
                         // selected again.
                         okr = _Okr;
+                        rok = _RokObr;
                         cbOkres.SelectedValue = _Okr;
                     }
                 }
