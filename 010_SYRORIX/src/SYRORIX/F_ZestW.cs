@@ -361,6 +361,7 @@ namespace SYRORIX
         private void Nalicz(bool Zawsze)
         {
             string Rok = (string)cbRok.SelectedValue;
+            if (cbJedn.SelectedValue == null) return;
             Int16 JK= (Int16)cbJedn.SelectedValue;
             Guid UDI_Zest = Guid.Empty;
             // When the combo is empty, SelectedValue is not a Guid, so the unboxing cast is
@@ -612,10 +613,10 @@ namespace SYRORIX
             {
                 if (dgMainS.Rows[e.RowIndex].DataBoundItem != null)
                 {
-                    // The row is read from dtS by grid row index, so this relies on the grid
-                    // showing dtS rows in their original order; the "LP" column must exist and
-                    // hold an Int32, otherwise the cast throws.
-                    Int32 Wiersz = (Int32)dtS.Rows[e.RowIndex]["LP"];
+                    // The row is read from the item bound to the grid row, so it follows any
+                    // sorting of the grid; the "LP" column must exist and hold an Int32,
+                    // otherwise the cast throws.
+                    Int32 Wiersz = (Int32)((DataRowView)dgMainS.Rows[e.RowIndex].DataBoundItem)["LP"];
                     Int32 Kolumna = -1;
                     String Col = dgMainS.Columns[e.ColumnIndex].DataPropertyName;
                     Boolean Takie = false;
