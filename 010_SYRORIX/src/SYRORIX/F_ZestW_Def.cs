@@ -363,7 +363,7 @@ public partial class F_ZestW_Def : Form
 		dgcUzytkownikW.HeaderCell.Style.Font = dgcWiersz.HeaderCell.Style.Font;
 		dgcBezW.HeaderCell.Style.Font = dgcWiersz.HeaderCell.Style.Font;
 		dgcKolorW.HeaderCell.Style.Font = dgcWiersz.HeaderCell.Style.Font;
-		dgMainK.DataSource = bsW;
+		dgMainK.DataSource = bsK;
 		dgMainK.AutoGenerateColumns = false;
 		CommonInfo.DataGridDoubleBuffered(dgMainK, true);
 		dgcKolumna.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -427,8 +427,9 @@ public partial class F_ZestW_Def : Form
 				bsW.EndEdit();
 				daW.Update(dtW);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 		LoadDataW(UIDp);
@@ -443,8 +444,9 @@ public partial class F_ZestW_Def : Form
 				bsK.EndEdit();
 				daK.Update(dtK);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 		LoadDataK(UIDp);
@@ -895,22 +897,22 @@ public partial class F_ZestW_Def : Form
 			}
 			if (p88XMLSprW.KodFormularza.KodSystemowy != "P88XML_SprW")
 			{
-				MessageBox.Show("Błędny kod formularza konstrukcji sprawozdania wielokolumnowego", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+				MessageBox.Show("Błędny kod formularza konstrukcji sprawozdania wielokolumnowego", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (p88XMLSprW.Wiersze == null || p88XMLSprW.Wiersze.Count == 0)
 			{
-				MessageBox.Show("Definicja nie zawiera wierszy sprawozdania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+				MessageBox.Show("Definicja nie zawiera wierszy sprawozdania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (p88XMLSprW.Kolumny == null || p88XMLSprW.Kolumny.Count == 0)
 			{
-				MessageBox.Show("Definicja nie zawiera kolumn sprawozdania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+				MessageBox.Show("Definicja nie zawiera kolumn sprawozdania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (p88XMLSprW.Komorki == null || p88XMLSprW.Komorki.Count == 0)
 			{
-				MessageBox.Show("Definicja nie zawiera komórek sprawozdania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+				MessageBox.Show("Definicja nie zawiera komórek sprawozdania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			Guid uIDzest = _UIDzest;
@@ -984,6 +986,9 @@ public partial class F_ZestW_Def : Form
 		{
 			MessageBox.Show("Błąd importu XML: " + ex2.Message);
 		}
+		_UIDzestW = Guid.Empty;
+		_UIDzestK = Guid.Empty;
+		_zmKom = true;
 	}
 
 	/// <summary>
