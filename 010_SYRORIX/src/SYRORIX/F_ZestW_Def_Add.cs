@@ -44,6 +44,7 @@ namespace SYRORIX
 		#region Procedura SaveData
 		private void SaveData()
 		{
+			if (drv == null) return;
 			try
 			{				
 				drv["Uzytkownik"] = CommonInfo.LoginName;
@@ -182,7 +183,7 @@ namespace SYRORIX
 				MessageBox.Show(BLad.Message);
 			}
 			// Bindings are set up only when loading succeeded; otherwise drv stays null and saving
-			// would fail.
+			// does nothing.
 			if (JestOK)
 			{
                 bs.DataSource = dt;
