@@ -53,6 +53,11 @@ namespace SYRORIX
 
         private void SaveData()
         {
+            if (this.drv == null)
+            {
+                return;
+            }
+
             try
             {
                 this.drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
