@@ -95,6 +95,10 @@ public partial class F_ZgodnRej : Form {
 
         dgMain1.DataSource = bs1;
         bindingNavi1.BindingSource = bs1;
+        if (UID != Guid.Empty) {
+            int pos = bs1.Find("UID", UID);
+            if (pos >= 0) bs1.Position = pos;
+        }
     }
 
     public void SaveData1(Guid UIDp) {
@@ -104,8 +108,8 @@ public partial class F_ZgodnRej : Form {
             try {
                 bs1.EndEdit();
                 da1!.Update(dt1);
-            } catch {
-                // ignored
+            } catch (Exception exc) {
+                MessageBox.Show(exc.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         // Reloads whether or not the update succeeded, so the grid shows what is actually stored.
