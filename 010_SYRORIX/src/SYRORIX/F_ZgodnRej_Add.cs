@@ -322,6 +322,7 @@ namespace SYRORIX
                     this.tbKonto.Text = szuk;
                 }
             }
+            sf.Dispose();
         }
 
 
@@ -342,6 +343,11 @@ namespace SYRORIX
             lblInfo.Text = _JK.ToString() + " - " + bazadata.Rows[0]["Nazwa"];
          
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
             // OnPropertyChanged pushes every edit into the row right away, so the value is current
             // before validation and save.
             tbKonto.DataBindings.Add("Text", bs, "Konto", true, DataSourceUpdateMode.OnPropertyChanged);
