@@ -668,8 +668,9 @@ namespace SYRORIX
             {
                 // The layout list is rebuilt before Nalicz reads cbZest, so the layout value
                 // compared and loaded comes from the rebuilt list.
+                _JK = (short)this.cbJedn.SelectedValue;
                 Zestawienia();
-                Nalicz(false);
+                Nalicz(true);
             }
         }
 
