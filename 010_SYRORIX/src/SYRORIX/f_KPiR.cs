@@ -229,10 +229,10 @@ ORDER BY DataOd";
                 CurrRokObr = _RokObr
             };
             // An empty period string asks the income report for the whole fiscal year; otherwise
-            // the selected period is passed, which may be DBNull for the whole-year row.
+            // the selected period is passed, and the whole-year row (DBNull) also sends an empty string.
             if (!calyRok)
             {
-                f.CurrOkrSpr = (string)cbOkres.SelectedValue;
+                f.CurrOkrSpr = cbOkres.SelectedValue == DBNull.Value ? string.Empty : (string)cbOkres.SelectedValue;
             }
             else
                 f.CurrOkrSpr = string.Empty;
