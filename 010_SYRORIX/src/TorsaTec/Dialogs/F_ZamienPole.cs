@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using gnCommonControls;
 using sellaVex;
@@ -81,14 +82,14 @@ namespace TorsaTec.Dialogs
                 switch (_opisPola.Typ)
                 {
                     case "D":
-                        // Dates are always returned as dd-MM-yyyy regardless of how they were
+                        // Non-empty dates are always returned as dd-MM-yyyy regardless of how they were
                         // typed; text that ParseOrDefault cannot read yields the DateTime default
                         // formatted the same way.
-                        _opisPola.NowaWartosc = textValue.ParseOrDefault<DateTime>().ToString("dd-MM-yyyy");
+                        _opisPola.NowaWartosc = string.IsNullOrWhiteSpace(textValue) ? string.Empty : textValue.ParseOrDefault<DateTime>().ToString("dd-MM-yyyy");
                         break;
                     case "T":
-                        // If the text fails the time check, NowaWartosc is left unchanged rather
-                        // than set, and the dialog still closes with OK.
+                        // Empty text returns an empty value; other text that fails the time check
+                        // keeps the dialog open.
                         if (ValidateTimeFormat(textValue))
                         {
                             // The ":00" suffix is appended to the control's text, not to
@@ -97,6 +98,15 @@ namespace TorsaTec.Dialogs
                             if (!tbWartosc.Text.Contains(':'))
                                 tbWartosc.Text += ":00";
                             _opisPola.NowaWartosc = textValue;
+                        }
+                        else if (textValue.Trim() == string.Empty)
+                        {
+                            _opisPola.NowaWartosc = string.Empty;
+                        }
+                        else
+                        {
+                            errorProv.SetError(tbWartosc, "Błędny format czasu - \"Przykładowy poprawny 60:30\" (60 godzin, 30 minut)");
+                            return;
                         }
                         break;
                     case "B":
@@ -147,9 +157,10 @@ namespace TorsaTec.Dialogs
                 }
             }
 
-            // This runs after the "S" branch, so the MaxLength taken from Rozmiar is always
-            // replaced by 20.
-            tbWartosc.MaxLength = 20;
+            // This runs after the "S" branch and applies only to other types, so the MaxLength
+            // taken from Rozmiar is kept.
+            if (((OpisPola)cbPole.SelectedItem).Typ != "S")
+                tbWartosc.MaxLength = 20;
             if (((OpisPola)cbPole.SelectedItem).ListaWartosci != null)
             {
                 tbWartosc.DropDownStyle = ComboBoxStyle.DropDown;
@@ -240,9 +251,13 @@ namespace TorsaTec.Dialogs
             if (time.Contains(':'))
             {
                 // Only the first two parts are checked, so "60:30" passes (hours 1-4 digits,
-                // minutes 1-2 digits), and minutes are not range-checked: "1:99" also passes.
+                // minutes 1-2 digits below 60); "1:99" does not pass.
                 string[] arTime = time.Split(':');
-                result = ValidateStringLength(arTime[0], 1, 4) && ValidateStringLength(arTime[1], 1, 2);
+                int godziny, minuty;
+                result = ValidateStringLength(arTime[0], 1, 4) && ValidateStringLength(arTime[1], 1, 2)
+                    && int.TryParse(arTime[0], NumberStyles.None, CultureInfo.InvariantCulture, out godziny)
+                    && int.TryParse(arTime[1], NumberStyles.None, CultureInfo.InvariantCulture, out minuty)
+                    && minuty < 60;
             }
             else
             {
