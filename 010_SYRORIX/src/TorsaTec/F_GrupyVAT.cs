@@ -261,12 +261,12 @@ namespace TorsaTec
 				// constructor are accepted.
 				if (xmlObj.KodFormularza.KodSystemowy != "P88XML_GVAT")
 				{
-					_ = MessageBox.Show(@"Błędny kod formularza konstrukcji grup VAT", @"Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+					_ = MessageBox.Show(@"Błędny kod formularza konstrukcji grup VAT", @"Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 				if (xmlObj.GVAT == null || xmlObj.GVAT.Count == 0)
 				{
-					_ = MessageBox.Show(@"Definicja nie zawiera żadnych wierszy do wczytania", @"Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+					_ = MessageBox.Show(@"Definicja nie zawiera żadnych wierszy do wczytania", @"Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 
@@ -307,8 +307,8 @@ namespace TorsaTec
 								sqlInsertCmd.Parameters.AddWithValue("@PO", Convert.ToBoolean(xmlObj.GVAT[i].PO));
 								sqlInsertCmd.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName);
 							}
-							// A failed insert is ignored; the import moves on to the next row and
-							// gives no message.
+							// A failed insert is reported; the import then moves on to the next
+							// row.
 							try
 							{
 								if (!ExcistInDb)
@@ -316,7 +316,10 @@ namespace TorsaTec
 									sqlInsertCmd.ExecuteScalar();
 								}
 							}
-							catch { }
+							catch (Exception exIns)
+							{
+								_ = MessageBox.Show(@"Błąd zapisu: " + xmlObj.GVAT[i].GVat + @" - " + exIns.Message, @"Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+							}
 						}
 						frmProg.StepProgress();
 					}
