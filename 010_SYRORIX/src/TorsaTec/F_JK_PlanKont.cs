@@ -198,7 +198,7 @@ AS (
 
     SELECT i.ID, CTE.ID AS ParentID, i.Konto AS Path
     FROM CTE 
-    INNER JOIN #tmpKonto i ON CTE.Path = SUBSTRING(i.Konto,1,LEN(CTE.Path))
+    INNER JOIN #tmpKonto i ON CTE.Path + '-' = SUBSTRING(i.Konto,1,LEN(CTE.Path)+1)
 	WHERE i.Konto<>CTE.Path AND CHARINDEX('-',SUBSTRING(i.Konto,LEN(CTE.Path)+2,LEN(i.Konto)))=0
 )
 
@@ -229,9 +229,9 @@ ORDER BY p.Konto";
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
                 // The delete matches by prefix, so removing an account also removes every row
-                // whose Konto starts with the same text. Example: deleting 201 also deletes 201-01
-                // and 201-01-005, and also 2010, since that starts with "201" too.
-                sql = @"DELETE  FROM fktPlanKont WHERE (JK = @JK)  AND (RokObr = @RokObr)  AND (Substring(Konto, 1, len(@Konto)) = @Konto)";
+                // whose Konto starts with the same text followed by '-'. Example: deleting 201 also
+                // deletes 201-01 and 201-01-005, but not 2010.
+                sql = @"DELETE  FROM fktPlanKont WHERE (JK = @JK)  AND (RokObr = @RokObr)  AND (Konto = @Konto OR Substring(Konto, 1, len(@Konto) + 1) = @Konto + '-')";
                 SqlCommand cmdDel = new SqlCommand(sql, CommonInfo.Conn);
                 cmdDel.Parameters.AddWithValue("@JK", _JK);
                 cmdDel.Parameters.AddWithValue("@RokObr", _rokObr);
@@ -385,8 +385,8 @@ ORDER BY p.Konto";
 
         /// <summary>
         /// Deletes the selected account and all its sub-accounts. This is refused when any of them
-        /// has posted entries. The same Konto prefix rule is used both for the check and for the
-        /// adapter's delete command.
+        /// has posted entries. The check uses a plain Konto prefix rule, which covers every row the
+        /// adapter's delete command removes.
         /// </summary>
         private void DeleteIt()
         {
@@ -414,9 +414,9 @@ ORDER BY p.Konto";
                 string _kontoSql = _konto.Replace("'", "''");
                 string _rokObrSql = _rokObr.Replace("'", "''");
 
-                // Counts postings under every account that starts with this Konto. It uses the
-                // same prefix test as the delete command, so the check covers exactly the rows
-                // that would be deleted.
+                // Counts postings under every account that starts with this Konto. It uses a
+                // plain prefix test, so the check covers at least the rows that would be
+                // deleted.
                 int count1 = (int)CommonInfo.ReturnSingleValueFromSQL($@"SELECT COUNT(*) FROM fktPlanKont p INNER JOIN fktDowodyKsSzcz  d ON p.UID = d.UID_fktPlanKont 
                 WHERE(JK = {_JK})  And(p.RokObr = '{_rokObrSql}') And (Substring(p.Konto, 1, len('{_kontoSql}')) = '{_kontoSql}')");
 
@@ -453,6 +453,7 @@ ORDER BY p.Konto";
                 filtr.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
                 filtr.ShowDialog();
                 bs.Filter = filtr.GetFiter();
+                filtr.Dispose();
                 btnFilter.Checked = !string.IsNullOrEmpty(bs.Filter);
             }
 
@@ -686,19 +687,25 @@ ORDER BY p.Konto";
                 // no such element, that default stays and passes this check.
                 if (xmlPlanKont.KodFormularza.KodSystemowy != "P88XML_PlanKont")
                 {
-                    MsgBox.Show("Błędny kod formularza konstrukcji planu kont", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MsgBox.Show("Błędny kod formularza konstrukcji planu kont", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
                 if (xmlPlanKont.Konta == null || xmlPlanKont.Konta.Count == 0)
                 {
-                    MsgBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MsgBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }                
 
                 string strInsert;
                     strInsert = @"INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Syntetyka, Waluta, ObiektEwid, Zlecenia, Wprow, Sprawozd, Rozrachunki, ZnacznikJPKS12_1, ZnacznikJPKS12_2, ZnacznikJPKS12_3, Aktualizacja, Uzytkownik)
 VALUES (@UID, @JK, @RokObr, @Konto, @Nazwa, @Syntetyka, @Waluta, @ObiektEwid, @Zlecenia, @Wprow, @Sprawozd, @Rozrachunki, @ZnacznikJPKS12_1, @ZnacznikJPKS12_2, @ZnacznikJPKS12_3, GETDATE(), @Uzytkownik)";
+
+                if (cbJedn.SelectedValue == null)
+                {
+                    MsgBox.Show("Nie wybrano jednostki", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 F_ProgressForm f = new F_ProgressForm();
                 f.InfoMsg = "Import słownika";
@@ -744,11 +751,11 @@ VALUES (@UID, @JK, @RokObr, @Konto, @Nazwa, @Syntetyka, @Waluta, @ObiektEwid, @Z
                                 {
                                     // A failed insert is ignored for every login except the
                                     // service login. That login is asked what to do, and answering
-                                    // No stops the import while keeping the rows already inserted.
+                                    // Yes stops the import while keeping the rows already inserted.
                                     if(CommonInfo.LoginType == TypesOfLogin.Serwis)
                                     {
                                         if (MsgBox.Show("Błąd importu planu kont: " + ex2.Message,
-                                        "Uwaga - błąd - czy przerwać", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
+                                        "Uwaga - błąd - czy przerwać", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                                             break;
                                     }                                    
                                 }
@@ -1266,13 +1273,13 @@ VALUES (@UID, @JK, @RokObr, @Konto, @Nazwa, @Syntetyka, @Waluta, @ObiektEwid, @Z
         private void Dzwin_Click(object sender, EventArgs e)
         {
             fdlv.CollapseAll();
-            OpisKonta();
+            UstawUID_d();
         }
 
         private void Drozwin_Click(object sender, EventArgs e)
         {
             fdlv.ExpandAll();
-            OpisKonta();
+            UstawUID_d();
         }
 
         /// <summary>
