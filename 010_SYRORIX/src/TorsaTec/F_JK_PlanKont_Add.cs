@@ -514,9 +514,9 @@ namespace TorsaTec
                         try
                         {
                             // Masks are stored with '_' as the placeholder; Load turned it into
-                            // '0' (required digit), and here it becomes '9' (optional digit), so
-                            // an existing, shorter symbol still fits the mask.
-                            tbKonto.Mask = ZespM[Zespol].Replace('_', '9');
+                            // '0' (required digit), and here that '0' becomes '9' (optional digit),
+                            // so an existing, shorter symbol still fits the mask.
+                            tbKonto.Mask = ZespM[Zespol].Replace('0', '9');
                         }
                         catch (Exception ex)
                         {
@@ -617,6 +617,11 @@ namespace TorsaTec
         private void F_JK_PlanKont_Add_Shown(object sender, EventArgs e)
         {
             OpenData();
+            if (drv == null)
+            {
+                Close();
+                return;
+            }
 
             tbKonto.DataBindings.Add("Text", bs, "Konto", true, DataSourceUpdateMode.OnPropertyChanged, string.Empty);
             tbKonto.MaxLength = dt.Columns["Konto"].MaxLength;
