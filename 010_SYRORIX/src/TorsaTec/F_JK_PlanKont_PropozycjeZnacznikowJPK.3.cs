@@ -111,7 +111,7 @@ namespace TorsaTec
 						+ (profile.ValueGroup == "A_U" ? 10 : 0)
 						+ (preferredChoice ? preferred.Count == 1 ? 70 : 30 : 0)
 						- (preferred.Count > 0 && !preferredChoice ? 70 : 0)
-						- (expectedSuffix.Length > 0 && ValueSuffix(profile.Marker.Code) == expectedSuffix ? 15 : 0)
+						+ (expectedSuffix.Length > 0 && ValueSuffix(profile.Marker.Code) == expectedSuffix ? 15 : 0)
 						- profile.MarkerCodes.Count * 7
 						- (profile.UsesValuePrefiks && ValueSuffix(profile.Marker.Code).Length == 0 ? 12 : 0)
 						- Math.Min(24, (tokenFrequency.TryGetValue(Normalize(profile.Marker.Code), out int occurrences) ? occurrences : 0) * 2)
