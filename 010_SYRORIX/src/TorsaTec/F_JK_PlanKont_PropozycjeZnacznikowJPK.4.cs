@@ -48,7 +48,8 @@ public partial class F_JK_PlanKont_PropozycjeZnacznikowJPK : Form
     /// <summary>
     /// Tokens match in three cases: they are equal, one is a prefix of the other and the shorter
     /// has at least 4 characters, or both have at least 5 characters, share their first 5, and
-    /// differ in length by at most 5. So "rozrachunki" and "rozrachunkow" match, but "rozr" and
+    /// differ in length by at most 5 (not for the synthetic okres_* tokens, so "okres_do12" and
+    /// "okres_pow12" stay apart). So "rozrachunki" and "rozrachunkow" match, but "rozr" and
     /// "rozliczenia" do not.
     /// </summary>
     private static bool SimilarToken(string left, string right) =>
@@ -56,6 +57,7 @@ public partial class F_JK_PlanKont_PropozycjeZnacznikowJPK : Form
             (left.StartsWith(right, StringComparison.Ordinal) ||
              right.StartsWith(left, StringComparison.Ordinal))) ||
         (left.Length >= 5 && right.Length >= 5 &&
+             left.IndexOf('_') < 0 && right.IndexOf('_') < 0 &&
              Math.Abs(left.Length - right.Length) <= 5 &&
              left.AsSpan(0, 5).SequenceEqual(right.AsSpan(0, 5)));
 
@@ -292,8 +294,8 @@ public partial class F_JK_PlanKont_PropozycjeZnacznikowJPK : Form
         }
         else if (e.KeyCode == Keys.F5)
         {
-            await RunUiAsync(LoadData);
             e.Handled = true;
+            await RunUiAsync(LoadData);
         }
     }
 
