@@ -75,6 +75,9 @@ namespace TorsaTec
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
 
+            if (!dt.Columns.Contains("Znacznik"))
+                return;
+
             // Sort comes before Find so that the index Find returns points into the sorted view
             // that Position uses.
             dgMain.Sort(dgcZnacznik, System.ComponentModel.ListSortDirection.Ascending);
