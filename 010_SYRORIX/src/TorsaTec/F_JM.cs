@@ -163,13 +163,15 @@ namespace TorsaTec
 
         void FilterIt()
         {
-            lanroVio.F_FilterBuilderForm filterbuild = new lanroVio.F_FilterBuilderForm((lanroVio.FilterDefinition[])lanroVio.FilterDefinition.Builder().AddString("JM", "JM").AddString("Nazwa", "Nazwa"));
-            filterbuild.DefaultField = "JM";
-            filterbuild.Location = new Point(Location.X + 20, Location.Y + 20);
-            filterbuild.ShowDialog();
-            // The filter text comes from the builder after the dialog closes, whatever button
-            // closed it.
-            bs.Filter = filterbuild.GetFiter();
+            using (lanroVio.F_FilterBuilderForm filterbuild = new lanroVio.F_FilterBuilderForm((lanroVio.FilterDefinition[])lanroVio.FilterDefinition.Builder().AddString("JM", "JM").AddString("Nazwa", "Nazwa")))
+            {
+                filterbuild.DefaultField = "JM";
+                filterbuild.Location = new Point(Location.X + 20, Location.Y + 20);
+                filterbuild.ShowDialog();
+                // The filter text comes from the builder after the dialog closes, whatever button
+                // closed it.
+                bs.Filter = filterbuild.GetFiter();
+            }
         }
 
         void RefreshIt()
