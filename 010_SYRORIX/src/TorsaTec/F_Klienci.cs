@@ -611,7 +611,7 @@ namespace TorsaTec
             {
                 P88XMLListaKlientow lista = new P88XMLListaKlientow();
                 XmlSerializer<P88XMLListaKlientow> xmlSer = new XmlSerializer<P88XMLListaKlientow>();
-                XmlReader reader = XmlReader.Create(new System.IO.FileStream(xmlFileName, System.IO.FileMode.Open));
+                XmlReader reader = XmlReader.Create(new System.IO.FileStream(xmlFileName, System.IO.FileMode.Open), new XmlReaderSettings { CloseInput = true });
                 try
                 {
                     lista = (P88XMLListaKlientow)xmlSer.Deserialize(reader);
@@ -621,16 +621,20 @@ namespace TorsaTec
                     MessageBox.Show("Błąd wczytywanie XML: " + ex.Message + (ex.InnerException != null ? Environment.NewLine + ex.InnerException.Message : string.Empty));
                     return;
                 }
+                finally
+                {
+                    reader.Dispose();
+                }
 
                 // Only files whose KodSystemowy marks them as a P88XML customer list are accepted.
                 if (lista.kodFormularza.KodSystemowy != @"P88XML_ListaKlientow")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji form prawnych", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji form prawnych", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 if (lista.Klienci == null || lista.Klienci.Count == 0)
                 {
-                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -851,8 +855,12 @@ namespace TorsaTec
                     ((Control)sender).BackColor = RodzajColor[0];
                     break;
             }
-            e.Graphics.FillRectangle(new SolidBrush(((Control)sender).BackColor), e.Bounds);
-            e.Graphics.DrawString(displayValue, ((Control)sender).Font, new SolidBrush(((Control)sender).ForeColor), e.Bounds.X, e.Bounds.Y);
+            using (var backBrush = new SolidBrush(((Control)sender).BackColor))
+            using (var foreBrush = new SolidBrush(((Control)sender).ForeColor))
+            {
+                e.Graphics.FillRectangle(backBrush, e.Bounds);
+                e.Graphics.DrawString(displayValue, ((Control)sender).Font, foreBrush, e.Bounds.X, e.Bounds.Y);
+            }
         }
 
         private void cbAktywne_DrawItem(object sender, DrawItemEventArgs e)
@@ -864,9 +872,13 @@ namespace TorsaTec
                 ((Control)sender).BackColor = Color.LavenderBlush;
             else
                 ((Control)sender).BackColor = RodzajColor[0];
-            e.Graphics.FillRectangle(new SolidBrush(((Control)sender).BackColor), e.Bounds);
             var text = cbAktywne.ComboBox.Items[e.Index].ToString();
-            e.Graphics.DrawString(text, ((Control)sender).Font, new SolidBrush(((Control)sender).ForeColor), e.Bounds.X, e.Bounds.Y);
+            using (var backBrush = new SolidBrush(((Control)sender).BackColor))
+            using (var foreBrush = new SolidBrush(((Control)sender).ForeColor))
+            {
+                e.Graphics.FillRectangle(backBrush, e.Bounds);
+                e.Graphics.DrawString(text, ((Control)sender).Font, foreBrush, e.Bounds.X, e.Bounds.Y);
+            }
         }
 
         private void F_Klienci_Load(object sender, EventArgs e)
@@ -1093,6 +1105,8 @@ namespace TorsaTec
                         for (int i = 0; i < dgMain.SelectedRows.Count; i++)
                         {
                             DataRowView row = (DataRowView)dgMain.SelectedRows[i].DataBoundItem;
+                            RefID = string.Empty;
+                            DataSpr = DateTime.Now.Date;
                             string NIP = row["NIP_BEZ"] as string ?? string.Empty;
                             int vatStatus;
 

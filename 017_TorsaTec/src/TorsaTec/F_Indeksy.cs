@@ -178,9 +178,9 @@ namespace TorsaTec
             else
                 ((ComboBox)sender).BackColor = Color.White;
 
-            e.Graphics.FillRectangle(new SolidBrush(((ComboBox)sender).BackColor), e.Bounds);
-            e.Graphics.DrawString(cbAktywne.ComboBox.Items[e.Index].ToString(), ((ComboBox)sender).Font,
-                new SolidBrush(((ComboBox)sender).ForeColor), e.Bounds.X, e.Bounds.Y);
+            using (var brush = new SolidBrush(((ComboBox)sender).BackColor)) e.Graphics.FillRectangle(brush, e.Bounds);
+            using (var brush = new SolidBrush(((ComboBox)sender).ForeColor))
+                e.Graphics.DrawString(cbAktywne.ComboBox.Items[e.Index].ToString(), ((ComboBox)sender).Font, brush, e.Bounds.X, e.Bounds.Y);
         }
 
         /// <summary>

@@ -464,9 +464,9 @@ namespace ElteTec
             else
                 ((Control)sender).BackColor = Color.White;
             // Draw the background of the item
-            e.Graphics.FillRectangle(new SolidBrush(((Control)sender).BackColor), e.Bounds);
+            using (var brush = new SolidBrush(((Control)sender).BackColor)) e.Graphics.FillRectangle(brush, e.Bounds);
             // Draw the text
-            e.Graphics.DrawString(cbAktywne.ComboBox.Items[e.Index].ToString(), ((Control)sender).Font, new SolidBrush(((Control)sender).ForeColor), (float)e.Bounds.X, (float)e.Bounds.Y);
+            using (var brush = new SolidBrush(((Control)sender).ForeColor)) e.Graphics.DrawString(cbAktywne.ComboBox.Items[e.Index].ToString(), ((Control)sender).Font, brush, (float)e.Bounds.X, (float)e.Bounds.Y);
         }
 
         private void dgMain_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)

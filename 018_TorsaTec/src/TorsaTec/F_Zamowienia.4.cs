@@ -650,10 +650,10 @@ namespace TorsaTec
             }
 
             // Rysowanie tła
-            e.Graphics.FillRectangle(new SolidBrush(((Control)sender).BackColor), e.Bounds);
+            using (var brush = new SolidBrush(((Control)sender).BackColor)) e.Graphics.FillRectangle(brush, e.Bounds);
 
             // Rysowanie tekstu
-            e.Graphics.DrawString(name, ((Control)sender).Font, new SolidBrush(((Control)sender).ForeColor), e.Bounds.X, e.Bounds.Y);
+            using (var brush = new SolidBrush(((Control)sender).ForeColor)) e.Graphics.DrawString(name, ((Control)sender).Font, brush, e.Bounds.X, e.Bounds.Y);
         }
 
         void F_Zamowienia_Load(object sender, EventArgs e)
