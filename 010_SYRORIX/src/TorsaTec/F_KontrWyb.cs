@@ -167,18 +167,18 @@ namespace TorsaTec
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            SaveData();
+            Close();
         }
 
         /// <summary>
-        /// Form settings are stored first. A close with no recorded choice then goes through
-        /// SaveData, which takes the current row whenever the list is not empty.
+        /// Form settings are stored first. A close with no recorded choice is then reported as
+        /// Cancel.
         /// </summary>
         private void F_StanyKont_FormClosed(object sender, FormClosedEventArgs e)
         {
             frmSettings.SaveSettings(this);
             if (_IDKontr == -1)
-                SaveData();
+                DialogResult = DialogResult.Cancel;
         }
 
         private void F_StanyKont_Shown(object sender, EventArgs e)
