@@ -444,9 +444,10 @@ public class F_LimityKred_Add : Form
         if (dtpDataDo.Value != null)
             d = (DateTime)dtpDataDo.Value;
 
-        // With no end date the check runs against today, so an open-ended limit is tested only at
-        // today's date, not over its whole future range.
-        e.Cancel = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(String.Format("select COUNT(*) from tblKlienciLimityKredytowe WHERE IDOdbiorcy={0} AND ISNULL(NULLIF(Waluta,''), '{1}')='{2}' AND (UID<>'{3}') AND '{4}' BETWEEN DataOd AND ISNULL(DataDo, '{4}')", tbIDPlatnika.TextAsInt(), domyslnaWaluta.Replace("'", "''"), (cbWaluta.Text == String.Empty ? domyslnaWaluta : cbWaluta.Text).Replace("'", "''"), _UID.ToString(), d.ToString("yyyyMMdd")))) > 0;
+        // The whole period from DataOd to this date (or without end) is checked against every
+        // other period; with no end date any row starting on or after DataOd also overlaps.
+        String dataDoWarunek = dtpDataDo.Value != null ? String.Format("DataOd <= '{0}'", d.ToString("yyyyMMdd")) : "1=1";
+        e.Cancel = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(String.Format("select COUNT(*) from tblKlienciLimityKredytowe WHERE IDOdbiorcy={0} AND ISNULL(NULLIF(Waluta,''), '{1}')='{2}' AND (UID<>'{3}') AND {4} AND ISNULL(DataDo, '{5}') >= '{5}'", tbIDPlatnika.TextAsInt(), domyslnaWaluta.Replace("'", "''"), (cbWaluta.Text == String.Empty ? domyslnaWaluta : cbWaluta.Text).Replace("'", "''"), _UID.ToString(), dataDoWarunek, ((DateTime)dtpDataOd.Value).ToString("yyyyMMdd")))) > 0;
 
         if (e.Cancel)
             errorProv.SetError(dtpDataDo, "W tym okresie jest już aktywny limit kredytowy dla tej waluty");
