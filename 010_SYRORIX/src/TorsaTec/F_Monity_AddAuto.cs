@@ -29,6 +29,7 @@ namespace TorsaTec
         private System.Windows.Forms.CheckBox chbTylkoBiezacyRokObr;
         private readonly short _JK = -1;
         private readonly string _rokObr = string.Empty;
+        private bool _zapisTrwa = false;
 
         private System.Data.DataTable dtListaMonitow = new DataTable();
         private System.Data.DataTable dtListaFaktur = new DataTable();
@@ -67,7 +68,7 @@ namespace TorsaTec
 
         private void SaveData()
         {
-            if (_JK == -1) return;
+            if (_JK == -1 || _zapisTrwa) return;
 
             //Lista monitów
             dtListaMonitow = new DataTable();
@@ -122,11 +123,11 @@ namespace TorsaTec
             // Slots are filled in order: {0} JK, {1} the optional fiscal-year clause, {2} the
             // minimum amount due, {3} the reminder date, {4} the day threshold, {5} the e-mail
             // filter, {6} the payer list. {2} is formatted with the invariant culture so the
-            // decimal separator is always a dot. Note that "N2" also adds a comma group separator
-            // from 1000 upward (1,000.00).
+            // decimal separator is always a dot. "0.00" adds no group separator, so 1000 is
+            // written as 1000.00.
             dtListaFaktur = CommonInfo.OpenSQLDataTable(string.Format(sWhere, _JK
                                                                       , chbTylkoBiezacyRokObr.Checked ? string.Format("AND RokObr='{0}'", SqlText(_rokObr)) : string.Empty
-                                          , tbPowyzejKwoty.TextAsDecimal().ToString("N2", System.Globalization.CultureInfo.InvariantCulture)
+                                          , tbPowyzejKwoty.TextAsDecimal().ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
                                           , (DateTime)dtpDataMonitu.Value
                                           , tbPowyzejDni.TextAsInt()
                                                     , sFilter
@@ -143,6 +144,7 @@ namespace TorsaTec
             int iKontrahentID = -1;
             // The progress bar counts invoice lines, not reminders. DoEvents in the loop repaints
             // it, but it also lets other UI events run while saving is in progress.
+            _zapisTrwa = true;
             pbProgress.Maximum = dtListaFaktur.Rows.Count;
             pbProgress.Value = 0;
             pbProgress.Visible = true;
@@ -212,6 +214,7 @@ namespace TorsaTec
                 pbProgress.Increment(1);
                 Application.DoEvents();
             }
+            _zapisTrwa = false;
 
             // The dialog closes only after all rows are written. When nothing matches, the method
             // returns before this point and the form stays open so the filters can be changed.
@@ -478,7 +481,7 @@ namespace TorsaTec
             dtpDataMonitu.ShowWeekNumbers = true;
             dtpDataMonitu.Size = new System.Drawing.Size(105, 21);
             dtpDataMonitu.TabIndex = 1;
-            dtpDataMonitu.Value = new DateTime(2017, 11, 5, 0, 0, 0, 0);
+            dtpDataMonitu.Value = DateTime.Today;
             // 
             // tbKlienci
             // 
