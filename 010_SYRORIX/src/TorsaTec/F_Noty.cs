@@ -226,7 +226,7 @@ INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN
                 }
             }
             // SelectedValue is cast straight to short, the type of the JK column from fksJednKalk.
-            short jk = (short)cbID.SelectedValue;
+            short jk = cbID.SelectedValue != null ? (short)cbID.SelectedValue : Convert.ToInt16(current[@"JK"]);
             using (F_Noty_Add f_Add_Edit = new F_Noty_Add(ID, (string)cbRokObrotowy.SelectedValue, jk))
             {
                 if (f_Add_Edit.ShowDialog() == DialogResult.OK)
@@ -267,13 +267,13 @@ INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN
         {
             F_FilterBuilderForm f_Filter = new F_FilterBuilderForm(
                 FilterDefinition.Builder()
-                    .AddString("NrNoty", "Nr Noty")
-                    .AddString("Nazwa", "Nazwa")
-                    .AddString("Obiekt", "Obiekt")
-                    .AddDate("DataRozpoczecia", "Data rozp.")
+                    .AddNumber("NrKolejny", "Nr Noty")
+                    .AddString("Faktura", "Faktura")
+                    .AddString("Miasto", "Miasto")
+                    .AddDate("DataWystawienia", "Data wyst.")
                     .AddNumber("IDOdbiorcy", "ID Odbiorcy")
-                    .AddString("Odbiorca_Akronim", "Akronim odb.")
-                    .AddString("Odbiorca_Nazwa", "Nazwa odb.")
+                    .AddString("Akronim", "Akronim odb.")
+                    .AddString("Nazwa_Firmy", "Nazwa odb.")
                 );
             f_Filter.DefaultField = "Nr Noty";
             f_Filter.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
@@ -498,9 +498,10 @@ INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN
                 {
                     for (int i = 0; i < dgMain.SelectedRows.Count; i++)
                     {
-                        formProgress.StepMsg = ((DataRowView)bs.Current)["NrNoty"] as string ?? string.Empty;
+                        DataRowView _row = (DataRowView)dgMain.SelectedRows[i].DataBoundItem;
+                        formProgress.StepMsg = _row["NrNoty"] as string ?? string.Empty;
                         formProgress.StepProgress();
-                        CommonInfo.ExecuteNonQuerySQL(string.Format(@"update tslNryZlecen set Arch=~Arch WHERE UID='{0}'", (Guid)((DataRowView)bs.Current)["UID"]));
+                        CommonInfo.ExecuteNonQuerySQL(string.Format(@"update tslNryZlecen set Arch=~Arch WHERE UID='{0}'", (Guid)_row["UID"]));
                     }
                 }
                 finally
