@@ -171,10 +171,10 @@ namespace TorsaTec
                 string where = "";
                 // The NieZw flag on the selected unit limits the list to staff still employed at
                 // the start of the current period.
-                bool tylkoZatrudnieni = Convert.ToBoolean(((DataRowView)cbJedn.SelectedItem)["NieZw"]);
+                bool tylkoZatrudnieni = cbJedn.SelectedItem is DataRowView drJ && Convert.ToBoolean(drJ["NieZw"]);
                 // PracWJK lists employees of every unit (1=1) instead of only _JK. The JK column
                 // is shown only in that case, because otherwise every row would carry the same JK.
-                PracWJK = Convert.ToBoolean(((DataRowView)cbJedn.SelectedItem)["PracWJK"]);
+                PracWJK = cbJedn.SelectedItem is DataRowView drJ2 && Convert.ToBoolean(drJ2["PracWJK"]);
                 dgcJK.Visible = PracWJK;
                 if (tylkoZatrudnieni)
                 {
@@ -240,7 +240,7 @@ namespace TorsaTec
             // Until the Shown handler has filled the unit list, there is no selected row to read,
             // so loading is suppressed. The Shown handler clears this flag only after Slowniki has
             // run.
-            if (_Start == true)
+            if (_Start == true || cbJedn.SelectedValue == null)
                 return;
             // SelectedValue is cast directly to short, so the JK column loaded into dtJedn must
             // come back as smallint.
@@ -356,7 +356,7 @@ namespace TorsaTec
         }
         private void FilterIt()
         {
-            F_FilterBuilderForm FFB = new F_FilterBuilderForm(
+            using F_FilterBuilderForm FFB = new F_FilterBuilderForm(
                 FilterDefinition.Builder()
                .AddNumber("NrEto", "Nr ETO")
                .AddString("Nazwisko", "Nazwisko")
