@@ -109,6 +109,7 @@ namespace TorsaTec
                 this.tbTresc3.Enabled = false;
                 this.tbTresc4.Enabled = false;
                 this.tbWaluta.Enabled = false;
+                this.tbVat.Enabled = true;
             }
 
             // The data source is cleared first, so replacing DisplayMember and ValueMember does
@@ -910,27 +911,28 @@ namespace TorsaTec
         private void WyszukajKontrahenta()
         {
 
-            F_SearchForm frm = new F_SearchForm();
-
-            frm.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE  (Rodzaj='F')   AND <SearchFields>";
-            frm.KeyField = "IDOdbiorcy";
-            frm.KeyFieldVisble = true;
-
-            frm.Fields4Filter = new string[] { "Aktualny", "ID Odbiorcy", "ID Płatnika", "NIP", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "Typ klienta" };
-            frm.Fields4FilterType = new string[] { "B", "N", "N", "S", "S", "S", "S", "S", "S" };
-            frm.FieldsNames = new string[] { "Aktualny", "IDOdbiorcy", "IDPLatnika", "NIP_BEZ", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "Typ_KLienta" };
-            frm.DefaultValues = new string[] { "Tak", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
-                        string.Empty,string.Empty};
-            frm.DefaultField = "Nazwa firmy";
-            frm.ConnectionString = CommonInfo.ConnectionString;
-
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (F_SearchForm frm = new F_SearchForm())
             {
-                if (frm.KeyValue != null)
+                frm.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE  (Rodzaj='F')   AND <SearchFields>";
+                frm.KeyField = "IDOdbiorcy";
+                frm.KeyFieldVisble = true;
+
+                frm.Fields4Filter = new string[] { "Aktualny", "ID Odbiorcy", "ID Płatnika", "NIP", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "Typ klienta" };
+                frm.Fields4FilterType = new string[] { "B", "N", "N", "S", "S", "S", "S", "S", "S" };
+                frm.FieldsNames = new string[] { "Aktualny", "IDOdbiorcy", "IDPLatnika", "NIP_BEZ", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "Typ_KLienta" };
+                frm.DefaultValues = new string[] { "Tak", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+                            string.Empty,string.Empty};
+                frm.DefaultField = "Nazwa firmy";
+                frm.ConnectionString = CommonInfo.ConnectionString;
+
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    NazwaKontr((int)frm.KeyValue, string.Empty);
+                    if (frm.KeyValue != null)
+                    {
+                        NazwaKontr((int)frm.KeyValue, string.Empty);
+                    }
+                    this.tbKontrahent.Focus();
                 }
-                this.tbKontrahent.Focus();
             }
         }
 
