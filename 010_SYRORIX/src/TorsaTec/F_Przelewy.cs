@@ -422,7 +422,7 @@ WHERE UID_MainTab IN (select UID from tblKlienci WHERE IDOdbiorcy={4}) AND Konto
         }
         void WyliczPrzelewyZazn()
         {
-            // Unlike the total above, a null Kwota in a selected row throws on the cast.
+            // As in the total above, null amounts in selected rows are skipped.
             if (dgMain.SelectedRows.Count >= 1)
             {
                 lblPrzelewyZazn.Visible = true;
@@ -433,7 +433,7 @@ WHERE UID_MainTab IN (select UID from tblKlienci WHERE IDOdbiorcy={4}) AND Konto
                     if (dgMain.SelectedRows[i].DataBoundItem != null)
                     {
                         DataRowView drv = (DataRowView)dgMain.SelectedRows[i].DataBoundItem;
-                        d = d + (decimal)drv["Kwota"];
+                        if (drv["Kwota"] != DBNull.Value) d = d + (decimal)drv["Kwota"];
                     }
                 }
                 tbPrzelewyZazn.Text = d.ToString("N2");
@@ -743,6 +743,8 @@ WHERE ID={0}";
                 drv["Tresc1"] = tresc;
 
 
+            drv.EndEdit();
+
             // Delete rows
             for (int i = dgMain.SelectedRows.Count - 1; i > 0; i--)
             {
@@ -1032,6 +1034,7 @@ WHERE ID={0}";
                 _BezZnakow = (string)dtT.Rows[0]["BezZnakow"];
             }
 
+            Napis = "";
             if (dtT.Rows[0]["NapisF"] != DBNull.Value)
             {
                 Napis = (string)dtT.Rows[0]["NapisF"];
@@ -1269,7 +1272,7 @@ WHERE ID={0}";
             sfd.Filter = "Pliki " + Roz + " (*." + Roz + ")|*." + Roz;
             sfd.Title = "Eksport przelewów do pliku";
             sfd.FileName = "przel" + DateTime.Now.Date.ToString("yyyyMMdd");
-            sfd.InitialDirectory = @"Desktop";
+            sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 string NazwaPliku = "";
@@ -1344,8 +1347,8 @@ WHERE ID={0}";
                 if (drv["NazwaKontrahenta"] != DBNull.Value)
                 {
                     // Quotes and commas become spaces, so the name cannot break a quoted or
-                    // comma-separated record. Line breaks become NUL characters.
-                    yy = ((string)drv["NazwaKontrahenta"]).Replace('\"', ' ').Replace(',', ' ').Replace('\n', '\0').Replace('\r', '\0');
+                    // comma-separated record. Line breaks become spaces.
+                    yy = ((string)drv["NazwaKontrahenta"]).Replace('\"', ' ').Replace(',', ' ').Replace('\n', ' ').Replace('\r', ' ');
                     ZmLiter = true;
                 }
             }
