@@ -328,11 +328,12 @@ namespace TorsaTec
 
         private void ReadFromXML(string xmlFileName)
         {
+            SqlTransaction tran = null;
             try
             {
                 P88XMLFormatPrzelewu xmlObject = new P88XMLFormatPrzelewu();
                 XmlSerializer<P88XMLFormatPrzelewu> serialize = new XmlSerializer<P88XMLFormatPrzelewu>();
-                using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                 using (System.Xml.XmlReader reader = XmlReader.Create(fileStream))
                 {
                     try
@@ -349,12 +350,12 @@ namespace TorsaTec
                 // rejected before any database write.
                 if (xmlObject.KodFormularza.KodSystemowy != "P88XML_FormatPrzelewu")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji formatu przelewu", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji formatu przelewu", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 if (xmlObject.SzczegolyFormatu == null || xmlObject.SzczegolyFormatu.Count == 0)
                 {
-                    MessageBox.Show("Definicja nie zawiera wierszy formatu", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Definicja nie zawiera wierszy formatu", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 int existsID;
@@ -369,7 +370,7 @@ namespace TorsaTec
                 }
                 if (existsID > 0)
                 {
-                    MessageBox.Show("Format o takiej nazwie już istnieje", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Format o takiej nazwie już istnieje", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 else
@@ -377,8 +378,10 @@ namespace TorsaTec
                     string sqlQuery = @"INSERT INTO kdsTransBanki (JK, Modul, Format, NapisF, KontoF, FormatDaty, PolskieZnaki, RozPlik, BezZnakow, BezSymboluKraju, BezSymboluKrajuUzn, Aktualizacja, Uzytkownik)
 VALUES (@JK, @Modul, @Format, @NapisF, @KontoF, @FormatDaty, @PolskieZnaki, @RozPlik, @BezZnakow, @BezSymboluKraju, @BezSymboluKrajuUzn, @Aktualizacja, @Uzytkownik)
 SELECT SCOPE_IDENTITY();";
+                    tran = CommonInfo.Conn.BeginTransaction();
                     using (SqlCommand cmd = new SqlCommand(sqlQuery, CommonInfo.Conn))
                     {
+                        cmd.Transaction = tran;
                         cmd.Parameters.AddWithValue("@JK", _JK);
                         cmd.Parameters.AddWithValue("@Modul", NazwaMod);
                         cmd.Parameters.AddWithValue("@Format", xmlObject.NazwaFormatu);
@@ -405,9 +408,9 @@ SELECT SCOPE_IDENTITY();";
                         // below references.
                         existsID = Convert.ToInt32(cmd.ExecuteScalar()); // Will throw if something goes wrong
                     }
-                    // Detail rows are inserted one by one with no transaction, so an exception
-                    // partway through leaves the header and the rows written so far in the
-                    // database.
+                    // Detail rows are inserted one by one in the same transaction as the header,
+                    // so an exception partway through rolls back the header and the rows written
+                    // so far.
                     sqlQuery = @"INSERT INTO kdsTransBankiSzcz (ID_kdsTransBanki,Typ,Lp,Lp1,TypP,Przed,Po,Pole,IloscZn,OdZn,Znak,Jak,Aktualizacja,Uzytkownik)
                                 VALUES (@ID_kdsTransBanki,@Typ,@Lp,@Lp1,@TypP,@Przed,@Po,@Pole,@IloscZn,@OdZn,@Znak,@Jak,GETDATE(),@Uzytkownik)";
                     for (int row = 0; row < xmlObject.SzczegolyFormatu.Count; row++)
@@ -415,6 +418,7 @@ SELECT SCOPE_IDENTITY();";
                         XMLSzczegolyFormatu szcz = xmlObject.SzczegolyFormatu[row];
                         using (SqlCommand cmdSzcz = new SqlCommand(sqlQuery, CommonInfo.Conn))
                         {
+                            cmdSzcz.Transaction = tran;
                             cmdSzcz.Parameters.AddWithValue("@ID_kdsTransBanki", existsID);
                             cmdSzcz.Parameters.AddWithValue("@Typ", szcz.TypWiersza);
                             cmdSzcz.Parameters.AddWithValue("@Lp", szcz.LpWiersza);
@@ -431,6 +435,7 @@ SELECT SCOPE_IDENTITY();";
                             cmdSzcz.ExecuteNonQuery();
                         }
                     }
+                    tran.Commit();
                     // Setting _ID before reloading makes LoadData select the freshly imported
                     // layout.
                     _ID = existsID;
@@ -440,6 +445,7 @@ SELECT SCOPE_IDENTITY();";
             }
             catch (Exception exc)
             {
+                if (tran != null && tran.Connection != null) { tran.Rollback(); }
                 MessageBox.Show("Błąd importu XML: " + exc.Message);
                 return;
             }
