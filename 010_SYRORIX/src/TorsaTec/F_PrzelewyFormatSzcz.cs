@@ -276,6 +276,7 @@ namespace TorsaTec
             frm.Location = new Point(Location.X + 20, Location.Y + 20);
             frm.ShowDialog();
             bsDetail.Filter = frm.GetFiter();
+            frm.Dispose();
         }
         private string SaveData(int IDpoz)
         {
@@ -382,16 +383,16 @@ namespace TorsaTec
                         Close();
                         break;
                     case Accelerators.Insert:
-                        AddEdit(true);// insert item
+                        if (btnAdd.Enabled) AddEdit(true);// insert item
                         break;
                     case Accelerators.Edit:
-                        AddEdit(false);// edit item
+                        if (btnEdit.Enabled) AddEdit(false);// edit item
                         break;
                     case Accelerators.Filter:
                         FilterIt();// Filter
                         break;
                     case Accelerators.Delete:
-                        DeleteIt();//delete
+                        if (btnDelete.Enabled) DeleteIt();//delete
                         break;
                     case Accelerators.Search:
                         break;
