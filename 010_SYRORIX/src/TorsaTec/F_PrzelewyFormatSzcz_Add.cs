@@ -612,7 +612,7 @@ namespace TorsaTec
             }
             drv["TypP"] = (byte)0;
             bs.ResetCurrentItem();
-            cbTypP.Enabled = true;
+            cbTypP.Enabled = false;
             return;
         }
 
