@@ -144,6 +144,7 @@ namespace TorsaTec
             int num = (int)builderForm.ShowDialog();
             // The filter is taken from the dialog whatever way the dialog was closed.
             this.bs.Filter = builderForm.GetFiter();
+            builderForm.Dispose();
         }
 
         private void RefreshIt()
