@@ -171,11 +171,13 @@ namespace TorsaTec
 			// The filter covers only the VAT column; the text returned by the builder goes
 			// straight into BindingSource.Filter.
 			FilterDefinition[] temp = (FilterDefinition[])FilterDefinition.Builder().AddString("VAT", "VAT");
-			var frm = new F_FilterBuilderForm(temp);
-			frm.DefaultField = "VAT";
-			frm.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
-			frm.ShowDialog();
-			bs.Filter = frm.GetFiter();
+			using (var frm = new F_FilterBuilderForm(temp))
+			{
+				frm.DefaultField = "VAT";
+				frm.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
+				frm.ShowDialog();
+				bs.Filter = frm.GetFiter();
+			}
 		}
 
 		private void ChooseIt()
@@ -301,7 +303,7 @@ namespace TorsaTec
 			{
 				this.Text = "Wybierz - " + this.Text;
 				this.WindowState = FormWindowState.Normal;
-				this.StartPosition = FormStartPosition.CenterScreen;
+				this.CenterToScreen();
 			}
 		}
 
