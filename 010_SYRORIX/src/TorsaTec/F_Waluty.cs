@@ -138,11 +138,13 @@ namespace TorsaTec
       FilterDefinition[] filtDef = (FilterDefinition[])FilterDefinition.Builder()
           .AddString("IDWaluty", "Symbol")
           .AddString("Nazwa", "Nazwa");
-      F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(filtDef);
-      frmFilter.DefaultField = "Nazwa";
-      frmFilter.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
-      frmFilter.ShowDialog();
-      this.bs.Filter = frmFilter.GetFiter();
+      using (F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(filtDef))
+      {
+        frmFilter.DefaultField = "Nazwa";
+        frmFilter.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
+        frmFilter.ShowDialog();
+        this.bs.Filter = frmFilter.GetFiter();
+      }
     }
 
     private void SaveData()
@@ -152,7 +154,14 @@ namespace TorsaTec
       if (this.Validate())
       {
         this.bs.EndEdit();
-        this.da.Update(this.dt);
+        try
+        {
+          this.da.Update(this.dt);
+        }
+        catch (SqlException res)
+        {
+          MessageBox.Show(res.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
       }
 
       LoadData(string.Empty);
@@ -267,9 +276,11 @@ namespace TorsaTec
           catch (Exception ex)
           {
             frmProgress.StepMsg = "Błąd: " + ex.Message;
-            // CancelEdit discards the row added for the failed code, and the short delay leaves
-            // the error visible in the progress window before the next code.
+            // The row added for the failed code is removed so later updates do not retry it, and
+            // the short delay leaves the error visible in the progress window before the next code.
             this.bs.CancelEdit();
+            foreach (DataRow addedRow in this.dt.Select(null, null, DataViewRowState.Added))
+              this.dt.Rows.Remove(addedRow);
             await Task.Delay(500);
           }
         }
