@@ -136,7 +136,7 @@ namespace TorsaTec {
                 // An empty identifier means a new currency: a row is added with the checkbox off
                 // and the stamps prefilled. ResetCurrentItem refreshes the bound controls with
                 // these defaults.
-                if (_IDWaluty.Length == 0) {
+                if (string.IsNullOrEmpty(_IDWaluty)) {
                     bs.AddNew();
                     drv = bs.Current as DataRowView;
                     drv["Pobierac"] = false;
@@ -184,7 +184,7 @@ namespace TorsaTec {
             e.Cancel = tbSymbol.Text.Length == 0;
             if (!e.Cancel) {
                 int x = 0;
-                if (_IDWaluty.Equals(string.Empty) || !_IDWaluty.Equals(tbSymbol.Text))
+                if (string.IsNullOrEmpty(_IDWaluty) || !_IDWaluty.Equals(tbSymbol.Text))
                     x = 0;
                 else
                     x = 1;
