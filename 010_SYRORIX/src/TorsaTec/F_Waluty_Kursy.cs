@@ -236,6 +236,7 @@ namespace TorsaTec
             // Kept in _filtrWaluty so that LoadData, which rebuilds the BindingSource, applies the
             // same filter again.
             _filtrWaluty = frmFilter.GetFiter();
+            frmFilter.Dispose();
             
             btnFilter.Checked = !string.IsNullOrEmpty(bs.Filter);
 
@@ -324,7 +325,7 @@ namespace TorsaTec
         {
 			// The Choose button is the marker for dialog mode: visible only when there is no MDI
 			// parent. ChooseIt and the Enter key both check it.
-			btnChoose.Visible = !(this.MdiParent == null);
+			btnChoose.Visible = (this.MdiParent == null);
 			
             if (this.MdiParent != null)
                 frmSettings.ApplySettings(this);
