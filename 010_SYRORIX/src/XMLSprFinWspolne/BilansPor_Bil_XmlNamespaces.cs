@@ -33,7 +33,7 @@ namespace XMLSprFinWspolne
             // Text that does not parse leaves KwotaA at its previous value and raises no error, so
             // a malformed or empty element reads back as 0 on a fresh object. Parsing uses the
             // invariant culture to match the getter, so "1234,50" does not parse.
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -43,7 +43,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         /// <summary>
         /// XmlSerializer finds this method by its name, ShouldSerialize plus the property name, and
@@ -89,7 +89,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -99,7 +99,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -112,7 +112,7 @@ namespace XMLSprFinWspolne
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
             // Input that fails to parse is ignored silently, so KwotaB1 keeps whatever value it
             // already had.
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         /// <summary>
         /// This is the same zero rule as in RZiSPor_B_VI: exactly 0m drops KwotaB1, and any nonzero
@@ -137,7 +137,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -147,7 +147,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -158,7 +158,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         public bool ShouldSerializeKwotaB1AsString() => KwotaB1 != 0m;
 
@@ -174,7 +174,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -184,7 +184,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -195,7 +195,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         public bool ShouldSerializeKwotaB1AsString() => KwotaB1 != 0m;
 
@@ -211,7 +211,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -221,7 +221,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -232,7 +232,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         public bool ShouldSerializeKwotaB1AsString() => KwotaB1 != 0m;
 
@@ -248,7 +248,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -258,7 +258,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -269,7 +269,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         public bool ShouldSerializeKwotaB1AsString() => KwotaB1 != 0m;
 
@@ -289,7 +289,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -299,7 +299,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -310,7 +310,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         public bool ShouldSerializeKwotaB1AsString() => KwotaB1 != 0m;
 
@@ -329,7 +329,7 @@ namespace XMLSprFinWspolne
         public string KwotaAAsString
         {
             get => KwotaA.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaA = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -339,7 +339,7 @@ namespace XMLSprFinWspolne
         public string KwotaBAsString
         {
             get => KwotaB.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB = v; }
         }
 
         [XmlAsString("0.00", TryParse = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
@@ -350,7 +350,7 @@ namespace XMLSprFinWspolne
         public string KwotaB1AsString
         {
             get => KwotaB1.ToString("0.00", CultureInfo.InvariantCulture);
-            set { if (decimal.TryParse(value, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
+            set { if (decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v)) KwotaB1 = v; }
         }
         public bool ShouldSerializeKwotaB1AsString() => KwotaB1 != 0m;
 
