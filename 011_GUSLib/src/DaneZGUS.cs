@@ -145,6 +145,11 @@ namespace GUSLib
             }
 
             var wynik = RunInScope(() => { return GUSService.DaneSzukajPodmioty(parWysz); });
+            if (string.IsNullOrEmpty(wynik))
+            {
+                lblStatus.Text = "Nie znaleziono podmiotu";
+                return;
+            }
             // The search result arrives as escaped XML text; unescaping &lt; and &gt; and
             // stripping line breaks turns it into a document the serializer can read, so a real
             // "&lt;" inside a name would also become "<".
@@ -156,6 +161,12 @@ namespace GUSLib
             };
             var reader = XmlReader.Create(new StringReader(strDane), readerSettings);
             daneSzukaj = (GUSDaneSzukaj)serial.Deserialize(reader);
+            // The register answers a number it does not know with one entry holding only an error code.
+            if (daneSzukaj?.dane == null || daneSzukaj.dane.Count == 0 || string.IsNullOrEmpty(daneSzukaj.dane[0].Regon))
+            {
+                lblStatus.Text = "Nie znaleziono podmiotu";
+                return;
+            }
 
             var PelnyRaport = string.Empty;
             var PelnyRaportDzialalnosc = string.Empty;
@@ -259,8 +270,9 @@ namespace GUSLib
                             {
                                 // A fresh document is created before loading so a failed load does
                                 // not leave a half-filled document in use.
-                                xmlOdczyt = new XmlDocument();
-                                xmlOdczyt.LoadXml(PelnyRaportDzialalnosc);
+                                var xmlDzialalnosc = new XmlDocument();
+                                xmlDzialalnosc.LoadXml(PelnyRaportDzialalnosc);
+                                xmlOdczyt = xmlDzialalnosc;
                             }
                             catch { }
                         }
@@ -332,6 +344,10 @@ namespace GUSLib
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && GUSService != null)
+            {
+                try { GUSService.Close(); } catch { GUSService.Abort(); }
             }
             base.Dispose(disposing);
         }
