@@ -43,6 +43,20 @@ namespace GUSLib
       wsBinding.Security.Mode = ServiceSettings.BasicMode(endpointAddress);
 
       WeryfikacjaVATsvc = new WeryfikacjaVATClient(wsBinding, endpointAddress);
+      Disposed += (s, e) =>
+      {
+        try
+        {
+          if (WeryfikacjaVATsvc.State == CommunicationState.Faulted)
+            WeryfikacjaVATsvc.Abort();
+          else
+            WeryfikacjaVATsvc.Close();
+        }
+        catch (Exception)
+        {
+          WeryfikacjaVATsvc.Abort();
+        }
+      };
       _closeAfter = closeAfter;
       // Default result, so closing by the title bar or Escape reports Cancel unless a handler sets
       // OK.
