@@ -17,6 +17,7 @@ public partial class F_CheckVATUE : Form
     public F_CheckVATUE(string CountryCode, string VATNumber)
     {
         InitializeComponent();
+        this.Disposed += CloseVATUEservice;
 
         // Usuwamy wszystkie znaki niealfanumeryczne
         System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^0-9a-zA-Z]+");
@@ -57,6 +58,19 @@ public partial class F_CheckVATUE : Form
                 tbNIP.Text = VATNumber;
             }
 
+        }
+    }
+
+    private void CloseVATUEservice(object? sender, EventArgs e)
+    {
+        System.ServiceModel.ICommunicationObject channel = VATUEservice;
+        try
+        {
+            channel.Close();
+        }
+        catch
+        {
+            channel.Abort();
         }
     }
 
