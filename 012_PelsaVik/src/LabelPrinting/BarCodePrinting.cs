@@ -650,7 +650,7 @@ namespace LabelPrinting
             }
 
             // Whatever remains after the tags, up to the line end, prints in normal mode.
-            if (strPos < (tekstToPrint.Length - 1))
+            if (strPos < tekstToPrint.Length)
             {
                 strTemp = tekstToPrint.Substring(strPos, tekstToPrint.Length - strPos);
                 if (!strTemp.Trim().Equals(string.Empty))
@@ -752,7 +752,7 @@ namespace LabelPrinting
                     break;
             }
 
-            if (strPos < (tekstToPrint.Length - 1))
+            if (strPos < tekstToPrint.Length)
             {
                 strTemp = tekstToPrint.Substring(strPos, tekstToPrint.Length - strPos);
                 if (!strTemp.Trim().Equals(string.Empty))
@@ -840,10 +840,11 @@ namespace LabelPrinting
                         bw.Read(byteBlock, 0, 1);      // jesli wiecej niz jednen block, to odczytaj wartosc i wpisz do bufora
                         // Bytes past the visible width (line padding) are counted against imgLen
                         // but not stored, so ImageRaw keeps only pixel data.
-                        if (imgLen2 <= imgWidth)
+                        if (imgLen2 < imgWidth)
                             for (byte j = 0; j < btTmp[0]; j++)
                             {
-                                ImageRaw[wskImagePlane++] = byteBlock[0];
+                                if (imgLen2 < imgWidth)
+                                    ImageRaw[wskImagePlane++] = byteBlock[0];
                                 imgLen2++;
                             }
                         else
@@ -853,7 +854,7 @@ namespace LabelPrinting
                     }
                     else
                     {
-                        if (imgLen2 <= imgWidth)
+                        if (imgLen2 < imgWidth)
                             ImageRaw[wskImagePlane++] = btTmp[0];
 
                         imgLen2++;

@@ -698,7 +698,7 @@ namespace LabelPrinting
                 }
             }
 
-            if (i < tekstToPrint.Length - 1)
+            if (i < tekstToPrint.Length)
             {
                 tmpText = tekstToPrint.Substring(i, tekstToPrint.Length - i);
                 if (!tmpText.Trim().Equals(string.Empty))
@@ -823,7 +823,7 @@ namespace LabelPrinting
                 }
             }
 
-            if (i < tekstToPrint.Length - 1)
+            if (i < tekstToPrint.Length)
             {
                 tmpText = tekstToPrint.Substring(i, tekstToPrint.Length - i);
                 if (!tmpText.Trim().Equals(string.Empty))
@@ -899,11 +899,15 @@ namespace LabelPrinting
 
                         // Runs that begin past the pixel width fall in the scan-line padding. They
                         // are only counted, not stored, so the padding never reaches img_data.
-                        if (imgData2 <= img_width)
+                        if (imgData2 < img_width)
                         {
                             for (byte i = 0; i < buffer_ReadRLE[0]; i++)
                             {
-                                img_data[indexData++] = buffer_tmp[0];
+                                if (imgData2 < img_width)
+                                {
+                                    img_data[indexData++] = buffer_tmp[0];
+                                }
+
                                 imgData2++;
                             }
                         }
@@ -914,7 +918,7 @@ namespace LabelPrinting
                     }
                     else
                     {
-                        if (imgData2 <= img_width)
+                        if (imgData2 < img_width)
                         {
                             img_data[indexData++] = buffer_ReadRLE[0];
                         }
