@@ -541,6 +541,7 @@ WHERE ZA.Nr = {tbNrZam.TextAsInt()} AND ZS.Indeks='{indeksInfo.Indeks?.Replace("
                 tbNrZam.Text = ((frm.KeyValue == null) ? String.Empty : Convert.ToInt32(frm.KeyValue).ToString());
                 tbNrZam.Focus();
                 }
+            frm.Dispose();
             }
 
         private void SetSearchModeBtn()
@@ -777,6 +778,7 @@ WHERE ZA.Nr = {tbNrZam.TextAsInt()} AND ZS.Indeks='{indeksInfo.Indeks?.Replace("
                 }
             else
                 {
+                e.Cancel = true;
                 errorProv.SetError(tbNrZam, "Brak numeru zamówienia");
                 }
             }
