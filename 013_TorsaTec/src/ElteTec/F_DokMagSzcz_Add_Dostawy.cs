@@ -60,6 +60,13 @@ namespace ElteTec
 
             frmSetting = new FormSettingStore(this.Name);
 
+            // With no WK passed in, the last WK saved by cbWK_SelectionChangeCommitted is used. It
+            // is stored as a setting under "WK".
+            if (_wk == -1)
+            {
+                _wk = Convert.ToInt16(frmSetting.GetSettingValue("WK", -1));
+            }
+
             if (!String.IsNullOrEmpty(_indeks))
             {
                 dgMain.MultiSelect = false;
@@ -71,13 +78,6 @@ namespace ElteTec
             {
                 dgMain.MultiSelect = true;
                 btnChoose.Text = "Wybierz dostawy";
-            }
-
-            // With no WK passed in, the last WK saved by cbWK_SelectionChangeCommitted is used. It
-            // is stored as a setting under "WK".
-            if (_wk == -1)
-            {
-                _wk = Convert.ToInt16(frmSetting.GetSettingValue("WK", -1));
             }
 
             this.Text = this.Text + " dla indeksu " + _indeks;
@@ -545,7 +545,7 @@ INNER JOIn tslMagazyn MG ON MG.Nr_Mag = DM.Nr_Mag INNER JOIN tblOkresySpraw OS O
         {
             e.Cancel = cbVAT.SelectedItem == null;
             if (e.Cancel)
-                errorProv.SetError(cbVAT, String.Empty);
+                errorProv.SetError(cbVAT, "Stawka VAT musi być wybrana");
         }
 
         private void cbVAT_Validated(object sender, EventArgs e)
