@@ -70,6 +70,7 @@ namespace FRPrintingForm
         private Guid currUID = Guid.Empty;
         private string currName = "";
         private string rptFileName = "";
+        private string rptBaseFileName = "";
 
         private readonly string mailTitle = "";
         private string mailToAddress = "";
@@ -640,8 +641,8 @@ namespace FRPrintingForm
         /// MonitW.frx and MonitW_2.frx for Monit with version "W". When none exists, the base name
         /// alone is listed so the designer can create it. A stored choice is selected only if it is
         /// still in the list; otherwise the first entry is. rptFileName is defaulted only while
-        /// empty, and after LoadReport it holds the chosen template, so a later reload starts from
-        /// that name. Directory.GetFiles throws when reportPath does not exist.
+        /// empty, and the base name is kept from the first load, so a reload after LoadReport
+        /// (which sets rptFileName to the chosen template) lists the same files.
         /// </summary>
         private void LoadTemplates()
         {
@@ -651,17 +652,22 @@ namespace FRPrintingForm
             {
                 rptFileName = _iNrZest + reportVersion;
             };
+            if (rptBaseFileName == "")
+            {
+                rptBaseFileName = rptFileName;
+            }
 
             // wczytaj wersje raportow
             cbSzablon.Items.Clear();
-            foreach (string file in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
-            {
-                cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(file));
-            }
+            if (Directory.Exists(reportPath))
+                foreach (string file in Directory.GetFiles(reportPath, rptBaseFileName + "*.frx"))
+                {
+                    cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(file));
+                }
 
             if (cbSzablon.Items.Count == 0)
             {
-                cbSzablon.Items.Add(rptFileName);
+                cbSzablon.Items.Add(rptBaseFileName);
             }
 
             if (rptSetting.Length > 0)
@@ -1528,10 +1534,10 @@ ORDER BY VS.IDWaluty, RP.DataPrz";
             try
             {
                 // The folder is created here because LoadTemplates enumerates it; a failure is
-                // ignored and shows up there instead.
+                // shown, and the templates are then read only when the folder exists.
                 Directory.CreateDirectory(reportPath);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Błąd: " + ex.Message, "Błąd"); }
 
             useDefClient = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "Mailing", "UseDefClient", CommonInfo.ConnectionString, "0", -1) == "1";
 

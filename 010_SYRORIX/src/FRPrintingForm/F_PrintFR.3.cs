@@ -158,6 +158,8 @@ namespace FRPrintingForm
             return false;
         }
 
+        private string rptBaseFileName = string.Empty;
+
         private void LoadTemplates(string Szablon)
         {
             string Szablon_F;
@@ -177,24 +179,30 @@ namespace FRPrintingForm
                 Szablon_F = Szablon;
             }
 
+            // The base name is kept from the first load: LoadReport later sets rptFileName to the
+            // chosen template, and a reload after the designer still lists the same files.
+            if (rptBaseFileName == string.Empty)
+                rptBaseFileName = rptFileName;
+
             cbSzablon.Items.Clear();
-            // Only files in reportPath whose names start with rptFileName and end in .frx are
-            // listed. With an empty rptFileName every .frx file in the folder matches.
-            foreach (var s in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
-            {
-                cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(s));
-            }
+            // Only files in reportPath whose names start with rptBaseFileName and end in .frx are
+            // listed. With an empty rptBaseFileName every .frx file in the folder matches.
+            if (Directory.Exists(reportPath))
+                foreach (var s in Directory.GetFiles(reportPath, rptBaseFileName + "*.frx"))
+                {
+                    cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(s));
+                }
             // When no file matches, the list still gets one entry so that index 0 below is always
-            // valid: the statement number if rptFileName is empty, otherwise rptFileName.
+            // valid: the statement number if rptBaseFileName is empty, otherwise rptBaseFileName.
             if (cbSzablon.Items.Count == 0)
             {
-                if (rptFileName == "")
+                if (rptBaseFileName == "")
                 {
                     cbSzablon.Items.Add(_iNrZest.ToString());
                 }
                 else
                 {
-                    cbSzablon.Items.Add(rptFileName);
+                    cbSzablon.Items.Add(rptBaseFileName);
                 }
             }
 

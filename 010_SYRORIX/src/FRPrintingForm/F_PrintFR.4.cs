@@ -48,13 +48,13 @@ namespace FRPrintingForm
                 reportPath = Path.Combine(reportPath, "ZestDef");
             try
             {
-                // Any failure to create the folder is swallowed. The form still opens, and a
-                // missing folder only shows up when templates are read or saved.
+                // A failure to create the folder is shown. The form still opens, and the
+                // templates are read only when the folder exists.
                 Directory.CreateDirectory(reportPath);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Błąd: " + ex.Message, "Błąd");
             }
             // For ZestDef the report number is prefixed to the given file name. For other reports
             // an empty file name falls back to the report number alone. So "" becomes e.g.

@@ -67,6 +67,7 @@ namespace FRPrintingForm
         string currName = string.Empty;
         Guid currGUID = Guid.Empty;
         string rptFileName = string.Empty;
+        string rptBaseFileName = string.Empty;
         string reportFriendlyName = string.Empty;
         string reportVersion = string.Empty;
 
@@ -423,20 +424,25 @@ namespace FRPrintingForm
             string defaultTemplate = frmSettings.GetSettingValue(this, _iNrZest.ToString(), _iNrZest.ToString());
             if (this.rptFileName == "")
             { this.rptFileName = _iNrZest.ToString(); }
+            if (this.rptBaseFileName == "")
+            { this.rptBaseFileName = this.rptFileName; }
 
             this.cbSzablon.Items.Clear();
             // Every file whose name starts with the base name is offered, for example
             // DokumentSprz1 and DokumentSprz1_copy. GetFiles throws if the folder is missing,
-            // which is why Load creates it first.
-            foreach (string fileName in Directory.GetFiles(this.reportPath, this.rptFileName + "*.frx"))
+            // so the folder is read only when it exists.
+            if (Directory.Exists(this.reportPath))
             {
-                this.cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(fileName));
+                foreach (string fileName in Directory.GetFiles(this.reportPath, this.rptBaseFileName + "*.frx"))
+                {
+                    this.cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(fileName));
+                }
             }
 
             // If there are no files, the base name is still listed so the combo is never empty.
             // LoadReport then warns that the file is missing, except in Design.
             if (this.cbSzablon.Items.Count == 0)
-            { cbSzablon.Items.Add(this.rptFileName); }
+            { cbSzablon.Items.Add(this.rptBaseFileName); }
 
             // If the saved name is no longer on disk, FindStringExact gives -1 and the check below
             // falls back to the first entry.
@@ -510,6 +516,7 @@ namespace FRPrintingForm
             // row's ID.
             for (int i = 0; i < ilePozycji; i++)
             {
+                saDane = false;
                 F_ProgressForm progress = new()
                 {
                     HideProgressBar = true,
@@ -875,8 +882,10 @@ ORDER BY DATEADD(MINUTE, DATEDIFF(MINUTE,0, SP.Aktualizacja) /5 *5, 0 ), ISNULL(
             {
                 System.IO.Directory.CreateDirectory(this.reportPath);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Błąd: " + ex.Message, "Błąd");
+            }
 
             // Templates are loaded before the parameters are set up, and the print handler is
             // attached last.
@@ -924,6 +933,7 @@ ORDER BY DATEADD(MINUTE, DATEDIFF(MINUTE,0, SP.Aktualizacja) /5 *5, 0 ), ISNULL(
 
         private void F_PrintFR_FormClosed(object sender, FormClosedEventArgs e)
         {
+            FastReport.Utils.Config.ReportSettings.ReportPrinted -= new EventHandler(this.AfterPrint);
             if (_iNrZest == zest.DokumentSprz1 || _iNrZest == zest.DokumentSprzP1)
             {
                 // The copy count is saved only for sales document types, matching the constructor,

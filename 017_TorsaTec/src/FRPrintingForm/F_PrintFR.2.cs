@@ -76,7 +76,7 @@ namespace FRPrintingForm
             cbSzablon.Items.Clear();
             // Every file whose name starts with rptFileName and ends in .frx is a variant of the
             // same report, listed without path and extension.
-            string[] templates = Directory.GetFiles(reportPath, rptFileName + "*.frx");
+            string[] templates = Directory.Exists(reportPath) ? Directory.GetFiles(reportPath, rptFileName + "*.frx") : new string[0];
             foreach (string s in templates)
             {
                 string fileName = Path.GetFileNameWithoutExtension(s);

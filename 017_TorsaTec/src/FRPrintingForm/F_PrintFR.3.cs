@@ -607,12 +607,13 @@ namespace FRPrintingForm
 			}
 			try
 			{
-				// A failure here is ignored; the error shows up later when a missing template is
-				// reported.
+				// A failure here is shown; the templates are then read only when the folder
+				// exists.
 				Directory.CreateDirectory(this.reportPath);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("Błąd: " + ex.Message, "Błąd");
 			}
 			if (this._iNrZest == F_PrintFR.zest.ZestDef)
 			{

@@ -379,9 +379,7 @@ namespace FRPrintingForm
         {
             // Wire up FastReport Settings
             FastReport.Utils.Config.DesignerSettings.CustomSaveDialog += DesignerSettings_CustomSaveDialog;
-            // Only the save-dialog handler is removed in RemoveDesignerEvents; ReportPrinted stays
-            // attached, so calling WireupDesignerEvents more than once attaches AfterPrint again
-            // each time.
+            // Both handlers are removed in RemoveDesignerEvents when the form closes.
             FastReport.Utils.Config.ReportSettings.ReportPrinted += AfterPrint;
         }
 
@@ -389,6 +387,7 @@ namespace FRPrintingForm
         {
             // Remove FastReport Settings
             FastReport.Utils.Config.DesignerSettings.CustomSaveDialog -= DesignerSettings_CustomSaveDialog;
+            FastReport.Utils.Config.ReportSettings.ReportPrinted -= AfterPrint;
         }
 
         /// <summary>

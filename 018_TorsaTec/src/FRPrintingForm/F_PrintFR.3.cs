@@ -119,8 +119,9 @@ namespace FRPrintingForm
             string sSzablon = frmSettings.GetSettingValue(this, _iNrZest.ToString(), _iNrZest.ToString());
 
             cbSzablon.Items.Clear();
-            foreach (string fi in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
-                cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(fi));
+            if (Directory.Exists(reportPath))
+                foreach (string fi in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
+                    cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(fi));
 
             // With no matching file, the base name is still offered, so the list is never empty
             // and index 0 always exists.

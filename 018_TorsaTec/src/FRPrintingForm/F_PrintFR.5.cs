@@ -360,6 +360,7 @@ namespace FRPrintingForm
         {
 
             Config.DesignerSettings.CustomSaveDialog -= DesignerSettings_CustomSaveDialog;
+            Config.ReportSettings.ReportPrinted -= AfterPrint;
         }
 
         private void AfterPrint(object sender, EventArgs e)

@@ -50,11 +50,11 @@ namespace FRPrintingForm
             try
             {
                 // CreateDirectory does nothing when the folder exists. Other failures are
-                // swallowed, so the template list may simply come up empty.
+                // shown, and the template list then comes up empty.
                 Directory.CreateDirectory(reportPath);
             }
-            catch
-            { }
+            catch (Exception ex)
+            { MessageBox.Show("Błąd: " + ex.Message, "Błąd"); }
 
             // The stored file name depends on the report kind. For ZestDef a name "X" becomes
             // "ZestDef_X". For other kinds an empty name falls back to the report name alone.
