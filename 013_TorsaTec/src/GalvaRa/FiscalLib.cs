@@ -131,6 +131,7 @@ namespace GalvaRa
 		private readonly string _CR = Encoding.ASCII.GetString([13]);
 		private readonly string _ESC_END = Encoding.ASCII.GetString([27, 92]);
 		private string errorMsg = string.Empty;
+		private bool _writeFailed;
 		private readonly string ESCframe = Encoding.ASCII.GetString([27, 80]) + "{0}{1}" + Encoding.ASCII.GetString([27, 92]);
 
 		public FiscalLib(string COMport, FiscalProtocol fProt, CodePage codePage, int baudRate = 9600)
@@ -211,8 +212,11 @@ namespace GalvaRa
 		}
 		public ENQStatusStruct SendENQ()
 		{
-			sPort.DiscardInBuffer();
-			sPort.DiscardOutBuffer();
+			if (ComPortOpened)
+			{
+				sPort.DiscardInBuffer();
+				sPort.DiscardOutBuffer();
+			}
 
 			ENQStatusStruct _enqStatus = new();
 
@@ -232,8 +236,11 @@ namespace GalvaRa
 		}
 		public DLEStatusStruct SendDLE()
 		{
-			sPort.DiscardInBuffer();
-			sPort.DiscardOutBuffer();
+			if (ComPortOpened)
+			{
+				sPort.DiscardInBuffer();
+				sPort.DiscardOutBuffer();
+			}
 
 			DLEStatusStruct _dleStatus = new();
 
@@ -823,6 +830,11 @@ namespace GalvaRa
 				if (ErrorCode == 0 && responseStr.Contains("2#X"))
 				{
 					resp = responseStr.Split(';');
+					if (resp.Length < 9 || resp[8].Split('/').Length < 18)
+					{
+						SetUnknownError();
+						return detailedDevice;
+					}
 					detailedDevice.TrybDzialania = resp[1].ParseOrDefault((byte)0);
 					detailedDevice.LiczZerRAM = resp[5].ParseOrDefault(0);
 					resp = resp[8].Split('/');
@@ -897,6 +909,8 @@ namespace GalvaRa
 					SetUnknownError();
 				}
 			}
+			else
+				SetUnknownError();
 			return datetimeZwrot;
 		}
 		public bool ReadModelType(out string printerName, out string softVersion)
@@ -1061,6 +1075,7 @@ namespace GalvaRa
 		private void ClearError()
 		{
 			ErrorCode = 0;
+			_writeFailed = false;
 		}
 		private void SetUnknownError()
 		{
@@ -1069,6 +1084,8 @@ namespace GalvaRa
 		private int GetErrorCode(string procName = "")
 		{
 			lastErrorMsg = string.Empty;
+			if (_writeFailed)
+				return -1;
 			int outputVal = -1;
 			int countProbes = 5;
 			string retStr;
@@ -1078,6 +1095,7 @@ namespace GalvaRa
 			do
 			{
 				SendBytes(BuildCommand("0#n"));
+				Thread.Sleep(DelayTime);
 				retStr = Encoding.ASCII.GetString(ReadBytes());
 				countProbes--;
 			}
@@ -1138,11 +1156,12 @@ namespace GalvaRa
 				}
 				catch (Exception ex)
 				{
+					_writeFailed = true;
 					MessageBox.Show(ex.Message, "FiscalLib Error Write Mode");
 				}
 			}
 			// This returns whether the port is open, not whether the write succeeded. A write
-			// exception is shown in a message box and then ignored.
+			// exception is shown in a message box and reported by the next error status check.
 			return ComPortOpened;
 		}
 		private byte ReadByte()
