@@ -286,6 +286,7 @@ namespace P88_Obrot
             this.dgMain.Size = new System.Drawing.Size(1111, 292);
             this.dgMain.StandardTab = true;
             this.dgMain.TabIndex = 3;
+            this.dgMain.DoubleClick += new System.EventHandler(this.dgMain_DoubleClick);
             // 
             // dgDetail
             // 
@@ -731,6 +732,7 @@ WHERE ID_DokMagBuf= {0} ORDER BY DMB.Lp", (int)data["ID"]);
             };
             f.ShowDialog();
             bs.Filter = f.GetFiter();
+            f.Dispose();
         }
 
         private void DeleteIt()
