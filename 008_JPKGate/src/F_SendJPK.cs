@@ -360,7 +360,7 @@ namespace JPKGate
                     {
                         using (ICryptoTransform encryptor = algymmm.CreateEncryptor())
                         using (CryptoStream cs = new CryptoStream(fsTarget, encryptor, CryptoStreamMode.Write))
-                        using (var FSInput = new FileStream(fileToEncrypt, FileMode.Open))
+                        using (var FSInput = new FileStream(fileToEncrypt, FileMode.Open, FileAccess.Read))
                         {
                             int data;
                             while ((data = FSInput.ReadByte()) != -1)

@@ -580,7 +580,7 @@ namespace TELDARO
 			{
 				P88XMLKlasyfikacjaSTW myPropos = new P88XMLKlasyfikacjaSTW();
 				XmlSerializer xs = new XmlSerializer<P88XMLKlasyfikacjaSTW>();
-				using FileStream xmlStream = new FileStream(xmlFileName, FileMode.Open);
+				using FileStream xmlStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read);
 				XmlReader xrd = XmlReader.Create(xmlStream);
 				try
 				{

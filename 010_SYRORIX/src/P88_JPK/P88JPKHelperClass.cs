@@ -488,7 +488,7 @@ namespace P88_JPK
 
                 // The file is opened a second time for the serializer; the stream is closed on
                 // both success and failure.
-                stream = new FileStream(fileName, FileMode.Open);
+                stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 XmlReader reader = XmlReader.Create(stream);
                 fakturaKSeF = deklaracjaSerializer.Deserialize(reader);
                 stream.Close();

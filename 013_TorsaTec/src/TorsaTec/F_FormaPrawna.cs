@@ -365,7 +365,7 @@ namespace TorsaTec
             {
                 P88XMLFormyPrawne xmlData = new();
                 XmlSerializer xmlSerializer = new lanroVio.XmlSerializer<P88XMLFormyPrawne>();
-                using FileStream xmlStream = new(xmlFileName, FileMode.Open);
+                using FileStream xmlStream = new(xmlFileName, FileMode.Open, FileAccess.Read);
                 using XmlReader reader = XmlReader.Create(xmlStream);
 
                 try
@@ -382,14 +382,14 @@ namespace TorsaTec
                 // a file carrying another code is rejected before anything touches the database.
                 if (xmlData.KodFormularza.KodSystemowy != "P88XML_FormyPrawne")
                 {
-                    _ = MessageBox.Show("Błędny kod formularza konstrukcji form prawnych", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    _ = MessageBox.Show("Błędny kod formularza konstrukcji form prawnych", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 // A file without the list element or with an empty list is rejected so the import
                 // never runs with zero rows.
                 if (xmlData.FormaPrawna == null || xmlData.FormaPrawna.Count == 0)
                 {
-                    _ = MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    _ = MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -520,7 +520,7 @@ namespace TorsaTec
                 .AddString("Kod", "Kod")
                 .AddString("Nazwa", "Nazwa");
             
-            lanroVio.F_FilterBuilderForm fFrm = new(fDef);
+            using lanroVio.F_FilterBuilderForm fFrm = new(fDef);
             fFrm.DefaultField = "Nazwa";
             fFrm.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
             _ = fFrm.ShowDialog();

@@ -293,7 +293,7 @@ namespace TorsaTec
                 XmlSerializer xSerializer = new XmlSerializer(typeof(P88XMLGminy));
                 // The file is opened with FileMode.Open, so a path that does not exist throws. The
                 // outer catch reports it.
-                using var stream = new FileStream(xmlFileName, FileMode.Open);
+                using var stream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read);
                 var reader = XmlReader.Create(stream);
                 try
                 {

@@ -270,7 +270,7 @@ namespace ElteTec
                 P88XMLDokumenty P88XMLExported = new P88XMLDokumenty();
                 XmlSerializer<P88XMLDokumenty> P88XMLDokumentySerializer= new XmlSerializer<P88XMLDokumenty>();
                 
-                fs = new FileStream(fileName, FileMode.Open);
+                fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 XmlReader reader = XmlReader.Create(fs);
                 P88XMLExported = (P88XMLDokumenty)P88XMLDokumentySerializer.Deserialize(reader);
 

@@ -61,7 +61,7 @@ namespace ElteTec
                 try
                 {
                     XmlSerializer<P88XMLKasaBank> deserializer = new();
-                    inFile = new FileStream(tbPlik.Text, FileMode.Open);
+                    inFile = new FileStream(tbPlik.Text, FileMode.Open, FileAccess.Read);
                     XmlReader reader = XmlReader.Create(inFile);
                     kbr = (P88XMLKasaBank)deserializer.Deserialize(reader);
                 }
