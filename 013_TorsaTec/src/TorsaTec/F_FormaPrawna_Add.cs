@@ -191,10 +191,12 @@ namespace TorsaTec
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
 
-            // Binding and row setup run only after a successful Fill; if loading failed, drv stays
-            // null and later access to CurrKOD or SaveData would fail.
+            // Binding and row setup run only after a successful Fill; if loading failed, the form
+            // has been closed with Cancel.
             if (IsTableLoaded)
             {
                 //Ustawienie źródła danych dla bindingsource
