@@ -26,12 +26,17 @@ namespace TorsaTec{
         DataTable tslAsortyment = new DataTable();
         DataTable dtKartOp = new DataTable();
         FormSettingStore frmSettings;
+        private bool bImportWToku;
         public F_ImportIndeksow()
         {
             InitializeComponent();
         }
         private void ImportIt()
         {
+            if (bImportWToku)
+            {
+                return;
+            }
 
             // AutoValidate is disabled on this form, so control validation runs only through this
             // explicit call before an import starts.
@@ -66,6 +71,7 @@ namespace TorsaTec{
 
             OpenFileDialog saveFileDialog1 = new OpenFileDialog();
             saveFileDialog1.Filter = "Pliki XML|*.XML";
+            saveFileDialog1.InitialDirectory = strLocalAppFldr;
             FileStream strmXml = null;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -75,6 +81,7 @@ namespace TorsaTec{
                 {
                     frmSettings.SetGlobalAppSettingValue("XMLImpFldr", Path.GetDirectoryName(saveFileDialog1.FileName));
                 }
+                bImportWToku = true;
                 try
                 {
 
@@ -83,7 +90,10 @@ namespace TorsaTec{
                     strmXml = new FileStream(saveFileDialog1.FileName, FileMode.Open);
                     System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(strmXml);
                     xmlIndex = (P88XMLIndeksy)xmlOJSerializer.Deserialize(xmlReader);
+                    xmlReader.Close();
+                    strmXml.Close();
 
+                    pbProgress.Visible = true;
                     pbProgress.Maximum = 1;
                     // The bar's maximum is the total of the list sizes, with Kartoteki counted
                     // twice. Example: 3 units + 2 stock cards + 4 VAT rates + 10 categories + 50
@@ -278,6 +288,8 @@ namespace TorsaTec{
                     // insert loop and the delete pass. Any new write to tslAsortyment placed
                     // between them also runs without triggers.
                     CommonInfo.ExecuteNonQuerySQL("ALTER TABLE dbo.tslAsortyment DISABLE TRIGGER ALL SET IDENTITY_INSERT dbo.tslAsortyment ON");
+                    try
+                    {
                     for (int i = 0; i < xmlIndex.Asortymenty.Count; i++)
                     {
                         lblInfo.Text = "Przetwarzam: " + xmlIndex.Asortymenty[i].Nazwa;
@@ -317,7 +329,7 @@ namespace TorsaTec{
                                     cmdInsert.ExecuteNonQuery();
                                 }
                             }
-                            catch { }
+                            catch (Exception ex) { MessageBox.Show("Błąd: " + xmlIndex.Asortymenty[i].Nazwa + ": " + ex.Message); }
                         }
                         else
                         { 
@@ -340,7 +352,11 @@ namespace TorsaTec{
                         }
                     }
 
+                    }
+                    finally
+                    {
                     CommonInfo.ExecuteNonQuerySQL("ALTER TABLE dbo.tslAsortyment ENABLE TRIGGER ALL SET IDENTITY_INSERT dbo.tslAsortyment OFF");
+                    }
 
                     // The counters are reset here. From this point the Dodano and Zaktualizowano
                     // labels show item records only, and the unit-of-measure counts shown earlier
@@ -395,7 +411,7 @@ VALUES
                                 iDodano++;
                                 lblDodano.Text = iDodano.ToString();
                             }
-                            catch { }
+                            catch (Exception ex) { MessageBox.Show("Błąd: " + xmlIndex.Kartoteki[i].Indeks + ": " + ex.Message); }
                         }
                         else
                         {
@@ -464,6 +480,7 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
                 }
 
             }
+            bImportWToku = false;
             // The dialog closes in every case: after an import, after an error, and when the file
             // dialog is cancelled.
             Close();
