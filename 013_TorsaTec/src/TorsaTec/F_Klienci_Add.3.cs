@@ -452,7 +452,7 @@ SELECT COUNT(*) AS IleObrazow FROM tblKlienciDok_Images KDI WHERE KDI.ID_Klienci
 		}
 
 		private void FilterIt_Docs() {
-			var f = new F_FilterBuilderForm(FilterDefinition.Builder().AddString("Nazwa", "Nazwa"));
+			using var f = new F_FilterBuilderForm(FilterDefinition.Builder().AddString("Nazwa", "Nazwa"));
 			f.DefaultField = "Nazwa";
 			f.Location = new Point(Location.X + 20, Location.Y + 20);
 			f.ShowDialog();
