@@ -152,54 +152,58 @@ namespace TorsaTec
         #region Funkconalnosci dla zakladek
         private void Znajdz_Platnika()
         {
-            F_SearchForm form = new F_SearchForm() { KeyField = "IDOdbiorcy", KeyFieldVisble = true };
-            form.Fields4Filter = new string[6] { "ID Płatnika", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP" };
-            form.Fields4FilterType = new string[6] { "N", "S", "S", "S", "S", "S" };
-            form.FieldsNames = new string[6] { "IDOdbiorcy", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "NIP" };
-            form.DefaultField = "Nazwa firmy";
-            form.KeyFieldColDescr = new string[3] { "IDOdbiorcy", "Akronim", "Miasto" };
-            // Only customers who pay for themselves (IDPlatnika empty or equal to their own ID)
-            // and whose kind is 'F' can be picked, so a payer is never a customer who already has
-            // another payer.
-            form.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE ISNULL(IDPlatnika, IDOdbiorcy) = IDOdbiorcy AND Rodzaj='F' AND <SearchFields>";
-            form.ConnectionString = CommonInfo.ConnectionString;
-            if (form.ShowDialog() == DialogResult.OK)
+            using (F_SearchForm form = new F_SearchForm() { KeyField = "IDOdbiorcy", KeyFieldVisble = true })
             {
-                // These write into the bound row directly, not through the text boxes, so
-                // ResetCurrentItem is needed afterwards to repaint every control bound to
-                // tblKlienciBS.
-                drv["IDPlatnika"] = form.KeyValue;
-                drv["Akronim"] = form.CurrentRow()["Akronim"];
-                drv["Nazwa_Firmy"] = form.CurrentRow()["Nazwa_Firmy"];
-                drv["NIP"] = form.CurrentRow()["NIP"];
+                form.Fields4Filter = new string[6] { "ID Płatnika", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP" };
+                form.Fields4FilterType = new string[6] { "N", "S", "S", "S", "S", "S" };
+                form.FieldsNames = new string[6] { "IDOdbiorcy", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "NIP" };
+                form.DefaultField = "Nazwa firmy";
+                form.KeyFieldColDescr = new string[3] { "IDOdbiorcy", "Akronim", "Miasto" };
+                // Only customers who pay for themselves (IDPlatnika empty or equal to their own ID)
+                // and whose kind is 'F' can be picked, so a payer is never a customer who already has
+                // another payer.
+                form.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE ISNULL(IDPlatnika, IDOdbiorcy) = IDOdbiorcy AND Rodzaj='F' AND <SearchFields>";
+                form.ConnectionString = CommonInfo.ConnectionString;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    // These write into the bound row directly, not through the text boxes, so
+                    // ResetCurrentItem is needed afterwards to repaint every control bound to
+                    // tblKlienciBS.
+                    drv["IDPlatnika"] = form.KeyValue;
+                    drv["Akronim"] = form.CurrentRow()["Akronim"];
+                    drv["Nazwa_Firmy"] = form.CurrentRow()["Nazwa_Firmy"];
+                    drv["NIP"] = form.CurrentRow()["NIP"];
 
-                tblKlienciBS.ResetCurrentItem();
+                    tblKlienciBS.ResetCurrentItem();
 
-                tbIDPlatnika.Focus();
+                    tbIDPlatnika.Focus();
+                }
             }
         }
 
         private void Znajdz_Faktora()
         {
-            F_SearchForm form = new F_SearchForm() { KeyField = "IDOdbiorcy", KeyFieldVisble = true };
-            form.Fields4Filter = new string[6] { "ID Faktora", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP" };
-            form.Fields4FilterType = new string[6] { "N", "S", "S", "S", "S", "S" };
-            form.FieldsNames = new string[6] { "IDOdbiorcy", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "NIP" };
-            form.DefaultField = "Nazwa firmy";
-            form.KeyFieldColDescr = new string[3] { "IDOdbiorcy", "Akronim", "Miasto" };
-            // The factor is picked with the same filter as the payer: a self-paying customer of
-            // kind 'F'.
-            form.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE ISNULL(IDPlatnika, IDOdbiorcy) = IDOdbiorcy AND Rodzaj='F' AND <SearchFields>";
-            form.ConnectionString = CommonInfo.ConnectionString;
-            if (form.ShowDialog() == DialogResult.OK)
+            using (F_SearchForm form = new F_SearchForm() { KeyField = "IDOdbiorcy", KeyFieldVisble = true })
             {
-                drv["Platnosc_Faktor"] = form.KeyValue;
-                // The factor's name is not a bound field, so the label is set here by hand. A NULL
-                // name from the database shows as empty text.
-                lblFaktor_Nazwa.Text = form.CurrentRow()["Nazwa_Firmy"] as string ?? string.Empty;
+                form.Fields4Filter = new string[6] { "ID Faktora", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP" };
+                form.Fields4FilterType = new string[6] { "N", "S", "S", "S", "S", "S" };
+                form.FieldsNames = new string[6] { "IDOdbiorcy", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "NIP" };
+                form.DefaultField = "Nazwa firmy";
+                form.KeyFieldColDescr = new string[3] { "IDOdbiorcy", "Akronim", "Miasto" };
+                // The factor is picked with the same filter as the payer: a self-paying customer of
+                // kind 'F'.
+                form.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE ISNULL(IDPlatnika, IDOdbiorcy) = IDOdbiorcy AND Rodzaj='F' AND <SearchFields>";
+                form.ConnectionString = CommonInfo.ConnectionString;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    drv["Platnosc_Faktor"] = form.KeyValue;
+                    // The factor's name is not a bound field, so the label is set here by hand. A NULL
+                    // name from the database shows as empty text.
+                    lblFaktor_Nazwa.Text = form.CurrentRow()["Nazwa_Firmy"] as string ?? string.Empty;
 
-                tblKlienciBS.ResetCurrentItem();
-                tbIDFaktora.Focus();
+                    tblKlienciBS.ResetCurrentItem();
+                    tbIDFaktora.Focus();
+                }
             }
         }
 
