@@ -112,27 +112,6 @@ namespace TorsaTec
                             drv["NIP_BEZ"] = dr["NIP_BEZ", DataRowVersion.Original];
                         }
 
-                        // The edit is committed to the row before the adapter writes it, or Update
-                        // would not see the pending changes.
-                        tblKlienciBS.EndEdit();
-                        tblKlienciDA.Update(tblKlienci);
-
-                        // For a new record the key read after Update can still be below 1; the row
-                        // is then found again by its UID. Later steps rely on _ID.
-                        _ID = Convert.ToInt32(drv["IDOdbiorcy"]);
-                        if (_ID < 1)
-                        {
-                            _ID = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(
-                                $"SELECT IDOdbiorcy FROM tblKlienci WHERE UID='{Convert.ToString(drv["UID"]).Replace("'", "''")}'"));
-                        }
-
-                        // A value of 255 in either VAT field means no check result is available,
-                        // and nothing is stored. A cancelled legal change also skips storing it.
-                        if (VATtypStatusu != 255 && VATstan != 255 && zapiszZmianeDanych != 2)
-                        {
-                            ZapiszStatusVAT(VATtypStatusu, VATstan, VATValidationDate, VATRefID);
-                        }
-
                         if (zapiszZmianeDanych == 1) //TUTAJ ZAPISUJEMY ZAPISANIE ZMIANY DANYCH PRAWNYCH KONTRAHENTA
                         {
                             // Saving again with the same effective date overwrites the existing
@@ -175,7 +154,29 @@ namespace TorsaTec
                             catch (SqlException ex)
                             {
                                 CommonInfo.SQLErrorHandlerMsg((ex));
+                                return;
                             }
+                        }
+
+                        // The edit is committed to the row before the adapter writes it, or Update
+                        // would not see the pending changes.
+                        tblKlienciBS.EndEdit();
+                        tblKlienciDA.Update(tblKlienci);
+
+                        // For a new record the key read after Update can still be below 1; the row
+                        // is then found again by its UID. Later steps rely on _ID.
+                        _ID = Convert.ToInt32(drv["IDOdbiorcy"]);
+                        if (_ID < 1)
+                        {
+                            _ID = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(
+                                $"SELECT IDOdbiorcy FROM tblKlienci WHERE UID='{Convert.ToString(drv["UID"]).Replace("'", "''")}'"));
+                        }
+
+                        // A value of 255 in either VAT field means no check result is available,
+                        // and nothing is stored. A cancelled legal change also skips storing it.
+                        if (VATtypStatusu != 255 && VATstan != 255 && zapiszZmianeDanych != 2)
+                        {
+                            ZapiszStatusVAT(VATtypStatusu, VATstan, VATValidationDate, VATRefID);
                         }
 
                         if (withClose)
