@@ -96,13 +96,13 @@ namespace TorsaTec
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
                 // The trailing SELECT refreshes the new row with its server-assigned ID.
-                // IDENT_CURRENT is table-wide, so it can return a row inserted by another session
-                // at the same moment.
+                // SCOPE_IDENTITY is limited to this batch, so it returns the row this insert
+                // created.
                 SqlCommand cmdInsert = new SqlCommand(@"insert into tslBanki
                                                         (Nazwa, Konto, Swift, Domyslny, UID_MainTab, Aktualizacja, Uzytkownik)
                                                         VALUES
                                                         (@Nazwa, @Konto, @Swift, @Domyslny, @UID_MainTab, @Aktualizacja, @Uzytkownik);
-                                                        SELECT ID, Nazwa, Konto, Domyslny, UID_MainTab, Aktualizacja, Uzytkownik FROM tslBanki WHERE ID=IDENT_CURRENT('tslBanki')", da.SelectCommand.Connection);
+                                                        SELECT ID, Nazwa, Konto, Domyslny, UID_MainTab, Aktualizacja, Uzytkownik FROM tslBanki WHERE ID=SCOPE_IDENTITY()", da.SelectCommand.Connection);
                 
                 SqlCommand cmdUpdate = new SqlCommand(@"UPDATE tslBanki
                                                         SET Nazwa=@Nazwa, Konto=@Konto, Swift=@Swift, Domyslny=@Domyslny, UID_MainTab=@UID_MainTab, 

@@ -126,8 +126,8 @@ namespace ElteTec
 
                 // The trailing SELECT returns the inserted row, so the adapter refreshes it into
                 // the table and the new ID becomes readable through CurrID. It picks the row by
-                // the table's current identity value.
-                SqlCommand cmndInsert = new SqlCommand("insert into tslBankiWlasne\r\n                                                        (NrMag, Nazwa, Konto, Domyslny, Swift, IDWaluty, Aktualizacja, Uzytkownik)\r\n                                                        VALUES\r\n                                                        (@NrMag, @Nazwa, @Konto, @Domyslny, @Swift, @IDWaluty, @Aktualizacja, @Uzytkownik);\r\n                                                        SELECT ID, NrMag, Nazwa, Konto, Domyslny, Swift, Aktualizacja, Uzytkownik FROM tslBankiWlasne WHERE ID=IDENT_CURRENT('tslBankiWlasne')", da.SelectCommand.Connection);
+                // the identity this insert created (SCOPE_IDENTITY).
+                SqlCommand cmndInsert = new SqlCommand("insert into tslBankiWlasne\r\n                                                        (NrMag, Nazwa, Konto, Domyslny, Swift, IDWaluty, Aktualizacja, Uzytkownik)\r\n                                                        VALUES\r\n                                                        (@NrMag, @Nazwa, @Konto, @Domyslny, @Swift, @IDWaluty, @Aktualizacja, @Uzytkownik);\r\n                                                        SELECT ID, NrMag, Nazwa, Konto, Domyslny, Swift, Aktualizacja, Uzytkownik FROM tslBankiWlasne WHERE ID=SCOPE_IDENTITY()", da.SelectCommand.Connection);
 
                 SqlCommand cmndUpdate = new SqlCommand("UPDATE tslBankiWlasne\r\n                                                        SET Nazwa=@Nazwa, Konto=@Konto, Domyslny=@Domyslny, Swift=@Swift,IDWaluty=@IDWaluty,   \r\n                                                        Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                                                        WHERE ID=@ID", da.SelectCommand.Connection);
 
