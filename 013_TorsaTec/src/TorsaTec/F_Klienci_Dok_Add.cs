@@ -101,7 +101,7 @@ namespace TorsaTec
 
         //tworze reczenie parametry insert do bazy 
         string paramName = "IDOdbiorcy";
-        MySqlCommand1.Parameters.Add(new SqlParameter("@" + paramName, SqlDbType.SmallInt));
+        MySqlCommand1.Parameters.Add(new SqlParameter("@" + paramName, SqlDbType.Int));
         MySqlCommand1.Parameters["@" + paramName].SourceVersion = DataRowVersion.Current;
         MySqlCommand1.Parameters["@" + paramName].SourceColumn = paramName;
 
@@ -210,7 +210,7 @@ namespace TorsaTec
       frmProg.Show();
       for (int i = 0; i < imgList.Rows.Count; i++)
       {
-        frmProg.StepMsg = string.Format("Przetwarzam obraz {0} z {1}", i, imgList.Rows.Count);
+        frmProg.StepMsg = string.Format("Przetwarzam obraz {0} z {1}", i + 1, imgList.Rows.Count);
         try
         {
           SqlCommand cmd = new SqlCommand(SqlSkanDok, CommonInfo.Conn);
