@@ -170,7 +170,7 @@ namespace TorsaTec
                 // An empty symbol means add mode: a blank row is created and stamped with the
                 // login and the current time. Any other symbol means edit mode on the fetched row,
                 // with the code locked.
-                if (_symbol.Length == 0)
+                if (String.IsNullOrEmpty(_symbol))
                 {
 
                     bs.AddNew();
@@ -268,7 +268,7 @@ namespace TorsaTec
 
             // The duplicate check runs only when adding, since an edit cannot change the code.
             // Single quotes are doubled so a code containing a quote still fits the SQL literal.
-            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT COUNT(Symbol) FROM tslStatusKlienta WHERE Symbol='{0}'", tbSymbol.Text.Replace("'", "''")))) > 0 && _symbol == String.Empty)
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT COUNT(Symbol) FROM tslStatusKlienta WHERE Symbol='{0}'", tbSymbol.Text.Replace("'", "''")))) > 0 && String.IsNullOrEmpty(_symbol))
             {
                 e.Cancel = true;
                 errorProv.SetError(tbSymbol, "Taki symbol statusu już istnieje");
