@@ -14,6 +14,7 @@ namespace TorsaTec
         private DataTable tblOkresySpraw;
         private DataTable dtListaDokSprz = new DataTable();
         private lanroVio.FormSettingStore frmSettings;
+        private bool bEksportTrwa;
 
         public F_TransmisjaSprzedazy()
         {
@@ -91,6 +92,10 @@ namespace TorsaTec
         /// </summary>
         private void SaveIt()
         {
+            if (bEksportTrwa)
+            {
+                return;
+            }
 
             // The reporting period is looked up by the start date only; the date pickers'
             // validation is what keeps the end date inside the same period, because the
@@ -168,6 +173,7 @@ namespace TorsaTec
             xmlZaks.SposobLiczeniaPar = Convert.ToInt32(tblOkresySpraw.Rows[0]["SposobLiczeniaPar"]);
             xmlZaks.SposobLiczeniaWal = Convert.ToInt32(tblOkresySpraw.Rows[0]["FakturyEksportowe"]);
 
+            bEksportTrwa = true;
             // dla kazdego dokumentu pobieramy naglowek, pozycje i vat dok
             for (int idokument = 0; idokument < dtListaDokSprz.Rows.Count; idokument++)
             {
@@ -203,9 +209,9 @@ ORDER BY KO.GTU ", iid));
                     Nabywca.Kraj = dtNaglowek.Rows[0]["Platnik_IDKraju"] as string ?? string.Empty;
                     Nabywca.NIP = dtNaglowek.Rows[0]["Platnik_NIP"] as string ?? string.Empty;
                     Nabywca.IDUKlienta = dtNaglowek.Rows[0]["Platnik_IDUKlienta"] as string ?? string.Empty;
-                    // The Guid constructor throws on an empty or badly formed string, so a NULL
-                    // UID column stops the whole export with an unhandled exception.
-                    Nabywca.UID = new Guid((dtNaglowek.Rows[0]["Platnik_UID"] as string) ?? string.Empty);
+                    // The UID column may hold a Guid or a string; NULL or an empty string gives
+                    // Guid.Empty.
+                    Nabywca.UID = dtNaglowek.Rows[0]["Platnik_UID"] is Guid ? (Guid)dtNaglowek.Rows[0]["Platnik_UID"] : (string.IsNullOrEmpty(dtNaglowek.Rows[0]["Platnik_UID"] as string) ? Guid.Empty : new Guid((string)dtNaglowek.Rows[0]["Platnik_UID"]));
 
                     P88XMLOdbiorca Odbiorca = new P88XMLOdbiorca();
                     Odbiorca.ID = Convert.ToInt32(dtNaglowek.Rows[0]["IDOdbiorcy"]);
@@ -215,7 +221,7 @@ ORDER BY KO.GTU ", iid));
                     Odbiorca.KodPocztowy = dtNaglowek.Rows[0]["Odbiorca_KodPoczt"] as string ?? string.Empty;
                     Odbiorca.Miasto = dtNaglowek.Rows[0]["Odbiorca_Miasto"] as string ?? string.Empty;
                     Odbiorca.Kraj = dtNaglowek.Rows[0]["Odbiorca_IDKraju"] as string ?? string.Empty;
-                    Odbiorca.UID = new Guid((dtNaglowek.Rows[0]["Odbiorca_UID"] as string) ?? string.Empty);
+                    Odbiorca.UID = dtNaglowek.Rows[0]["Odbiorca_UID"] is Guid ? (Guid)dtNaglowek.Rows[0]["Odbiorca_UID"] : (string.IsNullOrEmpty(dtNaglowek.Rows[0]["Odbiorca_UID"] as string) ? Guid.Empty : new Guid((string)dtNaglowek.Rows[0]["Odbiorca_UID"]));
 
                     P88XMLFaktury.Faktura Faktura = new P88XMLFaktury.Faktura();
 
@@ -476,10 +482,11 @@ ORDER BY KO.GTU ", iid));
                 }
                 pbProgress.Increment(1);
                 // Keeps the progress bar painting during the loop, which runs on the UI thread. It
-                // also handles input, so a second Save keystroke can start SaveIt again before
-                // this one ends.
+                // also handles input; a second Save during the loop is ignored by the flag checked
+                // at the start of SaveIt.
                 Application.DoEvents();
             }
+            bEksportTrwa = false;
 
             xmlZaks.faktury = aFaktura;
 
