@@ -59,7 +59,7 @@ namespace TorsaTec
             if (rw == null) return;
             editUID = (Guid)rw["UID"];
          }
-         int IDPlatnika = tbIDOdbiorcy.Text.ParseOrDefault<int>(0);
+         int IDPlatnika = tbIDOdbiorcy.Text.ParseOrDefault<int>(-1);
          if (IDPlatnika == -1 && rw != null) IDPlatnika = (int)rw["IDOdbiorcy"];
          using (var frm = new F_Upusty_Add(editUID, IDPlatnika))
          {
