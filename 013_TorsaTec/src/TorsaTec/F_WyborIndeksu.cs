@@ -237,7 +237,7 @@ namespace TorsaTec
                 bgw.RunWorkerAsync();
                 // bgw_RunWorkerCompleted also sets DataAreFilled on failure, so this loop ends
                 // even when LoadData throws.
-                while (!DataAreFilled)
+                while (!DataAreFilled || bgw.IsBusy)
                 {
                     Application.DoEvents();
                 }
@@ -288,7 +288,7 @@ namespace TorsaTec
             if (_tylkoSprzedaz)
             {
                 cmdText = string.Format(@"SELECT KO.Wk, KO.Indeks, KO.Akronim, KO.KodKreskowy, KO.Nazwa, KO.Opis, NULL AS Stan, KO.VAT, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, TAB.CenaZbytuBrutto FROM tblKartOp KO
-                          OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{0}' AND ISNULL(WazneDo,'{0}')<='{0}' AND Waluta IS NULL ORDER BY WazneOd DESC) TAB
+                          OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{0}' AND ISNULL(WazneDo,'{0}')>='{0}' AND Waluta IS NULL ORDER BY WazneOd DESC) TAB
                           WHERE KO.Wycofany = 0 {1} {2}", DateTime.Now.Date.ToString("yyyyMMdd"), filtrWK, filtrWysz);
             }
             else
@@ -296,13 +296,13 @@ namespace TorsaTec
                 cmdText = string.Format(@"SELECT KO.Wk, KO.Indeks, KO.Akronim, KO.KodKreskowy, KO.Nazwa, KO.Opis, SUM(DS.Stan) AS Stan, KO.VAT, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, TAB.CenaZbytuBrutto FROM tblDokMagSzcz DS
                                         INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag
                                         INNER JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks=DS.Indeks
-                                        OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{3}' AND ISNULL(WazneDo,'{3}')<='{3}' AND Waluta IS NULL ORDER BY WazneOd DESC) TAB
+                                        OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{3}' AND ISNULL(WazneDo,'{3}')>='{3}' AND Waluta IS NULL ORDER BY WazneOd DESC) TAB
                                         WHERE DM.Nr_Mag={0} AND DS.ID_Dostawy IS NULL {1} {2} {4}
                                         GROUP BY KO.WK, KO.Indeks, KO.Akronim, KO.KodKreskowy, KO.Nazwa, KO.Opis, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, KO.VAT, TAB.CenaZbytuBrutto
                                         UNION ALL
                                         SELECT KO.Wk, KO.Indeks, KO.Akronim, KO.KodKreskowy, KO.Nazwa, KO.Opis, NULL AS Stan, KO.VAT, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, TAB.CenaZbytuBrutto FROM tblKartOp KO
                                         INNER JOIN tslKartMag KM ON KM.WK=KO.WK 
-                                        OUTER APPLY (select CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{3}' AND ISNULL(WazneDo,'{3}')<='{3}') TAB
+                                        OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{3}' AND ISNULL(WazneDo,'{3}')>='{3}' ORDER BY WazneOd DESC) TAB
                                         WHERE KM.TypKartoteki=2 AND KO.Wycofany = 0 {1} {4}", (short)CommonInfo.CurrentIDContext, filtrWK, filtrStan, DateTime.Now.Date.ToString("yyyyMMdd"), filtrWysz);
             }
 
@@ -322,7 +322,7 @@ namespace TorsaTec
                 if (!_tylkoSprzedaz && _showPurchisePrice)
                 {
                     bsLocal.CurrentChanged += new System.EventHandler(this.bs_CurrentChanged);
-                    LoadDetailData();
+                    if (!InvokeRequired) LoadDetailData();
                 }
             }
             catch (Exception ex)
@@ -607,6 +607,8 @@ namespace TorsaTec
                 bindingNavi.BindingSource = (BindingSource)e.Result;
                 // The current search text is re-applied to the freshly loaded rows.
                 SetFilter(tbSearchText.Text);
+                if (!_tylkoSprzedaz && _showPurchisePrice)
+                    LoadDetailData();
             }
             else
             {

@@ -32,7 +32,7 @@ namespace ElteTec
 
             const string sqlForGuid = "select UID from tblCennik \r\n" +
                                        "WHERE Typ='Dla klienta' and wk={0} and Indeks='{1}' and IDOdbiorcy={2} " +
-                                       "and WazneOd<='{3:yyyyMMdd}' and (wazneDo IS NULL OR WazneDo<='{3:yyyyMMdd}') AND ISNULL(Waluta,'{4}') ='{5}'";
+                                       "and WazneOd<='{3:yyyyMMdd}' and (wazneDo IS NULL OR WazneDo>='{3:yyyyMMdd}') AND ISNULL(Waluta,'{4}') ='{5}'";
 
             object o = CommonInfo.ReturnSingleValueFromSQL(string.Format(sqlForGuid,
                                                                          Convert.ToInt16(cbWK.SelectedValue),

@@ -1342,13 +1342,13 @@ namespace TorsaTec
 				string sSQL = "SELECT ISNULL(NULLIF(KO.KodKreskowy,''), KO.Indeks) AS Kod, KO.Nazwa, TAB.CenaZbytuBrutto, SUM(DS.Stan) AS Stan FROM tblDokMagSzcz DS\r\n" +
                                     "INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag\r\n" +
                                     "INNER JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks=DS.Indeks\r\n" +
-									"OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{1}' AND ISNULL(WazneDo,'{1}')<='{1}' AND Waluta IS NULL ORDER BY WazneOd DESC) TAB\r\n" +
+									"OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{1}' AND ISNULL(WazneDo,'{1}')>='{1}' AND Waluta IS NULL ORDER BY WazneOd DESC) TAB\r\n" +
                                     "WHERE DM.Nr_Mag={0} AND DS.ID_Dostawy IS NULL AND DS.Stan<>0\r\n" +
                                     "GROUP BY KO.WK, KO.Indeks, KO.KodKreskowy, KO.Nazwa, KO.Opis, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, KO.VAT, TAB.CenaZbytuBrutto\r\n" +
 				                    "UNION ALL\r\n" +
 				                    "SELECT ISNULL(NULLIF(KO.KodKreskowy,''), KO.Indeks) AS Kod, KO.Nazwa, TAB.CenaZbytuBrutto, 1 AS Stan FROM tblKartOp KO\r\n" +
 				                    "INNER JOIN tslKartMag KM ON KM.WK=KO.WK \r\n" +
-				                    "OUTER APPLY (select CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{1}' AND ISNULL(WazneDo,'{1}')<='{1}') TAB\r\n" +
+				                    "OUTER APPLY (select TOP 1 CenaZbytuBrutto FROM tblCennik CE WHERE CE.WK=KO.WK AND CE.Indeks = KO.Indeks AND Typ='Centralny' AND WazneOD<='{1}' AND ISNULL(WazneDo,'{1}')>='{1}' ORDER BY WazneOd DESC) TAB\r\n" +
 				                    "WHERE KM.TypKartoteki=2 AND KO.Wycofany = 0 \r\n" +
 									"ORDER BY KO.Nazwa";
 
