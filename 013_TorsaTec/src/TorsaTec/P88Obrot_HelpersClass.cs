@@ -29,10 +29,10 @@ namespace TorsaTec
         [Flags]
         public enum TypNazwyKlienta
         {
-            Akronim = 0,
+            Akronim = 1 << 3, // 8
             Nazwa = 1 << 0, // 1
             Ulica = 1 << 1, // 2
-            Miasto = 3
+            Miasto = 1 << 2 // 4
         }
 
         public enum TypSkladowych
@@ -419,8 +419,7 @@ ORDER BY b.Nr_Mag,b.DataWystawienia,b.ID,IsNull(a.WK,c.WK),IsNull(a.Indeks,c.Ind
 
         /// <summary>
         /// Writes the payer's item discount. It updates the row only if one exists and the value
-        /// differs. When the value is equal, or there is no row, it falls to the INSERT, so an
-        /// unchanged value adds a duplicate row.
+        /// differs, and inserts a row only when none exists.
         /// </summary>
         public static void AktualizujUpust(short wk, string indeks, int IDOdbiorcy, decimal upust)
         {
@@ -429,8 +428,11 @@ ORDER BY b.Nr_Mag,b.DataWystawienia,b.ID,IsNull(a.WK,c.WK),IsNull(a.Indeks,c.Ind
             string sql = @"DECLARE @UpustProcent NUMERIC(15,2)
 DECLARE @UID UNIQUEIDENTIFIER
 select @UpustProcent=UpustProcent, @UID=UID FROM tblUpustyKlienta WHERE IDOdbiorcy={0} AND WK={1} AND Indeks='{2}'
-IF ISNULL(@UpustProcent,0) <> {3} AND @UID IS NOT NULL
-	UPDATE tblUpustyKlienta SET UpustProcent={3}, Aktualizacja=GETDATE(), Uzytkownik='{4}' WHERE UID=@UID
+IF @UID IS NOT NULL
+BEGIN
+	IF ISNULL(@UpustProcent,0) <> {3}
+		UPDATE tblUpustyKlienta SET UpustProcent={3}, Aktualizacja=GETDATE(), Uzytkownik='{4}' WHERE UID=@UID
+END
 ELSE
 	INSERT INTO tblUpustyKlienta  (UID, IDOdbiorcy, WK, Indeks, UpustProcent, Aktualizacja, Uzytkownik)
 	VALUES (NEWID(), {0}, {1}, '{2}', {3}, GETDATE(), '{4}')";
@@ -576,8 +578,7 @@ ELSE
         }
 
         /// <summary>
-        /// Akronim is 0, and HasFlag(0) is always true, so the acronym is always included. Miasto
-        /// is 3 (Nazwa|Ulica), so asking for the city also adds the name and street.
+        /// Each requested flag adds its field, in the order acronym, name, street and city.
         /// </summary>
         public static string NazwaKlienta(int ID, TypNazwyKlienta typNazwy)
         {
@@ -602,8 +603,8 @@ ELSE
 
         /// <summary>
         /// The subquery can return several delivery rows for one line. Rows come back in order of
-        /// DS.ID, which is the same for every row, so nearby duplicates of a line ID are dropped
-        /// and the first one is kept.
+        /// the line ID, so duplicates of a line ID are adjacent and dropped, and the first one is
+        /// kept.
         /// </summary>
         public static DataTable PozycjeDoKorekty(int IDKorekty)
         {
@@ -626,7 +627,7 @@ ELSE
                                             WHERE TS.Korekta = 1 AND KM.TypKartoteki=1 -- tylko ze stanem
                                             AND DSS.Ilosc<> DSS.IloscBylo
                                             AND DS.ID = {0}
-                                            ORDER BY DS.ID", IDKorekty));
+                                            ORDER BY DSS.ID", IDKorekty));
 
 
             int tmpIDPoz = -1;
@@ -697,6 +698,7 @@ ELSE
 														LEFT JOIN tslSkladoweIndeksu SKL ON SKL.WK = DSS.WK AND SKL.Indeks = DSS.Indeks
 														LEFT JOIN tslSkladoweIndeksuSzcz SKS ON SKS.ID = SKL.ID
                                                         INNER JOIN tslKartMag KM ON KM.WK = ISNULL(SKS.WK, DSS.WK)
+                                                        WHERE TS.Korekta = 0 AND KM.TypKartoteki<>2
                                                         AND DS.ID = {0}
                                                         ORDER BY DS.ID", ID));
             }
@@ -776,8 +778,8 @@ ELSE
             cmd.Parameters.Add(param);
 
             param = new SqlParameter("@DataDostawy", SqlDbType.DateTime);
-            // DataDostawy is written with the issue date; the dataDostawy argument is not used.
-            param.Value = dataWystawienia;
+            // DataDostawy is written with the dataDostawy argument.
+            param.Value = dataDostawy;
             cmd.Parameters.Add(param);
 
             param = new SqlParameter("@IDPlatnika", SqlDbType.Int);
@@ -1588,8 +1590,8 @@ ELSE
 
                 // IloscKlienta
 
-                param = new SqlParameter("@IloscKlienta", SqlDbType.Int);
-                // The customer quantity goes out as an Int parameter, so fractional values do not
+                param = new SqlParameter("@IloscKlienta", SqlDbType.Decimal);
+                // The customer quantity goes out as a Decimal parameter, so fractional values
                 // survive.
                 param.Value = IloscKlienta;
                 cmd.Parameters.Add(param);
@@ -1899,7 +1901,7 @@ ELSE
             {
                 cmd.Connection = CommonInfo.Conn;
                 cmd.CommandType = CommandType.Text;
-                cmd.CommandText = @"DECLARE @Kurs DECIMAL
+                cmd.CommandText = @"DECLARE @Kurs DECIMAL(18,6)
 DECLARE @ID_Dostawy INT
 SELECT @ID_Dostawy=DMS.ID_Dostawy, @Kurs=KW.Kurs FROM tblDokMagSzcz DMS 
 INNER JOIN tblDokMag DM ON DM.ID=DMS.ID_DokMag 
@@ -1956,13 +1958,14 @@ WHERE DS.ID_DokSprz={0} AND (NOT (A.Ilosc IS NULL AND B.Ilosc IS NULL))", IDDokS
         /// <summary>
         /// Imports a price list from XML in this order: units, stock files, VAT rates, assortment
         /// tree, item cards, then prices. Each of these is added, changed or (for assortments and
-        /// prices) removed to match the file. It returns true even when an exception was caught and
+        /// prices) removed to match the file. It returns false when an exception was caught and
         /// shown.
         /// </summary>
         public static bool ImportCennikaXML(string fileName, string walutaDomyslna)
         {
             F_ProgressForm PForm = new F_ProgressForm();
             System.IO.FileStream f = null;
+            bool asortTriggersOff = false;
 
             try
             {
@@ -2116,8 +2119,9 @@ WHERE DS.ID_DokSprz={0} AND (NOT (A.Ilosc IS NULL AND B.Ilosc IS NULL))", IDDokS
 
                 // Triggers are switched off and identity insert switched on, so assortment rows
                 // keep the IDs from the file and the parent links stay valid. They are switched
-                // back at 1995. An exception in between skips that re-enable.
+                // back at 1995. An exception in between re-enables them in the finally block.
                 CommonInfo.ExecuteNonQuerySQL("ALTER TABLE dbo.tslAsortyment DISABLE TRIGGER ALL SET IDENTITY_INSERT dbo.tslAsortyment ON");
+                asortTriggersOff = true;
                 for (int i = 0; i < ret.Asortymenty.Count; i++)
                 {
                     PForm.StepMsg = "Przetwarzam: " + ret.Asortymenty[i].Nazwa;
@@ -2140,16 +2144,16 @@ WHERE DS.ID_DokSprz={0} AND (NOT (A.Ilosc IS NULL AND B.Ilosc IS NULL))", IDDokS
 
                 for (int i = 0; i < dtAsort.Rows.Count; i++)
                 {
-                    // An unset cell in a DataTable holds DBNull.Value, not null, so this test
-                    // never matches and the delete below never runs. The same applies to the
-                    // prices at 2124.
-                    if (dtAsort.Rows[i]["Spr"] == null)
+                    // An unset cell in a DataTable holds DBNull.Value, so rows not found in the
+                    // file are deleted below. The same applies to the prices at 2124.
+                    if (dtAsort.Rows[i]["Spr"] == DBNull.Value)
                     {
                         CommonInfo.ExecuteNonQuerySQL(String.Format("DELETE FROM tslAsortyment WHERE Asortyment={0}", Convert.ToInt32(dtAsort.Rows[i]["Asortyment"])));
                     }
                 }
 
                 CommonInfo.ExecuteNonQuerySQL("ALTER TABLE dbo.tslAsortyment ENABLE TRIGGER ALL SET IDENTITY_INSERT dbo.tslAsortyment OFF");
+                asortTriggersOff = false;
 
                 PForm.InfoMsg = "Przetwarzam indeksy";
                 DataColumn[] columnsIndeks = new DataColumn[2];
@@ -2244,7 +2248,7 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
                 // ISNULL with the default currency treats prices stored with NULL currency as
                 // being in the default currency. Inserts at 2097 store NULL for the default
                 // currency for the same reason.
-                DataTable dtCeny = CommonInfo.OpenSQLDataTable(String.Format("SELECT UID, WK, Indeks, CenaZbytuNetto, CenaZbytuBrutto, WazneOd, WazneDo FROM tblCennik WHERE Typ='{0}' AND ISNULL(Waluta, '{1}')='{2}' ORDER BY WK, Indeks",
+                DataTable dtCeny = CommonInfo.OpenSQLDataTable(String.Format("SELECT UID, WK, Indeks, CenaZbytuNetto, CenaZbytuBrutto, WazneOd, WazneDo, IDODbiorcy, Nr_Mag, SymbolRynku FROM tblCennik WHERE Typ='{0}' AND ISNULL(Waluta, '{1}')='{2}' ORDER BY WK, Indeks",
                                                                                 EscapeSQL(ret.TypCennika), EscapeSQL(walutaDomyslna), EscapeSQL(ret.IDWaluty)));
                 col = new DataColumn("Spr", typeof(bool));
                 dtCeny.Columns.Add(col);
@@ -2288,7 +2292,9 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
 
                 for (int i = 0; i < dtCeny.Rows.Count; i++)
                 {
-                    if (dtCeny.Rows[i]["Spr"] == null)
+                    // Only prices of this list's own client, warehouse and segment are removed.
+                    if (dtCeny.Rows[i]["Spr"] == DBNull.Value && Convert.ToString(dtCeny.Rows[i]["IDODbiorcy"]) == Convert.ToString(ret.IDKlienta)
+                        && Convert.ToString(dtCeny.Rows[i]["Nr_Mag"]) == Convert.ToString(ret.NrMag) && Convert.ToString(dtCeny.Rows[i]["SymbolRynku"]) == (ret.SegmentRynku ?? string.Empty))
                     {
                         CommonInfo.ExecuteNonQuerySQL(String.Format("DELETE FROM tblCennik WHERE UID='{0}'", Convert.ToString(dtCeny.Rows[i]["UID"])));
                     }
@@ -2296,10 +2302,19 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
             }
             catch (Exception ex)
             {
-                // Only the error path closes the file. On success the stream stays open.
+                // The error path closes the file before the message is shown.
                 if (f != null)
                     f.Close();
                 MessageBox.Show("Błąd: " + ex.Message);
+                PForm.Close();
+                return false;
+            }
+            finally
+            {
+                if (f != null)
+                    f.Close();
+                if (asortTriggersOff)
+                    CommonInfo.ExecuteNonQuerySQL("ALTER TABLE dbo.tslAsortyment ENABLE TRIGGER ALL SET IDENTITY_INSERT dbo.tslAsortyment OFF");
             }
 
             PForm.Close();
@@ -2896,8 +2911,8 @@ WHERE WK =@WK AND Indeks = @Indeks", CommonInfo.Conn))
 
         public static int GetCustomerParamInt(int IDKlienta, string grupa, string par, int defValue)
         {
-            // A stored value that cannot be parsed gives 0, not defValue.
-            return GetCustomerParamText(IDKlienta, grupa, par, defValue.ToString()).ParseOrDefault<int>(0);
+            // A stored value that cannot be parsed gives defValue.
+            return GetCustomerParamText(IDKlienta, grupa, par, defValue.ToString()).ParseOrDefault<int>(defValue);
         }
 
         public static void SetCustomerParamText(int IDKlienta, string grupa, string par, string value)
