@@ -192,9 +192,9 @@ namespace TorsaTec
             {
                 // Example: 12m is written as "12.000". A null value is written as an empty string.
                 get { return this.Stan == null ? "" : ((decimal)this.Stan).ToString("0.000", CultureInfo.InvariantCulture); }
-                // On import, an empty Stan becomes 0, not null. So a missing stock level does not
-                // make the round trip: export null, and it reads back as 0.
-                set { this.Stan = string.IsNullOrEmpty(value) ? 0 : Decimal.Parse(value, CultureInfo.InvariantCulture); }
+                // On import, an empty Stan becomes null. So a missing stock level makes the
+                // round trip: export null, and it reads back as null.
+                set { this.Stan = string.IsNullOrEmpty(value) ? (decimal?)null : Decimal.Parse(value, CultureInfo.InvariantCulture); }
             }
 
             [XmlElement]
