@@ -199,9 +199,9 @@ namespace WIAScanLib
 					// WIA item collections are 1-based, so index 1 is the device's first item;
 					// index 0 would fail.
 					WIA.Item scannnerItem = device.Items[1];
-					// The combo index is sent straight as the WIA colour-mode value, so the order
-					// of the items in cmbColorMode must match the values the scanner expects.
-					SetWIAProperty(scannnerItem.Properties, WIA_SCAN_COLOR_MODE, cmbColorMode.SelectedIndex);
+					// The combo index is sent as the WIA colour-mode value, except black-and-white
+					// (index 0), which maps to the WIA text intent (4).
+					SetWIAProperty(scannnerItem.Properties, WIA_SCAN_COLOR_MODE, cmbColorMode.SelectedIndex == 0 ? 4 : cmbColorMode.SelectedIndex);
 					// ShowTransfer returns null when nothing was transferred; in that case no file
 					// or thumbnail is created.
 					object obj = wiaCommonDialog.ShowTransfer(scannnerItem, WIA.FormatID.wiaFormatPNG, false);
@@ -218,10 +218,11 @@ namespace WIAScanLib
 
 							SaveImageToPNG(temimg, sf);
 
-							// The stream is closed right after Image.FromStream so the PNG is not
-							// held open and can later be deleted by remove or cancel.
+							// The decoded image is copied into a new Bitmap and the stream closed, so
+							// the PNG is not held open and can later be deleted by remove or cancel.
 							var fStream = new FileStream(sf, FileMode.Open, FileAccess.Read);
-							pictureBox.Image = Image.FromStream(fStream);
+							using (var img = Image.FromStream(fStream))
+								pictureBox.Image = new Bitmap(img);
 							fStream.Close();
 							PictureBox pic = new PictureBox();
 							pic.Size = new Size(105, 149);
