@@ -218,7 +218,7 @@ namespace ZalneVo
                                 // The change is taken out of the cash line only, so the register
                                 // records what stayed in the till. Example: due 100.00, cash
                                 // 120.00, card 0 gives change 20.00 and cash recorded 100.00.
-                                formyPlatnosci.Gotowka = tbKwotaZaplatyGlowna.TextAsDecimal() - tbPozostalo.TextAsDecimal();
+                                formyPlatnosci.Gotowka = tbKwotaZaplatyGlowna.TextAsDecimal() - Math.Max(0m, -(decimal)tbPozostalo.Tag);
                                 CommonInfo.ExecuteNonQuerySQL(string.Format(sqlpayments, _IDRejestrVATsp,
                                     formyPlatnosci.Gotowka.ToString("0.00", CultureInfo.InvariantCulture),
                                                                                     _dataWystawienia,
@@ -268,6 +268,7 @@ namespace ZalneVo
                         if (_sposobZaplaty != (cbSposobZaplatyGlowny.SelectedValue as string ?? string.Empty))
                         {
                             CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE tblDokSprz SET SposobZaplaty='{0}' WHERE ID={1}", SqlText(cbSposobZaplatyGlowny.SelectedValue as string ?? string.Empty), _ID));
+                            _sposobZaplaty = cbSposobZaplatyGlowny.SelectedValue as string ?? string.Empty;
                         }
                         var wybranySposobZaplaty = cbSposobZaplatyGlowny.SelectedValue as string ?? string.Empty;
                         // The chosen name is matched against the same settings that filled the
@@ -378,7 +379,7 @@ namespace ZalneVo
 
         private void tbPozostalo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            e.Cancel = tbKwotaFaktury.TextAsDecimal() < tbZaplaconoRazem.TextAsDecimal();
+            e.Cancel = tbKwotaFaktury.TextAsDecimal() > tbZaplaconoRazem.TextAsDecimal();
             if (e.Cancel) errorProv.SetError(tbPozostalo, "Suma wg form płatności jest mniejsza niż kwota do zapłaty");
         }
 
