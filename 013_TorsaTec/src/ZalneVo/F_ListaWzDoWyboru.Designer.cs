@@ -254,6 +254,7 @@ namespace ZalneVo
       // 
       // dgcID_Zamowienia
       // 
+      this.dgcID_Zamowienia.DataPropertyName = "ID_Zamowienia";
       this.dgcID_Zamowienia.HeaderText = "Nr zam.";
       this.dgcID_Zamowienia.Name = "dgcID_Zamowienia";
       this.dgcID_Zamowienia.ReadOnly = true;
