@@ -34,7 +34,7 @@ from tblDokSprz DS
 INNER JOIN dbo.Fn_TypyDokSprz() TS ON TS.Typ=DS.Typ 
 INNER JOIN tblDokSprzSzcz DSS ON DSS.ID_DokSprz=DS.ID
 LEFT JOIN tslKursyWalut KW ON KW.ID=DS.ID_KursyWalut
-WHERE {(DetalParams.KSK_ObrotMies != 0 ? $"DS.DataWystawienia>={string.Format("DATEADD(m,-{0},{1})", DetalParams.KSK_ObrotMies, DateTime.Now.ToString("yyyyMMdd"))} AND " : string.Empty)} 
+WHERE {(DetalParams.KSK_ObrotMies != 0 ? $"DS.DataWystawienia>={string.Format("DATEADD(m,-{0},'{1}')", DetalParams.KSK_ObrotMies, DateTime.Now.ToString("yyyyMMdd"))} AND " : string.Empty)} 
       {(DetalParams.KSK_WK == -1 ? string.Empty : $"DSS.WK = {DetalParams.KSK_WK} AND ")}
 TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={IDKlienta}"));
 		}
@@ -189,6 +189,7 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 							CurrID = (int)dr["ID"],
 							StartPosition = FormStartPosition.CenterParent
 						}; FrPrint.ShowDialog(this);
+						FrPrint.Dispose();
 					}
 				}
 				// The document is reloaded in every case so payment and fiscal fields shown match
@@ -211,6 +212,7 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 			};
 			Filtr.ShowDialog();
 			bs.Filter = Filtr.GetFiter();
+			Filtr.Dispose();
 		}
 		#endregion
 		void PrintItRozliczenie()
@@ -221,6 +223,7 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 				StartPosition = FormStartPosition.CenterParent
 			};
 			FrPrint.ShowDialog(this);
+			FrPrint.Dispose();
 		}
 
 		#region Maska
@@ -573,6 +576,7 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 				}
 			}
 			string sTemp = string.Empty;
+			int IDPos_dokmag_szcz_out = -1;
 			decimal liloscToSold = tbIlosc.TextAsDecimal();
 			// Lines are added only with a price above zero and a quantity above zero; otherwise
 			// only a sound is played.
@@ -600,7 +604,7 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 					}
 
 					
-					int IDPos_dokmag_szcz_out = -1;
+					IDPos_dokmag_szcz_out = -1;
 					// The warehouse line gets the gross price when _kodSprz_OdBrutto is set,
 					// otherwise the net price worked out from the item's VAT rate.
 					sTemp = TorsaTec.P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(IDDokMag,_IDDostawy,_wkWybrane, tbIndeks.Text,liloscToSold,string.Empty,liloscToSold,
@@ -619,6 +623,10 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 					sTemp = TorsaTec.P88Obrot_HelpersClass.TworzPozycjeFaktury((short)CommonInfo.CurrentIDContext, _domyslnyKlient, DateTime.Now.Date, string.Empty, true, (int)((DataRowView)bs.Current)["ID"], 0, _wkWybrane, tbIndeks.Text, string.Empty, string.Empty, liloscToSold, tbCena.TextAsDecimal(), tbUpust.TextAsDecimal(), _VAT, 0, 0, 0, String.Empty, -1, -1,"");
 					if (sTemp != string.Empty)
 					{
+						if (!_tylkoSprzedaz && IDPos_dokmag_szcz_out != -1)
+						{
+							CommonInfo.ExecuteNonQuerySQL(string.Format("exec sp_DokMagSzcz_Del {0}", IDPos_dokmag_szcz_out));
+						}
 						MsgBox.Show(sTemp, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 					else
