@@ -43,7 +43,7 @@ namespace ZalneVo
                     // on and a non-empty number came back; otherwise it is set to NULL, which
                     // clears any earlier description. Single quotes are doubled so the text stays
                     // inside the SQL literal.
-                    CommonInfo.ExecuteNonQuerySQL($@"UPDATE tblDokSprz SET IDPlatnika = {t.GetIDKlienta}, IDOdbiorcy={t.GetIDKlienta}, IDMiejscaDost={t.GetIDKlienta}, Opis={((FiscalParams.FiscalPrintInvoice && (FiscalParams.FiscalPrintRegNo) && nrRej != string.Empty) ? ("'Nr rejestracyjny: " + (nrRej ?? string.Empty).Replace("'", "''") + "'") : "NULL")}  WHERE ID={(int)((DataRowView)bs.Current)["ID"]}");
+                    CommonInfo.ExecuteNonQuerySQL($@"UPDATE tblDokSprz SET IDPlatnika = {t.GetIDKlienta}, IDOdbiorcy={t.GetIDKlienta}, IDMiejscaDost={t.GetIDKlienta}, Opis={((FiscalParams.FiscalPrintInvoice && (FiscalParams.FiscalPrintRegNo) && !string.IsNullOrEmpty(nrRej)) ? ("'Nr rejestracyjny: " + (nrRej ?? string.Empty).Replace("'", "''") + "'") : "NULL")}  WHERE ID={(int)((DataRowView)bs.Current)["ID"]}");
 
                     // uwzględnij upust
                     for (int aPos = 0; aPos < bsDetail.Count; aPos++)
@@ -436,6 +436,8 @@ namespace ZalneVo
                                     if (v_Cena == 0)
                                     {
                                         v_ErrorCount++;
+
+                                        v_msg = "Brak ceny";
 
                                         v_frmLogWindow.PosStateError("Brak ceny");
                                     }
