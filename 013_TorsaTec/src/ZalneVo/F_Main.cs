@@ -281,21 +281,35 @@ namespace ZalneVo
 
                 var key = currentUserAddr.OpenSubKey(NET10_REG_KEY);
 
-                // Migration runs only when the new key does not exist yet. The old key is deleted
-                // only after its contents have been copied into the new one.
-                if (key == null)
+                try
                 {
-                    key = currentUserAddr.CreateSubKey(NET10_REG_KEY);
-
-                    var old_key = currentUserAddr.OpenSubKey(NET8_REG_KEY);
-                    if (old_key != null && key != null)
+                    // Migration runs only when the new key does not exist yet. The old key is deleted
+                    // only after its contents have been copied into the new one.
+                    if (key == null)
                     {
-                        old_key.RegistryCopyTo(key);
+                        key = currentUserAddr.CreateSubKey(NET10_REG_KEY);
 
-                        // usunięcie klucza ze starej lokalizacji
-                        old_key.Close();
-                        currentUserAddr.DeleteSubKeyTree(NET8_REG_KEY, false);
+                        var old_key = currentUserAddr.OpenSubKey(NET8_REG_KEY);
+                        try
+                        {
+                            if (old_key != null && key != null)
+                            {
+                                old_key.RegistryCopyTo(key);
+
+                                // usunięcie klucza ze starej lokalizacji
+                                old_key.Close();
+                                currentUserAddr.DeleteSubKeyTree(NET8_REG_KEY, false);
+                            }
+                        }
+                        finally
+                        {
+                            old_key?.Close();
+                        }
                     }
+                }
+                finally
+                {
+                    key?.Close();
                 }
 
             }
@@ -720,11 +734,14 @@ namespace ZalneVo
                         decimal.TryParse(v[1], NumberStyles.Number, CultureInfo.InvariantCulture, out value); DetalParams.KSK_PozRab_1 = value;
                     }
 
-                    if (values.Length == 2)
+                    if (values.Length >= 2)
                     {
                         v = values[1].Split(':');
-                        decimal.TryParse(v[0], NumberStyles.Number, CultureInfo.InvariantCulture, out value); DetalParams.KSK_PozObr_2 = value;
-                        decimal.TryParse(v[1], NumberStyles.Number, CultureInfo.InvariantCulture, out value); DetalParams.KSK_PozRab_2 = value;
+                        if (v.Length == 2)
+                        {
+                            decimal.TryParse(v[0], NumberStyles.Number, CultureInfo.InvariantCulture, out value); DetalParams.KSK_PozObr_2 = value;
+                            decimal.TryParse(v[1], NumberStyles.Number, CultureInfo.InvariantCulture, out value); DetalParams.KSK_PozRab_2 = value;
+                        }
                     }
                 }
 
