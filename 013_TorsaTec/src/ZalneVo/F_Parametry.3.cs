@@ -324,6 +324,7 @@ namespace ZalneVo
                 if (!libWrapper.ComPortOpened)
                 {
                     MessageBox.Show("Wystąpił problem z komunikacją");
+                    return;
                 }
                 this.tbPrinterStsMain.Text = string.Format("Bieżąca data: {0:dd-MM-yyyy HH:mm}", libWrapper.ReadTime());
             }
@@ -347,6 +348,7 @@ namespace ZalneVo
                 if (!libWrapper.ComPortOpened)
                 {
                     MessageBox.Show("Wystąpił problem z komunikacją");
+                    return;
                 }
                 // The date and time sent to the printer come from inside SetDateAndTime; no value
                 // is passed from this form.
@@ -372,6 +374,7 @@ namespace ZalneVo
                 if (!libWrapper.ComPortOpened)
                 {
                     MessageBox.Show("Wystąpił problem z komunikacją");
+                    return;
                 }
                 // The status text is set before the report call, so the message is already shown
                 // while the printer works.
