@@ -234,13 +234,16 @@ namespace ZalneVo
           decimal.TryParse(pozycja[1], NumberStyles.Number, CultureInfo.InvariantCulture, out wart);
           tbKSKProcentRabatu_1.Text = wart.ToString("N2");
         }
-        if (lista.Length == 2)
+        if (lista.Length >= 2)
         {
           pozycja = lista[1].Split(':');
-          decimal.TryParse(pozycja[0], NumberStyles.Number, CultureInfo.InvariantCulture, out wart);
-          tbKSKPoziomObrotu_2.Text = wart.ToString("N2");
-          decimal.TryParse(pozycja[1], NumberStyles.Number, CultureInfo.InvariantCulture, out wart);
-          tbKSKProcentRabatu_2.Text = wart.ToString("N2");
+          if (pozycja.Length == 2)
+          {
+            decimal.TryParse(pozycja[0], NumberStyles.Number, CultureInfo.InvariantCulture, out wart);
+            tbKSKPoziomObrotu_2.Text = wart.ToString("N2");
+            decimal.TryParse(pozycja[1], NumberStyles.Number, CultureInfo.InvariantCulture, out wart);
+            tbKSKProcentRabatu_2.Text = wart.ToString("N2");
+          }
         }
       }
     }
