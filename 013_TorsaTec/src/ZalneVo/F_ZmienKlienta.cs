@@ -99,6 +99,7 @@ namespace ZalneVo
 				this.tbIDPlatnika.Text= ((int?)frm.KeyValue)?.ToString() ?? string.Empty;
 				tbIDPlatnika.Focus();
 			}
+			frm.Dispose();
 		}
 
 		/// <summary>
@@ -201,6 +202,11 @@ OUTER APPLY (SELECT TOP 1 Numer AS KSK FROM tblKlienciKarty KK WHERE KK.IDOdbior
 		private void btnKlientAdd_Click(object sender, System.EventArgs e)
 		{
 			DodajKlienta();
+		}
+
+		private void btnSave_Click(object sender, System.EventArgs e)
+		{
+			SaveIt();
 		}
 
 		private void F_ZmienKlienta_KeyDown(object sender, KeyEventArgs e)
@@ -576,7 +582,7 @@ OUTER APPLY (SELECT TOP 1 Numer AS KSK FROM tblKlienciKarty KK WHERE KK.IDOdbior
             // btnSave
             // 
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSave.Location = new System.Drawing.Point(668, 151);
