@@ -93,13 +93,13 @@ public class F_Calculator : Form
     }
 
     /// <summary>
-    /// Zero only appends. When a result is on display, pressing 0 does nothing, so no entry can
-    /// start with a leading zero.
+    /// When a result is on display, pressing 0 replaces it like any other digit.
     /// </summary>
     private void cmd0_Click(object sender, EventArgs e)
     {
         if (err) return;
         if (inputStatus) txtInput.Text += cmd0.Text;
+        else { txtInput.Text = cmd0.Text; inputStatus = true; }
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public class F_Calculator : Form
                 txtInput.Text = string.Empty;
                 inputStatus = true;
             }
-            else CalculateTotals();
+            else if (inputStatus) CalculateTotals();
             calcFunc = Calculations.Add;
             // This lets the next operand take its own decimal point.
             hasDecimal = false;
@@ -139,7 +139,7 @@ public class F_Calculator : Form
                 txtInput.Text = string.Empty;
                 inputStatus = true;
             }
-            else CalculateTotals();
+            else if (inputStatus) CalculateTotals();
             calcFunc = Calculations.Subtract;
             hasDecimal = false;
         }
@@ -157,7 +157,7 @@ public class F_Calculator : Form
                 txtInput.Text = string.Empty;
                 inputStatus = true;
             }
-            else CalculateTotals();
+            else if (inputStatus) CalculateTotals();
             calcFunc = Calculations.Divide;
             hasDecimal = false;
         }
@@ -175,7 +175,7 @@ public class F_Calculator : Form
                 txtInput.Text = string.Empty;
                 inputStatus = true;
             }
-            else CalculateTotals();
+            else if (inputStatus) CalculateTotals();
             calcFunc = Calculations.Multiply;
             hasDecimal = false;
         }
@@ -193,7 +193,7 @@ public class F_Calculator : Form
                 txtInput.Text = string.Empty;
                 inputStatus = true;
             }
-            else CalculateTotals();
+            else if (inputStatus) CalculateTotals();
             calcFunc = Calculations.PowerOf;
             hasDecimal = false;
         }
@@ -210,10 +210,11 @@ public class F_Calculator : Form
         if (txtInput.Text.Length != 0)
         {
             tmpValue = double.Parse(txtInput.Text, CultureInfo.InvariantCulture);
-            tmpValue = Math.Sqrt(tmpValue);
-            txtInput.Text = tmpValue.ToString(CultureInfo.InvariantCulture);
+            if (tmpValue < 0) { txtInput.Text = "BŁĄD"; err = true; }
+            else { tmpValue = Math.Sqrt(tmpValue); txtInput.Text = tmpValue.ToString(CultureInfo.InvariantCulture); }
             calcFunc = Calculations.None;
             hasDecimal = false;
+            inputStatus = false;
         }
     }
 
@@ -244,6 +245,7 @@ public class F_Calculator : Form
             else { tmpValue = 1 / tmpValue; txtInput.Text = tmpValue.ToString(CultureInfo.InvariantCulture); }
             calcFunc = Calculations.None;
             hasDecimal = false;
+            inputStatus = false;
         }
     }
 
@@ -256,6 +258,7 @@ public class F_Calculator : Form
         {
             tmpValue = -1 * double.Parse(txtInput.Text, CultureInfo.InvariantCulture);
             txtInput.Text = tmpValue.ToString(CultureInfo.InvariantCulture);
+            hasDecimal = txtInput.Text.Contains('.');
         }
     }
 
