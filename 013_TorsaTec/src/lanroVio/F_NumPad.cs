@@ -23,7 +23,7 @@ namespace lanroVio
         {
             InitializeComponent();
             _control4Kbd = new Control();
-            _control4Kbd.Location = new Point(Screen.PrimaryScreen.WorkingArea.Height - Height, Screen.PrimaryScreen.WorkingArea.Width / 2 - Width / 2);
+            _control4Kbd.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width / 2 - Width / 2, Screen.PrimaryScreen.WorkingArea.Height - Height);
             // This default is used only when ControlForKbd is never assigned.
             _ctrlLocation = _control4Kbd.Location;
         }
