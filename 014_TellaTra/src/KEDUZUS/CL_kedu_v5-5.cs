@@ -941,6 +941,10 @@ namespace KEDUZUS
                 this.p9Field = value;
             }
         }
+
+        public bool ShouldSerializep9() {
+            return this.p9Field.HasValue;
+        }
     }
 
     /// <summary>
