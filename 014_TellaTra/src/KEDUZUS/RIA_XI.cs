@@ -17,10 +17,10 @@ namespace KEDUZUS
         /// Written as an element when set. Null produces no element.
         /// </summary>
         public string p1 { get; set; }
-        [System.Xml.Serialization.XmlElement(DataType = "date")]
+        [System.Xml.Serialization.XmlElement]
         public string p2 { get; set; }
 
-        [System.Xml.Serialization.XmlElement(DataType = "date")]
+        [System.Xml.Serialization.XmlElement]
         public string p3 { get; set; }
 
         public WymiarCzasuPracy p4 { get; set; }
