@@ -17,6 +17,7 @@ namespace LordaTo
     {
         private List<SqlParameter> sqlParamList;
         private readonly List<ZestDefParams> paramList;
+        private gnToolTip helpToolTip;
 
 
         public F_ZestDef_GetParam(string xmlParamString)
@@ -67,8 +68,8 @@ namespace LordaTo
 
                     try
                     {
-                        // A missing or unknown type name falls back to VarChar, but only for
-                        // choosing the control here.
+                        // A missing or unknown type name falls back to VarChar, here and when
+                        // the parameters are saved.
                         paramType = Enum.Parse<SqlDbType>(paramList[i].SQLType);
                     }
                     catch
@@ -269,7 +270,9 @@ namespace LordaTo
 
         private void Btn_Click(object sender, EventArgs e)
         {
+            helpToolTip?.Dispose();
             var tt = new gnToolTip();
+            helpToolTip = tt;
             // The button position is converted to form coordinates, and the tooltip is shown one
             // button height above it.
             var temp = (sender as Button).FindForm().PointToClient((sender as Button).Parent.PointToScreen((sender as Button).Location));
@@ -286,11 +289,10 @@ namespace LordaTo
         {
             // ValidateChildren runs the Validating handlers, which are attached only to required
             // text boxes and combo boxes. Setting DialogResult on a modal form closes it, so a
-            // failed check ends the dialog with Cancel after the message.
+            // failed check only shows the message and leaves the dialog open.
             if (!ValidateChildren())
             {
                 MessageBox.Show("Uzupełnij brakujące pola", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                DialogResult = DialogResult.Cancel;
                 return;
             }
 
@@ -310,7 +312,7 @@ namespace LordaTo
                     var sqlParam = new SqlParameter
                     {
                         ParameterName = zdp.Name,
-                        SqlDbType = Enum.Parse<SqlDbType>(zdp.SQLType)
+                        SqlDbType = Enum.TryParse<SqlDbType>(zdp.SQLType, out var parsedType) ? parsedType : SqlDbType.VarChar
                     };
 
                     // Size and Precision are set only when MaxLength is positive. Convert.ToByte
