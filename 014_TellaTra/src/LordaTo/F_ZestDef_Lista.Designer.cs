@@ -124,7 +124,7 @@ public class F_ZestDef_Lista : Form
 
 	private void FilterIt()
 	{
-		var filterForm = new lanroVio.F_FilterBuilderForm((lanroVio.FilterDefinition[])lanroVio.FilterDefinition.Builder().AddString("Nazwa", "Nazwa").AddString("Opcja", "Opcja"));
+		using var filterForm = new lanroVio.F_FilterBuilderForm((lanroVio.FilterDefinition[])lanroVio.FilterDefinition.Builder().AddString("Nazwa", "Nazwa").AddString("Opcja", "Opcja"));
 		filterForm.DefaultField = "Nazwa";
 		filterForm.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
 		filterForm.ShowDialog();
