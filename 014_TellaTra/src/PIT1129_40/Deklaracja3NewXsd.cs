@@ -22,7 +22,6 @@ namespace PIT1129_40
 	[XmlRootAttribute("Deklaracja", Namespace = "http://crd.gov.pl/wzor/2024/10/15/13536/")]
     public class DeklaracjaZ
     {
-        public TPodmiotDowolny Podmiot1 { get; set; }
         /// <summary>
         /// The attachment sets its own form code and schema version; changing KodFormularza
         /// defaults elsewhere does not affect it because this initializer overrides them.
@@ -34,11 +33,14 @@ namespace PIT1129_40
 		        // <KodFormularza Value="PIT-11Z" rodzajZobowiazania="Z" kodPodatku="PIT" kodSystemowy="PIT-11Z (1)" wersjaSchemy="5-0E" />
 		        wersjaSchemy = "5-0E",
                 rodzajZobowiazania = "Z",
+		        kodSystemowy = "PIT-11Z (1)",
 		        Value = "PIT-11Z"
 	        },
+	        WariantFormularza = 1,
 	        // OK: <KodUrzedu>0000</KodUrzedu>
 	        KodUrzedu = "0000"
         };
+        public TPodmiotDowolny Podmiot1 { get; set; }
         /// <summary>
         /// Each TPozycja is written as a repeated Pozycja element directly under the root, with no
         /// wrapping list element; an empty list writes none.
