@@ -131,9 +131,11 @@ namespace PIT8AR14
     public class TOsobaNiefizyczna
     {
 
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2022/03/15/eD/DefinicjeTypy/")]
         public string NIP { get; set; }
 
 
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2022/03/15/eD/DefinicjeTypy/")]
         public string PelnaNazwa { get; set; }
 
         [XmlSkipIfNullOrEmpty]
