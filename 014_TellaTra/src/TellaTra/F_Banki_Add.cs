@@ -193,6 +193,7 @@ namespace TellaTra
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
+                Close();
             }
 
             if (proceed)
@@ -411,7 +412,8 @@ namespace TellaTra
 
         private void tbKonto_Validated(object sender, EventArgs e)
         {
-            errorProv.SetError(tbKonto, string.Empty);
+            if ((tbKonto.Text.Length == 0) || CommonInfo.IsValidIBAN(tbKonto.Text))
+                errorProv.SetError(tbKonto, string.Empty);
         }
 
         #endregion
