@@ -131,6 +131,7 @@ namespace TellaTra
             // Whatever the filter dialog returns replaces the previous filter; filters do not add
             // up.
             bs.Filter = filterForm.GetFiter();
+            filterForm.Dispose();
         }
 
         private void ChooseIt()
@@ -174,6 +175,7 @@ namespace TellaTra
                 this.Text = "Wybierz - " + this.Text;
                 this.WindowState = FormWindowState.Normal;
                 this.StartPosition = FormStartPosition.CenterScreen;
+                this.CenterToScreen();
             }
         }
 
