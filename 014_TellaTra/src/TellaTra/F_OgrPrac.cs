@@ -129,7 +129,7 @@ namespace TellaTra
                 .AddString("Jedn", "Jednostka org.")
                 .AddString("Komorka", "Komórka kosztów")
                 .AddString("Lista", "Numer listy płac");
-            lanroVio.F_FilterBuilderForm f = new lanroVio.F_FilterBuilderForm(ff);
+            using lanroVio.F_FilterBuilderForm f = new lanroVio.F_FilterBuilderForm(ff);
             f.DefaultField = "Uz";
             f.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             f.ShowDialog();
