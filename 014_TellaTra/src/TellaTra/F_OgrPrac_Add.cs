@@ -107,8 +107,8 @@ namespace TellaTra
 						else
 						{
 							// The box allows up to 10 digits, but Convert.ToInt16 throws
-							// OverflowException above 32767. Only SqlException is caught below, so
-							// that exception leaves this method.
+							// OverflowException above 32767. That exception is caught below and
+							// reported to the user.
 							drv["L1"] = Convert.ToInt16(tbLista.Text);
 						}
 						#endregion L1
@@ -134,6 +134,10 @@ namespace TellaTra
 					catch (SqlException e)
 					{
 						lanroVio.CommonInfo.SQLErrorHandlerMsg(e);
+					}
+					catch (OverflowException)
+					{
+						MessageBox.Show("Numer listy płac jest zbyt duży", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 				}
 			}
@@ -297,8 +301,8 @@ namespace TellaTra
 				MessageBox.Show(e.Message);
 			}
 
-			// Bindings are attached only after a successful fill. If the fill fails, drv stays
-			// null and a later save throws a NullReferenceException.
+			// Bindings are attached only after a successful fill. If the fill fails, the form is
+			// closed.
 			if (OpenOK)
 			{
 				//
@@ -338,6 +342,11 @@ namespace TellaTra
 					// EndEdit.
 					drv.BeginEdit();
 				}
+			}
+			else
+			{
+				DialogResult = DialogResult.Cancel;
+				Close();
 			}
 		}
 
