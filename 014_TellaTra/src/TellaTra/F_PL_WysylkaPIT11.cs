@@ -88,7 +88,7 @@ namespace TellaTra
 			// is applied directly to the binding source.
 			F_FilterBuilderForm frm = new F_FilterBuilderForm(FilterDefinition.Builder()
 				.AddString("Osoba", "Nazwisko i imię")
-				.AddString("EMAIL", "e-Mail"))
+				.AddString("E_MAIL", "e-Mail"))
 			{DefaultField = "Nazwa"};
             frm.Location= new System.Drawing.Point(bindingNavi.PointToScreen(Point.Empty).X, bindingNavi.PointToScreen(Point.Empty).Y + bindingNavi.Height);
             frm.ShowDialog();
