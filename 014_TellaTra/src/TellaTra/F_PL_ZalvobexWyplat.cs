@@ -294,7 +294,7 @@ public partial class F_PL_ZalvobexWyplat : Form
         // captured on Enter.
         if (this.tbMiesiac.TextAsInt() != (int)this.tbMiesiac.Tag)
         {
-            this.tbRok.Tag = this.tbRok.TextAsInt();
+            this.tbMiesiac.Tag = this.tbMiesiac.TextAsInt();
             this.OpenListy();
             this.LoadData();
         }
