@@ -110,6 +110,10 @@ namespace TellaTra
                 // The credentials group is enabled only when the stored auth flag is "1".
                 gbUwierzytelnianie.Enabled = chbReqAuth.Checked;
             }
+            else
+            {
+                cbProtocols.SelectedIndex = 0; //SMTP
+            }
 
             // Setting Checked fires chbUzywajDomKlientaEMAIL_CheckedChanged whenever the value
             // changes. That writes the just-read value straight back to the store.
