@@ -200,9 +200,9 @@ namespace TellaTra
         private static string FindNew()
         {
             int postDlugosc = 1;
-            // The length is read from kdsWyksztTryb, while the codes themselves are read from
-            // kdsPokrewienstwo below.
-            int startDlugosc = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsWyksztTryb"));
+            // The length is read from kdsPokrewienstwo, the same table the codes themselves are
+            // read from below.
+            int startDlugosc = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("select MAX(LEN(Symbol)) FROM kdsPokrewienstwo"));
             if (startDlugosc < 1)
                 startDlugosc = 1;
             string wzorzec = new String('_', startDlugosc);
