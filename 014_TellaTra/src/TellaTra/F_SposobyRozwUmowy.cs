@@ -187,6 +187,7 @@ namespace TellaTra
 			frm.ShowDialog();
 			// Whatever the filter dialog returns replaces the current bs.Filter.
 			bs.Filter = frm.GetFiter();
+			frm.Dispose();
 		}
         /// <summary>
         /// Choose it.
