@@ -203,6 +203,7 @@ namespace TellaTra
                 Text = "Wybierz - " + Text;
                 WindowState = FormWindowState.Normal;
                 StartPosition = FormStartPosition.CenterParent;
+                CenterToParent();
             }
         }
 
