@@ -253,7 +253,7 @@ namespace TellaTra
 
                 // An empty symbol means add mode. A new row is created and filled with defaults,
                 // and the next free symbol is proposed.
-                if (_symbol.Length == 0)
+                if (string.IsNullOrEmpty(_symbol))
                 {
                     bs.AddNew();
 
