@@ -166,6 +166,7 @@ namespace TellaTra
             // The filter applies to the current BindingSource only and is lost at the next
             // LoadData.
             bs.Filter = f.GetFiter();
+            f.Dispose();
         }
         void ChooseIt()
         {
@@ -214,6 +215,7 @@ namespace TellaTra
                 this.Text = "Wybierz - " + this.Text;
                 this.WindowState = FormWindowState.Normal;
                 this.StartPosition = FormStartPosition.CenterScreen;
+                this.CenterToScreen();
             }
         }
         void F_TypyPodatkow_FormClosed(object sender, FormClosedEventArgs e)
