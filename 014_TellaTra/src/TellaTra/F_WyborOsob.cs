@@ -477,7 +477,7 @@ namespace TellaTra
             .AddNumber("Stawka", "Stawka")
             .AddNumber("NrListy", "Numer listy płac")
             .AddDate("DataZatrudnienia", "Data zatrudnienia")
-            .AddString("Typ umowy", "Typ umowy")
+            .AddString("TypUmowy", "Typ umowy")
             .AddDate("DataZwolnienia", "Data zwolnienia")
             .AddString("SposobZwolnienia", "Sposob rozwiązania umowy");
             
