@@ -216,9 +216,6 @@ namespace TellaTra
 
             string top = Convert.ToString(CommonInfo.ReturnSingleValueFromSQL(cmdText));
             if (top.Length > mindlugosc) dlugoscMax = top.Length;
-            // The length is clamped to at most two characters whatever the table holds, so a
-            // longer top symbol is passed to GenerateNewNumberInString with a width of two.
-            if (dlugoscMax > mindlugosc) dlugoscMax = mindlugosc;
 
             string result = CommonInfo.GenerateNewNumberInString(top, dlugoscMax);
 
