@@ -87,7 +87,7 @@ ORDER BY o.Nazwisko,o.Imie,o.NrEto");
 
                 // Set before the empty check. With zero rows the method returns early, but the
                 // finally block still restores the form, and the form then closes.
-                this.progressBar.Maximum = tblEmp.Rows.Count;
+                this.progressBar.Maximum = tblEmp.Rows.Count * 3;
                 if (tblEmp.Rows.Count == 0)
                 {
                     MessageBox.Show("Nie ma nic do wyeksportowania", "Uwaga");
@@ -160,7 +160,7 @@ ORDER BY o.Nazwisko,o.Imie,o.NrEto");
                     // LiczZUS. Rows are grouped per payout year and income year, so each pair
                     // becomes one block.
                     string query = $@"SELECT 	o.UID,o.Nazwisko,o.Imie,o.NrEto, 
-	RokWyplaty=Year(w.DataWyplaty), s.PoprzRok,  PrzychodZaRok=w.Rok,
+	RokWyplaty=Year(w.DataWyplaty), PrzychodZaRok=w.Rok,
 	Kwota=SUM(CASE WHEN w.Rok<>Year(w.DataWyplaty) AND (IsNull(u.UbezpEmerytalne,0)=1) AND (IsNull(u.UbezpRentowe,0)=1)  THEN k.Kwota ELSE 0 END)
 FROM kdtListy_wykaz w INNER JOIN kdtListy_pozycje p ON w.UID=p.UID_kdtListy_wykaz
 LEFT OUTER JOIN kdtPracownicy_UID p1 ON p.UID_tblPracownicy=p1.UID
@@ -171,7 +171,7 @@ INNER JOIN kdtUbezpieczenia u ON (o.UID=u.UID_tblPracownicy) AND (IsNull(p.Ubezp
 WHERE (w.JK={lanroVio.CommonInfo.CurrentIDContext}) AND (o.DataZatrudnienia BETWEEN '{((DateTime)this.dtpOdDnia.Value).ToString("yyyyMMdd")}' AND '{((DateTime)this.dtpDoDnia.Value).ToString("yyyyMMdd")}') AND (o.DataZwolnienia Is Not Null)
 AND (w.DataZatw Is Not Null) AND (w.DataWyplaty BETWEEN '{((DateTime)this.dtpOdDnia.Value).ToString("yyyyMMdd")}' AND '{((DateTime)this.dtpDoDnia.Value).ToString("yyyyMMdd")}') AND o.UID='{((Guid)tblEmp.Rows[ii]["UID"]).ToString()}'
 AND w.Rok<>Year(w.DataWyplaty)
-GROUP BY o.UID,o.Nazwisko,o.Imie,s.PoprzRok, o.NrEto,Year(w.DataWyplaty), w.Rok
+GROUP BY o.UID,o.Nazwisko,o.Imie, o.NrEto,Year(w.DataWyplaty), w.Rok
 ORDER BY o.Nazwisko,o.Imie,o.NrEto";
                     DataTable t = lanroVio.CommonInfo.OpenSQLDataTable(query);
                     if (t.Rows.Count > 0)
@@ -272,8 +272,8 @@ ORDER BY o.Nazwisko,o.Imie,o.NrEto";
                     t = null;
 
                     // The bar moves by 1 here and by 2 after section XII, a total of 3 per
-                    // employee. Maximum is only the row count, so the bar fills after about a
-                    // third of the employees.
+                    // employee. Maximum is three times the row count, so the bar fills after the
+                    // last employee.
                     this.progressBar.Increment(1);
                     // DoEvents lets the label and progress bar repaint during the long loop. The
                     // form is disabled, so clicks during this time do not start a second export.
