@@ -152,7 +152,7 @@ namespace TorsaTec
 
                 // An empty symbol means add mode: create a row, suggest the next free symbol and
                 // fill in the user and time.
-                if (_symbol.Length == 0)
+                if (string.IsNullOrEmpty(_symbol))
                 {
                     bs.AddNew();
                     drv = bs.Current as DataRowView;
