@@ -84,6 +84,7 @@ namespace FRPrintingForm
         private String Lok = "";
         private Guid currGUID = Guid.Empty;
         private string rptFileName = string.Empty;
+        private string templatePrefix = string.Empty;
         private string reportFriendlyName = string.Empty;
 
         DataTable listaPozycji = new DataTable();
@@ -276,8 +277,8 @@ namespace FRPrintingForm
         private void DesignerSettings_CustomSaveDialog(object sender, FastReport.Design.OpenSaveDialogEventArgs e)
         {
             string fName = _iNrZest.ToString();
-            if (this.rptFileName != string.Empty)
-                fName = this.rptFileName;
+            if (this.templatePrefix != string.Empty)
+                fName = this.templatePrefix;
 
             using (FastRepSup.F_FRSaveFile F = new FastRepSup.F_FRSaveFile(fName, cbSzablon.Text, "frx"))
             {
@@ -612,14 +613,16 @@ namespace FRPrintingForm
             string repToLoad = frmSettings.GetSettingValue(this, _iNrZest.ToString(), _iNrZest.ToString());
             if (this.rptFileName == "")
                 this.rptFileName = _iNrZest.ToString();
+            if (this.templatePrefix == "")
+                this.templatePrefix = this.rptFileName;
             cbSzablon.Items.Clear();
-            foreach (string fileName in Directory.GetFiles(reportPath, rptFileName+"*.frx"))
+            foreach (string fileName in Directory.GetFiles(reportPath, templatePrefix+"*.frx"))
             {
                 cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(fileName));
             }
             if (cbSzablon.Items.Count == 0)
             {
-                cbSzablon.Items.Add(this.rptFileName);
+                cbSzablon.Items.Add(this.templatePrefix);
             }
             if (repToLoad.Length > 0)
                 cbSzablon.SelectedIndex = cbSzablon.FindStringExact(repToLoad);
@@ -1343,7 +1346,7 @@ namespace FRPrintingForm
                             if (this.cbPrinters.Text != String.Empty)
                             {
                                 frReport.PrintSettings.ShowDialog = false;
-                                frReport.PrintSettings.Printer =(string)this.cbPrinters.SelectedValue;
+                                frReport.PrintSettings.Printer =this.cbPrinters.Text;
                             }
                             frReport.PrintSettings.Copies = (int)nudIleKopii.Value;
                             frReport.Print(); 
@@ -1775,12 +1778,16 @@ namespace FRPrintingForm
         /// </summary>
         private void tbRokOd_Leave(object sender, EventArgs e)
         {
-            Rod = (Int16)Convert.ToInt16(tbRokOd.Text);
+            Int16 rok;
+            if (Int16.TryParse(tbRokOd.Text, out rok))
+                Rod = rok;
         }
 
         private void tbRokDo_Leave(object sender, EventArgs e)
         {
-            Rdo = (Int16)Convert.ToInt16(tbRokDo.Text);
+            Int16 rok;
+            if (Int16.TryParse(tbRokDo.Text, out rok))
+                Rdo = rok;
         }
 
         private void tbLokalizacja_Leave(object sender, EventArgs e)
