@@ -446,10 +446,13 @@ namespace TELDARO
                     drv["UID_stwKartoteka"] = Guid.Empty;
                 }
 
-                string S = (bool)dt0.Rows[0]["Typ"] == true ? "W" : "S";
-                // This generates a number with "R" where OpenData uses "D".
-                drv["NumerDokumentu"] = TELDAROHepersClass.GenerateNewDokNumber(maskaDok, "R", symbolDok, S, DateTime.Now.Date);
-                tbNrDok.DataBindings[0].ReadValue();
+                if (takIns)
+                {
+                    string S = (bool)dt0.Rows[0]["Typ"] == true ? "W" : "S";
+                    // This generates a number with "D", as OpenData does.
+                    drv["NumerDokumentu"] = TELDAROHepersClass.GenerateNewDokNumber(maskaDok, "D", symbolDok, S, DateTime.Now.Date);
+                    tbNrDok.DataBindings[0].ReadValue();
+                }
             }
             else
             {
