@@ -327,7 +327,7 @@ namespace TELDARO
                 frmProg.StepMsg = string.Format("Przetwarzam obraz {0} z {1}", i, imgList.Rows.Count);
 
                 try {
-                    Microsoft.Data.SqlClient.SqlCommand cmd = new(sql, lanroVio.CommonInfo.Conn);
+                    using Microsoft.Data.SqlClient.SqlCommand cmd = new(sql, lanroVio.CommonInfo.Conn);
 
                     cmd.Parameters.AddWithValue("@UID_stwDokumenty", _UIDd);
                     cmd.Parameters.AddWithValue("@Page", imgList.Rows[i]["Page"]);
