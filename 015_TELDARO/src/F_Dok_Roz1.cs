@@ -587,7 +587,7 @@ namespace TELDARO
         {
             // The title and the parameter column name depend on the document type. Any type other
             // than 'C' or 'M' is handled as a correction.
-            var Form_F = CommonInfo.FindFormOpen<F_Dok_Roz1>();
+            var Form_F = this;
             if (_Typ == 'C')
             {
                 Form_F!.Text = "Częściowy rozchód środka trwałego    dodawanie/edycja";
