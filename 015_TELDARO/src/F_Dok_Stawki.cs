@@ -785,7 +785,7 @@ namespace TELDARO
                         lblNazwaSTW.Text = (System.String)dtS.Rows[0]["Nazwa"];
                         this._UIDk = (System.Guid)dtS.Rows[0]["UID"];
                         drv["UID_stwKartoteka"] = _UIDk;
-                        OstatnieDane();
+                        if (drv.IsNew) OstatnieDane();
                     }
                     else
                     {
