@@ -408,8 +408,7 @@ namespace TELDARO
             // Fills in the asset from kind, sequence number and inventory number when all three
             // are present. If any is blank, or the sequence number is not an integer, the asset
             // link is cleared instead; -1 marks that case. Only an undisposed match is accepted.
-            // It also regenerates the document number, which is also the case on an existing
-            // document.
+            // For a new document it also regenerates the document number.
             string rodzaj = cbRodzaj.Text;
             string numer = tbNumer.Text;
             int nrkolejny;
@@ -454,10 +453,14 @@ namespace TELDARO
                         lblNazwaSTW.Text = (string)dtSTW.Rows[0]["Nazwa"];
                         _UIDk = (Guid)dtSTW.Rows[0]["UID"];
                         drv["UID_stwKartoteka"] = _UIDk;
-                        drv["NumerDokumentu"] = TELDAROHepersClass.GenerateNewDokNumber(maskaDok, "R", symbolDok, ((bool)dtSTW.Rows[0]["Typ"] ? "W" : "S"), DateTime.Now.Date);
-                        // The number was written into the row behind the binding, so the text box
-                        // is told to reread it.
-                        tbNrDok.DataBindings[0].ReadValue();    // update numeru dok
+                        // Only a new document takes a new number; an edited one keeps its own.
+                        if (takIns)
+                        {
+                            drv["NumerDokumentu"] = TELDAROHepersClass.GenerateNewDokNumber(maskaDok, "R", symbolDok, ((bool)dtSTW.Rows[0]["Typ"] ? "W" : "S"), DateTime.Now.Date);
+                            // The number was written into the row behind the binding, so the text box
+                            // is told to reread it.
+                            tbNrDok.DataBindings[0].ReadValue();    // update numeru dok
+                        }
                     }
                     else
                     {

@@ -487,11 +487,14 @@ namespace TELDARO
                         _UIDk = Guid.Empty;
                         drv["UID_stwKartoteka"] = Guid.Empty;
                     }
-                    // The document number is regenerated whenever a matching asset is found, so it
-                    // follows the asset's Typ. In edit mode this replaces the stored number as
-                    // well.
-                    drv["NumerDokumentu"] = TELDAROHepersClass.GenerateNewDokNumber(maskaDok, "Z",
-                    symbolDok, ((bool)dtSTW.Rows[0]["Typ"]) == true ? "W" : "S", DateTime.Now.Date);
+                    // For a new document the number is regenerated whenever a matching asset is
+                    // found, so it follows the asset's Typ. In edit mode the stored number is
+                    // kept.
+                    if (takIns)
+                    {
+                        drv["NumerDokumentu"] = TELDAROHepersClass.GenerateNewDokNumber(maskaDok, "Z",
+                        symbolDok, ((bool)dtSTW.Rows[0]["Typ"]) == true ? "W" : "S", DateTime.Now.Date);
+                    }
                     // The row was changed directly, so the number box has to reread the bound
                     // value to show it.
                     tbNrDok.DataBindings[0].ReadValue();
