@@ -23,7 +23,7 @@ namespace TELDARO
         TorsaTec.P88XMLKartotekiSTW xmlKartotekiSTW;
         Dictionary<String, int> colMap;
         List<MapowanieKolumny> mapowanieKolumn = new List<MapowanieKolumny>();
-        String _maskaDok;
+        String _maskaDok = string.Empty;
         String _operacja;
 
         enum ColList
@@ -386,16 +386,16 @@ namespace TELDARO
 
                                     if (ReturnColNo("Numer") != -1)
                                     {
-                                        // A Numer cell that is not an integer is swallowed, and
-                                        // Numer keeps whatever value the new object started with.
-                                        // That value then also goes into the inventory number
-                                        // built below.
+                                        // A Numer cell that is not an integer is passed on to the
+                                        // per-row handler, so the row is dropped and the user is
+                                        // asked whether to go on.
                                         try
                                         {
                                             xmlKartSTW.Numer = Convert.ToInt32(arrLinia[ReturnColNo("Numer")]);
                                         }
                                         catch
                                         {
+                                            throw;
                                         }
                                     }
                                     else
@@ -686,8 +686,8 @@ namespace TELDARO
         private void F_ImportCSV_Load(object sender, EventArgs e)
         {
             // The document mask and operation code come from the parameters of the current
-            // context. If that table has no row, both stay null, and number generation in
-            // LoadFromFile depends on them.
+            // context. If that table has no row, the mask stays empty (the default mask) and the
+            // operation code null, and number generation in LoadFromFile depends on them.
             DataTable tabela = CommonInfo.OpenSQLDataTable(string.Format("select * from stwParametry WHERE JK={0}", (short)CommonInfo.CurrentIDContext), false, null);
             if (tabela.Rows.Count > 0)
             {
