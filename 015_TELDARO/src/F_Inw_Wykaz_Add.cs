@@ -254,13 +254,13 @@ namespace TELDARO;
                 drv = bs.Current as DataRowView;
                 panSzcz.Enabled = true;
                 LoadDetailData(-1);
-                drv.BeginEdit();
+                drv?.BeginEdit();
                 bs.ResetBindings(false);
             }
         }
         // A filled DataZatw marks an approved count; the lock is set on every load, so it also
         // applies right after a save if approval happened meanwhile.
-        if (drv["DataZatw"] != DBNull.Value)
+        if (drv != null && drv["DataZatw"] != DBNull.Value)
             docIsLocked = true;
         else
             docIsLocked = false;
@@ -272,7 +272,7 @@ namespace TELDARO;
 
         // The number is generated only after the lock check and for new counts only; see
         // GenerateNewNumber for how it is chosen.
-        if (id == -1)
+        if (id == -1 && drv != null)
         {
             drv["NrInw"] = GenerateNewNumber();
             bs.ResetBindings(false);
@@ -447,7 +447,7 @@ namespace TELDARO;
     }
     private void FilterIt()
     {
-        var ffrm = new F_FilterBuilderForm(FilterDefinition.Builder().AddNumber("Lp", "Lp.")
+        using var ffrm = new F_FilterBuilderForm(FilterDefinition.Builder().AddNumber("Lp", "Lp.")
                                                                      .AddString("Rodzaj", "Rodzaj")
                                                                      .AddNumber("NrKolejny", "Numer kolejny")
                                                                      .AddString("Numer", "Numer inwentarzowy")
@@ -517,7 +517,7 @@ namespace TELDARO;
                 {
                     CommonInfo.SQLErrorHandlerMsg(ex);
                 }
-                btnSaveHdrData.Enabled = true;
+                btnSaveHdrData.Enabled = !docIsLocked;
             }
         }
         else
