@@ -26,7 +26,7 @@ namespace TELDARO
             this._ID_stwInwWykaz = ID_stwInwWykaz;
             // A list counts as approved once its DataZatw is set; saving is then disabled for the
             // whole dialog.
-            this.docIsLocked = (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($@"SELECT CASE WHEN DataZatw IS NULL THEN 0 ELSE 1 END from stwInwWykaz where ID={this._ID}")) == 1);
+            this.docIsLocked = (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($@"SELECT CASE WHEN DataZatw IS NULL THEN 0 ELSE 1 END from stwInwWykaz where ID={this._ID_stwInwWykaz}")) == 1);
             this.btnSave.Enabled = !this.docIsLocked;
         }
 
