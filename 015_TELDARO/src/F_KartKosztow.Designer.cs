@@ -450,7 +450,7 @@ namespace TELDARO
             // 
             // dgcKonto1
             // 
-            this.dgcKonto1.DataPropertyName = "Knto";
+            this.dgcKonto1.DataPropertyName = "Konto";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.dgcKonto1.DefaultCellStyle = dataGridViewCellStyle3;
             this.dgcKonto1.Frozen = true;
