@@ -265,6 +265,9 @@ namespace TELDARO
                 catch (SqlException ex)
                 {
                     MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    bs.DataSource = dt;
+                    tmpFilter = string.Empty;
+                    Konto = string.Empty;
                 }
                 //Ustaw filter
                 if (!string.IsNullOrEmpty(tmpFilter)) bs.Filter = tmpFilter;
