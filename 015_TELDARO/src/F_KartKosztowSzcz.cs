@@ -166,7 +166,7 @@ namespace TELDARO
         FilterDefinition.Builder()
         .AddString("Nazwa", "Nazwa")
         .AddString("Numer", "Numer inwentarzowy")
-        .AddNumber("Numer kollejny", "Numer kolejny")
+        .AddNumber("NrKolejny", "Numer kolejny")
         .AddString("Rodzaj", "Rodzaj")
         .AddNumber("SK", "Symbol konta")
         .AddString("NazwaSK", "Nazwa schematu księgowań"));
@@ -174,6 +174,7 @@ namespace TELDARO
       f.Location = new Point(Location.X + 20, Location.Y + 20);
       f.ShowDialog();
       bs.Filter = f.GetFiter();
+      btnFilter.Checked = !string.IsNullOrEmpty(bs.Filter);
       Razem();
     }
 
@@ -278,10 +279,11 @@ namespace TELDARO
         catch (SqlException exep)
         {
           MessageBox.Show(exep.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          bs.DataSource = dt;
         }
         // Reapplied after the fill; a filter naming a column that no longer exists would throw
         // here.
-        if (!string.IsNullOrEmpty(filter))
+        if (!string.IsNullOrEmpty(filter) && dt.Columns.Count > 0)
         {
           bs.Filter = filter;
         }
