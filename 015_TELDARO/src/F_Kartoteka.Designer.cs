@@ -316,7 +316,7 @@ namespace TELDARO
             this.btnDelete.RightToLeftAutoMirrorImage = true;
             this.btnDelete.Size = new System.Drawing.Size(32, 22);
             this.btnDelete.Text = "Rozchoduj /Usuń";
-            this.btnDelete.Click += new System.EventHandler(this.cmsRozDel_Rozchod_Click);
+            this.btnDelete.ButtonClick += new System.EventHandler(this.cmsRozDel_Rozchod_Click);
             this.btnDelete.MouseEnter += new System.EventHandler(this.btnDelete_MouseEnter);
             // 
             // cmsRozDel
