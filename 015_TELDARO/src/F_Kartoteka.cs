@@ -235,7 +235,10 @@ namespace TELDARO
                 frmopen.Show();
                 frmopen.UstawStw((Guid)_row["UID"]);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// Sends the UIDs of all selected rows, in selection order, to the label printer dialog.
@@ -921,9 +924,9 @@ namespace TELDARO
             Guid UIDk = (Guid)((DataRowView)bs.Current)["UID"];
             // wielocel
             DataTable dtSTW = new DataTable();
-            // The selected rows are gathered only when the grid holds more than one row. Disposed
+            // The selected rows are gathered whenever the grid holds at least one row. Disposed
             // rows are skipped, and the UIDk comparison skips a row equal to the one just added.
-            if (dgMain.Rows.Count > 1)
+            if (dgMain.Rows.Count > 0)
             {
                 DataColumn UIDkColumn;
                 UIDkColumn = new DataColumn("UIDk", Type.GetType("System.Guid"));
@@ -1241,7 +1244,10 @@ namespace TELDARO
                 _frmopen.ListaSzcz = GetDataTableForLabels();
                 _frmopen.Show();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void cbPokaz_SelectedIndexChanged(object sender, EventArgs e)
