@@ -56,7 +56,7 @@ public partial class F_KartotekaP : Form
         dgcZum2.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         dgcNumerDokumentu.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         dgcOpis.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-        dgStawki.DataSource = bsU;
+        dgStawki.DataSource = bsS;
         dgStawki.AutoGenerateColumns = false;
         dgStawki.Font = new Font(Font, FontStyle.Regular);
         CommonInfo.DataGridDoubleBuffered(dgStawki, true);
