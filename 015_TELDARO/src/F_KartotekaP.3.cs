@@ -393,7 +393,7 @@ public partial class F_KartotekaP : Form
             lblRozch.Text = " przychód dn: " + ((DateTime)dt.Rows[0]["DataPrzychodu"]).ToString("dd-MM-yyyy");
 
             // rozchód
-            if ((string)dtD.Rows[0]["TypOperacji"] == "R")
+            if (dtD.Rows.Count > 0 && (string)dtD.Rows[0]["TypOperacji"] == "R")
             {
                 // Because documents are sorted by DataOperacji descending, this checks only the
                 // newest document. The disposal date is appended only when that document has type
@@ -404,7 +404,7 @@ public partial class F_KartotekaP : Form
         catch (Exception e)
         {
             // An exception here can come either from loading the documents or from building the
-            // date labels. For example, a card with no documents has no dtD.Rows[0].
+            // date labels. For example, a null date cannot be cast to DateTime.
             MessageBox.Show(e.Message);
         }
 
