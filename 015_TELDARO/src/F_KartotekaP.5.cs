@@ -244,6 +244,8 @@ namespace TELDARO
                 return;
 
             DataRowView drxD = (DataRowView)bsD.Current;
+            if (drxD["TypOperacji"] == DBNull.Value)
+                return;
             string rodz = (string)drxD["TypOperacji"];
 
             // Any open print form is closed first, so only one report preview exists at a time.
@@ -291,6 +293,8 @@ namespace TELDARO
                     if (fFr is FRPrintingForm.F_PrintFR fs)
                         fs.ReportFriendlyName = "stwDokKor";
                     break;
+                default:
+                    return;
             }
 
             try
@@ -302,8 +306,9 @@ namespace TELDARO
                 fFr.MdiParent = MdiParent;
                 fFr.Show();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
