@@ -70,7 +70,7 @@ namespace TELDARO
             // left still reaches the row.
             if (this.ValidateChildren(ValidationConstraints.Enabled))
             {
-                if (!Validate())
+                if (!Validate() || drv == null)
                     return;
                 try
                 {
