@@ -51,6 +51,8 @@ namespace TELDARO
         //zapis dokumentu      
         private void SaveData()
         {
+            if (drv == null)
+                return;
             // ValidateChildren runs the Validating handlers of enabled child controls; only when
             // all pass does the save go on.
             if (ValidateChildren(ValidationConstraints.Enabled))
@@ -179,7 +181,7 @@ namespace TELDARO
             }
 
             // When loading failed the form stays open with unbound fields and drv null, so
-            // SaveData would throw a NullReferenceException rather than a SqlException.
+            // SaveData returns without saving.
             if (IsTableFilled)
             {
                 bs.DataSource = dt;
