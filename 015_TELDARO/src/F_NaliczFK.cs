@@ -81,6 +81,9 @@ namespace TELDARO
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (!ValidateChildren())
+                return;
+
             Nalicz();
 
             F_Kartoteka fKartoteka = CommonInfo.FindFormOpen<F_Kartoteka>();
