@@ -32,9 +32,12 @@ namespace TELDARO
 
         private Color _shadowColor = Color.Gray;
 
+        private bool _trwa;
+
         public F_Naliczenia()
         {
             InitializeComponent();
+            FormClosing += (s, e) => { if (_trwa) { e.Cancel = true; } };
         }
 
         private void F_Naliczenia_Load(object sender, EventArgs e)
@@ -77,7 +80,20 @@ namespace TELDARO
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            Nalicz();
+            if (_trwa) { return; }
+            _trwa = true;
+            btnOK.Enabled = false;
+            btnNie.Enabled = false;
+            try
+            {
+                Nalicz();
+            }
+            finally
+            {
+                _trwa = false;
+                btnOK.Enabled = true;
+                btnNie.Enabled = true;
+            }
 
             // After the calculation, any open register window gets its refresh flag set.
             F_Kartoteka? flo1 = CommonInfo.FindFormOpen<F_Kartoteka>();
@@ -216,11 +232,13 @@ namespace TELDARO
         {
             // The target month comes from the field's Leave event, not from validation. A value
             // typed without leaving the field never reaches _m2.
+            if (tbMiesiacN.Text.Length == 0) { return; }
             _m2 = Convert.ToByte(tbMiesiacN.Text);
         }
 
         private void tbRokN_Leave(object sender, EventArgs e)
         {
+            if (tbRokN.Text.Length == 0) { return; }
             _r2 = Convert.ToInt16(tbRokN.Text);
         }
 
