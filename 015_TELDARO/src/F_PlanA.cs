@@ -105,9 +105,9 @@ namespace TELDARO
                 fPrt.MdiParent = MdiParent;
                 fPrt.Show();
             }
-           catch
+           catch (Exception e)
            {
-
+                MessageBox.Show(e.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
            }
         }
         private void FilterIt()
@@ -299,6 +299,9 @@ namespace TELDARO
                 catch (SqlException e)
                 {
                     MessageBox.Show(e.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    bs.DataSource = dt;
+                    fil = null;
+                    _UID = Guid.Empty;
                 }
                 if (!string.IsNullOrEmpty(fil)) 
                     bs.Filter = fil;
