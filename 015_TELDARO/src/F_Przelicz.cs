@@ -242,12 +242,18 @@ namespace TELDARO
         /// </summary>
         private void tbMiesiacN_Leave(object sender, EventArgs e)
         {
-            _m1 = Convert.ToByte(tbMiesiacN.Text);
+            if (tbMiesiacN.Text.Length > 0)
+            {
+                _m1 = Convert.ToByte(tbMiesiacN.Text);
+            }
         }
 
         private void tbRokN_Leave(object sender, EventArgs e)
         {
-            _r1 = Convert.ToInt16(tbRokN.Text);
+            if (tbRokN.Text.Length > 0)
+            {
+                _r1 = Convert.ToInt16(tbRokN.Text);
+            }
         }
 
         protected override void Dispose(bool disposing)
