@@ -115,16 +115,17 @@ namespace TELDARO
                 da.InsertCommand = insertCommand;
 
                 da.Fill(dt);
-                bs.DataSource = dt;
             }
             catch (SqlException ex) { MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            bs.DataSource = dt;
 
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;            
 
             // Sort runs before Find, so the index it returns matches the sorted view that Position
             // uses.
-            dgMain.Sort(dgcIDKraju, System.ComponentModel.ListSortDirection.Ascending);
+            if (dgcIDKraju.IsDataBound)
+                dgMain.Sort(dgcIDKraju, System.ComponentModel.ListSortDirection.Ascending);
             if (SP != String.Empty)
             {
                 int i = bs.Find("SP", SP);
@@ -184,13 +185,14 @@ namespace TELDARO
             FilterDefinition[] fields = FilterDefinition.Builder()
                 .AddString("SP", "Symbol")
                 .AddString("Nazwa", "Nazwa");
-            F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(fields);
-
-            frmFilter.DefaultField = "Nazwa";
-            frmFilter.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
-            frmFilter.ShowDialog();
-            // Replaces any previous filter with whatever the builder returns when it closes.
-            bs.Filter = frmFilter.GetFiter();
+            using (F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(fields))
+            {
+                frmFilter.DefaultField = "Nazwa";
+                frmFilter.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
+                frmFilter.ShowDialog();
+                // Replaces any previous filter with whatever the builder returns when it closes.
+                bs.Filter = frmFilter.GetFiter();
+            }
         }
 
         private void SaveData()
