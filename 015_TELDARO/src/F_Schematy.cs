@@ -262,6 +262,7 @@ namespace TELDARO
             f.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
             f.ShowDialog();
             bs.Filter = f.GetFiter();
+            f.Dispose();
             btnFilter.Checked = (bs.Filter != string.Empty);
         }
 

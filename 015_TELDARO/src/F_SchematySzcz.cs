@@ -297,6 +297,7 @@ namespace TELDARO
             // The filter is applied to the current BindingSource only. An empty result from the
             // filter dialog clears it.
             bsDetail.Filter = filterForm.GetFiter();
+            filterForm.Dispose();
 
         }
         //---------------------------------------------------------------------------

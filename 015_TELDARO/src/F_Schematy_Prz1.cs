@@ -197,6 +197,7 @@ namespace TELDARO
             // Applied after the dialog closes whatever its result, so the filter text returned by
             // the builder replaces any earlier filter.
             bs.Filter = ffb.GetFiter();
+            ffb.Dispose();
         }
 
         void SaveData()
