@@ -154,6 +154,8 @@ namespace TELDARO
             catch (SqlException ex)
             {
                 MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                bs.DataSource = dt;
+                _UID = Guid.Empty;
             }
 
             dgMain.DataSource = bs;
@@ -287,6 +289,7 @@ namespace TELDARO
             ff.ShowDialog();
 
             bs.Filter = ff.GetFiter();
+            RazemDekr();
         }
 
         private void SaveData()
