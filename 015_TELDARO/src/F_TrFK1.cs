@@ -37,8 +37,11 @@ public partial class F_TrFK1 : Form
         bs = new BindingSource();
         dt = new DataTable();
 
-        byte miesiac = Convert.ToByte(tbMiesiacN.Text);
-        short rok = Convert.ToInt16(tbRokN.Text);
+        if (!byte.TryParse(tbMiesiacN.Text, out byte miesiac) || !short.TryParse(tbRokN.Text, out short rok))
+        {
+            System.Windows.Forms.MessageBox.Show("Nieprawidłowy miesiąc lub rok.", "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            return;
+        }
         try
         {
             // The procedure takes the current context, then year, month, the fixed value 4, an
