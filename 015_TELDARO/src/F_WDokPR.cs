@@ -174,7 +174,7 @@ namespace TELDARO
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
 
-            if (UIDd != Guid.Empty)
+            if (UIDd != Guid.Empty && bs.SupportsSearching)
             {
                 // Returns -1 if the UID is not in the list, for example after a filter or a
                 // delete. In that case the position is left as it is.
@@ -503,7 +503,7 @@ namespace TELDARO
 
         private void FilterIt()
         {
-            F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(FilterDefinition.Builder()
+            using F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(FilterDefinition.Builder()
                 .AddString("TypOperacji", "Typ operacji (symbol)")
                 .AddDate("DataOperacji", "Data operacji")
                 .AddDate("DataDokumentu", "Data dokumentu")
