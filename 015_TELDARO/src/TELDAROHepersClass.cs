@@ -66,9 +66,9 @@ namespace TELDARO
 
                 if( onlyDigits )
                 {
-                    if( int.TryParse(mask4SQL, out int digit) )
+                    if( int.TryParse((string)maxNumer, out int digit) )
                     {
-                        int new_mask4SQL = digit++;
+                        int new_mask4SQL = digit + 1;
                         return new_mask4SQL.ToString();
                     }
                     else
