@@ -766,7 +766,9 @@ namespace SYRORIX
         {
             // The XML goes to a temporary .xml path. That file is deleted only after a successful
             // insert in ZapiszJpkKR.
-            string filenameXML = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tmpName = Path.GetTempFileName();
+            string filenameXML = Path.ChangeExtension(tmpName, "xml");
+            File.Delete(tmpName);
 
             try
             {

@@ -597,7 +597,9 @@ namespace SYRORIX
         /// <summary>Writes the file and stores it in tblDeklaracje; the window closes with OK and the new ID.</summary>
         private void ZapiszDeklaracje(string ns, object plik, bool kwartalny, int rok, int mies)
         {
-            string path = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            string tmpName = Path.GetTempFileName();
+            string path = Path.ChangeExtension(tmpName, "xml");
+            File.Delete(tmpName);
             using (StreamWriter w = new StreamWriter(path))
             {
                 XmlSerializerNamespaces xns = new XmlSerializerNamespaces();

@@ -528,9 +528,11 @@ namespace SYRORIX
 
         private void ZapiszDeklaracje()
         {
-            // GetTempFileName creates an empty .tmp file; only the .xml name derived from it is
-            // written and later deleted.
-            string plik = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            // GetTempFileName creates an empty .tmp file, which is deleted; the .xml name derived
+            // from it is written and later deleted.
+            string tmpName = Path.GetTempFileName();
+            string plik = Path.ChangeExtension(tmpName, "xml");
+            File.Delete(tmpName);
 
             try
             {

@@ -172,7 +172,7 @@ namespace TorsaTec
 				MessageBox.Show("Wystąpił problem z otwarciem danych z tabeli jednostki księgowej");
 				return;
 			}
-			adresPolski.KodKraju = ((string)dtJednostka.Rows[0]["IDKraju"]) ?? string.Empty;
+			adresPolski.KodKraju = (dtJednostka.Rows[0]["IDKraju"] as string ?? string.Empty);
 			adresPolski.KodPocztowy = (dtJednostka.Rows[0]["KodPocztowy"] as string ?? string.Empty);
 			adresPolski.Miejscowosc = (dtJednostka.Rows[0]["Miasto"] as string ?? string.Empty);
 			adresPolski.Ulica = (dtJednostka.Rows[0]["Ulica"] as string ?? string.Empty);
@@ -442,7 +442,9 @@ namespace TorsaTec
 			{
 				// The temporary file is only an intermediate for the database save;
 				// SaveXMLToDatabase stores it under the form code and period and deletes it.
-				fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+				string tmpName = Path.GetTempFileName();
+				fileName = Path.ChangeExtension(tmpName, "xml");
+				File.Delete(tmpName);
 			}
 			else
 			{

@@ -718,10 +718,14 @@ namespace TorsaTec
             JPK_fa.Faktura = JPK_FakturaLista;
             JPK_fa.FakturaWiersz = JPK_FakturaWierszLista;
 
-            // GetTempFileName creates an empty .tmp file. ChangeExtension only builds a different
-            // path, so the XML is written next to that file and not into it.
+            // GetTempFileName creates an empty .tmp file; it is deleted and the XML is written under
+            // the .xml name derived from it.
             if (_doBazy)
-                tempFileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            {
+                string tmpName = Path.GetTempFileName();
+                tempFileName = Path.ChangeExtension(tmpName, "xml");
+                File.Delete(tmpName);
+            }
             else
             {
                 SaveFileDialog Okno = new SaveFileDialog();
@@ -1194,7 +1198,11 @@ namespace TorsaTec
             }
 
             if (_doBazy)
-                tempFileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            {
+                string tmpName = Path.GetTempFileName();
+                tempFileName = Path.ChangeExtension(tmpName, "xml");
+                File.Delete(tmpName);
+            }
             else
             {
                 SaveFileDialog Okno = new SaveFileDialog();
@@ -1653,7 +1661,11 @@ namespace TorsaTec
             }
 
             if (_doBazy)
-                tempFileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            {
+                string tmpName = Path.GetTempFileName();
+                tempFileName = Path.ChangeExtension(tmpName, "xml");
+                File.Delete(tmpName);
+            }
             else
             {
                 SaveFileDialog Okno = new SaveFileDialog();

@@ -912,7 +912,9 @@ ORDER BY KO.GTU ", false);
             // output.
             if (_doBazy)
             {
-                strPathTMP = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+                string tmpName = Path.GetTempFileName();
+                strPathTMP = Path.ChangeExtension(tmpName, "xml");
+                File.Delete(tmpName);
             }
             else
             {

@@ -880,7 +880,9 @@ public partial class F_OB_JPK_V7 : Form
 		// afterwards.
 		if (_doBazy)
 		{
-			fileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+			string tmpName = Path.GetTempFileName();
+			fileName = Path.ChangeExtension(tmpName, "xml");
+			File.Delete(tmpName);
 		}
 		else
 		{

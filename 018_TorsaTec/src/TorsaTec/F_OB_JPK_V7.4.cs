@@ -1084,7 +1084,9 @@ ORDER BY KO.GTU ", ID), false);
 			{
 				// When saving to the database, the XML goes to a temporary path that is deleted
 				// after the save.
-				xmlFilePath = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+				string tmpName = Path.GetTempFileName();
+				xmlFilePath = Path.ChangeExtension(tmpName, "xml");
+				File.Delete(tmpName);
 			}
 			else
 			{

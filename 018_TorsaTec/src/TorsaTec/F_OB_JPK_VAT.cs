@@ -407,7 +407,11 @@ namespace TorsaTec
             // In database mode the XML goes to a temporary file with an .xml extension. It is
             // removed again after the database call, whatever the result.
             if (_doBazy)
-                saveFileName = Path.ChangeExtension(Path.GetTempFileName(), "xml");
+            {
+                string tmpName = Path.GetTempFileName();
+                saveFileName = Path.ChangeExtension(tmpName, "xml");
+                File.Delete(tmpName);
+            }
             else
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
