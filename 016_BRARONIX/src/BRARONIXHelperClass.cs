@@ -53,7 +53,7 @@ namespace BRARONIX
       }
       string minSymbol = new string('_', symbolLength);
       if (startValue != string.Empty)
-         minSymbol = (startValue + minSymbol).Left(symbolLength);
+         minSymbol = startValue.Substring(0, Math.Min(startValue.Length, symbolLength)).Replace("[", "[[]").Replace("_", "[_]").Replace("%", "[%]") + minSymbol.Substring(Math.Min(startValue.Length, symbolLength));
       // Single quotes are doubled so the prefix stays inside the SQL string literal.
       string maxSymbol = Convert.ToString(CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT TOP 1 Symbol FROM ewKartoteki WHERE JK={0} AND Symbol LIKE '{1}%' ORDER BY Symbol DESC", Convert.ToInt16(CommonInfo.CurrentIDContext), minSymbol.Replace("'", "''"))));
       if ((maxSymbol == string.Empty) && (startValue != string.Empty))
