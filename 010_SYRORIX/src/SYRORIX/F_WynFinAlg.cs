@@ -328,7 +328,7 @@ namespace SYRORIX
                 //Sprawdzenie czy jest to WynikFinansowy
                 if (xml.KodFormularza.KodSystemowy != "P88XML_WynikFinansowy")
                 {
-                    MessageBox.Show("Błędny kod formularza konstrukcji wyniku finansowego", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Błędny kod formularza konstrukcji wyniku finansowego", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -336,7 +336,7 @@ namespace SYRORIX
                 // here before anything is deleted.
                 if (xml.Pozycje == null || xml.Pozycje.Count == 0)
                 {
-                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    MessageBox.Show("Definicja nie zawiera żadnych wierszy do wczytania", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -350,17 +350,17 @@ VALUES (@JK, @RokObr, @LP, @Typ, @TYpPK, @Nazwa, @Algorytm, GETDATE(), @Uzytkown
                 pForm.InfoMsg = "Import algorytmów";
                 pForm.Show();
 
-                // The whole existing set for this unit and year is deleted before any row from the
-                // file is inserted. Once this point is reached, the old set is gone even if later
-                // inserts fail.
-                pForm.MaxProgressValue = xml.Pozycje.Count;
-                //czyszczenie listy
-                ExecuteParamSQL("DELETE FROM fktPodA WHERE JK=@JK AND RokObr=@RokObr",
-                    new SqlParameter("@JK", _JK),
-                    new SqlParameter("@RokObr", _RokObr ?? string.Empty));
-
                 try
                 {
+                    // The whole existing set for this unit and year is deleted before any row from the
+                    // file is inserted. Once this point is reached, the old set is gone even if later
+                    // inserts fail.
+                    pForm.MaxProgressValue = xml.Pozycje.Count;
+                    //czyszczenie listy
+                    ExecuteParamSQL("DELETE FROM fktPodA WHERE JK=@JK AND RokObr=@RokObr",
+                        new SqlParameter("@JK", _JK),
+                        new SqlParameter("@RokObr", _RokObr ?? string.Empty));
+
                     for (int i = 0; i < xml.Pozycje.Count; i++)
                     {
                         pForm.StepMsg = "Pozycja: " + xml.Pozycje[i].Nazwa;
