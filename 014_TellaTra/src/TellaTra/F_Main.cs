@@ -70,7 +70,9 @@ namespace TellaTra
                         regOld.RegistryCopyTo(regBasic);
                         Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(regPathOld);
                     }
+                    regOld?.Close();
                 }
+                regBasic?.Close();
             }
             catch { }
 
@@ -219,7 +221,8 @@ namespace TellaTra
         {
             MdiClient mdi = sender as MdiClient;
             var h = mdi.Height;
-            var fnt = new System.Drawing.Font(new System.Drawing.FontFamily("Arial"), 12, System.Drawing.FontStyle.Bold);
+            using var fntFamily = new System.Drawing.FontFamily("Arial");
+            using var fnt = new System.Drawing.Font(fntFamily, 12, System.Drawing.FontStyle.Bold);
 
             e.Graphics.Clear(mdi.BackColor);
             // The text block needs 100 px (five lines of 20 px), plus margin. Below a client
@@ -992,7 +995,8 @@ namespace TellaTra
                     MsgBox.Show("Wtyczka nie zawiera metody do eksportu danych do PPK");
                     return;
                 }
-                ((Form)Activator.CreateInstance(obj, Convert.ToInt16(CommonInfo.CurrentIDContext), CommonInfo.GetPluginPath(dllName, "RENRONEX-ZalroLio", true), conn, CommonInfo.LoginName)).ShowDialog();
+                using var pluginForm = (Form)Activator.CreateInstance(obj, Convert.ToInt16(CommonInfo.CurrentIDContext), CommonInfo.GetPluginPath(dllName, "RENRONEX-ZalroLio", true), conn, CommonInfo.LoginName);
+                pluginForm.ShowDialog();
             }
             catch (Exception Exp)
             {
