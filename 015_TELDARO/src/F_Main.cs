@@ -512,7 +512,7 @@ public partial class F_Main : Form
     {
         MdiClient? mdiClient = sender as MdiClient;
         float h = mdiClient!.Height;
-        Font font = new(new FontFamily("Arial"), 12, FontStyle.Bold);
+        using Font font = new("Arial", 12, FontStyle.Bold);
         e.Graphics.Clear(mdiClient.BackColor);
         // The unit text is drawn only when the area is taller than 140 pixels, starting 120 pixels
         // above the bottom in five lines 20 pixels apart. Example: height 700 gives lines at y =
@@ -534,7 +534,7 @@ public partial class F_Main : Form
         // and a 400x200 image, x = 400 and y = (580 - 200) / 2 = 190.
         if (h > 500 && mdiClient.Width > 800)
         {
-            Image img = Properties.Resources.renronex_info;
+            using Image img = Properties.Resources.renronex_info;
             int imgW = img.Width;
             int imgH = img.Height;
             int xPos = (mdiClient.Width - imgW) / 2;
