@@ -427,6 +427,29 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ChartOfAccounts_DeletingAnAccountKeepsOneThatOnlyStartsWithItsDigits()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktPlanKont WHERE JK=1 AND RokObr='2026'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki) VALUES (NEWID(), 1, '2026', '201', 'a', 0, 0), (NEWID(), 1, '2026', '201-01', 'b', 0, 0), (NEWID(), 1, '2026', '2010', 'c', 0, 0)");
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            using var f = new TorsaTec.F_JK_PlanKont(1, "2026", string.Empty);
+            try
+            {
+                f.Show();
+                f.LoadData(Guid.Empty);
+                var bs = Field<BindingSource>(f, "bs");
+                bs.Position = bs.Find("Konto", "201");
+                bs.RemoveCurrent();
+                typeof(TorsaTec.F_JK_PlanKont).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                var left = CommonInfo.OpenSQLDataTable("SELECT Konto FROM fktPlanKont WHERE JK=1 AND RokObr='2026' ORDER BY Konto");
+                Assert.Equal("2010", string.Join(" ", left.Rows.Cast<DataRow>().Select(r => (string)r["Konto"])));
+                Assert.Empty(boxes);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void VatRates_ACountrysStandardRateIsStoredUnderItAndARateLeftEmptyIsRefused()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslVAT WHERE IDKraju='DE'; DELETE FROM tslKraje WHERE IDKraju='DE'; INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('DE', 'Niemcy', 1)");
