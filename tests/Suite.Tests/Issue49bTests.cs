@@ -209,6 +209,38 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Resources_007sCustomerChooserLeftWithEscapeTakesNoCustomer()
+        {
+            Baza("seed", "OBRONO");
+            Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, NIP_BEZ, Rodzaj, Aktualny) VALUES (981, 'Dostawca A', 'DOSTA', '526-025-02-74', '5260250274', 'F', 1), (982, 'Dostawca B', 'DOSTB', '526-025-02-74', '5260250274', 'F', 1)");
+            Sql("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZ', 'Faktura zakupu', 1, 1, 1)");
+            string plik = ObroNoTests.ZapiszFakture("5260250274", "FV/49/2026", 123m);
+            using var f = new ObroNo::ObroNo.F_RejestrP_Add(-1, "202601", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), -1) { FakturaKSEFPath = plik };
+            bool wybor = false;
+            var boxes = ObroNoTests.ZKomunikatami(f.Show, inne: box =>
+            {
+                if (box is not TorsaTec.F_KontrWyb k) return false;
+                wybor = true;
+                k.BeginInvoke(new Action(() =>
+                {
+                    Field<BindingSource>(k, "bs").Position = 1;
+                    Call(k, "dgMain_KeyDown", Field<DataGridView>(k, "dgMain"), new KeyEventArgs(Keys.Escape));
+                }));
+                return true;
+            });
+            try
+            {
+                Assert.True(wybor, string.Join("\n", boxes));
+                Assert.Equal(DBNull.Value, Field<DataRowView>(f, "drv")["Kontrahent"]);
+            }
+            finally
+            {
+                f.Close();
+                File.Delete(plik);
+            }
+        }
+
+        [Fact]
         public void LoyaltyCard_ADiscountAlreadyAtTheTurnoversLevelLetsTheReceiptGoOnToItsSettlement()
         {
             Baza("zalne", "ZALNEVO");
