@@ -425,6 +425,45 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void CreditLimits_APeriodEnclosingAnotherLimitIsRefused()
+        {
+            // a limit for March, then one for the whole year around it
+            Clear("tblKlienciLimityKredytowe");
+            using var lista = new EltePrg::TorsaTec.F_LimityKred();
+            string failure = null;
+            var okresy = new Queue<(DateTime od, DateTime @do)>(new[] { (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)), (new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)) });
+            var boxes = WithForm(lista, () => { Call(lista, "AddEdit", true); Call(lista, "AddEdit", true); }, box =>
+            {
+                if (box is not EltePrg::TorsaTec.F_LimityKred_Add add) return false;
+                var (od, @do) = okresy.Dequeue();
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(add, "tbIDPlatnika").Text = "970";
+                        Field<TextBox>(add, "tbLimitKredytowy").Text = 5000m.ToString();
+                        Field<gnCommonControls.gnDateTimePicker>(add, "dtpDataOd").Value = od;
+                        Field<gnCommonControls.gnDateTimePicker>(add, "dtpDataDo").Value = @do;
+                        Call(add, "SaveData");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            Assert.True(failure == null, failure);
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblKlienciLimityKredytowe")));
+            lista.Close();
+        }
+
+        [Fact]
         public void Locations_ALocationIsAddedWithItsStockAndARepeatedCodeIsRefused()
         {
             // as the records menu opens it: the warehouse's locations, "add" twice with the same code, then the location's stock
