@@ -211,7 +211,7 @@ namespace Suite.Tests
         [Fact]
         public void Resources_007sCustomerChooserLeftWithEscapeTakesNoCustomer()
         {
-            Baza("seed", "OBRONO");
+            Baza("wybor", "OBRONO");
             Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, NIP_BEZ, Rodzaj, Aktualny) VALUES (981, 'Dostawca A', 'DOSTA', '526-025-02-74', '5260250274', 'F', 1), (982, 'Dostawca B', 'DOSTB', '526-025-02-74', '5260250274', 'F', 1)");
             Sql("INSERT INTO tslRejestrTD (JK, Symbol, Nazwa, Kierunek, TypR, WymagaIDKontr) VALUES (1, 'FZ', 'Faktura zakupu', 1, 1, 1)");
             string plik = ObroNoTests.ZapiszFakture("5260250274", "FV/49/2026", 123m);
