@@ -439,6 +439,31 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Settlement_IntoACashRegisterRecordsTheCashPaidWhenLessThanDue()
+        {
+            using var f = OknoSprzedazy();
+            int id = -1;
+            ZOknem(f, () =>
+            {
+                Wywolaj(f, "LoadData", -1, false);
+                Wywolaj(f, "AddNewDoc", false);
+                id = BiezacyDokument(f);
+                Sprzedaj(f, "PIWO", "2");
+            });
+            f.Hide();
+            // Settled into register section 1: of the 9.00 due, 5.00 paid in cash.
+            using var r = new ZalneVo::ZalneVo.F_DokSprzedazy_Rozlicz(id, 9.00m, 1.68m, "gotówka", string.Empty, 1, DateTime.Today);
+            var boxes = ZOknem(r, () =>
+            {
+                Pole<TextBox>(r, "tbKwotaZaplatyGlowna").Text = "5.00";
+                Pole<Button>(r, "btnSave").PerformClick();
+            });
+            Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            var wplata = CommonInfo.ReturnSingleValueFromSQL($"SELECT W.Kwota FROM tblRejestrVATspWplaty W INNER JOIN tblDokSprz DS ON DS.ID_RejestrVATsp=W.ID_RejestrVATsp WHERE DS.ID={id}");
+            Assert.Equal(5.00m, Convert.ToDecimal(wplata));
+        }
+
+        [Fact]
         public void Years_ANewPeriodMarkedDefaultIsTheOnlyDefaultAndTheSalesAreInIt()
         {
             // Settings > Lata obrotowe: this month added as a period and marked default, beside the year's default one.
