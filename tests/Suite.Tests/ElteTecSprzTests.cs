@@ -1064,6 +1064,18 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Discounts_ALinesDiscountSavedAgainUnchangedStaysOneRowForTheBuyer()
+        {
+            // the discount a sale line stores for its buyer (AktualizujUpust), stored twice with the same 7 %
+            Records(DateTime.Today);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblUpustyKlienta WHERE IDOdbiorcy=961");
+            var helper = typeof(EltePrg::TorsaTec.F_Upusty).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
+            for (int i = 0; i < 2; i++)
+                helper.GetMethod("AktualizujUpust").Invoke(null, new object[] { (short)1, "SRUBA", 961, 7m });
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblUpustyKlienta WHERE IDOdbiorcy=961 AND Indeks='SRUBA'")));
+        }
+
+        [Fact]
         public void Payables_TheMainWindowsPayablesAnalysisNeedsTheWarehousesUnitAndShowsWhatIsLeftToPay()
         {
             Records(DateTime.Today);
