@@ -831,5 +831,16 @@ namespace Suite.Tests
             Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT Mianownik FROM kdsEtaty WHERE Symbol='P2'")));
             Assert.Equal("Księgowa", CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM kdsStanowiska WHERE Symbol='KSG'"));
         }
+
+        [Fact]
+        public void EducationTypes_NewEntryProposesTheSymbolAfterTheHighestThreeCharacterOne()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsWyksztTyp; INSERT INTO kdsWyksztTyp (Symbol, Nazwa) VALUES ('100', 'Podstawowe'), ('101', 'Średnie')");
+            // Opened as its list opens it for a new entry: the symbol is proposed on load.
+            using var f = new TellaTra::TellaTra.F_WyksztTyp_Add(string.Empty);
+            f.Show();
+            Application.DoEvents();
+            Assert.Equal("102", Field<Control>(f, "tbSymbol").Text);
+        }
     }
 }
