@@ -521,6 +521,53 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ZusRia_PayOfAnEarlierYearIsOneBlockPerPayoutAndIncomeYear()
+        {
+            foreach (var t in new[] { "kdtListy_kwoty", "kdtListy_pozycje", "kdtListy_wykaz", "kdsSkladnikiPlac", "kdtStanowiska", "kdtUbezpieczenia", "kdtAdresy", "tblPracownicy", "kdsParametry" })
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM " + t);
+            Guid nowak = Guid.NewGuid(), lista = Guid.NewGuid(), poz = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblPracownicy (UID, JK, Nazwisko, Imie, PESEL, DataZatrudnienia, DataZwolnienia) VALUES ('{nowak}', 1, 'Nowak', 'Jan', '80010112345', '2010-01-04', '2015-06-30')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtUbezpieczenia (UID_tblPracownicy, NrKolejny, DataOd, DataDo) VALUES ('{nowak}', 1, '2010-01-04', '2015-06-30')");
+            // The December 2013 list, paid in January 2014: a component of its own year and one marked as of the previous year.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsSkladnikiPlac (JK, Symbol, Nazwa, LiczZUS, PoprzRok) VALUES (1, 'ZAS', 'Wynagrodzenie zasadnicze', 1, 0), (1, 'PRE', 'Premia roczna', 1, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_wykaz (UID, JK, Numer, Nazwa, Rok, Miesiac, DataWyplaty, DataZatw) VALUES ('{lista}', 1, 12, 'Lista płac', 2013, 12, '2014-01-10', '2014-01-08')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_pozycje (UID, UID_kdtListy_wykaz, UID_tblPracownicy) VALUES ('{poz}', '{lista}', '{nowak}')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_kwoty (UID_kdtListy_pozycje, SkladnikPlac, Kwota) VALUES ('{poz}', 'ZAS', 5000), ('{poz}', 'PRE', 1000)");
+            var plik = Path.Combine(Path.GetTempPath(), "ZUS_RIA_V_test.xml");
+            File.Delete(plik);
+
+            using var f = new TellaTra::TellaTra.ZUS.F_ZUS_RIA();
+            f.Show();
+            var boxes = new List<string>();
+            var watch = Stopwatch.StartNew();
+            using var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f && x.Visible).ToList())
+                {
+                    var text = d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) as string;
+                    if (text != null) { boxes.Add(text); d.DialogResult = DialogResult.OK; }
+                    else if (d.Text == "Zapisz do XML jako...")
+                    {
+                        Wszystkie(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                        ((Button)d.AcceptButton).PerformClick();
+                    }
+                }
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
+                    foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList()) d.Close();
+            };
+            timer.Start();
+            f.SaveIt();
+            timer.Stop();
+
+            Assert.Equal(new[] { "Wyeksportowano plik KEDU RIA, liczba dokumentów RIA 1" }, boxes);
+            // Section V: one block for payout year 2014 and income year 2013, with both components.
+            var xml = File.ReadAllText(plik);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(xml, "<V[ >]").Cast<System.Text.RegularExpressions.Match>());
+            Assert.Contains("6000.00", xml);
+        }
+
+        [Fact]
         public void Pit11_ABatchFiledForTheYearIsSplitPerPersonAndItsMassMailStaysBehindItsLicence()
         {
             PayrollList();
