@@ -266,6 +266,22 @@ namespace Suite.Tests
             Assert.Equal(new[] { 24.00m, 48.00m, 48.00m }, Umorzenie(uid));
         }
 
+        [Fact]
+        public void RateDocumentOpenedForEditKeepsItsOwnRates()
+        {
+            var uid = Card(1200, 24);
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwStawki (UID, UID_stwKartoteka, DataA, KodA, StawkaA, SposobA, WskZwStawki) VALUES ('{Guid.NewGuid()}', '{uid}', '2025-03-01', '1', 48, 'L', 1)");
+            var stara = (Guid)CommonInfo.ReturnSingleValueFromSQL($"select UID from stwStawki WHERE UID_stwKartoteka='{uid}' AND DataA='2025-01-15'");
+            using (var f = new F_Dok_Stawki(stara, uid, false))
+            {
+                f.Show();
+                Application.DoEvents();
+                Call(f, "SaveData");
+            }
+            // The older record keeps its 24, not the card's latest 48.
+            Assert.Equal(24m, CommonInfo.ReturnSingleValueFromSQL($"select StawkaA from stwStawki WHERE UID='{stara}'"));
+        }
+
         /// <summary>Runs the action answering every message box that comes up (No, unless another answer is given); gives their texts.</summary>
         static List<string> Answering(Action action, DialogResult answer = DialogResult.No)
         {
