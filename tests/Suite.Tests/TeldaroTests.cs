@@ -811,6 +811,23 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PlaceChangeDocumentOpenedForEditKeepsItsNumber()
+        {
+            var uid = Card(1200, 24);
+            var dok = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stw_slUzytkownicy (JK, Uz, Nazwa) VALUES ({JK}, 'H1', 'Hala 1')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwUzytkownicy (UID, UID_stwKartoteka, DataDokumentu, NumerDokumentu, DataUz, Uz) VALUES ('{dok}', '{uid}', '2025-02-01', 'ZM/7/2025', '2025-02-01', 'H1')");
+            using (var f = new F_Dok_ZmM(dok, uid, false))
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+                ClosePrints();
+            }
+            Assert.Equal("ZM/7/2025", CommonInfo.ReturnSingleValueFromSQL($"select NumerDokumentu from stwUzytkownicy WHERE UID='{dok}'"));
+        }
+
+        [Fact]
         public void CostCardSumsTheMonthsRunOnTheSchemesAccounts()
         {
             var uid = Card(1200, 24);
