@@ -999,6 +999,18 @@ namespace Suite.Tests
             }
         }
 
+        [Fact]
+        public void ApprovedStocktakingSheetTakesNoNewEntry()
+        {
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO stwInwWykaz (NrInw, JK, DataInw, DataZatw) VALUES (1, {JK}, '2025-02-28', '2025-03-01')");
+            var id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM stwInwWykaz WHERE JK={JK}"));
+            using var f = new F_Inw_Wykaz_AddSzcz(-1, id);
+            f.Show();
+            Application.DoEvents();
+            Assert.False(Field<Button>(f, "btnSave").Enabled);
+            f.Close();
+        }
+
         // A classification file as F_Klasyfikacja reads it: a group, a subgroup and a kind with its rate, in any order.
         static string KlasyfikacjaXml(string kod) => $@"<?xml version=""1.0"" encoding=""utf-8""?>
 <!-- Klasyfikacja testowa -->
