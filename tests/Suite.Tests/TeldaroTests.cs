@@ -81,6 +81,24 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void DepreciationWindowTakesAMonthRetypedAfterTheFieldWasCleared()
+        {
+            var uid = Card(1200, 24);
+            using (var f = (Form)Activator.CreateInstance(typeof(F_Parametry).Assembly.GetType("TELDARO.F_Naliczenia"), true))
+            {
+                f.Show();
+                // The user clears the month, leaves the field, then types the month again.
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbMiesiacN").Text = string.Empty;
+                Call(f, "tbMiesiacN_Leave", f, EventArgs.Empty);
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbMiesiacN").Text = "3";
+                Call(f, "tbMiesiacN_Leave", f, EventArgs.Empty);
+                Call(f, "Nalicz");
+                f.Close();
+            }
+            Assert.Equal(new[] { 24.00m, 24.00m }, Umorzenie(uid));
+        }
+
+        [Fact]
         public void DepreciationStopsAtTheInitialValue()
         {
             var uid = Card(100, 50);
