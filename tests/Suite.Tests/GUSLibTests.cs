@@ -177,6 +177,20 @@ namespace Suite.Tests
             }
         }
 
+        /// <summary>
+        /// A well-formed NIP of no registered firm: the register answers with an error entry only.
+        /// </summary>
+        [Fact]
+        public void CompanyLookupOfANumberTheRegisterDoesNotKnowFindsNothing()
+        {
+            using var f = new F_DaneZGUS();
+            var boxes = Run(f, DialogResult.Yes, Search("9512045772").Append(x => Click(x, "btnExit")).ToArray());
+
+            Assert.Equal("Nie znaleziono podmiotu", Find(f, "lblStatus").Text);
+            Assert.Empty(boxes);
+            Assert.Equal(string.Empty, f.DaneGUS);
+        }
+
         [Theory]
         [InlineData("1234563218", 1)]
         [InlineData("774-007-31-23", 2)]
