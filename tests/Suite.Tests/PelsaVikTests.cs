@@ -531,5 +531,31 @@ namespace Suite.Tests
             Assert.Contains("\"SSCC-1 060\"", text);
             Assert.Equal(43, FormSettingStore.GetSysVarsInt("P88-OBROT", "EtykLog", "OstatniNumer", CommonInfo.ConnectionString, 0));
         }
+
+        [Fact]
+        public void LogisticLabel_WithNoOrderNumberPrintsNothing()
+        {
+            var printers = Path.Combine(Path.GetTempPath(), "pelsavik-sscc-bez-zam");
+            if (Directory.Exists(printers)) Directory.Delete(printers, true);
+            Environment.SetEnvironmentVariable("LABEL_PRINTER_DIR", printers);
+            CommonInfo.CurrentIDContext = 1;
+
+            var boxes = new List<string>();
+            using var timer = Odpowiadaj(boxes);
+            using var main = MainWithMask("<KK13>");
+            main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(F_Main).GetMethod("F_Main_Shown", BindingFlags.NonPublic | BindingFlags.Instance));
+            main.Show();
+            using var f = new F_KonwertujEtykiete();
+            f.Show();
+            Application.DoEvents();
+            Pole<TextBox>(f, "tbIloscPalet").Text = "1";
+            var printer = Pole<ComboBox>(f, "cbPrinters");
+            printer.SelectedIndex = printer.Items.Add("Zebra test");
+            typeof(F_KonwertujEtykiete).GetMethod("PrintLabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false, false });
+            timer.Stop();
+
+            Assert.Equal(new[] { "Nie wypełniono wszystkich danych niezbędnych do wydruku etykiety" }, boxes);
+            Assert.False(Directory.Exists(Path.Combine(printers, "Zebra test")));
+        }
     }
 }
