@@ -173,6 +173,7 @@ namespace BRARONIX
             //Parsowanie wyniku
 
             string st = FilterOpening.GetFiter();
+            FilterOpening.Dispose();
             // The filter works on the loaded rows only, and it lasts until the next LoadData.
             bs.Filter = st;
         }
