@@ -143,6 +143,7 @@ namespace BRARONIX
                 filterForm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
                 filterForm.ShowDialog();
                 bs.Filter = filterForm.GetFiter();
+                filterForm.Dispose();
             }
 
             /// <summary>
