@@ -161,6 +161,7 @@ namespace BRARONIX
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Close();
             }
 
             if (ok)
