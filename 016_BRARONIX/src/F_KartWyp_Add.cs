@@ -136,7 +136,7 @@ public class F_KartWyp_Add : Form
             // AddWithKey loads the key and column schema, including the MaxLength values later
             // copied onto the text boxes.
             da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-            SqlCommand sqlInsertCommand = new SqlCommand("INSERT INTO ewKartoteki (JK, UID, Grupa, Symbol, KodKresk, Opis, Jm, Aktualizacja, Uzytkownik)\r\nVALUES (@JK, @UID, @Grupa, @Symbol, @KodKresk, @Opis, @Jm, GETDATE(), @Uzytkownik)", da.SelectCommand.Connection);
+            SqlCommand sqlInsertCommand = new SqlCommand("INSERT INTO ewKartoteki (JK, UID, Grupa, Symbol, KodKresk, Opis, Jm, Cena, Aktualizacja, Uzytkownik)\r\nVALUES (@JK, @UID, @Grupa, @Symbol, @KodKresk, @Opis, @Jm, @Cena, GETDATE(), @Uzytkownik)", da.SelectCommand.Connection);
             SqlCommand sqlUpdateCommand = new SqlCommand("UPDATE ewKartoteki SET\r\nGrupa=@Grupa, Symbol=@Symbol, KodKresk=@KodKresk, Opis=@Opis, Jm=@JM, Cena=@Cena, Aktualizacja=GETDATE(), Uzytkownik=@Uzytkownik\r\nWHERE UID=@UID", da.SelectCommand.Connection);
             string parName = "JK";
             sqlInsertCommand.Parameters.Add(new SqlParameter("@" + parName, SqlDbType.SmallInt));
@@ -168,6 +168,10 @@ public class F_KartWyp_Add : Form
             sqlInsertCommand.Parameters["@" + parName].SourceColumn = parName;
             parName = "Uzytkownik";
             sqlInsertCommand.Parameters.Add(new SqlParameter("@" + parName, SqlDbType.NVarChar));
+            sqlInsertCommand.Parameters["@" + parName].SourceVersion = DataRowVersion.Current;
+            sqlInsertCommand.Parameters["@" + parName].SourceColumn = parName;
+            parName = "Cena";
+            sqlInsertCommand.Parameters.Add(new SqlParameter("@" + parName, SqlDbType.Money));
             sqlInsertCommand.Parameters["@" + parName].SourceVersion = DataRowVersion.Current;
             sqlInsertCommand.Parameters["@" + parName].SourceColumn = parName;
             parName = "UID";
