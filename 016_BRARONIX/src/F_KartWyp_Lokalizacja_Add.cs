@@ -93,7 +93,7 @@ namespace BRARONIX
 
         /// <summary>
         /// Loads the one ewRozmieszczenie row for _uid, binds it to the controls and opens an edit
-        /// on it. On a load error the bindings are skipped and drv stays null.
+        /// on it. On a load error the bindings are skipped and the dialog closes.
         /// </summary>
         private void OpenData()
         {
@@ -135,6 +135,7 @@ namespace BRARONIX
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Close();
             }
 
             if(ok)
