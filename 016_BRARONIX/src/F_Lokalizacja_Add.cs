@@ -101,7 +101,7 @@ namespace BRARONIX
                 // moves every placement of this company's items from the old name to the new one.
                 // @Lokalizacja_pop takes the row's Original version, so both statements match on
                 // the name as loaded, not as typed.
-                var cmdUpdate = new SqlCommand("UPDATE ewLokalizacja SET Lokalizacja=@Lokalizacja, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik WHERE Lokalizacja=@Lokalizacja_Pop\r\n" +
+                var cmdUpdate = new SqlCommand("UPDATE ewLokalizacja SET Lokalizacja=@Lokalizacja, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik WHERE JK=@JK AND Lokalizacja=@Lokalizacja_Pop\r\n" +
                         "UPDATE ewRozmieszczenie SET Lokalizacja=@Lokalizacja WHERE UID_Kartoteka IN (SELECT UID FROM ewKartoteki WHERE JK=@JK)\r\n\t\tAND Lokalizacja=@Lokalizacja_pop",
                     da.SelectCommand.Connection);
 
@@ -161,9 +161,9 @@ namespace BRARONIX
             catch (Exception err)
             {
                 MessageBox.Show(err.Message);
+                this.Close();
             }
-            // Bindings are added only when the load succeeded; after a failure the dialog shows
-            // empty and drv stays null.
+            // Bindings are added only when the load succeeded; after a failure the dialog closes.
             if(ret)
             {
                 bs.DataSource = dt;
