@@ -106,7 +106,7 @@ namespace BRARONIX
                 return;
             }
             string labelName = cbLabels.Text;
-            if (cbPrinters.Text == string.Empty)
+            if (cbPrinters.Text == string.Empty || (cbPrinters.SelectedIndex == 0 && !toFile))
             {
                 MessageBox.Show("Nie wybrano drukarki do wydruku etykiety", "Uwaga");
                 return;
