@@ -811,6 +811,7 @@ namespace ElteTec
             flt.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             flt.ShowDialog();
             bsDetail.Filter = flt.GetFiter();
+            flt.Dispose();
         }
 
     }
