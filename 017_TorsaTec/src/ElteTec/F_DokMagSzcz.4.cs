@@ -555,7 +555,7 @@ WHERE DS.ID_DokMag ={IDDok} ORDER BY DS.LP", false);
                 if (ok)
                 {
                     f.Close();
-                    if (Convert.ToInt32(CommonInfo.ExecuteNonQuerySQL($"SELECT ISNULL(ID_DokMM,-1) FROM tblDokMag WHERE ID={ID_DokMM}")) == -1)
+                    if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ISNULL(ID_DokMM,-1) FROM tblDokMag WHERE ID={ID_DokMM}")) == -1)
                     {
                         CommonInfo.ExecuteNonQuerySQL($"UPDATE tblDokMag SET ID_DokMM={Convert.ToInt32(drv["ID"])} WHERE ID={ID_DokMM}");
                         f.Close();
