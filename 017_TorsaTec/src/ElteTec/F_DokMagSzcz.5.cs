@@ -342,6 +342,7 @@ namespace ElteTec
                     if (barakstanu == true)
                     {
                         LW.PosEndProcess();
+                        fs.Close();
                         return false;
                     }
 
@@ -380,6 +381,7 @@ namespace ElteTec
 
                 }
                 LW.PosEndProcess();
+                fs.Close();
 
             }
             catch (Exception ex)
@@ -668,6 +670,11 @@ ORDER BY Aktualny DESC";  //!uwaga tutaj zabrakalo warunku na zliczanie pominiet
                                     CommonInfo.ExecuteNonQuerySQL(sqlTextIn);
                                 }
                             }
+                        }
+                        else
+                        {
+                            LW.PosStateError(res);
+                            wrongnum++;
                         }
 
                         index++;
