@@ -395,7 +395,9 @@ namespace ElteTec
 	    private void tbDniTermin_Enter(object sender, System.EventArgs e)
 		{
 			// Po wejściu w pole pokazujemy aktualną różnicę dni między terminem a datą faktury.
-			tbDniTermin.Text = ((DateTime)dtpTerminZaplaty.Value - (DateTime)dtpDataFaktury.Value).TotalDays.ToString();
+			if (dtpTerminZaplaty.Value != null && dtpDataFaktury.Value != null) {
+				tbDniTermin.Text = ((DateTime)dtpTerminZaplaty.Value - (DateTime)dtpDataFaktury.Value).TotalDays.ToString();
+			}
 		}
 
 	    private void cbWaluta_SelectedIndexChanged(object sender, System.EventArgs e)
