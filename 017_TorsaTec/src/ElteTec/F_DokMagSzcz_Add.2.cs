@@ -13,7 +13,7 @@ namespace ElteTec
         {
             using (F_DokMagSzcz_Ceny frm = new F_DokMagSzcz_Ceny(typCeny, Convert.ToInt16(dokInfo.Rows[0]["Nr_Mag"]), Convert.ToInt32(dokInfo.Rows[0]["IDOdbiorcy"]),
                 Convert.ToDateTime(dokInfo.Rows[0]["DataWystawienia"]), ((cbWK.SelectedItem == null) ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue)), tbIndeks.Text,
-                Convert.ToString(dokInfo.Rows[0]["IDWaluty"]), domyslnaWaluta, odBrutto, (decimal)drv["CenaEwid"]))
+                Convert.ToString(dokInfo.Rows[0]["IDWaluty"]), domyslnaWaluta, odBrutto, drv["CenaEwid"] == DBNull.Value ? 0m : (decimal)drv["CenaEwid"]))
             {
                 // The price list opens at the top-left corner of the Prices button.
                 frm.Location = new Point(btnCeny.PointToScreen(Point.Empty).X, btnCeny.PointToScreen(Point.Empty).Y);
@@ -294,7 +294,7 @@ namespace ElteTec
 
         private void WyszukajNrZlecenia()
         {
-            lanroVio.F_SearchForm frm = new lanroVio.F_SearchForm();
+            using lanroVio.F_SearchForm frm = new lanroVio.F_SearchForm();
 
             frm.Text = "Wyszukiwanie zleceń";
             frm.KeyField = "NrZlecenia";
@@ -324,7 +324,7 @@ namespace ElteTec
 
             int wk = Convert.ToInt32(cbWK.SelectedValue);
 
-            lanroVio.F_SearchForm frm = new lanroVio.F_SearchForm();
+            using lanroVio.F_SearchForm frm = new lanroVio.F_SearchForm();
 
 
 
