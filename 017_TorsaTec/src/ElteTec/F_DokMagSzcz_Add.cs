@@ -58,7 +58,7 @@ Connection = CommonInfo.Conn};
                     CommandText = @"EXEC sp_DokMagSzcz_Add
 @ID_DokMag, @LP, @WK, @Indeks, @ID_Dostawy, @Ilosc, @IndeksKlienta, @IloscKlienta, @CenaDok, @CenaEwid, @Upust,
 @VAT, @Stan, @NrZlecenia, @Konto, @TerminPrzydDoSpoz, @NrZezw, @IDKRajuPochTowaru, @NrPartii, 
-@Opis, @Aktualizacja, @Uzytkownik, @ID;",
+@Opis, @Aktualizacja, @Uzytkownik, @ID OUTPUT;",
 Connection = CommonInfo.Conn,
                 CommandTimeout = CommonInfo.SQLCommandTimeout};
 
@@ -181,9 +181,10 @@ Connection = CommonInfo.Conn};
 
                 paramName = "ID";
                 inCmd.Parameters.Add(new SqlParameter("@" + paramName, SqlDbType.Int));
-                // ID is the output parameter of the insert procedure and carries no SourceColumn,
-                // unlike every other parameter here.
+                // ID is the output parameter of the insert procedure; its SourceColumn carries the
+                // generated value back to the row.
                 inCmd.Parameters["@" + paramName].Direction = ParameterDirection.Output;
+                inCmd.Parameters["@" + paramName].SourceColumn = paramName;
 
                 // parametry dla UPDATE
                 paramName = "ID";
