@@ -180,16 +180,16 @@ namespace ElteTec
                     // There is one branch per price list type: for this customer, for the market
                     // segment, for the warehouse, and central. Each branch returns at most one
                     // row, so the grid holds at most four rows, in that order. A list counts only
-                    // when the document date is strictly after WazneOd and not after WazneDo; an
+                    // when the document date is on or after WazneOd and not after WazneDo; an
                     // empty WazneDo leaves the list open-ended. A list with no currency counts as
                     // being in the default currency.
-                    query = @"select TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Dla klienta' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') AND IDOdbiorcy={7}  
+                    query = @"select TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Dla klienta' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>=WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') AND IDOdbiorcy={7}  
                                             UNION ALL 
-                                            SELECT TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Segment rynkowy' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') AND SymbolRynku=@SymbolRynku 
+                                            SELECT TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Segment rynkowy' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>=WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') AND SymbolRynku=@SymbolRynku 
                                             UNION ALL
-                                            SELECT TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Oddziałowy' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') AND Nr_Mag={5} 
+                                            SELECT TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Oddziałowy' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>=WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') AND Nr_Mag={5} 
                                             UNION ALL
-                                            select TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Centralny' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') ";
+                                            select TOP 1 Typ, CenaZbytu{6} AS Cena, WazneOd {9} from tblCennik where WK={0} AND Indeks=@Indeks AND Typ ='Centralny' AND ISNULL(Waluta, @WalutaDomyslna) = @Waluta AND '{4}'>=WazneOd AND '{4}'<=ISNULL(WazneDo, '{4}') ";
                     // Only slots {0}, {4}, {5}, {6}, {7} and {9} appear in the text. {6} picks the
                     // CenaZbytuBrutto or CenaZbytuNetto column, and {9} is empty unless a markup
                     // column was built. Index, currencies and segment go in as parameters instead.
