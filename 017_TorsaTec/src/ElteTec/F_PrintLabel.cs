@@ -121,7 +121,7 @@ namespace ElteTec
                 return;
 
             string lblf = cbLabels.Text;
-            if (cbPrinters.Text == string.Empty)
+            if (cbPrinters.Text == string.Empty || (cbPrinters.SelectedIndex == 0 && !toFile))
             {
                 MessageBox.Show("Nie wybrano drukarki do wydruku etykiety", "Uwaga");
                 return;
@@ -185,7 +185,7 @@ namespace ElteTec
                     _myPrintParam["DataWaznKrotkaExt"] = dtpDataWaznosci.Value.ToString("ddMMyyyy");
                     _myPrintParam["IloscOpak"] = tbIloscNaPalecie.TextAsInt().ToString(String.Format("D{0}", tbIleCyfr.TextAsInt()));
                     _myPrintParam["IloscPalWZest"] = ilePalet.ToString();
-                    Int32 numerPalety = -1;
+                    Int32 numerPalety = 1;
                     Int32 tylkoKonkretnaPaleta = 0;
                     // Registered mode is used when the pallet list has numbered rows and
                     // registration is on. One label per listed pallet is then printed, using that
@@ -195,7 +195,7 @@ namespace ElteTec
                         // The filter narrows the pallet list to this line's WK, Indeks and the
                         // batch currently typed in. If the batch is changed, different rows match,
                         // or none do.
-                        bsListaPalet.Filter = $"WK={Convert.ToInt16(dtInfoEtykieta.Rows[0]["WK"])} AND Indeks='{dtInfoEtykieta.Rows[0]["Indeks"]}' AND NrPartii='{tbNrPartii.Text}'";
+                        bsListaPalet.Filter = $"WK={Convert.ToInt16(dtInfoEtykieta.Rows[0]["WK"])} AND Indeks='{dtInfoEtykieta.Rows[0]["Indeks"]}' AND ISNULL(NrPartii,'')='{tbNrPartii.Text.Replace("'", "''")}'";
                         for (int cd = 0; cd < bsListaPalet.Count; cd++)
                         {
                             DataRowView truh = (DataRowView)bsListaPalet[cd];
@@ -210,9 +210,9 @@ namespace ElteTec
                             // which with 6 digits is "001234".
                             int tempVal = (Int32)Math.Truncate(tbMasaNetto.TextAsDecimal() * 100);
                             _myPrintParam["MasaNettoUzZer"] = tempVal.ToString(String.Format("D{0}", tbWagaIleCyfr.TextAsInt()));
-                            // This reads tbMasaBrutto, which is not recomputed inside this loop,
-                            // while MasaBrutto above is recomputed from the net weight.
-                            tempVal = (Int32)Math.Truncate(tbMasaBrutto.TextAsDecimal() * 100);
+                            // This uses the same gross weight as MasaBrutto above, recomputed from
+                            // the net weight.
+                            tempVal = (Int32)Math.Truncate((tbMasaNetto.TextAsDecimal() + tbMasaPalety.TextAsDecimal()) * 100);
                             _myPrintParam["MasaBruttoUzZer"] = tempVal.ToString(String.Format("D{0}", tbWagaIleCyfr.TextAsInt()));
                             _myPrintParam["SSCC"] = GenerujSSCC(false, Convert.ToInt32(truh["NrPalety"]));
                             _myPrintParam["SSCC_Kod"] = GenerujSSCC(true, Convert.ToInt32(truh["NrPalety"]));
@@ -260,7 +260,7 @@ namespace ElteTec
                                 CommonInfo.ExecuteNonQuerySQL($@"INSERT INTO tblDokMagSzczPal (Data, IDPozDok, NrPalety, Kier, Ilosc)
 VALUES ('{DateTime.Now.Date.ToString("yyyyMMdd")}', {_IDDok}, {io}, 1, {tbIloscNaPalecie.TextAsDecimal().ToString("0", CultureInfo.InvariantCulture)})");
                             }
-                            // numerPalety starts at -1 here, and NrPalWZest is set before the
+                            // numerPalety starts at 1 here, and NrPalWZest is set before the
                             // increment.
                             numerPalety++;
                             if (tylkoKonkretnaPaleta == 0 || tylkoKonkretnaPaleta == io)
@@ -351,7 +351,7 @@ VALUES ('{DateTime.Now.Date.ToString("yyyyMMdd")}', {_IDDok}, {io}, 1, {tbIloscN
             string cmd;
             if (_typWydruku != TypWydruku.EtykietaLogistyczna)
             {
-                cmd = String.Format(@"select WK, Indeks, KodKreskowy, KodKreskowyOpZb, REPLACE(KO.Nazwa,'""',' ') AS Nazwa, KWiU, KO.JM, VAT, CAST(ISNULL(JM_SP_przelicznik, 0)/JM_Ilosc AS NUMERIC(15,3))  AS Waga, KO.Opis, 
+                cmd = String.Format(@"select WK, Indeks, KodKreskowy, KodKreskowyOpZb, REPLACE(KO.Nazwa,'""',' ') AS Nazwa, KWiU, KO.JM, VAT, CAST(ISNULL(JM_SP_przelicznik, 0)/ISNULL(NULLIF(JM_Ilosc,0),1) AS NUMERIC(15,3))  AS Waga, KO.Opis, 
 ISNULL(Szerokosc,0) AS Szerokosc, ISNULL(Dlugosc,0) AS Dlugosc, ISNULL(Pojemnosc, 0) AS Pojemnosc, ISNULL(Wysokosc,0) AS Wysokosc, ISNULL(Par1,0) AS Par1, ISNULL(Par2,0) AS Par2, Sklad, 
 ISNULL((select TOP 1 CenaZbytuBrutto from tblCennik WHERE Indeks = KO.Indeks AND WK = KO.WK AND Typ = 'Centralny' ORDER BY WazneOd DESC),0) AS CenaZbytuBrutto,
 ISNULL((select TOP 1 CenaZbytuNetto from tblCennik WHERE Indeks = KO.Indeks AND WK = KO.WK AND Typ = 'Centralny' ORDER BY WazneOd DESC),0) AS CenaZbytuNetto
@@ -475,8 +475,8 @@ WHERE DS.ID = {0}", _IDDok);
                         lblIloscPalet.Text = "Ilość palet WZ";
                         ileTeoretyczna = dtListaPalet.Rows.Count;
                         // This filter wraps NrPartii in ISNULL, so rows without a batch match an
-                        // empty batch box. The filter used at print time has no such wrapper.
-                        bsListaPalet.Filter = $"WK={Convert.ToInt16(dtInfoEtykieta.Rows[0]["WK"])} AND Indeks='{dtInfoEtykieta.Rows[0]["Indeks"]}' AND ISNULL(NrPartii,'')='{tbNrPartii.Text}'";
+                        // empty batch box. The filter used at print time does the same.
+                        bsListaPalet.Filter = $"WK={Convert.ToInt16(dtInfoEtykieta.Rows[0]["WK"])} AND Indeks='{dtInfoEtykieta.Rows[0]["Indeks"]}' AND ISNULL(NrPartii,'')='{tbNrPartii.Text.Replace("'", "''")}'";
                         if (bsListaPalet.Count > 0)
                         {
                             tbMasaNetto.Text = ((decimal)((DataRowView)bsListaPalet[0])["Ilosc"] * (decimal)dtInfoEtykieta.Rows[0]["WagaJedn"]).ToString("N2");
