@@ -121,6 +121,7 @@ namespace FRPrintingForm
                 tbNrZamowieniaWlasnego.Text = (sfForm.KeyValue == null ? string.Empty : Convert.ToInt32(sfForm.KeyValue).ToString());
                 tbNrZamowieniaWlasnego.Focus();
             }
+            sfForm.Dispose();
         }
 
         private void WyszukajZamowienieOdKlienta()
@@ -141,6 +142,7 @@ namespace FRPrintingForm
                 tbNrZamOdKlienta.Text = (sfForm.KeyValue == null ? string.Empty : Convert.ToInt32(sfForm.KeyValue).ToString());
                 tbNrZamOdKlienta.Focus();
             }
+            sfForm.Dispose();
         }
 
         private void WyszukajKodyDok()
@@ -154,17 +156,19 @@ namespace FRPrintingForm
             sfForm.DefaultField = "Nazwa";
             sfForm.SearchQuery = "SELECT <DisplayFields> FROM tslKodyDok WHERE <SearchFields>";
             // The warehouse filter is prefilled with the selected warehouse when the panel is
-            // visible, else with the current context, matching the choice made for company data.
-            sfForm.DefaultValues = new string[] { (panMagazyn.Visible ? Convert.ToInt16(cbMagazyn.SelectedValue) : (short)CommonInfo.CurrentIDContext).ToString(), string.Empty, string.Empty };
+            // visible and a warehouse is selected, else with the current context, matching the
+            // choice made for company data.
+            sfForm.DefaultValues = new string[] { (panMagazyn.Visible && cbMagazyn.SelectedItem != null ? Convert.ToInt16(cbMagazyn.SelectedValue) : (short)CommonInfo.CurrentIDContext).ToString(), string.Empty, string.Empty };
             sfForm.ConnectionString = CommonInfo.ConnectionString;
             sfForm.AlwaysReturnResults = true;
             if (sfForm.ShowDialog() == DialogResult.OK)
             {
-                // The picked code is appended with no separator, unlike the comma-joined lists
+                // The picked code is appended as part of a comma-separated list, like the lists
                 // elsewhere.
-                tbKodyDok.Text += (sfForm.KeyValue == null ? string.Empty : Convert.ToInt16(sfForm.KeyValue).ToString());
+                tbKodyDok.Text += (tbKodyDok.TextLength == 0 || sfForm.KeyValue == null ? string.Empty : ",") + (sfForm.KeyValue == null ? string.Empty : Convert.ToInt16(sfForm.KeyValue).ToString());
                 tbKodyDok.Focus();
             }
+            sfForm.Dispose();
         }
 
         private void WyszukajTypyFaktur()
@@ -186,6 +190,7 @@ namespace FRPrintingForm
                 tbTypyFaktur.Text += (tbTypyFaktur.TextLength == 0 ? string.Empty : ",") + (sfForm.KeyValue == null ? string.Empty : Convert.ToString(sfForm.KeyValue));
                 tbTypyFaktur.Focus();
             }
+            sfForm.Dispose();
         }
 
         private void WyszukajKlienta(bool OnlyOne, typKlienta typKl)
@@ -274,6 +279,7 @@ namespace FRPrintingForm
                 lblNazwaIndeksu.Text = sfForm.CurrentRow()["Nazwa"] as string ?? string.Empty;
                 tbIndeks.Focus();
             }
+            sfForm.Dispose();
         }
 
         private static void SetDokSprzMailStatus(int IDDokSprz)
