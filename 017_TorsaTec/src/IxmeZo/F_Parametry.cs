@@ -228,40 +228,43 @@ namespace IxmeZo
             // Entries are "KEY;code", or "KEY;code;customer" for LT and WR, joined with '|'.
             // Example: "PN;12|LT;15;304" sets issue code 12, and scrapping code 15 with customer
             // 304.
+            bool kodyZmienione = cbKodDokPobr.SelectedIndex != (int)cbKodDokPobr.Tag || cbKodDokZwrot.SelectedIndex != (int)cbKodDokZwrot.Tag
+                || cbKodDokZakup.SelectedIndex != (int)cbKodDokZakup.Tag || cbKodDokLikwidacja.SelectedIndex != (int)cbKodDokLikwidacja.Tag
+                || cbKodDokWydanieDoReg.SelectedIndex != (int)cbKodDokWydanieDoReg.Tag || cbKodDokZwrotZReg.SelectedIndex != (int)cbKodDokZwrotZReg.Tag;
             List<string> ustwDok = new List<string>();
-            if (cbKodDokPobr.SelectedIndex != (int)cbKodDokPobr.Tag)
+            if (cbKodDokPobr.SelectedItem != null)
             {
                 ustwDok.Add("PN;" + ((short)cbKodDokPobr.SelectedValue).ToString());
             }
 
-            if (cbKodDokZwrot.SelectedIndex != (int)cbKodDokZwrot.Tag)
+            if (cbKodDokZwrot.SelectedItem != null)
             {
                 ustwDok.Add("ZN;" + ((short)cbKodDokZwrot.SelectedValue).ToString());
             }
 
-            if (cbKodDokZakup.SelectedIndex != (int)cbKodDokZakup.Tag)
+            if (cbKodDokZakup.SelectedItem != null)
             {
                 ustwDok.Add("PZ;" + ((short)cbKodDokZakup.SelectedValue).ToString());
             }
 
-            if (cbKodDokLikwidacja.SelectedIndex != (int)cbKodDokLikwidacja.Tag)
+            if (cbKodDokLikwidacja.SelectedItem != null)
             {
                 ustwDok.Add("LT;" + ((short)cbKodDokLikwidacja.SelectedValue).ToString() + ";" + tbKlientLT.TextAsInt().ToString());
             }
 
-            if (cbKodDokWydanieDoReg.SelectedIndex != (int)cbKodDokWydanieDoReg.Tag)
+            if (cbKodDokWydanieDoReg.SelectedItem != null)
             {
                 ustwDok.Add("WR;" + ((short)cbKodDokWydanieDoReg.SelectedValue).ToString() + ";" + tbKlientReg.TextAsInt().ToString());
             }
 
-            if (cbKodDokZwrotZReg.SelectedIndex != (int)cbKodDokZwrotZReg.Tag)
+            if (cbKodDokZwrotZReg.SelectedItem != null)
             {
                 ustwDok.Add("ZR;" + ((short)cbKodDokZwrotZReg.SelectedValue).ToString());
             }
 
 
-            // StoreCodeList is written only when at least one code entry was collected.
-            if (ustwDok.Count > 0)
+            // StoreCodeList is written, with all selected codes, only when at least one code changed.
+            if (kodyZmienione)
             {
                 frmSettings.SetGlobalAppSettingValue("StoreCodeList", string.Join("|", ustwDok));
             }
@@ -327,8 +330,10 @@ namespace IxmeZo
 
                 (sender as gnTextBoxCtrl).Text = searchForm.KeyValue?.ToString() ?? String.Empty;
                 (sender as gnTextBoxCtrl).Focus();
+                searchForm.Dispose();
                 return;
             }
+            searchForm.Dispose();
         }
 
         /// <summary>
@@ -534,17 +539,17 @@ namespace IxmeZo
                         cbKodDokPobr.SelectedValue = currVal;
                         // If the stored code is not in this warehouse's list, SelectedItem stays
                         // null and the Tag becomes -1.
-                        cbKodDokPobr.Tag = cbKodDokPobr.SelectedItem == null ? -1 : (short)cbKodDokPobr.SelectedValue;
+                        cbKodDokPobr.Tag = cbKodDokPobr.SelectedIndex;
                     }
                     else if (currKodDok[0].Equals("ZN") && currVal > 0)
                     {
                         cbKodDokZwrot.SelectedValue = currVal;
-                        cbKodDokZwrot.Tag = cbKodDokZwrot.SelectedItem == null ? -1 : (short)cbKodDokZwrot.SelectedValue;
+                        cbKodDokZwrot.Tag = cbKodDokZwrot.SelectedIndex;
                     }
                     else if (currKodDok[0].Equals("LT") && currVal > 0)
                     {
                         cbKodDokLikwidacja.SelectedValue = currVal;
-                        cbKodDokLikwidacja.Tag = cbKodDokLikwidacja.SelectedItem == null ? -1 : (short)cbKodDokLikwidacja.SelectedValue;
+                        cbKodDokLikwidacja.Tag = cbKodDokLikwidacja.SelectedIndex;
                         // The customer ID is read only when the entry has exactly three parts.
                         if (currKodDok.Length == 3)
                         {
@@ -554,12 +559,12 @@ namespace IxmeZo
                     else if (currKodDok[0].Equals("PZ") && currVal > 0)
                     {
                         cbKodDokZakup.SelectedValue = currVal;
-                        cbKodDokZakup.Tag = cbKodDokZakup.SelectedItem == null ? -1 : (short)cbKodDokZakup.SelectedValue;
+                        cbKodDokZakup.Tag = cbKodDokZakup.SelectedIndex;
                     }
                     else if (currKodDok[0].Equals("WR") && currVal > 0)
                     {
                         cbKodDokWydanieDoReg.SelectedValue = currVal;
-                        cbKodDokWydanieDoReg.Tag = cbKodDokWydanieDoReg.SelectedItem == null ? -1 : (short)cbKodDokWydanieDoReg.SelectedValue;
+                        cbKodDokWydanieDoReg.Tag = cbKodDokWydanieDoReg.SelectedIndex;
 
                         if (currKodDok.Length == 3)
                         {
@@ -569,7 +574,7 @@ namespace IxmeZo
                     else if (currKodDok[0].Equals("ZR") && currVal > 0)
                     {
                         cbKodDokZwrotZReg.SelectedValue = currVal;
-                        cbKodDokZwrotZReg.Tag = cbKodDokZwrotZReg.SelectedItem == null ? -1 : (short)cbKodDokZwrotZReg.SelectedValue;
+                        cbKodDokZwrotZReg.Tag = cbKodDokZwrotZReg.SelectedIndex;
                     }
                 }
             }
