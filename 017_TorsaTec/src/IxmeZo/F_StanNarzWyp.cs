@@ -251,7 +251,7 @@ LEFT JOIN tblKartOp KO ON KO.WK = A.WK AND KO.Indeks=A.Indeks", lanroVio.CommonI
             tbIdentyfikatorPracownika.Tag = -1;
             // Empty input or 0 counts as no recipient and returns false, which makes Validating
             // cancel.
-            if (tbIdentyfikatorPracownika.TextAsInt() == 0)
+            if (cbSzukajTyp.SelectedIndex == 1 ? string.IsNullOrEmpty(tbIdentyfikatorPracownika.Text) : tbIdentyfikatorPracownika.TextAsInt() == 0)
             {
                 lblPracownikInfo.Text = string.Empty;
                 return result;
@@ -571,9 +571,9 @@ LEFT JOIN tblKartOp KO ON KO.WK = A.WK AND KO.Indeks=A.Indeks", lanroVio.CommonI
             {
                 F_Main frmMain = lanroVio.CommonInfo.FindFormOpen<F_Main>();
                 // The return form gets the return code as its own code and the issue code as the
-                // corresponding one, with the typed worker ID, and starts on the current row's
+                // corresponding one, with the resolved recipient ID, and starts on the current row's
                 // Indeks.
-                using (F_WydaniePrzyjecie frm = new F_WydaniePrzyjecie(System.Convert.ToInt16(frmMain.btnZwrotNarzedzia.Tag), System.Convert.ToInt16(frmMain.btnPobierzNarz.Tag), false, false, tbIdentyfikatorPracownika.TextAsInt()))
+                using (F_WydaniePrzyjecie frm = new F_WydaniePrzyjecie(System.Convert.ToInt16(frmMain.btnZwrotNarzedzia.Tag), System.Convert.ToInt16(frmMain.btnPobierzNarz.Tag), false, false, System.Convert.ToInt32(tbIdentyfikatorPracownika.Tag)))
                 {
                     frm.Indeks = ((DataRowView)bs.Current)["Indeks"] as string ?? string.Empty;
                     frm.ZamknijPoZapisie = true;
@@ -599,7 +599,7 @@ LEFT JOIN tblKartOp KO ON KO.WK = A.WK AND KO.Indeks=A.Indeks", lanroVio.CommonI
                 (splashThread = new Thread(lanroVio.SplashInfoThread.DoWork)).Start("Najpierw zwrot do narzędziowni");
 
                 lanroVio.CommonInfo.FindFormOpen<F_Main>();
-                using (F_WydaniePrzyjecie frm = new F_WydaniePrzyjecie(kodZwrotuToNarzedz, kodPobrania, false, false, tbIdentyfikatorPracownika.TextAsInt()))
+                using (F_WydaniePrzyjecie frm = new F_WydaniePrzyjecie(kodZwrotuToNarzedz, kodPobrania, false, false, System.Convert.ToInt32(tbIdentyfikatorPracownika.Tag)))
                 {
                     frm.Indeks = indeks;
                     frm.ZamknijPoZapisie = true;
