@@ -166,9 +166,8 @@ namespace IxmeZo
                 spNr_Mag.Value = Convert.ToInt16(lanroVio.CommonInfo.CurrentIDContext);
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@WK", SqlDbType.SmallInt);
-                // WK comes from settings, not from the selected row. Only Indeks follows the
-                // current row.
-                spNr_Mag.Value = P88ObrNarzSettings.WK;
+                // WK and Indeks follow the current row. With no current row, WK comes from settings.
+                spNr_Mag.Value = bs.Current == null ? (object)P88ObrNarzSettings.WK : rv!["WK"];
                 cmd.Parameters.Add(spNr_Mag);
                 spNr_Mag = new Microsoft.Data.SqlClient.SqlParameter("@Indeks", SqlDbType.NVarChar,18);
                 spNr_Mag.Value = bs.Current == null ? string.Empty : (string)rv!["Indeks"];
