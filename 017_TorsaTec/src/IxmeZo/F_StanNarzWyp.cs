@@ -249,8 +249,8 @@ LEFT JOIN tblKartOp KO ON KO.WK = A.WK AND KO.Indeks=A.Indeks", lanroVio.CommonI
             // Reset first, so a failed or empty lookup never leaves the previous recipient's ID in
             // Tag.
             tbIdentyfikatorPracownika.Tag = -1;
-            // Empty input or 0 counts as no recipient and returns false, which makes Validating
-            // cancel.
+            // Empty input, or an ID of 0, counts as no recipient and returns false, which makes
+            // Validating cancel.
             if (cbSzukajTyp.SelectedIndex == 1 ? string.IsNullOrEmpty(tbIdentyfikatorPracownika.Text) : tbIdentyfikatorPracownika.TextAsInt() == 0)
             {
                 lblPracownikInfo.Text = string.Empty;

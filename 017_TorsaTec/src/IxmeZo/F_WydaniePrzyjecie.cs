@@ -79,6 +79,8 @@ HAVING SUM(CASE WHEN KD.Rodzaj=1 THEN -1 ELSE 1 END * DS.Ilosc)>0";
                 if (cbSzukajTyp.SelectedIndex == -1) cbSzukajTyp.SelectedIndex = 1;
                 btnKlient.Visible = cbSzukajTyp.SelectedIndex == 0;
             }
+            // A preset person is an ID, so it is looked up by ID whatever search type was stored.
+            if (domyslnyOdb > 0) cbSzukajTyp.SelectedIndex = 0;
 
             if (P88ObrNarzSettings.TypMag == 2)
                 lblIdentyfikatorNarzedzia.Text = "Identyfikator wyposażenia";
@@ -489,9 +491,9 @@ HAVING SUM(CASE WHEN KD.Rodzaj=1 THEN -1 ELSE 1 END * DS.Ilosc)>0";
 
         private void tbIlosc_Validating(object sender, CancelEventArgs e)
         {
-            // Quantity 0 is rejected. Any quantity above the limit stored in Tag by
+            // Quantity 0 or below is rejected. Any quantity above the limit stored in Tag by
             // SprawdzNarzedzie is also rejected.
-            e.Cancel = tbIlosc.TextAsInt() == 0;
+            e.Cancel = tbIlosc.TextAsInt() <= 0;
             if (e.Cancel)
                 errorProv.SetError(tbIlosc, "Nie wpisałeś ilości narzędzi");
             else if (tbIlosc.TextAsInt() > Convert.ToInt32(tbIlosc.Tag))
