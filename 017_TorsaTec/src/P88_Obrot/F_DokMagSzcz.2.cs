@@ -716,7 +716,7 @@ from tblRejestrP RP
             }
 
             // The MM panel can be changed only while no MM document is linked.
-            if (panMagMM.Visible)
+            if (ex && panMagMM.Visible)
             {
                 //nie pozwala na zmianę gdy liczona MM
                 panMagMM.Enabled = drv["ID_DokMM"] == DBNull.Value;
