@@ -72,15 +72,14 @@ namespace ElteTec
             // CopyToDataTable throws on an empty sequence, so an empty result returns an empty
             // table with the same columns instead.
             if ( dtRawMat.Rows.Count == 0 ) {
-                dt = dtRawMat.Clone();
-                return dt;
+                return dtRawMat.Clone();
             }
-            dt = dtRawMat.Clone();
+            DataTable dtRes = dtRawMat.Clone();
             // Rows with the same material, name, unit and stock level collapse into one row. Stan
             // is part of the key, so identical materials reporting different stock stay separate.
             var dtg = dtRawMat.AsEnumerable().GroupBy( r => new { WK = r["WKMat"], Indeks = r["IndeksMat"], Nazwa = r["Nazwa"], JM = r["JM"], Stan = r["Stan"] } );
-            dt = dtg.Select( g => {
-                DataRow row = dt.NewRow();
+            dtRes = dtg.Select( g => {
+                DataRow row = dtRes.NewRow();
                 row["WKMat"]   = g.Key.WK;
                 row["IndeksMat"] = g.Key.Indeks;
                 row["Nazwa"]   = g.Key.Nazwa;
@@ -91,7 +90,7 @@ namespace ElteTec
                 row["Stan"]    = g.Key.Stan;
                 return row;
             } ).CopyToDataTable();
-            return dt;
+            return dtRes;
         }
 
         private void ReloadListaDok()
