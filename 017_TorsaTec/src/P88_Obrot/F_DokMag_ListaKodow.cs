@@ -144,6 +144,7 @@ namespace ElteTec
             // Replaces any earlier filter; the builder's result is applied as a BindingSource
             // filter expression over the loaded rows, not as a new query.
             this.bs.Filter = filtr.GetFiter();
+            filtr.Dispose();
         }
         private void Wybierz()
         {
