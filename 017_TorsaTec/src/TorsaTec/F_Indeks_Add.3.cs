@@ -661,7 +661,7 @@ namespace TorsaTec
         {
             // A missing warehouse becomes -1, which opens the warehouse form in add mode without
             // asking. Answering Yes also switches to add mode.
-            short wk = (cbWK.SelectedValue==DBNull.Value) ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue);
+            short wk = (cbWK.SelectedValue==null || cbWK.SelectedValue==DBNull.Value) ? (short)-1 : Convert.ToInt16(cbWK.SelectedValue);
             if(wk>=0)
             {
                 if(MessageBox.Show("Chcesz dodać nowe WK (Tak), czy edytować (Nie)?","Uwaga",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
