@@ -157,9 +157,9 @@ namespace TorsaTec
 				// changes them.
 				this.tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
 				this.tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
-				// Only an exactly empty language id means add mode; a null id loads no row, skips
-				// this branch, and leaves drv null, so CurrID would then throw.
-				if (_IDjezyka == string.Empty)
+				// A null or empty language id means add mode; such an id loads no row, so a new
+				// row is added here and drv points to it.
+				if (string.IsNullOrEmpty(_IDjezyka))
 				{ 
 					bs.AddNew();
 					drv = bs.Current as DataRowView; 
