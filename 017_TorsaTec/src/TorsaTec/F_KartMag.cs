@@ -69,11 +69,14 @@ namespace TorsaTec
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
 
-            dgMain.Sort(dgcWK, ListSortDirection.Ascending);
+            if (bs.DataSource != null)
+            {
+                dgMain.Sort(dgcWK, ListSortDirection.Ascending);
+            }
 
             // WK -1 means no row to reselect; any other key is looked up after the reload and, if
             // still present, made current so the user stays on the same record.
-            if (WK != -1)
+            if (WK != -1 && bs.DataSource != null)
             {
                 int newIndex = bs.Find("WK", WK);
                 if (newIndex >= 0)
@@ -133,13 +136,15 @@ namespace TorsaTec
                 .AddString("Nazwa", "Nazwa")
                 .AddString("Typ", "Typ");
             
-            lanroVio.F_FilterBuilderForm f = new lanroVio.F_FilterBuilderForm(fd);
-            f.DefaultField ="Nazwa";
-            f.Location = new Point(Location.X + 20, Location.Y + 20);
-            f.ShowDialog();
-            // The filter text from the builder is applied to the binding source directly, and it
-            // is replaced when the dialog closes, whatever button the user chose.
-            bs.Filter = f.GetFiter();
+            using (lanroVio.F_FilterBuilderForm f = new lanroVio.F_FilterBuilderForm(fd))
+            {
+                f.DefaultField ="Nazwa";
+                f.Location = new Point(Location.X + 20, Location.Y + 20);
+                f.ShowDialog();
+                // The filter text from the builder is applied to the binding source directly, and it
+                // is replaced when the dialog closes, whatever button the user chose.
+                bs.Filter = f.GetFiter();
+            }
         }
 
         private void RefreshIt()
