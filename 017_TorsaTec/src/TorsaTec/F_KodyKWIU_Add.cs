@@ -32,6 +32,7 @@ namespace TorsaTec
 
         private void SaveData()
         {
+            if (drv == null) return;
             // Runs the Validating handlers of all visible controls, so an empty or duplicate code
             // or an empty name blocks saving.
             if (ValidateChildren(ValidationConstraints.Visible))
@@ -119,7 +120,7 @@ namespace TorsaTec
                 cmdUpdate.Parameters["@" + myParam + "Oryg"].SourceColumn = myParam;
 
                 myParam = "Nazwa";
-                cmdUpdate.Parameters.Add(new SqlParameter("@" + myParam, SqlDbType.VarChar));
+                cmdUpdate.Parameters.Add(new SqlParameter("@" + myParam, SqlDbType.NVarChar));
                 cmdUpdate.Parameters["@" + myParam].SourceVersion = DataRowVersion.Current;
                 cmdUpdate.Parameters["@" + myParam].SourceColumn = myParam;
 
@@ -176,7 +177,7 @@ namespace TorsaTec
                     // In edit mode the row is taken from the filled table; if no row matched the
                     // code, Current is null and drv stays null.
                     drv = bs.Current as DataRowView;
-                    drv.BeginEdit();
+                    drv?.BeginEdit();
                 }
             }
         }
