@@ -221,6 +221,7 @@ public partial class F_WyborKlienta : Form
             try
             {
                 Application.DoEvents();
+                DataAreFilled = false;
                 bgw.RunWorkerAsync();
             
                 // Pumps messages until the load finishes. DataAreFilled is set by bgw_DoWork on
@@ -320,6 +321,7 @@ public partial class F_WyborKlienta : Form
                 ? (int)dataRow["IDOdbiorcy"]
                 : (int)dataRow["IDPlatnika"];
             
+            klientInfo.akronim = dataRow["Akronim"] as string ?? string.Empty;
             klientInfo.nazwa = (string)dataRow["Nazwa_Firmy"];
             klientInfo.ulica = dataRow["Ulica"] as string ?? string.Empty;
             klientInfo.miasto = (string)dataRow["Miasto"];
