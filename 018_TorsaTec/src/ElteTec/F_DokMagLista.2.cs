@@ -417,12 +417,12 @@ WHERE
                 LoadData(-1, true);
 
                 // The row is re-read after the reload, and the message is shown only if ID_DokMM
-                // is still set afterwards.
+                // is cleared afterwards.
                 drv = bs.Current as DataRowView;
 
-                if (drv["ID_DokMM"] != DBNull.Value)
+                if (drv["ID_DokMM"] == DBNull.Value)
                 {
-                    using (F_SplashInfoMsg wnd = new F_SplashInfoMsg("Połączono wybrane dokumenty"))
+                    using (F_SplashInfoMsg wnd = new F_SplashInfoMsg("Rozłączono wybrane dokumenty"))
                     {
                         wnd.ShowDialog();
                     }
@@ -440,9 +440,9 @@ WHERE
                 if (wnd.ShowDialog() == DialogResult.OK)
                 {
                     // The full join compares both documents grouped by WK and Indeks. Only the
-                    // "missing on one side" rows are kept, so an empty result means every
-                    // WK/Indeks pair is present on both sides. Ilosc and Wartosc are selected but
-                    // are not compared by this filter. On the second document,
+                    // "missing on one side" or differing Ilosc/Wartosc rows are kept, so an empty
+                    // result means every WK/Indeks pair is present on both sides with equal
+                    // Ilosc and Wartosc. On the second document,
                     // ISNULL(DS.ID_Dostawy, DS.ID) prices a line with no delivery at its own
                     // CenaEwid.
                     if (CommonInfo.OpenSQLDataTable(
@@ -455,7 +455,7 @@ FULL JOIN
 INNER JOIN tblDOkMagSzcz DSS ON DSS.ID = ISNULL(DS.ID_Dostawy, DS.ID) where DS.id_DokMag={1}
 GROUP BY DS.WK, DS.Indeks
 ) B ON B.WK=A.WK AND B.Indeks=A.Indeks
-WHERE A.WK IS NULL OR B.WK IS NULL", Convert.ToInt32(drv["ID"]), wnd.CurrIDDokMM), out dtData))
+WHERE A.WK IS NULL OR B.WK IS NULL OR A.Ilosc<>B.Ilosc OR A.Wartosc<>B.Wartosc", Convert.ToInt32(drv["ID"]), wnd.CurrIDDokMM), out dtData))
                     {
                         // The documents are linked only when the comparison returns no rows;
                         // otherwise a warning is shown and nothing is written.
