@@ -30,6 +30,7 @@ namespace ElteTec
                 lanroVio.F_LogWindow frm = new();
                 frm.SetTitle("Aktualizacja cen ofertowych");
                 frm.ProgressBarMaxValue(bsDetail.Count);
+                frm.Show();
 
                 for (int i = 0; i < bsDetail.Count; i++)
                 {
@@ -77,6 +78,7 @@ namespace ElteTec
                             frm.PosStateError("Błąd aktualizacji");
                         }
                     }
+                    frm.ProgressBarStep();
                 }
 
                 frm.PosEndProcess();
@@ -233,8 +235,8 @@ namespace ElteTec
                 return;
             }
 
-            // The EDI settings belong to the receiving customer of the current document, not to
-            // the payer used during export.
+            // The dialog resolves the receiving customer of the current document to its payer, the
+            // customer whose EDI settings the export reads.
             using(F_Klient_EDIParam frm = new F_Klient_EDIParam(Convert.ToInt32(((DataRowView)bs.Current)["IDODbiorcy"])))
             {
                 frm.ShowDialog();
