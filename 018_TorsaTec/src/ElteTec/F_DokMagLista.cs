@@ -37,17 +37,17 @@ namespace ElteTec
       if (this.dgcNrAwizo.Visible)
       {
         definitionBuilder.AddNumber("NrAwizo", "Numer awizo");
-        definitionBuilder.AddNumber("Spedytor_Akronim", "Spedytor");
+        definitionBuilder.AddString("Spedytor_Akronim", "Spedytor");
       }
       F_FilterBuilderForm filterBuilderForm = new F_FilterBuilderForm((FilterDefinition[]) definitionBuilder);
-      // The last chosen default field is stored in the settings only when it differs from Nazwa.
+      // The last chosen default field is stored in the settings only when it differs from the stored one.
       filterBuilderForm.DefaultField = this.frmSettings.GetSettingValue("DefFilterFld", defaultField);
       ToolStrip toolStrip = (ToolStrip) this.bindingNavi;
       Point point1 = toolStrip.PointToScreen(Point.Empty);
       point1.Y += toolStrip.Height;
       filterBuilderForm.Location = point1;
       filterBuilderForm.ShowDialog();
-      if (!defaultField.Equals(filterBuilderForm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+      if (!this.frmSettings.GetSettingValue("DefFilterFld", defaultField).Equals(filterBuilderForm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
         this.frmSettings.SetSettingValue("DefFilterFld", filterBuilderForm.DefaultField);
       this.bs.Filter = filterBuilderForm.GetFiter();
       this.btnFilter.Checked = this.bs.Filter != string.Empty;
@@ -317,7 +317,7 @@ namespace ElteTec
           {
             StringReader stringReader = new StringReader(input);
             XmlSerializer xmlSerializer = (XmlSerializer) new lanroVio.XmlSerializer<KSEF20.Faktura_v3>();
-            // Any deserialization or mapping error is swallowed. Rows added before the failure
+            // Any deserialization or mapping error is reported to the user. Rows added before the failure
             // stay in the list and the document form still opens.
             try
             {
@@ -364,8 +364,9 @@ namespace ElteTec
                 dtListaPoz.Rows.Add(row);
               }
             }
-            catch
+            catch (Exception ex)
             {
+              MsgBox.Show("Nie udało się odczytać wszystkich pozycji faktury: " + ex.Message);
             }
           }
           frmDokMagSzcz = new F_DokMagSzcz(this.nrMag, this.kodDok, this.rokObr, -1, F_DokMagSzcz.TypTworzeniaDok.rejestrZakupu);
