@@ -514,6 +514,7 @@ namespace ElteTec
             // 
             // dgcID_Zamowienia
             // 
+            this.dgcID_Zamowienia.DataPropertyName = "ID_Zamowienia";
             this.dgcID_Zamowienia.HeaderText = "Nr zam.";
             this.dgcID_Zamowienia.Name = "dgcID_Zamowienia";
             this.dgcID_Zamowienia.ReadOnly = true;
