@@ -221,9 +221,10 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
 
             // When the copies went to another year, the window switches to that year so they are
             // visible.
-            if ((string)this.cbRokObrotowy.SelectedValue != CommonInfo.CurrentStringContext)
+            if ((string)this.cbRokObrotowy.SelectedValue != targetCtx)
             {
                 this.cbRokObrotowy.SelectedValue = targetCtx;
+                this.cbRokObrotowy_SelectionChangeCommitted(this.cbRokObrotowy, EventArgs.Empty);
             }
 
             this.LoadData(-1, false);
@@ -387,6 +388,7 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                     int errors = 0;
 
                     frmLog.SetTitle("Tworzenie faktur korygujących");
+                    frmLog.Show();
 
                     for (var i = 0; i < bsOrg.Count; i++)
                     {
@@ -746,9 +748,8 @@ tslMagazyn MG WHERE MG.Nr_Mag={Convert.ToInt16(this.cbMagazyn.SelectedValue)} AN
                 tbItm.Text = this.dgMain.Columns[allCols[i]].HeaderText;
                 tbItm.CheckOnClick = true;
 
-                // Contains on the joined string also matches a name that is a substring of another
-                // stored name.
-                if (this.columns2hide.Contains(allCols[i]))
+                // The stored string is split on ";" so only whole column names match.
+                if (this.columns2hide.Split(';').Contains(allCols[i]))
                 {
                     tbItm.Checked = false;
                     this.dgMain.Columns[allCols[i]].Visible = false;
