@@ -111,6 +111,7 @@ namespace ElteTec
                             if (dgMain.SelectedRows.Count == 1)
                             {
                                 id = (int)((DataRowView)dgMain.SelectedRows[0].DataBoundItem)["ID"];
+                                bs.Position = bs.IndexOf(dgMain.SelectedRows[0].DataBoundItem);
                             }
                         }
                     }
@@ -229,7 +230,7 @@ namespace ElteTec
                     // When there is no payer address but there is a recipient address, the
                     // recipient becomes the main addressee, so every row has a primary e-mail when
                     // any e-mail exists.
-                    if ((string)dr["Fakt_EMAIL"] == string.Empty && (string)dr["Fakt_EMAIL_Odb"] != string.Empty)
+                    if ((string)dr["Fakt_EMAIL"] == string.Empty && (dr["Fakt_EMAIL_Odb"] as string ?? string.Empty) != string.Empty)
                     {
                         dr["Fakt_EMAIL"] = dr["Fakt_EMAIL_Odb"];
                         dr["Fakt_Osoba"] = dr["Fakt_Osoba_Odb"];
