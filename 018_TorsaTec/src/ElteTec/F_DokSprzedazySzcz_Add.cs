@@ -420,7 +420,7 @@ WHERE SK.WK = {wk} AND SK.Indeks='{SqlText(indeks)}'";
                             // The lookup matches on IndeksOryg, so a component that was swapped
                             // for another index on this line is still recognised as the same
                             // template component and keeps its stored price.
-                            DataRow[] dra = dtSkladowe.Select($"WK = {(short)dtadd.Rows[i]["WK"]} AND IndeksOryg='{(string)dtadd.Rows[i]["Indeks"]}'");
+                            DataRow[] dra = dtSkladowe.Select($"WK = {(short)dtadd.Rows[i]["WK"]} AND IndeksOryg='{SqlText((string)dtadd.Rows[i]["Indeks"])}'");
                             if (dra.Length > 0)
                             {
                                 // 3a. uzupelnij ilosc, cene, cene bylo, sume
@@ -467,7 +467,7 @@ WHERE SK.WK = {wk} AND SK.Indeks='{SqlText(indeks)}'";
                             if (dtSkladowe.Rows[i]["Spr"] == DBNull.Value)
                             {
                                 CommonInfo.ExecuteNonQuerySQL(
-                                    $"DELETE FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz={_IDPoz} AND WK={(short)dtSkladowe.Rows[i]["WK"]} AND ISNULL(IndeksOryg,Indeks)='{SqlText((string)dtSkladowe.Rows[i]["Indeks"])}'"
+                                    $"DELETE FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz={_IDPoz} AND WK={(short)dtSkladowe.Rows[i]["WK"]} AND ISNULL(IndeksOryg,Indeks)='{SqlText((string)dtSkladowe.Rows[i]["IndeksOryg"])}'"
                                 );
                                 dtSkladowe.Rows[i].Delete();
                             }
