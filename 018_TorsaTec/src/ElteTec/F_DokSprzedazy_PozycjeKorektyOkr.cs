@@ -234,9 +234,10 @@ ORDER BY DS.DataWystawienia, DS.NrDokum";
                     // and receiver. Only the key columns are filled, because just they are passed
                     // to the procedure below. Min on ID_DokSprz equals the key value, since that
                     // column is part of the key.
-                    if (dt1.Rows.Count > 0)
+                    if (dt1.AsEnumerable().Any(r => !r.IsNull("WK")))
                     {
                         dtCopy = dt1.AsEnumerable()
+                            .Where(r => !r.IsNull("WK"))
                             .GroupBy(r => new
                             { Col1 = r["ID_DokSprz"], Col2 = r["WK"], Col3 = r["Indeks"], Col4 = r["NrDokum"], Col5 = r["DataWystawienia"], Col6 = r["IDOdbiorcy"] })
                             .Select(g =>
@@ -244,8 +245,8 @@ ORDER BY DS.DataWystawienia, DS.NrDokum";
                                 var row = dt1.NewRow();
 
                                 // Field<int> and the later (int)/(short) casts throw if the value
-                                // is DBNull. For example, an invoice with no lines gives a null WK
-                                // after the LEFT JOIN.
+                                // is DBNull, so rows with a null WK, as an invoice with no lines
+                                // gives after the LEFT JOIN, are left out above.
                                 row["ID_DokSprz"] = g.Min(r => r.Field<int>("ID_DokSprz"));
                                 row["WK"] = g.Key.Col2;
                                 row["Indeks"] = g.Key.Col3;
@@ -356,12 +357,15 @@ ORDER BY DS.DataWystawienia, DS.NrDokum";
             {
                 MessageBox.Show(e.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            frmProg.Close();
-            frmProg = null;
+            finally
+            {
+                frmProg.Close();
+                frmProg = null;
 
-            dgMain.DataSource = bs;
-            bindingNavi.BindingSource = bs;
-            dgMain.Enabled = true;
+                dgMain.DataSource = bs;
+                bindingNavi.BindingSource = bs;
+                dgMain.Enabled = true;
+            }
 
             // This runs on every load. If bs was reused, the handler stacks up and LoadDetailData
             // runs once per attachment.
@@ -438,6 +442,7 @@ ORDER BY DS.DataWystawienia, DS.NrDokum";
                 }
                 catch (SqlException e)
                 {
+                    Poziom = -1;
                     MessageBox.Show(e.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
