@@ -70,7 +70,7 @@ namespace ElteTec
         /// </summary>
         private bool SprawdzIDKlienta(int ID)
         {
-            lblKlientNazwa.Text = CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT CASE WHEN LEN(RTRIM(Akronim))<=1 THEN Nazwa_Firmy ELSE AKronim END FROM tblKlienci WHERE IDOdbiorcy={0} AND Aktualny=1", ID)) as string ?? string.Empty;
+            lblKlientNazwa.Text = CommonInfo.ReturnSingleValueFromSQL(String.Format("SELECT CASE WHEN LEN(RTRIM(ISNULL(Akronim,'')))<=1 THEN Nazwa_Firmy ELSE AKronim END FROM tblKlienci WHERE IDOdbiorcy={0} AND Aktualny=1", ID)) as string ?? string.Empty;
             return (lblKlientNazwa.Text!=string.Empty);
         }
 
