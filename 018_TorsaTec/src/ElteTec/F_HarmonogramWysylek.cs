@@ -35,10 +35,9 @@ namespace ElteTec
             DataGridViewColumn dgcDynamic;
             if (dgMain.ColumnCount > FirstDataColumn)
             {
-                // Removes only the day columns after FirstDataColumn, counting down so removal
-                // does not shift the indexes still to visit. The column at index FirstDataColumn
-                // itself is kept, so each rebuild leaves one extra day column before the new ones.
-                for (int i = dgMain.ColumnCount-1; i > FirstDataColumn; i--)
+                // Removes all day columns from FirstDataColumn on, counting down so removal
+                // does not shift the indexes still to visit.
+                for (int i = dgMain.ColumnCount-1; i >= FirstDataColumn; i--)
                     dgMain.Columns.RemoveAt(i);
             }
             // Adds LiczbaKolumnHarm day columns named dgcD1..dgcDn; their real headers and date
@@ -403,9 +402,15 @@ ORDER BY SPED.Akronim, SPED.ID, KL.Miasto, KL.Akronim, ZAM.IDOdbiorcy
         {
             // Arrow keys in the grid shift the window by one day instead of moving the selection.
             if (e.KeyCode == Keys.Right)
+            {
                 AddRemoveDays(1);
+                e.Handled = true;
+            }
             if (e.KeyCode == Keys.Left)
+            {
                 AddRemoveDays(-1);
+                e.Handled = true;
+            }
         }
 
         private void dgMain_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
@@ -489,11 +494,14 @@ ORDER BY SPED.Akronim, SPED.ID, KL.Miasto, KL.Akronim, ZAM.IDOdbiorcy
                         using (SolidBrush foreColorBrush = new SolidBrush(e.CellStyle.ForeColor))
                         {
                             e.Graphics.FillRectangle(bkBrush, newRect);
-                            StringFormat sf = new StringFormat();
-                            sf.Alignment = StringAlignment.Center;
-                            sf.LineAlignment = StringAlignment.Center;
-                            e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-                            e.Graphics.DrawString(e.Value.ToString(), new Font(e.CellStyle.Font, FontStyle.Bold), foreColorBrush, newRect, sf);
+                            using (StringFormat sf = new StringFormat())
+                            using (Font boldFont = new Font(e.CellStyle.Font, FontStyle.Bold))
+                            {
+                                sf.Alignment = StringAlignment.Center;
+                                sf.LineAlignment = StringAlignment.Center;
+                                e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
+                                e.Graphics.DrawString(e.Value.ToString(), boldFont, foreColorBrush, newRect, sf);
+                            }
                         }
                     }
                     e.Handled = true;
@@ -520,8 +528,8 @@ ORDER BY SPED.Akronim, SPED.ID, KL.Miasto, KL.Akronim, ZAM.IDOdbiorcy
             bool usunEnabled = false;
             if (dgMain.CurrentCell != null)
             {
-                TransportDef td = (TransportDef)dgMain[dgMain.CurrentCell.ColumnIndex, dgMain.CurrentCell.RowIndex].Tag;
-                if (td.NrAwizo.HasValue)
+                TransportDef td = dgMain[dgMain.CurrentCell.ColumnIndex, dgMain.CurrentCell.RowIndex].Tag as TransportDef;
+                if (td != null && td.NrAwizo.HasValue)
                     usunEnabled = td.NrAwizo.HasValue;
             }
             cmsMnu_UsunAwizo.Enabled = usunEnabled;
