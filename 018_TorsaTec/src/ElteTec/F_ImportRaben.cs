@@ -271,7 +271,7 @@ AND A.Ile=0 ORDER BY NrDokum DESC", lanroVio.CommonInfo.Conn);
                                             // "PNG" rather than the source extension.
                                             if (fileExtention.StartsWith("TIF"))
                                             {
-                                                Image img = Image.FromFile(fileToSave);
+                                                using Image img = Image.FromFile(fileToSave);
                                                 string tmpPath = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(fileToSave));
                                                 int frameCount = img.GetFrameCount(FrameDimension.Page);
 
@@ -279,7 +279,7 @@ AND A.Ile=0 ORDER BY NrDokum DESC", lanroVio.CommonInfo.Conn);
                                                 {
                                                     SqlCommand comm = new SqlCommand(sqlCmd, lanroVio.CommonInfo.Conn);
                                                     img.SelectActiveFrame(FrameDimension.Page, f);
-                                                    System.Drawing.Bitmap new_bitmap = new System.Drawing.Bitmap(img);
+                                                    using System.Drawing.Bitmap new_bitmap = new System.Drawing.Bitmap(img);
                                                     // tmpPath already holds the file name without
                                                     // extension, so for a file "A.tif" the pages are
                                                     // written to %TEMP%\Apage_1.png, %TEMP%\Apage_2.png
@@ -328,7 +328,10 @@ AND A.Ile=0 ORDER BY NrDokum DESC", lanroVio.CommonInfo.Conn);
                                                 zapisano = true;
                                             }
                                         }
-                                        catch { }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show($"{fileToSave}: {ex.Message}", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        }
                                     }
                                 }
                             }
