@@ -81,6 +81,8 @@ namespace ElteTec
 
   private void DeleteIt()
   {
+   if (bs.Current == null)
+    return;
    if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
    {
     bs.RemoveCurrent();
