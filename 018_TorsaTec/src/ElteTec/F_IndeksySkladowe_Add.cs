@@ -358,7 +358,7 @@ INNER JOIN tslKartMag KM ON KM.WK = SKS.WK WHERE SKS.ID = {0}", ID), lanroVio.Co
         if (!panSzcz.Enabled)
             return;
 
-        var Filter = new lanroVio.F_FilterBuilderForm(
+        using var Filter = new lanroVio.F_FilterBuilderForm(
             (lanroVio.FilterDefinition[])lanroVio.FilterDefinition.Builder().AddString("Indeks", "Indeks").AddString("Nazwa", "Nazwa"));
         Filter.DefaultField = "Nazwa";
         Filter.Location = new Point(Location.X + 20, Location.Y + 20);
@@ -403,7 +403,7 @@ INNER JOIN tslKartMag KM ON KM.WK = SKS.WK WHERE SKS.ID = {0}", ID), lanroVio.Co
 
         int wk = Convert.ToInt32(cbWK.SelectedValue);
 
-        var searchForm = new lanroVio.F_SearchForm();
+        using var searchForm = new lanroVio.F_SearchForm();
 
         searchForm.KeyField = "Indeks";
         searchForm.KeyFieldVisble = true;
