@@ -11,6 +11,7 @@ namespace ElteTec
     {
         DataTable dtInw = new DataTable();
         readonly int _ID;
+        bool _saving;
 
 
         /// <summary>
@@ -22,6 +23,7 @@ namespace ElteTec
             InitializeComponent();
 
             _ID = ID;
+            FormClosing += (s, e) => { if (_saving) e.Cancel = true; };
             // Index 0 sorts by name and index 1 sorts by WK and index.
             cbKolejnosc.SelectedIndex = 0;
         }
@@ -30,6 +32,9 @@ namespace ElteTec
 
         void Save()
         {
+            if (_saving)
+                return;
+
             // This runs the Validating handlers. The sheet number must be non-empty and the start
             // line must not be zero.
             if (!ValidateChildren())
@@ -174,9 +179,17 @@ GROUP BY DS.WK, DS.Indeks,KO.Nazwa, KO.Opis, KO.KodKreskowy, KO.JM
 
                         pbProgress.Increment(1);
                         // This keeps the progress bar repainting during the loop. The buttons and
-                        // inputs were disabled above so the dialog cannot be closed or saved again
-                        // mid-run.
-                        Application.DoEvents();
+                        // inputs were disabled above, and Save and closing are ignored while events
+                        // are pumped, so the dialog cannot be closed or saved again mid-run.
+                        _saving = true;
+                        try
+                        {
+                            Application.DoEvents();
+                        }
+                        finally
+                        {
+                            _saving = false;
+                        }
                     }
                 }
             }
