@@ -241,6 +241,8 @@ namespace ElteTec
 
         private void DeleteIt()
         {
+            if (this.bs.Current == null)
+                return;
             if (!MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
                 return;
             // RemoveCurrent only marks the row as deleted in the DataTable. The row reaches the
