@@ -151,13 +151,14 @@ namespace ElteTec
 
             // Sorting before Find makes the returned index refer to the sorted view that the grid
             // shows.
-            dgMain.Sort(dgcLokacja, ListSortDirection.Ascending);
+            if (bs.DataSource != null)
+                dgMain.Sort(dgcLokacja, ListSortDirection.Ascending);
             dgMain.Focus();
             
 
             // An empty string means the caller has no row to reselect, so the first row stays
             // current.
-            if (Lokacja != string.Empty)
+            if (Lokacja != string.Empty && bs.DataSource != null)
             {
                 int pos = bs.Find("Lokacja", Lokacja);
                 if (pos >= 0)
@@ -300,7 +301,7 @@ namespace ElteTec
         /// </summary>
         private void DeleteIt()
         {
-            if (noData)
+            if (noData || bs.Current == null)
                 return;
 
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
