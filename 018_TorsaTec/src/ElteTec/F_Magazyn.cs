@@ -57,6 +57,7 @@ namespace ElteTec
 
         private void DeleteIt()
         {
+            if (bs.Current == null) return;
             // The row is removed locally first, then SaveData sends the DELETE and reloads.
             if (sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
             {
@@ -70,7 +71,7 @@ namespace ElteTec
             var fd = FilterDefinition.Builder()
                 .AddNumber("Nr_Mag", "Nr mag.")
                 .AddString("Nazwa", "Nazwa")
-                .AddString("Nazwa firmy", "Nazwa_Firmy");
+                .AddString("NazwaFirmy", "Nazwa firmy");
 
             F_FilterBuilderForm filterForm = new F_FilterBuilderForm(fd);
             filterForm.DefaultField = "Nazwa";
@@ -147,7 +148,7 @@ namespace ElteTec
 
             // A negative nrMag keeps the first row; a number not in the list also leaves the
             // position unchanged.
-            if (nrMag >= 0)
+            if (nrMag >= 0 && bs.Count > 0)
             {
                 int position = bs.Find("Nr_Mag", nrMag);
                 if (position >= 0)
@@ -175,7 +176,14 @@ namespace ElteTec
             if (Validate())
             {
                 bs.EndEdit();
-                da.Update(dt);
+                try
+                {
+                    da.Update(dt);
+                }
+                catch (Exception ex) when (ex is SqlException || ex is DBConcurrencyException)
+                {
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
 
             LoadData(-1);
@@ -244,13 +252,15 @@ namespace ElteTec
                         AddEdit(true, false);
                         break;
                     case Accelerators.Edit:
-                        AddEdit(false, false);
+                        if (btnEdit.Enabled)
+                            AddEdit(false, false);
                         break;
                     case Accelerators.Filter:
                         FilterIt();
                         break;
                     case Accelerators.Delete:
-                        DeleteIt();
+                        if (btnDelete.Enabled)
+                            DeleteIt();
                         break;
                 }
                 // Only keys found in accelHash are marked as handled.
@@ -297,7 +307,7 @@ namespace ElteTec
 
         private void dgMain_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (bs.Current != null)
+            if (bs.Current != null && btnEdit.Enabled)
                 AddEdit(false, false);
         }
 
