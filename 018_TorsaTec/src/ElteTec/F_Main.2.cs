@@ -728,7 +728,7 @@ namespace ElteTec
             else
             {
                 frm.BringToFront();
-                (frm as F_KontaBankowe)?.LoadData(-1);
+                (frm as TorsaTec.F_KodyKWIU)?.LoadData(-1);
             }
         }
         private void mnuAdministracja_KontaBankowe_Click(object sender, EventArgs e)
