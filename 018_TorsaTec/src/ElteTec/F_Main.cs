@@ -418,6 +418,10 @@ namespace ElteTec
                         catch
                         { //brak połączenia
                         }
+                        finally
+                        {
+                            try { File.Delete(tempFile); } catch { }
+                        }
                     }
                 }
             }
