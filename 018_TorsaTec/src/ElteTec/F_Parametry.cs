@@ -26,18 +26,18 @@ public partial class F_Parametry : Form
       // Tag still holds a value. SaveTabLokalne unboxes them with (bool) and Convert, and a null
       // Tag would make the (bool) casts throw.
       cbCOMPortMain.Tag = string.Empty;
-      cbProtokol.Tag = 0;
+      cbProtokol.Tag = cbProtokol.SelectedIndex;
       // With the printer off, the Tag is the current in-memory delay, not the stored one. A delay
       // differing from it is then saved even though the control was never loaded.
       nudDelayTime.Tag = FiscalParams.DelayFiscComm;
-      cbKodowanie.Tag = 0;
-      cbKodowanie.Tag = 0;
+      cbKodowanie.Tag = cbKodowanie.SelectedIndex;
       chbPytajONIP.Tag = false;
       chbFaNaDruk.Tag = false;
       chbUseBlockMode.Tag = false;
       chbLoginAsCashierName.Tag = false;
       chbIgnorujPE.Tag = false;
       chbSkipForInvoice.Tag = false;
+      tbStawkaVATM.Tag = tbStawkaVATM.Text;
       if (chbDrukarkaFiskalna.Checked)
       {
          cbCOMPortMain.Text = frmSettings.GetGlobalAppSettingValue("FiscalPrinterPort", string.Empty);
