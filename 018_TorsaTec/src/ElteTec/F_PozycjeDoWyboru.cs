@@ -36,7 +36,7 @@ namespace ElteTec
 			_typDanych = typDanych;
 			_ID = ID;
 			// A store number of -1 means the current context store. The MetodaRozchodu lookup
-			// below still uses the nrMag argument as passed, not _nrMag.
+			// below uses the resolved _nrMag.
 			_nrMag = (nrMag == -1) ? (Int16)lanroVio.CommonInfo.CurrentIDContext : nrMag;
             _kodDok = kodDok;
 
@@ -48,7 +48,7 @@ namespace ElteTec
 			dgcStan.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 			dgcJM.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dgcKodDok.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-			_MR = Convert.ToInt16(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT MetodaRozchodu FROM tslMagazyn WHERE NR_Mag={0}", nrMag)));
+			_MR = Convert.ToInt16(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT MetodaRozchodu FROM tslMagazyn WHERE NR_Mag={0}", _nrMag)));
 			if (typDanych == TypDanych.ZamowienieWlasne)
 			{
 				dgcIloscDoRoz.HeaderText = "Ilość do przych.";
@@ -182,7 +182,7 @@ namespace ElteTec
                                                INNER JOIN tblKartOp KO ON KO.WK=ZS.WK AND KO.Indeks=ZS.Indeks
                                                LEFT JOIN tslJednostkaMiary JM ON JM.JM = KO.JM
                                                INNER JOIN tslKartMag KM ON KM.WK = ZS.WK
-                                               WHERE MainUID = '{0}' AND IloscZamawiana-ISNULL(IloscZrealizowana,0)>=0  {2} {3} ORDER BY ZS.PozZam",
+                                               WHERE MainUID = '{0}' AND IloscZamawiana-ISNULL(IloscZrealizowana,0)>0  {2} {3} ORDER BY ZS.PozZam",
 												((Guid)_ID).ToString(), _nrMag, (_kodDok == -1) ? string.Empty : "AND ISNULL(KodDok," + _kodDok.ToString() + ") = " + _kodDok.ToString(),
 												(_pominWK.Length > 0) ? "AND ZS.WK " + _pominWK : string.Empty);
 						break;
