@@ -381,7 +381,7 @@ namespace ElteTec
             // doubled.
             string filtrKartyAnalityki = string.Empty;
             // The NULL "all" row of cbWK adds no WK condition.
-            if (this.cbWK.SelectedValue != DBNull.Value)
+            if (this.cbWK.SelectedValue != null && this.cbWK.SelectedValue != DBNull.Value)
                 filtrKartyAnalityki += " AND CE.WK="+ Convert.ToInt16(this.cbWK.SelectedValue).ToString();
 
             if (this.tbAkronim.TextLength > 0)
@@ -413,7 +413,7 @@ namespace ElteTec
             }
             this.pbProgress.Minimum = 0;
             this.pbProgress.Value = 0;
-            this.pbProgress.Maximum = dtCennik.Rows.Count + tslKartMag.Rows.Count + tslJednostkiMiary.Rows.Count + tslAsortyment.Rows.Count;
+            this.pbProgress.Maximum = dtCennik.Rows.Count + tslKartMag.Rows.Count + tslJednostkiMiary.Rows.Count + tslAsortyment.Rows.Count + tslVAT.Rows.Count;
             this.pbProgress.Visible = true;
 
             //pelny opis parametrow pliku w MWXMLDefs.cs
