@@ -132,10 +132,18 @@ namespace ElteTec
         {
             // The filter names NrMagDostawy and IDDostawcy exist only in the own-order result set,
             // not in the customer one.
-            FilterDefinition[] definitions = (FilterDefinition[])FilterDefinition.Builder()
+            FilterDefinition[] definitions;
+            if (_typZam == TypZamowienia.Wlasne)
+                definitions = (FilterDefinition[])FilterDefinition.Builder()
                 .AddNumber("Nr", "Nr zam.")
                 .AddNumber("NrMagDostawy", "Nr mag. dostawy")
                 .AddNumber("IDDostawcy", "ID Dostawcy")
+                .AddString("Akronim","Akronim")
+                .AddString("Nazwa_Firmy", "Nazwa");
+            else
+                definitions = (FilterDefinition[])FilterDefinition.Builder()
+                .AddNumber("Nr", "Nr zam.")
+                .AddNumber("IDOdbiorcy", "ID Odbiorcy")
                 .AddString("Akronim","Akronim")
                 .AddString("Nazwa_Firmy", "Nazwa");
             F_FilterBuilderForm FF = new F_FilterBuilderForm(definitions);
