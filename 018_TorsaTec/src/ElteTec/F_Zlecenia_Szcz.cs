@@ -600,7 +600,7 @@ namespace ElteTec
                 return;
 
             F_FilterBuilderForm f = new F_FilterBuilderForm(FilterDefinition.Builder()
-                .AddNumber("Lp", "Lp")
+                .AddNumber("ID", "ID")
                 .AddString("Indeks", "Indeks")
                 .AddString("Nazwa", "Nazwa"));
 
