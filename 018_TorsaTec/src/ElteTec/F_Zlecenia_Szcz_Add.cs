@@ -28,6 +28,7 @@ public partial class F_Zlecenia_Szcz_Add : Form
 	private readonly BindingSource bs = new BindingSource();
     private readonly FormSettingStore formSettings;
     private readonly bool _bezSlownikaIndeksowKl;
+    private string _ostatniIndeks;
 
     public F_Zlecenia_Szcz_Add(Guid uidZlec, int idPoz, int IDOdbiorcy, DateTime DataZam, DateTime? DataReal, string Waluta)
     {
@@ -318,6 +319,7 @@ public partial class F_Zlecenia_Szcz_Add : Form
 
             // This fills the name and unit labels for the loaded or defaulted item. Validation of
             // tbIndeks calls it again.
+            _ostatniIndeks = Convert.ToString(drv["Indeks"]);
             SetIndeksInfo();
         }
 	}
@@ -427,7 +429,7 @@ public partial class F_Zlecenia_Szcz_Add : Form
             return;
         }
         var wk = Convert.ToInt32(cbWK.SelectedValue);
-        F_SearchForm searchForm = new F_SearchForm
+        using F_SearchForm searchForm = new F_SearchForm
         {
             KeyField = "Indeks",
             KeyFieldVisble = true,
@@ -532,12 +534,13 @@ public partial class F_Zlecenia_Szcz_Add : Form
 
     private void tbIndeks_Leave(object sender, EventArgs e)
     {
-        // Text that differs from the row's value is treated as a new item. The customer code and
-        // recipe jump to the first match, the price is fetched again and the value is
-        // recalculated. Otherwise only the customer-code list is refreshed and the stored choice
-        // is kept.
-        if (tbIndeks.Text != Convert.ToString(drv["Indeks"]))
+        // Text that differs from the item code seen at load or at the last leave is treated as
+        // a new item. The customer code and recipe jump to the first match, the price is fetched
+        // again and the value is recalculated. Otherwise only the customer-code list is
+        // refreshed and the stored choice is kept.
+        if (tbIndeks.Text != _ostatniIndeks)
         {
+            _ostatniIndeks = tbIndeks.Text;
             ReloadForeingIndexes(true);
             FindPrices();
             ReloadRecipes(true);
