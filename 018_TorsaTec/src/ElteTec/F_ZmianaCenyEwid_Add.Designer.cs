@@ -195,7 +195,7 @@ namespace ElteTec {
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this.CancelButton = this.btnSave;
+            this.CancelButton = this.btnExit;
             this.ClientSize = new System.Drawing.Size(508, 301);
             this.Controls.Add(this.gbNowaCena);
             this.Controls.Add(this.gbPoprzednia);
