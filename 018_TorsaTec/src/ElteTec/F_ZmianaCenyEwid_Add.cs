@@ -134,6 +134,7 @@ NR_Mag={0}", Convert.ToInt16(CommonInfo.CurrentIDContext))) as string ?? string.
                 }
                 catch (SqlException sqlE) {
                     CommonInfo.SQLErrorHandlerMsg(sqlE);
+                    return;
                 }
             }
 
