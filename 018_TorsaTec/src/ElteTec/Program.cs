@@ -366,11 +366,11 @@ namespace ElteTec
             if (CommonInfo.LoginHasAppsRights("H", true)) return;
             if (!MsgBox.YesNo("Ta operacja spowoduje wczytanie i zastąpienie bieżącego cennika cenami z pliku XML, kontynuować?", "Uwaga")) return;
             string s = formSettings.GetGlobalAppSettingValue("XMLImpFldr", Path.GetDirectoryName(Application.ExecutablePath));
-            OpenFileDialog fd = new OpenFileDialog
+            using (OpenFileDialog fd = new OpenFileDialog
             {
                 Filter = "Pliki XML|*.XML",
                 InitialDirectory = s,
-            };
+            })
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 // The last-used folder is saved only when it differs, ignoring case, from the
@@ -449,9 +449,9 @@ namespace ElteTec
                 // The constructor is matched by argument count and types: plugin path, connection
                 // string, login name, and the first character of the login type. Changing the
                 // order or count here breaks every existing plugin.
-                Form findF = (Form)Activator.CreateInstance(type, new object[]
+                using (Form findF = (Form)Activator.CreateInstance(type, new object[]
                                                                    { CommonInfo.GetPluginPath(pluginName, null, true),
-                                                                    defaultConnectionSql, CommonInfo.LoginName, CommonInfo.LoginType.ToString().Left(1) });
+                                                                    defaultConnectionSql, CommonInfo.LoginName, CommonInfo.LoginType.ToString().Left(1) }))
                     findF.ShowDialog();
 
             }
