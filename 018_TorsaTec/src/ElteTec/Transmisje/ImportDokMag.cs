@@ -74,7 +74,7 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
             try {
                 xmlDocs = new P88XMLDokumenty();
                 XS = new XmlSerializer<P88XMLDokumenty> ();
-                FS = new System.IO.FileStream(xmlFile, System.IO.FileMode.Open);
+                FS = new System.IO.FileStream(xmlFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 XR = XmlReader.Create(FS);
                 xmlDocs = (P88XMLDokumenty)((System.Xml.Serialization.XmlSerializer)XS).Deserialize(XR);
 
@@ -182,12 +182,20 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                                     if (nextID <= 0) {
                                         error = $"Wystąpił problem z zakładaniem kontrahenta, zakończyć import? Jeżeli nie  - ta faktura zostanie pominięta";
                                         if (!silentMode) {
-                                            if (MessageBox.Show("Wystąpił problem z zakładaniem kontrahenta, zakończyć import? Jeżeli nie  - ta faktura zostanie pominięta", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                                            if (MessageBox.Show("Wystąpił problem z zakładaniem kontrahenta, zakończyć import? Jeżeli nie  - ta faktura zostanie pominięta", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+                                                if (FS != null)
+                                                    FS.Close();
+                                                ProgressForm.Close();
                                                 return error;
+                                            }
                                             nextDok = true;
                                         }
-                                        else if (breakOnError)
+                                        else if (breakOnError) {
+                                            if (FS != null)
+                                                FS.Close();
+                                            ProgressForm.Close();
                                             return error;
+                                        }
                                     }
                                     // Skipping here still advances the progress bar so the count
                                     // keeps matching the number of documents.
@@ -340,8 +348,10 @@ INNER JOIN tslKodyDok KD ON KD.Nr_Mag=MAG.Nr_Mag WHERE MAG.Nr_Mag={nrMag} AND KD
                                 Application.DoEvents();
                             }
                             else if (breakOnError) { //przerwanie dalszego importu - wystąpił problem z zakładaniem dokumentu
-                                // The progress form is not closed and the stream is left open on
-                                // this return.
+                                // The progress form and the stream are closed on this return.
+                                if (FS != null)
+                                    FS.Close();
+                                ProgressForm.Close();
                                 return "Wystąpił problem z założeniem dokumentu";
                             }
                         }
