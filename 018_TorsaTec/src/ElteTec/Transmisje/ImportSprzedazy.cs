@@ -272,6 +272,8 @@ namespace ElteTec.Transmisje
                                             {
                                                 if (MessageBox.Show("Wystąpił problem z zakładaniem kontrahenta, zakończyć import? Jeżeli nie  - ta faktura zostanie pominięta", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                                 {
+                                                    fileStream.Close();
+                                                    formPost.Close();
                                                     return infoMsg;
                                                 }
                                                 else
@@ -286,6 +288,8 @@ namespace ElteTec.Transmisje
                                                 // runs with that ID.
                                                 if (breakOnError)
                                                 {
+                                                    fileStream.Close();
+                                                    formPost.Close();
                                                     return infoMsg;
                                                 }
                                             }
@@ -319,7 +323,7 @@ namespace ElteTec.Transmisje
                                         // The recipient fallback searches by the buyer's NIP and
                                         // PESEL, restricted to non-payer records attached to a
                                         // payer.
-                                        dt = CommonInfo.OpenSQLDataTable(string.Format(selectSQLTemplateNIP, SqlText((f.Nabywca.NIP ?? string.Empty).Replace(",", string.Empty).Replace(" ", string.Empty)), SqlText(f.Nabywca.PESEL), "AND IDOdbiorcy<>ISNULL(IDPLatnika,IDOdbiorcy)"), false, null);
+                                        dt = CommonInfo.OpenSQLDataTable(string.Format(selectSQLTemplateNIP, SqlText((f.Nabywca.NIP ?? string.Empty).Replace("-", string.Empty).Replace(",", string.Empty).Replace(" ", string.Empty)), SqlText(f.Nabywca.PESEL), "AND IDOdbiorcy<>ISNULL(IDPLatnika,IDOdbiorcy)"), false, null);
                                         // The name and address fallback runs only when the buyer's
                                         // NIP and PESEL are exactly empty strings; a null value
                                         // does not trigger it.
@@ -339,6 +343,8 @@ namespace ElteTec.Transmisje
                                                 {
                                                     if (MessageBox.Show("Wystąpił problem z zakładaniem kontrahenta, zakończyć import? Jeżeli nie  - ta faktura zostanie pominięta", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                                     {
+                                                        fileStream.Close();
+                                                        formPost.Close();
                                                         return infoMsg;
                                                     }
                                                     else
@@ -350,6 +356,8 @@ namespace ElteTec.Transmisje
                                                 {
                                                     if (breakOnError)
                                                     {
+                                                        fileStream.Close();
+                                                        formPost.Close();
                                                         return infoMsg;
                                                     }
                                                 }
@@ -562,6 +570,11 @@ namespace ElteTec.Transmisje
                                     {
                                         if (breakOnError)
                                         {
+                                            if (fileStream != null)
+                                            {
+                                                fileStream.Close();
+                                            }
+                                            formPost.Close();
                                             return "Wystąpił problem z założeniem dokumentu";
                                         }
                                     }
