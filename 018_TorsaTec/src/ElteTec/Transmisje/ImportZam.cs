@@ -112,7 +112,7 @@ namespace ElteTec.Transmisje
                 dt = new DataTable();
                 // A buyer UID is looked up wrapped in braces; without one a fresh GUID is assigned
                 // so a newly created customer still gets a UID.
-                if (xmlZam.Nabywca.UID != Guid.Empty)
+                if (xmlZam.Nabywca.UID.HasValue && xmlZam.Nabywca.UID != Guid.Empty)
                 {
                     dt = CommonInfo.OpenSQLDataTable(string.Format(CUST_SELECT_BY_UID, "{" + xmlZam.Nabywca.UID.ToString() + "}"));
                 }
@@ -156,7 +156,7 @@ namespace ElteTec.Transmisje
                         {
                             // The country must exist in tslKraje before the customer row refers to
                             // it, so it is inserted first under its own code as the name.
-                            CommonInfo.ExecuteNonQuerySQL(string.Format(COUNTRY_INSERT, EscapeSql(xmlZam.Nabywca.Kraj), EscapeSql(CommonInfo.LoginName)));
+                            CommonInfo.ExecuteNonQuerySQL(string.Format(COUNTRY_INSERT, EscapeSql((xmlZam.Nabywca.Kraj ?? "PL").Left(3)), EscapeSql(CommonInfo.LoginName)));
                             // The next ID is MAX+1 over all customers, e.g. 4711 when the highest
                             // is 4710; zero or less means the lookup failed and the import stops.
                             newID = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(CUST_SELECT_MAX_ID));
@@ -250,6 +250,10 @@ namespace ElteTec.Transmisje
                             // column must come back as an int.
                             xmlZam.Odbiorca.ID = (int)dt.Rows[0]["IDOdbiorcy"];
                         }
+                    }
+                    else
+                    {
+                        xmlZam.Odbiorca.ID = Convert.ToInt32(dt.Rows[0]["IDOdbiorcy"]);
                     }
                 }
                 else if (xmlZam.Odbiorca == null)
