@@ -93,7 +93,7 @@ namespace FRPrintingForm
                         else if (iWypEmail < listaPozycji.Rows.Count)
                             lblInfo.Text = iWypEmail.ToString() + " faktur nie ma podanego email do faktur elektronicznych";
                         else
-                            lblInfo.Text = iWypEmail.ToString() + "Wskazane faktury nie mają podanego email do faktur elektronicznych";
+                            lblInfo.Text = "Wskazane faktury (" + iWypEmail.ToString() + ") nie mają podanego email do faktur elektronicznych";
                     }
                     // Invoices always get the duplicate panel, whichever of the mailing branches
                     // above was taken.
@@ -151,7 +151,7 @@ namespace FRPrintingForm
                         else if (iWypEmail < listaPozycji.Rows.Count)
                             lblInfo.Text = iWypEmail.ToString() + " zamówień nie ma podanego email do kontaktu elektronicznego";
                         else
-                            lblInfo.Text = iWypEmail.ToString() + "Wskazane zamówienia nie mają podanego email do kontaktu elektronicznego";
+                            lblInfo.Text = "Wskazane zamówienia (" + iWypEmail.ToString() + ") nie mają podanego email do kontaktu elektronicznego";
                     }
                     break;
 
@@ -506,7 +506,7 @@ namespace FRPrintingForm
                     panAsortyment.TabIndex = iTIndex++;
 
                     panKolejnosc.Parent = panParAkt;
-                    panKontrahent.TabIndex = iTIndex++;
+                    panKolejnosc.TabIndex = iTIndex++;
                     cbKolejnosc.Items.AddRange(new object[] { "indeksami", "nazwami" });
                     // Index 1 means "nazwami", so the price list is sorted by name by default.
                     // Index 1 of cbPokaz1 below means "tylko ze stanem", so by default only items
@@ -965,7 +965,7 @@ namespace FRPrintingForm
                     panZakresDat.TabIndex = iTIndex++;
 
                     panKodyDok.Parent = panParAkt;
-                    panZakresDat.TabIndex = iTIndex++;
+                    panKodyDok.TabIndex = iTIndex++;
 
                     // When a short document ID is known from the caller, it is put in the code
                     // filter as its default. Zero or a negative value leaves the field empty.
@@ -1500,7 +1500,7 @@ namespace FRPrintingForm
                     if (_iNrZest != zest.ZestKontr_1WZbezFA && _iNrZest != zest.ZestKontr_1WZniezZAM)
                     {
                         panTypyFaktur.Parent = panParAkt;
-                        panTypFaktury.TabIndex = iTIndex++;
+                        panTypyFaktur.TabIndex = iTIndex++;
                     }
 
                     panZakresDat.Parent = panParAkt;
