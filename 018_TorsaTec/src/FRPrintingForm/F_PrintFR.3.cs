@@ -162,6 +162,7 @@ namespace FRPrintingForm
                 tbNrZamowieniaWlasnego.Text = SearchFormForm.KeyValue == null ? string.Empty : Convert.ToInt32(SearchFormForm.KeyValue).ToString();
                 tbNrZamowieniaWlasnego.Focus();
             }
+            SearchFormForm.Dispose();
         }
 
         /// <summary>
@@ -188,6 +189,7 @@ namespace FRPrintingForm
                 tbNrZamOdKlienta.Text = SearchFormForm.KeyValue == null ? string.Empty : Convert.ToInt32(SearchFormForm.KeyValue).ToString();
                 tbNrZamOdKlienta.Focus();
             }
+            SearchFormForm.Dispose();
         }
 
         /// <summary>
@@ -213,6 +215,7 @@ namespace FRPrintingForm
                 tbNrZamWgKlienta.Text = SearchFormForm.KeyValue == null ? string.Empty : Convert.ToString(SearchFormForm.KeyValue);
                 tbNrZamWgKlienta.Focus();
             }
+            SearchFormForm.Dispose();
         }
 
         /// <summary>
@@ -237,6 +240,7 @@ namespace FRPrintingForm
                 tbNrZlecenia.Text = SearchFormForm.KeyValue == null ? string.Empty : Convert.ToString(SearchFormForm.KeyValue);
                 tbNrZlecenia.Focus();
             }
+            SearchFormForm.Dispose();
         }
 
         /// <summary>
@@ -263,9 +267,10 @@ namespace FRPrintingForm
 
             if (SearchFormForm.ShowDialog() == DialogResult.OK)
             {
-                tbKodyDok.Text += SearchFormForm.KeyValue == null ? string.Empty : Convert.ToInt16(SearchFormForm.KeyValue).ToString();
+                tbKodyDok.Text += ((tbKodyDok.TextLength == 0) ? string.Empty : ",") + (SearchFormForm.KeyValue == null ? string.Empty : Convert.ToInt16(SearchFormForm.KeyValue).ToString());
                 tbKodyDok.Focus();
             }
+            SearchFormForm.Dispose();
         }
 
         private void WyszukajTypyFaktur()
@@ -287,6 +292,7 @@ namespace FRPrintingForm
                 tbTypyFaktur.Text += ((tbTypyFaktur.TextLength == 0) ? string.Empty : ",") + (SearchFormForm.KeyValue == null ? string.Empty : Convert.ToString(SearchFormForm.KeyValue));
                 tbTypyFaktur.Focus();
             }
+            SearchFormForm.Dispose();
         }
 
         /// <summary>
@@ -432,6 +438,7 @@ namespace FRPrintingForm
                 cbWK.SelectedValue = Convert.ToInt16(SearchFormForm.CurrentRow()["WK"]);
                 tbIndeks.Focus();
             }
+            SearchFormForm.Dispose();
         }
         /// <summary>
         /// A NrMag of -1 means no warehouse restriction. A warehouse is applied only when the panel
@@ -468,6 +475,7 @@ WHERE " + (NrMag == -1 ? "" : "DM.Nr_Mag=" + NrMag.ToString() + " AND ") + "  DS
                 tbNrPartii.Text = SearchFormForm.KeyValue as string ?? string.Empty;
                 tbNrPartii.Focus();
             }
+            SearchFormForm.Dispose();
         }
         /// <summary>
         /// Acts only for the inventory sheet report. cbPokaz1's index decides which filter panels
