@@ -655,6 +655,7 @@ public class JPKFakturaWiersz
             }
         }
     }
+    public bool ShouldSerializeP_11AsString() => P_11Specified;
     [XmlIgnore]
     public bool P_11Specified { get; set; }
     #endregion
@@ -674,6 +675,7 @@ public class JPKFakturaWiersz
             }
         }
     }
+    public bool ShouldSerializeP_11AAsString() => P_11ASpecified;
     [XmlIgnore]
     public bool P_11ASpecified { get; set; }
     #endregion
