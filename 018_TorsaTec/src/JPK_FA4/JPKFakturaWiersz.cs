@@ -111,9 +111,10 @@ namespace JPK_FA4
             }	
         }
         /// <summary>
-        /// There is no ShouldSerializeP_11AsString, so P_11 is written even when this flag is
-        /// false.
+        /// ShouldSerializeP_11AsString ties this flag to the output, so P_11 is written only when
+        /// the flag is set.
         /// </summary>
+        public bool ShouldSerializeP_11AsString() { return P_11Specified; }
         [XmlIgnore]
         public bool P_11Specified { get; set; }
 
@@ -132,8 +133,9 @@ namespace JPK_FA4
             }
         }
         /// <summary>
-        /// Like P_11, nothing ties this flag to the output of P_11AAsString.
+        /// Like P_11, this flag decides the output of P_11AAsString.
         /// </summary>
+        public bool ShouldSerializeP_11AAsString() { return P_11ASpecified; }
         [XmlIgnore]
         public bool P_11ASpecified { get; set; }
 
