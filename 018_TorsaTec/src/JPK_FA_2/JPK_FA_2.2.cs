@@ -547,6 +547,8 @@ namespace JPK_FA_2
         [XmlIgnore]
         public bool P_11Specified { get; set; }
 
+        public bool ShouldSerializeP_11AsString() => this.P_11Specified;
+
         [XmlAsString("F2", TryParse = true)]
         public decimal P_11A { get; set; }
 
@@ -566,6 +568,8 @@ namespace JPK_FA_2
         /// </summary>
         [XmlIgnore]
         public bool P_11ASpecified { get; set; }
+
+        public bool ShouldSerializeP_11AAsString() => this.P_11ASpecified;
 
         public JPKFakturaWierszP_12 P_12 { get; set; }
 
