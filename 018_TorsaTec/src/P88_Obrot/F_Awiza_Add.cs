@@ -786,7 +786,7 @@ LEFT JOIN tblZamowienia ZA ON ZA.IDMiejscaDost = KL.IDOdbiorcy AND ZA.Nr={this._
                     // quantity times the unit conversion. Any failure leaves the weight at 0.
                     decimal waga = 0;
                     try { waga = Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($@"SELECT SUM(
-	CASE WHEN  ISNULL(KO.IloscWOpakZb, A.Ilosc)/A.Ilosc>=1 AND ISNULL(KO.OpZb_WagaBrutto, 0)>0 THEN  ROUND(ISNULL(KO.IloscWOpakZb, A.Ilosc)/A.Ilosc*KO.OpZb_WagaBrutto,1) 
+	CASE WHEN  A.Ilosc/ISNULL(NULLIF(KO.IloscWOpakZb,0), A.Ilosc)>=1 AND ISNULL(KO.OpZb_WagaBrutto, 0)>0 THEN  ROUND(A.Ilosc/ISNULL(NULLIF(KO.IloscWOpakZb,0), A.Ilosc)*KO.OpZb_WagaBrutto,1) 
 	ELSE ROUND(A.Ilosc *ISNULL(KO.JM_sp_przelicznik,0) / KO.JM_ilosc,1) END) AS Waga
 	FROM
 (
@@ -825,7 +825,7 @@ EXEC sp_DokSprzSzcz_VAT @IDDokSprz");
                     // Argument order: plug-in path, connection string, seven sender fields,
                     // recipient fields, parcels, and the amount ("" when there is no cash on
                     // delivery).
-                    var target = (Form)Activator.CreateInstance(typ, CommonInfo.GetPluginPath(namePlugin, null, true), CommonInfo.ConnectionString, new string[7] {
+                    using var target = (Form)Activator.CreateInstance(typ, CommonInfo.GetPluginPath(namePlugin, null, true), CommonInfo.ConnectionString, new string[7] {
                         CommonInfo.CompanyName,
                         CommonInfo.CompanyStreet,
                         CommonInfo.CompanyPostCode,
