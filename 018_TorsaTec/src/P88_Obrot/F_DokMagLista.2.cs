@@ -296,9 +296,9 @@ namespace ElteTec
                 if (((short?)dtKodyDok.Rows[0]["FnDok"] == 1) && Convert.ToBoolean(dtKodyDok.Rows[0]["RejestrZakupu"]))
                     dgcFakt.HeaderText = "Rej";
 
-                // Order-number visibility in the detail grid is tested against the header order
-                // column's property name, but it looks in the footer definition.
-                dgcdNrZlecenia.Visible = defFoot.Contains(dgcZamowienie.DataPropertyName.ToUpper());
+                // Order-number visibility in the detail grid is tested against its own property
+                // name in the footer definition.
+                dgcdNrZlecenia.Visible = defFoot.Contains(dgcdNrZlecenia.DataPropertyName.ToUpper());
                 dgcdNrPartii.Visible = defFoot.Contains(dgcdNrPartii.DataPropertyName.ToUpper());
                 dgcdUpust.Visible = defFoot.Contains(dgcdUpust.DataPropertyName.ToUpper());
 
