@@ -521,7 +521,7 @@ namespace ElteTec
                 }
                 // This passes true for the third argument, while pluginPath above passed false.
                 // The two forms of the path are handed to different consumers.
-                Form frm = (Form)Activator.CreateInstance(formType, new object[] { CommonInfo.GetPluginPath(plugInName, null, true), connstr, CommonInfo.LoginName });
+                using (Form frm = (Form)Activator.CreateInstance(formType, new object[] { CommonInfo.GetPluginPath(plugInName, null, true), connstr, CommonInfo.LoginName }))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     MethodInfo mthd = formType.GetMethod("GetPathToXML");
