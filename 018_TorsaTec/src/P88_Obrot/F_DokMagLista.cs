@@ -270,7 +270,7 @@ namespace ElteTec
             {
                 // The current BindingSource filter carries over only when withFilter is set.
                 // Otherwise the reload shows all rows, and btnFilter ends up unchecked.
-                tmpBSFilter = bs != null ? bs.Filter : string.Empty;
+                tmpBSFilter = bs != null ? bs.Filter ?? string.Empty : string.Empty;
             }
 
             lblInfo.Text = string.Format("Rok obrotowy: {0} -> Magazyn nr: {1:0000} -> {2} kod dokumentu: {3:000} {4}",
@@ -311,9 +311,9 @@ namespace ElteTec
                     {
                         // The ISNULL chain takes the first plan that matches, in this order: PPRW,
                         // then PPRWP, then PPRWS, then PPRWN.
-                        dodKolumnaWSQL = ", ISNULL(ISNULL(ISNULL(PPRW.ID, PPRWP.ID), PPRWS.ID), PPRWN.ID_DokRWNied) AS ID_PlanProd ";
+                        dodKolumnaWSQL = ", ISNULL(ISNULL(ISNULL(PPRW.ID, PPRWP.ID), PPRWS.ID), PPRWN.ID) AS ID_PlanProd ";
                         dodJoinWSQL = @"LEFT JOIN tblPP_PlanProd PPRW ON PPRW.ID_DokRW=DM.ID
-                                                LEFT JOIN tblPP_PlanProd PPRWS ON PPRW.ID_DokRWStrat=DM.ID
+                                                LEFT JOIN tblPP_PlanProd PPRWS ON PPRWS.ID_DokRWStrat=DM.ID
                                                 LEFT JOIN tblPP_PlanProd PPRWP ON PPRWP.ID_DokRW=DM.ID
                                                 LEFT JOIN tblPP_PlanProd PPRWN ON PPRWN.ID_DokRWNied=DM.ID";
                     }
