@@ -201,8 +201,8 @@ where IDOdbiorcy={IDPlatnika} AND WK={(short)dtListaPozycji.Rows[i]["WK"]} AND N
                 string errMsg = string.Empty;
                 LW.ClearLog();
                 LW.ProgressBarMaxValue(OKsCount);
-                // ErrCount is reset and never incremented in the insert loop. The status update
-                // therefore always runs after the import.
+                // ErrCount is reset and counts lines that fail to insert. The status update
+                // runs only when every line was added.
                 ErrCount = 0;
                 bool LetIndeksKlienta = (dtKodyDok.Rows[0]["DefDokFoot"] as string ?? string.Empty).ToUpper().Contains("INDEKSKLIENTA");
                 bool LetNrPalety = (dtKodyDok.Rows[0]["DefDokFoot"] as string ?? string.Empty).ToUpper().Contains("KARTOTEKAPALET");
@@ -270,6 +270,11 @@ ORDER BY Aktualny DESC");
                                 if (_nrPalety > 0) CommonInfo.ExecuteNonQuerySQL( $"INSERT INTO tblDokMagSzczPal (Data, NrPalety, IDPozDok, Ilosc, Kier) VALUES (GETDATE(), {_nrPalety},{idPoz}," +
                                     $"{((decimal)dtListaPozycji.Rows[i]["Ilosc"]).ToString("0.000", CultureInfo.InvariantCulture)}, 1)");
                             }
+                        }
+                        else
+                        {
+                            LW.PosStateError(errMsg);
+                            ErrCount++;
                         }
                         PositionCount++;
                     }
