@@ -36,7 +36,7 @@ namespace ElteTec
                 CommonInfo.OpenSQLDataTable(
                     $@"select ID,  Dokument, DataDok, Nazwa, NrKSEF from tblRejestrP kp 
 INNER JOIN tblRejestrVAT rv on rv.ID_RejestrP = kp.id
-WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.Replace("'", "''")}' and Kontrahent={tbIDOdbiorcy.TextAsInt()}) {edNrKSeF}",
+WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and ((dokument = '{tbNrFaktury.Text.Replace("'", "''")}' and Kontrahent={tbIDOdbiorcy.TextAsInt()}) {edNrKSeF})",
                     out dtRejestr, false);
                 // With no match, or when the user declines to attach, control falls through to the
                 // add form with idRej still -1, so a new register entry is created.
@@ -135,9 +135,9 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
                     decimal wart = Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($@"select SUM(dbo.Fn_CenaPrzeliczona(ds.CenaDok, NULL, NULL, DS.Ilosc, DS.VAT)) AS Wartosc from tblDokMag DM
                                                                             INNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID WHERE DM.ID={id}"));
                     F.SetKwotaDok = wart;
-                    // Because of the OR, the currency is passed whenever the combo text is not
-                    // empty, even when it equals the default currency.
-                    if ((cbWaluta.Text != string.Empty) || (!cbWaluta.Text.Equals(domyslnaWaluta, StringComparison.CurrentCultureIgnoreCase)))
+                    // The currency is passed only when the combo text is not empty and differs
+                    // from the default currency.
+                    if ((cbWaluta.Text != string.Empty) && (!cbWaluta.Text.Equals(domyslnaWaluta, StringComparison.CurrentCultureIgnoreCase)))
                     {
                         F.SetIDWaluty = cbWaluta.Text;
                         F.SetIDKursWaluty =
@@ -292,7 +292,7 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
             // By default the dialog uses the folder of the executable. The last folder used is
             // remembered and is written back only when it changed.
             exeFolder = frmSettings.GetGlobalAppSettingValue("XMLImpFldr",Path.GetDirectoryName(Application.ExecutablePath));
-            OpenFileDialog OFD = new OpenFileDialog {Filter = "Pliki XML|*.XML"};
+            OpenFileDialog OFD = new OpenFileDialog {Filter = "Pliki XML|*.XML", InitialDirectory = exeFolder};
             if (OFD.ShowDialog() == DialogResult.OK)
             {
                 if (!exeFolder.Equals(Path.GetDirectoryName(OFD.FileName),StringComparison.CurrentCultureIgnoreCase))
@@ -607,12 +607,14 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
                     F_LogWindow FLW = new F_LogWindow();
                     FLW.SetTitle("Tworzenie dokumentu z wybranych pozycji");
                     FLW.ProgressBarMaxValue(dtSelectedRows.Rows.Count);
+                    FLW.Show();
                     string ret = string.Empty;
-                    // This is declared outside the loop, so a row with a null date keeps the date
-                    // from the last row that had one.
+                    // This is declared outside the loop and cleared for each row, so a row with a
+                    // null date gets no date.
                     DateTime? currDateDoSpoz = null;
                     for (int i = 0; i < dtSelectedRows.Rows.Count; i++)
                     {
+                        currDateDoSpoz = null;
                         string currIndex = dtSelectedRows.Rows[i]["Indeks"] as string ?? string.Empty;
                         short currWK = Convert.ToInt16(dtSelectedRows.Rows[i]["WK"]);
                         FLW.AddLogPos(i + dtSelectedRows.Rows.Count, $"Dodaję indeks {currIndex}");
@@ -656,6 +658,7 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
                         FLW.ProgressBarStep();
                     }
 
+                    FLW.PosEndProcess();
                     LoadDetailData(id, -1);
                     ReloadListaDok();
                 }
@@ -848,9 +851,8 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
                         int posAdded = 0;
                         LW.ClearLog();
                         LW.ProgressBarMaxValue(posCount);
-                        // posSkip is reset here, so the log window is left open only when earlier
-                        // errors led to no import. After a successful import the window closes,
-                        // and lines that failed to add show no error.
+                        // posSkip is reset here and counts lines that fail to add, so after an
+                        // import the log window is left open only when a line failed.
                         posSkip = 0;
                         int idResult = -1;
                         for (int i = 0; i < F1.CollectorData.Rows.Count; i++)
@@ -861,7 +863,7 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
                                     $"Dodaję: {(short)F1.CollectorData.Rows[i]["WK"]} - {(string)F1.CollectorData.Rows[i]["Indeks"]}");
                                 // The helper overload takes the document ID directly. The line ID
                                 // it returns in idResult is not used.
-                                if (P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(id, null,
+                                string retAdd = P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(id, null,
                                         (short)F1.CollectorData.Rows[i]["WK"],
                                         (string)F1.CollectorData.Rows[i]["Indeks"],
                                         (decimal)F1.CollectorData.Rows[i]["Ilosc"],
@@ -870,9 +872,15 @@ WHERE kp.JK={_JK} AND KP.RokObr = '{rokObr}' and (dokument = '{tbNrFaktury.Text.
                                         (decimal)F1.CollectorData.Rows[i]["Upust"],
                                         (string)F1.CollectorData.Rows[i]["VAT"], string.Empty, null, string.Empty,
                                         string.Empty, string.Empty,
-                                        out idResult) == string.Empty)
+                                        out idResult);
+                                if (retAdd == string.Empty)
                                 {
                                     LW.PosStateOK();
+                                }
+                                else
+                                {
+                                    LW.PosStateError(retAdd);
+                                    posSkip++;
                                 }
 
                                 posAdded++;
