@@ -138,7 +138,7 @@ WHERE DS.ID_DokMag ={0} ORDER BY DS.LP", IDDok), false, null);
                         // The link is made only when the document ID_DokMM has no ID_DokMM yet
                         // (NULL read as -1); otherwise it counts as an error and the documents are
                         // unlinked below.
-                        if (System.Convert.ToInt32(lanroVio.CommonInfo.ExecuteNonQuerySQL(
+                        if (System.Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(
                             string.Format("SELECT ISNULL(ID_DokMM,-1) FROM tblDokMag WHERE ID={0}", ID_DokMM))) == -1)
                         {
                             lanroVio.CommonInfo.ExecuteNonQuerySQL(
@@ -448,11 +448,13 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
                         else
                         {
                             wnd.PosStateError(ErrMsg);
+                            bDodano = false;
                         }                     
                     }
                     else
                     {
                         wnd.PosStateError("Pominięto, brak przypisania indeksu");
+                        bDodano = false;
                     }
                     wnd.ProgressBarStep();
 
@@ -460,8 +462,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
             }
             finally
             {
-                // bDodano is never set to false here, so the log window is always closed, even
-                // after logged errors.
+                // bDodano is set to false by any logged error, which keeps the log window open.
                 if (bDodano)
                 {
                     wnd.Close();
@@ -596,6 +597,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
                 if (fileXML != null)
                     fileXML.Close();
                 sellaVex.MsgBox.Show("Błąd: " + ex.Message);
+                ret = false;
             }
             return ret;
         }
