@@ -150,6 +150,7 @@ namespace ElteTec
             // The filter is applied to the rows already loaded, not to the database, so it can
             // only narrow the current TOP N documents.
             this.bs.Filter = ff.GetFiter();
+            ff.Dispose();
         }
 
         private void Wybierz()
