@@ -153,6 +153,10 @@ namespace ElteTec
             }
             dgMain.DataSource = bs;
             this.bindingNavi.BindingSource = bs;
+            if (sortCol != null)
+            {
+                dgMain.Sort(sortCol, sortOrder == System.Windows.Forms.SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
+            }
 
             // Cell highlighting needs the grid rows, and those exist only once the grid is bound
             // to bs.
@@ -166,13 +170,9 @@ namespace ElteTec
                     cell.ToolTipText = "Do faktury wystawiono korekty";
                 }
             }
-            if (sortCol != null)
-            {
-                dgMain.Sort(sortCol, sortOrder == System.Windows.Forms.SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
-            }
             // An ID of -1 leaves the position on the first row. A missing ID does the same,
             // because Find returns a negative index.
-            if (ID != -1)
+            if (ID != -1 && bs.DataSource != null)
             {
                 int newCurrent = bs.Find("ID", ID);
                 if (newCurrent >= 0)
@@ -325,15 +325,16 @@ namespace ElteTec
             frm.DefaultField = frmSettings.GetSettingValue("DefFilterFld", popSelFld);
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             frm.ShowDialog();
-            // The chosen field is saved only when it differs from "Nazwa", compared without regard
-            // to case.
-            if (!popSelFld.Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+            // The chosen field is saved only when it differs from the stored one, compared without
+            // regard to case.
+            if (!frmSettings.GetSettingValue("DefFilterFld", popSelFld).Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
             {
                 frmSettings.SetSettingValue("DefFilterFld", frm.DefaultField);
             }
             // Whatever the dialog returns replaces the current filter, and an empty result clears
             // it.
             bs.Filter = frm.GetFiter();
+            frm.Dispose();
             btnFilter.Checked = bs.Filter != string.Empty;
         }
 
