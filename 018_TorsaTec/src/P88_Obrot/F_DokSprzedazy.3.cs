@@ -78,9 +78,9 @@ namespace ElteTec {
                             czyKorekta = Convert.ToBoolean(((System.Data.DataRowView)cbTypDok.SelectedItem)["korekta"]);
                         }
 
-                        // The menu items below carry this ID, the clicked grid row's ID, while
-                        // other checks and Tags read bs.Current. The two can differ, since the
-                        // clicked cell only becomes current just before the menu is shown.
+                        // The menu items below carry this ID, the clicked grid row's ID, and the
+                        // other checks and Tags read the same clicked row, since the clicked cell
+                        // only becomes current just before the menu is shown.
                         Int32 ID = Convert.ToInt32(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID"]);
 
                         // The menu is rebuilt on every right-click, so items from the previous row
@@ -113,14 +113,14 @@ namespace ElteTec {
                                 // Unlinking all releases is offered to service logins, or when the
                                 // document is unapproved, not in the VAT register, dated after
                                 // dataBlokady and not fiscally printed. Each of these columns must
-                                // be present and non-null on bs.Current for the casts to succeed.
+                                // be present and non-null on the clicked row for the casts to succeed.
                                 if (
                                     (lanroVio.CommonInfo.LoginType == lanroVio.TypesOfLogin.Serwis) ||
                                     (
-                                    !Convert.ToBoolean(((System.Data.DataRowView)bs.Current)["Zatw"]) &&
-                                     (((System.Data.DataRowView)bs.Current)["ID_RejestrVATsp"] == System.DBNull.Value) &&
-                                    !((DateTime)((System.Data.DataRowView)bs.Current)["DataWystawienia"] <= dataBlokady) &&
-                                     (((System.Data.DataRowView)bs.Current)["DataFisk"] == System.DBNull.Value)
+                                    !Convert.ToBoolean(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["Zatw"]) &&
+                                     (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID_RejestrVATsp"] == System.DBNull.Value) &&
+                                    !((DateTime)((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["DataWystawienia"] <= dataBlokady) &&
+                                     (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["DataFisk"] == System.DBNull.Value)
                                     )
                                    ) {
                                     cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
@@ -140,8 +140,8 @@ namespace ElteTec {
 
                         // The order entry appears only when NrZam is set. The order number itself
                         // is stored in Tag.
-                        if (bs.Current != null && ((System.Data.DataRowView)bs.Current)["NrZam"] != DBNull.Value) {
-                            int nrzam = Convert.ToInt32(((System.Data.DataRowView)bs.Current)["NrZam"]);
+                        if ((sender as DataGridView).Rows[e.RowIndex].DataBoundItem != null && ((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["NrZam"] != DBNull.Value) {
+                            int nrzam = Convert.ToInt32(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["NrZam"]);
                             if (MenuOznaczony) cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
                             ToolStripMenuItem mnuzam = new ToolStripMenuItem();
                             mnuzam.Name = "mnuzam" + nrzam.ToString();
@@ -152,7 +152,7 @@ namespace ElteTec {
                             MenuOznaczony = true;
                         }
 
-                        Int32 tID = Convert.ToInt32(((System.Data.DataRowView)bs.Current)["ID"]);
+                        Int32 tID = ID;
 
                         if (MenuOznaczony) cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
                         ToolStripMenuItem mnuAddWZ = new ToolStripMenuItem();
@@ -167,7 +167,7 @@ namespace ElteTec {
                             // one. Both use the same document ID and differ only in the Name
                             // prefix.
                             if (czyKorekta) {
-                                Int32 IDf = Convert.ToInt32(((System.Data.DataRowView)bs.Current)["ID"]);
+                                Int32 IDf = ID;
 
                                 if (MenuOznaczony) cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
 
@@ -181,7 +181,7 @@ namespace ElteTec {
                                 MenuOznaczony = true;
                             }
                             else {
-                                tID = Convert.ToInt32(((System.Data.DataRowView)bs.Current)["ID"]);
+                                tID = ID;
 
                                 if (MenuOznaczony) cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
                                 ToolStripMenuItem mnuwz = new ToolStripMenuItem();
@@ -214,7 +214,7 @@ namespace ElteTec {
 
                             ToolStripMenuItem mnurejsp = new ToolStripMenuItem();
                             mnurejsp.Tag = ID;
-                            if (((System.Data.DataRowView)bs.Current)["ID_RejestrVATsp"] == System.DBNull.Value) {
+                            if (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID_RejestrVATsp"] == System.DBNull.Value) {
                                 mnurejsp.Name = "mnurejspAdd";
                                 // The text reflects a multi-row selection, but Tag still holds
                                 // only the clicked row's ID.
@@ -230,7 +230,7 @@ namespace ElteTec {
 
                             // Payments can be shown only for documents that already have a
                             // register entry.
-                            if (((System.Data.DataRowView)bs.Current)["ID_RejestrVATsp"] != System.DBNull.Value) {
+                            if (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID_RejestrVATsp"] != System.DBNull.Value) {
                                 mnurejsp = new ToolStripMenuItem();
                                 mnurejsp.Tag = ID;
                                 mnurejsp.Name = "mnurejspWplaty";
