@@ -37,7 +37,7 @@ namespace ElteTec
           // The last used folder is remembered per form. The executable's folder is the default on
           // first use.
           string settingValue = this.frmSettings.GetSettingValue("XMLExportFldr", Path.GetDirectoryName(Application.ExecutablePath));
-          P88Obrot_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierItemCode", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? P88Obrot_HelpersClass.EDISupplierItemCodeMap.Indeks : P88Obrot_HelpersClass.EDISupplierItemCodeMap.Indeks;
+          P88Obrot_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierItemCode", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? P88Obrot_HelpersClass.EDISupplierItemCodeMap.Nazwa : P88Obrot_HelpersClass.EDISupplierItemCodeMap.Indeks;
           P88Obrot_HelpersClass.EDIDescrItemCodeMap descrItemCodeMap = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "EDI", "SupplierDescrItem", CommonInfo.ConnectionString, "Nazwa", -1).Equals("Nazwa", StringComparison.CurrentCultureIgnoreCase) ? P88Obrot_HelpersClass.EDIDescrItemCodeMap.Nazwa : P88Obrot_HelpersClass.EDIDescrItemCodeMap.Indeks;
           // Reads the IndObceNaFa flag of the selected warehouse row. With no warehouse selected
           // it is false.
