@@ -205,9 +205,9 @@ namespace ElteTec
 
 			// When the store has its own lock date, the later of the period lock and the store
 			// lock wins, so a store can only move the effective lock date forward. If no store row
-			// was found, magBlokada stays null rather than DBNull, so this branch runs and the
-			// cast of null to DateTime throws.
-			if (magBlokada != DBNull.Value)
+			// was found, magBlokada stays null and this branch is skipped, leaving the period
+			// lock in place.
+			if (magBlokada != null && magBlokada != DBNull.Value)
 			{
 				if (!dataBlokady.HasValue)
 				{
