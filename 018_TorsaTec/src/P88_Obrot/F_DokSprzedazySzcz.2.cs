@@ -103,14 +103,14 @@ namespace ElteTec
                 da.InsertCommand = insertCommand;
                 da.UpdateCommand = updateCommand;
                 // If Fill or the command setup throws, load stays false and the header is not
-                // bound. The code after the if block still reads drv, so it works on whatever drv
-                // already held.
+                // bound. The method then returns after showing the message.
                 da.Fill(dt);
                 load = true;
             }
             catch (Exception er)
             {
                 MsgBox.Show(er.Message);
+                return;
             }
 
             if (load)
@@ -426,7 +426,7 @@ namespace ElteTec
             // Header saving stays possible while unlocked, or when the only restrictions come from
             // the fiscal or VAT-register locks. Only controls tagged 1, and tagged children inside
             // enabled containers, remain editable.
-            btnSaveHdrData.Enabled = docIsLocked == LockType.none || docIsLocked.HasFlag(LockType.fiscal) || docIsLocked.HasFlag(LockType.regVAT);
+            btnSaveHdrData.Enabled = (docIsLocked & ~(LockType.fiscal | LockType.regVAT)) == LockType.none;
             // blokada stałego nagłówka dokumentu
             if (docIsLocked.HasFlag(LockType.fiscal) || docIsLocked.HasFlag(LockType.regVAT))
                 foreach (Control c in flpHeader.Controls)
