@@ -98,6 +98,10 @@ namespace ElteTec
                 cmdInsert.Parameters.Add(new SqlParameter("@" + wlasciwoscGlowna, SqlDbType.Decimal));
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceVersion = DataRowVersion.Current;
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceColumn = wlasciwoscGlowna;
+                wlasciwoscGlowna = "IndeksKlienta";
+                cmdInsert.Parameters.Add(new SqlParameter("@" + wlasciwoscGlowna, SqlDbType.NVarChar));
+                cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceVersion = DataRowVersion.Current;
+                cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceColumn = wlasciwoscGlowna;
                 wlasciwoscGlowna = "Cena";
                 cmdInsert.Parameters.Add(new SqlParameter("@" + wlasciwoscGlowna, SqlDbType.Money));
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceVersion = DataRowVersion.Current;
@@ -130,7 +134,7 @@ namespace ElteTec
                 cmdInsert.Parameters.Add(new SqlParameter("@" + wlasciwoscGlowna, SqlDbType.DateTime));
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceVersion = DataRowVersion.Current;
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceColumn = wlasciwoscGlowna;
-                wlasciwoscGlowna = "Uzytkowni";
+                wlasciwoscGlowna = "Uzytkownik";
                 cmdInsert.Parameters.Add(new SqlParameter("@" + wlasciwoscGlowna, SqlDbType.NVarChar));
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceVersion = DataRowVersion.Current;
                 cmdInsert.Parameters["@" + wlasciwoscGlowna].SourceColumn = wlasciwoscGlowna;
@@ -360,8 +364,8 @@ namespace ElteTec
                 // The date is parsed only in the exact invariant form yyyy-MM-dd. Any other text,
                 // or a null, leaves DataUmowy empty instead of failing the load.
                 dtUmowy.Columns.Add("DataUmowy", typeof(DateTime));
-                // Ordinal 2 places the date column after ID and NrUmowy in the grid.
-                dtUmowy.Columns["DataUmowy"].SetOrdinal(2);
+                // Ordinal 3, counted while Klucz is still present, places the date column after ID and NrUmowy in the grid.
+                dtUmowy.Columns["DataUmowy"].SetOrdinal(3);
                 foreach (DataRow row in dtUmowy.Rows)
                     if (DateTime.TryParseExact(Convert.ToString(row["Klucz"]), "yyyy-MM-dd",
                         System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var parsedDate))
