@@ -43,6 +43,7 @@ namespace ElteTec
 				bs.ResetCurrentItem();
 				tbNrZamowienia.Focus();
 			}
+			fSearch.Dispose();
 		}
 
 		void Dodaj_Zamowienie()
@@ -178,6 +179,7 @@ INNER JOIN tblKlienci KLO ON KLO.IDODbiorcy = SP.IDOdbiorcy
 				bs.ResetCurrentItem();
 				cbPrzyczynaKorekty.Focus();
 			}
+			fSearch.Dispose();
 		}
 
 		void DodajPozycjeIndeksow()
@@ -323,6 +325,7 @@ WHERE {0} DS.NrMag={1} AND DS.Typ IN {2} AND <SearchFields>",
 				bs.ResetCurrentItem();
 				cbPrzyczynaKorekty.Focus();
 			}
+			fSearch.Dispose();
 		}
 
 		string GenerateNewNumber()
@@ -446,16 +449,16 @@ OUTER APPLY
 						DateTime newPayDate;
 						// When the client has a fixed payment day, it wins over the day count.
 						// Example: issued on the 20th with fixed day 15 gives the 15th of next
-						// month; issued on the 10th gives the 15th of this month. The DateTime
-						// constructor throws if the fixed day does not exist in the issue month,
-						// e.g. day 31 in April.
+						// month; issued on the 10th gives the 15th of this month. If the fixed
+						// day does not exist in the issue month, e.g. day 31 in April, the last
+						// day of that month is used.
 						if (_ustalonyDzienZapl > 0)
 						{
 							newPayDate = (DateTime)dtpDataWystawienia.Value;
 							if (newPayDate.Day >= _ustalonyDzienZapl)
 								newPayDate = new DateTime(newPayDate.Year, newPayDate.Month, _ustalonyDzienZapl).AddMonths(1);
 							else
-								newPayDate = new DateTime(newPayDate.Year, newPayDate.Month, _ustalonyDzienZapl);
+								newPayDate = new DateTime(newPayDate.Year, newPayDate.Month, Math.Min((int)_ustalonyDzienZapl, DateTime.DaysInMonth(newPayDate.Year, newPayDate.Month)));
 						}
 						else if (_liczTermOd == 1)
 						{
