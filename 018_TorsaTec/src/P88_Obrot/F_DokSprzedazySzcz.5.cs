@@ -148,7 +148,7 @@ namespace ElteTec
             {
                 F_WyborKlienta frm = new F_WyborKlienta(string.Empty, true);
                 frm.Owner = CommonInfo.FindFormOpen<F_Main>();
-                frm.SetAkronimNazwa(tbIDOdbiorcy.Text);
+                frm.SetAkronimNazwa(tbIDMiejscaDost.Text);
                 frm.WypelnijDaneKlientow();
                 frm.Show();
                 while (frm.Visible)
@@ -557,8 +557,8 @@ namespace ElteTec
             {
                 object vu = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT UID FROM tblDokSprzedazy WHERE NrMag={0} AND (ISNULL(Prefix,'')+CAST(NrDokumentu AS VARCHAR)+ISNULL(Suffix,'')) = '{1}' AND DataWystawienia='{2}' AND DataSprzedazy='{3}'",
                     this.nrMag, Convert.ToString(drv["NrDokumKor"]).Replace("'", "''"), ((DateTime)drv["DataWystawieniaKor"]).ToString("yyyyMMdd"), ((DateTime)drv["DataDostawyKor"]).ToString("yyyyMMdd")));
-                if (vu != null)
-                    docSprzKor = new Guid(vu as string ?? string.Empty);
+                if (vu is Guid)
+                    docSprzKor = (Guid)vu;
             }
             else
                 ID_DokSprzKor = Convert.ToInt32(drv["ID_DokSprzKor"]);
