@@ -217,7 +217,11 @@ namespace ElteTec
             {
                 // Receipts and receipt corrections use the receipt layout. Every other type prints
                 // as an invoice.
-                if (typFa == "PPA" || typFa == "KPA")
+                if (typW == typWydruku.specyfikacja)
+                {
+                    f_PrintFR.ReportFriendlyName = "Specyfikacja";
+                }
+                else if (typFa == "PPA" || typFa == "KPA")
                 {
                     f_PrintFR = new F_PrintFR(F_PrintFR.zest.DokumentSprzP1);
                     if (typFa == "KPA")
@@ -498,9 +502,12 @@ namespace ElteTec
                     return;
                 }
 
-                if ((Activator.CreateInstance(type, id, CommonInfo.GetPluginPath(pluginName, null, true), CommonInfo.ConnectionString,
-                    CommonInfo.LoginName, CommonInfo.LoginType.ToString().Left(1)) as Form).ShowDialog() == DialogResult.OK)
-                    LoadDetailData(id);
+                using (var pluginForm = Activator.CreateInstance(type, id, CommonInfo.GetPluginPath(pluginName, null, true), CommonInfo.ConnectionString,
+                    CommonInfo.LoginName, CommonInfo.LoginType.ToString().Left(1)) as Form)
+                {
+                    if (pluginForm.ShowDialog() == DialogResult.OK)
+                        LoadDetailData(id);
+                }
             }
             catch (Exception ex)
             {
