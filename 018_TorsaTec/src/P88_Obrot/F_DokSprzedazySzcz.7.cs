@@ -275,8 +275,8 @@ namespace ElteTec
                             Wyszukaj_Klienta("O");
                         else if (tbIDMiejscaDost.Focused)
                             Wyszukaj_Klienta("M");
-                        else if (cbKurs.Focused)
-                            Wyszukaj_Klienta("f");
+                        else if (tbFaktor.Focused)
+                            Wyszukaj_Klienta("F");
                         else if (tbNrZamowienia.Focused)
                             Wyszukaj_Zamowienie();
                         break;
