@@ -228,11 +228,11 @@ namespace ElteTec
 
         private void cbID_BankiWlasne2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Guarded by focus on the first bank box, so the account label is refreshed only for
+            // Guarded by focus on the second bank box, so the account label is refreshed only for
             // user-driven changes there.
-            if (!this.cbID_BankiWlasne.Focused)
+            if (!this.cbID_BankiWlasne2.Focused)
                 return;
-            this.UstawKonto();
+            this.UstawKonto2();
         }
 
         protected override void Dispose(bool disposing)
