@@ -216,9 +216,9 @@ public partial class F_DokSprzedazySzcz
 
                         if (vatStatusResult >= 0)
                         {
-                            // Saving the status requires tbIDOdbiorcy > 0, although it is saved
+                            // Saving the status requires tbIDPlatnika > 0, as it is saved
                             // for the payer. The displayed status is updated either way.
-                            if (tbIDOdbiorcy.TextAsInt() > 0)
+                            if (tbIDPlatnika.TextAsInt() > 0)
                             {
                                 ZapiszStatusVAT(tbIDPlatnika.TextAsInt(), 0, Convert.ToByte(vatStatusResult), lastVATCheck, regon);
                             }
