@@ -21,10 +21,10 @@ namespace ElteTec
                 // existing row is updated only when quantity or price changed, so Aktualizacja and
                 // Uzytkownik keep the values from the insert.
                 string SQLStr = @"DECLARE @ID INT
-IF NOT EXISTS (SELECT * FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz = {0} AND WK={1} AND ISNULL(IndeksOryg,Indeks)='{2}')
+IF NOT EXISTS (SELECT * FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz = {0} AND WK={1} AND ISNULL(IndeksOryg,Indeks)='{3}')
     INSERT INTO tblDokSprzSzcz_Skl (ID_DokSprzSzcz, WK, Indeks, IndeksOryg, Ilosc, Cena, CenaBylo, Zmienny, Aktualizacja, Uzytkownik) VALUES ({0}, {1}, '{2}', '{3}', {4}, {5}, {6}, {7}, GETDATE(), '{8}')
   ELSE BEGIN 
-    SELECT @ID=ID FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz = {0} AND WK={1} AND ISNULL(IndeksOryg, Indeks)='{2}' AND (Ilosc<>{4} OR Cena<>{5} OR CenaBylo <> {6})    
+    SELECT @ID=ID FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz = {0} AND WK={1} AND ISNULL(IndeksOryg, Indeks)='{3}' AND (Ilosc<>{4} OR Cena<>{5} OR CenaBylo <> {6})    
     IF (@ID IS NOT NULL)
         UPDATE tblDokSprzSzcz_Skl SET Ilosc={4}, Cena={5}, CenaBylo={6} WHERE ID=@ID END";
                 // Values are spliced into the SQL text: quotes are doubled and decimals use the
@@ -62,11 +62,11 @@ IF NOT EXISTS (SELECT * FROM tblDokSprzSzcz_Skl WHERE ID_DokSprzSzcz = {0} AND W
                 {
                     drv["Ilosc"] = tbIloscWlasna.TextAsDecimal();
                     // Re-reads the bound value so the box shows the row's formatted value.
-                    tbIloscWlasna.DataBindings[0].ReadValue();
+                    tbIlosc.DataBindings[0].ReadValue();
                     if (frmDokSprzSzcz.DokumentToKorekta)
                     {
                         drv["IloscBylo"] = tbIloscWlasnaBylo.TextAsDecimal();
-                        tbIloscWlasnaBylo.DataBindings[0].ReadValue();
+                        tbIloscBylo.DataBindings[0].ReadValue();
                     }
                 }
                 else
