@@ -34,6 +34,7 @@ namespace ElteTec
         {
             InitializeComponent();
 
+            lblJM.Text          = JM;
             tbPrzedKorekta.Text = przedKorekta.ToString($"N{precyzja}");
             tbPozostalo.Text    = poKorekta.ToString($"N{precyzja}");
             // The returned quantity is derived as before minus after. For example, 10 and 7.5 with
