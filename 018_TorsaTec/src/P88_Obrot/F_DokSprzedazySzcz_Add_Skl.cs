@@ -158,7 +158,7 @@ namespace ElteTec
             DataRow r = ((DataTable)dgMain.DataSource).Rows[rowIndeks];
             short Wk = Convert.ToInt16(r["WK"]);
 
-            F_SearchForm frm = new F_SearchForm();
+            using F_SearchForm frm = new F_SearchForm();
             string DefaultSearchField = frmSettings.GetSettingValue("WyszukajIndeks", "Nazwa");
             F_SearchForm.Operands? DefaultSearchFieldOperand = default;
             // A stored operand that no longer parses is ignored, and the search form's default
