@@ -195,7 +195,7 @@ namespace ElteTec
                 {
                     if (dgMain.Rows[i].Selected)
                     {
-                        rows.Add(i);
+                        rows.Add(dt.Rows.IndexOf(((DataRowView)dgMain.Rows[i].DataBoundItem).Row));
                     }
                     ((DataRowView)dgMain.Rows[i].DataBoundItem)["OstatnioZmienione"] = false;
                 }
@@ -204,7 +204,7 @@ namespace ElteTec
             {
                 for (int i = 0; i < dgMain.Rows.Count; i++)
                 {
-                    rows.Add(i);
+                    rows.Add(dt.Rows.IndexOf(((DataRowView)dgMain.Rows[i].DataBoundItem).Row));
                 }
             }
 
@@ -351,25 +351,24 @@ namespace ElteTec
                     if (kurType == 0)
                     {
                         // The search target is scaled per pass: 100x, 10x, 1x, then 2x the gap.
-                        // The tolerance is 10% of the gap and carries its sign, so for a negative
-                        // gap the range is inverted and no row can match.
+                        // The tolerance is 10% of the gap's absolute value.
                         searchCalc = Math.Abs(addCalc) * 100;
-                        addCalCur = 0.1m * addCalc;
+                        addCalCur = 0.1m * Math.Abs(addCalc);
                     }
                     else if (kurType == 1)
                     {
                         searchCalc = Math.Abs(addCalc) * 10;
-                        addCalCur = 0.1m * addCalc;
+                        addCalCur = 0.1m * Math.Abs(addCalc);
                     }
                     else if (kurType == 3)
                     {
                         searchCalc = Math.Abs(addCalc) * 2;
-                        addCalCur = 0.1m * addCalc;
+                        addCalCur = 0.1m * Math.Abs(addCalc);
                     }
                     else
                     {
                         searchCalc = Math.Abs(addCalc);
-                        addCalCur = 0.1m * addCalc;
+                        addCalCur = 0.1m * Math.Abs(addCalc);
                     }
 
                     for (int i = 0; i < rows.Count; i++)
@@ -378,17 +377,18 @@ namespace ElteTec
                             (decimal)dt.Rows[rows[i]]["Ilosc"] >= (searchCalc - addCalCur))
                         {
                             // Price step = quantity / target. Example: quantity 50 with a 0.50 gap
-                            // in the 100x pass gives 50 / 50 = 1 per unit. Only its absolute value
-                            // is added to the price.
-                            kurMinus = (decimal)dt.Rows[rows[i]]["Ilosc"] / searchCalc * (addCalc < 0 ? 1 : -1);
-                            // For a negative step, price - step is larger than the price, so this
-                            // check skips only rows whose price is already very negative.
-                            if (kurMinus < 0 && (decimal)dt.Rows[rows[i]]["Cena"] - kurMinus <= 0) //Sprawdzam żeby nie spowodować ujemnej ceny
+                            // in the 100x pass gives 50 / 50 = 1 per unit. The signed step is
+                            // added to the price; its sign follows the sign of the difference, so
+                            // the step closes the gap whichever way the spread moved the prices.
+                            kurMinus = (decimal)dt.Rows[rows[i]]["Ilosc"] / searchCalc * ((addCalc < 0) == (tbRoznica.TextAsDecimal() < 0) ? -1 : 1);
+                            // A negative step is skipped when it would bring the price to zero or
+                            // below.
+                            if (kurMinus < 0 && (decimal)dt.Rows[rows[i]]["Cena"] + kurMinus <= 0) //Sprawdzam żeby nie spowodować ujemnej ceny
                             {
                                 continue;
                             }
 
-                            dt.Rows[rows[i]]["Cena"] = (decimal)dt.Rows[rows[i]]["Cena"] + Math.Abs(kurMinus);
+                            dt.Rows[rows[i]]["Cena"] = (decimal)dt.Rows[rows[i]]["Cena"] + kurMinus;
                             dt.Rows[rows[i]]["Zmienione"] = true;
                             updated = true;
                             break;
@@ -413,22 +413,22 @@ namespace ElteTec
                         if (kurType == 0)
                         {
                             searchCalc = Math.Abs(addCalc) * 100;
-                            addCalCur = 0.1m * addCalc;
+                            addCalCur = 0.1m * Math.Abs(addCalc);
                         }
                         else if (kurType == 2)
                         {
                             searchCalc = Math.Abs(addCalc) * 10;
-                            addCalCur = 0.1m * addCalc;
+                            addCalCur = 0.1m * Math.Abs(addCalc);
                         }
                         else if (kurType == 3)
                         {
                             searchCalc = Math.Abs(addCalc) * 2;
-                            addCalCur = 0.1m * addCalc;
+                            addCalCur = 0.1m * Math.Abs(addCalc);
                         }
                         else
                         {
                             searchCalc = Math.Abs(addCalc);
-                            addCalCur = 0.1m * addCalc;
+                            addCalCur = 0.1m * Math.Abs(addCalc);
                         }
 
                         decimal rowValue;
@@ -440,13 +440,13 @@ namespace ElteTec
                             {
                                 // Here the row value is matched instead of the quantity, and the
                                 // step is target / quantity per unit.
-                                kurMinus = searchCalc / (decimal)dt.Rows[rows[i]]["Ilosc"] * (addCalc < 0 ? 1 : -1);
-                                if (kurMinus < 0 && (decimal)dt.Rows[rows[i]]["Cena"] - kurMinus <= 0) //Sprawdzam żeby nie spowodować ujemnej ceny
+                                kurMinus = searchCalc / (decimal)dt.Rows[rows[i]]["Ilosc"] * ((addCalc < 0) == (tbRoznica.TextAsDecimal() < 0) ? -1 : 1);
+                                if (kurMinus < 0 && (decimal)dt.Rows[rows[i]]["Cena"] + kurMinus <= 0) //Sprawdzam żeby nie spowodować ujemnej ceny
                                 {
                                     continue;
                                 }
 
-                                dt.Rows[rows[i]]["Cena"] = (decimal)dt.Rows[rows[i]]["Cena"] + Math.Abs(kurMinus);
+                                dt.Rows[rows[i]]["Cena"] = (decimal)dt.Rows[rows[i]]["Cena"] + kurMinus;
                                 dt.Rows[rows[i]]["Zmienione"] = true;
                                 updated = true;
                                 break;
@@ -605,6 +605,7 @@ WHERE DS.IDPlatnika={0} {1} AND DS.DataWystawienia BETWEEN '{2:yyyyMMdd}' AND '{
 
                 SetIndeksInfo();
             }
+            frm.Dispose();
         }
 
         private void DeleteIt()
