@@ -124,7 +124,7 @@ public class F_DokSprzedazy_PozycjeParagonu : Form
 
     private void FilterIt()
     {
-        F_FilterBuilderForm f_FilterBuilderForm = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder().AddNumber("KodDok", "Kod dok.").AddString("Symbol", "Symbol")
+        F_FilterBuilderForm f_FilterBuilderForm = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder().AddString("Indeks", "Indeks").AddString("IndeksKlienta", "Indeks klienta")
             .AddString("Nazwa", "Nazwa"));
         f_FilterBuilderForm.DefaultField = "Nazwa";
         f_FilterBuilderForm.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
