@@ -439,7 +439,7 @@ namespace ElteTec
             if (cbMagazyn.Focused)
             {
                 _nrMag = (short)cbMagazyn.SelectedValue;
-                frmSettings.GetSettingValue("Nr_Mag", _nrMag.ToString());
+                frmSettings.SetSettingValue("Nr_Mag", _nrMag.ToString());
                 LoadData();
             }
         }
@@ -478,7 +478,7 @@ namespace ElteTec
                 tsmItm.Tag = columns[i];
                 tsmItm.Text = dgMain.Columns[columns[i]].HeaderText;
                 tsmItm.CheckOnClick = true;
-                if (columns2hide.Contains(columns[i]))
+                if ((";" + columns2hide).Contains(";" + columns[i] + ";"))
                 {
                     tsmItm.Checked = false;
                     dgMain.Columns[columns[i]].Visible = false;
