@@ -217,7 +217,7 @@ namespace ElteTec
 
         // A new row is added when no card or no item code was passed in. Load may already have
         // replaced _wk with the remembered card, but the empty _indeks still routes here.
-        if (_wk == -1 || _indeks == string.Empty)
+        if (_wk == -1 || string.IsNullOrEmpty(_indeks))
         {
           //wstawianie nowego wiersza
           bs.AddNew();
@@ -336,7 +336,8 @@ namespace ElteTec
         return;
       // Without a card the search has nothing to filter by, so it is not opened.
       int wk = Convert.ToInt32(cbWK.SelectedValue);
-      F_SearchForm frmSearch = new F_SearchForm();
+      using (F_SearchForm frmSearch = new F_SearchForm())
+      {
       frmSearch.KeyField = "Indeks";
       frmSearch.KeyFieldVisble = true;
       frmSearch.Fields4Filter = new string[] { "Indeks", "Nazwa", "Kod kreskowy" };
@@ -351,6 +352,7 @@ namespace ElteTec
         drv["Indeks"] = frmSearch.KeyValue;
         bs.ResetCurrentItem();
         tbIndeks.Focus();
+      }
       }
     }
 
@@ -469,7 +471,7 @@ namespace ElteTec
     {
       e.Cancel = false;
       // The share must be between 0 and 100.
-      short val = tbProcentWCenie.Text.ParseOrDefault((short)0);
+      decimal val = tbProcentWCenie.Text.ParseOrDefault(0M);
       if (val < 0 || val > 100)
       {
         e.Cancel = true;
