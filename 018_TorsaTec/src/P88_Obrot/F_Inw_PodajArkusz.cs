@@ -159,9 +159,9 @@ public class F_Inw_PodajArkusz : Form
 
 
         int NewLp = GetNewLP();
-        // A line number above the next free one for this sheet is rejected. Lower values are
+        // A line number below the next free one for this sheet is rejected. Higher values are
         // accepted.
-        if (tbLP.TextAsInt() > NewLp)
+        if (tbLP.TextAsInt() < NewLp)
         {
             e.Cancel = true;
             errorProv.SetError(tbLP, "Minimalna wartość LP to " + NewLp);
