@@ -157,8 +157,8 @@ namespace ElteTec {
         }
 
         void F_Inw_RozlOst_Load(object sender, EventArgs e) {
-            // The date is set before the bounds are narrowed below, so the initial value can lie
-            // outside the final range and fail validation on save.
+            // The date is set here and set again once the bounds below are final, so the initial
+            // value lies at the final lower bound.
             dtpDataWystawienia.Value = _minDate;
             string sql = @"SELECT KD.Nazwa, KD.KodDok, KD.Symbol, KD.IDODbiorcy, MG.MaskaDokMag, MG.DataBlokady FROM tslKodyDok KD 
                              INNER JOIN tslMagazyn MG ON MG.Nr_Mag=KD.Nr_Mag 
@@ -196,6 +196,7 @@ namespace ElteTec {
                     _minDate = (DateTime)dtKwart.Rows[0]["DataBlokady"];
                 }
             }
+            dtpDataWystawienia.Value = _minDate;
         }
 
         void cbKodDlaNiedoboru_SelectedIndexChanged(object sender,EventArgs e) {
