@@ -100,10 +100,10 @@ namespace ElteTec
                 Microsoft.Data.SqlClient.SqlCommand insertCommand = new Microsoft.Data.SqlClient.SqlCommand(
                         @"INSERT INTO tblInwWykaz
                         (NrInw, RokObr, NrMag, WK, Asortyment, Akronim, Grupa, Typ, RodzajTowaru, Rodzaj, Sposob, DataInw, DataRozp, DataZak, Komisja, 
-                        Odpow, Inne, DataDok, KodDokPrz, NrDokPrz, KodDokRoz, NrDokRoz, WgPartii, TylkoWprowadzone, PominAsort)
+                        Odpow, Inne, DataDok, KodDokPrz, NrDokPrz, KodDokRoz, NrDokRoz, WgPartii, TylkoWprowadzone, PominAsort, Aktualizacja, Uzytkownik)
                         VALUES
                         (@NrInw, @RokObr, @NrMag, @WK, @Asortyment, @Akronim, @Grupa, @Typ, @RodzajTowaru, @Rodzaj, @Sposob, @DataInw, @DataRozp, @DataZak, @Komisja, 
-                        @Odpow, @Inne, @DataDok, @KodDokPrz, @NrDokPrz, @KodDokRoz, @NrDokRoz, @WgPartii, @TylkoWprowadzone, @PominAsort);
+                        @Odpow, @Inne, @DataDok, @KodDokPrz, @NrDokPrz, @KodDokRoz, @NrDokRoz, @WgPartii, @TylkoWprowadzone, @PominAsort, @Aktualizacja, @Uzytkownik);
                         SELECT * FROM tblInwWykaz WHERE ID = SCOPE_IDENTITY();", da.SelectCommand.Connection);
 
                 Microsoft.Data.SqlClient.SqlCommand updateCommand = new Microsoft.Data.SqlClient.SqlCommand(
@@ -362,17 +362,16 @@ namespace ElteTec
                 MessageBox.Show(ex2.Message);
             }
 
-            //odtwarzamy sortowanie
-            if (oldSortColumn != null)
-            {
-                // Sorting is reapplied only if the grid had a sorted column. Otherwise the query
-                // order (sheet, then LP) stays.
-                dgMain.Sort(oldSortColumn, currentSortOrder == SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
-            };
-
             if (Open)
             {
                 bsDetail.DataSource = dtDetail;
+                //odtwarzamy sortowanie
+                if (oldSortColumn != null)
+                {
+                    // Sorting is reapplied only if the grid had a sorted column. Otherwise the query
+                    // order (sheet, then LP) stays.
+                    bsDetail.Sort = oldSortColumn.DataPropertyName + (currentSortOrder == SortOrder.Ascending ? " ASC" : " DESC");
+                };
                 // LP -1 means "no row to restore", and the binding source stays at its first
                 // position. If the LP is not found, the position is left unchanged.
                 if (LP != -1)
@@ -517,6 +516,7 @@ namespace ElteTec
 
             // The filter from the builder form is applied even if the dialog was cancelled.
             bsDetail.Filter = fm.GetFiter();
+            fm.Dispose();
         }
 
         /// <summary>
@@ -684,7 +684,8 @@ namespace ElteTec
                 switch ((Accelerators)Parametry.accelHash[e.KeyData])
                 {
                     case Accelerators.Save:
-                        SaveHdrData();
+                        if (!docIsLocked)
+                            SaveHdrData();
                         break;
                     case Accelerators.Exit:
                         Close();
