@@ -112,7 +112,9 @@ namespace ElteTec
             tslKraje = new DataTable();
             if (CommonInfo.OpenSQLDataTable("SELECT IDKraju, Nazwa FROM tslKraje ORDER BY Nazwa", out tslKraje, false))
             {
-                cbIDKrajuPochTowaru.DisplayMember = "Nazwa";
+                // The ID is displayed, as the Text binding stores the combo's text as the country ID.
+                cbIDKrajuPochTowaru.DisplayMember = "IDKraju";
+                cbIDKrajuPochTowaru.DisplayMemberColList = ["IDKraju", "Nazwa"];
                 cbIDKrajuPochTowaru.ValueMember = "IDKraju";
                 cbIDKrajuPochTowaru.DataSource = tslKraje;
             }
@@ -470,6 +472,7 @@ namespace ElteTec
 
             // Uzupełnienie list
             OpenKartMag();
+            OpenKraje();
             // Bindings are added only after OpenData, because they need bs bound to dt and the
             // column lengths loaded by the adapter's fill.
             OpenData();
