@@ -195,6 +195,7 @@ namespace ElteTec
                                 dataLoaded = true;
                         } catch (Exception ex) {
                                 MessageBox.Show(ex.Message);
+                                Close();
                         }
                         if (dataLoaded) {
                                 bs.DataSource = dt;
