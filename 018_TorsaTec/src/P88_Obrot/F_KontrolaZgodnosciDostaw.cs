@@ -171,13 +171,15 @@ namespace ElteTec
                 .AddString("Indeks", "Indeks")
                 .AddString("Nazwa", "Nazwa");
 
-            var filterBox = new F_FilterBuilderForm((FilterDefinition[])filterBuilder);
-            filterBox.DefaultField = "Nazwa";
-            filterBox.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
-            filterBox.ShowDialog();
+            using (var filterBox = new F_FilterBuilderForm((FilterDefinition[])filterBuilder))
+            {
+                filterBox.DefaultField = "Nazwa";
+                filterBox.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
+                filterBox.ShowDialog();
 
-            //Ustawienie filtra oraz wyświetlenie zgodności z filtrem
-            this.bs.Filter = filterBox.GetFiter();
+                //Ustawienie filtra oraz wyświetlenie zgodności z filtrem
+                this.bs.Filter = filterBox.GetFiter();
+            }
         }
 
         private void PoprawStan()
