@@ -59,7 +59,8 @@ namespace ElteTec
             MdiClient mdiClient = sender as MdiClient;
             float y = mdiClient.Height;
 
-            System.Drawing.Font arr = new System.Drawing.Font(new System.Drawing.FontFamily("Arial"), 12f, FontStyle.Bold);
+            using System.Drawing.FontFamily fam = new System.Drawing.FontFamily("Arial");
+            using System.Drawing.Font arr = new System.Drawing.Font(fam, 12f, FontStyle.Bold);
             // Clears the whole background first, so no text from the previous size is left behind
             // after a resize.
             e.Graphics.Clear(mdiClient.BackColor);
