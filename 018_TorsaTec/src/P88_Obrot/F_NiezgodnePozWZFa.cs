@@ -33,7 +33,7 @@ namespace ElteTec
 
         private void FilterIt()
         {
-            F_FilterBuilderForm fbForm = new(FilterDefinition.Builder()
+            using F_FilterBuilderForm fbForm = new(FilterDefinition.Builder()
                 .AddString("Indeks", "Indeks")
                 .AddString("Nazwa", "Nazwa"));
             fbForm.DefaultField = "Nazwa";
