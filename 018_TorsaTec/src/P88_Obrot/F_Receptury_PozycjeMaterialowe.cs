@@ -224,9 +224,9 @@ WHERE DS.ID_DokMag={_IDDokPW}", false);
                     // Sums IloscJM over the materials merged from every document line, grouped by
                     // material and also by name, unit and stock, so two rows for one material that
                     // differ in any of those stay apart. Example: 2.5 kg and 1.25 kg of one
-                    // material give one row with 3.75. If dtdisp is empty, CopyToDataTable throws
-                    // InvalidOperationException, which the SqlException handler does not catch.
-                    dt = dtdisp.AsEnumerable().GroupBy(r => new { WK = r["WKMat"], Indeks = r["IndeksMat"], Nazwa = r["Nazwa"], JM = r["JM"], Stan = r["Stan"] }).Select(g =>
+                    // material give one row with 3.75. If dtdisp is empty, dt stays the empty
+                    // clone.
+                    var rows = dtdisp.AsEnumerable().GroupBy(r => new { WK = r["WKMat"], Indeks = r["IndeksMat"], Nazwa = r["Nazwa"], JM = r["JM"], Stan = r["Stan"] }).Select(g =>
                     {
 
                         var row = dt.NewRow();
@@ -239,7 +239,9 @@ WHERE DS.ID_DokMag={_IDDokPW}", false);
                         row["Stan"] = g.Key.Stan;
                         return row;
 
-                    }).CopyToDataTable();
+                    }).ToList();
+                    if (rows.Count > 0)
+                        dt = rows.CopyToDataTable();
                 }
                 bs.DataSource = dt;
             }
