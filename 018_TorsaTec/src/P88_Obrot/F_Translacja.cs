@@ -94,12 +94,19 @@ namespace ElteTec
                         // Licznik/Mianownik, so the line value stays the same. For example, with
                         // Licznik 12 and Mianownik 1, price 24.00 becomes 2.00 and quantity 3
                         // becomes 36. Both are rounded to 2 decimals.
-                        drv["CenaDok"] = Math.Round((decimal)drv["CenaDok"] * (decimal)dt.Rows[0]["ObcyMianownikJM"] / (dt.Rows[0]["ObcyPrzelicznikJM"] == null ? 1 : Convert.ToDecimal(dt.Rows[0]["ObcyPrzelicznikJM"])), 2);
-                        drv["Ilosc"] = Math.Round((decimal)drv["Ilosc"] * (decimal)dt.Rows[0]["ObcyPrzelicznikJM"] / (dt.Rows[0]["ObcyMianownikJM"] == null ? 1 : Convert.ToDecimal(dt.Rows[0]["ObcyMianownikJM"])), 2);
+                        drv["CenaDok"] = Math.Round((decimal)drv["CenaDok"] * RatioOrOne(dt.Rows[0]["ObcyMianownikJM"]) / RatioOrOne(dt.Rows[0]["ObcyPrzelicznikJM"]), 2);
+                        drv["Ilosc"] = Math.Round((decimal)drv["Ilosc"] * RatioOrOne(dt.Rows[0]["ObcyPrzelicznikJM"]) / RatioOrOne(dt.Rows[0]["ObcyMianownikJM"]), 2);
                         drv.EndEdit();
                     }
                 }
             }
+        }
+
+        private static decimal RatioOrOne(object value)
+        {
+            if (value == null || value == DBNull.Value) return 1;
+            var d = Convert.ToDecimal(value);
+            return d == 0 ? 1 : d;
         }
 
         /// <summary>
