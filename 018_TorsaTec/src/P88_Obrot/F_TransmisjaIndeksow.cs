@@ -21,6 +21,7 @@ namespace ElteTec
         private DataTable tslVAT = new DataTable();
         private DataTable tslAsortyment = new DataTable();
         private DataTable dtKartOp = new DataTable();
+        private bool eksportWToku;
         #endregion
 
         public F_TransmisjaIndeksow()
@@ -349,7 +350,12 @@ namespace ElteTec
                         this.Close();
                         break;
                     case Accelerators.Save:
-                        this.SaveIt();
+                        if (!eksportWToku)
+                        {
+                            eksportWToku = true;
+                            try { this.SaveIt(); }
+                            finally { eksportWToku = false; }
+                        }
                         break;
 
                 }
@@ -362,7 +368,11 @@ namespace ElteTec
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.SaveIt();
+            if (eksportWToku)
+                return;
+            eksportWToku = true;
+            try { this.SaveIt(); }
+            finally { eksportWToku = false; }
         }
         #endregion
 
