@@ -141,9 +141,9 @@ namespace ElteTec
                             catch (SqlException ex)
                             {
                                 // The form is enabled again before the dialog so the user can
-                                // answer it. Choosing Yes leaves SaveIt without the final message.
+                                // answer it. Choosing No leaves SaveIt without the final message.
                                 this.Enabled = true;
-                                if (MsgBox.YesNo("Błąd: " + ex.Message + "\nCzy kontrynuować?", "Uwaga")) return;
+                                if (!MsgBox.YesNo("Błąd: " + ex.Message + "\nCzy kontrynuować?", "Uwaga")) return;
                             }
                         }
                     }
@@ -254,7 +254,7 @@ WHERE DM.Nr_Mag={CommonInfo.CurrentIDContext} AND (DS.ID_Dostawy={IDDost} OR DS.
                 lw.SetTitle("Import pliku z cenami");
                 lw.ProgressBarMaxValue(linie.Length - (chbNaglowek.Checked ? 1 : 0));
                 lw.Show();
-                // The column count is checked on the first data line only.
+                // The column count is checked on the first data line before the loop starts.
                 string[] split = linie[pierwszalinia].Split(tbSeparator.Text[0]);
                 if (split.Length < 3)
                 {
@@ -270,7 +270,9 @@ WHERE DM.Nr_Mag={CommonInfo.CurrentIDContext} AND (DS.ID_Dostawy={IDDost} OR DS.
                 {
                     split = linie[i].Split(tbSeparator.Text[0]);
                     lw.AddLogPos(i, $"Linia :{linie[i]}");
-                    if (Int16.TryParse(split[0], out Int16 WK))
+                    if (split.Length < 3)
+                    { lw.PosStateError("Plik wymaga co najmniej kolumn WK, Indeks, CenaEwid"); wBledzie++; }
+                    else if (Int16.TryParse(split[0], out Int16 WK))
                     {
                         string Idx = split[1];
                         // A decimal comma is turned into a dot before parsing with the invariant
