@@ -311,12 +311,12 @@ namespace ElteTec
                 using (FiscalLib fiscLib = new FiscalLib(cbCOMPortMain.Text, protoKol, kodowanie))
                 {
                     fiscLib.DelayTime = Convert.ToInt32(nudDelayTime.Value);
-                    // Unlike the test button, there is no return here, so ReadTime still runs
-                    // after the communication message.
+                    // As with the test button, ReadTime runs only when the port is open.
                     if (!fiscLib.ComPortOpened)
                     {
                         MessageBox.Show("Wystąpił problem z komunikacją");
                         
+                        return;
                     }
                     tbPrinterStsMain.Text = string.Format("Bieżąca data: {0:dd-MM-yyyy HH:mm}", fiscLib.ReadTime());
                 }
@@ -344,6 +344,7 @@ namespace ElteTec
                     {
                         MessageBox.Show("Wystąpił problem z komunikacją");
                        
+                        return;
                     }
                     // No value is passed to SetDateAndTime, so what the printer is set to is
                     // decided inside FiscalLib.
@@ -374,6 +375,7 @@ namespace ElteTec
                     if (!fiscLib.ComPortOpened)
                     {
                         MessageBox.Show("Wystąpił problem z komunikacją");                       
+                        return;
                     }
                     
                     // The status is shown before FiscalReport is called, because the printer
@@ -527,16 +529,16 @@ namespace ElteTec
 
         /// <summary>
         /// Runs only when the user changes the selection (Focused), so filling the combo in code
-        /// triggers nothing here. Tag holds the index seen before, so choosing the same value again
-        /// does nothing. The Tag cast throws if Tag is not a boxed int.
+        /// triggers nothing here. Tag holds the index loaded with the settings (saving compares
+        /// against it), so going back to that value asks nothing about the unit. The Tag cast
+        /// throws if Tag is not a boxed int.
         /// </summary>
         private void cbNalZob_SelectedIndexChanged(object sender, EventArgs e)
         {
            if (!cbNalZob.Focused) return;
-            if (cbNalZob.SelectedIndex == (int)cbNalZob.Tag) return;
             // Any index above 0 turns on receivables analysis for the current warehouse, and that
             // warehouse needs a calculation unit (JK). Index 0 means it is off.
-            if (cbNalZob.SelectedIndex > 0)
+            if (cbNalZob.SelectedIndex > 0 && cbNalZob.SelectedIndex != (int)cbNalZob.Tag)
             {
                 chbMoreAnalNal.Checked = true;
                 // Nr_Mag is taken from CurrentIDContext converted to int. Both a DB null and a C#
@@ -584,7 +586,7 @@ namespace ElteTec
                 }
             }
 
-            // These run after the early returns, so they update only on a real change by the user.
+            // These run after the early return, so they update only on a change by the user.
             // Index 0 or -1 (nothing selected) disables all four options.
             chbDataPrzelewu.Enabled = cbNalZob.SelectedIndex > 0;
             chbGrupujPrzelewy.Enabled = cbNalZob.SelectedIndex > 0;
