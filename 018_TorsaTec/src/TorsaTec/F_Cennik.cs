@@ -275,6 +275,7 @@ namespace TorsaTec
                 frmSettings.SetSettingValue("Wyszukaj", filterForm.DefaultField);
 
             bs.Filter = filterForm.GetFiter();
+            filterForm.Dispose();
             btnFilter.Checked = !String.IsNullOrEmpty(bs.Filter);
         }
 
@@ -322,6 +323,8 @@ namespace TorsaTec
                 }
                 else
                 {
+                    gbPlatnik.Visible = false;
+                    gbWybierzSegment.Visible = false;
                     panTopInfo.Height = panTopHeightMin;
                 }
 
@@ -364,6 +367,7 @@ namespace TorsaTec
                 tbIndeks.Focus();
                 LoadData(Guid.Empty, true);
             }
+            frm.Dispose();
         }
 
         private void ZnajdzKlienta() 
@@ -386,6 +390,7 @@ namespace TorsaTec
                 tbKlient.Focus();
                 LoadData(Guid.Empty, true);
             }
+            frm.Dispose();
         }
 
         public void LoadData(Guid uid, bool withFilter)
@@ -617,9 +622,9 @@ namespace TorsaTec
             if (!MsgBox.YesNo("Czy chcesz przeliczyć cenę " + ((jakLiczyc == 1) ? "BRUTTO" : "NETTO") + " zaznaczonych pozycji wg stawki VAT z kartoteki?", "Uwaga"))
                 return;
 
-            String strSQL = "UPDATE tblCennik SET CenaZbytuBrutto=dbo.Fn_CenaPrzeliczona(CenaZbytuNetto, NULL, NULL, 1.0, {0}) WHERE UID='{1}'";
+            String strSQL = "UPDATE tblCennik SET CenaZbytuBrutto=dbo.Fn_CenaPrzeliczona(CenaZbytuNetto, NULL, NULL, 1.0, '{0}') WHERE UID='{1}'";
             if (jakLiczyc == 2)
-                strSQL = "UPDATE tblCennik SET CenaZbytuNetto=dbo.Fn_CenaPrzeliczonaPar(CenaZbytuBrutto, NULL, NULL, 1.0, {0}) WHERE UID='{1}'";
+                strSQL = "UPDATE tblCennik SET CenaZbytuNetto=dbo.Fn_CenaPrzeliczonaPar(CenaZbytuBrutto, NULL, NULL, 1.0, '{0}') WHERE UID='{1}'";
 
             // The first selected row is remembered so the cursor can return to it after the
             // reload.
@@ -630,7 +635,7 @@ namespace TorsaTec
             {
                 dr = (DataRowView)dgMain.SelectedRows[i].DataBoundItem;
                 if (dr == null || dr["UID"] == DBNull.Value) continue;
-                CommonInfo.ExecuteNonQuerySQL(string.Format(strSQL, (string)dr["VAT"], ((Guid)dr["UID"]).ToString()));
+                CommonInfo.ExecuteNonQuerySQL(string.Format(strSQL, ((string)dr["VAT"]).Replace("'", "''"), ((Guid)dr["UID"]).ToString()));
             }
             LoadData(currUID, true);
         }
@@ -904,9 +909,10 @@ namespace TorsaTec
                     frmSettings.SetGlobalAppSettingValue("XMLImpFldr", Path.GetDirectoryName(openFileDialog1.FileName));
 
                 string defWaluta = FormSettingStore.GetSysVarsText(CommonInfo.ModuleName, "WAL", "PL", CommonInfo.ConnectionString, "", -1);
-                P88Obrot_HelpersClass.ImportCennikaXML(IniDrukXML, defWaluta);
+                P88Obrot_HelpersClass.ImportCennikaXML(openFileDialog1.FileName, defWaluta);
                 LoadData(Guid.Empty, false);
             }
+            openFileDialog1.Dispose();
         }
 
         private void btnImport_Click(object sender, EventArgs e)
@@ -1142,7 +1148,7 @@ DEALLOCATE cr");
                 return;
 
             //Determine the size of the outgoing drop down items
-            Rectangle rect = button.GetCurrentParent().Bounds;
+            Rectangle rect = button.GetCurrentParent().RectangleToScreen(button.GetCurrentParent().ClientRectangle);
             Screen screen = Screen.FromPoint(rect.Location);
 
             int buttonWidth = 0;
