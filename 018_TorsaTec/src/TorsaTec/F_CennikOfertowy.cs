@@ -243,9 +243,9 @@ INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = CEN.IDOdbiorcy WHERE RokObr=@RokObr"
             F_FilterBuilderForm f = new F_FilterBuilderForm(
                 FilterDefinition.Builder()
                 .AddNumber("Nr_Mag", "Nr Mag")
-                .AddDate("DataWystawienia", "Data wystawienia")
-                .AddString("NrDokumentu", "Nr dokumentu")
-                .AddNumber("IDPlatnika", "ID Klienta")
+                .AddDate("Data", "Data wystawienia")
+                .AddString("Nr", "Nr dokumentu")
+                .AddNumber("IDOdbiorcy", "ID Klienta")
                 .AddString("Akronim", "Akronim")
                 .AddString("Nazwa_Firmy", "Nazwa")
                 .AddString("Miasto", "Miasto")
@@ -273,9 +273,9 @@ INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = CEN.IDOdbiorcy WHERE RokObr=@RokObr"
         /// </summary>
         private void DeleteIt()
         {
-            // Delete is checked against "R". SaveData, which it then calls, also returns early on
-            // the "H" check.
-            if (CommonInfo.LoginHasAppsRights("R", true))
+            // Delete is checked against "R" and "H". SaveData, which it then calls, also returns
+            // early on the "H" check.
+            if (CommonInfo.LoginHasAppsRights("R", true) || CommonInfo.LoginHasAppsRights("H", true))
                 return;
 
             if (bs.Current is DataRowView && MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję oferty?", "Uwaga"))
