@@ -106,14 +106,14 @@ namespace TorsaTec
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
                 // Create the commands.
-                SqlCommand cmdInsert = new SqlCommand(@"insert into tblCennikOfertowy (RokObr, IDOdbiorcy, Data, Nr, Nazwa, Opis, Aktualizacja, Uzytkownik)
-VALUES (@RokObr, @IDOdbiorcy, @Data, @Nr, @Nazwa, @Opis, @Aktualizacja, @Uzytkownik)
+                SqlCommand cmdInsert = new SqlCommand(@"insert into tblCennikOfertowy (RokObr, IDOdbiorcy, Data, Nr, Nazwa, Opis, IDWaluty, Aktualizacja, Uzytkownik)
+VALUES (@RokObr, @IDOdbiorcy, @Data, @Nr, @Nazwa, @Opis, @IDWaluty, @Aktualizacja, @Uzytkownik)
 SELECT * FROM tblCennikOfertowy WHERE ID=SCOPE_IDENTITY()", da.SelectCommand.Connection);
 
                 // RokObr gets a parameter below but is absent from the SET list, so the fiscal
                 // year of an existing offer never changes through this command.
                 SqlCommand cmdUpdateData = new SqlCommand(@"UPDATE tblCennikOfertowy 
-SET IDOdbiorcy=@IDOdbiorcy, Data=@Data, Nr=@Nr, Nazwa=@Nazwa, Opis=@Opis, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik 
+SET IDOdbiorcy=@IDOdbiorcy, Data=@Data, Nr=@Nr, Nazwa=@Nazwa, Opis=@Opis, IDWaluty=@IDWaluty, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik 
 WHERE ID=@ID", 
                                     da.SelectCommand.Connection);
 
@@ -150,6 +150,11 @@ WHERE ID=@ID",
 
                 column = "Aktualizacja";
                 cmdInsert.Parameters.Add(new SqlParameter("@" + column, SqlDbType.DateTime));
+                cmdInsert.Parameters["@" + column].SourceVersion = DataRowVersion.Current;
+                cmdInsert.Parameters["@" + column].SourceColumn = column;
+
+                column = "IDWaluty";
+                cmdInsert.Parameters.Add(new SqlParameter("@" + column, SqlDbType.NVarChar));
                 cmdInsert.Parameters["@" + column].SourceVersion = DataRowVersion.Current;
                 cmdInsert.Parameters["@" + column].SourceColumn = column;
 
@@ -196,6 +201,11 @@ WHERE ID=@ID",
 
                 column = "Aktualizacja";
                 cmdUpdateData.Parameters.Add(new SqlParameter("@" + column, SqlDbType.DateTime));
+                cmdUpdateData.Parameters["@" + column].SourceVersion = DataRowVersion.Current;
+                cmdUpdateData.Parameters["@" + column].SourceColumn = column;
+
+                column = "IDWaluty";
+                cmdUpdateData.Parameters.Add(new SqlParameter("@" + column, SqlDbType.NVarChar));
                 cmdUpdateData.Parameters["@" + column].SourceVersion = DataRowVersion.Current;
                 cmdUpdateData.Parameters["@" + column].SourceColumn = column;
 
@@ -430,7 +440,7 @@ WHERE ID=@ID",
 
         private void Wyszukaj_Klienta()
         {
-            F_SearchForm frm = new F_SearchForm();
+            using (F_SearchForm frm = new F_SearchForm())
             {
                 // Only active customers that are their own payer, i.e. with IDPlatnika null or
                 // equal to IDOdbiorcy, can be picked. SprawdzKlienta applies the same rule.
@@ -535,17 +545,19 @@ WHERE ID=@ID",
         private void FilterIt()
         {
             FilterDefinition[] polaFiltra = FilterDefinition.Builder().AddNumber("LP", "Lp")
-                                                                     .AddString("NrDokKas", "Nr dok.")
-                                                                     .AddString("Nazwa_Firmy", "Nazwa")
-                                                                     .AddString("Opis", "Opis");
+                                                                     .AddString("Indeks", "Indeks")
+                                                                     .AddString("Nazwa", "Nazwa")
+                                                                     .AddString("JM", "JM");
 
-            F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(polaFiltra);
-            frmFilter.DefaultField = "Nazwa";
-            frmFilter.Location = new Point(Location.X + 20, Location.Y + 20);
-            frmFilter.ShowDialog();       //modalne okno
+            using (F_FilterBuilderForm frmFilter = new F_FilterBuilderForm(polaFiltra))
+            {
+                frmFilter.DefaultField = "Nazwa";
+                frmFilter.Location = new Point(Location.X + 20, Location.Y + 20);
+                frmFilter.ShowDialog();       //modalne okno
 
-            bsDetail.Filter = frmFilter.GetFiter();
-            btnFilter.Checked = !String.IsNullOrEmpty(bsDetail.Filter);
+                bsDetail.Filter = frmFilter.GetFiter();
+                btnFilter.Checked = !String.IsNullOrEmpty(bsDetail.Filter);
+            }
         }
 
 
