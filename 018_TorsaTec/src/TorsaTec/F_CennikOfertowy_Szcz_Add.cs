@@ -462,7 +462,7 @@ public partial class F_CennikOfertowy_Szcz_Add : System.Windows.Forms.Form
 	{
 		if (cbWK.SelectedValue==null) return;
 		short wk=Convert.ToInt16(cbWK.SelectedValue);
-		F_SearchForm FrmSearch=new F_SearchForm();
+		using F_SearchForm FrmSearch=new F_SearchForm();
 		string defaultSearchField=frmSettings.GetSettingValue("WyszukajIndeks", "Nazwa");
 		F_SearchForm.Operands? defaultSearchOperand=null;
 
@@ -662,7 +662,7 @@ public partial class F_CennikOfertowy_Szcz_Add : System.Windows.Forms.Form
 		else
 		{
 			// The line's own ID is left out of the count, so an existing line can keep its Lp.
-			if (Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("select COUNT(*) from tblCennikOfertowySzcz where ID_CennikOfertowy={0} AND ((ID<>{1}) AND {1}<>-1) AND Lp={2}", _IDOf, _IDPoz, Convert.ToInt64(tbLP.Text))))>0)
+			if (Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("select COUNT(*) from tblCennikOfertowySzcz where ID_CennikOfertowy={0} AND ((ID<>{1}) OR {1}=-1) AND Lp={2}", _IDOf, _IDPoz, Convert.ToInt64(tbLP.Text))))>0)
 			{
 				e.Cancel=true;
 				errorProv.SetError(tbLP, "Taki numer Lp przyporządkowno już innej pozycji");
