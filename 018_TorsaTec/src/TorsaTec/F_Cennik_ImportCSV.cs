@@ -90,6 +90,8 @@ VALUES (NEWID(), '{0}', {1}, '{2}', {3}, {4}, '{5:yyyyMMdd}', {6}, {7}, {8}, {9}
 				if (Pliki.Length < (chbNaglowek.Checked ? 2 : 1)) //nie ma żadnych danych
 				{
 					MessageBox.Show("Plik nie zawiera żadnych wierszy", "Uwaga");
+					btnExit.Enabled = true;
+					btnSave.Enabled = true;
 					return;
 				}
 				log.SetTitle("Import cennika");
@@ -101,6 +103,9 @@ VALUES (NEWID(), '{0}', {1}, '{2}', {3}, {4}, '{5:yyyyMMdd}', {6}, {7}, {8}, {9}
 				if (wiersz.Length < 3)
 				{
 					MessageBox.Show("Plik wymaga co najmniej kolumn WK, Indeks, Cena", "Uwaga");
+					log.Close();
+					btnExit.Enabled = true;
+					btnSave.Enabled = true;
 					return;
 				}
 				Application.DoEvents();
@@ -108,6 +113,13 @@ VALUES (NEWID(), '{0}', {1}, '{2}', {3}, {4}, '{5:yyyyMMdd}', {6}, {7}, {8}, {9}
 				{
 					wiersz = Pliki[count].Split(tbSeparator.Text[0]);
 					log.AddLogPos(count, "Linia :" + Pliki[count]);
+					if (wiersz.Length < 3)
+					{
+						log.PosStateError("Za mało kolumn");
+						log.ProgressBarStep();
+						Application.DoEvents();
+						continue;
+					}
 					Int16 WK;
 					if (!(Int16.TryParse(wiersz[0], out WK)))
 					{
