@@ -51,7 +51,7 @@ namespace TorsaTec
 		public string CurrMaskDokSprz => (cbMagazyn.SelectedItem == null) ? string.Empty : (((DataRowView)cbMagazyn.SelectedItem)["MaskaFaktury"] as string ?? string.Empty);
 		public string CurrMaskPartia => (cbMagazyn.SelectedItem == null) ? string.Empty : (((DataRowView)cbMagazyn.SelectedItem)["MaskaPartii"] as string ?? string.Empty);
 		public int CurrMR => (cbMagazyn.SelectedItem == null) ? 1 : Convert.ToInt32(((DataRowView)cbMagazyn.SelectedItem)["MetodaRozchodu"]);
-		public bool WypelnijCenaDostawy => cbMagazyn.SelectedItem != null && Convert.ToBoolean(((DataRowView)cbMagazyn.SelectedItem)["WypelnicCenaZak"]);
+		public bool WypelnijCenaDostawy => cbKodDok.SelectedItem != null && Convert.ToBoolean(((DataRowView)cbKodDok.SelectedItem)["WypelnicCenaZak"]);
 
 		public short CurrKodDok => (cbKodDok.SelectedItem == null) ? (short)-1 : Convert.ToInt16(cbKodDok.SelectedValue);
 		public string CurrSymbDok => (cbKodDok.SelectedItem == null) ? string.Empty : (string)((DataRowView)cbKodDok.SelectedItem)["Symbol"];
@@ -103,7 +103,7 @@ namespace TorsaTec
 
 		private void OpenKodyDok()
 		{
-			string cQry = "select KodDok, Nazwa, Symbol FROM tslKodyDok WHERE Nr_Mag={0} AND Wycofany=0 AND Rodzaj IN ({1}) ORDER BY Nazwa";
+			string cQry = "select KodDok, Nazwa, Symbol, WypelnicCenaZak FROM tslKodyDok WHERE Nr_Mag={0} AND Wycofany=0 AND Rodzaj IN ({1}) ORDER BY Nazwa";
 			// With no warehouse selected the filter becomes Nr_Mag=-1.
 			int magValue = cbMagazyn.SelectedItem == null
 				? -1
