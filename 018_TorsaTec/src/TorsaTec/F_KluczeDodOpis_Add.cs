@@ -243,7 +243,7 @@ namespace TorsaTec
 				errorProv.SetError(tbKlucz, "Klucz mieć co najmniej 2 znaki!!");
 				e.Cancel = true;
 			}
-			else if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(Klucz) FROM tslDokSprzDodInfo WHERE Klucz='{0}'", tbKlucz.Text.Replace("'", "''")))) > 0 && this._klucz == string.Empty)
+			else if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(Klucz) FROM tslDokSprzDodInfo WHERE Klucz='{0}' AND Klucz<>'{1}'", tbKlucz.Text.Replace("'", "''"), this._klucz.Replace("'", "''")))) > 0)
 			{
 				e.Cancel = true;
 				errorProv.SetError(tbKlucz, "Taki klucz już istnieje");
