@@ -224,23 +224,25 @@ namespace TorsaTec
 
     private void Wyszukaj_Klienta()
     {
-      F_SearchForm frmSearch = new F_SearchForm();
-      frmSearch.KeyField = "IDOdbiorcy";
-      frmSearch.KeyFieldVisble = true;
-      frmSearch.Fields4Filter = new string[] { "ID Odbiorcy", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP" };
-      frmSearch.Fields4FilterType = new string[] { "N", "S", "S", "S", "S", "S" };
-      frmSearch.FieldsNames = new string[] { "IDOdbiorcy", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "NIP" };
-      frmSearch.DefaultField = "Nazwa firmy";
-      frmSearch.KeyFieldColDescr = new string[] { "IDOdbiorcy", "Akronim", "Miasto" };
-      // This query only offers customers of kind 'F' that are their own payer, meaning IDPlatnika
-      // is null or equal to IDOdbiorcy.
-      frmSearch.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE Rodzaj='F' AND IDOdbiorcy=ISNULL(IDPlatnika, IDOdbiorcy) AND  <SearchFields>";
-      frmSearch.ConnectionString = CommonInfo.ConnectionString;
-      if (frmSearch.ShowDialog() == DialogResult.OK)
+      using (F_SearchForm frmSearch = new F_SearchForm())
       {
-        tbIDOdbiorcy.Text = frmSearch.KeyValue == null ? string.Empty : Convert.ToString(frmSearch.KeyValue);
-        tbIDOdbiorcy.Focus();
-        LoadData(Guid.Empty);
+        frmSearch.KeyField = "IDOdbiorcy";
+        frmSearch.KeyFieldVisble = true;
+        frmSearch.Fields4Filter = new string[] { "ID Odbiorcy", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP" };
+        frmSearch.Fields4FilterType = new string[] { "N", "S", "S", "S", "S", "S" };
+        frmSearch.FieldsNames = new string[] { "IDOdbiorcy", "Akronim", "Nazwa_firmy", "Ulica", "Miasto", "NIP" };
+        frmSearch.DefaultField = "Nazwa firmy";
+        frmSearch.KeyFieldColDescr = new string[] { "IDOdbiorcy", "Akronim", "Miasto" };
+        // This query only offers customers of kind 'F' that are their own payer, meaning IDPlatnika
+        // is null or equal to IDOdbiorcy.
+        frmSearch.SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE Rodzaj='F' AND IDOdbiorcy=ISNULL(IDPlatnika, IDOdbiorcy) AND  <SearchFields>";
+        frmSearch.ConnectionString = CommonInfo.ConnectionString;
+        if (frmSearch.ShowDialog() == DialogResult.OK)
+        {
+          tbIDOdbiorcy.Text = frmSearch.KeyValue == null ? string.Empty : Convert.ToString(frmSearch.KeyValue);
+          tbIDOdbiorcy.Focus();
+          LoadData(Guid.Empty);
+        }
       }
     }
 
