@@ -233,9 +233,10 @@ namespace TorsaTec
                                         //recekutury nie procesuj bo nie jest wymagane
                                         break;
                                     }
-                                    // This is assigned, not added, because the query returns one
-                                    // total per WK and index.
+                                    // This is added, not assigned, because the query returns one
+                                    // total per WK and index, and an index may appear under several WKs.
                                     dr.Cells[dgcZamowione.Name].Value =
+                                                Convert.ToDecimal(dr.Cells[dgcZamowione.Name].Value) +
                                                 Convert.ToDecimal(dRow["Ilosc"]);
                                     dr.Cells[dgcDoZamowienia.Name].Value = ((decimal)dr.Cells[dgcDoZamowienia.Name].Value) -
                                                 Convert.ToDecimal(dRow["Ilosc"]);
