@@ -121,6 +121,7 @@ namespace TorsaTec
             filterForm.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
             filterForm.ShowDialog();
             bs.Filter = filterForm.GetFiter();
+            filterForm.Dispose();
         }
 
         public void SaveData()
