@@ -56,7 +56,7 @@ namespace BRARONIX
                 if (newReg is null)
                 {
                     newReg = Registry.CurrentUser.CreateSubKey(newRegistryKey);
-                    RegistryKey reg = Registry.CurrentUser.OpenSubKey(oldRegistryKey);
+                    using RegistryKey reg = Registry.CurrentUser.OpenSubKey(oldRegistryKey);
                     if (reg is not null && newReg is not null)
                     {
                         //skopiuj stare do nowej
@@ -65,6 +65,7 @@ namespace BRARONIX
                         Registry.CurrentUser.DeleteSubKeyTree(oldRegistryKey);
                     }
                 }
+                newReg?.Dispose();
             }
             catch
             {
@@ -222,7 +223,7 @@ namespace BRARONIX
             // only when the area is taller than 140 pixels, so at least 20 pixels stay above it.
             // For example, at a height of 600 the lines sit at y = 480, 500, 520, 540 and 560.
             float pos = mdi.Height;
-            using Font Fd = new(new FontFamily("Arial"), 12, FontStyle.Bold);
+            using Font Fd = new("Arial", 12, FontStyle.Bold);
             // The area is cleared first because a resize only invalidates part of it, and old text
             // would otherwise remain.
             e.Graphics.Clear(mdi.BackColor);
