@@ -236,7 +236,7 @@ namespace PelsaVik
                 return;
             }
             string labelName = cbLabels.Text;
-            if (cbPrinters.Text == string.Empty)
+            if (cbPrinters.Text == string.Empty || (cbPrinters.SelectedIndex == 0 && !chbDoPliku.Checked))
             {
                 MessageBox.Show("Nie wybrano drukarki do wydruku etykiety", "Uwaga");
                 return;
