@@ -92,7 +92,7 @@ namespace PelsaVik
 
             String FileName = cbLabels.Text;
 
-            if (cbPrinters.Text == String.Empty)
+            if (cbPrinters.Text == String.Empty || (cbPrinters.SelectedIndex == 0 && !toFile))
                 {
                 MessageBox.Show("Nie wybrano drukarki do wydruku etykiety", "Uwaga");
                 return;
