@@ -351,6 +351,21 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void RenamingALocationLeavesTheSameNameOfAnotherUnit()
+        {
+            const short inna = JK + 100;
+            Exec($"INSERT INTO ewLokalizacja (JK, Lokalizacja) VALUES ({JK}, 'T16 Hala'), ({inna}, 'T16 Hala')");
+            using (var f = new F_Lokalizacja_Add("T16 Hala"))
+            {
+                f.Show();
+                ((gnCommonControls.gnTextBoxCtrl)Field(f, "tbNazwa")).Text = "T16 Hala B";
+                Assert.Empty(Answering(() => Call(f, "SaveData")));
+            }
+            Assert.Equal("T16 Hala B", CommonInfo.ReturnSingleValueFromSQL($"SELECT Lokalizacja FROM ewLokalizacja WHERE JK={JK}"));
+            Assert.Equal("T16 Hala", CommonInfo.ReturnSingleValueFromSQL($"SELECT Lokalizacja FROM ewLokalizacja WHERE JK={inna}"));
+        }
+
+        [Fact]
         public void DocumentListIsExportedToCsvAsShown()
         {
             var card = Card("T16A", "WK020", "00000111", 3m);
