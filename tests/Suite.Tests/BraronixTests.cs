@@ -455,6 +455,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void NewItemKeepsThePriceTyped()
+        {
+            Exec("INSERT INTO tslJednostkaMiary (JM) SELECT 'szt' WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            using var f = new F_KartWyp_Add(Guid.Empty);
+            f.Show();
+            ((Control)Field(f, "tbNazwa")).Text = "Młot";
+            ((ComboBox)Field(f, "cbGrupa")).SelectedValue = "T16A";
+            ((ComboBox)Field(f, "cbJM")).SelectedValue = "szt";
+            ((Control)Field(f, "tbCena")).Text = "12";
+            Assert.Empty(Answering(() => Call(f, "SaveData")));
+            Assert.Equal(12m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT Cena FROM ewKartoteki WHERE UID='{f.CurrUID}'")));
+        }
+
+        [Fact]
         public void NewItemIsOfferedTheBarcodeAfterAThirteenDigitEan()
         {
             Card("T16A", "WK033", "00000133", 1m);
