@@ -48,13 +48,14 @@ public partial class F_Main : Form
             if (rk is null)
             {
                 rk = Registry.CurrentUser.CreateSubKey(regRootPath);
-                RegistryKey? oldRk = Registry.CurrentUser.OpenSubKey(oldregRootPath);
+                using RegistryKey? oldRk = Registry.CurrentUser.OpenSubKey(oldregRootPath);
                 if (oldRk is not null && rk is not null)
                 {
                     oldRk.RegistryCopyTo(rk);
                     Registry.CurrentUser.DeleteSubKeyTree(oldregRootPath);
                 }
             }
+            rk?.Dispose();
         }
         catch { }
         mnuJednostka.ToolTipText = string.Empty;
