@@ -42,19 +42,19 @@ namespace IxmeZo
 
             try
             {
-                const string oldPath = @"Software\RENRONEX Sp. z o.o.\IXMEZO";
-                const string newPath = @"Software\ExampleSoft\IXMEZO";
+                const string newPath = @"Software\RENRONEX Sp. z o.o.\IXMEZO";
+                const string oldPath = @"Software\ExampleSoft\IXMEZO";
 
-                var newKey = Registry.CurrentUser.OpenSubKey(oldPath);
+                var newKey = Registry.CurrentUser.OpenSubKey(newPath);
                 if (newKey == null)
                 {
-                    newKey = Registry.CurrentUser.CreateSubKey(oldPath);
-                    var oldKey = Registry.CurrentUser.OpenSubKey(newPath);
+                    newKey = Registry.CurrentUser.CreateSubKey(newPath);
+                    var oldKey = Registry.CurrentUser.OpenSubKey(oldPath);
 
                     if (oldKey != null && newKey != null)
                     {
                         oldKey.RegistryCopyTo(newKey);
-                        Registry.CurrentUser.DeleteSubKeyTree(newPath);
+                        Registry.CurrentUser.DeleteSubKeyTree(oldPath);
                     }
                 }
             }
@@ -425,7 +425,9 @@ namespace IxmeZo
                 _domyslnyKlient = -1;
 
             // The settings dialog is opened when the warehouse was picked or created during this
-            // login rather than restored.
+            // login rather than restored. The login counts as done first, since the dialog's OK
+            // runs StartUpApplication again.
+            _loggedIn = true;
             if (wPokazZalacz) Ustawienia();
 
             Telemetry.Capture("application_started");
