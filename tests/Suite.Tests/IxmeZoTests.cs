@@ -747,6 +747,24 @@ namespace Suite.Tests
             Assert.Contains("ZN;701", zapisane);
         }
 
+        [Fact]
+        public void ToolsHeldByAnEmployeeFindTheEmployeeByTheRfidCode()
+        {
+            var przed = new HashSet<Form>(Otwarte());
+            try
+            {
+                using var main = OknoGlowne(przed);
+                using var f = new F_StanNarzWyp(700, 701, false);
+                f.Show(main);
+                ((ComboBox)f.Controls.Find("cbSzukajTyp", true).Single()).SelectedIndex = 1;
+                var pracownik = f.Controls.Find("tbIdentyfikatorPracownika", true).Single();
+                pracownik.Text = "RFID-4711";
+                Assert.True((bool)Call(f, "SprawdzKlienta"));
+                Assert.Equal(Pracownik, Convert.ToInt32(pracownik.Tag));
+            }
+            finally { Zamknij(przed); }
+        }
+
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static object Call(object o, string name, params object[] args) =>
