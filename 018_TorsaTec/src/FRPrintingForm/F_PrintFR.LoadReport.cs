@@ -92,6 +92,7 @@ namespace FRPrintingForm
 			}
 			for (int i = 0; i < num; i++)
 			{
+				flag = false;
 				// A new progress form per item, always closed and disposed in the finally block,
 				// even when data loading throws.
 				F_ProgressForm f_ProgressForm = new F_ProgressForm();
