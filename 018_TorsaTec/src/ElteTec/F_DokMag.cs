@@ -132,9 +132,9 @@ namespace ElteTec
             fltBld.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
             fltBld.ShowDialog();
 
-            // The chosen default field is stored only when it differs from "Nazwa". An unchanged
-            // default writes nothing.
-            if (!fDefFilter.Equals(fltBld.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+            // The chosen default field is stored only when it differs from the stored one. An
+            // unchanged default writes nothing.
+            if (!frmSettings.GetSettingValue("DefFilterFld", fDefFilter).Equals(fltBld.DefaultField, StringComparison.CurrentCultureIgnoreCase))
                 frmSettings.SetSettingValue("DefFilterFld", fltBld.DefaultField);
 
             bs.Filter = fltBld.GetFiter();
