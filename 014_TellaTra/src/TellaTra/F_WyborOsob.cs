@@ -485,8 +485,8 @@ namespace TellaTra
             frm.DefaultField = frmSettings.GetSettingValue("DefFilterFld", defFilter);
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             frm.ShowDialog();
-            // The chosen default field is saved only when it differs from the built-in default.
-            if (!defFilter.Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+            // The chosen default field is saved only when it differs from the stored one.
+            if (!frmSettings.GetSettingValue("DefFilterFld", defFilter).Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
                 frmSettings.SetSettingValue("DefFilterFld", frm.DefaultField);
             bs.Filter = frm.GetFiter();
             // The toolbar toggle shows whether a filter is active.
