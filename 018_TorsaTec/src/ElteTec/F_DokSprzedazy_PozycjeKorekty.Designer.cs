@@ -790,6 +790,7 @@ namespace ElteTec {
                     daDetail.Fill(dtDetail);
                     bsDetail.DataSource = dtDetail;
                 } catch (Microsoft.Data.SqlClient.SqlException ex) {
+                    poziom = -1;
                     System.Windows.Forms.MessageBox.Show(ex.Message, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
