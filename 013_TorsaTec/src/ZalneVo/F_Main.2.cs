@@ -450,7 +450,7 @@ namespace ZalneVo
         return;
       }
 
-      lblKlient.Text = "Klient: " + Convert.ToString(CommonInfo.ReturnSingleValueFromSQL($@"SELECT CAST(IDOdbiorcy AS VARCHAR) +' - '+ CASE WHEN LEN(Akronim)<2 THEN Nazwa_Firmy ELSE Akronim END AS Nazwa FROM tblKlienci WHERE IDODbiorcy={(int)((DataRowView)bs.Current)["IDPlatnika"]}"));
+      lblKlient.Text = "Klient: " + Convert.ToString(CommonInfo.ReturnSingleValueFromSQL($@"SELECT CAST(IDOdbiorcy AS VARCHAR) +' - '+ CASE WHEN LEN(ISNULL(Akronim,''))<2 THEN Nazwa_Firmy ELSE Akronim END AS Nazwa FROM tblKlienci WHERE IDODbiorcy={(int)((DataRowView)bs.Current)["IDPlatnika"]}"));
       btnKSK.Enabled = true;
       btnObroty.Enabled = true;
       btnUpustyKlienta.Enabled = true;
