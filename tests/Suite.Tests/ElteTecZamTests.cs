@@ -745,5 +745,26 @@ namespace Suite.Tests
             Assert.Contains(rows, r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).Contains("KURIER")));
             f.Close();
         }
+
+        [Fact]
+        public void ShippingSchedule_AnotherDayCountGivesThatManyDayColumns()
+        {
+            Clear("tblZamowieniaSzcz tblZamowienia");
+            var kopia = Path.Combine(Path.GetDirectoryName(typeof(EltePrg::ElteTec.F_HarmonogramWysylek).Assembly.Location), "libuser32.so");
+            if (!File.Exists(kopia)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), kopia);
+            using var f = new EltePrg::ElteTec.F_HarmonogramWysylek();
+            int dni = 0, kolumny = 0;
+            // the day count is changed on the track bar and the filter pressed: the four fixed columns and that many days
+            var boxes = WithForm(f, () =>
+            {
+                var trb = Field<TrackBar>(f, "trbLiczbaKolumn");
+                trb.Value = dni = trb.Value == 7 ? 8 : 7;
+                Call(f, "btnFilter_Click", f, EventArgs.Empty);
+                kolumny = Field<DataGridView>(f, "dgMain").ColumnCount;
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(4 + dni, kolumny);
+            f.Close();
+        }
     }
 }
