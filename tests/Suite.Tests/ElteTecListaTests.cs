@@ -491,6 +491,23 @@ namespace Suite.Tests
             Assert.Contains("MM: " + mm, join);
             Assert.Equal($"{mm},{przyjecie}", Polaczenia());
         }
+
+        [Fact]
+        public void WarehouseDocuments_AnMMReceiptOfAnotherQuantityIsNotJoinedToTheMM()
+        {
+            Magazyny();
+            NowyDokument(1, 101, 10m, 2.5m);
+            var (mm, _) = NowyDokument(1, 250, 3m, 0m, naglowek: d => d["Nr_MagMM"] = (short)2);
+            var (przyjecie, boxesMM) = NowyDokument(2, 150, 0m, 0m, lista => Call(lista, "btnAddFromMM_Click", lista, EventArgs.Empty));
+            Assert.True(przyjecie > 0, string.Join("\n", boxesMM));
+            NowyDokument(2, 150, 0m, 0m, lista => Call(lista, "cmsdgMain_RozlaczDokMM_Click", lista, EventArgs.Empty), tak: true);
+            // the split receipt takes in 2 of the 3 the MM issued: joining them again is refused
+            Sql($"UPDATE tblDokMagSzcz SET Ilosc=2 WHERE ID_DokMag={przyjecie}");
+            var (_, join) = NowyDokument(2, 150, 0m, 0m, lista => Call(lista, "cmsdgMain_PolaczDokMM_Click", lista, EventArgs.Empty));
+            Assert.Contains("MM: " + mm, join);
+            Assert.Contains(join, b => b.Contains("nie są zgodne"));
+            Assert.Null(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID_DokMM FROM tblDokMag WHERE ID={przyjecie}"));
+        }
     
         [Fact]
         public void RecordPrice_AChangeMadeFromTheListIsDeletedFromIt()
