@@ -79,7 +79,7 @@ namespace ElteTec.Transmisje
             {
                 P88XMLFaktury P88XMLFaktury = new P88XMLFaktury();
                 XmlSerializer<P88XMLFaktury> s = new XmlSerializer<P88XMLFaktury>();
-                fileStream = new System.IO.FileStream(_plikXML, System.IO.FileMode.Open);
+                fileStream = new System.IO.FileStream(_plikXML, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 var xmlReader = System.Xml.XmlReader.Create(fileStream);
                 P88XMLFaktury = s.Deserialize(xmlReader) as P88XMLFaktury;
 
