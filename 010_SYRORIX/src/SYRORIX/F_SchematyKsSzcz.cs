@@ -306,7 +306,7 @@ namespace SYRORIX
         {
             F_FilterBuilderForm f = new F_FilterBuilderForm(FilterDefinition.Builder()
                 .AddString("Konto", "Konto")
-                .AddString("Treść dekretu", "Tresc")
+                .AddString("Tresc", "Treść dekretu")
             );
             f.DefaultField = "Konto";
             f.Location = new Point(Location.X + 20, Location.Y + 20);
