@@ -718,6 +718,47 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void RecordPrice_EscapeLeavesTheNewPriceUnsaved()
+        {
+            // Escape in the price change dialog, with a price typed in, closes it as Exit does: nothing is booked
+            Clear("tblDokMagSzcz tblDokMag");
+            CommonInfo.CurrentStringContext = "202601";
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok, IDOdbiorcy) SELECT 1, 16, 'ZC', 'Zmiana ceny', 1, 16, 970 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE KodDok=16)");
+            using var lista = new EltePrg::ElteTec.F_ZmianaCenyEwid();
+            string failure = null;
+            var boxes = WithForm(lista, () =>
+            {
+                Field<ComboBox>(lista, "cbWK").SelectedValue = (short)1;
+                Field<TextBox>(lista, "tbIndeks").Text = "MAKA";
+                Call(lista, "AddEdit", true);
+            }, box =>
+            {
+                if (box is not EltePrg::ElteTec.F_ZmianaCenyEwid_Add add) return false;
+                add.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Field<TextBox>(add, "tbNowaCena").Text = 4.5m.ToString();
+                        Call(add, "ProcessDialogKey", Keys.Escape);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                    }
+                    finally
+                    {
+                        if (add.Visible) add.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                return true;
+            });
+            lista.Close();
+            Assert.True(failure == null, failure);
+            Assert.Empty(boxes);
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDokMagSzcz")));
+        }
+
+        [Fact]
         public void ShippingSchedule_AnOrderDueTodayStandsInTheCarriersRow()
         {
             // as the schedule menu opens it: the grid is filled with its drawing held through user32's SendMessage (the stand-in)
