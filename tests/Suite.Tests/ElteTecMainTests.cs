@@ -387,6 +387,24 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Parameters_WithTheFiscalPrinterOffASaveKeepsItsStoredSettings()
+        {
+            var store = new FormSettingStore("F_Parametry");
+            store.SetGlobalAppSettingValue("UseFiscalPrinter", "N");
+            store.SetGlobalAppSettingValue("FiscalProtocol", "PosnetThermal");
+            store.SetGlobalAppSettingValue("FiscalCodePage", "Mazovia");
+            store.SetGlobalAppSettingValue("FiscalVATMLetter", "G");
+            var boxes = WithMain(main => Call(main, "mnuProgram_Parametry_Click", main, EventArgs.Empty), box => Answer<EltePrg::ElteTec.F_Parametry>(box, f =>
+            {
+                Field<TabControl>(f, "tabCtrl").SelectedTab = Field<TabPage>(f, "tabLokalne");
+                Application.DoEvents();
+                Field<Button>(f, "btnSave").PerformClick();
+            }));
+            Assert.Empty(boxes);
+            Assert.Equal(new[] { "PosnetThermal", "Mazovia", "G" }, new[] { "FiscalProtocol", "FiscalCodePage", "FiscalVATMLetter" }.Select(k => store.GetGlobalAppSettingValue(k, "?")));
+        }
+
+        [Fact]
         public void TransferFormats_TheWarehousesUnitsFormatsAreListedAndAWarehouseWithoutAUnitIsRefused()
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 18, 'Magazyn główny' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=18)");
