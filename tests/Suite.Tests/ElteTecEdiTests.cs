@@ -140,6 +140,26 @@ namespace P88Obrot_Plugins
         }
 
         [Fact]
+        public void OrderImport_ARecipientFoundByItsUidHasTheOrderUnderItsOwnNumber()
+        {
+            // the buyer's shop 7 is already a customer (981, a branch of 980); the file gives the shop under the buyer's own number 7
+            var shop = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblKlienci (IDOdbiorcy, IDPlatnika, UID, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) VALUES (981, 980, '{{{shop}}}', 'Sieć Handlowa sklep 7', 'SIEC7', 'F', 1)");
+            var import = typeof(F_Zamowienia).Assembly.GetType("ElteTec.Transmisje.ImportZam");
+            var method = import.GetMethod("ImportIt");
+            string day = DateTime.Today.ToString("yyyy-MM-dd");
+            var xs = (System.Xml.Serialization.XmlSerializer)Activator.CreateInstance(typeof(lanroVio.XmlSerializer<>).MakeGenericType(method.GetParameters()[0].ParameterType));
+            var zam = xs.Deserialize(new StringReader(
+                "<P88XMLZamowienie><UID>" + Guid.NewGuid() + "</UID><NrWewZam>0</NrWewZam><NrZamKlienta>SKLEP/7</NrZamKlienta>" +
+                "<Nabywca><ID>0</ID><Nazwa>Sieć Handlowa</Nazwa><NIP>525-000-09-80</NIP></Nabywca>" +
+                "<Odbiorca><ID>7</ID><Nazwa>Sklep 7</Nazwa><UID>" + shop + "</UID></Odbiorca>" +
+                "<DataZamowienia>" + day + "</DataZamowienia><TerminDostawy>" + day + "</TerminDostawy><KosztWysylkiOdbiorca>false</KosztWysylkiOdbiorca>" +
+                "<Pozycje><Pozycja><WK>1</WK><Indeks>WODA</Indeks><Ilosc>24</Ilosc><Cena>1.20</Cena></Pozycja></Pozycje></P88XMLZamowienie>"));
+            Assert.Equal(string.Empty, method.Invoke(Activator.CreateInstance(import, true), new[] { zam }));
+            Assert.Equal(981, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblZamowienia WHERE NrZamKlienta='SKLEP/7'")));
+        }
+
+        [Fact]
         public void PlugIns_TheOrderImportPlugInsOrderIsReadIntoTheOrders()
         {
             PlugIn();
