@@ -108,7 +108,8 @@ namespace LabelPrinting
                             }
                             else
                             {
-                                break;
+                                sb.AppendLine(newLine);
+                                continue;
                             }
 
                             // An empty text becomes a single space, so the field still produces a
@@ -178,7 +179,7 @@ namespace LabelPrinting
                                             break;
                                         default:
                                             fontSize = "1";
-                                            fontWidth = 12;
+                                            fontWidth = 10;
                                             break;
                                     }
 
@@ -231,10 +232,10 @@ namespace LabelPrinting
                                     // at the end of the line. With no break point found, the text
                                     // is cut hard at xLength.
                                     int index = text.Substring(0, xLength).LastIndexOf(' ');
-                                    if (index == 0)
+                                    if (index <= 0)
                                     {
                                         index = text.Substring(0, xLength).LastIndexOf(',');
-                                        if (index == 0)
+                                        if (index <= 0)
                                         {
                                             index = text.Substring(0, xLength).LastIndexOf('.');
                                         }
@@ -313,7 +314,8 @@ namespace LabelPrinting
                             // exactly 10 fields.
                             if (command.Length != 10)
                             {
-                                break;
+                                sb.AppendLine(newLine);
+                                continue;
                             }
 
                             if (command[9].Length == 0)
@@ -375,10 +377,10 @@ namespace LabelPrinting
                                     }
 
                                     int index = text.Substring(0, xLength).LastIndexOf(' ');
-                                    if (index == 0)
+                                    if (index <= 0)
                                     {
                                         index = text.Substring(0, xLength).LastIndexOf(',');
-                                        if (index == 0)
+                                        if (index <= 0)
                                         {
                                             index = text.Substring(0, xLength).LastIndexOf('.');
                                         }
@@ -620,6 +622,11 @@ namespace LabelPrinting
                         break;
                     }
                 }
+            }
+
+            if (c == tagPosition.Count)
+            {
+                c--;
             }
 
             for (int j = c; j < tagPosition.Count; j++)
@@ -935,6 +942,8 @@ namespace LabelPrinting
             // marker, no colour can be resolved and an empty command is returned.
             if (buffer2[0] != 0x0C)
             {
+                br.Close();
+                fsSource.Close();
                 return "";
             }
 
