@@ -181,6 +181,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void JpkFa_ANetPricedInvoicesLineCarriesItsNetValueAndNoGrossValue()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDokSprzSzcz WHERE ID_DokSprz IN (SELECT ID FROM tblDokSprz WHERE DataWystawienia BETWEEN '20250301' AND '20250331')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDokSprz WHERE DataWystawienia BETWEEN '20250301' AND '20250331'");
+            SalesInvoice(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblDeklaracje");
+            var boxes = FileJpkFa(new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var wiersz = System.Xml.Linq.XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL("SELECT Zawartosc FROM tblDeklaracje")).Root.Descendants().Single(e => e.Name.LocalName == "FakturaWiersz");
+            Assert.Equal(200m, decimal.Parse((string)wiersz.Elements().Single(e => e.Name.LocalName == "P_11"), System.Globalization.CultureInfo.InvariantCulture));
+            Assert.DoesNotContain(wiersz.Elements(), e => e.Name.LocalName == "P_11A");
+        }
+
+        [Fact]
         public void JpkFa_AMonthWithoutSalesFilesNothing()
         {
             SalesInvoice(new DateTime(2025, 3, 10));
