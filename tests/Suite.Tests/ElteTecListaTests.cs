@@ -878,6 +878,25 @@ namespace Suite.Tests
             Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblCennikOfertowy")));
         }
 
+        [Fact]
+        public void Offers_TheCurrencyPickedForAnOfferIsSavedWithIt()
+        {
+            Sql("DELETE FROM tblCennikOfertowy");
+            Sql("INSERT INTO tslWaluta (IDWaluty, Nazwa, Pobierac) SELECT 'EUR', 'euro', 0 WHERE NOT EXISTS (SELECT 1 FROM tslWaluta WHERE IDWaluty='EUR')");
+            var boxes = ZMenu("mnuKartoteki_Cennik_Ofertowanie_Click", "F_CennikOfertowy", lista =>
+            {
+                Call(lista, "AddEdit", true);
+                var oferta = lista.MdiParent.MdiChildren.Single(c => c.GetType().Name == "F_CennikOfertowy_Szcz");
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                Field<Control>(oferta, "tbIDOdbiorcy").Text = "960";
+                Field<Control>(oferta, "tbNazwa").Text = "Oferta w euro";
+                Field<ComboBox>(oferta, "cbWaluta").SelectedValue = "EUR";
+                Call(oferta, "SaveHdrData");
+            }, "F_CennikOfertowy_Szcz_Add", add => { });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal("EUR", CommonInfo.ReturnSingleValueFromSQL("SELECT IDWaluty FROM tblCennikOfertowy"));
+        }
+
         /// <summary>The customers' list from the menu, its "Dodaj": the card filled with name, street, city and NIP and saved.</summary>
         static List<string> NowyKlient(string nazwa, string miasto, string nip) => ZMenu("mnuKartoteki_Klienci_Click", "F_Klienci",
             lista => Call(lista, "AddEdit", true), "F_Klienci_Add", add =>
