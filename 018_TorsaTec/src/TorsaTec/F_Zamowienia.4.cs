@@ -359,7 +359,7 @@ namespace TorsaTec
                     return;
                 }
 
-                Form frm1 = (Form)Activator.CreateInstance(type, [CommonInfo.GetPluginPath(plname, null, true), conStr, CommonInfo.LoginName]);
+                using Form frm1 = (Form)Activator.CreateInstance(type, [CommonInfo.GetPluginPath(plname, null, true), conStr, CommonInfo.LoginName]);
 
                 if (frm1.ShowDialog() == DialogResult.OK)
                 {
