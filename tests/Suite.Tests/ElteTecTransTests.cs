@@ -383,6 +383,48 @@ namespace ElteTec_Plugins
         }
 
         [Fact]
+        public void PlugIns_TheWaybillsParcelWeighsTheBulkPacksOfTheStockDocument()
+        {
+            // 8 pieces of an item packed 4 to a bulk pack of 10.5 kg gross: 2 packs, 21 kg
+            string dll = PlugIn();
+            int idDokMag = -1;
+            using var f = new F_Awiza_Add(2612150003);
+            try
+            {
+                var boxes = WithBoxes(string.Empty, () =>
+                {
+                    CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysPlugIns");
+                    CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysPlugIns (ID, NazwaMod, PlugInName, PlugInDescr, PlugInReg) VALUES (41, 'ELTETEC', 'WtyczkaElte', 'Kurier API', 'PlugIn_Shipment')");
+                    CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslPPSpedycja (Akronim, ID_PlugIn) SELECT 'Kurier API', 41 WHERE NOT EXISTS (SELECT 1 FROM tslPPSpedycja WHERE Akronim='Kurier API')");
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, IDMiejscaDost, ID_Spedytor) SELECT 2612150003, '{DateTime.Today:yyyyMMdd}', 990, 990, ID FROM tslPPSpedycja WHERE Akronim='Kurier API'");
+                    CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, IloscWOpakZb, OpZb_WagaBrutto) VALUES (1, 'FARBA5L', 'Farba biała 5l', 'szt', '23', 4, 10.5)");
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, IDOdbiorcy, RokObr, Uzytkownik) VALUES (1, 1, 'PZ/AW/1', '{DateTime.Today:yyyyMMdd}', 990, 'R{DateTime.Today.Year}', 'admin')");
+                    idDokMag = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tblDokMag WHERE NrDokum='PZ/AW/1'"));
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc) VALUES ({idDokMag}, 1, 1, 'FARBA5L', 8)");
+                    File.Delete(Path.ChangeExtension(dll, "lst"));
+                    f.SetDefValues(DateTime.Today, 990, 990, -1, idDokMag);
+                    f.Show();
+                    Application.DoEvents();
+                    f.GetType().GetMethod("btnNrListuPobierz_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                });
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.EndsWith("|1;21", File.ReadAllText(Path.ChangeExtension(dll, "lst")));
+            }
+            finally
+            {
+                f.Close();
+                WithBoxes(string.Empty, () =>
+                {
+                    CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblDokMagSzcz WHERE ID_DokMag={idDokMag}");
+                    CommonInfo.ExecuteNonQuerySQL($"DELETE FROM tblDokMag WHERE ID={idDokMag}");
+                    CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblKartOp WHERE Indeks='FARBA5L'");
+                    CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblAwizo WHERE NrAwizo=2612150003");
+                });
+            }
+        }
+
+        [Fact]
         public void PlugIns_TheCarriersPlugInPrintsTheLabelAndCancelsTheWaybill()
         {
             string dll = PlugIn();
