@@ -168,6 +168,49 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Editor_APayersFixedPaymentDayPastTheEndOfAShortMonthFallsOnItsLastDay()
+        {
+            // a payer who pays on the 31st, invoiced on 10 February 2025: due on 28 February (a Friday)
+            Records(new DateTime(2025, 12, 31));
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, Ulica, Kod_Pocztowy, Miasto, IDKraju, Rodzaj, Aktualny, SposobZaplaty, UstalonyDzienZapl) SELECT 962, 'Hurtownia Luty', 'HLU', '123-456-32-18', 'Polna 2', '00-950', 'Warszawa', 'PL', 'F', 1, 'przelew', 31 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=962)");
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var f = new EltePrg::ElteTec.F_DokSprzedazySzcz((short)1, "FVA", "R2025");
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokSprzedazySzcz_Add add)
+                    {
+                        add.BeginInvoke(new Action(() => add.DialogResult = DialogResult.Cancel));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataWystawienia").Value = new DateTime(2025, 2, 10);
+                var drv = Field<DataRowView>(f, "drv");
+                drv["SposobZaplaty"] = DBNull.Value;
+                Field<TextBox>(f, "tbIDPlatnika").Text = "962";
+                f.GetType().GetMethod("SprawdzKlienta", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                Application.DoEvents();
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal(new DateTime(2025, 2, 28), Convert.ToDateTime(drv["TerminZaplaty"]));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void Editor_OpenedFromTheSalesListInTheMainWindowSavesTheInvoiceWithItsLine()
         {
             // as the user goes: the main window's sales menu, the list's "add" of an FVA, the editor (an MDI child), its line, its save
