@@ -483,6 +483,7 @@ namespace ElteTec
 
             if (tbUpust.TextAsDecimal() >= 100)
             {
+                e.Cancel = true;
                 errorProv.SetError(tbUpust, "Upust nie może przekroczyć lub być równym 100");
                 return;
             }
@@ -508,6 +509,7 @@ namespace ElteTec
 
             if (tbUpustBylo.TextAsDecimal() >= 100)
             {
+                e.Cancel = true;
                 errorProv.SetError(tbUpustBylo, "Upust nie może przekroczyć lub być równym 100");
                 return;
             }
