@@ -283,7 +283,7 @@ namespace SYRORIX
                     CheckOnClick = true
                 };
                 
-                if (columns2hide.Contains(cols[i]))
+                if ((";" + columns2hide).Contains(";" + cols[i] + ";"))
                 {
                     tsmItm.Checked = false;
                     dgMain.Columns[cols[i]].Visible = false;
