@@ -119,7 +119,7 @@ namespace ElteTec
                     }
                     if (cnt == 0)
                     {
-                        sql = @"INSERT INTO fktBankiWlasne_Rej (ID_fksBankiWlasne, RokObr, NrRej, DataOd, DataDo, Opis, SumaObrotow, Aktualizacja, Uzytkownik) OUTPUT INSERTED.ID OUTPUT
+                        sql = @"INSERT INTO fktBankiWlasne_Rej (ID_fksBankiWlasne, RokObr, NrRej, DataOd, DataDo, Opis, SumaObrotow, Aktualizacja, Uzytkownik) OUTPUT INSERTED.ID
 values (@ID_fksBankiWlasne, @RokObr, @NrRej, @DataOd, @DataDo, @Opis, @SumaObrotow, @Aktualizacja, @Uzytkownik)";
                         using (SqlCommand cmdIns = new SqlCommand(sql, CommonInfo.Conn))
                         {
@@ -182,7 +182,7 @@ values (@ID_fksBankiWlasne, @RokObr, @NrRej, @DataOd, @DataDo, @Opis, @SumaObrot
 DECLARE @ID INT
 BEGIN TRANSACTION
 	INSERT INTO fktBankiWlasne_RejSzcz (ID_fktBankiWlasne_Rej, Lp, DataOp, DataDok, TypDok, Konto, Strona, NrDokKas, Kwota, IDPlatnika, NrDokum, ID_RejestrVATsp, Opis, Aktualizacja, Uzytkownik, Rozrachunki) 
-	VALUES(@ID_fktBankiWlasne_Rej, @Lp, @DataOp, @DataOp, @TypDok, @Konto, @Strona, @NrDokKas, @Kwota, @IDPlatnika, @NrDokum, @ID_RejestrVATsp, @Opis, @Aktualizacja, @Uzytkownik, @Rozrachunki)
+	VALUES(@ID_fktBankiWlasne_Rej, @Lp, @DataOp, @DataDok, @TypDok, @Konto, @Strona, @NrDokKas, @Kwota, @IDPlatnika, @NrDokum, @ID_RejestrVATsp, @Opis, @Aktualizacja, @Uzytkownik, @Rozrachunki)
     SELECT @ID = SCOPE_IDENTITY();
     INSERT INTO tblRejestrVATspWplaty
 	(ID_RejestrVATsp, Kwota, DataWplaty, SposobZaplaty, ID_fktBankiWlasne_RejSzcz, Aktualizacja, Uzytkownik)
@@ -194,9 +194,9 @@ COMMIT TRANSACTION";
                                             cmdIns2.Parameters.AddWithValue("@Lp", poz.Lp);
                                             cmdIns2.Parameters.AddWithValue("@DataOp", poz.DataOperacji);
                                             cmdIns2.Parameters.AddWithValue("@TypDok", 20);
-                                            cmdIns2.Parameters.AddWithValue("@Konto", poz.Konto);
+                                            cmdIns2.Parameters.AddWithValue("@Konto", (object)poz.Konto ?? DBNull.Value);
                                             cmdIns2.Parameters.AddWithValue("@Strona", poz.Strona);
-                                            cmdIns2.Parameters.AddWithValue("@NrDokKas", poz.NrDokKas);
+                                            cmdIns2.Parameters.AddWithValue("@NrDokKas", (object)poz.NrDokKas ?? DBNull.Value);
                                             cmdIns2.Parameters.AddWithValue("@Kwota", poz.Kwota);
                                             // The payer is taken from the matched invoice, not
                                             // from the file.
@@ -206,7 +206,7 @@ COMMIT TRANSACTION";
                                                 cmdIns2.Parameters.AddWithValue("@DataDok", DBNull.Value);
                                             else cmdIns2.Parameters.AddWithValue("@DataDok", (poz.DataDokumentu));
                                             cmdIns2.Parameters.AddWithValue("@ID_RejestrVATsp", Convert.ToInt32(dt.Rows[0]["ID"]));
-                                            cmdIns2.Parameters.AddWithValue("@Opis", poz.OpisOperacji);
+                                            cmdIns2.Parameters.AddWithValue("@Opis", (object)poz.OpisOperacji ?? DBNull.Value);
                                             cmdIns2.Parameters.AddWithValue("@Aktualizacja", DateTime.Now);
                                             cmdIns2.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName);
                                             cmdIns2.Parameters.AddWithValue("@Rozrachunki", poz.Rozrachunki);
