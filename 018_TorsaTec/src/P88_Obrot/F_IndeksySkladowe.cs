@@ -86,7 +86,7 @@ namespace ElteTec
             f.MdiParent = this.MdiParent;
             // Defaults are passed only for a new record while a filter is active; a plain add or
             // an edit never receives them.
-            if (bs.Filter != string.Empty && addNew)
+            if (!string.IsNullOrEmpty(bs.Filter) && addNew)
             {
                 //set default values
                 if (_defWK != -1)
@@ -103,6 +103,8 @@ namespace ElteTec
 
         private void DeleteIt()
         {
+            if (bs.Current == null)
+                return;
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
             {
                 // RemoveCurrent only marks the row deleted in the DataTable; nothing reaches the
