@@ -168,6 +168,58 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Editor_ALineWithADiscountOf100IsRefusedAndNotSaved()
+        {
+            // the first line's dialog of a new invoice: 2 x 100.00 at 23 % with a discount of 100, saved: refused, no line stored
+            Records(new DateTime(2025, 12, 31));
+            var boxes = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using var f = new EltePrg::ElteTec.F_DokSprzedazySzcz((short)1, "FVA", "R2025");
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b != f && seen.Add(b)).ToList())
+                {
+                    if (box is EltePrg::ElteTec.F_DokSprzedazySzcz_Add add)
+                    {
+                        add.BeginInvoke(new Action(() =>
+                        {
+                        Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                        Field<TextBox>(add, "tbIndeks").Text = "SRUBA";
+                        Field<TextBox>(add, "tbIlosc").Text = 2m.ToString();
+                        Field<TextBox>(add, "tbCena").Text = 100m.ToString();
+                        Field<ComboBox>(add, "cbVAT").SelectedValue = "23";
+                        Field<TextBox>(add, "tbUpust").Text = 100m.ToString();
+                        add.GetType().GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, null);
+                        add.DialogResult = DialogResult.Cancel;
+                        }));
+                        continue;
+                    }
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "tbIDPlatnika").Text = "961";
+                Field<TextBox>(f, "tbIDOdbiorcy").Text = "961";
+                Field<ComboBox>(f, "cbSposobZaplaty").SelectedValue = "przelew";
+                f.GetType().GetMethod("SaveHdrData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                Application.DoEvents();
+                int id = Field<int>(f, "id");
+                Assert.Contains("Nie wszystkie pola zostały prawidłowo wypełnione", boxes);
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM tblDokSprzSzcz WHERE ID_DokSprz={id}")));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void Editor_APayersFixedPaymentDayPastTheEndOfAShortMonthFallsOnItsLastDay()
         {
             // a payer who pays on the 31st, invoiced on 10 February 2025: due on 28 February (a Friday)
