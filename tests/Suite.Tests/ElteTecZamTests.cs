@@ -640,6 +640,28 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Stocktaking_TheImportsStartingLineBelowTheSheetsNextFreeOneIsRefused()
+        {
+            // sheet 1 of a stocktaking holds lines 1 and 2: the buffer import's sheet dialog refuses LP 1 and takes LP 5
+            Clear("tblInwSpis");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblInwSpis (ID, NrArkusza, LP, WK, Indeks, Ilosc_Fakt) VALUES (900, '1', 1, 2, 'SOL', 1), (900, '1', 2, 2, 'SOL', 1)");
+            using var f = new EltePrg::ElteTec.F_Inw_PodajArkusz(900);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "tbLP").Text = "1";
+                Assert.False(f.ValidateChildren());
+                Field<TextBox>(f, "tbLP").Text = "5";
+                Assert.True(f.ValidateChildren());
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void RecordPrice_AChangeIsBookedOnTheDaysDocumentAZeroPriceIsRefusedAndACsvLineIsImported()
         {
             // as the documents menu opens it: the item's changes, "add" with no price (refused), then with one; the CSV import of
