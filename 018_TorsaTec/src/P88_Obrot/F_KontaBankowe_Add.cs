@@ -259,6 +259,9 @@ namespace ElteTec
                     // Editing opens explicitly here. The EndEdit call in SaveData commits the
                     // changes, and closing without saving leaves the row unsaved.
                     drv.BeginEdit();
+                    drv["Uzytkownik"] = CommonInfo.LoginName;
+                    drv["Aktualizacja"] = DateTime.Now;
+                    bs.ResetCurrentItem();
                 }
             }
         }
