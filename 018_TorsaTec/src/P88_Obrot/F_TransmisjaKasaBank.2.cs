@@ -20,6 +20,7 @@ namespace ElteTec
     private DataTable tblOkresySpraw;
     private DataTable dtKasaBank = new DataTable();
     private FormSettingStore frmSettings;
+    private bool _zapisTrwa;
 
     /// <summary>
     /// kasa is sent to the query as RK 'K' and bank as RK 'R'.
@@ -57,7 +58,7 @@ namespace ElteTec
     /// </summary>
     private void SaveIt()
     {
-      if (this.cbRejestr.SelectedItem == null)
+      if (this.cbRejestr.SelectedItem == null || this._zapisTrwa)
         return;
       DataRowView selectedItem = (DataRowView) this.cbRejestr.SelectedItem;
       string sSql1 = string.Format("SELECT * FROM tblOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", (object) (DateTime) dtpOdDnia.Value);
@@ -167,7 +168,15 @@ namespace ElteTec
           raport.Pozycje = pozycjaRaportuList;
           this.pbProgress.Increment(1);
           // Lets the progress bar repaint; user input is also processed while the loop runs.
-          Application.DoEvents();
+          this._zapisTrwa = true;
+          try
+          {
+            Application.DoEvents();
+          }
+          finally
+          {
+            this._zapisTrwa = false;
+          }
           raportList.Add(raport);
           checked { ++index1; }
         }
