@@ -27,6 +27,7 @@ namespace ElteTec
     private DataTable dtListaDokMag = new DataTable();
 
     private FormSettingStore frmSettings;
+    private bool _zapisTrwa;
 
     public F_TransmisjaDokumentow()
     {
@@ -73,6 +74,8 @@ namespace ElteTec
     /// </summary>
     private void SaveIt()
     {
+      if (_zapisTrwa)
+        return;
       // sprawdzenie czy to moze być cały okres (zgodność okresu)
       string qry = string.Format(@"SELECT * FROM tblOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", dtpOdDnia.Value);
       // Only the start date is checked here; the single-period rule is enforced by the date
@@ -134,7 +137,15 @@ namespace ElteTec
         pbProgress.Increment(1);
         // Lets the progress bar repaint during the loop; it also lets other input events run while
         // the export is in progress.
-        Application.DoEvents();
+        _zapisTrwa = true;
+        try
+        {
+          Application.DoEvents();
+        }
+        finally
+        {
+          _zapisTrwa = false;
+        }
       }
       dokSprzedazy.Dokumenty = dokumenty;
 
