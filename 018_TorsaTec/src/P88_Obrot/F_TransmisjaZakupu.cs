@@ -21,6 +21,7 @@ namespace ElteTec
         private FormSettingStore frmSettings;
         private DataTable dtTypDok = new DataTable();
         private DataTable dtListaDokZak = new DataTable();
+        private bool _zapisTrwa;
 
         /// <summary>
         /// Konstruktor klasy
@@ -88,6 +89,8 @@ namespace ElteTec
         /// </summary>
         private void SaveIt()
         {
+            if (_zapisTrwa)
+                return;
             // The reporting period is looked up by the start date only. The date validators ensure
             // the end date falls in the same period.
             string sSQL = $"SELECT * FROM tblOkresySpraw WHERE '{dtpOdDnia.Value:yyyyMMdd}' BETWEEN DataOd AND DataDo";
@@ -268,7 +271,15 @@ WHERE RP.JK = {_JK} AND ISNULL(RV.OkresDlaVAT,RP.DataPrz) BETWEEN '{dtpOdDnia.Va
                 pbProgress.Increment(1);
                 // The loop runs on the UI thread. DoEvents lets the progress bar repaint between
                 // documents.
-                Application.DoEvents();
+                _zapisTrwa = true;
+                try
+                {
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    _zapisTrwa = false;
+                }
             }
 
             faktury.faktury = faktura;
