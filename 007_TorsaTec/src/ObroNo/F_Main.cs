@@ -655,8 +655,8 @@ Dalsza praca nie jest możliwa");
         {
             var test = sender as MdiClient;
             float wysokość = test.Height;
-            var ff = new FontFamily("Arial");
-            var f = new Font(ff, 12, FontStyle.Bold);
+            using var ff = new FontFamily("Arial");
+            using var f = new Font(ff, 12, FontStyle.Bold);
             e.Graphics.Clear(test.BackColor);
             // Company details are drawn only when the area is taller than 120 px. Up to four lines
             // start 100 px above the bottom, 20 px apart.
