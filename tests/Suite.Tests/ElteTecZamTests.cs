@@ -781,6 +781,39 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void RecordPriceImport_ATruncatedLineIsLoggedAsAnError()
+        {
+            CommonInfo.CurrentStringContext = "202601";
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok, IDOdbiorcy) SELECT 1, 16, 'ZC', 'Zmiana ceny', 1, 16, 970 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE KodDok=16)");
+            string logged = null;
+            var csv = Path.GetTempFileName();
+            File.WriteAllLines(csv, new[] { "WK;Indeks;Cena;Data", "1;MAKA;5,20;20-01-2026", "1;MAKA" });
+            using var import = new EltePrg::ElteTec.F_ZmianaCenyEwid_Import(16);
+            try
+            {
+                WithForm(import, () =>
+                {
+                    Field<TextBox>(import, "tbSeparator").Text = ";";
+                    Field<CheckBox>(import, "chbNaglowek").Checked = true;
+                    Field<TextBox>(import, "tbPlik").Text = csv;
+                    Call(import, "LoadData");
+                    Assert.True(Field<Button>(import, "btnSave").Enabled);
+                }, box => box is F_LogWindow);
+            }
+            finally
+            {
+                foreach (var log in Application.OpenForms.OfType<F_LogWindow>().ToList())
+                {
+                    logged = string.Join("\n", Field<ListView>(log, "lvLog").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
+                    log.Close();
+                }
+                import.Close();
+                File.Delete(csv);
+            }
+            Assert.True(logged != null && logged.Contains("1;MAKA Błąd"), logged);
+        }
+
+        [Fact]
         public void ShippingSchedule_AnOrderDueTodayStandsInTheCarriersRow()
         {
             // as the schedule menu opens it: the grid is filled with its drawing held through user32's SendMessage (the stand-in)
