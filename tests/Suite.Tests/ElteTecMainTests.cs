@@ -405,6 +405,46 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Parameters_ReceivablesAnalysisTurnedOffAgainDisablesItsOptionsAndTurnedOnIsSaved()
+        {
+            FormSettingStore.SetSysVarsInt("ELTETEC", "NalZob", "ProwadzNalZob", "Prowadź analizę nal. i zob. poza RENRONEX-FK", CommonInfo.ConnectionString, 0);
+            int tryb = EltePrg::ElteTec.ObrotParams.ProwadzNalZob;
+            bool focused = false, offAgain = false;
+            try
+            {
+                var boxes = WithMain(main =>
+                {
+                    // the warehouse has its unit, so turning the analysis on asks nothing
+                    int mag = Convert.ToInt32(CommonInfo.CurrentIDContext);
+                    CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT {mag}, 'Magazyn' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag={mag})");
+                    CommonInfo.ExecuteNonQuerySQL($"UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag={mag}");
+                    Call(main, "mnuProgram_Parametry_Click", main, EventArgs.Empty);
+                }, box => Answer<EltePrg::ElteTec.F_Parametry>(box, f =>
+                {
+                    Field<TabControl>(f, "tabCtrl").SelectedTab = Field<TabPage>(f, "tabGlobalne");
+                    var nalZob = Field<ComboBox>(f, "cbNalZob");
+                    nalZob.Focus();
+                    Application.DoEvents();
+                    focused = nalZob.Focused;
+                    nalZob.SelectedIndex = 1;
+                    nalZob.SelectedIndex = 0;
+                    offAgain = !Field<CheckBox>(f, "chbDataPrzelewu").Enabled;
+                    nalZob.SelectedIndex = 1;
+                    Field<Button>(f, "btnSave").PerformClick();
+                }));
+                Assert.Empty(boxes);
+                Assert.True(focused);
+                Assert.True(offAgain);
+                Assert.Equal(1, FormSettingStore.GetSysVarsInt("ELTETEC", "NalZob", "ProwadzNalZob", CommonInfo.ConnectionString, 0));
+            }
+            finally
+            {
+                FormSettingStore.SetSysVarsInt("ELTETEC", "NalZob", "ProwadzNalZob", "Prowadź analizę nal. i zob. poza RENRONEX-FK", CommonInfo.ConnectionString, 0);
+                EltePrg::ElteTec.ObrotParams.ProwadzNalZob = tryb;
+            }
+        }
+
+        [Fact]
         public void TransferFormats_TheWarehousesUnitsFormatsAreListedAndAWarehouseWithoutAUnitIsRefused()
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 18, 'Magazyn główny' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=18)");
