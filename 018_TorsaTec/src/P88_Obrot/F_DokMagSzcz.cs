@@ -484,7 +484,7 @@ LEFT JOIN tblDokMagSzcz DSD ON DSD.ID = ISNULL(DS.ID_Dostawy, DS.ID) WHERE DS.ID
                 TorsaTec.P88XMLDokumenty P88XMLDokumenty = new TorsaTec.P88XMLDokumenty();
                 lanroVio.XmlSerializer<TorsaTec.P88XMLDokumenty> serializer = new lanroVio.XmlSerializer<TorsaTec.P88XMLDokumenty>();
                 // The stream is closed by hand on every exit path and in the catch block.
-                fileXML = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+                fileXML = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 XmlReader reader = XmlReader.Create(fileXML);
                 P88XMLDokumenty = (TorsaTec.P88XMLDokumenty)serializer.Deserialize(reader);
 
