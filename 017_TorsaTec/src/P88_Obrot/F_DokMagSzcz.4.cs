@@ -132,6 +132,7 @@ namespace ElteTec
             string xmlFldrSetting = frmSettings.GetGlobalAppSettingValue( "XMLImpFldr", Path.GetDirectoryName( Application.ExecutablePath ) );
             using OpenFileDialog dialog = new();
             dialog.Filter = "Pliki XML|*.XML";
+            dialog.InitialDirectory = xmlFldrSetting;
             if ( dialog.ShowDialog() == DialogResult.OK ) {
                 // The folder is stored again only when it differs, ignoring case, so picking from
                 // the usual folder writes nothing.
