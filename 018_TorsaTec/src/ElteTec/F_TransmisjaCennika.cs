@@ -25,6 +25,7 @@ namespace ElteTec
         /// tables with wider column sets before building the file.
         /// </summary>
         private FormSettingStore frmSettings;
+        private bool _zapisTrwa;
         DataTable tslMagazyn             = new DataTable();
         DataTable dtTypCennika           = new DataTable();
         DataTable tslWaluta              = new DataTable();
@@ -291,12 +292,31 @@ namespace ElteTec
         }
 
         /// <summary>
+        /// Lets the progress bar repaint during the export loops; a Save that comes in meanwhile
+        /// starts no second export.
+        /// </summary>
+        private void DoEventsPodczasZapisu()
+        {
+            _zapisTrwa = true;
+            try
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+            finally
+            {
+                _zapisTrwa = false;
+            }
+        }
+
+        /// <summary>
         /// Builds the price list valid on the chosen date, adds the dictionaries and serializes
         /// everything to XML. The form closes at the end whether or not a file was written, except
         /// when validation fails or no rows match.
         /// </summary>
         private void SaveIt()
         {
+            if (_zapisTrwa)
+                return;
             // AutoValidate is disabled on the form, so all field checks run only here. The
             // validators skip disabled controls, so only the fields relevant to the chosen type
             // are required.
@@ -479,7 +499,7 @@ namespace ElteTec
                 jm.Add(jeden);
                 pbProgress.Increment(1);
                 // DoEvents lets the progress bar repaint during long loops on the UI thread.
-                System.Windows.Forms.Application.DoEvents();
+                DoEventsPodczasZapisu();
             }
             xml.JednostkiMiary = jm;
 
@@ -492,7 +512,7 @@ namespace ElteTec
                 jeden.KartProdFK = Convert.ToBoolean(tslKartMag.Rows[i]["KartProdFK"]);
                 km.Add(jeden);
                 pbProgress.Increment(1);
-                System.Windows.Forms.Application.DoEvents();
+                DoEventsPodczasZapisu();
             }
             xml.KartMag = km;
 
@@ -505,7 +525,7 @@ namespace ElteTec
                 jeden.OdwrotneObciazenie = Convert.ToBoolean(tslVAT.Rows[i]["OdwrotneObciazenie"]);
                 vat.Add(jeden);
                 pbProgress.Increment(1);
-                System.Windows.Forms.Application.DoEvents();
+                DoEventsPodczasZapisu();
             }
             xml.StawkiVAT = vat;
 
@@ -524,7 +544,7 @@ namespace ElteTec
                 jeden.NadrzEANOpak = Convert.ToByte(tslAsortyment.Rows[i]["NadrzEANOpak"]);
                 ass.Add(jeden);
                 pbProgress.Increment(1);
-                System.Windows.Forms.Application.DoEvents();
+                DoEventsPodczasZapisu();
             }
             xml.Asortymenty = ass;
 
@@ -573,7 +593,7 @@ namespace ElteTec
                 Cenniki.Add(jeden);
 
                 pbProgress.Increment(1);
-                System.Windows.Forms.Application.DoEvents();
+                DoEventsPodczasZapisu();
             }
 
             xml.Cenniki = Cenniki;
