@@ -30,9 +30,9 @@ GO
 -- the forms write, in the order 017/018's price look-up (F_DokMagSzcz_Ceny) takes them: the customer's own ('Dla klienta'),
 -- its market segment's ('Segment rynkowy'), the warehouse's ('Oddziałowy'), else the central one ('Centralny'); valid that
 -- day in the currency asked (empty: home currency); gross when a VAT rate is given, else net (a missing one worked out from
--- the other with that rate or the item's).
+-- the other with that rate or the item's); 018's work-order line (F_Zlecenia_Szcz_Add) passes no rate.
 CREATE OR REPLACE FUNCTION sp_CenaSprzedazyOdb(nrmag integer, wk integer, indeks varchar, idodbiorcy integer, dzien timestamp,
-    waluta varchar, vat varchar) RETURNS TABLE (CenaAktualna numeric, CenaZbytuNetto numeric, CenaZbytuBrutto numeric, Typ varchar)
+    waluta varchar, vat varchar DEFAULT NULL) RETURNS TABLE (CenaAktualna numeric, CenaZbytuNetto numeric, CenaZbytuBrutto numeric, Typ varchar)
 LANGUAGE plpgsql STABLE AS $$
 #variable_conflict use_variable
 DECLARE r record; v numeric;
