@@ -12,6 +12,7 @@ using F_Zlecenia = EltePrg::ElteTec.F_Zlecenia;
 using F_DokSprzedazy_PozycjeKorektyOkr = EltePrg::ElteTec.F_DokSprzedazy_PozycjeKorektyOkr;
 using F_ZamowieniaHarmonogram = EltePrg::TorsaTec.F_ZamowieniaHarmonogram;
 using F_Zlecenia_Szcz = EltePrg::ElteTec.F_Zlecenia_Szcz;
+using F_Zlecenia_Szcz_Add = EltePrg::ElteTec.F_Zlecenia_Szcz_Add;
 using F_ObceIndeksy = EltePrg::TorsaTec.F_ObceIndeksy;
 using F_ObceIndeksy_Add = EltePrg::TorsaTec.F_ObceIndeksy_Add;
 using F_IndeksySkladowe = EltePrg::ElteTec.F_IndeksySkladowe;
@@ -238,6 +239,29 @@ namespace Suite.Tests
                 Assert.Equal(960, Convert.ToInt32(row["IDOdbiorcy"]));
                 Assert.Equal("admin", row["Uzytkownik"]);
                 Assert.Equal(1, lista.bs.Count);
+            }
+        }
+
+        [Fact]
+        public void WorkOrder_ALinesItemTakesItsPriceFromThePriceList()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslNryZlecen");
+            var (saved, zl) = NewWorkOrder("Montaż regałów");
+            using (zl)
+            {
+                Assert.True(saved);
+                CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblCennik");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblCennik (UID, Typ, WK, Indeks, WazneOd, CenaZbytuNetto, CenaZbytuBrutto) VALUES ('{Guid.NewGuid()}', 'Centralny', 1, 'SRUBA', '20200101', 150, 184.50)");
+                // a new line as the order's Dodaj opens it: the order, its customer, start date and currency
+                using var f = new F_Zlecenia_Szcz_Add(Field<Guid>(zl, "_UIDZlec"), -1, 960, DateTime.Today, null, Field<ComboBox>(zl, "cbWaluta").Text.Trim());
+                var boxes = WithForm(f, () =>
+                {
+                    Field<ComboBox>(f, "cbWK").SelectedValue = (short)1;
+                    Field<TextBox>(f, "tbIndeks").Text = "SRUBA";
+                    Call(f, "tbIndeks_Leave", f, EventArgs.Empty);
+                });
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.Equal(150m, Convert.ToDecimal(Field<DataRowView>(f, "drv")["Cena"]));
             }
         }
 
