@@ -482,11 +482,12 @@ namespace TellaTra
             .AddString("SposobZwolnienia", "Sposob rozwiązania umowy");
             
             F_FilterBuilderForm frm = new F_FilterBuilderForm(filtry);
-            frm.DefaultField = frmSettings.GetSettingValue("DefFilterFld", defFilter);
+            defFilter = frmSettings.GetSettingValue("DefFilterFld", defFilter);
+            frm.DefaultField = defFilter;
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             frm.ShowDialog();
             // The chosen default field is saved only when it differs from the stored one.
-            if (!frmSettings.GetSettingValue("DefFilterFld", defFilter).Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+            if (!defFilter.Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
                 frmSettings.SetSettingValue("DefFilterFld", frm.DefaultField);
             bs.Filter = frm.GetFiter();
             // The toolbar toggle shows whether a filter is active.

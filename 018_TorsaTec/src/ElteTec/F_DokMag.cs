@@ -128,13 +128,14 @@ namespace ElteTec
                 .AddNumber("KodDok", "Kod")
                 .AddString("Symbol", "Symbol")
                 .AddString("Nazwa", "Nazwa"));
-            fltBld.DefaultField = frmSettings.GetSettingValue("DefFilterFld", fDefFilter);
+            fDefFilter = frmSettings.GetSettingValue("DefFilterFld", fDefFilter);
+            fltBld.DefaultField = fDefFilter;
             fltBld.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
             fltBld.ShowDialog();
 
             // The chosen default field is stored only when it differs from the stored one. An
             // unchanged default writes nothing.
-            if (!frmSettings.GetSettingValue("DefFilterFld", fDefFilter).Equals(fltBld.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+            if (!fDefFilter.Equals(fltBld.DefaultField, StringComparison.CurrentCultureIgnoreCase))
                 frmSettings.SetSettingValue("DefFilterFld", fltBld.DefaultField);
 
             bs.Filter = fltBld.GetFiter();

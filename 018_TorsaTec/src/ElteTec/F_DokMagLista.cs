@@ -41,13 +41,14 @@ namespace ElteTec
       }
       F_FilterBuilderForm filterBuilderForm = new F_FilterBuilderForm((FilterDefinition[]) definitionBuilder);
       // The last chosen default field is stored in the settings only when it differs from the stored one.
-      filterBuilderForm.DefaultField = this.frmSettings.GetSettingValue("DefFilterFld", defaultField);
+      defaultField = this.frmSettings.GetSettingValue("DefFilterFld", defaultField);
+      filterBuilderForm.DefaultField = defaultField;
       ToolStrip toolStrip = (ToolStrip) this.bindingNavi;
       Point point1 = toolStrip.PointToScreen(Point.Empty);
       point1.Y += toolStrip.Height;
       filterBuilderForm.Location = point1;
       filterBuilderForm.ShowDialog();
-      if (!this.frmSettings.GetSettingValue("DefFilterFld", defaultField).Equals(filterBuilderForm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+      if (!defaultField.Equals(filterBuilderForm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
         this.frmSettings.SetSettingValue("DefFilterFld", filterBuilderForm.DefaultField);
       this.bs.Filter = filterBuilderForm.GetFiter();
       this.btnFilter.Checked = this.bs.Filter != string.Empty;

@@ -322,12 +322,13 @@ namespace ElteTec
 
             var frm = new F_FilterBuilderForm(Definition);
             // The field picked last time is preselected, with "Nazwa" as the fallback.
-            frm.DefaultField = frmSettings.GetSettingValue("DefFilterFld", popSelFld);
+            popSelFld = frmSettings.GetSettingValue("DefFilterFld", popSelFld);
+            frm.DefaultField = popSelFld;
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             frm.ShowDialog();
             // The chosen field is saved only when it differs from the stored one, compared without
             // regard to case.
-            if (!frmSettings.GetSettingValue("DefFilterFld", popSelFld).Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
+            if (!popSelFld.Equals(frm.DefaultField, StringComparison.CurrentCultureIgnoreCase))
             {
                 frmSettings.SetSettingValue("DefFilterFld", frm.DefaultField);
             }
