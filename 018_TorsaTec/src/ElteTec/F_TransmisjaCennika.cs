@@ -292,31 +292,12 @@ namespace ElteTec
         }
 
         /// <summary>
-        /// Lets the progress bar repaint during the export loops; a Save that comes in meanwhile
-        /// starts no second export.
-        /// </summary>
-        private void DoEventsPodczasZapisu()
-        {
-            _zapisTrwa = true;
-            try
-            {
-                System.Windows.Forms.Application.DoEvents();
-            }
-            finally
-            {
-                _zapisTrwa = false;
-            }
-        }
-
-        /// <summary>
         /// Builds the price list valid on the chosen date, adds the dictionaries and serializes
         /// everything to XML. The form closes at the end whether or not a file was written, except
         /// when validation fails or no rows match.
         /// </summary>
         private void SaveIt()
         {
-            if (_zapisTrwa)
-                return;
             // AutoValidate is disabled on the form, so all field checks run only here. The
             // validators skip disabled controls, so only the fields relevant to the chosen type
             // are required.
@@ -499,7 +480,7 @@ namespace ElteTec
                 jm.Add(jeden);
                 pbProgress.Increment(1);
                 // DoEvents lets the progress bar repaint during long loops on the UI thread.
-                DoEventsPodczasZapisu();
+                System.Windows.Forms.Application.DoEvents();
             }
             xml.JednostkiMiary = jm;
 
@@ -512,7 +493,7 @@ namespace ElteTec
                 jeden.KartProdFK = Convert.ToBoolean(tslKartMag.Rows[i]["KartProdFK"]);
                 km.Add(jeden);
                 pbProgress.Increment(1);
-                DoEventsPodczasZapisu();
+                System.Windows.Forms.Application.DoEvents();
             }
             xml.KartMag = km;
 
@@ -525,7 +506,7 @@ namespace ElteTec
                 jeden.OdwrotneObciazenie = Convert.ToBoolean(tslVAT.Rows[i]["OdwrotneObciazenie"]);
                 vat.Add(jeden);
                 pbProgress.Increment(1);
-                DoEventsPodczasZapisu();
+                System.Windows.Forms.Application.DoEvents();
             }
             xml.StawkiVAT = vat;
 
@@ -544,7 +525,7 @@ namespace ElteTec
                 jeden.NadrzEANOpak = Convert.ToByte(tslAsortyment.Rows[i]["NadrzEANOpak"]);
                 ass.Add(jeden);
                 pbProgress.Increment(1);
-                DoEventsPodczasZapisu();
+                System.Windows.Forms.Application.DoEvents();
             }
             xml.Asortymenty = ass;
 
@@ -593,7 +574,7 @@ namespace ElteTec
                 Cenniki.Add(jeden);
 
                 pbProgress.Increment(1);
-                DoEventsPodczasZapisu();
+                System.Windows.Forms.Application.DoEvents();
             }
 
             xml.Cenniki = Cenniki;
@@ -786,7 +767,7 @@ namespace ElteTec
                         this.Close();
                         break;
                     case Accelerators.Save:
-                        SaveIt();
+                        SaveItOnce();
                         break;
                 }
                 e.Handled = true;
@@ -795,7 +776,20 @@ namespace ElteTec
 
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            SaveIt();
+            SaveItOnce();
+        }
+
+        /// <summary>
+        /// Runs the export unless one is already running: its DoEvents lets a second Save
+        /// through, which would export again and close the form under the running loops.
+        /// </summary>
+        private void SaveItOnce()
+        {
+            if (_zapisTrwa)
+                return;
+            _zapisTrwa = true;
+            try { SaveIt(); }
+            finally { _zapisTrwa = false; }
         }
 
         private void cbTypCennika_SelectionChangeCommitted(object sender, EventArgs e)

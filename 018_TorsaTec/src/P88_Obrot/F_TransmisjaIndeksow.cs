@@ -350,12 +350,7 @@ namespace ElteTec
                         this.Close();
                         break;
                     case Accelerators.Save:
-                        if (!eksportWToku)
-                        {
-                            eksportWToku = true;
-                            try { this.SaveIt(); }
-                            finally { eksportWToku = false; }
-                        }
+                        this.SaveItOnce();
                         break;
 
                 }
@@ -367,6 +362,15 @@ namespace ElteTec
         }
 
         private void btnSave_Click(object sender, EventArgs e)
+        {
+            this.SaveItOnce();
+        }
+
+        /// <summary>
+        /// Runs the export unless one is already running: its DoEvents lets a second Save
+        /// through, which would replace the tables the running loops read.
+        /// </summary>
+        private void SaveItOnce()
         {
             if (eksportWToku)
                 return;
