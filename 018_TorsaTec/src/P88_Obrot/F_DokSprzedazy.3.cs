@@ -81,7 +81,8 @@ namespace ElteTec {
                         // The menu items below carry this ID, the clicked grid row's ID, and the
                         // other checks and Tags read the same clicked row, since the clicked cell
                         // only becomes current just before the menu is shown.
-                        Int32 ID = Convert.ToInt32(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID"]);
+                        System.Data.DataRowView wiersz = (System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem;
+                        Int32 ID = Convert.ToInt32(wiersz["ID"]);
 
                         // The menu is rebuilt on every right-click, so items from the previous row
                         // must be cleared first.
@@ -91,7 +92,7 @@ namespace ElteTec {
                         // down also holds when Sts is not 1. Release generation is offered only
                         // when no releases are linked.
                         System.Data.DataTable dt = new System.Data.DataTable();
-                        if (Convert.ToInt32(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["Sts"]) == 1) {
+                        if (Convert.ToInt32(wiersz["Sts"]) == 1) {
                             dt = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("select ID, NrDokum, DataWystawienia from tblDokMag where ID_DokSprz = {0}", ID), false, null);
 
                             if (dt.Rows.Count > 0) {
@@ -117,10 +118,10 @@ namespace ElteTec {
                                 if (
                                     (lanroVio.CommonInfo.LoginType == lanroVio.TypesOfLogin.Serwis) ||
                                     (
-                                    !Convert.ToBoolean(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["Zatw"]) &&
-                                     (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID_RejestrVATsp"] == System.DBNull.Value) &&
-                                    !((DateTime)((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["DataWystawienia"] <= dataBlokady) &&
-                                     (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["DataFisk"] == System.DBNull.Value)
+                                    !Convert.ToBoolean(wiersz["Zatw"]) &&
+                                     (wiersz["ID_RejestrVATsp"] == System.DBNull.Value) &&
+                                    !((DateTime)wiersz["DataWystawienia"] <= dataBlokady) &&
+                                     (wiersz["DataFisk"] == System.DBNull.Value)
                                     )
                                    ) {
                                     cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
@@ -140,8 +141,8 @@ namespace ElteTec {
 
                         // The order entry appears only when NrZam is set. The order number itself
                         // is stored in Tag.
-                        if ((sender as DataGridView).Rows[e.RowIndex].DataBoundItem != null && ((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["NrZam"] != DBNull.Value) {
-                            int nrzam = Convert.ToInt32(((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["NrZam"]);
+                        if (wiersz != null && wiersz["NrZam"] != DBNull.Value) {
+                            int nrzam = Convert.ToInt32(wiersz["NrZam"]);
                             if (MenuOznaczony) cmsListaDokWZ.Items.Add(new System.Windows.Forms.ToolStripSeparator());
                             ToolStripMenuItem mnuzam = new ToolStripMenuItem();
                             mnuzam.Name = "mnuzam" + nrzam.ToString();
@@ -214,7 +215,7 @@ namespace ElteTec {
 
                             ToolStripMenuItem mnurejsp = new ToolStripMenuItem();
                             mnurejsp.Tag = ID;
-                            if (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID_RejestrVATsp"] == System.DBNull.Value) {
+                            if (wiersz["ID_RejestrVATsp"] == System.DBNull.Value) {
                                 mnurejsp.Name = "mnurejspAdd";
                                 // The text reflects a multi-row selection, but Tag still holds
                                 // only the clicked row's ID.
@@ -230,7 +231,7 @@ namespace ElteTec {
 
                             // Payments can be shown only for documents that already have a
                             // register entry.
-                            if (((System.Data.DataRowView)(sender as DataGridView).Rows[e.RowIndex].DataBoundItem)["ID_RejestrVATsp"] != System.DBNull.Value) {
+                            if (wiersz["ID_RejestrVATsp"] != System.DBNull.Value) {
                                 mnurejsp = new ToolStripMenuItem();
                                 mnurejsp.Tag = ID;
                                 mnurejsp.Name = "mnurejspWplaty";
