@@ -318,7 +318,7 @@ namespace TorsaTec
                 return;
             }
 
-            tAdres.KodKraju = (string)tbMag.Rows[0]["IDKraju"] ?? string.Empty;
+            tAdres.KodKraju = (tbMag.Rows[0]["IDKraju"] as string) ?? string.Empty;
             tAdres.KodPocztowy = (tbMag.Rows[0]["Kod_Pocztowy"] as string) ?? string.Empty;
             tAdres.Miejscowosc = (tbMag.Rows[0]["Miasto"] as string) ?? string.Empty;
             tAdres.Ulica = (tbMag.Rows[0]["Ulica"] as string) ?? string.Empty;
@@ -795,7 +795,7 @@ namespace TorsaTec
                 return;
             }
 
-            tAdres.KodKraju = (string)tbMag.Rows[0]["IDKraju"] ?? string.Empty;
+            tAdres.KodKraju = (tbMag.Rows[0]["IDKraju"] as string) ?? string.Empty;
             tAdres.KodPocztowy = (tbMag.Rows[0]["Kod_Pocztowy"] as string) ?? string.Empty;
             tAdres.Miejscowosc = (tbMag.Rows[0]["Miasto"] as string) ?? string.Empty;
             tAdres.Ulica = (tbMag.Rows[0]["Ulica"] as string) ?? string.Empty;
@@ -870,6 +870,7 @@ namespace TorsaTec
                 var faktura = new JPK_FA3.JPKFaktura();
                 var zamowienie = new JPK_FA3.JPKZamowienie();
                 var jpkZamowienieWiersz = new List<JPK_FA3.JPKZamowienieWiersz>();
+                walutaObca = false;
 
                 // A null currency becomes PLN. The symbol "ZŁ", in any case, is also written as
                 // PLN.
@@ -925,7 +926,6 @@ namespace TorsaTec
 
                 faktura.P_6 = (DateTime)dtNaglowek.Rows[0]["DataDostawy"];
 
-                faktura.P_18 = odwrotneObciazenie;
                 faktura.P_18A = (bool)dtNaglowek.Rows[0]["PP"];
 
                 if ((string)dtNaglowek.Rows[0]["Typ"] == "FZA")
@@ -1085,6 +1085,7 @@ namespace TorsaTec
                             break;
                         }
                     }
+                    faktura.P_18 |= odwrotneObciazenie;
 
                     // Each VAT row overwrites this value. After the loop it holds the value of the
                     // last row that was not skipped, and that value is what is added to the order
@@ -1159,7 +1160,8 @@ namespace TorsaTec
                     // WartoscFaktur.
                     SumaFakturaW += wartosc + kwotaPodatku;
                 }
-                WartoscZamowien += SumaFaktury;
+                if (typDoku == "FZA")
+                    WartoscZamowien += SumaFaktury;
                 faktura.P_15 = SumaFakturaW;
 
                 faktura.P_16 = false;
@@ -1264,7 +1266,7 @@ namespace TorsaTec
                 return;
             }
 
-            tAdres.KodKraju = (string)tbMag.Rows[0]["IDKraju"] ?? string.Empty;
+            tAdres.KodKraju = (tbMag.Rows[0]["IDKraju"] as string) ?? string.Empty;
             tAdres.KodPocztowy = (tbMag.Rows[0]["Kod_Pocztowy"] as string) ?? string.Empty;
             tAdres.Miejscowosc = (tbMag.Rows[0]["Miasto"] as string) ?? string.Empty;
             tAdres.Ulica = (tbMag.Rows[0]["Ulica"] as string) ?? string.Empty;
@@ -1339,6 +1341,7 @@ namespace TorsaTec
                 var faktura = new JPK_FA4.JPKFaktura();
                 var zamowienie = new JPK_FA4.JPKZamowienie();
                 var jpkZamowienieWiersz = new List<JPK_FA4.JPKZamowienieWiersz>();
+                walutaObca = false;
 
                 // A null currency becomes PLN. The symbol "ZŁ", in any case, is also written as
                 // PLN.
@@ -1394,7 +1397,6 @@ namespace TorsaTec
 
                 faktura.P_6 = (DateTime)dtNaglowek.Rows[0]["DataDostawy"];
 
-                faktura.P_18 = odwrotneObciazenie;
                 faktura.P_18A = (bool)dtNaglowek.Rows[0]["PP"];
 
                 if ((string)dtNaglowek.Rows[0]["Typ"] == "FZA")
@@ -1550,6 +1552,7 @@ namespace TorsaTec
                             break;
                         }
                     }
+                    faktura.P_18 |= odwrotneObciazenie;
 
                     // Each VAT row overwrites this value. After the loop it holds the value of the
                     // last row that was not skipped, and that value is what is added to the order
@@ -1624,7 +1627,8 @@ namespace TorsaTec
                     // WartoscFaktur.
                     SumaFakturaW += wartosc + kwotaPodatku;
                 }
-                WartoscZamowien += SumaFaktury;
+                if (typDoku == "FZA")
+                    WartoscZamowien += SumaFaktury;
                 faktura.P_15 = SumaFakturaW;
 
                 faktura.P_16 = false;
@@ -1732,8 +1736,8 @@ namespace TorsaTec
 
         private void cbWersjaJPK_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The currency choice is shown for versions 3 and 4 and hidden for version 2.
-            cbWaluta.Visible = cbWersjaJPK.Text != "2";
+            // The currency choice is shown for version 2 and hidden for versions 3 and 4.
+            cbWaluta.Visible = cbWersjaJPK.Text == "2";
             lblWaluta.Visible = cbWaluta.Visible;
         }
 
