@@ -150,7 +150,7 @@ public partial class F_OB_JPK_V7 : Form
 				kodFormularzaDekl.wersjaSchemy = "1-0E";
 				kodFormularzaDekl.Value = "VAT-7K";
 				naglDekl.KodFormularzaDekl = kodFormularzaDekl;
-				naglDekl.WariantFormularzaDekl = 15;
+				naglDekl.WariantFormularzaDekl = 16;
 				// The quarter comes from the closing month and defaults to 1 for month 3. This
 				// code runs only when isLastPeriodMont is true.
 				sbyte kwartal = 1;
@@ -535,7 +535,7 @@ public partial class F_OB_JPK_V7 : Form
 					{
 						ps.P_56 = 1;
 					}
-					if (ch560.Checked)
+					else if (ch560.Checked)
 					{
 						ps.P_560 = 1;
 					}
@@ -843,6 +843,7 @@ public partial class F_OB_JPK_V7 : Form
 					if (zw.NrDostawcy.Length == 0 || zw.NazwaDostawcy.Length == 0)
 					{
 						MessageBox.Show("Dla potrzeb JPK zakup potrzebne jest nazwa, brak tych danych dla dokumentu " + dtListaDokZak.Rows[i]["Dokument"]);
+						base.Enabled = true;
 						return;
 					}
 					zw.DowodZakupu = (dtListaDokZak.Rows[i]["Dokument"] as string) ?? string.Empty;
