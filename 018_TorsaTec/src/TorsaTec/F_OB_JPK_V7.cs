@@ -17,6 +17,7 @@ namespace TorsaTec
         private DataTable tblOkresySpraw;
         private DataTable dtNaglowek;
         private DataTable dtJK = new DataTable();
+        private DataRow rowJK;
         private DataTable dtVAT;
         private DataTable dtVATZakupy;
         private DataTable dtTypDok = new DataTable();
@@ -130,9 +131,10 @@ namespace TorsaTec
 
             _doBazy = doBazy;
 
-            // Only the first row of dtJK is checked, so the accounting unit data is taken from
-            // whatever row comes first in that table.
-            if (dtJK.Rows[0]["EMAIL"] == DBNull.Value || ((string)dtJK.Rows[0]["EMAIL"]).Length < 5)
+            // The row of dtJK matching the selected accounting unit is checked, and the file is
+            // written with its data.
+            rowJK = dtJK.Select("JK = " + Convert.ToInt16(cbJK.SelectedValue))[0];
+            if (rowJK["EMAIL"] == DBNull.Value || ((string)rowJK["EMAIL"]).Length < 5)
             {
                 MessageBox.Show("Brak EMAIL  lub jest nieprawidłowy w jednostce księgowej!!!");
                 return;
@@ -140,7 +142,7 @@ namespace TorsaTec
 
             // The tax office code must be exactly 4 characters; a missing office (the left join
             // gives DBNull) is rejected here as well.
-            if (dtJK.Rows[0]["KodU"] == DBNull.Value || ((string)dtJK.Rows[0]["KodU"]).Length != 4)
+            if (rowJK["KodU"] == DBNull.Value || ((string)rowJK["KodU"]).Length != 4)
             {
                 MessageBox.Show("Brak kodu urzędu skarbowego  lub jest nieprawidłowy w jednostce księgowej!!!");
                 return;
@@ -148,13 +150,13 @@ namespace TorsaTec
 
             // Natural persons need a tax number, first name, surname, birth date and email; empty
             // strings are treated the same as DBNull.
-            if ((bool)dtJK.Rows[0]["OsobaFizyczna"])
+            if ((bool)rowJK["OsobaFizyczna"])
             {
-                if ((dtJK.Rows[0]["NIP"] as string ?? string.Empty) == string.Empty
-                    || (dtJK.Rows[0]["ImieF"] as string ?? string.Empty) == string.Empty
-                    || (dtJK.Rows[0]["NazwiskoF"] as string ?? string.Empty) == string.Empty
-                    || dtJK.Rows[0]["DataUrodzeniaF"] == DBNull.Value
-                    || (dtJK.Rows[0]["EMAIL"] as string ?? string.Empty) == string.Empty)
+                if ((rowJK["NIP"] as string ?? string.Empty) == string.Empty
+                    || (rowJK["ImieF"] as string ?? string.Empty) == string.Empty
+                    || (rowJK["NazwiskoF"] as string ?? string.Empty) == string.Empty
+                    || rowJK["DataUrodzeniaF"] == DBNull.Value
+                    || (rowJK["EMAIL"] as string ?? string.Empty) == string.Empty)
                 {
                     MessageBox.Show("Uzupełnij dane osoby fizycznej w jednostce księgowej!!!");
                     return;
@@ -278,6 +280,7 @@ namespace TorsaTec
                 ch56.Text = "P_56. Zwrot na rachunek rozliczeniowy podatnika w terminie 25 dni (art. 87 ust. 6 ustawy)";
                 ch57.Text = "--";
                 ch57.Enabled = false;
+                ch57.Checked = false;
                 ch58.Text = "P_58. Zwrot na rachunek rozliczeniowy podatnika w terminie 180 dni";
                 ch660.Enabled = true;
                 lblP660.Enabled = true;
@@ -296,6 +299,7 @@ namespace TorsaTec
                 ch55.Text = "P_55. Zwrot na rachunek VAT podatnika w terminie 25 dni";
                 ch56.Text = "P_56. Zwrot na rachunek rozliczeniowy podatnika w terminie 25 dni (art. 87 ust. 6 ustawy)";
                 ch57.Text = "P_57. Zwrot na rachunek rozliczeniowy podatnika w terminie 60 dni";
+                ch57.Enabled = true;
                 ch58.Text = "P_58. Zwrot na rachunek rozliczeniowy podatnika w terminie 180 dni";
                 ch660.Enabled = true;
                 lblP660.Enabled = true;
@@ -314,6 +318,7 @@ namespace TorsaTec
             ch55.Text = "P_55. Zwrot na rachunek VAT, o którym mowa w art. 87 ust. 6a ustawy ";
             ch56.Text = "P_56. Zwrot na rachunek rozliczeniowy podatnika w terminie 25 dni (art. 87 ust. 6 ustawy)";
             ch57.Text = "P_57. Zwrot w terminie 60 dni (art. 87 ust. 2 ustawy)";
+            ch57.Enabled = true;
             ch58.Text = "P_58. Zwrot w terminie 180 dni (art. 87 ust. 5a zdanie pierwsze ustawy)";
             ch660.Enabled = false;
             ch660.Checked = false;
