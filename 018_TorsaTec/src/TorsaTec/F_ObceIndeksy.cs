@@ -145,6 +145,7 @@ namespace TorsaTec
         this.frmSettings.SetSettingValue("DefFilterFld", filterBuilderForm.DefaultField);
       // The filter is applied to the current BindingSource only, so the next LoadData clears it.
       this.bs.Filter = filterBuilderForm.GetFiter();
+      filterBuilderForm.Dispose();
     }
 
     private void RefreshIt() => this.LoadData(-1);
@@ -416,8 +417,12 @@ namespace TorsaTec
         ((Control) sender).BackColor = Color.LavenderBlush;
       else
         ((Control) sender).BackColor = Color.White;
-      e.Graphics.FillRectangle((Brush) new SolidBrush(((Control) sender).BackColor), e.Bounds);
-      e.Graphics.DrawString(this.cbAktywne.ComboBox.Items[e.Index].ToString(), ((Control) sender).Font, (Brush) new SolidBrush(((Control) sender).ForeColor), (float) e.Bounds.X, (float) e.Bounds.Y);
+      using (SolidBrush backBrush = new SolidBrush(((Control) sender).BackColor))
+      using (SolidBrush foreBrush = new SolidBrush(((Control) sender).ForeColor))
+      {
+        e.Graphics.FillRectangle((Brush) backBrush, e.Bounds);
+        e.Graphics.DrawString(this.cbAktywne.ComboBox.Items[e.Index].ToString(), ((Control) sender).Font, (Brush) foreBrush, (float) e.Bounds.X, (float) e.Bounds.Y);
+      }
     }
 
     private void dgMain_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
