@@ -617,7 +617,8 @@ WHERE DS.IDPlatnika={0} AND DSS.WK={1} AND DSS.Indeks = '{2}' AND DSS.IndeksKlie
                         Close();
                         break;
                     case lanroVio.Accelerators.Save:
-                        SaveData(false);
+                        if (!editIsLocked)
+                            SaveData(false);
                         break;
                     case lanroVio.Accelerators.Search:
                         // Search acts only when the buyer or index field has focus.
