@@ -142,6 +142,9 @@ namespace TorsaTec
             DataTable dtKopia = lanroVio.CommonInfo.OpenSQLDataTable(@"SELECT DISTINCT OC.IDOdbiorcy, KL.Akronim, KL.Nazwa_Firmy, KL.Ulica, KL.Miasto FROM tblOfertyCenowe OC
                                             INNER JOIN tblKlienci KL ON KL.IDOdbiorcy=OC.IDOdbiorcy");
             
+            DataGridViewColumn SortCol = dgAnaliza.SortedColumn;
+            System.Windows.Forms.SortOrder SortOrd = dgAnaliza.SortOrder;
+
             dgAnaliza.DataSource = null;
             //Usunąć kolumny utworzone przy tworzeniu tabeli
             for (int iCol = dgAnaliza.Columns.Count - 1; iCol > this.dgcaJM.Index; iCol--)
@@ -169,9 +172,6 @@ namespace TorsaTec
                              
                 dgAnaliza.Columns.Add(dataColumn);
             }            
-
-            DataGridViewColumn SortCol = dgAnaliza.SortedColumn;
-            System.Windows.Forms.SortOrder SortOrd = dgAnaliza.SortOrder;
 
             string levelFilter = string.Empty;
             if (withFilter)
@@ -205,8 +205,8 @@ namespace TorsaTec
             this.dgAnaliza.DataSource = this.bsAnaliza;
             this.bindingNavi.BindingSource = this.bsAnaliza;
 
-            if (SortCol is not null)
-                dgAnaliza.Sort(SortCol, (SortOrd == System.Windows.Forms.SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending));
+            if (SortCol is not null && dgAnaliza.Columns.Contains(SortCol.Name))
+                dgAnaliza.Sort(dgAnaliza.Columns[SortCol.Name], (SortOrd == System.Windows.Forms.SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending));
 
             // The current row is chosen by its WK and index. The position is its index within the
             // rows that pass the same filter and sort the binding source uses, which has to match
@@ -285,6 +285,9 @@ namespace TorsaTec
             // Deleting on the comparison tab goes through the context menu, which removes one
             // supplier's offer for one item.
             if (tabCtrl.SelectedTab == tabPg2)
+                return;
+
+            if (this.bs.Current is null)
                 return;
 
             if (MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
@@ -487,7 +490,7 @@ namespace TorsaTec
                     indeks = dgAnaliza[dgcaIndeks.Index, iRow].Value as string ?? string.Empty;
                     if (thisWK == -1 || (thisWK == levelWK && thisIndeks.Equals(indeks)))
                     {
-                        bsZam.Filter = string.Format("WK = {0} AND Indeks='{1}'", levelWK, indeks);
+                        bsZam.Filter = string.Format("WK = {0} AND Indeks='{1}'", levelWK, indeks.Replace("'", "''"));
                         // With no marked offer for this item IDOdb is -1, which matches no column,
                         // so all of its cells are reset.
                         int IDOdb = (bsZam.Count == 0 ? -1 : Convert.ToInt32(((DataRowView)bsZam[0])["IDODbiorcy"]));
@@ -794,9 +797,10 @@ namespace TorsaTec
             if (e.ColumnIndex > this.dgcaJM.Index && e.RowIndex >= 0)
             {
                 // Hovering paints the cell and makes it current, so a context menu or double-click
-                // acts on the cell under the cursor. Leaving it restores the default background,
-                // which also clears the lowest-price color.
-                dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Highlight;
+                // acts on the cell under the cursor. Leaving it restores the default background;
+                // cells with the lowest-price color keep it, since it records the selection.
+                if (dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor != Color.OrangeRed)
+                    dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Highlight;
                 dgAnaliza.CurrentCell = dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex];
             }
         }
@@ -805,7 +809,8 @@ namespace TorsaTec
         {
             if (e.ColumnIndex > this.dgcaJM.Index && e.RowIndex >= 0)
             {
-                dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = dgAnaliza.DefaultCellStyle.BackColor;
+                if (dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor != Color.OrangeRed)
+                    dgAnaliza.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = dgAnaliza.DefaultCellStyle.BackColor;
             }
         }
 
