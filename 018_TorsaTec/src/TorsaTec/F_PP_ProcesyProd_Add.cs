@@ -159,10 +159,10 @@ namespace TorsaTec
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
+                Close();
             }
 
-            // Bindings are attached only after a successful load; if it failed, drv stays null and
-            // the handlers that write to it would throw.
+            // Bindings are attached only after a successful load; if it failed, the form closes.
             if (IsOpen)
             {
                 bs.DataSource = dt;
