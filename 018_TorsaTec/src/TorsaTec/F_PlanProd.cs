@@ -94,6 +94,7 @@ namespace TorsaTec
             filterForm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             filterForm.ShowDialog();
             bs.Filter = filterForm.GetFiter();
+            filterForm.Dispose();
         }
 
         public void LoadData(int ID)
@@ -733,8 +734,8 @@ namespace TorsaTec
             if (CurrMR != 4)
             {
                 // The main RW is always included here. When ID_DokRW is null, the user has already
-                // agreed above to go on without it.
-                idDokRW = Convert.ToInt32(drv["ID_DokRW"]).ToString();
+                // agreed above to go on without it, and NULL stands in the list, matching no line.
+                idDokRW = drv["ID_DokRW"] == DBNull.Value ? "NULL" : Convert.ToInt32(drv["ID_DokRW"]).ToString();
                 // SposobRozliczenia matches the Tag of the settings items. 0 is RW only, 1 adds
                 // the losses RW, 2 adds the processing RW, and 3 adds both. An RW id that is null
                 // is left out of the list.
@@ -763,7 +764,7 @@ namespace TorsaTec
                     $"                                                                                                        WHERE DS.ID_DokMag IN ({idDokRW})"));
 
                 // korekta w przypadku zaokrąglenia cen
-                if (Math.Round(wartRW / pomIlosc, 2) * pomIlosc != wartRW)
+                if (pomIlosc > 1 && Math.Round(wartRW / pomIlosc, 2) * pomIlosc != wartRW)
                 {
                     // ilK is the quantity of the correcting row. It is 1 unless pomIlosc is over
                     // 10, and then it is 30% of pomIlosc rounded. For pomIlosc 100, ilK is 30 and
@@ -889,8 +890,8 @@ namespace TorsaTec
 
         private void btnSettings_DropDownOpening(object sender, EventArgs e)
         {
-            // When no value is stored, the menu checks item 0.
-            Int16 SposobRozliczenia = lanroVio.ParseExtensions.ParseOrDefault(frmSettings.GetSettingValue("SposobRozliczenia", "0"), (Int16)0);
+            // When no value is stored, the menu checks item 2, the mode the PW generation then uses.
+            Int16 SposobRozliczenia = lanroVio.ParseExtensions.ParseOrDefault(frmSettings.GetSettingValue("SposobRozliczenia", "2"), (Int16)0);
 
             foreach (ToolStripItem tsitm in btnSettings.DropDownItems)
             {
