@@ -249,7 +249,6 @@ namespace TorsaTec
         private void OpenData()
         {
             dt = new DataTable();
-            bs = new BindingSource();
             bool isOpen = false;
 
             try
