@@ -54,7 +54,7 @@ namespace TorsaTec
 
                         // After saving, the open plan form, if any, is reloaded.
                         F_PlanProd parent = CommonInfo.FindFormOpen<F_PlanProd>();
-                        parent?.LoadData(Convert.ToInt32(drv["ID"]));
+                        parent?.LoadData(Convert.ToInt32(bs.Cast<DataRowView>().Select(r => r["IDpp"]).LastOrDefault(v => v != DBNull.Value)));
                         DialogResult = DialogResult.OK;
                         Close();
                     }
@@ -82,7 +82,7 @@ namespace TorsaTec
 
         private void OpenProcesyProd()
         {
-            var idOdbWew = drv == null || drv["IDOdbWew"] == DBNull.Value ? -1 : Convert.ToInt32(drv["IDOdbWew"]);
+            var idOdbWew = cbIDOdbWew.SelectedValue == null || cbIDOdbWew.SelectedValue == DBNull.Value ? -1 : Convert.ToInt32(cbIDOdbWew.SelectedValue);
             // The leading NULL/empty row lets the process be left unset. With no department
             // chosen, -1 is used in the filter.
             tslProcesyProd = CommonInfo.OpenSQLDataTable(
@@ -103,7 +103,7 @@ namespace TorsaTec
                     // wczytanie do combo
                     OpenDzialy();
                     // ustawienie nowego wydziału w combo
-                    drv["IDOdbWew"] = f.CurrID;
+                    cbIDOdbWew.SelectedValue = f.CurrID;
                     // The process list depends on the department, so it is reloaded for the new
                     // one. ResetCurrentItem then refreshes the bound controls.
                     OpenProcesyProd();
@@ -302,11 +302,10 @@ namespace TorsaTec
         private void dtpDataOd_Leave(object sender, EventArgs e)
         {
             // When leaving the start date, an end date that is now earlier is pulled up to match
-            // it. The picker then rereads the bound value.
+            // it.
             if ((DateTime)dtpDataDo.Value < (DateTime)dtpDataOd.Value)
             {
-                drv["DataDo"] = drv["DataOd"];
-                dtpDataDo.DataBindings[0].ReadValue();
+                dtpDataDo.Value = dtpDataOd.Value;
             }
         }
 
@@ -316,8 +315,7 @@ namespace TorsaTec
             // rebinding the list do not clear the process or reload the list.
             if (cbIDOdbWew.Focused)
             {
-                cbIDOdbWew.DataBindings[0].WriteValue();
-                drv["IDProcesuProd"] = DBNull.Value; // t.zn. NULL
+                cbProces.SelectedValue = DBNull.Value; // t.zn. NULL
                 // The last chosen department is remembered in the form settings.
                 frmSettings.SetSettingValue(this, "IDOdbWew", Convert.ToInt16(cbIDOdbWew.SelectedValue).ToString());
                 OpenProcesyProd();
