@@ -213,7 +213,8 @@ ORDER BY DataWystawienia", _JK, tbPowyzejKwoty.TextAsDecimal().ToString("0.00", 
                 .AddString("Nazwa_Firmy", "Nazwa firmy")
                 .AddString("Ulica", "Ulica")
                 .AddString("Miasto", "Miasto")
-                .AddNumber("Kwota", "Kwota")                
+                .AddNumber("DoZaplNal", "Należności")
+                .AddNumber("DoZaplZob", "Zobowiązania")
                 );
 
             f1.DefaultField = "IDKlienta";
