@@ -419,8 +419,10 @@ INNER JOIN tslKartMag KM ON KM.Wk=RE.WK
                 ((ComboBox)sender).BackColor = System.Drawing.Color.LavenderBlush;
             else
                 ((ComboBox)sender).BackColor = System.Drawing.Color.White;
-            e.Graphics.FillRectangle(new System.Drawing.SolidBrush(((ComboBox)sender).BackColor), e.Bounds);
-            e.Graphics.DrawString(cbAktywne.ComboBox.Items[e.Index].ToString(), ((ComboBox)sender).Font, new System.Drawing.SolidBrush(((ComboBox)sender).ForeColor), e.Bounds.X, e.Bounds.Y);
+            using (System.Drawing.SolidBrush backBrush = new System.Drawing.SolidBrush(((ComboBox)sender).BackColor))
+                e.Graphics.FillRectangle(backBrush, e.Bounds);
+            using (System.Drawing.SolidBrush foreBrush = new System.Drawing.SolidBrush(((ComboBox)sender).ForeColor))
+                e.Graphics.DrawString(cbAktywne.ComboBox.Items[e.Index].ToString(), ((ComboBox)sender).Font, foreBrush, e.Bounds.X, e.Bounds.Y);
         }
 
         private void dgMain_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
