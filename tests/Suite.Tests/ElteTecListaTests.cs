@@ -980,7 +980,7 @@ namespace Suite.Tests
                 Field<Control>(add, "tbNaIlosc").Text = naIlosc;
                 Field<Button>(add, "btnSaveHdrData").PerformClick();
                 blad = Blad(add, "tbNaIlosc");
-            }).Where(b => !b.StartsWith("Proszę czekać")).ToList();
+            }, "F_Receptury_Add_Szcz", _ => { }).Where(b => !b.StartsWith("Proszę czekać")).ToList(); // a first save opens the item dialog
             return (blad, boxes);
         }
 
@@ -1019,7 +1019,7 @@ namespace Suite.Tests
                 Field<Control>(add, "tbIndeks").Text = "ZESTAW";
                 Field<Control>(add, "tbNaIlosc").Text = "2";
                 Field<Button>(add, "btnSaveHdrData").PerformClick();
-                foreach (var _ in ilosci) Call(add, "AddEdit", true); // "Dodaj" of the recipe's items
+                foreach (var _ in ilosci.Skip(1)) Call(add, "AddEdit", true); // "Dodaj" of the recipe's items after the first, whose dialog the first save opens
                 lista = Field<DataTable>(add, "dtDetail");
             }, "F_Receptury_Add_Szcz", szcz =>
             {

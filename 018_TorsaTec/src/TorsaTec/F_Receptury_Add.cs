@@ -84,6 +84,7 @@ namespace TorsaTec
 
             try
             {
+                conn?.Dispose();
                 conn = lanroVio.CommonInfo.NewConnection(lanroVio.CommonInfo.ConnectionString);
                 SqlCommand cmd = new($"SELECT * FROM tblReceptury WHERE UID='{_UIDRec}'", conn);
                 da = new SqlDataAdapter(cmd)
@@ -376,8 +377,8 @@ namespace TorsaTec
                 btnSaveHdrData.Enabled = false;
                 try
                 {
-                    // The flag is read before saving, since LoadData below may change _UIDRec.
-                    cloneRecord = (_UIDRec == Guid.Empty);
+                    // The flag is read before saving, since LoadData below locks cbWK.
+                    cloneRecord = cbWK.Enabled;
                     bs.EndEdit();
                     // The header is written first, so the item rows copied below have a parent
                     // row.
@@ -771,6 +772,7 @@ namespace TorsaTec
         private void F_Receptury_Add_FormClosed(object sender, FormClosedEventArgs e)
         {
             frmSettings.SaveSettings(this);
+            conn?.Dispose();
         }
         private void btnIndeks_Click(object sender, EventArgs e)
         {
