@@ -431,7 +431,7 @@ namespace TorsaTec
 
         private void Wyszukaj_Klienta()
         {
-            F_SearchForm frmSearch = new F_SearchForm();
+            using F_SearchForm frmSearch = new F_SearchForm();
             frmSearch.SearchQuery = @"SELECT <DisplayFields> FROM tblKlienci WHERE Rodzaj='F' AND Aktualny=1 AND <SearchFields>";
             frmSearch.AlwaysReturnResults = true;
             frmSearch.KeyField = @"IDOdbiorcy";
@@ -471,7 +471,7 @@ namespace TorsaTec
 
             var wk = Convert.ToInt32(cbWK.SelectedValue);
 
-            F_SearchForm frmSearch = new F_SearchForm();
+            using F_SearchForm frmSearch = new F_SearchForm();
             frmSearch.KeyField = "Indeks";
             frmSearch.KeyFieldVisble = true;
             frmSearch.Fields4Filter = new string[] { "Indeks", "Nazwa", "Kod kreskowy" };
@@ -750,7 +750,7 @@ namespace TorsaTec
             // Counts other lines of the same recipe that already use the typed Lp, leaving out the
             // row being edited. Any match blocks leaving the field. Text that does not parse is
             // checked as Lp 0.
-            var lpCount = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select COUNT(*) from tblRecepturySzcz where UID_MainTab='{_UIDRec}' AND ((UID<>'{_uid}') AND '{_uid}'<>cast(cast(0 as binary) as uniqueidentifier)) AND Lp={tbLP.Text.ParseOrDefault<int>(0)}"));
+            var lpCount = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select COUNT(*) from tblRecepturySzcz where UID_MainTab='{_UIDRec}' AND UID<>'{CurrUID}' AND Lp={tbLP.Text.ParseOrDefault<int>(0)}"));
             if (lpCount > 0)
             {
                 e.Cancel = true;
