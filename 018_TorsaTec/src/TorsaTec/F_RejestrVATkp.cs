@@ -434,8 +434,9 @@ namespace TorsaTec
 							dtPos.Rows.Add(dr);
 						}
 					}
-					catch
+					catch (Exception xp)
 					{
+						MessageBox.Show("Błąd odczytu pozycji faktury KSeF: " + xp.Message, "Błąd");
 					}
 				}
 				using (F_DokMag_WybierzKod fdmwy = new F_DokMag_WybierzKod("1", "F_RejestrVATkp"))
