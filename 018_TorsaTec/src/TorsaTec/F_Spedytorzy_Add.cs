@@ -373,8 +373,15 @@ LEFT JOIN tblKartOp KO ON KO.WK=SPC.WK AND KO.Indeks=SPC.Indeks WHERE ID_Spedyto
         {
             if (Validate())
             {
-                bsDetail.EndEdit();
-                daDetail.Update(dtDetail);
+                try
+                {
+                    bsDetail.EndEdit();
+                    daDetail.Update(dtDetail);
+                }
+                catch (SqlException ex)
+                {
+                    lanroVio.CommonInfo.SQLErrorHandlerMsg(ex);
+                }
             }
             // The list is reloaded even when validation fails, which drops any pending removal.
             LoadDetailData(-1);
@@ -400,6 +407,11 @@ ORDER BY PlugInName", false, null);
             // OpenData must run before the bindings below. The bindings need bs to point at dt,
             // and MaxLength needs dt's schema.
             OpenData();
+            if (bs.DataSource != dt)
+            {
+                Close();
+                return;
+            }
 
             tbAkronim.DataBindings.Add("Text", bs, "Akronim", true, DataSourceUpdateMode.OnPropertyChanged);
             tbAkronim.MaxLength = dt.Columns["Akronim"].MaxLength;
