@@ -103,7 +103,8 @@ namespace TorsaTec
             bindingNavi.BindingSource = bs;
 
             // The grid is re-sorted by Lp on every load, so any sort the user picked is lost.
-            dgMain.Sort(dgcLP, ListSortDirection.Ascending);
+            if (bs.SupportsSorting)
+                dgMain.Sort(dgcLP, ListSortDirection.Ascending);
 
             // An ID of -1 means keep the default position. An ID that is not in the loaded rows,
             // for example one that was just deleted or filtered out, leaves the position
@@ -356,8 +357,9 @@ namespace TorsaTec
             if (cbMagazyn.Focused)
             {
                 // The choice is stored in _NrMag, so later loads use this warehouse. The
-                // document-code list is not rebuilt for it.
+                // document-code list is rebuilt for it.
                 _NrMag = (short)cbMagazyn.SelectedValue;
+                OpenKodyDok();
                 LoadData(-1);
                 dgMain.Focus();
             }
