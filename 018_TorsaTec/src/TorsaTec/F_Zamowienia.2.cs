@@ -206,8 +206,8 @@ namespace TorsaTec
             {
                 int dokOk = 0;
                 // Only one sales document window may be open at a time, found by its form name
-                // among this form's MDI children.
-                foreach (Form frmDoc in this.MdiChildren)
+                // among the MDI children of this form's MDI parent.
+                foreach (Form frmDoc in this.MdiParent != null ? this.MdiParent.MdiChildren : this.MdiChildren)
                 {
                     if (frmDoc.Name.Contains("F_DokSprzedazySzcz"))
                     {
