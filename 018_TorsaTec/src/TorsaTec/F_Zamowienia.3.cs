@@ -245,14 +245,14 @@ namespace TorsaTec
                                     // K matches the customer's own code for this payer. The WK
                                     // limit is rebuilt against the KO alias because a bare WK
                                     // would be ambiguous in this join.
-                                    idTable = CommonInfo.OpenSQLDataTable(string.Format("select TOP 1 OI.WK, KO.Indeks, KO.VAT, OI.ObcyIndeks, OI.ObcyPrzelicznikJM, OI.ObcyMianownikJM from tslObceIndeksy OI " + 
+                                    idTable = CommonInfo.OpenSQLDataTable(string.Format("select TOP 1 OI.WK, KO.Indeks, KO.VAT, OI.ObcyIndeks, ISNULL(OI.ObcyPrzelicznikJM,1) AS ObcyPrzelicznikJM, ISNULL(OI.ObcyMianownikJM,1) AS ObcyMianownikJM from tslObceIndeksy OI " + 
                                             @" INNER JOIN tblKartOp KO ON KO.WK = OI.WK AND KO.Indeks = OI.NaszIndeks
                                             WHERE OI.Aktualny=1 AND OI.IDOdbiorcy = {0} AND OI.ObcyIndeks='{1}' {2}", paymentID, (row["BuyerItemCode"] as string)?.Replace("'", "''"), wkClause==string.Empty ? wkClause : " AND KO.WK="+lwk.ToString()
                                              ));
                                     if (idTable.Rows.Count > 0)
                                     {
                                         // This is the same conversion as the barcode path, e.g. 4
-                                        // × 12 ÷ 1 = 48. Here the factors are read without ISNULL.
+                                        // × 12 ÷ 1 = 48. Here too a missing factor counts as 1.
                                         row["Ilosc"] = Math.Round((decimal)row["OrderedQuantity"] * Convert.ToDecimal(idTable.Rows[0]["ObcyPrzelicznikJM"]) / Convert.ToDecimal(idTable.Rows[0]["ObcyMianownikJM"]), 3);
                                         row["IndeksKlienta"] = idTable.Rows[0]["ObcyIndeks"] as string;
 
@@ -267,7 +267,7 @@ namespace TorsaTec
                             // letter.
                             if (idTable.Rows.Count==0)
                             {
-                                resultMessage = $"Nie znaleziono indeksu o kodzie EAN {row["EAN"] as string} i symbolu zamawiającego {row["WK"] as string} w kartotece";
+                                resultMessage = $"Nie znaleziono indeksu o kodzie EAN {row["EAN"] as string} i symbolu zamawiającego {row["BuyerItemCode"] as string} w kartotece";
                                 return resultMessage;
                             }
 
@@ -409,6 +409,7 @@ namespace TorsaTec
                             rowOrder["Uwagi"] = node["Remarks"].InnerText;
                         }
                         rowOrder["KosztWysylkiOdbiorca"] = 0;
+                        rowOrder["Waluta"] = DBNull.Value;
                         if (node["OrderCurrency"] != null)
                         {
                             string waluta = node["OrderCurrency"].InnerText;
@@ -423,7 +424,6 @@ namespace TorsaTec
                         rowOrder["Dok_NrMag"] = 0;
                         rowOrder["DataPotwReal"] = DBNull.Value;
                         rowOrder["TerminZaplDni"] = 0;
-                        rowOrder["Waluta"] = DBNull.Value;
                         rowOrder["Uzytkownik"] = CommonInfo.LoginName;
                         rowOrder["Aktualizacja"] = DateTime.Now;
 
