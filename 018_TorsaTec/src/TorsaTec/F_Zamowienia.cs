@@ -344,7 +344,7 @@ namespace TorsaTec
             defField = "Nr";
 
 
-            F_FilterBuilderForm fFilter = new F_FilterBuilderForm(definictionBuilder);
+            using F_FilterBuilderForm fFilter = new F_FilterBuilderForm(definictionBuilder);
             fFilter.DefaultField = defField;
             // The filter dialog opens 20 pixels down and right of this window's position.
             fFilter.Location = new Point(Location.X + 20, Location.Y + 20);
