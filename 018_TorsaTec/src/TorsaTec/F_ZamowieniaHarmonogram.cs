@@ -301,7 +301,7 @@ GROUP BY DS.WK, DS.Indeks";
                         tsmStatus.CheckOnClick = true;
                         tsmStatus.Text = (String)dt.Rows[i]["Nazwa"];
                         tsmStatus.CheckedChanged += new EventHandler(ChangeStatusClickHandler);
-                        if (statusy.Contains(tsmStatus.Tag.ToString())) tsmStatus.Checked = true;
+                        if (statusy.Split(',').Contains(tsmStatus.Tag.ToString())) tsmStatus.Checked = true;
 
                         mnuParams_ZdefStatusy.DropDownItems.Add(tsmStatus);
                     }
@@ -313,7 +313,7 @@ GROUP BY DS.WK, DS.Indeks";
         {
             // Toggling a status updates the comma-separated list and saves it at once to the
             // system variables. The next reload uses the new list.
-            List<string> stsList = statusy.Split(',').ToList();
+            List<string> stsList = statusy.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             ToolStripMenuItem? tsiStatus = sender as ToolStripMenuItem;
             if (tsiStatus.Checked)
             {
@@ -768,7 +768,7 @@ GROUP BY DS.WK, DS.Indeks";
         private void dgMain_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Negative values from the current stock column onward are highlighted.
-            if (e.ColumnIndex >= firstDataColumn-1 && e.RowIndex > 0 && e.Value != null && e.Value != System.DBNull.Value)
+            if (e.ColumnIndex >= firstDataColumn-1 && e.RowIndex >= 0 && e.Value != null && e.Value != System.DBNull.Value)
             {
                 if (Convert.ToDecimal(e.Value) < Decimal.Zero)
                     e.CellStyle.BackColor = Color.LightSalmon;
