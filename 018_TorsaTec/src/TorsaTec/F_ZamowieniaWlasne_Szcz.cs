@@ -70,6 +70,7 @@ namespace TorsaTec
         /// and disposed in FormClosed.
         /// </summary>
         private readonly F_StanyMag_Wybor frmStany;
+        private typStanow frmStanyTyp = typStanow.pojedynczo;
 
         /// <summary>
         /// An empty UIDZam means a new order. A non-empty UIDToClone with an empty UIDZam means a
@@ -409,7 +410,10 @@ namespace TorsaTec
                             // Keeps the source order's payment period rather than its dates. If
                             // the source was due 14 days after delivery, the clone is due today +
                             // 14.
-                            drv["TerminZaplaty"] = DateTime.Now.Date.AddDays((((DateTime)dtClone.Rows[0]["TerminZaplaty"]) - ((DateTime)dtClone.Rows[0]["DataDost"])).Days);
+                            if (dtClone.Rows[0]["TerminZaplaty"] != DBNull.Value && dtClone.Rows[0]["DataDost"] != DBNull.Value)
+                            {
+                                drv["TerminZaplaty"] = DateTime.Now.Date.AddDays((((DateTime)dtClone.Rows[0]["TerminZaplaty"]) - ((DateTime)dtClone.Rows[0]["DataDost"])).Days);
+                            }
                         }
                     }
                     // Pushes the values set directly on drv into the bound controls.
@@ -750,9 +754,10 @@ WHERE UIDMain='{0}'", MainUID), CommonInfo.Conn);
                 else if (ts == typStanow.oferty)
                 {
                     // Offers and orders are loaded per supplier. The picker is reloaded only when
-                    // it was in stock mode or held another supplier.
-                    if (frmStany.IDDostawcy == -1 || frmStany.IDDostawcy != Convert.ToInt32(drv["IDDostawcy"]))
+                    // it was in another mode or held another supplier.
+                    if (frmStany.IDDostawcy == -1 || frmStany.IDDostawcy != Convert.ToInt32(drv["IDDostawcy"]) || frmStanyTyp != ts)
                     {
+                        frmStanyTyp = ts;
                         frmStany.SetTypDanych = F_StanyMag_Wybor.TypDanych.oferty;
                         frmStany.IDDostawcy = Convert.ToInt32(drv["IDDostawcy"]);
                         frmStany.LoadData();
@@ -760,8 +765,9 @@ WHERE UIDMain='{0}'", MainUID), CommonInfo.Conn);
                 }
                 else
                 {
-                    if (frmStany.IDDostawcy == -1 || frmStany.IDDostawcy != Convert.ToInt32(drv["IDDostawcy"]))
+                    if (frmStany.IDDostawcy == -1 || frmStany.IDDostawcy != Convert.ToInt32(drv["IDDostawcy"]) || frmStanyTyp != ts)
                     {
+                        frmStanyTyp = ts;
                         frmStany.SetTypDanych = F_StanyMag_Wybor.TypDanych.zamowienie;
                         frmStany.IDDostawcy = Convert.ToInt32(drv["IDDostawcy"]);
                         frmStany.LoadData();
@@ -891,7 +897,7 @@ WHERE UIDMain='{0}'", MainUID), CommonInfo.Conn);
                 return;
             }
 
-            F_FilterBuilderForm ffb = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder()
+            using F_FilterBuilderForm ffb = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder()
                 .AddNumber("Lp", "Lp")
                 .AddString("Indeks", "Indeks")
                 .AddString("Nazwa", "Nazwa")) { DefaultField = "Nazwa", Location = new Point(Location.X + 20, Location.Y + 20) };
