@@ -133,6 +133,7 @@ namespace TorsaTec
                 bs.ResetCurrentItem();
                 tbIndeks.Focus();
             }
+            fsf.Dispose();
         }
 
         private bool SetIndeksInfo()
@@ -197,6 +198,7 @@ namespace TorsaTec
                 bs.ResetCurrentItem();
                 tbNrZam.Focus();
             }
+            fsf.Dispose();
         }
 
         private void WyszukajZlecenie()
@@ -224,8 +226,9 @@ namespace TorsaTec
             {
                 drv["NrZlec"] = fsf.KeyValue;
                 bs.ResetCurrentItem();
-                tbNrZam.Focus();
+                tbNrZlec.Focus();
             }
+            fsf.Dispose();
         }
 
         private void OpenData()
