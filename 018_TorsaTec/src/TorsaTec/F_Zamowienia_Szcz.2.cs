@@ -398,6 +398,7 @@ partial class F_Zamowienia_Szcz
 		{
 			// After a failure the error text is shown and bs is not rebound.
 			MessageBox.Show(ex.Message);
+			return;
 		}
 		if (loaded) //przepisujemy do bindingsource aby GridView i kontrolki mogły się odwoływać do bs
 		{
@@ -451,6 +452,8 @@ partial class F_Zamowienia_Szcz
 				chbMore.Checked = false;
 
 				drv = (bs.Current as DataRowView);
+				if (drv == null)
+					return;
 				// The due date is the order date plus TerminRealizacji days; for example, the 3rd
 				// plus 5 gives the 8th. This cast needs Data to be non-null.
 				dtpDataDo.Value = ((DateTime)drv["Data"]).AddDays(Convert.ToInt32(drv["TerminRealizacji"]));
