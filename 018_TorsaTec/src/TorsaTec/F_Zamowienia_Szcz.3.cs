@@ -236,6 +236,7 @@ namespace TorsaTec
                         break;
                 }
             }
+            sf.Dispose();
         }
 
         private void AddKlient(String typKlienta)
@@ -462,8 +463,8 @@ namespace TorsaTec
             frm.DefaultField = "Indeks";
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             frm.ShowDialog();
-            // This filter is applied to the header binding source, not to the lines.
-            bs.Filter = frm.GetFiter();
+            // This filter is applied to the lines binding source.
+            bsDetail.Filter = frm.GetFiter();
         }
 
         private void DeleteIt()
