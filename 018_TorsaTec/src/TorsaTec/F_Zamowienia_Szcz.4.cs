@@ -482,7 +482,7 @@ namespace TorsaTec {
             // date. The order date is sent as yyyyMMdd text, which SQL Server reads the same way
             // under any language setting.
             object obj = CommonInfo.ReturnSingleValueFromSQL($"select TOP 1 UID from tblReceptury WHERE WK={Convert.ToInt16(dr["WK"])} AND Indeks='{Convert.ToString(dr["Indeks"]).Replace("'", "''")}' AND " +
-                $"DataZalozenia<='{dataStr}' AND ISNULL(DataSkreslenia ,'{dataStr}')<='{dataStr}' ORDER By DataZalozenia DESC");
+                $"DataZalozenia<='{dataStr}' AND ISNULL(DataSkreslenia ,'{dataStr}')>='{dataStr}' ORDER By DataZalozenia DESC");
             if (obj == null) {
                 MessageBox.Show("Nie znaleziono receptury", "Uwaga");
                 return;
