@@ -153,9 +153,9 @@ namespace TorsaTec
                 if (flag)
                 {
                     desAdvPackaging = new DesAdvPackaging();
-                    // Each row becomes its own packaging level (row index + 1) that points back to
+                    // Each row becomes its own packaging level (row index + 2) that points back to
                     // level 1 as its parent.
-                    desAdvPackaging.StructureLevelId = index + 1;
+                    desAdvPackaging.StructureLevelId = index + 2;
                     desAdvPackaging.ParentStructureLevelId = new System.Nullable<int>(1);
                     list3 = new System.Collections.Generic.List<DesAdvItem>();
                 }
