@@ -1249,7 +1249,7 @@ namespace TorsaTec
                         // The GTIN source depends on the application version. For versions after
                         // the given one, lines sold in collective packaging take the
                         // collective-package barcode.
-                        if (CommonInfo.IsNewerVersion("2026.9.1", CommonInfo.AppVersion))
+                        if (CommonInfo.IsNewerVersion(CommonInfo.AppVersion, "2026.9.1"))
                             {
                             if (Convert.ToBoolean(wier.Rows[i]["SprzOpZb"]))
                             {
@@ -1373,11 +1373,11 @@ namespace TorsaTec
                             {
                                 if (Convert.ToBoolean(wier.Rows[i]["SprzOpZb"]))
                                 {
-                                    wier1.GTIN = wier.Rows[i]["KodKreskowy"] as string ?? string.Empty;
+                                    wier1.GTIN = wier.Rows[i]["KodKreskowyOpZb"] as string ?? string.Empty;
                                 }
                                 else
                                 {
-                                    wier1.GTIN = wier.Rows[i]["KodKreskOpZb"] as string ?? string.Empty;
+                                    wier1.GTIN = wier.Rows[i]["KodKreskowy"] as string ?? string.Empty;
                                 }
                             }
                             else
