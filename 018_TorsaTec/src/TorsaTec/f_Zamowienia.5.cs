@@ -483,7 +483,7 @@ namespace TorsaTec
 
             // Picks the newest recipe created on or before the date. An index containing an
             // apostrophe is escaped by doubling it. The date is in yyyyMMdd form.
-            if (CommonInfo.ReturnSingleValueFromSQL(string.Format("select TOP 1 UID from tblReceptury WHERE WK={0} AND Indeks='{1}' AND DataZalozenia<='{2}' AND ISNULL(DataSkreslenia ,'{2}')<='{2}' ORDER By DataZalozenia DESC", Convert.ToInt16(row["WK"]), Convert.ToString(row["Indeks"]).Replace("'", "''"), dt)) == null)
+            if (CommonInfo.ReturnSingleValueFromSQL(string.Format("select TOP 1 UID from tblReceptury WHERE WK={0} AND Indeks='{1}' AND DataZalozenia<='{2}' AND ISNULL(DataSkreslenia ,'{2}')>='{2}' ORDER By DataZalozenia DESC", Convert.ToInt16(row["WK"]), Convert.ToString(row["Indeks"]).Replace("'", "''"), dt)) == null)
             {
                 MessageBox.Show("Nie znaleziono aktywnej receptury na dzień " + gDtp.ToString("dd-MM-yyyy"), "Uwaga");
                 return;
@@ -495,9 +495,9 @@ namespace TorsaTec
             CommonInfo.FindFormOpen<F_MozliwosciProdukcyjne>(false)?.Close();
 
             F_MozliwosciProdukcyjne f = new F_MozliwosciProdukcyjne();
-            // The quantity passed is ordered minus realized. Convert.ToDecimal throws on DBNull
-            // here, unlike the NULL handling in the material-needs handler.
-            f.UstawParametry(Convert.ToInt16(((DataRowView)bsDetail.Current)["WK"]), Convert.ToString(((DataRowView)bsDetail.Current)["Indeks"]), (Convert.ToDecimal(((DataRowView)bsDetail.Current)["IloscZamawiana"]) - Convert.ToDecimal(((DataRowView)bsDetail.Current)["IloscZrealizowana"])),
+            // The quantity passed is ordered minus realized. A NULL realized quantity counts as 0,
+            // as in the material-needs handler.
+            f.UstawParametry(Convert.ToInt16(((DataRowView)bsDetail.Current)["WK"]), Convert.ToString(((DataRowView)bsDetail.Current)["Indeks"]), (Convert.ToDecimal(((DataRowView)bsDetail.Current)["IloscZamawiana"]) - (((DataRowView)bsDetail.Current)["IloscZrealizowana"] == System.DBNull.Value ? 0 : Convert.ToDecimal(((DataRowView)bsDetail.Current)["IloscZrealizowana"]))),
                 (ViewMode)btnView.Tag == ViewMode.DetailView ? Convert.ToInt32(((DataRowView)bsDetail.Current)["Nr"]) : Convert.ToInt32(((DataRowView)bs.Current)["Nr"]));
 
             f.MdiParent = MdiParent;
@@ -528,7 +528,7 @@ namespace TorsaTec
             string dt = gDtp.ToString("yyyMMdd");
 
             object currId = CommonInfo.ReturnSingleValueFromSQL(
-                    $"select TOP 1 UID from tblReceptury WHERE WK={Convert.ToInt16(row["WK"])} AND Indeks='{Convert.ToString(row["Indeks"]).Replace("'", "''")}' AND DataZalozenia<='{dt}' AND ISNULL(DataSkreslenia ,'{dt}')<='{dt}' ORDER By DataZalozenia DESC");
+                    $"select TOP 1 UID from tblReceptury WHERE WK={Convert.ToInt16(row["WK"])} AND Indeks='{Convert.ToString(row["Indeks"]).Replace("'", "''")}' AND DataZalozenia<='{dt}' AND ISNULL(DataSkreslenia ,'{dt}')>='{dt}' ORDER By DataZalozenia DESC");
             if (currId == null)
             {
                 MessageBox.Show("Nie znaleziono aktywnej receptury na dzień " + gDtp.ToString("dd-MM-yyyy"), "Uwaga");
@@ -704,6 +704,7 @@ namespace TorsaTec
                     "INNER JOIN tblDokMagBuf B ON B.ID_Zamowienia=Z.Nr\r\n" +
                     "INNER JOIN tblDokMagSzczBuf SB ON SB.WK=ZS.WK AND SB.Indeks=ZS.Indeks " +
                     "WHERE Z.UID='" + ((Guid)row["UID"]).ToString() + "' ORDER BY KodDok DESC");
+                int idBuf = properKoduj.Rows.Count > 0 ? Convert.ToInt32(properKoduj.Rows[0]["IDBuf"]) : -1;
 
                 if (properKoduj.Rows.Count == 0)
                 {
@@ -735,6 +736,7 @@ namespace TorsaTec
                             {
                                 if (wybierzKod.GetRow != null)
                                 { 
+                                    idBuf = Convert.ToInt32(wybierzKod.GetRow["IDBuf"]);
                                     if (wybierzKod.GetRow["KodDok"] != System.DBNull.Value)
                                     {
                                         gKodDok = Convert.ToInt16(wybierzKod.GetRow["KodDok"]);
@@ -767,9 +769,9 @@ namespace TorsaTec
                 {
                     new F_DokMagSzcz(currNr_Mag, gKodDok, CommonInfo.CurrentStringContext, -1, F_DokMagSzcz.TypTworzeniaDok.bufor)
                     {
-                        // The buffer document is always taken from the first row of properKoduj,
-                        // even when the user picked a code from a different row.
-                        SetID_DokBuf = Convert.ToInt32(properKoduj.Rows[0]["IDBuf"]),
+                        // The buffer document is taken from the row of properKoduj the user
+                        // picked, or from the only row when there is just one.
+                        SetID_DokBuf = idBuf,
                         Name = string.Format("{0}_{1}", "F_DokMagSzcz", Guid.NewGuid().ToString()),
                         Text = string.Format("{0} - magazyn: {1} kod: {2}", "Rozchód", currNr_Mag, gKodDok),
                         MdiParent = this.MdiParent
