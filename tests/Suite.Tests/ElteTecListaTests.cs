@@ -316,6 +316,69 @@ namespace Suite.Tests
             Assert.Equal(-40m, Kwota(faktura, "P_13_1"));
             Assert.Equal(-9.2m, Kwota(faktura, "P_14_1"));
         }
+
+        /// <summary>Files the JPK_FA (4) of the days from..to as the user does (version 4, Zapisz do bazy); its Faktura elements by number.</summary>
+        static Dictionary<string, XElement> FileJpkFa4(DateTime from, DateTime to)
+        {
+            using var f = new F_OB_JPK_FA();
+            var boxes = WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpOdDnia").Value = from;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDoDnia").Value = to;
+                var version = Field<ComboBox>(f, "cbWersjaJPK");
+                version.SelectedIndex = version.Items.IndexOf("4");
+                Call(f, "SaveIt", true);
+            });
+            var row = CommonInfo.OpenSQLDataTable("SELECT Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", boxes));
+            return XDocument.Parse((string)row["Zawartosc"]).Descendants().Where(e => e.Name.LocalName == "Faktura")
+                .ToDictionary(e => (string)e.Elements().Single(p => p.Name.LocalName == "P_2A"));
+        }
+
+        [Fact]
+        public void JpkFa_EachInvoiceCarriesItsOwnReverseChargeFlag()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            Sql("DELETE FROM tblDeklaracje");
+            Sql("INSERT INTO tslVAT (VAT, OdwrotneObciazenie) SELECT 'oo', 1 WHERE NOT EXISTS (SELECT 1 FROM tslVAT WHERE VAT='oo')");
+            int oo = SalesInvoice(new DateTime(2026, 8, 3), "FVA/8/2026", 2m, 100m);
+            Sql($"UPDATE tblDokSprzSzcz SET VAT='oo' WHERE ID_DokSprz={oo}");
+            SalesInvoice(new DateTime(2026, 8, 4), "FVA/9/2026", 2m, 100m);
+            var faktury = FileJpkFa4(new DateTime(2026, 8, 1), new DateTime(2026, 8, 31));
+            Assert.True((bool)faktury["FVA/8/2026"].Elements().Single(e => e.Name.LocalName == "P_18"));
+            Assert.False((bool)faktury["FVA/9/2026"].Elements().Single(e => e.Name.LocalName == "P_18"));
+        }
+
+        [Fact]
+        public void JpkFa_AHomeCurrencyInvoiceAfterAForeignOneHasNoTaxInTheWarehousesCurrency()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            Sql("DELETE FROM tblDeklaracje");
+            Sql("INSERT INTO tslWaluta (IDWaluty, Nazwa, Pobierac) SELECT 'EUR', 'euro', 0 WHERE NOT EXISTS (SELECT 1 FROM tslWaluta WHERE IDWaluty='EUR')");
+            int eur = SalesInvoice(new DateTime(2026, 9, 3), "FVA/10/2026", 2m, 100m);
+            Sql($"UPDATE tblDokSprz SET IDWaluty='EUR' WHERE ID={eur}");
+            SalesInvoice(new DateTime(2026, 9, 4), "FVA/11/2026", 2m, 100m);
+            var faktury = FileJpkFa4(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
+            Assert.Contains(faktury["FVA/10/2026"].Elements(), e => e.Name.LocalName == "P_14_1W");
+            Assert.DoesNotContain(faktury["FVA/11/2026"].Elements(), e => e.Name.LocalName == "P_14_1W");
+        }
+
+        [Fact]
+        public void JpkFa_AWarehouseWithoutACountryCodeIsFiled()
+        {
+            Sql("DELETE FROM tblDokSprz");
+            Sql("DELETE FROM tblDeklaracje");
+            SalesInvoice(new DateTime(2026, 10, 5), "FVA/12/2026", 2m, 100m);
+            Sql("UPDATE tslMagazyn SET IDKraju=NULL WHERE Nr_Mag=1");
+            try
+            {
+                Assert.True(FileJpkFa4(new DateTime(2026, 10, 1), new DateTime(2026, 10, 31)).ContainsKey("FVA/12/2026"));
+            }
+            finally
+            {
+                Sql("UPDATE tslMagazyn SET IDKraju='PL' WHERE Nr_Mag=1");
+            }
+        }
     
 
         /// <summary>Warehouse 1's document codes as the tests below use them (PZ receipt, WZ and RW issues, MM issue to warehouse 2 and
