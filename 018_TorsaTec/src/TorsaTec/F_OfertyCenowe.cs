@@ -213,7 +213,7 @@ namespace TorsaTec
             // how the view orders them.
             if (WK >= 0 && !indeks.Equals(string.Empty))
             {
-                var currRowAr = dtAnaliza.Select(string.Format("WK={0} AND Indeks='{1}'", WK, indeks));
+                var currRowAr = dtAnaliza.Select(string.Format("WK={0} AND Indeks='{1}'", WK, indeks.Replace("'", "''")));
                 // Only one exact match is followed; with none or several rows the position is left
                 // unchanged.
                 if (currRowAr.Length == 1)
