@@ -270,7 +270,7 @@ namespace TorsaTec
 
     private void btnFindCustomer_Click(object sender, EventArgs e)
     {
-      F_SearchForm fSearchForm = new F_SearchForm();
+      using F_SearchForm fSearchForm = new F_SearchForm();
       fSearchForm.KeyField = "IDOdbiorcy";
       fSearchForm.KeyFieldVisble = true;
       fSearchForm.Fields4Filter = new string[6]
