@@ -504,7 +504,7 @@ WHERE DS.IDPlatnika={0} AND DSS.WK={1} AND DSS.Indeks = '{2}' AND DSS.IndeksKlie
         private void Wyszukaj_Nabywce()
         {
             //wyszukanie klienta
-            lanroVio.F_SearchForm fSearch = new lanroVio.F_SearchForm();
+            using lanroVio.F_SearchForm fSearch = new lanroVio.F_SearchForm();
             fSearch.KeyField = "IDOdbiorcy";
             fSearch.KeyFieldVisble = true;
             fSearch.Fields4Filter = ["ID Odbiorcy", "Akronim", "Nazwa firmy", "Ulica", "Miasto", "NIP"];
@@ -534,7 +534,7 @@ WHERE DS.IDPlatnika={0} AND DSS.WK={1} AND DSS.Indeks = '{2}' AND DSS.IndeksKlie
 
             int WK = Convert.ToInt32(cbWK.SelectedValue);
             //wyszukanie indeksu
-            lanroVio.F_SearchForm fSearch = new lanroVio.F_SearchForm();
+            using lanroVio.F_SearchForm fSearch = new lanroVio.F_SearchForm();
             fSearch.KeyField = "Indeks";
             fSearch.KeyFieldVisble = true;
             fSearch.Fields4Filter = ["Indeks", "Nazwa", "Kod kreskowy"];
