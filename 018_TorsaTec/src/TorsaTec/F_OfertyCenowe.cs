@@ -423,7 +423,7 @@ namespace TorsaTec
 
         private void Wyszukaj_Klienta()
         {
-            F_SearchForm sf = new()
+            using F_SearchForm sf = new()
             {
                 SearchQuery = "SELECT <DisplayFields> FROM tblKlienci WHERE Rodzaj='F' AND Aktualny=1 AND <SearchFields>",
                 AlwaysReturnResults = true,
