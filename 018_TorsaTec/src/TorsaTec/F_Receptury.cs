@@ -88,7 +88,7 @@ namespace TorsaTec
         }
         private void FilterIt()
         {
-            F_FilterBuilderForm ff = new F_FilterBuilderForm(FilterDefinition.Builder()
+            using F_FilterBuilderForm ff = new F_FilterBuilderForm(FilterDefinition.Builder()
                 .AddNumber("WK", "WK")
                 .AddString("KartMag_Nazwa", "WK (Nazwa)")
                 .AddString("Indeks", "Indeks")
