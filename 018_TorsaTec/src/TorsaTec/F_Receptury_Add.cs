@@ -519,7 +519,7 @@ namespace TorsaTec
                 return;
             }
 
-            lanroVio.F_FilterBuilderForm frm = new(
+            using lanroVio.F_FilterBuilderForm frm = new(
                 lanroVio.FilterDefinition.Builder()
                 .AddNumber("Lp", "Lp")
                 .AddString("Indeks", "Indeks")
@@ -586,7 +586,7 @@ namespace TorsaTec
             // The search is limited to cards of the selected WK. With no selection it does not
             // open.
             int currWK = Convert.ToInt32(cbWK.SelectedValue);
-            lanroVio.F_SearchForm frm = new lanroVio.F_SearchForm
+            using lanroVio.F_SearchForm frm = new lanroVio.F_SearchForm
             {
                 KeyField = "Indeks",
                 KeyFieldVisble = true,
