@@ -1100,6 +1100,39 @@ namespace Suite.Tests
             Assert.Equal("SRUBA 4", string.Join(";", lista.Rows.Cast<DataRow>().Select(r => $"{r["Indeks"]} {Convert.ToDecimal(r["Ilosc"]):0.##}")));
         }
 
+        [Fact]
+        public void Recipes_ANewComponentWithAnLpAlreadyUsedInTheRecipeIsRefused()
+        {
+            Sql("DELETE FROM tblRecepturySzcz");
+            Sql("DELETE FROM tblReceptury");
+            Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'ZESTAW', 'Zestaw montażowy', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='ZESTAW')");
+            var bledy = new List<string>();
+            int n = 0;
+            var boxes = ZMenu("mnuKartoteki_Receptury_Click", "F_Receptury", recs =>
+            {
+                Call(recs, "AddEdit", true, false);
+                Application.DoEvents();
+                var add = recs.MdiParent.MdiChildren.Single(c => c.GetType().Name == "F_Receptury_Add");
+                Field<ComboBox>(add, "cbWK").SelectedValue = (short)1;
+                Field<Control>(add, "tbIndeks").Text = "ZESTAW";
+                Field<Control>(add, "tbNaIlosc").Text = "2";
+                Field<Button>(add, "btnSaveHdrData").PerformClick(); // the first component: Lp 1
+                Call(add, "AddEdit", true); // the second, given Lp 1 as well
+            }, "F_Receptury_Add_Szcz", szcz =>
+            {
+                Field<ComboBox>(szcz, "cbWK").SelectedValue = (short)1;
+                Field<ComboBox>(szcz, "cbNrMag").SelectedValue = (short)1;
+                Field<Control>(szcz, "tbIndeks").Text = "SRUBA";
+                Field<Control>(szcz, "tbIlosc").Text = "4";
+                if (n++ == 1) Field<Control>(szcz, "tbLP").Text = "1";
+                Call(szcz, "SaveData");
+                bledy.Add(Blad(szcz, "tbLP"));
+            }).Where(b => !b.StartsWith("Proszę czekać")).ToList();
+            Assert.True(boxes.Count == 1 && boxes[0].Contains("Nie wszystkie pola"), string.Join("\n", boxes));
+            Assert.Equal(new[] { "", "Taki numer Lp przyporządkowno już innej pozycji" }, bledy);
+            Assert.Equal("1", string.Join(";", CommonInfo.OpenSQLDataTable("SELECT Lp FROM tblRecepturySzcz").Rows.Cast<DataRow>().Select(r => $"{r["Lp"]}")));
+        }
+
         /// <summary>The recurring items' list from the menu, its "Dodaj": customer, item SRUBA, 3 at 12, monthly from March, saved;
         /// gives the customer box's error and the messages.</summary>
         static (string blad, List<string> boxes) NowyIndeksCykliczny(string idOdbiorcy)
