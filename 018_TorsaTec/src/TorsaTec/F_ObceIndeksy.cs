@@ -125,7 +125,7 @@ namespace TorsaTec
 
     private void DeleteIt()
     {
-      if (!MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
+      if (this.bs.Current == null || !MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!"))
         return;
       // RemoveCurrent only marks the row as deleted in the table. SaveData then sends the DELETE
       // and reloads.
