@@ -473,7 +473,7 @@ namespace TorsaTec
         }
         void DeleteIt()
         {
-            if (!panSzcz.Enabled)
+            if (!panSzcz.Enabled || bsDetail.Current == null)
             {
                 return;
             }
