@@ -443,6 +443,24 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ForeignItem_AMappingUsedInASalesDocumentIsNotSavedByTheSaveKey()
+        {
+            string nr = SalesInvoice(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE tblDokSprzSzcz SET IndeksKlienta='HS-0008' WHERE ID_DokSprz IN (SELECT ID FROM tblDokSprz WHERE NrDokum='{nr}')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslObceIndeksy");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslObceIndeksy (IDOdbiorcy, WK, NaszIndeks, ObcyIndeks, ObcyIndeksNazwa, ObcyIndeksJM, ObcyPrzelicznikJM, ObcyMianownikJM, Aktualny) VALUES (960, 1, 'SRUBA', 'HS-0008', 'Śruba M8 ocynk', 'szt', 1, 1, 1)");
+            using var add = new F_ObceIndeksy_Add(Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT ID FROM tslObceIndeksy")));
+            var boxes = WithForm(add, () =>
+            {
+                Assert.False(Field<Button>(add, "btnSave").Enabled); // locked: used in the invoice
+                Field<TextBox>(add, "tbNazwaObca").Text = "Śruba M8";
+                Call(add, "F_ObceIndeksy_Add_KeyDown", add, new KeyEventArgs(Keys.F10));
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal("Śruba M8 ocynk", CommonInfo.ReturnSingleValueFromSQL("SELECT ObcyIndeksNazwa FROM tslObceIndeksy"));
+        }
+
+        [Fact]
         public void ComponentItems_AnItemIsSavedWithItsComponentAndAZeroQuantityIsRefused()
         {
             MasterData(new DateTime(2025, 3, 10));
