@@ -382,6 +382,48 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void SupplierOffers_TheComparisonMarksTheOrderedOfferOfAnItemWhoseIndexHasAnApostrophe()
+        {
+            Clear("tblOfertyCenowe");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'O''RING', 'Pierścień uszczelniający', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='O''RING')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOfertyCenowe (IDOdbiorcy, WK, Indeks, Cena, Zam) VALUES (970, 1, 'O''RING', 1.20, 1)");
+            using var lista = new EltePrg::TorsaTec.F_OfertyCenowe();
+            var boxes = WithForm(lista, () => Call(lista, "LoadDataAnaliza", (short)-1, string.Empty, false));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var grid = Field<DataGridView>(lista, "dgAnaliza");
+            Assert.Equal(true, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["dgcaIndeks"].Value == "O'RING").Cells["odb_970"].Tag);
+            lista.Close();
+        }
+
+        [Fact]
+        public void SupplierOffers_TheLowestPriceFoundIsMarkedForOrderingAfterThePointerCrossedIt()
+        {
+            Clear("tblOfertyCenowe");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Aktualny) SELECT 975, 'Młyn Drugi', 'MLYN2', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=975)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOfertyCenowe (IDOdbiorcy, WK, Indeks, Cena) VALUES (970, 1, 'MAKA', 2.50), (975, 1, 'MAKA', 2.40)");
+            using var lista = new EltePrg::TorsaTec.F_OfertyCenowe();
+            var boxes = WithForm(lista, () =>
+            {
+                Call(lista, "LoadDataAnaliza", (short)-1, string.Empty, false);
+                var grid = Field<DataGridView>(lista, "dgAnaliza");
+                Call(lista, "btnFindLowest_Click", lista, EventArgs.Empty);
+                var cell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["dgcaIndeks"].Value == "MAKA").Cells["odb_975"];
+                Call(lista, "dgAnaliza_CellMouseMove", grid, new DataGridViewCellMouseEventArgs(cell.ColumnIndex, cell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0)));
+                Call(lista, "dgAnaliza_CellMouseLeave", grid, new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+                Call(lista, "btnWybierzZaznaczone_Click", lista, EventArgs.Empty);
+            }, box =>
+            {
+                // "Czy na pewno zaznaczyć do zamawiania wyróżnione kolorem?": Tak
+                if (box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is not string text || !text.Contains("zaznaczyć")) return false;
+                box.DialogResult = DialogResult.Yes;
+                return true;
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(975, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT IDOdbiorcy FROM tblOfertyCenowe WHERE Zam=1")));
+            lista.Close();
+        }
+
+        [Fact]
         public void CreditLimits_ALimitIsSavedAndListedAndAnOverlappingOneIsRefused()
         {
             // as the records menu opens it: the limits list, its "add" dialog twice (the second over the first one's period)
