@@ -874,6 +874,8 @@ WHERE DS.IDPlatnika={0} AND DSS.WK={1} AND DSS.Indeks = '{2}' AND DSS.IndeksKlie
             {
                 components.Dispose();
             }
+            if (disposing)
+                conn?.Dispose();
             base.Dispose(disposing);
         }
 
