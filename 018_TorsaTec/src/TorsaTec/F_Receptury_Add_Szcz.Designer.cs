@@ -36,6 +36,8 @@ namespace TorsaTec
             {
                 components.Dispose();
             }
+            if (disposing)
+                conn?.Dispose();
             base.Dispose(disposing);
         }
 
