@@ -1095,7 +1095,7 @@ namespace TorsaTec
 							if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(String.Format("select COUNT(*) from tslMagazyn WHERE Nr_Mag={0} AND Nr_Mag IN (select SubModID from toolSysAppsAccess SAA\r\n" +
 																														"                                                        INNER JOIN toolsysLicencja LIC ON LIC.IDMod = SAA.IDMod\r\n" +
 																														"                                                        INNER JOIN toolSysUzytkownicy UZ ON UZ.ID = SAA.IDLog\r\n" +
-																														"                                                        WHERE UZ.Login='{1}' AND NazwaMod = '{2}' AND Dostep=1) ORDER BY Nazwa",
+																														"                                                        WHERE UZ.Login='{1}' AND NazwaMod = '{2}' AND Dostep=1)",
 																														Convert.ToInt16(drv["Nr_Mag"]), CommonInfo.LoginName?.Replace("'", "''"), CommonInfo.ModuleName))) == 0)
 							{
 								MessageBox.Show("Nie masz uprawnień do tego magazynu");
@@ -1105,7 +1105,7 @@ namespace TorsaTec
 
 					iCount = 0;
 					// Otworzone są cztery okna dokumentów - nie otwieramy już następnych, tylko informujemy
-					foreach (Form frm in this.MdiChildren)
+					foreach (Form frm in this.MdiParent != null ? this.MdiParent.MdiChildren : this.MdiChildren)
 						if (frm.Name.Contains("F_DokMagSzcz"))
 							iCount++;
 					// No more than four document windows may be open at once. They are counted by
@@ -1284,10 +1284,10 @@ namespace TorsaTec
 				                cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresieWszMag || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.cenyZbytu;
 
 			cbUklad.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDostaw;
-			// Unlike Shown, the period selector here is visible only for "w okresie" and "wg
-			// dokumentów w okresie".
-			lblOkres.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresie;
-			cbOkres.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresie;
+			// As in Shown, the period selector here is visible only for the views that filter
+			// by period.
+			lblOkres.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresieWszMag;
+			cbOkres.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresieWszMag;
 
 			SetDetailGrid();
 			LoadDetailData();
