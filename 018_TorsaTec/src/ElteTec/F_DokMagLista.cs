@@ -217,7 +217,7 @@ namespace ElteTec
       // MDI children are counted by name, so every opened document form is named with the type
       // name and a fresh GUID. This keeps the cap of 4 working and the names unique.
       int openCount = 0;
-      foreach (Form mdiChild in this.MdiChildren)
+      foreach (Form mdiChild in this.MdiParent != null ? this.MdiParent.MdiChildren : this.MdiChildren)
       {
         if (mdiChild.Name.Contains(nameof (F_DokMagSzcz)))
           ++openCount;
