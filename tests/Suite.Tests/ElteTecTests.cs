@@ -325,6 +325,34 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void OrdersSchedule_AStatusCheckedAgainAfterAllWereUncheckedIsAnalysed()
+        {
+            MasterData(DateTime.Today);
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblZamowieniaSzcz");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblZamowienia");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM toolSysVars WHERE VAR_Group IN ('ZamState', 'Harmonogram')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_ValueI) VALUES ('', 'ZamState', 'S1', 'Przyjęte', 1), ('', 'ZamState', 'S2', 'W realizacji', 2)");
+            var uid = Guid.NewGuid();
+            // an order in realisation, due in 2 days: 10 ordered, 4 delivered
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('{uid}', 1, '{DateTime.Today:yyyyMMdd}', 2, 960, 2)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('{uid}', 1, 'SRUBA', 10, 4)");
+            using var f = new F_ZamowieniaHarmonogram();
+            var boxes = WithForm(f, () =>
+            {
+                // the defined statuses' menu: both unchecked, then "W realizacji" checked again; the schedule of the defined statuses
+                Call(f, "LadujStatusy");
+                var items = Field<ToolStripMenuItem>(f, "mnuParams_ZdefStatusy").DropDownItems.Cast<ToolStripMenuItem>().ToList();
+                items.ForEach(i => i.Checked = false);
+                items.Single(i => (string)i.Tag == "2").Checked = true;
+                Field<ComboBox>(f, "cbZamowienia").SelectedIndex = 1;
+                f.LoadData(true);
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = Field<DataTable>(f, "dt").Rows.Cast<DataRow>().Single(r => (string)r["Indeks"] == "SRUBA");
+            Assert.Equal(6m, Convert.ToDecimal(row[DateTime.Today.AddDays(2).ToString("yyyyMMdd")]));
+        }
+
+        [Fact]
         public void PeriodCorrection_TheLinesOfTheCustomersInvoicesInThePeriodAreListed()
         {
             string nr = SalesInvoice(new DateTime(2025, 4, 10)); // April: the JPK_FA tests count March's and May's invoices
