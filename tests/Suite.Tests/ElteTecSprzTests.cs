@@ -928,6 +928,36 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void EDI_ADESADVOfAWZOnPalletsGivesEachPalletALevelUnderTheShipment()
+        {
+            // a WZ of the customer's order ZK/78 under advice 2601160002, its 30 pieces on two pallets (20 and 10)
+            var day = new DateTime(2026, 1, 16);
+            Records(day);
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslMagazyn SET ILN='5900000000018', NrJednKodujacej='5901234' WHERE Nr_Mag=1");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tblKlienci SET ILN='5900000000025', ID_UKlienta='HS' WHERE IDOdbiorcy=961");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblAwizo WHERE NrAwizo=2601160002");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, PlanDataDost) VALUES (2601160002, '20260116', 961, '20260119')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblZamowienia WHERE Nr=7801");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowienia (UID, Nr, NrZamKlienta, Data, IDOdbiorcy) VALUES (NEWID(), 7801, 'ZK/78', '20260110', 961)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia, IDOdbiorcy, RokObr, ID_Zamowienia, NrAwizo) VALUES (1, 200, 'WZ/2/2026', '20260116', 961, 'R2026', 7801, 2601160002)");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, Lp, WK, Indeks, Ilosc) VALUES ({id}, 1, 1, 'SRUBA', 30)");
+            int line = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMagSzcz"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzczPal (IDPozDok, NrPalety, Ilosc, Data) VALUES ({line}, 1, 20, '20260116'), ({line}, 2, 10, '20260116')");
+            string folder = Path.Combine(Path.GetTempPath(), "edi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            var codes = Helper.GetNestedType("EDISupplierItemCodeMap");
+            var descriptions = Helper.GetNestedType("EDIDescrItemCodeMap");
+            Assert.Equal(string.Empty, Invoke("EDIExportDesadv", id, Enum.Parse(codes, "Indeks"), Enum.Parse(descriptions, "Nazwa"), false, folder));
+
+            // the shipment is level 1; each pallet a level of its own whose parent is the shipment
+            var xml = XDocument.Load(Path.Combine(folder, "Desadv_2601160002_20260116.xml"));
+            var levels = xml.Root.Element("DesadvDetail").Elements("Packaging").Select(p => $"{(string)p.Element("StructureLevelId")}<{(string)p.Element("ParentStructureLevelId")}");
+            Assert.Equal(new[] { "1<", "2<1", "3<1" }, levels);
+        }
+
+        [Fact]
         public void EDI_WithoutTheSellersILNNoFileIsWritten()
         {
             int id = Invoice("FVS/3/2026", new DateTime(2026, 1, 14));
