@@ -224,6 +224,19 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void OwnOrder_AnOrderWithNoDeliveryDateIsClonedForItsSupplier()
+        {
+            Clear("tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasne (UID, Nr, IDDostawcy, DataZam, Archiwum) VALUES ('c0000000-0000-0000-0000-000000000001', 202601001, 970, '20260101', 0)");
+            using var f = new F_ZamowieniaWlasne_Szcz(Guid.Empty, new Guid("c0000000-0000-0000-0000-000000000001"));
+            var boxes = WithForm(f, () => { });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            // the clone takes the source's supplier; with no dates to keep the period of, its due date stays the default
+            Assert.Equal("970", Field<TextBox>(f, "tbIDDostawcy").Text);
+            Assert.Equal(DateTime.Today.AddDays(7), Field<DateTimePicker>(f, "dtpTerminZapl").Value.Date);
+        }
+
+        [Fact]
         public void Requirements_TheFlourForTheOpenOrdersComesThroughBothRecipes()
         {
             Clear("tblZamowieniaSzcz tblZamowienia tblZamowieniaWlasneSzcz tblZamowieniaWlasne tblDokMagSzcz tblDokMag");
