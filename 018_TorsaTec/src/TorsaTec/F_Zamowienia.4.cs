@@ -41,7 +41,15 @@ namespace TorsaTec
                 if (dlgOpen.FileNames.Length == 1)
                 {
                     XmlDocument xmlDoc = new();
-                    xmlDoc.Load(dlgOpen.FileNames[0]);
+                    try
+                    {
+                        xmlDoc.Load(dlgOpen.FileNames[0]);
+                    }
+                    catch (Exception ex)
+                    {
+                        MsgBox.Show("Błąd: " + ex.Message);
+                        return;
+                    }
                     XmlElement xmlRoot = xmlDoc.DocumentElement;
                     string prefix = string.Empty;
 
