@@ -565,7 +565,7 @@ namespace TorsaTec
             // Open issue-note windows are counted by the F_DokMagSzcz name prefix. The windows
             // created below get that prefix plus a new Guid, so each one is counted and the limit
             // of 4 holds.
-            foreach (Form form in MdiChildren)
+            foreach (Form form in MdiParent != null ? MdiParent.MdiChildren : MdiChildren)
             {
                 if (form.Name.Contains("F_DokMagSzcz"))
                 {
@@ -687,7 +687,7 @@ namespace TorsaTec
 
             short gKodDok = -1;
             int lIleChild = 0;
-            foreach (Form form in MdiChildren)
+            foreach (Form form in MdiParent != null ? MdiParent.MdiChildren : MdiChildren)
             {
                 if (form.Name.Contains("F_DokMagSzcz"))
                 {
