@@ -459,7 +459,7 @@ namespace TorsaTec
 
         private void FilterIt()
         {
-            F_FilterBuilderForm frm = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder().AddString("Indeks", "Indeks").AddString("Nazwa", "Nazwa").AddString("IndeksKlienta", "Indeks obcy"));
+            using F_FilterBuilderForm frm = new F_FilterBuilderForm((FilterDefinition[])FilterDefinition.Builder().AddString("Indeks", "Indeks").AddString("Nazwa", "Nazwa").AddString("IndeksKlienta", "Indeks obcy"));
             frm.DefaultField = "Indeks";
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
             frm.ShowDialog();
