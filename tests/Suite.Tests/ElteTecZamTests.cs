@@ -280,6 +280,34 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Capacity_AnOrderLinesItemWhoseRecipeEndsLaterOpensTheWindowForTheQuantityLeft()
+        {
+            // "Nie znaleziono aktywnej receptury" before: a recipe with an end date still to come counted as struck off
+            Clear("tblZamowieniaSzcz tblZamowienia");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblReceptury WHERE Indeks='BULKA'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'BULKA', 'Bułka', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='BULKA')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblReceptury (UID, WK, Indeks, Nr, DataZalozenia, DataSkreslenia, NaIlosc) VALUES ('a0000000-0000-0000-0000-000000000003', 1, 'BULKA', 1, '20200101', '{DateTime.Today.AddDays(30):yyyyMMdd}', 1)");
+            var uid = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('{uid}', 1, CAST(GETDATE() AS date), 1, 970, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('{uid}', 1, 'BULKA', 12, 2)");
+            using var lista = new F_Zamowienia();
+            var boxes = WithForm(lista, () => Call(lista, "cmsdgMain_ZapotrzebowanieNaWyrob_Click", lista, EventArgs.Empty), o => o.GetType().Name == "F_MozliwosciProdukcyjne");
+            var f = Application.OpenForms.Cast<Form>().SingleOrDefault(o => o.GetType().Name == "F_MozliwosciProdukcyjne");
+            try
+            {
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                Assert.NotNull(f);
+                Assert.Equal("BULKA", Field<Control>(f, "tbIndeks").Text);
+                Assert.Equal(10m, decimal.Parse(Field<Control>(f, "tbIlosc").Text));
+            }
+            finally
+            {
+                f?.Close();
+                lista.Close();
+            }
+        }
+
+        [Fact]
         public void Stock_AnItemsStockInTheWarehouseIsListedWithWhatIsOnOrder()
         {
             Clear("tblDokMagSzcz tblDokMag tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
