@@ -308,6 +308,37 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void CustomerOrder_TheLinesFilterKeepsTheLinesOfTheIndexGiven()
+        {
+            // "Cannot find column [Indeks]" before: the lines' filter went to the order's header
+            Clear("tblZamowieniaSzcz tblZamowienia");
+            var uid = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('{uid}', 1, CAST(GETDATE() AS date), 1, 970, 1)");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('{uid}', 1, 'CHLEB', 10, 0), ('{uid}', 1, 'MAKA', 5, 0)");
+            using var f = new F_Zamowienia_Szcz(uid);
+            var boxes = WithForm(f, () => Call(f, "btnFilter_Click", f, EventArgs.Empty), box =>
+            {
+                if (box is not F_FilterBuilderForm filtr) return false;
+                filtr.BeginInvoke(new Action(() =>
+                {
+                    Field<TextBox>(filtr, "tbValue").Text = "CHLEB";
+                    Call(filtr, "Accept");
+                }));
+                return true;
+            });
+            try
+            {
+                Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                var lines = Field<BindingSource>(f, "bsDetail").List.Cast<DataRowView>().Select(r => (string)r["Indeks"]);
+                Assert.Equal(new[] { "CHLEB" }, lines);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void Stock_AnItemsStockInTheWarehouseIsListedWithWhatIsOnOrder()
         {
             Clear("tblDokMagSzcz tblDokMag tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
