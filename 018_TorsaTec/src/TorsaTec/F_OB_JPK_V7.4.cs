@@ -645,8 +645,7 @@ namespace TorsaTec
 						{
 							pozs.P_56 = 1;
 						}
-
-						if (ch560.Checked)
+						else if (ch560.Checked)
 						{
 							pozs.P_560 = 1;
 						}
@@ -656,7 +655,7 @@ namespace TorsaTec
 						}
 						else
 						{
-							// P_55 is set whenever neither ch560 nor ch58 is ticked.
+							// P_55 is the default term: set for ch55, and for ch59 alone.
 							pozs.P_55 = 1;
 						}
 						if (ch59.Checked)
@@ -1015,6 +1014,7 @@ ORDER BY KO.GTU ", ID), false);
 						{
 							MessageBox.Show("Dla potrzeb JPK zakup potrzebne jest nazwa, brak tych danych dla dokumentu " + dtListaDokZak.Rows[i]["Dokument"]?.ToString());
 							// Returning here writes no file at all for the period.
+							Enabled = true;
 							return;
 						}
 						zlw.DowodZakupu = dtListaDokZak.Rows[i]["Dokument"] as String ?? String.Empty;
@@ -1090,7 +1090,7 @@ ORDER BY KO.GTU ", ID), false);
 			}
 			else
 			{
-				SaveFileDialog dial = new SaveFileDialog();
+				using SaveFileDialog dial = new SaveFileDialog();
 				if (rb7K.Checked)
 				{
 					// The suggested name is the form code, month, "R", year, and then "K" with the
