@@ -20,6 +20,9 @@ namespace JPK_VAT_3 {
 		public decimal K_10 { get; set; }
 		[XmlIgnore]
 		public bool K_10Specified { get; set; }
+		public decimal K_13 { get; set; }
+		[XmlIgnore]
+		public bool K_13Specified { get; set; }
 		public decimal K_14 { get; set; }
 		[XmlIgnore]
 		public bool K_14Specified { get; set; }

@@ -240,9 +240,9 @@ namespace TorsaTec
                         switch (((string)dtVAT.Rows[j]["VAT"]).Trim().ToUpper())
                         {
                             case "0":
-                                wiersz.K_14Specified = true;
-                                if (wiersz.K_14Specified)
-                                    wiersz.K_14 = (decimal)dtVAT.Rows[j]["WartoscWalMag"] - (decimal)dtVAT.Rows[j]["WartoscByloWalMag"];
+                                wiersz.K_13Specified = true;
+                                if (wiersz.K_13Specified)
+                                    wiersz.K_13 = (decimal)dtVAT.Rows[j]["WartoscWalMag"] - (decimal)dtVAT.Rows[j]["WartoscByloWalMag"];
                                 break;
                             case "5":
                                 wiersz.K_15Specified = true;
@@ -294,12 +294,12 @@ namespace TorsaTec
                     if ((string)dtNaglowek.Rows[0]["Typ"] == "FWD" || (string)dtNaglowek.Rows[0]["Typ"] == "KWD")
                     {
                         wiersz.K_21Specified = true;
-                        wiersz.K_21 = (decimal)dtVAT.Rows[j]["WartoscWalMag"] - (decimal)dtVAT.Rows[j]["WartoscByloWalMag"];
+                        wiersz.K_21 += (decimal)dtVAT.Rows[j]["WartoscWalMag"] - (decimal)dtVAT.Rows[j]["WartoscByloWalMag"];
                     }
                     else
                     {
                         wiersz.K_22Specified = true;
-                        wiersz.K_22 = (decimal)dtVAT.Rows[j]["WartoscWalMag"] - (decimal)dtVAT.Rows[j]["WartoscByloWalMag"];
+                        wiersz.K_22 += (decimal)dtVAT.Rows[j]["WartoscWalMag"] - (decimal)dtVAT.Rows[j]["WartoscByloWalMag"];
                     }
                 }
                 // This is the output tax total for SprzedazCtrl. Fields this method never sets
@@ -366,7 +366,7 @@ namespace TorsaTec
                                     (dtListaDokZak.Rows[i]["Miasto"] as string ?? string.Empty);
                         // On missing supplier data the whole generation ends here, and no file is
                         // written or saved.
-                        if (wierszZakupu.NrDostawcy.Length == 0 || wierszZakupu.NazwaDostawcy.Length == 0 || wierszZakupu.AdresDostawcy.Length == 0)
+                        if (wierszZakupu.NrDostawcy.Length == 0 || wierszZakupu.NazwaDostawcy.Length == 0 || wierszZakupu.AdresDostawcy.Trim().Length == 0)
                         {
                             MessageBox.Show("Dla potrzeb JPK zakup potrzebne są nazwa oraz adres kontrahenta, brak tych danych dla dokumentu " + dtListaDokZak.Rows[i]["Dokument"]);
                             return;
