@@ -749,7 +749,7 @@ ORDER BY KO.GTU ", false);
                             {
                                 case "0":
                                     {
-                                        stSprzedazWiersz.K_14 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
+                                        stSprzedazWiersz.K_13 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
                                         break;
                                     }
                                 case "5":
