@@ -765,7 +765,7 @@ public partial class F_OB_JPK_V7 : Form
 							s.K_10 = (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
 							break;
 						case "0":
-							s.K_14 = (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
+							s.K_13 = (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
 							break;
 						case "5":
 							s.K_15 = (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
