@@ -914,7 +914,7 @@ ORDER BY KO.GTU ", ID), false);
 								case "0":
 									// Unlike the declaration pass, which adds amounts up, these
 									// lines assign a value to the row's field.
-									plw.K_14 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
+									plw.K_13 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
 									break;
 								case "5":
 									plw.K_15 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
