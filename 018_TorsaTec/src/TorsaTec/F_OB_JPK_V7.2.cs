@@ -801,11 +801,11 @@ ORDER BY KO.GTU ", false);
                         {
                             if ((string)dtNaglowek.Rows[0]["Typ"] == "FWD" || (string)dtNaglowek.Rows[0]["Typ"] == "KWD")
                             {
-                                stSprzedazWiersz.K_21 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
+                                stSprzedazWiersz.K_21 = (stSprzedazWiersz.K_21 ?? 0) + (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
                             }
                             else
                             {
-                                stSprzedazWiersz.K_22 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
+                                stSprzedazWiersz.K_22 = (stSprzedazWiersz.K_22 ?? 0) + (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
                             }
                         }
                     }
