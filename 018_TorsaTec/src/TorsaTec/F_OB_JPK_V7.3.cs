@@ -797,11 +797,11 @@ public partial class F_OB_JPK_V7 : Form
 					}
 					else if ((string)dtNaglowek.Rows[0]["Typ"] == "FWD" || (string)dtNaglowek.Rows[0]["Typ"] == "KWD")
 					{
-						s.K_21 = (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
+						s.K_21 = (s.K_21 ?? 0) + (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
 					}
 					else
 					{
-						s.K_22 = (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
+						s.K_22 = (s.K_22 ?? 0) + (decimal)dtVAT.Rows[k]["WartoscWalMag"] - (decimal)dtVAT.Rows[k]["WartoscByloWalMag"];
 					}
 				}
 				// The tax control sum adds the row's tax fields, and null fields count as zero.
