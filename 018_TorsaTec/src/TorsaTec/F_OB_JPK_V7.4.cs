@@ -951,12 +951,12 @@ ORDER BY KO.GTU ", ID), false);
 							if ((string)dtNaglowek.Rows[0]["Typ"] == "FWD" || (string)dtNaglowek.Rows[0]["Typ"] == "KWD")
 							{
 								//K_21 = wew
-								plw.K_21 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
+								plw.K_21 = (plw.K_21 ?? 0) + (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
 							}
 							else
 							{
 								//K_22 = exp
-								plw.K_22 = (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
+								plw.K_22 = (plw.K_22 ?? 0) + (decimal)dtVAT.Rows[i]["WartoscWalMag"] - (decimal)dtVAT.Rows[i]["WartoscByloWalMag"];
 							}
 						}
 					}
