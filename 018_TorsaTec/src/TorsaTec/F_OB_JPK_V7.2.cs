@@ -918,7 +918,7 @@ ORDER BY KO.GTU ", false);
             }
             else
             {
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                using SaveFileDialog saveFileDialog = new SaveFileDialog();
                 if (rb7K.Checked)
                 {
                     // The suggested file name is built from the form code, month, year and, for
