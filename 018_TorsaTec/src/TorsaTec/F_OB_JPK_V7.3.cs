@@ -887,7 +887,7 @@ public partial class F_OB_JPK_V7 : Form
 		}
 		else
 		{
-			SaveFileDialog sd = new SaveFileDialog();
+			using SaveFileDialog sd = new SaveFileDialog();
 			if (rb7K.Checked)
 			{
 				// The quarterly file name uses the quarter from the declaration. Without a
