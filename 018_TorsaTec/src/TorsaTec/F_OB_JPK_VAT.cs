@@ -414,7 +414,7 @@ namespace TorsaTec
             }
             else
             {
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                using SaveFileDialog saveFileDialog = new SaveFileDialog();
                 // The default name is form code, start date and end date, for example
                 // X_20240201_20240229.xml.
                 saveFileDialog.FileName = string.Concat(kodFormularza.Value + "_" + jpk.Naglowek.DataOd.ToString("yyyyMMdd") + "_" + jpk.Naglowek.DataDo.ToString("yyyyMMdd") + ".xml");
