@@ -54,9 +54,8 @@ namespace TorsaTec
                 stNaglowek.NazwaSystemu = CommonInfo.ModuleName + "-Net";
                 stNaglowek.Rok = Convert.ToUInt16(tbRok.Text.ToString());
                 stNaglowek.Miesiac = Convert.ToSByte(tbMies.Text.ToString());
-                // Company data is read from the first row of dtJK, so that table must hold at
-                // least one row before this method runs.
-                stNaglowek.KodUrzedu = (string)dtJK.Rows[0]["KodU"];
+                // Company data is read from the selected unit's row, which SaveIt checked.
+                stNaglowek.KodUrzedu = (string)rowJK["KodU"];
                 stJPKVAT.Naglowek = stNaglowek;
             }
             else
@@ -88,7 +87,7 @@ namespace TorsaTec
                 stNaglowek.NazwaSystemu = CommonInfo.ModuleName + "-Net";
                 stNaglowek.Rok = Convert.ToUInt16(tbRok.Text.ToString());
                 stNaglowek.Miesiac = Convert.ToSByte(tbMies.Text.ToString());
-                stNaglowek.KodUrzedu = (string)dtJK.Rows[0]["KodU"];
+                stNaglowek.KodUrzedu = (string)rowJK["KodU"];
                 stJPKVAT7K.Naglowek = stNaglowek;
             }
 
@@ -96,22 +95,22 @@ namespace TorsaTec
                             INNER JOIN tslVAT VT ON VT.VAT = VS.VAT
                             WHERE ID_RejestrVAT={0} ORDER BY VS.VAT";
             JPK_V7M_1.JPKPodmiot1 jPKPodmiot1 = new JPK_V7M_1.JPKPodmiot1();
-            if ((bool)dtJK.Rows[0]["OsobaFizyczna"])
+            if ((bool)rowJK["OsobaFizyczna"])
             {
                 JPK_V7M_1.JPKPodmiot1OsobaFizyczna jPKPodmiot1OsobaFizyczna = new JPK_V7M_1.JPKPodmiot1OsobaFizyczna();
                 // The NIP is written without dashes or spaces. A missing NIP becomes an empty
                 // string.
-                jPKPodmiot1OsobaFizyczna.NIP = (dtJK.Rows[0]["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
-                jPKPodmiot1OsobaFizyczna.ImiePierwsze = (string)dtJK.Rows[0]["ImieF"];
-                jPKPodmiot1OsobaFizyczna.Nazwisko = (string)dtJK.Rows[0]["NazwiskoF"];
-                jPKPodmiot1OsobaFizyczna.DataUrodzenia = (DateTime)dtJK.Rows[0]["DataUrodzeniaF"];
+                jPKPodmiot1OsobaFizyczna.NIP = (rowJK["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
+                jPKPodmiot1OsobaFizyczna.ImiePierwsze = (string)rowJK["ImieF"];
+                jPKPodmiot1OsobaFizyczna.Nazwisko = (string)rowJK["NazwiskoF"];
+                jPKPodmiot1OsobaFizyczna.DataUrodzenia = (DateTime)rowJK["DataUrodzeniaF"];
 
-                jPKPodmiot1OsobaFizyczna.Email = (string)dtJK.Rows[0]["EMAIL"];
+                jPKPodmiot1OsobaFizyczna.Email = (string)rowJK["EMAIL"];
                 // Telefon is optional and is set only when the column is not DBNull. EMAIL and the
                 // other fields are cast directly, so a DBNull there throws.
-                if (dtJK.Rows[0]["Telefon"] != DBNull.Value)
+                if (rowJK["Telefon"] != DBNull.Value)
                 {
-                    jPKPodmiot1OsobaFizyczna.Telefon = (string)dtJK.Rows[0]["Telefon"];
+                    jPKPodmiot1OsobaFizyczna.Telefon = (string)rowJK["Telefon"];
                 }
 
                 jPKPodmiot1.OsobaFizyczna = jPKPodmiot1OsobaFizyczna;
@@ -119,13 +118,13 @@ namespace TorsaTec
             else
             {
                 JPK_V7M_1.JPKPodmiot1OsobaNiefizyczna jPKPodmiot1OsobaFizyczna = new JPK_V7M_1.JPKPodmiot1OsobaNiefizyczna();
-                jPKPodmiot1OsobaFizyczna.NIP = (dtJK.Rows[0]["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
-                jPKPodmiot1OsobaFizyczna.PelnaNazwa = (string)dtJK.Rows[0]["NazwaFirmy"];
+                jPKPodmiot1OsobaFizyczna.NIP = (rowJK["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
+                jPKPodmiot1OsobaFizyczna.PelnaNazwa = (string)rowJK["NazwaFirmy"];
 
-                jPKPodmiot1OsobaFizyczna.Email = (string)dtJK.Rows[0]["EMAIL"];
-                if (dtJK.Rows[0]["Telefon"] != DBNull.Value)
+                jPKPodmiot1OsobaFizyczna.Email = (string)rowJK["EMAIL"];
+                if (rowJK["Telefon"] != DBNull.Value)
                 {
-                    jPKPodmiot1OsobaFizyczna.Telefon = (string)dtJK.Rows[0]["Telefon"];
+                    jPKPodmiot1OsobaFizyczna.Telefon = (string)rowJK["Telefon"];
                 }
 
                 jPKPodmiot1.OsobaNiefizyczna = jPKPodmiot1OsobaFizyczna;
