@@ -44,9 +44,8 @@ public partial class F_OB_JPK_V7 : Form
 			n.NazwaSystemu = CommonInfo.ModuleName + "-Net";
 			n.Rok = Convert.ToUInt16(tbRok.Text);
 			n.Miesiac = Convert.ToSByte(tbMies.Text);
-			// Company data is always read from the first row of dtJK, so that table must hold at
-			// least one row.
-			n.KodUrzedu = (string)dtJK.Rows[0]["KodU"];
+			// Company data is read from the selected unit's row, which SaveIt checked.
+			n.KodUrzedu = (string)rowJK["KodU"];
 			v.Naglowek = n;
 		}
 		else
@@ -72,37 +71,37 @@ public partial class F_OB_JPK_V7 : Form
 			n.NazwaSystemu = CommonInfo.ModuleName + "-Net";
 			n.Rok = Convert.ToUInt16(tbRok.Text);
 			n.Miesiac = Convert.ToSByte(tbMies.Text);
-			n.KodUrzedu = (string)dtJK.Rows[0]["KodU"];
+			n.KodUrzedu = (string)rowJK["KodU"];
 			f.Naglowek = n;
 		}
 		// {0} is replaced with an integer document ID. The same query is used for both the
 		// declaration totals and the purchase register.
 		string dokZakupoweSQLQuery = "select VS.VAT, ISNULL(VS.Kwota,0) AS Kwota, ISNULL(VS.KwotaVAT, 0) AS KwotaVAT, VS.GrupaVAT, VT.OdwrotneObciazenie from tblRejestrVatSzcz VS\r\n                            INNER JOIN tslVAT VT ON VT.VAT = VS.VAT\r\n                            WHERE ID_RejestrVAT={0} ORDER BY VS.VAT";
 		JPK_V7M_2.JPKPodmiot1 p1 = new JPK_V7M_2.JPKPodmiot1();
-		if ((bool)dtJK.Rows[0]["OsobaFizyczna"])
+		if ((bool)rowJK["OsobaFizyczna"])
 		{
 			JPK_V7M_2.JPKPodmiot1OsobaFizyczna o = new JPK_V7M_2.JPKPodmiot1OsobaFizyczna();
 			// Dashes and spaces are removed from the NIP. A null NIP gives an empty string.
-			o.NIP = ((dtJK.Rows[0]["NIP"] as string) ?? string.Empty).Replace("-", "").Replace(" ", "");
-			o.ImiePierwsze = (string)dtJK.Rows[0]["ImieF"];
-			o.Nazwisko = (string)dtJK.Rows[0]["NazwiskoF"];
-			o.DataUrodzenia = (DateTime)dtJK.Rows[0]["DataUrodzeniaF"];
-			o.Email = (string)dtJK.Rows[0]["EMAIL"];
-			if (dtJK.Rows[0]["Telefon"] != DBNull.Value)
+			o.NIP = ((rowJK["NIP"] as string) ?? string.Empty).Replace("-", "").Replace(" ", "");
+			o.ImiePierwsze = (string)rowJK["ImieF"];
+			o.Nazwisko = (string)rowJK["NazwiskoF"];
+			o.DataUrodzenia = (DateTime)rowJK["DataUrodzeniaF"];
+			o.Email = (string)rowJK["EMAIL"];
+			if (rowJK["Telefon"] != DBNull.Value)
 			{
-				o.Telefon = (string)dtJK.Rows[0]["Telefon"];
+				o.Telefon = (string)rowJK["Telefon"];
 			}
 			p1.OsobaFizyczna = o;
 		}
 		else
 		{
 			JPK_V7M_2.JPKPodmiot1OsobaNiefizyczna niefizyczna = new JPK_V7M_2.JPKPodmiot1OsobaNiefizyczna();
-			niefizyczna.NIP = ((dtJK.Rows[0]["NIP"] as string) ?? string.Empty).Replace("-", "").Replace(" ", "");
-			niefizyczna.PelnaNazwa = (string)dtJK.Rows[0]["NazwaFirmy"];
-			niefizyczna.Email = (string)dtJK.Rows[0]["EMAIL"];
-			if (dtJK.Rows[0]["Telefon"] != DBNull.Value)
+			niefizyczna.NIP = ((rowJK["NIP"] as string) ?? string.Empty).Replace("-", "").Replace(" ", "");
+			niefizyczna.PelnaNazwa = (string)rowJK["NazwaFirmy"];
+			niefizyczna.Email = (string)rowJK["EMAIL"];
+			if (rowJK["Telefon"] != DBNull.Value)
 			{
-				niefizyczna.Telefon = (string)dtJK.Rows[0]["Telefon"];
+				niefizyczna.Telefon = (string)rowJK["Telefon"];
 			}
 			p1.OsobaNiefizyczna = niefizyczna;
 		}
