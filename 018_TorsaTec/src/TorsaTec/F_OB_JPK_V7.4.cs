@@ -57,8 +57,8 @@ namespace TorsaTec
 				Naglowek.NazwaSystemu = CommonInfo.ModuleName + "-Net";
 				Naglowek.Rok = Convert.ToUInt16(tbRok.Text);
 				Naglowek.Miesiac = Convert.ToSByte(tbMies.Text);
-				// The company data must have at least one row in dtJK, or Rows[0] throws.
-				Naglowek.KodUrzedu = (string)dtJK.Rows[0]["KodU"];
+				// Company data is read from the selected unit's row, which SaveIt checked.
+				Naglowek.KodUrzedu = (string)rowJK["KodU"];
 
 
 				JPK7m.Naglowek = Naglowek;
@@ -86,7 +86,7 @@ namespace TorsaTec
 				Naglowek.NazwaSystemu = CommonInfo.ModuleName + "-Net";
 				Naglowek.Rok = Convert.ToUInt16(tbRok.Text);
 				Naglowek.Miesiac = Convert.ToSByte(tbMies.Text);
-				Naglowek.KodUrzedu = (string)dtJK.Rows[0]["KodU"];
+				Naglowek.KodUrzedu = (string)rowJK["KodU"];
 				JPK7k.Naglowek = Naglowek;
 			}
 			string structIE = "select VS.VAT, ISNULL(VS.Kwota,0) AS Kwota, ISNULL(VS.KwotaVAT, 0) AS KwotaVAT, VS.GrupaVAT, VT.OdwrotneObciazenie from tblRejestrVatSzcz VS" + "\r\n" +
@@ -94,33 +94,33 @@ namespace TorsaTec
 				"                            WHERE ID_RejestrVAT={0} ORDER BY VS.VAT";
 			JPK_V7M_3.JPKPodmiot1 Podmiot1 = new JPK_V7M_3.JPKPodmiot1();
 			
-			if ((bool)dtJK.Rows[0]["OsobaFizyczna"] == true)
+			if ((bool)rowJK["OsobaFizyczna"] == true)
 			{
 				JPK_V7M_3.JPKPodmiot1OsobaFizyczna osobaF = new JPKPodmiot1OsobaFizyczna();
 				// The tax number is stored with dashes and spaces removed, so "123-456-32-18"
 				// becomes "1234563218". A null value becomes an empty string.
-				osobaF.NIP = (dtJK.Rows[0]["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
-				osobaF.ImiePierwsze = (string)dtJK.Rows[0]["ImieF"];
-				osobaF.Nazwisko = (string)dtJK.Rows[0]["NazwiskoF"];
-				osobaF.DataUrodzenia = (DateTime)dtJK.Rows[0]["DataUrodzeniaF"];
-				osobaF.Email = (string)dtJK.Rows[0]["EMAIL"];
+				osobaF.NIP = (rowJK["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
+				osobaF.ImiePierwsze = (string)rowJK["ImieF"];
+				osobaF.Nazwisko = (string)rowJK["NazwiskoF"];
+				osobaF.DataUrodzenia = (DateTime)rowJK["DataUrodzeniaF"];
+				osobaF.Email = (string)rowJK["EMAIL"];
 				// The phone number is optional, so it is filled only when the column is not
 				// DBNull.
-				if(dtJK.Rows[0]["Telefon"] != System.DBNull.Value)
+				if(rowJK["Telefon"] != System.DBNull.Value)
 				{
-					osobaF.Telefon = (string)dtJK.Rows[0]["Telefon"];
+					osobaF.Telefon = (string)rowJK["Telefon"];
 				}
 				Podmiot1.OsobaFizyczna = osobaF;
 			}
 			else
 			{
 				JPK_V7M_3.JPKPodmiot1OsobaNiefizyczna osobaNF = new JPK_V7M_3.JPKPodmiot1OsobaNiefizyczna();
-				osobaNF.NIP = (dtJK.Rows[0]["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
-				osobaNF.PelnaNazwa = (string)dtJK.Rows[0]["NazwaFirmy"];
-				osobaNF.Email = (string)dtJK.Rows[0]["EMAIL"];
-				if (dtJK.Rows[0]["Telefon"] != System.DBNull.Value)
+				osobaNF.NIP = (rowJK["NIP"] as string ?? string.Empty).Replace("-", "").Replace(" ", "");
+				osobaNF.PelnaNazwa = (string)rowJK["NazwaFirmy"];
+				osobaNF.Email = (string)rowJK["EMAIL"];
+				if (rowJK["Telefon"] != System.DBNull.Value)
 				{
-					osobaNF.Telefon = (string)dtJK.Rows[0]["Telefon"];
+					osobaNF.Telefon = (string)rowJK["Telefon"];
 				}
 				Podmiot1.OsobaNiefizyczna = osobaNF;
 			}
