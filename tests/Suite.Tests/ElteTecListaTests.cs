@@ -154,6 +154,29 @@ namespace Suite.Tests
             }
         }
 
+        [Fact]
+        public void JpkV7_ARefundInFifteenDaysIsFiledWithThatTermAlone()
+        {
+            Sql("DELETE FROM tblDeklaracje");
+            SalesInvoice(new DateTime(2026, 6, 10), "FVA/6/2026", 1m, 10m);
+            using var f = new F_OB_JPK_V7();
+            var boxes = WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbRok").Text = "2026";
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbMies").Text = "6";
+                f.UstawWersje(6, 2026);
+                Field<gnCommonControls.gnTextBoxCtrl>(f, "tbKwota").Text = "1000"; // a surplus carried from May, to refund
+                Field<RadioButton>(f, "ch540").Checked = true;
+                Call(f, "SaveIt", true);
+            });
+            var row = CommonInfo.OpenSQLDataTable("SELECT Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", boxes));
+            var poz = XDocument.Parse((string)row["Zawartosc"]).Descendants().Single(e => e.Name.LocalName == "PozycjeSzczegolowe");
+            Assert.True(Kwota(poz, "P_54") > 0);
+            Assert.Equal("1", (string)poz.Elements().Single(e => e.Name.LocalName == "P_540"));
+            Assert.Empty(poz.Elements().Where(e => e.Name.LocalName == "P_55"));
+        }
+
         /// <summary>A warehouse document of the code (with its function FnDok) in warehouse 1: ilosc of SRUBA at the record price cena.</summary>
         static void WarehouseDocument(short kodDok, short fnDok, string nr, DateTime day, decimal ilosc, decimal cena)
         {
