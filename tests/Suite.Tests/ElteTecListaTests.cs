@@ -90,14 +90,14 @@ namespace Suite.Tests
 
         static Type Helper => typeof(F_OB_JPK_V7).Assembly.GetType("TorsaTec.P88Obrot_HelpersClass");
 
-        /// <summary>A sales invoice (FVA) of ilosc x cena at 23 % to customer 960, made by the program's own helper; its ID.</summary>
-        static int SalesInvoice(DateTime day, string nr, decimal ilosc, decimal cena)
+        /// <summary>A sales invoice (FVA) of ilosc x cena at the rate vat to customer 960, made by the program's own helper; its ID.</summary>
+        static int SalesInvoice(DateTime day, string nr, decimal ilosc, decimal cena, string vat = "23")
         {
             int id = (int)Helper.GetMethod("TworzNaglowekFaktury").Invoke(null, new object[] { "R2026", (short)1, "FVA", nr, day, day, 960, 960,
                 "przelew", -1, day.AddDays(14), false, string.Empty, false, string.Empty, -1, string.Empty, null, null, string.Empty, string.Empty, -1 });
             Assert.True(id > 0);
             Assert.Equal(string.Empty, Helper.GetMethod("TworzPozycjeFaktury").Invoke(null, new object[] { (short)1, 960, day, string.Empty, false, id, (short)1, (short)1, "SRUBA",
-                string.Empty, string.Empty, ilosc, cena, 0m, "23", 0m, 0m, 0m, string.Empty, -1, -1, string.Empty }));
+                string.Empty, string.Empty, ilosc, cena, 0m, vat, 0m, 0m, 0m, string.Empty, -1, -1, string.Empty }));
             return id;
         }
 
@@ -175,6 +175,21 @@ namespace Suite.Tests
             Assert.True(Kwota(poz, "P_54") > 0);
             Assert.Equal("1", (string)poz.Elements().Single(e => e.Name.LocalName == "P_540"));
             Assert.Empty(poz.Elements().Where(e => e.Name.LocalName == "P_55"));
+        }
+
+        [Fact]
+        public void JpkV7_ADomesticSaleAtZeroPercentIsFiledInK13()
+        {
+            Sql("DELETE FROM tblDeklaracje");
+            SalesInvoice(new DateTime(2026, 7, 10), "FVA/7/2026", 3m, 50m, "0");
+            var boxes = FileJpkV7(2026, 7);
+            var row = CommonInfo.OpenSQLDataTable("SELECT Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", boxes));
+            var xml = XDocument.Parse((string)row["Zawartosc"]);
+            var wiersz = xml.Descendants().Single(e => e.Name.LocalName == "SprzedazWiersz" && e.Elements().Any(d => d.Name.LocalName == "DowodSprzedazy" && d.Value == "FVA/7/2026"));
+            Assert.Equal(150m, Kwota(wiersz, "K_13"));
+            Assert.Empty(wiersz.Elements().Where(e => e.Name.LocalName == "K_14"));
+            Assert.Equal(150m, Kwota(xml.Descendants().Single(e => e.Name.LocalName == "PozycjeSzczegolowe"), "P_13"));
         }
 
         /// <summary>A warehouse document of the code (with its function FnDok) in warehouse 1: ilosc of SRUBA at the record price cena.</summary>
