@@ -369,6 +369,7 @@ namespace TorsaTec
                         if (wierszZakupu.NrDostawcy.Length == 0 || wierszZakupu.NazwaDostawcy.Length == 0 || wierszZakupu.AdresDostawcy.Trim().Length == 0)
                         {
                             MessageBox.Show("Dla potrzeb JPK zakup potrzebne są nazwa oraz adres kontrahenta, brak tych danych dla dokumentu " + dtListaDokZak.Rows[i]["Dokument"]);
+                            this.Enabled = true;
                             return;
                         }
                         wierszZakupu.DowodZakupu = dtListaDokZak.Rows[i]["Dokument"] as string ?? string.Empty;
