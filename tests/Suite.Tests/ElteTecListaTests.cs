@@ -178,6 +178,36 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void JpkV7_APurchaseWithNoSupplierNameIsRefusedAndTheWindowCloses()
+        {
+            Sql("DELETE FROM tblDeklaracje");
+            Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, NIP, IDKraju, Rodzaj, Aktualny) SELECT 977, '', 'BEZNAZWY', '111-111-11-11', 'PL', 'F', 1 WHERE NOT EXISTS (SELECT 1 FROM tblKlienci WHERE IDOdbiorcy=977)");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("INSERT INTO tblRejestrP (JK, RokObr, PozDz, Dokument, DataDok, DataPrz, Kontrahent, Nazwa) VALUES (1, 'R2026', 1, 'FZ/9/2026', '20260905', '20260905', 977, 'Zakup'); SELECT SCOPE_IDENTITY()"));
+            Sql($"INSERT INTO tblRejestrVat (ID_RejestrP, Kwota) VALUES ({id}, 123)");
+            Sql($"INSERT INTO tblRejestrVatSzcz (ID_RejestrVAT, VAT, Kwota, KwotaVAT, GrupaVAT) VALUES ({id}, '23', 100, 23, 'A')");
+            FormSettingStore.SetSysVarsInt(CommonInfo.ModuleName, "NalZob", "ProwadzNalZob", string.Empty, CommonInfo.ConnectionString, 1); // purchases are filed
+            try
+            {
+                using var f = new F_OB_JPK_V7();
+                var boxes = WithForm(f, () =>
+                {
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbRok").Text = "2026";
+                    Field<gnCommonControls.gnTextBoxCtrl>(f, "tbMies").Text = "9";
+                    f.UstawWersje(9, 2026);
+                    Call(f, "SaveIt", true);
+                });
+                Assert.Equal(new[] { "Dla potrzeb JPK zakup potrzebne jest nazwa, brak tych danych dla dokumentu FZ/9/2026" }, boxes);
+                Assert.True(f.IsDisposed); // the window closes, not left open and disabled
+                Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblDeklaracje")));
+            }
+            finally
+            {
+                FormSettingStore.SetSysVarsInt(CommonInfo.ModuleName, "NalZob", "ProwadzNalZob", string.Empty, CommonInfo.ConnectionString, 0);
+                Sql($"DELETE FROM tblRejestrVatSzcz WHERE ID_RejestrVAT={id}; DELETE FROM tblRejestrVat WHERE ID_RejestrP={id}; DELETE FROM tblRejestrP WHERE ID={id}");
+            }
+        }
+
+        [Fact]
         public void JpkV7_ADomesticSaleAtZeroPercentIsFiledInK13()
         {
             Sql("DELETE FROM tblDeklaracje");
