@@ -155,6 +155,31 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void JpkV7_AWarehouseOfTheSecondUnitListedFilesThatUnitsData()
+        {
+            Sql("DELETE FROM tblDeklaracje");
+            SalesInvoice(new DateTime(2026, 10, 10), "FVA/10/2026", 1m, 10m);
+            Sql("INSERT INTO fksJednKalk (JK, Nazwa, NazwaFirmy, NIP, EMAIL, UrzSkarbowyID, OsobaFizyczna) VALUES (2, 'Oddział', 'Elte Oddział Sp. z o.o.', '525-000-00-32', 'oddzial@elte.test', 1, 0)");
+            // the warehouse takes the unit that the window's list holds second
+            var drugi = CommonInfo.OpenSQLDataTable("SELECT j.*, u.KodU FROM fksJednKalk j LEFT OUTER JOIN fksUrzedyWykaz u ON j.UrzSkarbowyID = u.ID").Rows[1];
+            Sql($"UPDATE tslMagazyn SET JK={drugi["JK"]} WHERE Nr_Mag=1");
+            try
+            {
+                var boxes = FileJpkV7(2026, 10);
+                var row = CommonInfo.OpenSQLDataTable("SELECT Zawartosc FROM tblDeklaracje").Rows.Cast<DataRow>().SingleOrDefault();
+                Assert.True(row != null, string.Join("\n", boxes));
+                var podmiot = XDocument.Parse((string)row["Zawartosc"]).Descendants().Single(e => e.Name.LocalName == "Podmiot1");
+                Assert.Equal(((string)drugi["NIP"]).Replace("-", ""), (string)podmiot.Descendants().Single(e => e.Name.LocalName == "NIP"));
+                Assert.Equal((string)drugi["NazwaFirmy"], (string)podmiot.Descendants().Single(e => e.Name.LocalName == "PelnaNazwa"));
+            }
+            finally
+            {
+                Sql("UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag=1");
+                Sql("DELETE FROM fksJednKalk WHERE JK=2");
+            }
+        }
+
+        [Fact]
         public void JpkV7_ARefundInFifteenDaysIsFiledWithThatTermAlone()
         {
             Sql("DELETE FROM tblDeklaracje");
