@@ -209,6 +209,7 @@ namespace TorsaTec
             // The returned filter expression replaces any previous one. Filtering works on the
             // loaded rows only.
             bs.Filter = frmfb.GetFiter();
+            frmfb.Dispose();
         }
 
         private void RefreshIt()
