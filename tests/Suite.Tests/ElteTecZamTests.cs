@@ -408,6 +408,27 @@ namespace Suite.Tests
 
 
         [Fact]
+        public void ProductionPlan_ManyRows_AnEndBeforeTheNewStartIsPulledUpToIt()
+        {
+            // the order lines' dialog: leaving its start date set after the end date moves the end date to it
+            var lines = new DataTable();
+            lines.Columns.Add("WK", typeof(short));
+            lines.Columns.Add("Indeks");
+            lines.Columns.Add("Ilosc", typeof(decimal));
+            lines.Columns.Add("IDpp", typeof(int));
+            lines.Rows.Add((short)1, "CHLEB", 12m, -1);
+            using var f = new EltePrg::TorsaTec.F_PlanProd_AddMany(ref lines);
+            var boxes = WithForm(f, () =>
+            {
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 2, 2);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 2, 5);
+                Call(f, "dtpDataOd_Leave", f, EventArgs.Empty);
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(new DateTime(2026, 2, 5), Convert.ToDateTime(Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value).Date);
+        }
+
+        [Fact]
         public void SupplierOffers_TwoSuppliersPricesOfAnItemStandSideBySideAndAZeroPriceIsRefused()
         {
             // as the records menu opens it: the offers list, its "add" dialog (which stays open for the next offer), then the comparison
