@@ -352,7 +352,7 @@ namespace TorsaTec
             // This uses the same limit of 4 document windows as PW generation, counted by window
             // name.
             int NoOfDocs = 0;
-            foreach (Form f in this.MdiChildren)
+            foreach (Form f in this.MdiParent != null ? this.MdiParent.MdiChildren : this.MdiChildren)
             {
                 if (f.Name.Contains("F_DokMagSzcz"))
                 {
@@ -696,7 +696,7 @@ namespace TorsaTec
             // document window opened from this form gets that prefix plus a GUID. At 4 such
             // windows, no new one is opened.
             int NoOfDocs = 0;
-            foreach (Form f in this.MdiChildren)
+            foreach (Form f in this.MdiParent != null ? this.MdiParent.MdiChildren : this.MdiChildren)
             {
                 if (f.Name.Contains("F_DokMagSzcz"))
                 {
