@@ -96,7 +96,7 @@ namespace ElteTec
             if (iKodDok >= 100)
             {
                 int iCount = 0;
-                foreach (Form f in MdiChildren)
+                foreach (Form f in MdiParent != null ? MdiParent.MdiChildren : MdiChildren)
                 {
                     if (f.Name.Contains("F_DokMagLista"))
                         iCount++;
