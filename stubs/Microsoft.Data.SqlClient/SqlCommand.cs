@@ -110,12 +110,13 @@ namespace Microsoft.Data.SqlClient
                 _parameters.Cast<SqlParameter>().Any(p => p.Direction == ParameterDirection.Input
                     && Regex.IsMatch(CommandText, @"\b(SELECT|SET)\s+@" + Regex.Escape(p.ParameterName.TrimStart('@')) + @"\s*=", RegexOptions.IgnoreCase)));
             string text = walked ? pending ?? "SELECT NULL LIMIT 0" : CommandText;
-            // SELECT @out = expr or a statement SET @out = expr (e.g. SCOPE_IDENTITY() after an INSERT) for an output parameter:
-            // a column of its name.
+            // SELECT @out = expr or a statement SET @out = expr (e.g. SCOPE_IDENTITY() after an INSERT), or SELECT @out = column
+            // FROM ..., for an output parameter: a column of its name.
             if (!walked)
                 foreach (SqlParameter p in _parameters)
                     if (p.Direction != ParameterDirection.Input)
-                        text = Regex.Replace(text, @"(?:\bSELECT|(?<=^|;)\s*SET)\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
+                        text = Regex.Replace(Regex.Replace(text, @"\bSELECT\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([\w.]+)\s+FROM\b",
+                            "SELECT $1 AS " + p.ParameterName.TrimStart('@') + " FROM", RegexOptions.IgnoreCase), @"(?:\bSELECT|(?<=^|;)\s*SET)\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
                             "SELECT $1 AS " + p.ParameterName.TrimStart('@') + "$2", RegexOptions.IgnoreCase);
             return Backup(text) ? null : text;
         }

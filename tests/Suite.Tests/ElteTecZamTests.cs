@@ -429,6 +429,34 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ProductionPlan_ManyRows_TheOrderLinesAreSavedIntoThePlanForTheDepartment()
+        {
+            // the order lines' dialog saves a plan row a line and gives each line its row's ID
+            Clear("tblPP_PlanProd");
+            var lines = new DataTable();
+            lines.Columns.Add("WK", typeof(short));
+            lines.Columns.Add("Indeks");
+            lines.Columns.Add("Ilosc", typeof(decimal));
+            lines.Columns.Add("IDpp", typeof(int));
+            lines.Rows.Add((short)1, "CHLEB", 12m, -1);
+            using var f = new EltePrg::TorsaTec.F_PlanProd_AddMany(ref lines);
+            var boxes = WithForm(f, () =>
+            {
+                var cb = Field<ComboBox>(f, "cbIDOdbWew");
+                cb.SelectedIndex = cb.Items.Count - 1;
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataOd").Value = new DateTime(2026, 2, 2);
+                Field<gnCommonControls.gnDateTimePicker>(f, "dtpDataDo").Value = new DateTime(2026, 2, 4);
+                Call(f, "SaveData");
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            var row = CommonInfo.OpenSQLDataTable("SELECT PP.ID, OW.Nazwa, PP.Indeks, PP.IloscPlan FROM tblPP_PlanProd PP JOIN tslOdbWew OW ON OW.IDOdbWew = PP.IDOdbWew").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Piekarnia", row["Nazwa"]);
+            Assert.Equal(12m, Convert.ToDecimal(row["IloscPlan"]));
+            Assert.Equal(Convert.ToInt32(row["ID"]), Convert.ToInt32(lines.Rows[0]["IDpp"]));
+        }
+
+        [Fact]
         public void SupplierOffers_TwoSuppliersPricesOfAnItemStandSideBySideAndAZeroPriceIsRefused()
         {
             // as the records menu opens it: the offers list, its "add" dialog (which stays open for the next offer), then the comparison
