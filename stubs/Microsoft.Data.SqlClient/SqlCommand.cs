@@ -115,9 +115,13 @@ namespace Microsoft.Data.SqlClient
             if (!walked)
                 foreach (SqlParameter p in _parameters)
                     if (p.Direction != ParameterDirection.Input)
-                        text = Regex.Replace(Regex.Replace(text, @"\bSELECT\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([\w.]+)\s+FROM\b",
-                            "SELECT $1 AS " + p.ParameterName.TrimStart('@') + " FROM", RegexOptions.IgnoreCase), @"(?:\bSELECT|(?<=^|;)\s*SET)\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
-                            "SELECT $1 AS " + p.ParameterName.TrimStart('@') + "$2", RegexOptions.IgnoreCase);
+                    {
+                        string column = p.ParameterName.TrimStart('@');
+                        text = Regex.Replace(text, @"\bSELECT\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([\w.]+)\s+FROM\b",
+                            "SELECT $1 AS " + column + " FROM", RegexOptions.IgnoreCase);
+                        text = Regex.Replace(text, @"(?:\bSELECT|(?<=^|;)\s*SET)\s+" + Regex.Escape(p.ParameterName) + @"\s*=\s*([^;,]+?)\s*(;|$)",
+                            "SELECT $1 AS " + column + "$2", RegexOptions.IgnoreCase);
+                    }
             return Backup(text) ? null : text;
         }
 

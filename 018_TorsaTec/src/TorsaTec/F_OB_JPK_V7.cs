@@ -131,9 +131,9 @@ namespace TorsaTec
 
             _doBazy = doBazy;
 
-            // The row of dtJK matching the selected accounting unit is checked, and the file is
-            // written with its data.
-            rowJK = dtJK.Select("JK = " + Convert.ToInt16(cbJK.SelectedValue))[0];
+            // The selected accounting unit's row (the list's item, a row of dtJK) is checked, and
+            // the file is written with its data.
+            rowJK = ((DataRowView)cbJK.SelectedItem).Row;
             if (rowJK["EMAIL"] == DBNull.Value || ((string)rowJK["EMAIL"]).Length < 5)
             {
                 MessageBox.Show("Brak EMAIL  lub jest nieprawidłowy w jednostce księgowej!!!");

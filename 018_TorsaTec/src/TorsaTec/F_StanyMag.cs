@@ -1287,7 +1287,7 @@ namespace TorsaTec
 			// As in Shown, the period selector here is visible only for the views that filter
 			// by period.
 			lblOkres.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresieWszMag;
-			cbOkres.Visible = cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresie || cbSzczegoly.SelectedIndex == (int)TypSzczegolow.wgDokWOkresieWszMag;
+			cbOkres.Visible = lblOkres.Visible;
 
 			SetDetailGrid();
 			LoadDetailData();
