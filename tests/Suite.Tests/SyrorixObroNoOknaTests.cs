@@ -9,14 +9,14 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue47b", DisableParallelization = true)]
-    public class Issue47bCollection : ICollectionFixture<Issue47bTests.Baza>
+    [CollectionDefinition("SyrorixObroNoOkna", DisableParallelization = true)]
+    public class SyrorixObroNoOknaCollection : ICollectionFixture<SyrorixObroNoOknaTests.Baza>
     {
     }
 
     /// <summary>Issue 47, items 6-10 and 12: 010's and 007's windows on a database of their own (h47b_t), as the admin, unit 1, period 202601.</summary>
-    [Collection("Issue47b")]
-    public class Issue47bTests
+    [Collection("SyrorixObroNoOkna")]
+    public class SyrorixObroNoOknaTests
     {
         public sealed class Baza : IDisposable
         {

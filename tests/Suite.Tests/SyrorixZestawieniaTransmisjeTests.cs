@@ -7,15 +7,15 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("SyrorixIssue47a", DisableParallelization = true)]
-    public class SyrorixIssue47aCollection : ICollectionFixture<SyrorixIssue47aTests.Baza>
+    [CollectionDefinition("SyrorixZestawieniaTransmisje", DisableParallelization = true)]
+    public class SyrorixZestawieniaTransmisjeCollection : ICollectionFixture<SyrorixZestawieniaTransmisjeTests.Baza>
     {
     }
 
     /// <summary>010 SYRORIX (issue 47, points 1-5): the VAT register groups' kinds in the registers' prints, a cost-by-kind group,
     /// the invoices' vouchers file's register entry, the MT940 statement's own bank account and the year's closing.</summary>
-    [Collection("SyrorixIssue47a")]
-    public class SyrorixIssue47aTests
+    [Collection("SyrorixZestawieniaTransmisje")]
+    public class SyrorixZestawieniaTransmisjeTests
     {
         /// <summary>SyrorixWydrukiTests' database and data (a chart of 2026, its opening balance and month, sales register 3), as h47a_wydruki.</summary>
         public class Baza : SyrorixWydrukiTests.Baza

@@ -7,19 +7,19 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue54b", DisableParallelization = true)]
-    public class Issue54bCollection : ICollectionFixture<Issue54bTests.Baza>
+    [CollectionDefinition("SyrorixBudzetSprawozdania", DisableParallelization = true)]
+    public class SyrorixBudzetSprawozdaniaCollection : ICollectionFixture<SyrorixBudzetSprawozdaniaTests.Baza>
     {
     }
 
     /// <summary>Issue 54 (items 4, 5): 010's budget tasks and the statement's XML, opened from the main window behind the licence
-    /// check, on a database of their own (h54b_issue54).</summary>
-    [Collection("Issue54b")]
-    public class Issue54bTests
+    /// check, on a database of their own (h54b_budzet).</summary>
+    [Collection("SyrorixBudzetSprawozdania")]
+    public class SyrorixBudzetSprawozdaniaTests
     {
         public sealed class Baza : IDisposable
         {
-            readonly SyrorixTransmisjeTests.Baza baza = new SyrorixTransmisjeTests.Baza("h54b_issue54");
+            readonly SyrorixTransmisjeTests.Baza baza = new SyrorixTransmisjeTests.Baza("h54b_budzet");
 
             public void Dispose() => baza.Dispose();
         }

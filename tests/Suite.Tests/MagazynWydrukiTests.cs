@@ -9,17 +9,17 @@ using static Suite.Tests.ElteTecListaTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue49a", DisableParallelization = true)]
-    public class Issue49aCollection : ICollectionFixture<Issue49aTests.Baza>
+    [CollectionDefinition("MagazynWydruki", DisableParallelization = true)]
+    public class MagazynWydrukiCollection : ICollectionFixture<MagazynWydrukiTests.Baza>
     {
     }
 
     /// <summary>Issue 49, 1-5: the warehouse document's print, 013's and 017's prints on one database, 013's collector export
     /// with warehouse documents, a LIFO warehouse's issues and 018's print of the current order.</summary>
-    [Collection("Issue49a")]
-    public class Issue49aTests
+    [Collection("MagazynWydruki")]
+    public class MagazynWydrukiTests
     {
-        /// <summary>A fresh database of its own (h49a_issue49), made from db/*.sql, as the seed's admin; warehouse 1 (PZ 101, WZ 201).</summary>
+        /// <summary>A fresh database of its own (h49a_magazyn), made from db/*.sql, as the seed's admin; warehouse 1 (PZ 101, WZ 201).</summary>
         public sealed class Baza : IDisposable
         {
             public Baza()
@@ -27,11 +27,11 @@ namespace Suite.Tests
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "h49a_issue49";
+                psi.EnvironmentVariables["SUITE_DB"] = "h49a_magazyn";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
-                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "h49a_issue49.settings.xml");
+                FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "h49a_magazyn.settings.xml");
                 File.Delete(FormSettingStore.SettingsFile);
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h49a_issue49;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h49a_magazyn;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";

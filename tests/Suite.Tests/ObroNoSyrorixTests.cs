@@ -11,15 +11,15 @@ using F_RejestrP_Add = ObroNo::ObroNo.F_RejestrP_Add;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue50", DisableParallelization = true)]
-    public class Issue50Collection : ICollectionFixture<Issue50Tests.Baza>
+    [CollectionDefinition("ObroNoSyrorix", DisableParallelization = true)]
+    public class ObroNoSyrorixCollection : ICollectionFixture<ObroNoSyrorixTests.Baza>
     {
     }
 
     /// <summary>Issue 50: the licence allocation window, 010's dictionary lists, 007's VAT register of a letter, the supplier
-    /// that the KSeF intake creates and the RR import, behind the licence check on a database of their own (h50_issue50).</summary>
-    [Collection("Issue50")]
-    public class Issue50Tests
+    /// that the KSeF intake creates and the RR import, behind the licence check on a database of their own (h50_obrono_syrorix).</summary>
+    [Collection("ObroNoSyrorix")]
+    public class ObroNoSyrorixTests
     {
         public sealed class Baza : IDisposable
         {
@@ -28,10 +28,10 @@ namespace Suite.Tests
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "h50_issue50";
+                psi.EnvironmentVariables["SUITE_DB"] = "h50_obrono_syrorix";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
                 FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "h50_" + Guid.NewGuid().ToString("N") + ".settings.xml");
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h50_issue50;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h50_obrono_syrorix;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";

@@ -6,15 +6,15 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue54a", DisableParallelization = true)]
-    public class Issue54aCollection : ICollectionFixture<Issue54aTests.Baza>
+    [CollectionDefinition("SyrorixSlowniki", DisableParallelization = true)]
+    public class SyrorixSlownikiCollection : ICollectionFixture<SyrorixSlownikiTests.Baza>
     {
     }
 
     /// <summary>Issue 54 (010 SYRORIX): the purchase register's print window closed, two cost symbols and two record objects added
-    /// in one dialog on a list with a node selected, two bank posting rules in one dialog; on a database of its own (h54a_issue54).</summary>
-    [Collection("Issue54a")]
-    public class Issue54aTests
+    /// in one dialog on a list with a node selected, two bank posting rules in one dialog; on a database of its own (h54a_slowniki).</summary>
+    [Collection("SyrorixSlowniki")]
+    public class SyrorixSlownikiTests
     {
         public sealed class Baza : IDisposable
         {
@@ -23,10 +23,10 @@ namespace Suite.Tests
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "h54a_issue54";
+                psi.EnvironmentVariables["SUITE_DB"] = "h54a_slowniki";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
                 FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "h54a_" + Guid.NewGuid().ToString("N") + ".settings.xml");
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h54a_issue54;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h54a_slowniki;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";

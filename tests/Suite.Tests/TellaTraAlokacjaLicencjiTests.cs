@@ -7,15 +7,15 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue53", DisableParallelization = true)]
-    public class Issue53Collection : ICollectionFixture<Issue53Tests.Baza>
+    [CollectionDefinition("TellaTraAlokacjaLicencji", DisableParallelization = true)]
+    public class TellaTraAlokacjaLicencjiCollection : ICollectionFixture<TellaTraAlokacjaLicencjiTests.Baza>
     {
     }
 
     /// <summary>Issue 53: the licence allocation window as 014 opens it, behind the licence check on a database of its own
-    /// (h53a_issue53). The VAT payer status check's call (item 1) is GUSLibTests.VatPayerStatusIsActiveExemptOrNotRegistered's.</summary>
-    [Collection("Issue53")]
-    public class Issue53Tests
+    /// (h53a_alokacja). The VAT payer status check's call (item 1) is GUSLibTests.VatPayerStatusIsActiveExemptOrNotRegistered's.</summary>
+    [Collection("TellaTraAlokacjaLicencji")]
+    public class TellaTraAlokacjaLicencjiTests
     {
         public sealed class Baza : IDisposable
         {
@@ -24,9 +24,9 @@ namespace Suite.Tests
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "h53a_issue53";
+                psi.EnvironmentVariables["SUITE_DB"] = "h53a_alokacja";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h53a_issue53;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h53a_alokacja;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";

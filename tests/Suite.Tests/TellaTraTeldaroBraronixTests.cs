@@ -11,16 +11,16 @@ using PrintFR = Braronix::FRPrintingForm.F_PrintFR;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue48", DisableParallelization = true)]
-    public class Issue48Collection : ICollectionFixture<Issue48Tests.Baza>
+    [CollectionDefinition("TellaTraTeldaroBraronix", DisableParallelization = true)]
+    public class TellaTraTeldaroBraronixCollection : ICollectionFixture<TellaTraTeldaroBraronixTests.Baza>
     {
     }
 
     /// <summary>Issue 48: 014's PIT-11 of 2022-2023, 015's depreciation plan print, 016's stocktaking settlement print and placements.</summary>
-    [Collection("Issue48")]
-    public class Issue48Tests
+    [Collection("TellaTraTeldaroBraronix")]
+    public class TellaTraTeldaroBraronixTests
     {
-        /// <summary>A fresh database of its own (h48_issue48), made from db/*.sql, as the seed's admin.</summary>
+        /// <summary>A fresh database of its own (h48_tellatra_teldaro_braronix), made from db/*.sql, as the seed's admin.</summary>
         public sealed class Baza : IDisposable
         {
             public Baza()
@@ -28,9 +28,9 @@ namespace Suite.Tests
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "h48_issue48";
+                psi.EnvironmentVariables["SUITE_DB"] = "h48_tellatra_teldaro_braronix";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h48_issue48;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h48_tellatra_teldaro_braronix;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";

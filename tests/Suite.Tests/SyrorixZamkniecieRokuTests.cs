@@ -8,15 +8,15 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue54c", DisableParallelization = true)]
-    public class Issue54cCollection : ICollectionFixture<Issue54cTests.Baza>
+    [CollectionDefinition("SyrorixZamkniecieRoku", DisableParallelization = true)]
+    public class SyrorixZamkniecieRokuCollection : ICollectionFixture<SyrorixZamkniecieRokuTests.Baza>
     {
     }
 
     /// <summary>Issue 54, item 6: 010's year's closing (Program > Zamknięcie roku) run again on a closed year, then on the next; issue 59,
     /// item 4: the closing into another database.</summary>
-    [Collection("Issue54c")]
-    public class Issue54cTests
+    [Collection("SyrorixZamkniecieRoku")]
+    public class SyrorixZamkniecieRokuTests
     {
         /// <summary>SyrorixWydrukiTests' database and data, as h54c_zamroku: account 201-01 settled by turnovers (Rozrachunki 2), its
         /// sale to customer 1 on invoice FV/1/2026; the years 2027 and 2028 with their first months.</summary>

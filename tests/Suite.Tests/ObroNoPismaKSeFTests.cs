@@ -13,15 +13,15 @@ using F_RejestrVATkp_Add = ObroNo::ObroNo.F_RejestrVATkp_Add;
 
 namespace Suite.Tests
 {
-    [CollectionDefinition("Issue55a", DisableParallelization = true)]
-    public class Issue55aCollection : ICollectionFixture<Issue55aTests.Baza>
+    [CollectionDefinition("ObroNoPismaKSeF", DisableParallelization = true)]
+    public class ObroNoPismaKSeFCollection : ICollectionFixture<ObroNoPismaKSeFTests.Baza>
     {
     }
 
     /// <summary>Issue 55 (items 1, 2), issue 59 (2): 007's incoming letter and the VAT entry of its KSeF invoice, behind the licence check
-    /// on a database of their own (h55a_issue55a).</summary>
-    [Collection("Issue55a")]
-    public class Issue55aTests
+    /// on a database of their own (h55a_pisma).</summary>
+    [Collection("ObroNoPismaKSeF")]
+    public class ObroNoPismaKSeFTests
     {
         public sealed class Baza : IDisposable
         {
@@ -30,10 +30,10 @@ namespace Suite.Tests
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(dir.FullName, "Suite.sln"))) dir = dir.Parent;
                 var psi = new ProcessStartInfo("bash", "stubs/db/setup.sh --reset") { WorkingDirectory = dir.FullName, UseShellExecute = false };
-                psi.EnvironmentVariables["SUITE_DB"] = "h55a_issue55a";
+                psi.EnvironmentVariables["SUITE_DB"] = "h55a_pisma";
                 using (var setup = Process.Start(psi)) setup.WaitForExit();
                 FormSettingStore.SettingsFile = Path.Combine(Path.GetTempPath(), "h55a_" + Guid.NewGuid().ToString("N") + ".settings.xml");
-                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h55a_issue55a;User ID=suite;Password=suite";
+                CommonInfo.ConnectionString = "Data Source=localhost;Initial Catalog=h55a_pisma;User ID=suite;Password=suite";
                 CommonInfo.OpenConnection(false);
                 CommonInfo.LoginType = TypesOfLogin.Admin;
                 CommonInfo.LoginName = "admin";
