@@ -1,4 +1,4 @@
--- 010 SYRORIX, start, documents, records, imports and administration (issues 12, 15): the dictionaries and settings
+-- 010 SYRORIX, start, documents, records, imports and administration: the dictionaries and settings
 -- the program's administration and month-settlement windows read and write.
 
 -- Chart of accounts of a unit and fiscal year (names of the accounts the dictionaries point at).

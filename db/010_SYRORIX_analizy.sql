@@ -1,4 +1,4 @@
--- 010 SYRORIX, analyses, journal and records (issues 12-14): the procedures the journal (F_Dziennik), the copy of entries
+-- 010 SYRORIX, analyses, journal and records: the procedures the journal (F_Dziennik), the copy of entries
 -- (F_Dekret_KD), the payments-in/out analysis (F_AnWplWyd and its day and detail windows), a customer's settlements
 -- (F_NalZob_Kontr, F_NalZob_Kontr_Konto), the multi-column report definitions (F_ZestW_Def), voucher numbering
 -- (F_Dokumenty_Add) and the account balances (F_StanyKont, F_StanyKonta) call. Strona 1 is debit (Wn), 0 credit (Ma). A fiscal year is the row of

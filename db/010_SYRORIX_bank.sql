@@ -1,4 +1,4 @@
--- 010 SYRORIX, bank statements into the books (Transmisje > F_TransBank; issue 15): the transfer methods (F_ParBanki),
+-- 010 SYRORIX, bank statements into the books (Transmisje > F_TransBank): the transfer methods (F_ParBanki),
 -- the posting rules of statement operations (F_AlgBanki), and the two procedures the form runs on the session's #TransBank.
 IF OBJECT_ID('fktTransmisjaWyc_par') IS NULL
 CREATE TABLE fktTransmisjaWyc_par (

@@ -1,4 +1,4 @@
--- 010 SYRORIX, the rent roll into the books (Transmisje > F_TransCz, its rules F_TransCz_Alg / F_TransCz_Alg_Add; issue 15):
+-- 010 SYRORIX, the rent roll into the books (Transmisje > F_TransCz, its rules F_TransCz_Alg / F_TransCz_Alg_Add):
 -- the rent program's dictionaries and roll in their plainest form (the columns these forms and procedures read), the import's
 -- rules and runs, and the procedures the window runs. Only the roll's charges (wymiary, rules Typ 0) are held; the rent
 -- program's payments and invoices are not (a run of them finds nothing).

@@ -1,4 +1,4 @@
--- 010 SYRORIX, rent payments' bank collection file into the books and the rent program (Transmisje > F_TransCzCollect; issue 15):
+-- 010 SYRORIX, rent payments' bank collection file into the books and the rent program (Transmisje > F_TransCzCollect):
 -- the rent program's tables the import reads and writes (plainest form), the import's rules (F_TransCzCollectAlg), payment types
 -- (F_TransCzCollectTyp), the imported files and payments (F_TransCzCollectPrz), and the procedures the window runs.
 IF OBJECT_ID('czsTypyWplat') IS NULL

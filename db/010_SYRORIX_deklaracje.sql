@@ -1,8 +1,8 @@
--- 010 SYRORIX, tax filings, partners, income tax and budget (issues 13-14): what the VAT-UE return (F_VatUE_Add) reads from
+-- 010 SYRORIX, tax filings, partners, income tax and budget: what the VAT-UE return (F_VatUE_Add) reads from
 -- the VAT registers and the goods-exchange register, the taxpayer data of the unit, the partners list (F_Wspolnicy),
 -- the income-tax calculations (F_WynFin), the budget tasks (F_Budzet_Zad), the budget plan and the lines of the
 -- Rb-27S, Rb-27ZZ and Rb-28S budget reports (their _Add dialogs), and the VAT-7 algorithms (F_Vat7Alg).
--- The register tables are shared with the documents of 010 (issue 12): each is made here only where it is missing.
+-- The register tables are shared with the documents of 010: each is made here only where it is missing.
 
 -- Taxpayer data of the unit that the returns write: a natural person is named by first name, surname and birth date.
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fksJednKalk') AND name = 'osobafizyczna')
@@ -325,7 +325,7 @@ CREATE TABLE fktVat7 (
 )
 GO
 
--- JPK_V7 (F_JPK_V7_Add, F_JPK_V7_Alg, issue 14): the JPK_V7 algorithm lines (fktVat7, TypD 'V7') also carry a marker
+-- JPK_V7 (F_JPK_V7_Add, F_JPK_V7_Alg): the JPK_V7 algorithm lines (fktVat7, TypD 'V7') also carry a marker
 -- code and three flags the algorithm copies between versions; the calculation reads the entry's document number and
 -- dates, its correction mark (KorP) and JPK type (TypJPK), and the VAT group of each line.
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktVat7') AND name = 'kod')

@@ -1,4 +1,4 @@
--- 010 SYRORIX, the entries of the vouchers an invoice import writes (issue 15, Transmisje > F_TransDekrety): the registers of
+-- 010 SYRORIX, the entries of the vouchers an invoice import writes (Transmisje > F_TransDekrety): the registers of
 -- settlements (fksWykazROR: per settlement kind of an account, fktPlanKont.Rozrachunki, the default first; the dictionary F_ROR,
 -- the voucher forms and the imports read it) and an entry's settlement data.
 IF OBJECT_ID('fksWykazROR') IS NULL

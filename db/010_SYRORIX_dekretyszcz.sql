@@ -1,4 +1,4 @@
--- 010 SYRORIX, a voucher's entry lines (issue 12, Dokumenty > vouchers: F_Dokumenty lists a batch's vouchers with their lines and
+-- 010 SYRORIX, a voucher's entry lines (Dokumenty > vouchers: F_Dokumenty lists a batch's vouchers with their lines and
 -- totals, F_Dekret_Edit enters a line): the columns the list and the line editor read and write, the cost split of a line
 -- (fktRozksiegowanie, F_KosztyP) and the check that a line on an account kept by objects of record is split among them in full.
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fksJednKalk') AND name = 'kb')

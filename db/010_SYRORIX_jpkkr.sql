@@ -1,4 +1,4 @@
--- 010 SYRORIX: the accounting books' JPK_KR file (F_JPK_KR_Add, issue 14).
+-- 010 SYRORIX: the accounting books' JPK_KR file (F_JPK_KR_Add).
 
 -- An entry's currency rate (tslKursyWalut.ID; none: base currency), read by the file's account entries, F_Fifo and F_WalutyKonta.
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fktDowodyKsSzcz') AND name = 'wskwaluty')

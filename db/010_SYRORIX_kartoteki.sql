@@ -1,4 +1,4 @@
--- 010 SYRORIX, Kartoteki menu (issue 12).
+-- 010 SYRORIX, Kartoteki menu.
 -- The accounts' names in other languages (F_PlanKontKraj lists a unit's and year's chart of accounts with the names of the chosen
 -- country, tslKraje; F_PlanKontKraj_Add stores one name an account and country).
 IF OBJECT_ID('fktPlanKontObceNazwy') IS NULL

@@ -1,4 +1,4 @@
--- 010 SYRORIX, cash and bank reports into the books (Transmisje > F_TransKasaBankXML, F_TransKasaBank; issue 15).
+-- 010 SYRORIX, cash and bank reports into the books (Transmisje > F_TransKasaBankXML, F_TransKasaBank).
 -- One voucher of the batch p_uidp (number p_nrdow, type p_typ, dates given) from the session's #TransKn, which the form fills
 -- from the report file: the positions of report p_id (all of them where p_idp is -1, else the position p_idp) whose account
 -- was found; each one an entry on its account (Konto, side Strona: 1 Wn, 0 Ma; its customer where IDPlatnika is one) and,

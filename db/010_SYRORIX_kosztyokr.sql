@@ -1,4 +1,4 @@
--- 010 SYRORIX, accruals (F_KosztyOkr and its dialogs _Add, _Nal, _Dow, _Edit; issue 12). A cost item (fktKosztyCzas) of
+-- 010 SYRORIX, accruals (F_KosztyOkr and its dialogs _Add, _Nal, _Dow, _Edit). A cost item (fktKosztyCzas) of
 -- Kwota is spread over iRat monthly instalments (fktKosztyCzasR) from the period of its first one (OkrSprP): the first is
 -- Rata1 where given, the last what is left of Kwota, the others Rata2. fktKosztyCzasPar holds each unit's last computed
 -- period; fktKosztyCzasParP the batches (F_KosztyOkr_Dow) the instalments of a period were booked in. fk_KosztyCzas is the items' view the

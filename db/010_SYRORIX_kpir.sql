@@ -1,4 +1,4 @@
--- 010 SYRORIX, the revenue-and-expense book (F_KPiR, Kartoteki menu; issue 12). A unit keeps the book where its ProwadziK
+-- 010 SYRORIX, the revenue-and-expense book (F_KPiR, Kartoteki menu). A unit keeps the book where its ProwadziK
 -- is set (the start shows the menu then; the chart-of-accounts card offers the book's columns). An account's KolWn/KolMa
 -- name the book's column (7, 8, 10, 11, 12, 13, 15) its debit/credit entries go to.
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('fksJednKalk') AND name = 'prowadzik')

@@ -1,4 +1,4 @@
--- 010 SYRORIX, receivables and payables and the VAT register types (issues 13, 15): the linking of a batch's settlement
+-- 010 SYRORIX, receivables and payables and the VAT register types: the linking of a batch's settlement
 -- entries (fk_NalZob_PP, run by the imports' "Połączyć w należnościach"), the kinds of VAT register groups (Fn_fkTypyRej:
 -- F_WykazRej, F_ZgodnRej, F_GrupyVAT, the VAT-7 and JPK_V7 algorithms), the VAT groups of each kind (F_GrupyVAT), the accounts
 -- of the register check (F_ZgodnRej) and the customer lookup of the imports (fkn_KontrH).

@@ -1,6 +1,6 @@
--- 010 SYRORIX, the OSS return VIU-DO (issue 14, Sprawozdania > VIU-DO: F_SprXML, F_VIUDO_Add): the OSS registers' supplies of a
--- quarter per country of consumption, supply kind and rate (fknr_RejestryOSS); the VAT rates of each EU country (issue 15,
--- Administracja > F_VAT).
+-- 010 SYRORIX, the OSS return VIU-DO (Sprawozdania > VIU-DO: F_SprXML, F_VIUDO_Add): the OSS registers' supplies of a
+-- quarter per country of consumption, supply kind and rate (fknr_RejestryOSS); the VAT rates of each EU country
+-- (Administracja > F_VAT).
 
 -- VAT rates, the home ones (IDKraju empty, as F_VAT lists them) and those of the other EU countries for the OSS registers: the
 -- dictionary F_VAT lists and edits a country's rates (by rate and country); Podpowiadac ("Podstawowa") marks its standard rate,

@@ -1,5 +1,5 @@
--- 010 SYRORIX, pay components of the payroll lists (part 014: kdtListy_*) into the books (Transmisje > F_TransPlaceSkl;
--- issue 15). The rules (F_TransPlaceSklAlg, Typ 1) of a payroll unit: a component to an account and side, with its text
+-- 010 SYRORIX, pay components of the payroll lists (part 014: kdtListy_*) into the books (Transmisje > F_TransPlaceSkl).
+-- The rules (F_TransPlaceSklAlg, Typ 1) of a payroll unit: a component to an account and side, with its text
 -- and OE, and the account, side and text of the entry that sums them (KontoS, StronaS, OpisS).
 IF OBJECT_ID('kdsAlgorytmyTransSkl') IS NULL
 CREATE TABLE kdsAlgorytmyTransSkl (

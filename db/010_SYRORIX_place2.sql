@@ -1,4 +1,4 @@
--- 010 SYRORIX, payroll distribution (Transmisje > F_TransPlaceRozdz; issue 15): the payroll lists of part 014 (kdtListy_*)
+-- 010 SYRORIX, payroll distribution (Transmisje > F_TransPlaceRozdz): the payroll lists of part 014 (kdtListy_*)
 -- into one voucher by the distribution's rules (F_TransPlaceRozdzAlg, F_TransPlaceRozdzAlg_Add). A rule of a version (Typ)
 -- books the value of its formula (Algorytm) on its account and side, for the people of the cost cells its mask (Komorka,
 -- empty: all) takes in.

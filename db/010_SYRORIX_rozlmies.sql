@@ -1,4 +1,4 @@
--- 010 SYRORIX, month settlement (Program > Rozliczenie miesiąca, F_RozlMies; issue 12).
+-- 010 SYRORIX, month settlement (Program > Rozliczenie miesiąca, F_RozlMies).
 -- The choices last made for a unit's period: the voucher type (Typ), the flags of the tab "Rozliczenie wg ogólnych zasad"
 -- (z1 OCET, z2 OCEM, z3 account split, z4 OCEP) and of the tab "Analityka produktowa" (z1 OCET, z5 OCEM, z6 split, z7 OCEP),
 -- and the batch the settlement's vouchers go to.

@@ -1,4 +1,4 @@
--- 010 SYRORIX, FX differences (F_RoznKursowe; issue 12): the procedures the window calls. Strona 1 is debit (Wn), 0 credit (Ma).
+-- 010 SYRORIX, FX differences (F_RoznKursowe): the procedures the window calls. Strona 1 is debit (Wn), 0 credit (Ma).
 -- An invoice's entries (customer, invoice and account; for the other settlements also the employee and the settlement
 -- register) of which at least one is held in a currency (KwotaW, rate WskWaluty of tslKursyWalut) have an FX difference
 -- where their balance in PLN differs from what their balance in the currency is worth at the invoice's own rate: once

@@ -1,4 +1,4 @@
--- 010 SYRORIX, Administracja's dictionaries (issue 15): the cost symbols of F_KosztyPB (fksRozksiegowanie; a symbol's
+-- 010 SYRORIX, Administracja's dictionaries: the cost symbols of F_KosztyPB (fksRozksiegowanie; a symbol's
 -- children begin with it; a symbol still used in fktRozksiegowanie is kept as not current when removed).
 IF OBJECT_ID('fksRozksiegowanie') IS NULL
 CREATE TABLE fksRozksiegowanie (

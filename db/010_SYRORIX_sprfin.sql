@@ -1,4 +1,4 @@
--- 010 SYRORIX, financial statements in XML (issue 14): the statements of a unit for a reporting period (fksSprFin) with the
+-- 010 SYRORIX, financial statements in XML: the statements of a unit for a reporting period (fksSprFin) with the
 -- income-tax items of the additional information (K?0..K?2 this year, K?0p..K?2p the previous one: A = P_ID_1,
 -- B..I = P_ID_2..P_ID_9, J = P_ID_10, K = P_ID_11), the entities of a consolidated statement (fksSprFinS), the user's
 -- items of those (fksSprFinU: Typ = the P_ID number, P = 0 a named item, 1 the "other" amount), the amounts each

@@ -1,4 +1,4 @@
--- 010 SYRORIX, the cash module's reports into the books (Transmisje > F_TransKasa; issue 15). The cash module itself is in
+-- 010 SYRORIX, the cash module's reports into the books (Transmisje > F_TransKasa). The cash module itself is in
 -- no part of the repository: its tables here hold what the transfer reads (tills, their document types, approved reports,
 -- their documents and positions, each position with its counter-account and side, 1 Wn / 0 Ma, and its FK flag).
 IF OBJECT_ID('tslKasa') IS NULL

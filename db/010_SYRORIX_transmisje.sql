@@ -1,4 +1,4 @@
--- 010 SYRORIX, imports (issue 15): the voucher types the import windows (F_TransObrotXML, F_TransDekrety, F_TransBank, ...)
+-- 010 SYRORIX, imports: the voucher types the import windows (F_TransObrotXML, F_TransDekrety, F_TransBank, ...)
 -- and the voucher forms offer (F_TypyDowKs, F_TypyDowKs_Add: its register NRej, posting scheme SK, automatic voucher),
 -- and the unit's mark of the VAT-7 box 45 the trade import reads.
 IF OBJECT_ID('fksTypyDow') IS NULL

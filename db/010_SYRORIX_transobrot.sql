@@ -1,4 +1,4 @@
--- 010 SYRORIX, the trade module's documents into the books (Transmisje > F_TransObrot; issue 15): the sales invoices of
+-- 010 SYRORIX, the trade module's documents into the books (Transmisje > F_TransObrot): the sales invoices of
 -- parts 013/018 (tblDokSprz, tblDokSprzSzcz) by the posting rules of fktTransObrot_alg (Typ 3, invoices).
 -- A run (fktTransObrot_wyk) lists the documents it took (fktTransObrot_wykS); fk_TransObrot_zatw marks them transferred,
 -- and a document transferred once is left out of each new run.

@@ -1,4 +1,4 @@
--- 010 SYRORIX, the trade module's warehouse documents into the books (Transmisje > F_TransObrot, "DOKUMENTY"; issue 15):
+-- 010 SYRORIX, the trade module's warehouse documents into the books (Transmisje > F_TransObrot, "DOKUMENTY"):
 -- the approved documents of tblDokMag (Lp 2 of a run, db/010_SYRORIX_transobrot.sql) by the rules of fktTransObrot_alg
 -- Typ 4, and the copy of a rule group (F_TransObrot_Alg > Kopiuj). The rule columns the rule forms and the rules' XML
 -- export/import write are added where missing.

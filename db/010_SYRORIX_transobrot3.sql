@@ -1,4 +1,4 @@
--- 010 SYRORIX, the trade module's documents from a file into the books (Transmisje > F_TransObrotXML; issue 15): the
+-- 010 SYRORIX, the trade module's documents from a file into the books (Transmisje > F_TransObrotXML): the
 -- window reads a P88XML_FAK invoice file (or KSeF invoices) or a P88XML_DOK document file into the session's temporary
 -- tables #tblDok (headers; Tak > 0 where rules exist), #tblDokSzcz (lines) and #Vat (net and VAT of each invoice by rate),
 -- then books each document with these procedures: invoices by the rules of fktTransObrot_alg Typ 13, documents by Typ 14.

@@ -1,4 +1,4 @@
--- 010 SYRORIX, reports (issues 35, 36): the cost-by-kind lists that Zestawienia 6.1 prints (F_PrintFR) and F_KosztyR edits.
+-- 010 SYRORIX, reports: the cost-by-kind lists that Zestawienia 6.1 prints (F_PrintFR) and F_KosztyR edits.
 -- A list (Nr; the unit's row Nr -1 holds the names of the summing groups) and its lines: a line (Lp; -1 a group's name)
 -- of a group (Grupa) sums the turnovers of the accounts in Algorytm (joined by commas) less those in Algorytm1.
 IF OBJECT_ID('fktKosztyWykaz') IS NULL

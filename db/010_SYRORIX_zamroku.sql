@@ -1,4 +1,4 @@
--- 010 SYRORIX, the year's closing (F_ZamRoku, issue 47). fk_ZamRoku_Salda: each account of a unit's chart of the closed year
+-- 010 SYRORIX, the year's closing (F_ZamRoku). fk_ZamRoku_Salda: each account of a unit's chart of the closed year
 -- and what it carries into the next year's opening balance, on the next year's account the chart names (KontoNBO, else its
 -- own), from the entries of the batches whose period ends in the year: a settlement account (Rozrachunki) per customer and
 -- invoice, by turnovers, or by balances where its chart says so (TypBO 1; Rozrachunki 2, 3 always by turnovers, as the chart

@@ -1,4 +1,4 @@
--- 010 SYRORIX, what its windows meet on first use (issue 36).
+-- 010 SYRORIX, what its windows meet on first use.
 -- The VAT register entry's columns that the register list (F_RejestryVAT: OznKSeF, DataSprzedazy, PP, UIDp, Skopiowane), the voucher
 -- line of a settlement account (F_Dekret_Edit: TerminZaplaty, SposobZaplaty) and the VAT-line dialog (F_RejestrVAT_Add:
 -- KwotaW, IDWaluty) read.

@@ -1,4 +1,4 @@
--- 018 ElteTec: records (issue 23). Supplier price offers (TorsaTec.F_OfertyCenowe, F_OfertyCenowe_Add): a supplier's net
+-- 018 ElteTec: records. Supplier price offers (TorsaTec.F_OfertyCenowe, F_OfertyCenowe_Add): a supplier's net
 -- price of an item; Zam marks the offer the item is ordered from (one supplier an item).
 IF OBJECT_ID('tblOfertyCenowe') IS NULL
 CREATE TABLE tblOfertyCenowe (

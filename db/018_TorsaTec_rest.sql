@@ -1,4 +1,4 @@
--- 018 ElteTec: the price list as both programs use it (issue 24).
+-- 018 ElteTec: the price list as both programs use it.
 
 -- tblCennik (db/013_TorsaTec.sql) is one table for 013 and 018: 018's forms take its UID as a Guid (NEWID(), SqlDbType.UniqueIdentifier,
 -- (Guid) casts) and 013's price-list import matches it with the Guid of the P88XML file, so UID is uniqueidentifier (the change of a column's

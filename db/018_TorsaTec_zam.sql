@@ -1,4 +1,4 @@
--- 018 ElteTec: orders to suppliers, recipes and their material tree, the production plan, the columns of customer orders (issue 23: orders, own orders,
+-- 018 ElteTec: orders to suppliers, recipes and their material tree, the production plan, the columns of customer orders (orders, own orders,
 -- material requirements, production planning).
 
 -- Orders to suppliers: the header (Nr yyyyMM + a four-digit counter, Archiwum: closed) and its lines (IlZam ordered,
