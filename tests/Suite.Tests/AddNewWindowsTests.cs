@@ -15,7 +15,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Windows that add a row to a list already holding rows, then fill the new row (issue 50 item 2, issue 48 item 3).</summary>
+    /// <summary>Windows that add a row to a list already holding rows, then fill the new row.</summary>
     [Collection("AddNewWindows")]
     public class AddNewWindowsTests
     {

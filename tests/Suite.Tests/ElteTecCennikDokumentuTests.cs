@@ -11,7 +11,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>018 ElteTec's "Drukuj cennik do pozycji dokumentu" (issue 35), from the documents' list and the document's window:
+    /// <summary>018 ElteTec's "Drukuj cennik do pozycji dokumentu", from the documents' list and the document's window:
     /// the price list of the document's items only.</summary>
     [Collection("ElteTecCennikDokumentu")]
     public class ElteTecCennikDokumentuTests

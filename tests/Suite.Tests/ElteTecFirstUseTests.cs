@@ -13,7 +13,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>018 ElteTec as a new user first meets it (issue 37): the first warehouse, stock file, item, order statuses, a
+    /// <summary>018 ElteTec as a new user first meets it: the first warehouse, stock file, item, order statuses, a
     /// document deleted, a KSeF send and the production plan, each made through the program's own windows.</summary>
     [Collection("ElteTecFirstUse")]
     public class ElteTecFirstUseTests
@@ -268,7 +268,7 @@ namespace Suite.Tests
         [Fact]
         public void Print_TheMaterialRequirementsOfTheDocumentsMenuFindItsTemplate()
         {
-            // issue 35: "Brak definicji raportu: ZestMat_1ZapMat" before its template shipped
+            // "Brak definicji raportu: ZestMat_1ZapMat" before its template shipped
             Kartoteki();
             Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')");
             Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'MAKA', 'Mąka', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='MAKA')");

@@ -6,7 +6,7 @@ using static Suite.Tests.ElteTecListaTests;
 
 namespace Suite.Tests
 {
-    /// <summary>Issue 55 (3, 4) and 59 (3): 018's MM in JPK_MAG (in its MM part alone) and 017's tool return at its record price, each on a fresh database of
+    /// <summary>018's MM in JPK_MAG (in its MM part alone) and 017's tool return at its record price, each on a fresh database of
     /// its own (h55b_mm, h55b_zn), as the seed's admin.</summary>
     public class ElteTecIxmeZoTests
     {

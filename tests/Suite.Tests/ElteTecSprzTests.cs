@@ -660,7 +660,7 @@ namespace Suite.Tests
         [Fact]
         public void Print_TheSalesListsSpecificationMenuSavesTheInvoiceAsPdf()
         {
-            // issue 5: the sales list's print menu through 018's own F_PrintFR (its DokumentSprz1 template) to a PDF with the invoice
+            // the sales list's print menu through 018's own F_PrintFR (its DokumentSprz1 template) to a PDF with the invoice
             int id = Invoice("FVS/9/2026", new DateTime(2026, 1, 26));
             var boxes = new List<string>();
             string module = CommonInfo.ModuleName;

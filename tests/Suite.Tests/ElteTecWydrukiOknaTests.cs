@@ -12,8 +12,8 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>018 ElteTec's window prints that hand the print window only an ID or nothing (issue 35), over a customer order
-    /// saved through its window; and an invoice made from that order (issue 37).</summary>
+    /// <summary>018 ElteTec's window prints that hand the print window only an ID or nothing, over a customer order
+    /// saved through its window; and an invoice made from that order.</summary>
     [Collection("ElteTecWydrukiOkna")]
     public class ElteTecWydrukiOknaTests
     {
@@ -101,7 +101,7 @@ namespace Suite.Tests
         [Fact]
         public void Orders_TheListsAndToRealisePrintsListTheOrderDueInTheRange()
         {
-            // issue 35: "Brak danych do wydruku" before: the orders' window hands its print window no rows
+            // "Brak danych do wydruku" before: the orders' window hands its print window no rows
             Sql("DELETE FROM tblZamowieniaSzcz");
             Sql("DELETE FROM tblZamowienia");
             var uid = Zamowienie();
@@ -129,7 +129,7 @@ namespace Suite.Tests
         [Fact]
         public void Orders_AnOrderSavedThroughItsWindowGetsAnInvoiceFromTheOrdersList()
         {
-            // issue 37: a customer order with a status and an invoice made from it
+            // a customer order with a status and an invoice made from it
             ElteTecSprzTests.Records(DateTime.Today);
             Sql("DELETE FROM tblZamowieniaSzcz");
             Sql("DELETE FROM tblZamowienia");
@@ -146,7 +146,7 @@ namespace Suite.Tests
         [Fact]
         public void OwnOrder_ItsWindowsPrintListsItsLineWithTheSupplier()
         {
-            // issue 35: "Brak danych do wydruku" before: the own order's window hands its print window only the order's UID
+            // "Brak danych do wydruku" before: the own order's window hands its print window only the order's UID
             Sql("DELETE FROM tblZamowieniaWlasneSzcz");
             Sql("DELETE FROM tblZamowieniaWlasne");
             using var f = new EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz(Guid.Empty, Guid.Empty);
@@ -187,7 +187,7 @@ namespace Suite.Tests
         [Fact]
         public void BalanceConfirmation_ItsWindowsPrintListsTheCustomersUnpaidRest()
         {
-            // issue 35: "Brak danych do wydruku" before: the confirmations' window hands its print window only the customer
+            // "Brak danych do wydruku" before: the confirmations' window hands its print window only the customer
             Sql("DELETE FROM tblRejestrVATspWplaty");
             Sql("DELETE FROM tblRejestrVATsp");
             Sql("UPDATE tslMagazyn SET JK=1 WHERE Nr_Mag=1");
@@ -220,7 +220,7 @@ namespace Suite.Tests
         [Fact]
         public void Recipe_TheOrderLinesPrintListsTheMaterialsForTheQuantityLeft()
         {
-            // issue 35: "Brak danych do wydruku" before: the order's window hands its print window only the recipe and the item
+            // "Brak danych do wydruku" before: the order's window hands its print window only the recipe and the item
             Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')");
             Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'STAL', 'Stal', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='STAL')");
             Sql("DELETE FROM tblRecepturySzcz");
@@ -254,7 +254,7 @@ namespace Suite.Tests
         [Fact]
         public void Components_TheItemComponentsWindowsPrintListsTheComponentsForTheQuantity()
         {
-            // issue 35: the components' window read the row's UID and Nazwa, which its list doesn't select, and handed no recipe
+            // the components' window read the row's UID and Nazwa, which its list doesn't select, and handed no recipe
             Sql("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'kg', 'kilogram', 3 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='kg')");
             Sql("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'STAL', 'Stal', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='STAL')");
             Sql("DELETE FROM tslSkladoweIndeksuSzcz");
@@ -292,7 +292,7 @@ namespace Suite.Tests
         [Fact]
         public void Orders_TheByIndexPrintKeepsTheRouteChosenAndShowsTheStock()
         {
-            // issue 35: the by-index print ignored its route and its stock choice ("Pokaż")
+            // the by-index print ignored its route and its stock choice ("Pokaż")
             Sql("DELETE FROM tblZamowieniaSzcz");
             Sql("DELETE FROM tblZamowienia");
             Sql("DELETE FROM tblDokMagSzcz");
@@ -321,7 +321,7 @@ namespace Suite.Tests
         [Fact]
         public void ProductionPlan_ItsWindowsPrintListsThePeriodsRows()
         {
-            // issue 35: "Brak danych do wydruku" before: the plan's window hands its print window only its dates
+            // "Brak danych do wydruku" before: the plan's window hands its print window only its dates
             Sql("DELETE FROM tblPP_PlanProd");
             Sql("INSERT INTO tslOdbWew (Nazwa) SELECT 'Warsztat' WHERE NOT EXISTS (SELECT 1 FROM tslOdbWew)");
             Sql("INSERT INTO tblPP_PlanProd (IDOdbWew, DataOd, DataDo, WK, Indeks, IloscPlan) SELECT MIN(IDOdbWew), '20260310', '20260312', 1, 'SRUBA', 50 FROM tslOdbWew");
@@ -351,7 +351,7 @@ namespace Suite.Tests
         [Fact]
         public void PriceOffer_ItsWindowsPrintListsTheOffersLinesAfterTheDiscount()
         {
-            // issue 35: "Brak danych do wydruku" before: the offers' window hands its print window only the offer's ID
+            // "Brak danych do wydruku" before: the offers' window hands its print window only the offer's ID
             Sql("DELETE FROM tblCennikOfertowy");
             Sql($"INSERT INTO tblCennikOfertowy (RokObr, Nr, Data, IDOdbiorcy, Nazwa, IDWaluty) VALUES ('R{DateTime.Today.Year}', 'OF/1', CAST(GETDATE() AS date), 960, 'Oferta wiosenna', 'PLN')");
             Sql("INSERT INTO tblCennikOfertowySzcz (ID_CennikOfertowy, LP, WK, Indeks, Ilosc, Cena, Upust, VAT) SELECT ID, 1, 1, 'SRUBA', 100, 2.00, 10, '23' FROM tblCennikOfertowy");
@@ -379,7 +379,7 @@ namespace Suite.Tests
         [Fact]
         public void Documents_TheListsPrintOfThoseWithoutPagesLeavesOutTheOneWithAPage()
         {
-            // issue 35: "Brak danych do wydruku" before: the documents' list hands its print window only its code
+            // "Brak danych do wydruku" before: the documents' list hands its print window only its code
             var (pz, boxes) = NowyDokument(1, 101, 10m, 2.5m);
             var (wz1, boxes1) = NowyDokument(1, 201, 4m, 6m);
             var (wz2, boxes2) = NowyDokument(1, 201, 3m, 6m);

@@ -11,8 +11,8 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>018 ElteTec's reports from the Zestawienia menu (issue 35): their rows over a PZ, a WZ and an invoice entered
-    /// through the program; and the warehouse list's copy (issue 37).</summary>
+    /// <summary>018 ElteTec's reports from the Zestawienia menu: their rows over a PZ, a WZ and an invoice entered
+    /// through the program; and the warehouse list's copy.</summary>
     [Collection("ElteTecWydruki")]
     public class ElteTecWydrukiTests
     {
@@ -65,7 +65,7 @@ namespace Suite.Tests
         [Fact]
         public void Reports_TheStockAndTheSalesOfTheMenuListTheDocumentsEntered()
         {
-            // issue 35: "Brak danych do wydruku" before: the menu's reports hand the print window no rows
+            // "Brak danych do wydruku" before: the menu's reports hand the print window no rows
             var (pz, boxes) = NowyDokument(1, 101, 10m, 2.5m);
             Assert.True(pz > 0 && boxes.Count == 0, string.Join("\n", boxes));
             var (wz, boxesWz) = NowyDokument(1, 201, 4m, 6m);
@@ -108,7 +108,7 @@ namespace Suite.Tests
         [Fact]
         public void Warehouse_TheListsCopyIsANewWarehouseWithTheCopiedOnesData()
         {
-            // issue 37: the copied warehouse's number was read as the new one's unit (JK)
+            // the copied warehouse's number was read as the new one's unit (JK)
             Sql("UPDATE tslMagazyn SET JK=5 WHERE Nr_Mag=1");
             string nr = null;
             var boxes = ZMenu("mnuAdministracja_Slowniki_Magazyny_Click", "F_Magazyn", lista => Call(lista, "AddEdit", true, true), "F_Magazyn_Add", add =>

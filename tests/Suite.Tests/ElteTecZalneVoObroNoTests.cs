@@ -9,7 +9,7 @@ using static Suite.Tests.ElteTecListaTests;
 
 namespace Suite.Tests
 {
-    /// <summary>Issue 49 (6-10) and 47 (11): 018's orders, the sales transfer on the seeded period, 018's WZ control lists,
+    /// <summary>018's orders, the sales transfer on the seeded period, 018's WZ control lists,
     /// the shared forms' resources (013, 007) and 013's loyalty discount before a print.</summary>
     public class ElteTecZalneVoObroNoTests
     {

@@ -12,7 +12,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>017's warehouse document window's "Drukuj cennik do pozycji dokumentu" (issue 35): the price list of the
+    /// <summary>017's warehouse document window's "Drukuj cennik do pozycji dokumentu": the price list of the
     /// document's items only.</summary>
     [Collection("IxmeZoCennikDokumentu")]
     public class IxmeZoCennikDokumentuTests

@@ -14,7 +14,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 49, 1-5: the warehouse document's print, 013's and 017's prints on one database, 013's collector export
+    /// <summary>The warehouse document's print, 013's and 017's prints on one database, 013's collector export
     /// with warehouse documents, a LIFO warehouse's issues and 018's print of the current order.</summary>
     [Collection("MagazynWydruki")]
     public class MagazynWydrukiTests

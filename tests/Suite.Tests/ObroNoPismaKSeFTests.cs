@@ -18,7 +18,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 55 (items 1, 2), issue 59 (2): 007's incoming letter and the VAT entry of its KSeF invoice, behind the licence check
+    /// <summary>007's incoming letter and the VAT entry of its KSeF invoice, behind the licence check
     /// on a database of their own (h55a_pisma).</summary>
     [Collection("ObroNoPismaKSeF")]
     public class ObroNoPismaKSeFTests

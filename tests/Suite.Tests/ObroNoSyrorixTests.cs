@@ -16,7 +16,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 50: the licence allocation window, 010's dictionary lists, 007's VAT register of a letter, the supplier
+    /// <summary>The licence allocation window, 010's dictionary lists, 007's VAT register of a letter, the supplier
     /// that the KSeF intake creates and the RR import, behind the licence check on a database of their own (h50_obrono_syrorix).</summary>
     [Collection("ObroNoSyrorix")]
     public class ObroNoSyrorixTests

@@ -8,7 +8,7 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    /// <summary>010 SYRORIX (issues 12, 13): the journal, the copy of entries, the payments-in/out analysis and a customer's settlements
+    /// <summary>010 SYRORIX: the journal, the copy of entries, the payments-in/out analysis and a customer's settlements
     /// through db/010_SYRORIX_analizy.sql, in fiscal year 2026 of unit 1.</summary>
     [CollectionDefinition("SyrorixAnalizy", DisableParallelization = true)]
     public class SyrorixAnalizyCollection : ICollectionFixture<SyrorixAnalizyTests.Baza>

@@ -12,7 +12,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 54 (items 4, 5): 010's budget tasks and the statement's XML, opened from the main window behind the licence
+    /// <summary>010's budget tasks and the statement's XML, opened from the main window behind the licence
     /// check, on a database of their own (h54b_budzet).</summary>
     [Collection("SyrorixBudzetSprawozdania")]
     public class SyrorixBudzetSprawozdaniaTests
@@ -42,8 +42,8 @@ namespace Suite.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM fksBudzet_zad"));
         }
 
-        /// <summary>Parts 1 and 2 counted in the window, and the window opened again: each part's grid holds its own position (issue 59,
-        /// item 1: each grid listed the positions of all parts).</summary>
+        /// <summary>Parts 1 and 2 counted in the window, and the window opened again: each part's grid holds its own position
+        /// (each grid listed the positions of all parts).</summary>
         [Fact]
         public void StatementXml_TheBalanceSheetsGridShowsTheCountedPositionOnceOpenedAgain()
         {

@@ -12,7 +12,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's prints of declarations, JPK files, KSeF invoices and transfers (issue 35): data entered through the
+    /// <summary>010 SYRORIX's prints of declarations, JPK files, KSeF invoices and transfers: data entered through the
     /// windows, printed from the window's print button as PDF and its rows checked, on a database of its own (dk_dekl, made as
     /// SyrorixWydrukiTests' is).</summary>
     [Collection("SyrorixDeklWydruki")]

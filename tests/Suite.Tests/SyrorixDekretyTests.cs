@@ -13,7 +13,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX (issue 12, Dokumenty menu): voucher lines, their Excel paste import, renumbering of the year's vouchers, correction
+    /// <summary>010 SYRORIX (Dokumenty menu): voucher lines, their Excel paste import, renumbering of the year's vouchers, correction
     /// notes, FX differences, accruals, the Intrastat register, the secretariat's documents and (Kartoteki) the revenue-and-expense book and
     /// the accounts' foreign names and employees, (Program) the parameters and the posting schemes' XML export and import, on a database of its own.</summary>
     [Collection("SyrorixDekrety")]

@@ -12,7 +12,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's remaining prints (issue 35): the register check (Analizy) and the prints of the trade module's documents
+    /// <summary>010 SYRORIX's remaining prints: the register check (Analizy) and the prints of the trade module's documents
     /// and of the correction notes that its voucher windows open, saved as PDF through their print window, on a database of its own
     /// (dd_dokumenty, made as SyrorixWydrukiTests' is).</summary>
     [Collection("SyrorixDokumentyWydruki")]

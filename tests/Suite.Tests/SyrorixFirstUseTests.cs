@@ -7,7 +7,7 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    /// <summary>010 SYRORIX on first use (issue 36): the windows a new user opens from the main window, on data entered through them.</summary>
+    /// <summary>010 SYRORIX on first use: the windows a new user opens from the main window, on data entered through them.</summary>
     [CollectionDefinition("SyrorixFirstUse", DisableParallelization = true)]
     public class SyrorixFirstUseCollection : ICollectionFixture<SyrorixFirstUseTests.Baza>
     {

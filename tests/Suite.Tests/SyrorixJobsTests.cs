@@ -7,8 +7,8 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    /// <summary>010 SYRORIX: the month settlement (issue 12, Program > Rozliczenie miesiąca, db/010_SYRORIX_rozlmies.sql) and a cash
-    /// report file into the books (issue 15, Transmisje > F_TransKasaBankXML, db/010_SYRORIX_kasa.sql), in period 202601 of unit 1.</summary>
+    /// <summary>010 SYRORIX: the month settlement (Program > Rozliczenie miesiąca, db/010_SYRORIX_rozlmies.sql) and a cash
+    /// report file into the books (Transmisje > F_TransKasaBankXML, db/010_SYRORIX_kasa.sql), in period 202601 of unit 1.</summary>
     [CollectionDefinition("SyrorixJobs", DisableParallelization = true)]
     public class SyrorixJobsCollection : ICollectionFixture<SyrorixJobsTests.Baza>
     {

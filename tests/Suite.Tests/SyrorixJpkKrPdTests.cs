@@ -11,7 +11,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's JPK_KR_PD (issue 35): the unit's address through its window, the vouchers entered, approved and
+    /// <summary>010 SYRORIX's JPK_KR_PD: the unit's address through its window, the vouchers entered, approved and
     /// numbered in the journal through the program's windows, the file made in the filings window and printed as PDF, on a
     /// database of its own (jk_jpkkr, made as SyrorixWydrukiTests' is).</summary>
     [Collection("SyrorixJpkKrPd")]

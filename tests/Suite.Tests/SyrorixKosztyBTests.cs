@@ -11,7 +11,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's buildings' cost groups and cost kinds (Słowniki, issue 35): entered through their windows opened from
+    /// <summary>010 SYRORIX's buildings' cost groups and cost kinds (Słowniki): entered through their windows opened from
     /// the menu, and their prints saved as PDF, on a database of its own (kb_grupy, made as SyrorixWydrukiTests' is). The rent
     /// module's building, flat and decision (another program's, which no 010 window makes) are put in by SQL.</summary>
     [Collection("SyrorixKosztyB")]

@@ -14,7 +14,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 47, items 6-10 and 12: 010's and 007's windows on a database of their own (h47b_t), as the admin, unit 1, period 202601.</summary>
+    /// <summary>010's and 007's windows on a database of their own (h47b_t), as the admin, unit 1, period 202601.</summary>
     [Collection("SyrorixObroNoOkna")]
     public class SyrorixObroNoOknaTests
     {
@@ -50,7 +50,7 @@ namespace Suite.Tests
             return main.MdiChildren.OfType<T>().Single();
         }
 
-        /// <summary>Item 6: Transmisje > payroll components and payroll distribution open with the payout dates blank, as their
+        /// <summary>Transmisje > payroll components and payroll distribution open with the payout dates blank, as their
         /// windows read "no date" (Text empty), not at the period's first day.</summary>
         [Fact]
         public void PayrollTransfers_OpenWithThePayoutDatesBlank()
@@ -71,7 +71,7 @@ namespace Suite.Tests
             }
         }
 
-        /// <summary>Item 7: Inne > Przeliczenie operacji gospodarczej sets a voucher's amount of business activity (here the credit
+        /// <summary>Inne > Przeliczenie operacji gospodarczej sets a voucher's amount of business activity (here the credit
         /// total of an imported voucher, which names no such amount).</summary>
         [Fact]
         public void BusinessOperationAmount_IsSetOnAnImportedVoucher()
@@ -91,7 +91,7 @@ namespace Suite.Tests
             Assert.Equal(250m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT KwotaOpGosp FROM fktDowodyKs WHERE UID='{d}'")));
         }
 
-        /// <summary>Issue 65: the recalculation works on the unit the window is given (here unit 2), not on unit 1.</summary>
+        /// <summary>The recalculation works on the unit the window is given (here unit 2), not on unit 1.</summary>
         [Fact]
         public void BusinessOperationAmount_IsSetOnAVoucherOfTheUnitGiven()
         {
@@ -114,7 +114,7 @@ namespace Suite.Tests
             Assert.Equal(320m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT KwotaOpGosp FROM fktDowodyKs WHERE UID='{d}'")));
         }
 
-        /// <summary>Item 8: Inne > Paczki użytkowników lists the unit's open batches.</summary>
+        /// <summary>Inne > Paczki użytkowników lists the unit's open batches.</summary>
         [Fact]
         public void UsersBatches_ListTheUnitsOpenBatches()
         {
@@ -132,7 +132,7 @@ namespace Suite.Tests
             }
         }
 
-        /// <summary>Item 9: a new VAT group saved with its "RejP" box left alone; item 10: 007's purchase VAT line (F_RejestrVATkp_AddSzcz)
+        /// <summary>A new VAT group saved with its "RejP" box left alone; 007's purchase VAT line (F_RejestrVATkp_AddSzcz)
         /// in that group, whose symbol is longer than one character.</summary>
         [Fact]
         public void VatGroup_ANewGroupIsSavedAndA007PurchaseLineTakesItsLongSymbol()
@@ -167,7 +167,7 @@ namespace Suite.Tests
             }
             Assert.Equal("ZW47", CommonInfo.ReturnSingleValueFromSQL("SELECT GrupaVAT FROM tblRejestrVatSzcz WHERE ID_RejestrVAT=47"));
         }
-        /// <summary>Item 12: 007's Kartoteki > Monity, a reminder made from the books for an overdue invoice prints its number.</summary>
+        /// <summary>007's Kartoteki > Monity, a reminder made from the books for an overdue invoice prints its number.</summary>
         [Fact]
         public void ObroNo_AReminderMadeFromTheBooksPrintsItsNumber()
         {

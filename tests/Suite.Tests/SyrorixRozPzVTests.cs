@@ -13,7 +13,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010's bad-debt relief of payables (issue 35): a purchase invoice's receipts and what was issued of them (F_RozPzV,
+    /// <summary>010's bad-debt relief of payables: a purchase invoice's receipts and what was issued of them (F_RozPzV,
     /// `fk_ZobPrz150_rozPZ`) and its print, over a receipt naming the invoice and an issue from it made in 018's windows.</summary>
     [Collection("SyrorixRozPzV")]
     public class SyrorixRozPzVTests

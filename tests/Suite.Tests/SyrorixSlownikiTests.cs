@@ -11,7 +11,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 54 (010 SYRORIX): the purchase register's print window closed, two cost symbols and two record objects added
+    /// <summary>010 SYRORIX: the purchase register's print window closed, two cost symbols and two record objects added
     /// in one dialog on a list with a node selected, two bank posting rules in one dialog; on a database of its own (h54a_slowniki).</summary>
     [Collection("SyrorixSlowniki")]
     public class SyrorixSlownikiTests

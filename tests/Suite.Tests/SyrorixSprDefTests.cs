@@ -7,7 +7,7 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    /// <summary>010 SYRORIX (issue 14): a multi-column statement defined in fkrSprDef_* and calculated in F_ZestW from the books
+    /// <summary>010 SYRORIX: a multi-column statement defined in fkrSprDef_* and calculated in F_ZestW from the books
     /// (db/010_SYRORIX_sprdef.sql), in 202601 of unit 1.</summary>
     [Collection("Syrorix")]
     public class SyrorixSprDefTests

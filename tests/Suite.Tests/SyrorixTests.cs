@@ -12,7 +12,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX (issues 12, 15): administration dictionaries, posting schemes and the posting import fields, on the database stand-in.</summary>
+    /// <summary>010 SYRORIX: administration dictionaries, posting schemes and the posting import fields, on the database stand-in.</summary>
     [Collection("Syrorix")]
     public class SyrorixTests
     {

@@ -7,7 +7,7 @@ using static Suite.Tests.SyrorixTests;
 
 namespace Suite.Tests
 {
-    /// <summary>010 SYRORIX (issue 15): the import windows' plug-ins, registered in toolSysPlugIns and loaded with CommonInfo.LoadLibrary;
+    /// <summary>010 SYRORIX: the import windows' plug-ins, registered in toolSysPlugIns and loaded with CommonInfo.LoadLibrary;
     /// a bank statement in MT940 through a transfer method made in F_ParBanki_Add, its payments linked in receivables (db/010_SYRORIX_nalzob.sql).</summary>
     [CollectionDefinition("SyrorixTr", DisableParallelization = true)]
     public class SyrorixTrCollection : ICollectionFixture<SyrorixTransmisjeTests.Baza>

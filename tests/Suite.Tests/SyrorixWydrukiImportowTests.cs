@@ -10,7 +10,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's prints that follow an import or transfer run (issue 35), saved as PDF, on a database of its own.</summary>
+    /// <summary>010 SYRORIX's prints that follow an import or transfer run, saved as PDF, on a database of its own.</summary>
     [Collection("SyrorixWydrukiImportow")]
     public class SyrorixWydrukiImportowTests
     {

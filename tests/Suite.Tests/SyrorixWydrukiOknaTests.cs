@@ -11,7 +11,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's windows' prints (issue 35): data entered through the window, its print saved as PDF through its print
+    /// <summary>010 SYRORIX's windows' prints: data entered through the window, its print saved as PDF through its print
     /// window's PDF button and its rows checked, on a database of its own (rep010b_okna, made as SyrorixWydrukiTests' is).</summary>
     [Collection("SyrorixWydrukiOkna")]
     public class SyrorixWydrukiOknaTests

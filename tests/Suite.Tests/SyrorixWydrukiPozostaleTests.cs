@@ -11,7 +11,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's prints (issue 35) that a probe of every report kind found wrong, on a database of its own (pr_wydruki,
+    /// <summary>010 SYRORIX's prints that a probe of every report kind found wrong, on a database of its own (pr_wydruki,
     /// made as SyrorixWydrukiTests' is).</summary>
     [Collection("SyrorixWydrukiPozostale")]
     public class SyrorixWydrukiPozostaleTests

@@ -13,7 +13,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX's Zestawienia (issue 35, issue 36 point 6): reports printed as PDF from the menu over data entered through
+    /// <summary>010 SYRORIX's Zestawienia: reports printed as PDF from the menu over data entered through
     /// the program's windows (batches, vouchers and their lines, approval, a VAT register entry, a cost-by-kind list), on a database of its own.</summary>
     [Collection("SyrorixWydruki")]
     public class SyrorixWydrukiTests
@@ -61,7 +61,7 @@ namespace Suite.Tests
                     Run(f, "-", () => { f.Show(); f.Zatwierdz(); });
                 }
                 // A sales invoice in register 3: its header through the register entry dialog; its line (the VAT-line dialog
-                // reads register columns another point of issue 36 adds) as that dialog writes it.
+                // reads register columns that another change adds) as that dialog writes it.
                 using (var f = new F_RejestrVAT(Guid.NewGuid(), Guid.Empty, -1, -1, 1, "2026", "202601"))
                     Run(f, "F_RejestrVAT", () => f.ShowDialog(),
                         x => { x.Controls.Find("tbFaktura", true)[0].Text = "FV/1/2026"; Invoke(x, "btnSave_Click"); return true; },
@@ -273,7 +273,7 @@ namespace Suite.Tests
         {
             // An invoice and its part payment on the customer's settlement account, as the voucher line dialog writes them on a
             // settlement account (its customer, invoice and due date fields; that dialog's lines on such an account wait for another
-            // point of issue 36), in the month's approved batch; a paid invoice beside it.
+            // change), in the month's approved batch; a paid invoice beside it.
             Guid voucher = (Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT d.UID FROM fktDowodyKs d JOIN fktPaczki p ON p.UID=d.UID_fktPaczki WHERE p.BO=0 ORDER BY d.NrDow");
             int klient = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("INSERT INTO tblKlienci (Nazwa_Firmy, NIP) VALUES ('Odbiorca', '5250000001'); SELECT SCOPE_IDENTITY()"));
             foreach (var (faktura, strona, kwota) in new[] { ("FV/5", 1, "500"), ("FV/5", 0, "200"), ("FV/6", 1, "80"), ("FV/6", 0, "80") })

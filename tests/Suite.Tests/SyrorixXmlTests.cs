@@ -13,7 +13,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX, tax filings (issue 14): the returns built from the books, written as XML and stored in tblDeklaracje.</summary>
+    /// <summary>010 SYRORIX, tax filings: the returns built from the books, written as XML and stored in tblDeklaracje.</summary>
     [Collection("SyrorixXml")]
     public class SyrorixXmlTests
     {
@@ -943,7 +943,7 @@ namespace Suite.Tests
             Assert.False(poz.ContainsKey("P_51"));
         }
 
-        /// <summary>Issue 65: a saved VAT-7 return gives the ID of its stored row (F_SprXML goes to that row), not the window's placeholder.</summary>
+        /// <summary>A saved VAT-7 return gives the ID of its stored row (F_SprXML goes to that row), not the window's placeholder.</summary>
         [Fact]
         public void Vat7_TheSavedReturnGivesTheIDOfItsStoredRow()
         {

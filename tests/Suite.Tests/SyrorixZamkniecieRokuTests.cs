@@ -13,8 +13,8 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 54, item 6: 010's year's closing (Program > Zamknięcie roku) run again on a closed year, then on the next; issue 59,
-    /// item 4: the closing into another database.</summary>
+    /// <summary>010's year's closing (Program > Zamknięcie roku) run again on a closed year, then on the next;
+    /// the closing into another database.</summary>
     [Collection("SyrorixZamkniecieRoku")]
     public class SyrorixZamkniecieRokuTests
     {
@@ -30,7 +30,7 @@ namespace Suite.Tests
             }
         }
 
-        /// <summary>Item 6: 2026 closed twice, then 2027: 2028's opening balance holds 201-01 by customer and invoice (2027's chart kept
+        /// <summary>2026 closed twice, then 2027: 2028's opening balance holds 201-01 by customer and invoice (2027's chart kept
         /// its settlements) and the cash once (the second run replaced 2027's BO batch).</summary>
         [Fact]
         public void YearsClosing_TwiceThenTheNextYear_CarriesSettlementsByInvoiceAndTheBalancesOnce()
@@ -56,7 +56,7 @@ namespace Suite.Tests
                 $"{r["Konto"]} {r["IDKontrahenta"]} {r["Faktura"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
         }
 
-        /// <summary>Issue 59, item 4: 2026 closed by "Zamkniecie roku - BO w innej bazie lub jednostce" into another database (h54c_zamroku_bo,
+        /// <summary>2026 closed by "Zamkniecie roku - BO w innej bazie lub jednostce" into another database (h54c_zamroku_bo,
         /// fresh, with the year 2027): its 2027 chart holds 201 and 221 with this one's settlements and JPK marks.</summary>
         [Fact]
         public void YearsClosingIntoAnotherDatabase_ItsNextYearsChartHoldsTheAccountsWhole()

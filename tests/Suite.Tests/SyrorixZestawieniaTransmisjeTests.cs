@@ -12,7 +12,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>010 SYRORIX (issue 47, points 1-5): the VAT register groups' kinds in the registers' prints, a cost-by-kind group,
+    /// <summary>010 SYRORIX: the VAT register groups' kinds in the registers' prints, a cost-by-kind group,
     /// the invoices' vouchers file's register entry, the MT940 statement's own bank account and the year's closing.</summary>
     [Collection("SyrorixZestawieniaTransmisje")]
     public class SyrorixZestawieniaTransmisjeTests
@@ -43,7 +43,7 @@ namespace Suite.Tests
             }
         }
 
-        /// <summary>Point 1: a group made in the register groups' window of the kind named "Sprzedaż…" is a sales register (2.2 lists its
+        /// <summary>A group made in the register groups' window of the kind named "Sprzedaż…" is a sales register (2.2 lists its
         /// invoice, 2.4 doesn't), one of the kind "Zakup…" a purchase register.</summary>
         [Fact]
         public void RegisterKinds_ASalesGroupsInvoiceIsInTheSalesRegisterAndAPurchaseGroupsInThePurchaseRegister()
@@ -85,7 +85,7 @@ namespace Suite.Tests
             Assert.DoesNotContain("FS/71", zakup);
         }
 
-        /// <summary>Point 2: 6.1's list builder (F_KosztyR) adds a summing group's name (F_KosztyR_Add3).</summary>
+        /// <summary>6.1's list builder (F_KosztyR) adds a summing group's name (F_KosztyR_Add3).</summary>
         [Fact]
         public void CostsByKind_AGroupNameIsAdded()
         {
@@ -108,7 +108,7 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktKoszty WHERE Lp=-1 AND Nazwa='Koszty rodzajowe'"));
         }
 
-        /// <summary>Point 3: Transmisje > the invoices' vouchers file: an invoice of a register kept gets its VAT register entry, with its JPK mark (FP: TypJPK 3).</summary>
+        /// <summary>Transmisje > the invoices' vouchers file: an invoice of a register kept gets its VAT register entry, with its JPK mark (FP: TypJPK 3).</summary>
         [Fact]
         public void InvoiceVouchersFile_AnInvoiceOfARegisterKeptIsEnteredInIt()
         {
@@ -138,7 +138,7 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktRejestr WHERE NRej=3 AND Faktura='FV 10/2026' AND Typ='FaVat' AND VatOkrSpr='202601' AND Uzytkownik='admin' AND TypJPK=3"));
         }
 
-        /// <summary>Point 4: an own bank account entered in its window as 26 digits (F_BankiW_Add) is the MT940 statement's :25:/PL… account:
+        /// <summary>An own bank account entered in its window as 26 digits (F_BankiW_Add) is the MT940 statement's :25:/PL… account:
         /// each operation gets its bank-side line on the account's ledger account.</summary>
         [Fact]
         public void BankStatementMT940_TheOwnAccountOf26DigitsGetsTheBankSideLines()
@@ -190,7 +190,7 @@ namespace Suite.Tests
             Assert.Equal("201-01 0 100,130 1 100,402 1 20,130 0 20", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
         }
 
-        /// <summary>Point 5: Program > Zamknięcie roku carries the year's balances into the next year's opening balance, previewed after
+        /// <summary>Program > Zamknięcie roku carries the year's balances into the next year's opening balance, previewed after
         /// the run; the next year's BO report lists them.</summary>
         [Fact]
         public void YearsClosing_TheNextYearsOpeningBalanceHoldsTheClosedYearsBalances()

@@ -12,8 +12,8 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 53: the licence allocation window as 014 opens it, behind the licence check on a database of its own
-    /// (h53a_alokacja). The VAT payer status check's call (item 1) is GUSLibTests.VatPayerStatusIsActiveExemptOrNotRegistered's.</summary>
+    /// <summary>The licence allocation window as 014 opens it, behind the licence check on a database of its own
+    /// (h53a_alokacja). The VAT payer status check's call is GUSLibTests.VatPayerStatusIsActiveExemptOrNotRegistered's.</summary>
     [Collection("TellaTraAlokacjaLicencji")]
     public class TellaTraAlokacjaLicencjiTests
     {

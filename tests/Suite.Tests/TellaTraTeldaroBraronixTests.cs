@@ -16,7 +16,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 48: 014's PIT-11 of 2022-2023, 015's depreciation plan print, 016's stocktaking settlement print and placements.</summary>
+    /// <summary>014's PIT-11 of 2022-2023, 015's depreciation plan print, 016's stocktaking settlement print and placements.</summary>
     [Collection("TellaTraTeldaroBraronix")]
     public class TellaTraTeldaroBraronixTests
     {

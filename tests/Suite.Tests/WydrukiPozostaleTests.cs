@@ -15,7 +15,7 @@ namespace Suite.Tests
     {
     }
 
-    /// <summary>Issue 35's sweep of the programs other than 010: prints that their menus and windows offer, on a database of its own.</summary>
+    /// <summary>The programs other than 010: prints that their menus and windows offer, on a database of its own.</summary>
     [Collection("WydrukiPozostale")]
     public class WydrukiPozostaleTests
     {
