@@ -232,7 +232,7 @@ namespace SYRORIX
     /// <summary>
     /// Edits a stored JPK_V7M / JPK_V7K file (tblDeklaracje row _ID): the tax office, contact data, the purpose, how the
     /// surplus of input tax (P_53) is settled (refund P_54 with its term, offset P_59-P_61, carry-forward P_62), the
-    /// marks P_63-P_67, P_660 and the reasons of a correction (P_ORDZU). The loaded file (.2.cs) is changed in place
+    /// marks P_63-P_67, P_660 and the reasons of a correction (P_ORDZU). The loaded file (F_JPK_V7_Edit.Shown.cs) is changed in place
     /// and written back by ZapiszDeklaracje (.cs).
     /// </summary>
     public partial class F_JPK_V7_Edit : Form
