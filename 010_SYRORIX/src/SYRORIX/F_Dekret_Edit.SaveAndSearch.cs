@@ -520,10 +520,9 @@ namespace SYRORIX
             frm.AddOnFields = new string[] { "Wprow" };
             frm.AddOnFieldsNames = new string[] { "Wprow" };
             frm.DefaultField = "Konto";
-            const string satrtWith = "";
             // The account prefix prefilters the first field with StartsWith and searches at once;
             // an empty prefix opens the dialog unfiltered.
-            frm.DefaultValues = new string[] { PoczKonta, satrtWith };
+            frm.DefaultValues = new string[] { PoczKonta, "" };
             if (PoczKonta != string.Empty)
             {
                 frm.DefaultFieldOperand = F_SearchForm.Operands.StartsWith;
