@@ -362,9 +362,9 @@ namespace SYRORIX
                 CommonInfo.FindFormOpen<FRPrintingForm.F_PrintFR>().Close();
             FRPrintingForm.F_PrintFR fCurrRep = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_PotwSaldZ);
             fCurrRep.Text += "    Wezwanie do potwierdzenia sald (zł)";
-            fCurrRep.CurrID = (int)_IDKontr;
-            fCurrRep.CurrJK = (short)_JK;
-            fCurrRep.CurrRokObr = (string)_RokObr;
+            fCurrRep.CurrID = _IDKontr;
+            fCurrRep.CurrJK = _JK;
+            fCurrRep.CurrRokObr = _RokObr;
                 fCurrRep.ReportFriendlyName = "PotwSaldZ";
             fCurrRep.MdiParent = this.MdiParent;
             fCurrRep.Show();
@@ -380,9 +380,9 @@ namespace SYRORIX
                     CommonInfo.FindFormOpen<FRPrintingForm.F_PrintFR>().Close();
                 FRPrintingForm.F_PrintFR fCurrRep = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_PotwSaldW);
             fCurrRep.Text += "    Wezwanie do potwierdzenia sald (waluta)";
-            fCurrRep.CurrID = (int)_IDKontr;
-            fCurrRep.CurrJK = (short)_JK;
-            fCurrRep.CurrRokObr = (string)_RokObr;
+            fCurrRep.CurrID = _IDKontr;
+            fCurrRep.CurrJK = _JK;
+            fCurrRep.CurrRokObr = _RokObr;
                 fCurrRep.ReportFriendlyName = "PotwSaldW";
                 fCurrRep.MdiParent = this.MdiParent;
             fCurrRep.Show();
@@ -398,9 +398,9 @@ namespace SYRORIX
                     CommonInfo.FindFormOpen<FRPrintingForm.F_PrintFR>().Close();
                 FRPrintingForm.F_PrintFR fCurrRep = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_ZestPotwSald);
             fCurrRep.Text += "    Zestawienie wezwań do potwierdzenia sald";
-            fCurrRep.CurrID = (int)_IDKontr;
-            fCurrRep.CurrJK = (short)_JK;
-            fCurrRep.CurrRokObr = (string)_RokObr;
+            fCurrRep.CurrID = _IDKontr;
+            fCurrRep.CurrJK = _JK;
+            fCurrRep.CurrRokObr = _RokObr;
                 fCurrRep.ReportFriendlyName = "ZestPotwSald";
                 fCurrRep.MdiParent = this.MdiParent;
             fCurrRep.Show();
@@ -415,9 +415,9 @@ namespace SYRORIX
                     CommonInfo.FindFormOpen<FRPrintingForm.F_PrintFR>().Close();
                 FRPrintingForm.F_PrintFR fCurrRep = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_ZapisyKontr);
             fCurrRep.Text += "    Zapisy księgowe kontrahenta";
-            fCurrRep.CurrID = (int)_IDKontr;
-            fCurrRep.CurrJK = (short)_JK;
-            fCurrRep.CurrRokObr = (string)_RokObr;
+            fCurrRep.CurrID = _IDKontr;
+            fCurrRep.CurrJK = _JK;
+            fCurrRep.CurrRokObr = _RokObr;
                 fCurrRep.ReportFriendlyName = "ZapisyKontr";
                 fCurrRep.MdiParent = this.MdiParent;
 
