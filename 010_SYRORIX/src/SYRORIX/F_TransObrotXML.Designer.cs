@@ -77,7 +77,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                 _UIDp = Guid.NewGuid();
                 const string SQL1 = "INSERT INTO fktPaczki (UID, JK,OkrSpr,DataOtwarcia,Opis,Uzytkownik)\r\n" +
                                     "                        Values('{0}',{1},'{2}',dbo.Fn_DateWithoutTime(getdate()),'Transmisja z XML {3} {4}','{5}')";
-                SQLStr = string.Format(SQL1, _UIDp, (short)_JK, _OkrSpr,
+                SQLStr = string.Format(SQL1, _UIDp, _JK, _OkrSpr,
                                        ((cbSposob.SelectedIndex == 2) ? "KSeF" : string.Empty),
                                        (xMagOs.Checked)? " (mag: " + Convert.ToString(p) + ")" :"",
                                        SqlTxt(CommonInfo.LoginName));
@@ -92,7 +92,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                     return;
                 }
                 
-                SQLStr = string.Format("SELECT * FROM fktPaczki WHERE UID='{0}'", (Guid)_UIDp);
+                SQLStr = string.Format("SELECT * FROM fktPaczki WHERE UID='{0}'", _UIDp);
                 dtP = CommonInfo.OpenSQLDataTable(SQLStr);
                 
                 if (dtP.Rows.Count == 0)
@@ -124,7 +124,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                 nrM =  nrM + TypDow.Trim() + "-";
                
                 const string SQL2 = "EXEC fk_NumDowTyp2 {0},'{1}','{2}',{3}";
-                SQLStr = string.Format(SQL2, (short)_JK, _OkrSpr, SqlTxt(TypDow), (int)dtZest.Rows[0]["il"]);
+                SQLStr = string.Format(SQL2, _JK, _OkrSpr, SqlTxt(TypDow), (int)dtZest.Rows[0]["il"]);
                 dtP = CommonInfo.OpenSQLDataTable(SQLStr);
                 
                 if ((int)dtP.Rows[0]["Bl"]==1)
@@ -156,7 +156,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                 NumN = NrN +  (int)dtZest.Rows[0]["il"];
                 
                 const string SQL3 = "UPDATE fksNumeracjaDow SET Numer={0} WHERE (JK={1}) AND  (OkrSpr='{2}') AND (Typ='{3}')";
-                SQLStr = string.Format(SQL3, NumN, (short)_JK, _OkrSpr, SqlTxt(TypDow));
+                SQLStr = string.Format(SQL3, NumN, _JK, _OkrSpr, SqlTxt(TypDow));
                 CommonInfo.ExecuteNonQuerySQL(SQLStr);
             }
             else
@@ -166,7 +166,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                //szukamy z paczki max kolejnego numeru w tym typie i wstawiamy do NrN
                if (cbPaczki.Text.Length>0)
                {
-                   SQLStr = string.Format("SELECT TOP 1 KNrDow=dbo.fk_KolejnyWNrDow(NrDow) FROM fktDowodyKs WHERE UID_fktPaczki = '{0}' ORDER BY dbo.fk_KolejnyWNrDow(NrDow) DESC", (Guid)_UIDp);
+                   SQLStr = string.Format("SELECT TOP 1 KNrDow=dbo.fk_KolejnyWNrDow(NrDow) FROM fktDowodyKs WHERE UID_fktPaczki = '{0}' ORDER BY dbo.fk_KolejnyWNrDow(NrDow) DESC", _UIDp);
                    dtP = CommonInfo.OpenSQLDataTable(SQLStr);
                    if (dtP.Rows.Count != 0)
                    {
@@ -194,7 +194,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                             {
                                 SQLStr = "EXEC fk_NalZob_PP '{0}'";
                             }
-                            CommonInfo.ExecuteNonQuerySQL(string.Format(SQLStr, (Guid)_UIDp));
+                            CommonInfo.ExecuteNonQuerySQL(string.Format(SQLStr, _UIDp));
                         }
 
                         if (x54.Checked)
@@ -202,10 +202,10 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                             lblUwagi.Text = "Paczka: " + napis + "  - przenosze 5 -> 4";
                             Application.DoEvents();
                             SQLStr = "UPDATE fktPaczki SET l45= 1 WHERE UID='{0}'";
-                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr, (Guid)_UIDp));
+                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr, _UIDp));
 
                             SQLStr = "EXEC fk_P45 '{0}',{1},'{2}',0,'{3}'";
-                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr,(Guid)_UIDp, (short)_JK, _RokObr, SqlTxt(CommonInfo.LoginName)));
+                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr,_UIDp, _JK, _RokObr, SqlTxt(CommonInfo.LoginName)));
                         }
                     if (NumDow == 1)
                     {
@@ -225,7 +225,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
 
                     const string SQL1 = "INSERT INTO fktPaczki (UID, JK,OkrSpr,DataOtwarcia,Opis,Uzytkownik)\r\n" +
                                         "                             Values('{0}',{1},'{2}',dbo.Fn_DateWithoutTime(getdate()),'Transmisja z pliku XML {3}','{4}')";
-                    SQLStr = string.Format(SQL1, _UIDp, (short)_JK, _OkrSpr,(xMagOs.Checked)? " (mag: " + Convert.ToString(Convert.ToInt16(dtZest.Rows[i]["NrMag"])) + ")" :"",
+                    SQLStr = string.Format(SQL1, _UIDp, _JK, _OkrSpr,(xMagOs.Checked)? " (mag: " + Convert.ToString(Convert.ToInt16(dtZest.Rows[i]["NrMag"])) + ")" :"",
                                            SqlTxt(CommonInfo.LoginName));
 
                     
@@ -331,7 +331,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
 
                     const string SQL1 = "EXEC fk_TransObrot_algF_XML '{0}',{1},'{2}',{3},{4},'{5}','{6}','{7:yyyyMMdd}','{8:yyyyMMdd}','{9}',{10},\r\n" +
                     "                       {11},{12},{13},{14}, null, {15}";
-                    SQLStr = string.Format(SQL1, (Guid)_UIDp, (short)_JK, _RokObr, (int)dtZest.Rows[i]["ID"], (TypM>-1)?TypM:Convert.ToInt16(dtZest.Rows[i]["NrMag"]),_OkrSpr, SqlTxt(TypDow), 
+                    SQLStr = string.Format(SQL1, _UIDp, _JK, _RokObr, (int)dtZest.Rows[i]["ID"], (TypM>-1)?TypM:Convert.ToInt16(dtZest.Rows[i]["NrMag"]),_OkrSpr, SqlTxt(TypDow), 
                         (DateTime)dtpDataDow.Value, (DateTime)dtpDataKs.Value, SqlTxt(nrM + NrN.ToString().Trim()) ,
                         ((cbWaluta1.Text.Length==0) ? "Null":Convert.ToString(cbWaluta1.SelectedValue))
                         ,SposobLiczeniaFa,SposobLiczeniaPar,SposobLiczeniaWal,
@@ -344,7 +344,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                     Application.DoEvents();
                     
                     const string SQL1 = "EXEC fk_TransObrot_algD_XML '{0}',{1},'{2}',{3},{4},'{5}','{6}','{7:yyyyMMdd}','{8:yyyyMMdd}','{9}',{10}";
-                    SQLStr = string.Format(SQL1, (Guid)_UIDp, (short)_JK, _RokObr, (int)dtZest.Rows[i]["ID"], (TypM>-1)?TypM:Convert.ToInt16(dtZest.Rows[i]["NrMag"]),_OkrSpr, SqlTxt(TypDow), 
+                    SQLStr = string.Format(SQL1, _UIDp, _JK, _RokObr, (int)dtZest.Rows[i]["ID"], (TypM>-1)?TypM:Convert.ToInt16(dtZest.Rows[i]["NrMag"]),_OkrSpr, SqlTxt(TypDow), 
                         (DateTime)dtpDataDow.Value, (DateTime)dtpDataKs.Value, SqlTxt(nrM + NrN.ToString().Trim()),
                         ((cbWaluta1.Text.Length==0) ? "Null":Convert.ToString(cbWaluta1.SelectedValue))
                         );
@@ -386,7 +386,7 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                 {
                     SQLStr = "EXEC fk_NalZob_PP '{0}'";
                 }
-                CommonInfo.ExecuteNonQuerySQL(string.Format(SQLStr, (Guid)_UIDp));
+                CommonInfo.ExecuteNonQuerySQL(string.Format(SQLStr, _UIDp));
             }
 
                         if (x54.Checked)
@@ -394,10 +394,10 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
                             lblUwagi.Text = "Paczka: " + napis + "  - przenosze 5 -> 4";
                             Application.DoEvents();
                             SQLStr = "UPDATE fktPaczki SET l45= 1 WHERE UID='{0}'";
-                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr, (Guid)_UIDp));
+                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr, _UIDp));
 
                             SQLStr = "EXEC fk_P45 '{0}',{1},'{2}',0,'{3}'";
-                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr,(Guid)_UIDp, (short)_JK, _RokObr, SqlTxt(CommonInfo.LoginName)));
+                            lanroVio.CommonInfo.ExecuteNonQuerySQL (String.Format(SQLStr,_UIDp, _JK, _RokObr, SqlTxt(CommonInfo.LoginName)));
                         }
 
             lblUwagi.Text = "Koniec";
@@ -407,9 +407,9 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
             if (Fp != null)
             {
                 Fp.Odsw = true;
-                if (this._UIDp == Guid.Empty || this._UIDp != (Guid)_UIDp)
+                if (this._UIDp == Guid.Empty || this._UIDp != _UIDp)
                 {
-                    Fp.UIDp = (Guid)_UIDp;
+                    Fp.UIDp = _UIDp;
                 }
             }
 
@@ -417,10 +417,10 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
             if (Fd != null)
             {
                 Fd.Odsw = true;
-                if (this._UIDp != Guid.Empty && this._UIDp == (Guid)_UIDp)
+                if (this._UIDp != Guid.Empty && this._UIDp == _UIDp)
                 {
                     dtP = new DataTable();
-                    SQLStr =  string.Format("SELECT UID FROM fktDowodyks WHERE (UID_fktPaczki='{0}') AND (NrDow='{1}')",(Guid)_UIDp, SqlTxt(NrDow));
+                    SQLStr =  string.Format("SELECT UID FROM fktDowodyks WHERE (UID_fktPaczki='{0}') AND (NrDow='{1}')",_UIDp, SqlTxt(NrDow));
                     dtP = CommonInfo.OpenSQLDataTable(SQLStr);
                     if (dtP.Rows.Count > 0)
                     {

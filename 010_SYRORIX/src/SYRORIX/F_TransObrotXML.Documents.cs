@@ -485,9 +485,9 @@ namespace SYRORIX
                 {
                     // j is reused as the ID of the rate entry found for this row; -1 means none
                     // was found yet.
-                    string tmpStr = ((string)dt.Rows[(int)i]["NrTabeli"]).Trim();
+                    string tmpStr = ((string)dt.Rows[i]["NrTabeli"]).Trim();
                     j = -1;
-                    lblUwagi.Text = "Prosze czekać - dopisuje-> " + (string)dt.Rows[(int)i]["IDWaluty"] + "   tabela: " + tmpStr;
+                    lblUwagi.Text = "Prosze czekać - dopisuje-> " + (string)dt.Rows[i]["IDWaluty"] + "   tabela: " + tmpStr;
                     Application.DoEvents();
                     Sqleks = @"SELECT * FROM tslKursyWalut WHERE (IDWaluty=@IDWaluty) AND (NrTabeli=@NrTabeli) AND  (Dzien=@Dzien)";
                     dtTmp = new DataTable();
