@@ -21,7 +21,7 @@ namespace FRPrintingForm
             if (E1 > 0)
             {
                 dtKlient = CommonInfo.OpenSQLDataTable(string.Format(@"SELECT IDOdbiorcy,Nazwa=Nazwa_Firmy,Miasto,Ulica,NIP, Nal_EMAIL FROM tblKlienci 
-                            WHERE (IDOdbiorcy={0})  ORDER BY IDOdbiorcy", (int)E1), false, null);
+                            WHERE (IDOdbiorcy={0})  ORDER BY IDOdbiorcy", E1), false, null);
             }
             else
             {
