@@ -479,7 +479,7 @@ namespace SYRORIX
             this.cbJedn.DataSource = dtJedn;
             // The cast to short is needed because the selected value has to match the JK column
             // type for the selection to take effect.
-            cbJedn.SelectedValue = (short)_JK;
+            cbJedn.SelectedValue = _JK;
         }
 
         /// <summary>
