@@ -893,7 +893,7 @@ namespace SYRORIX
 
             ffv = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.fk_TrObrRENRONEX);
             ffv.Text += "    Transmisja danych z systemu P88-Obrót ";
-            ffv.CurrID = (int)_IDt;                    //oddaje id dowodu
+            ffv.CurrID = _IDt;                    //oddaje id dowodu
             if (rbPowtorzenie.Checked)
                 ffv.CurrBoolValue = true;
             else
@@ -974,9 +974,9 @@ namespace SYRORIX
 
                     if ((DateTime)dtpDataDo.Value < _DataOdO ) 
                     {
-                        dtpDataDo.Value = (DateTime)_DataOdO;
+                        dtpDataDo.Value = _DataOdO;
 
-                        dtpDataKs.Value = (DateTime)_DataOdO;
+                        dtpDataKs.Value = _DataOdO;
                     }
                    
                     dtpDataDo.MinDate = _DataOdO;
@@ -989,8 +989,8 @@ namespace SYRORIX
 
                     if ((DateTime)dtpDataDo.Value > _DataDoO)
                     {
-                        dtpDataDo.Value = (DateTime)_DataDoO;
-                        dtpDataKs.Value = (DateTime)_DataDoO;
+                        dtpDataDo.Value = _DataDoO;
+                        dtpDataKs.Value = _DataDoO;
                     }
 
                     dtpDataDo.MaxDate = _DataDoO;
