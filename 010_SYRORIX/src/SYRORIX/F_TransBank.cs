@@ -821,7 +821,7 @@ namespace SYRORIX
                         if (ss.Length == 6)
                             ss = "20" + ss;
                         string format = "yyyyMMdd";
-                        DateTime.TryParseExact((string)ss,
+                        DateTime.TryParseExact(ss,
                                format, CultureInfo.InvariantCulture,
                                DateTimeStyles.None, out DateTime a);
                         DataWyc20 = a;
