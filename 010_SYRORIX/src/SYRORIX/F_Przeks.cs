@@ -1258,7 +1258,7 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             }
                             zap = @"INSERT INTO fktDowodyKsSzcz(UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, UID_tblPracownicy, UID_ROR, WskTriger)
                             Values ('{0}','{1}',{2},'{3}','{4}',{5},'{6}','{7}','{8}',1)";
-                            zap = string.Format(zap, UIDd, (Guid)_UIDk, Str, r1.Replace("'", "''"), k.Replace("'", "''"), kwP, a1.Replace("'", "''"), uidk1, (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            zap = string.Format(zap, UIDd, _UIDk, Str, r1.Replace("'", "''"), k.Replace("'", "''"), kwP, a1.Replace("'", "''"), uidk1, (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                             lanroVio.CommonInfo.ExecuteNonQuerySQL(zap);
                             break;
 
@@ -1280,7 +1280,7 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             }
                             zap = @"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, IDKontrahenta, UID_ROR, WskTriger)
                             Values ('{0}','{1}',{2},'{3}','{4}',{5},'{6}',{7},'{8}',1)";
-                            zap = string.Format(zap, UIDd, (Guid)_UIDk, Str, r1.Replace("'", "''"), k.Replace("'", "''"), kwP, a1.Replace("'", "''"), Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            zap = string.Format(zap, UIDd, _UIDk, Str, r1.Replace("'", "''"), k.Replace("'", "''"), kwP, a1.Replace("'", "''"), Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                             lanroVio.CommonInfo.ExecuteNonQuerySQL(zap);
                             break;
                         case 7:                   //Urzbd
@@ -1298,7 +1298,7 @@ WHERE (JK={_JK}) AND (RokObr='{_RokObr}') AND (Konto='{S.Trim().Replace("'", "''
                             }
                             zap = @"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, ROR, Tresc, Kwota, Faktura, IDUrzedu, UID_ROR, WskTriger)
                             Values ('{0}','{1}',{2},'{3}','{4}',{5},'{6}',{7},'{8}',1)";
-                            zap = string.Format(zap, UIDd, (Guid)_UIDk, Str, r1.Replace("'", "''"), k.Replace("'", "''"), kwP, a1.Replace("'", "''"), Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
+                            zap = string.Format(zap, UIDd, _UIDk, Str, r1.Replace("'", "''"), k.Replace("'", "''"), kwP, a1.Replace("'", "''"), Convert.ToInt32(dt_OstDOK.Rows[i]["IDKontrahenta"]), (Guid)dt_OstDOK.Rows[i]["UID_ROR"]);
                             lanroVio.CommonInfo.ExecuteNonQuerySQL(zap);
                             break;
                     }
