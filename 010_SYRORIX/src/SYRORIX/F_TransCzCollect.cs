@@ -435,7 +435,7 @@ namespace SYRORIX
                     // which re-enables the save buttons and ends the run.
                     if ((int)dtt.Rows[0]["Bl"] == 1)
                     {
-                        if (MessageBox.Show("Błąd w numeracji - ostatni numer dowodu  " + (String)TypDow + ":" + Convert.ToString(dtt.Rows[0]["NrN"]) + "     Czy kontynuować ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (MessageBox.Show("Błąd w numeracji - ostatni numer dowodu  " + TypDow + ":" + Convert.ToString(dtt.Rows[0]["NrN"]) + "     Czy kontynuować ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             NrD = Convert.ToInt32(dtt.Rows[0]["NrN"]);
                         }
