@@ -1,7 +1,8 @@
 namespace TELDARO
 {
-    // The designer part of F_KartotekaP, which the card form was missing: its controls as F_KartotekaP.2-.5 use them
-    // (fields in F_KartotekaP.cs, handlers in .4 and .5, Dispose in .5).
+    // The designer part of F_KartotekaP, which the card form was missing: its controls as F_KartotekaP.LoadAndSave.cs,
+    // .OpenData.cs, .AddAndEdit.cs and .DeleteAndPrint.cs use them (fields in F_KartotekaP.cs, handlers in .AddAndEdit.cs
+    // and .DeleteAndPrint.cs, Dispose in .DeleteAndPrint.cs).
     partial class F_KartotekaP
     {
         private void InitializeComponent()
