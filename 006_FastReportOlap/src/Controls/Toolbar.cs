@@ -782,7 +782,7 @@ namespace FastReport.Olap.Controls
         return;
       for (int i = 0; i < items.Count; i++)
       {
-        MetaItem meta = (MetaItem)items[i];
+        MetaItem meta = items[i];
         ToolbarItem item = new ToolbarItem(this, meta);
         this.container.SubItems.Add(item);
       }

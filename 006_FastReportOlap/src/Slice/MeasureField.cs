@@ -410,10 +410,10 @@ namespace FastReport.Olap.Slice
           switch (((MeasuresContainer)container).ItemsContainer.SliceContainerType)
           {
             case SliceContainerType.XAxis: 
-              slice.StopChange((SliceAlerts)SliceAlerts.XTotalPosition);
+              slice.StopChange(SliceAlerts.XTotalPosition);
               break;
             case SliceContainerType.YAxis: 
-              slice.StopChange((SliceAlerts)SliceAlerts.YTotalPosition);
+              slice.StopChange(SliceAlerts.YTotalPosition);
               break;
             default:
               slice.StopChange((SliceAlerts)0);
@@ -454,7 +454,7 @@ namespace FastReport.Olap.Slice
           // stands for the default.
           if (bindCaptionWidth) 
             captionWidth = value;
-          slice.StopChange((SliceAlerts)SliceAlerts.YWidth);
+          slice.StopChange(SliceAlerts.YWidth);
         }
       }
     }
@@ -473,7 +473,7 @@ namespace FastReport.Olap.Slice
           // Unlike the other setters, the value is stored before StartChange is called.
           height = value;
           slice.StartChange(); 
-          slice.StopChange((SliceAlerts)SliceAlerts.XHeight);
+          slice.StopChange(SliceAlerts.XHeight);
         }
       }
     }
@@ -770,8 +770,8 @@ namespace FastReport.Olap.Slice
             CalcRank();
           // The visible lines are refilled on the axis the display mode runs along, which
           // ExtendDisplayValueAsOnRow selects.
-          slice.StopChange((SliceAlerts)(SliceAlerts.RedrawMeasuresContaner | 
-            (extendDisplayValueAsOnRow? SliceAlerts.NeedFillVisibleY: SliceAlerts.NeedFillVisibleX)));
+          slice.StopChange(SliceAlerts.RedrawMeasuresContaner | 
+            (extendDisplayValueAsOnRow? SliceAlerts.NeedFillVisibleY: SliceAlerts.NeedFillVisibleX));
         }
       }
     }

@@ -110,7 +110,7 @@ namespace FastReport.Olap.Slice
       if (measureIndex >= 0)
       {
         this.measure = axisField.slice.MeasuresContainer.MeasureFields.GetMeasureFieldByIndex(measureIndex);
-        topType = (TopType)XmlExtension.XmlToTopType(item.GetProp("toptype"));
+        topType = XmlExtension.XmlToTopType(item.GetProp("toptype"));
         topCount = item.GetIntProp("topcount");
         createOthers = item.GetBoolProp("createother");
         Active = true;

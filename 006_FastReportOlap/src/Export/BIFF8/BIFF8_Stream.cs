@@ -102,8 +102,8 @@ namespace FastReport.Olap.Export.BIFF8
           if (left >= this.documentHeader.SectorSize)
           {
             byte[] data = this.documentHeader.ReadBytes(this.documentHeader.SectorSize);
-            base.Write(data, 0, (int)this.documentHeader.SectorSize);
-            left -= (int)this.documentHeader.SectorSize;
+            base.Write(data, 0, this.documentHeader.SectorSize);
+            left -= this.documentHeader.SectorSize;
           }
           else
           {
@@ -112,7 +112,7 @@ namespace FastReport.Olap.Export.BIFF8
             
             // Subtracting a whole sector makes left non-positive, so the loop ends after the
             // partial last sector.
-            left -= (int)this.documentHeader.SectorSize;
+            left -= this.documentHeader.SectorSize;
           }
 
           sect = this.documentHeader.NextSector(sect);

@@ -46,7 +46,7 @@ namespace FastReport.Olap.Forms.Highlight
             // same values back to Highlight.
             cbCondition.SelectedIndex = Convert.ToInt32(Highlight.Condition);
             // Throws if StdDev is outside the spin box range (0 to 100 by default).
-            udStdDev.Value = (decimal)Highlight.StdDev;
+            udStdDev.Value = Highlight.StdDev;
         }
 
         private void exampleBox_Paint(object sender, PaintEventArgs e)

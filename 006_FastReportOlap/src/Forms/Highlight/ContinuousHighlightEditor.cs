@@ -286,7 +286,7 @@ namespace FastReport.Olap.Forms.Highlight
     {
       ComboBox combo = (ComboBox)sender;
       // Item 0 is ">=" and item 1 is ">", as added in IconRuleControl.
-      Highlight.SetImageValueCondition(Convert.ToInt32(combo.Tag), (ContinuousHighlightIconCondition)(combo.SelectedIndex == 0 ? ContinuousHighlightIconCondition.GreaterEquals : ContinuousHighlightIconCondition.Greater));
+      Highlight.SetImageValueCondition(Convert.ToInt32(combo.Tag), combo.SelectedIndex == 0 ? ContinuousHighlightIconCondition.GreaterEquals : ContinuousHighlightIconCondition.Greater);
     }
 
     private void CbImage_Changed(object sender, EventArgs e)
