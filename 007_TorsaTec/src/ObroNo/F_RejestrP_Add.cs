@@ -1507,7 +1507,7 @@ namespace ObroNo
                     cmdMiasto.Parameters.AddWithValue("@Kod_Pocztowy", tbKod.Text);
                     tbMiasto.Text = Convert.ToString(cmdMiasto.ExecuteScalar());
                 }
-                drv["Miasto"] = (string)tbMiasto.Text;
+                drv["Miasto"] = tbMiasto.Text;
             }
         }
 

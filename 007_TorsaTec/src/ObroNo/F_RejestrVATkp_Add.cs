@@ -1132,7 +1132,7 @@ WHERE RK.ID_RejestrVAT={_ID}", CommonInfo.Conn);
                 myKwota = this.tbKwotaFakturyWaluta.TextAsDecimal();
             else
                 myKwota = this.tbKwotaFaktury.TextAsDecimal();
-            Decimal myWplata = ((String)this.tbZaplacono.Text).ParseOrDefault(0m);
+            Decimal myWplata = this.tbZaplacono.Text.ParseOrDefault(0m);
 
             this.tbPozostalo.Text = (myKwota - myWplata).ToString("0.00");
         }

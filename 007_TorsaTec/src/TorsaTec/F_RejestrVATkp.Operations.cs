@@ -156,14 +156,14 @@ public partial class F_RejestrVATkp : Form
 							   )
 							{
 								
-								idKlienta = TorsaTecCommonHelperClass.DodajKlienta(string.Empty, string.Empty, (string) "-", (int) idKlienta,
+								idKlienta = TorsaTecCommonHelperClass.DodajKlienta(string.Empty, string.Empty, "-", idKlienta,
 									null, fakturaKSEF.Podmiot1.DaneIdentyfikacyjne.Nazwa, ulica, adres2,
 									adres1, fakturaKSEF.Podmiot1.Adres.KodKraju, fakturaKSEF.Podmiot1.DaneIdentyfikacyjne.NIP, string.Empty, string.Empty,
 									string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,Guid.NewGuid());
 							}
 							else
 							{
-								using F_Klienci_Add addKlienta = new F_Klienci_Add((int) -1);
+								using F_Klienci_Add addKlienta = new F_Klienci_Add(-1);
 								addKlienta.UstawDaneFirmy = new F_Klienci_Add.DaneFirmy()
 								{
 									Nazwa = fakturaKSEF.Podmiot1.DaneIdentyfikacyjne.Nazwa,
@@ -220,7 +220,7 @@ public partial class F_RejestrVATkp : Form
 
 							f.SetSposobZaplaty = fakturaKSEF.Fa.Platnosc.PobierzSposobZaplatyZKSeF();
 							decimal kwota
-								= fakturaKSEF.Fa.Platnosc.PobierzKwoteZaplatyZKSeF((decimal)fakturaKSEF.Fa.P_15);
+								= fakturaKSEF.Fa.Platnosc.PobierzKwoteZaplatyZKSeF(fakturaKSEF.Fa.P_15);
 							if (kwota != 0.0M)
 							{
 								f.SetKwotaZapl = kwota;

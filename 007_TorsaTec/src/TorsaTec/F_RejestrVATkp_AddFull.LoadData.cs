@@ -393,53 +393,53 @@ namespace TorsaTec
                     // before the first ResetCurrentItem repaints the bound controls.
                     bs.AddNew();
                     drv = bs.Current as DataRowView;
-                    ((DataRowView)drv)["JK"] = _JK;
-                    ((DataRowView)drv)["RokObr"] = _rokObr;
-                    ((DataRowView)drv)["PozDz"] = Wyszukaj_OstatniaPozDokP();
+                    drv["JK"] = _JK;
+                    drv["RokObr"] = _rokObr;
+                    drv["PozDz"] = Wyszukaj_OstatniaPozDokP();
                     // The posting date comes from the document date, or today when none is given,
                     // and is then clamped into the _dataOd–_dataDo range. For example, with a
                     // range from 1 to 31 March and a document dated 5 April, DataPrz becomes 31
                     // March.
                     if (_dataDokumentu != null)
                     {
-                        ((DataRowView)drv)["DataPrz"] = _dataDokumentu;
+                        drv["DataPrz"] = _dataDokumentu;
                         if (_dataDokumentu > _dataDo)
                         {
-                            ((DataRowView)drv)["DataPrz"] = _dataDo;
+                            drv["DataPrz"] = _dataDo;
                         }
                         else if (_dataDokumentu < _dataOd)
                         {
-                            ((DataRowView)drv)["DataPrz"] = _dataOd;
+                            drv["DataPrz"] = _dataOd;
                         }
                     }
                     else
                     {
-                        ((DataRowView)drv)["DataPrz"] = DateTime.Now.Date;
+                        drv["DataPrz"] = DateTime.Now.Date;
                         // The same clamp applies when today's date is used.
                         if (DateTime.Now.Date > _dataDo)
                         {
-                            ((DataRowView)drv)["DataPrz"] = _dataDo;
+                            drv["DataPrz"] = _dataDo;
                         }
                         else if (DateTime.Now.Date < _dataOd)
                         {
-                            ((DataRowView)drv)["DataPrz"] = _dataOd;
+                            drv["DataPrz"] = _dataOd;
                         }
                     }
                     // The document date itself is never clamped; only DataPrz is.
                     if (_dataDokumentu != null)
                     {
-                        ((DataRowView)drv)["DataDok"] = _dataDokumentu;
+                        drv["DataDok"] = _dataDokumentu;
                     }
                     else
                     {
-                        ((DataRowView)drv)["DataDok"] = DateTime.Now.Date;
+                        drv["DataDok"] = DateTime.Now.Date;
                     }
-                    ((DataRowView)drv)["Arch"] = false;
+                    drv["Arch"] = false;
                     // -1 means no contractor was passed in, and the contractor fields then stay
                     // empty.
                     if (_IDOdbiorcy != -1)
                     {
-                        ((DataRowView)drv)["Kontrahent"] = _IDOdbiorcy;
+                        drv["Kontrahent"] = _IDOdbiorcy;
                         // The second argument is true only on this new-entry path, and false when
                         // an existing entry is loaded.
                         SetKlientInfo(_IDOdbiorcy, true);
@@ -447,53 +447,53 @@ namespace TorsaTec
                     // The number is cut to 30 characters, presumably to fit the Dokument column.
                     if (_nrDokumentu != String.Empty)
                     {
-                        ((DataRowView)drv)["Dokument"] = _nrDokumentu.Left(30);
+                        drv["Dokument"] = _nrDokumentu.Left(30);
 
                     }
                     // An empty string means the value was not supplied, and the column keeps its
                     // default.
                     if (_ksefNumber != String.Empty)
-                        ((DataRowView)drv)["NrKSeF"] = _ksefNumber;
+                        drv["NrKSeF"] = _ksefNumber;
                     if (_sposobZaplaty != String.Empty)
-                        ((DataRowView)drv)["SposobZaplaty"] = _sposobZaplaty;
+                        drv["SposobZaplaty"] = _sposobZaplaty;
                     // Without a given due date, the due date defaults to today.
                     if (_terminZaplaty != null)
-                        ((DataRowView)drv)["TerminZaplaty"] = _terminZaplaty;
+                        drv["TerminZaplaty"] = _terminZaplaty;
                     else
-                        ((DataRowView)drv)["TerminZaplaty"] = DateTime.Now.Date;
+                        drv["TerminZaplaty"] = DateTime.Now.Date;
 
                     // A stored TypDok setting of "-1" means there is no default document type.
                     if (frmSettings.GetSettingValue(@"TypDok", @"-1") != @"-1")
                     {
-                        ((DataRowView)drv)["ID_TypDok"] = Convert.ToInt16(frmSettings.GetSettingValue(@"TypDok", @"-1"));
+                        drv["ID_TypDok"] = Convert.ToInt16(frmSettings.GetSettingValue(@"TypDok", @"-1"));
                     }
 
-                    ((DataRowView)drv)["Wymagalny"] = false;
-                    ((DataRowView)drv)["PP"] = _PP;
-                    ((DataRowView)drv)["VAT_RR"] = false;
-                    ((DataRowView)drv)["MK"] = false;
-                    ((DataRowView)drv)["IMP"] = false;
-                    ((DataRowView)drv)["FK"] = false;
-                    ((DataRowView)drv)["Przel"] = false;
+                    drv["Wymagalny"] = false;
+                    drv["PP"] = _PP;
+                    drv["VAT_RR"] = false;
+                    drv["MK"] = false;
+                    drv["IMP"] = false;
+                    drv["FK"] = false;
+                    drv["Przel"] = false;
 
-                    ((DataRowView)drv)["OznKSeF"] = 0;
-                    ((DataRowView)drv)["Uzytkownik"] = CommonInfo.LoginName;
-                    ((DataRowView)drv)["Aktualizacja"] = DateTime.Now;
+                    drv["OznKSeF"] = 0;
+                    drv["Uzytkownik"] = CommonInfo.LoginName;
+                    drv["Aktualizacja"] = DateTime.Now;
 
                     // The default currency is stored as NULL, so only foreign-currency entries
                     // carry an IDWaluty. The amount logic below relies on this same test.
                     if (_IDWaluty == String.Empty || _IDWaluty == domyslnaWaluta)
                     {
-                        ((DataRowView)drv)["IDWaluty"] = DBNull.Value;
+                        drv["IDWaluty"] = DBNull.Value;
                     }
                     else
                     {
-                        ((DataRowView)drv)["IDWaluty"] = _IDWaluty;
+                        drv["IDWaluty"] = _IDWaluty;
                         // A given rate id wins. Otherwise the rate-table date is set to the day
                         // before the document date.
                         if (_IDKursuWaluty != null)
                         {
-                            ((DataRowView)drv)["ID_tslKursyWalut"] = _IDKursuWaluty;
+                            drv["ID_tslKursyWalut"] = _IDKursuWaluty;
 
                         }
                         else if (_dataDokumentu != null)
@@ -511,12 +511,12 @@ namespace TorsaTec
 
                         // Here the row holds a rate id only if one was passed in, so this shows
                         // the table date of that rate and loads it.
-                        if (((DataRowView)drv)["ID_tslKursyWalut"] != DBNull.Value)
+                        if (drv["ID_tslKursyWalut"] != DBNull.Value)
                         {
                             // The id is formatted into the SQL as an int, so only a numeric value
                             // reaches the query text.
-                            dtpDataTabeli.Value = CommonInfo.ReturnSingleValueFromSQL(String.Format(@"SELECT Dzien FROM tslKursyWalut WHERE ID={0}", (int)((DataRowView)drv)["ID_tslKursyWalut"]));
-                            OpenKursyWalut(Convert.ToInt32(((DataRowView)drv)["ID_tslKursyWalut"]));
+                            dtpDataTabeli.Value = CommonInfo.ReturnSingleValueFromSQL(String.Format(@"SELECT Dzien FROM tslKursyWalut WHERE ID={0}", (int)drv["ID_tslKursyWalut"]));
+                            OpenKursyWalut(Convert.ToInt32(drv["ID_tslKursyWalut"]));
                         }
 
                     }
@@ -526,11 +526,11 @@ namespace TorsaTec
                     // loaded rate, or a zero rate, Kwota stays empty.
                     if (_IDWaluty == String.Empty || _IDWaluty == domyslnaWaluta)
                     {
-                        ((DataRowView)drv)["Kwota"] = _kwotaDok;
+                        drv["Kwota"] = _kwotaDok;
                     }
                     else
                     {
-                        ((DataRowView)drv)["KwotaW"] = _kwotaDok;
+                        drv["KwotaW"] = _kwotaDok;
                         // This relies on dtKursyWalut already having been filled by OpenKursyWalut
                         // or the date picker above; if it is empty, conversion is skipped.
                         if (dtKursyWalut.Rows.Count > 0)
@@ -538,7 +538,7 @@ namespace TorsaTec
                             decimal kurs = Convert.ToDecimal(dtKursyWalut.Rows[0]["Kurs"]);
                             if (kurs != 0)
                             {
-                                ((DataRowView)drv)["Kwota"] = Math.Round(_kwotaDok * kurs, 2);
+                                drv["Kwota"] = Math.Round(_kwotaDok * kurs, 2);
                             }
                         }
                     }
@@ -546,10 +546,10 @@ namespace TorsaTec
                     // the database.
                     if (_kwotaZapl != 0)
                     {
-                        ((DataRowView)drv)["Wplata"] = _kwotaZapl;
+                        drv["Wplata"] = _kwotaZapl;
                     }
-                    ((DataRowView)drv)["ID_RejestrP"] = -1;
-                    ((DataRowView)drv)["KwotaVAT"] = 0.00M;
+                    drv["ID_RejestrP"] = -1;
+                    drv["KwotaVAT"] = 0.00M;
                     // A new entry has no saved key yet, so separate payments are disabled and only
                     // the paid amount field can be edited, unless _bezWplaty is set.
                     tbZaplacono.Enabled = !_bezWplaty;
@@ -563,11 +563,11 @@ namespace TorsaTec
                     // The loaded entry is assumed to exist; if Fill returned no rows, Current is
                     // null and the next line throws.
                     drv = bs.Current as DataRowView;
-                    lblPozycjaDziennika.Text = String.Format(@"Pozycja dziennika: {0}/{1}", Convert.ToInt32(((DataRowView)drv)["PozDz"]), ((DataRowView)drv)["RokObr"] as string ?? String.Empty);
+                    lblPozycjaDziennika.Text = String.Format(@"Pozycja dziennika: {0}/{1}", Convert.ToInt32(drv["PozDz"]), drv["RokObr"] as string ?? String.Empty);
 
                     // NULL and the default currency are treated the same way, matching how the
                     // new-entry path stores the default currency as NULL.
-                    if ((((DataRowView)drv)["IDWaluty"] as string ?? String.Empty) == String.Empty || (((DataRowView)drv)["IDWaluty"] as string ?? String.Empty) == domyslnaWaluta)
+                    if ((drv["IDWaluty"] as string ?? String.Empty) == String.Empty || (drv["IDWaluty"] as string ?? String.Empty) == domyslnaWaluta)
                     {
                         cbKurs.Visible = false;
                         tbKwotaFakturyWaluta.Visible = false;
@@ -583,11 +583,11 @@ namespace TorsaTec
                         dtpDataTabeli.Visible = true;
                         btnAddKurs.Visible = true;
                         lblKurs.Visible = true;
-                        if (((DataRowView)drv)["ID_tslKursyWalut"] != DBNull.Value)
+                        if (drv["ID_tslKursyWalut"] != DBNull.Value)
                         {
                             // The rate table date is shown first, and the rate list is loaded
                             // after that, so the rate list follows the picker.
-                            dtpDataTabeli.Value = CommonInfo.ReturnSingleValueFromSQL(String.Format(@"SELECT Dzien FROM tslKursyWalut WHERE ID={0}", (int)((DataRowView)drv)["ID_tslKursyWalut"]));
+                            dtpDataTabeli.Value = CommonInfo.ReturnSingleValueFromSQL(String.Format(@"SELECT Dzien FROM tslKursyWalut WHERE ID={0}", (int)drv["ID_tslKursyWalut"]));
                             // -1 here means the existing rate is kept rather than selected again
                             // by id, unlike the new-entry path.
                             OpenKursyWalut(-1);
@@ -597,9 +597,9 @@ namespace TorsaTec
 
 
                     // Kontrahent may be NULL for an entry saved without a contractor.
-                    if (((DataRowView)drv)["Kontrahent"] != DBNull.Value)
+                    if (drv["Kontrahent"] != DBNull.Value)
                     {
-                        SetKlientInfo(Convert.ToInt32(((DataRowView)drv)["Kontrahent"]), false);
+                        SetKlientInfo(Convert.ToInt32(drv["Kontrahent"]), false);
                     }
 
                     // For a saved entry, payments are managed through the separate payments
