@@ -71,7 +71,7 @@ namespace TellaTra
 			// The previous year is the default, and Tag keeps the last value so tbRok_Leave can
 			// detect a change.
 			tbRok.Text = (DateTime.Now.Year - 1).ToString();
-			((gnTextBoxCtrl)(tbRok)).Tag = tbRok.TextAsInt();
+			tbRok.Tag = tbRok.TextAsInt();
 
 			frmSetting = new FormSettingStore(this.Name);
 
@@ -661,14 +661,14 @@ namespace TellaTra
 		/// </summary>
 		private void tbRok_Enter(object sender, EventArgs e)
 		{
-			((gnTextBoxCtrl)(tbRok)).Tag = tbRok.TextAsInt();
+			tbRok.Tag = tbRok.TextAsInt();
 		}
 
 		private void tbRok_Leave(object sender, EventArgs e)
 		{
-			if (tbRok.TextAsInt() != (int)((gnTextBoxCtrl)(tbRok)).Tag)
+			if (tbRok.TextAsInt() != (int)tbRok.Tag)
 			{
-				((gnTextBoxCtrl)(tbRok)).Tag = tbRok.TextAsInt();
+				tbRok.Tag = tbRok.TextAsInt();
 				LoadData();
 				
 			}
