@@ -250,7 +250,7 @@ namespace TELDARO
                         // or early return.
                         CofnijN = false;
 
-                        F_Kartoteka f1 = (F_Kartoteka)lanroVio.CommonInfo.FindFormOpen<F_Kartoteka>();
+                        F_Kartoteka f1 = lanroVio.CommonInfo.FindFormOpen<F_Kartoteka>();
                             
 
                         if (f1 != null) {
@@ -262,7 +262,7 @@ namespace TELDARO
 						// reopened for this asset so it shows the saved values; it is not opened
 						// if none was open.
 						if (!takIns) {
-							F_KartotekaP p = lanroVio.CommonInfo.FindFormOpen<F_KartotekaP>() as F_KartotekaP;
+							F_KartotekaP p = lanroVio.CommonInfo.FindFormOpen<F_KartotekaP>();
 
 	                        if (p != null) {
                                 p.Close();

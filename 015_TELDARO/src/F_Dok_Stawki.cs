@@ -67,7 +67,7 @@ namespace TELDARO
                             da.Update(dt);
                             
                             DialogResult = DialogResult.OK;
-                            F_Kartoteka frmK = (F_Kartoteka)lanroVio.CommonInfo.FindFormOpen<F_Kartoteka>();
+                            F_Kartoteka frmK = lanroVio.CommonInfo.FindFormOpen<F_Kartoteka>();
                             // Setting these flags on open list forms tells them to reload after
                             // the save.
                             if (frmK != null) frmK.odsw = 1;
@@ -75,7 +75,7 @@ namespace TELDARO
                             // asset form, so that form can show it.
                             if (takZ)
                             {
-                                F_KartotekaP frmKP = (F_KartotekaP)lanroVio.CommonInfo.FindFormOpen<F_KartotekaP>();
+                                F_KartotekaP frmKP = lanroVio.CommonInfo.FindFormOpen<F_KartotekaP>();
                                 if (frmKP != null) frmKP.OdswS = 1;
                                 if (frmKP != null) frmKP.UIDkp = _UIDk;
                             }

@@ -62,7 +62,7 @@ namespace TELDARO
                             // or UPDATE carries the moment of saving, not the moment the form
                             // opened.
                             drv["Uzytkownik"] = CommonInfo.LoginName;
-                            drv["Aktualizacja"] = (DateTime)DateTime.Now;
+                            drv["Aktualizacja"] = DateTime.Now;
                             bs.EndEdit();
                             da.Update(dt);
                             // After a successful save the document number must not be given back,
@@ -71,11 +71,11 @@ namespace TELDARO
                             this.DialogResult = DialogResult.OK;
                             // These flags tell the open register forms to refresh on their own
                             // schedule. A form that is not open is skipped.
-                            F_Kartoteka zf = CommonInfo.FindFormOpen<F_Kartoteka>() as F_Kartoteka;
+                            F_Kartoteka zf = CommonInfo.FindFormOpen<F_Kartoteka>();
                             if (zf != null) { zf.odsw = 1; }
                             if (takZ)
                             {
-                                F_KartotekaP kp = CommonInfo.FindFormOpen<F_KartotekaP>() as F_KartotekaP;
+                                F_KartotekaP kp = CommonInfo.FindFormOpen<F_KartotekaP>();
                                 if (kp != null) { kp.OdswU = 1; }
                                 if (kp != null) { kp.UIDkp = _UIDk; }
                             }
@@ -83,7 +83,7 @@ namespace TELDARO
                             //drukowanie
                             if (takIns)
                             {
-                                F_PrintFR fto = CommonInfo.FindFormOpen<F_PrintFR>() as F_PrintFR;
+                                F_PrintFR fto = CommonInfo.FindFormOpen<F_PrintFR>();
                                 if (fto != null) { fto.Close(); }
                                 var f = new F_PrintFR(F_PrintFR.zest.stw_DokZmM);
                                 f.Text += "   Zmiana miejsca użytkowania środka trwałego";

@@ -518,7 +518,7 @@ namespace TELDARO
                         withBlock1.Parameters.Add("@UID_stwKartoteka", SqlDbType.UniqueIdentifier).Value = (uid_stw == Guid.Empty ? Guid.NewGuid() : uid_stw);
                         // Every call gets a new document UID, so saving the same preview twice
                         // creates a second set of documents.
-                        withBlock1.Parameters.Add("@UID", SqlDbType.UniqueIdentifier).Value = (Guid)Guid.NewGuid();
+                        withBlock1.Parameters.Add("@UID", SqlDbType.UniqueIdentifier).Value = Guid.NewGuid();
                         withBlock1.Parameters.Add("@Rodzaj", SqlDbType.VarChar).Value = xmlKartotekiSTW.Kartoteki[i].Rodzaj;
                         withBlock1.Parameters.Add("@Nazwa", SqlDbType.VarChar).Value = (object)xmlKartotekiSTW.Kartoteki[i].Nazwa;
                         if (string.IsNullOrEmpty(xmlKartotekiSTW.Kartoteki[i].Charakterystyka))

@@ -1664,7 +1664,7 @@ namespace FRPrintingForm
 
             try
             {
-                iValue = (Int16)Convert.ToInt16(tbRokOd.Text);
+                iValue = Convert.ToInt16(tbRokOd.Text);
             }
             catch
             {
@@ -1701,7 +1701,7 @@ namespace FRPrintingForm
 
             try
             {
-                iValue = (Int16)Convert.ToInt16(tbRokDo.Text);
+                iValue = Convert.ToInt16(tbRokDo.Text);
             }
             catch
             {
@@ -1866,7 +1866,7 @@ namespace FRPrintingForm
                 try
                 {
                     // Text that does not convert is treated as missing, and the box is cleared.
-                    nrkolejny = (Int32)Convert.ToInt32(this.tbNrKolejny.Text);
+                    nrkolejny = Convert.ToInt32(this.tbNrKolejny.Text);
                 }
                 catch
                 {
