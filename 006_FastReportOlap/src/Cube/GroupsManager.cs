@@ -619,7 +619,7 @@ namespace FastReport.Olap.Cube
                 DateTimePart.Month | DateTimePart.WeekNumber | DateTimePart.DayOfWeek |
                 DateTimePart.Day | DateTimePart.DayOfYear |
                 DateTimePart.Hour | DateTimePart.Minute | DateTimePart.Second | DateTimePart.Millisecond |
-                DateTimePart.HalfYear)) != (DateTimePart)0)
+                DateTimePart.HalfYear)) != DateTimePart.None)
             {
                 fieldVarType = VarType.Ordinal;
             }
