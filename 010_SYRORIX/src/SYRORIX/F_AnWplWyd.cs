@@ -327,7 +327,7 @@ namespace SYRORIX
         {
             // Enter with an empty account clears the account filter; an unknown account opens the
             // search list starting with the typed text.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 if (tbKonto.Text.Length == 0)
                 {
@@ -524,7 +524,7 @@ namespace SYRORIX
 
         private void cbWaluta_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Nalicz(false);
             }
@@ -542,7 +542,7 @@ namespace SYRORIX
 
         private void tbKontr_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Kontr();
             }
@@ -600,8 +600,8 @@ namespace SYRORIX
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) Dalej();
-            else if (e.KeyValue == 27) Close();
+            if (e.KeyCode == Keys.Enter) Dalej();
+            else if (e.KeyCode == Keys.Escape) Close();
         }
 
         /// <summary>

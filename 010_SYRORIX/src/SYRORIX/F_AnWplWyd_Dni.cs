@@ -326,12 +326,12 @@ namespace SYRORIX
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
             // 13 is Enter, which opens the details; 27 is Escape, which closes the window.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
 
                 Dalej();
             }
-            else if (e.KeyValue == 27)
+            else if (e.KeyCode == Keys.Escape)
             {
                 this.Close();
             }

@@ -1000,7 +1000,7 @@ namespace SYRORIX
 		private void dgMain_KeyDown(object sender, KeyEventArgs e)
 		{
 			// Escape in the grid closes the form without saving anything.
-			if (e.KeyValue == 27 /*Escape*/) { this.Close(); }
+			if (e.KeyCode == Keys.Escape) { this.Close(); }
 		}
 
 		#region zarządzanie

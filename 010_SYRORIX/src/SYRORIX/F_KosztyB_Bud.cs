@@ -272,7 +272,7 @@ namespace SYRORIX
 		private void dgMain_KeyDown(object sender, KeyEventArgs e)
 		{
 			// 27 is the Escape key.
-			if (e.KeyValue == 27)
+			if (e.KeyCode == Keys.Escape)
 			{
 				Close();
 			}

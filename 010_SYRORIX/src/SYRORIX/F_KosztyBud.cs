@@ -503,12 +503,12 @@ public partial class F_KosztyBud : Form
 
     private void dgMain_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 27) this.Close();
+        if (e.KeyCode == Keys.Escape) this.Close();
     }
 
     private void cbOkres_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Enter)
         {
             Nalicz(false);
             return;

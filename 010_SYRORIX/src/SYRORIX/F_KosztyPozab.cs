@@ -777,7 +777,7 @@ namespace SYRORIX
 
         private void tbKontr_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Kontr();
             }
@@ -847,7 +847,7 @@ namespace SYRORIX
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.Close();
             }
@@ -860,7 +860,7 @@ namespace SYRORIX
 
         private void cbKoszt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Nalicz(false);
             }
@@ -876,7 +876,7 @@ namespace SYRORIX
 
         private void cbOkres_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Nalicz(false);
             }

@@ -380,7 +380,7 @@ namespace SYRORIX
         private void tbKontr_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter confirms the partner entry.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Kontr();
             }
@@ -432,7 +432,7 @@ namespace SYRORIX
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
             // Esc in the grid closes the window.
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 Close();
             }

@@ -360,7 +360,7 @@ namespace SYRORIX
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
             // 27 is the Escape key code.
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
                 Close();
         }
 

@@ -362,13 +362,13 @@ public partial class F_PokazF : Form
     }
     private void dgMain_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Enter)
         {
             Powrot();
             return;
         }
 
-        if (e.KeyValue == 27) Close();
+        if (e.KeyCode == Keys.Escape) Close();
     }
 
     private void btnChoose_Click(object sender, EventArgs e)

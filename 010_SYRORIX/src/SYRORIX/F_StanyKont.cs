@@ -616,11 +616,11 @@ public class F_StanyKont : Form
     {
         // KeyValue 107 and 109 are the numeric keypad plus and minus keys. They expand all nodes
         // (5) and collapse all nodes (6). e.Handled stays false, so the grid still receives them.
-        if (e.KeyValue == 107)
+        if (e.KeyCode == Keys.Add)
         {
             Zmiana(5);
         }
-        else if (e.KeyValue == 109)
+        else if (e.KeyCode == Keys.Subtract)
         {
             Zmiana(6);
         }
@@ -751,7 +751,7 @@ public class F_StanyKont : Form
     /// </summary>
     private void tbKonto_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Enter)
         {
             Nalicz();
         }
@@ -1066,11 +1066,11 @@ public class F_StanyKont : Form
     /// </summary>
     private void dgMain_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Enter)
         {
             Okresy();
         }
-        else if (e.KeyValue == 27)
+        else if (e.KeyCode == Keys.Escape)
         {
             Close();
         }

@@ -379,7 +379,7 @@ namespace SYRORIX
 
 		private void tbKonto_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyValue == 13)
+			if (e.KeyCode == Keys.Enter)
 			{
 				Konto();
 			}
@@ -786,11 +786,11 @@ namespace SYRORIX
 
 		private void dgMain_KeyDown(object sender, KeyEventArgs e)
 		{
-			if ( e.KeyValue == 13 )
+			if ( e.KeyCode == Keys.Enter )
 			{
 				Zapisy();
 			}
-			else if ( e.KeyValue == 27 )
+			else if ( e.KeyCode == Keys.Escape )
 			{
 				this.Close();
 			}

@@ -391,11 +391,11 @@ namespace SYRORIX
         {
             // KeyValue 107 and 109 are the numeric keypad plus and minus keys, which expand all or
             // collapse all like the toolbar buttons.
-            if (e.KeyValue == 107)
+            if (e.KeyCode == Keys.Add)
             {
                 Zmiana(5);
             }
-            else if (e.KeyValue == 109)
+            else if (e.KeyCode == Keys.Subtract)
             {
                 Zmiana(6);
             }
@@ -493,7 +493,7 @@ namespace SYRORIX
 
         private void tbKonto_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) Nalicz();
+            if (e.KeyCode == Keys.Enter) Nalicz();
         }
 
         private void Dzr_Click(object sender, EventArgs e)

@@ -363,7 +363,7 @@ namespace SYRORIX
         /// </summary>
         private void tbKonto_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Nalicz();
             }

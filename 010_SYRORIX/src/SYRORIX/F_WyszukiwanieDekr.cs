@@ -766,7 +766,7 @@ namespace SYRORIX
         private void tbKonto_KeyDown(object sender, KeyEventArgs e)
         {
             // 13 is the Enter key, which starts a new search from the account mask box.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 _UIDk = Guid.Empty;
                 LoadData(false);
@@ -825,7 +825,7 @@ namespace SYRORIX
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27) { Close(); }
+            if (e.KeyCode == Keys.Escape) { Close(); }
         }
 
         private void btnDowod_Click(object sender, EventArgs e)

@@ -795,7 +795,7 @@ namespace SYRORIX
         /// </summary>
         private void tbKonto_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Nalicz();
             }
@@ -1020,11 +1020,11 @@ namespace SYRORIX
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Dokument();
             }
-            else if (e.KeyValue == 27)
+            else if (e.KeyCode == Keys.Escape)
             {
                 Close();
             }

@@ -1295,7 +1295,7 @@ namespace TorsaTec
                 int tmpZ = Zespol;
                 // After Backspace or Delete at position 0, the new first character decides the
                 // group. A non-digit result is outside 0 to 9 and leaves the mask unchanged.
-                if (e.KeyValue == 8 || e.KeyValue == 46) //BackSpace i Delete
+                if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete) //BackSpace i Delete
                 {
                     if (tbKonto.TextLength > 0)
                     {

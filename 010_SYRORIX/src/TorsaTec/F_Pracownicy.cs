@@ -444,7 +444,7 @@ namespace TorsaTec
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
             // Esc closes the window from the grid as well.
-            if (e.KeyValue == 27) //esc
+            if (e.KeyCode == Keys.Escape) //esc
                 Close();
         }
 
