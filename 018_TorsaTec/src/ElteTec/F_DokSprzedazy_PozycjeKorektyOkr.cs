@@ -379,10 +379,10 @@ ORDER BY DS.DataWystawienia, DS.NrDokum";
             {
                 // The casts need CenaBylo, UpustBylo, Cena, Upust and Ilosc to be non-null
                 // decimals. A DBNull value throws.
-                decimal A1 = Math.Round((decimal)lanroVio.CommonInfo.CalculateValueAfterDiscount((decimal)dt.Rows[i]["CenaBylo"], (decimal)dt.Rows[i]["UpustBylo"], true) * (decimal)dt.Rows[i]["Ilosc"], 2, MidpointRounding.AwayFromZero);
+                decimal A1 = Math.Round(lanroVio.CommonInfo.CalculateValueAfterDiscount((decimal)dt.Rows[i]["CenaBylo"], (decimal)dt.Rows[i]["UpustBylo"], true) * (decimal)dt.Rows[i]["Ilosc"], 2, MidpointRounding.AwayFromZero);
                 WartoscPrzedKor = WartoscPrzedKor + A1;
 
-                decimal A2 = Math.Round((decimal)lanroVio.CommonInfo.CalculateValueAfterDiscount((decimal)dt.Rows[i]["Cena"], (decimal)dt.Rows[i]["Upust"], true) * (decimal)dt.Rows[i]["Ilosc"], 2, MidpointRounding.AwayFromZero);
+                decimal A2 = Math.Round(lanroVio.CommonInfo.CalculateValueAfterDiscount((decimal)dt.Rows[i]["Cena"], (decimal)dt.Rows[i]["Upust"], true) * (decimal)dt.Rows[i]["Ilosc"], 2, MidpointRounding.AwayFromZero);
                 WartoscPoKor = WartoscPoKor + A2;
             }
             tbWartoscPrzedKor.Text = WartoscPrzedKor.ToString("N2");

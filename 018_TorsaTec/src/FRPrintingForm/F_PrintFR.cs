@@ -134,7 +134,7 @@ namespace FRPrintingForm
                     break;
 
                 case zest.ZamowieniaIndeksami:
-                    frmSettings.SetSettingValue("ZamowieniaIndeksami_IleDni", ((int)((DateTime)dtpOdDnia.Value - (DateTime)dtpDoDnia.Value).Days));
+                    frmSettings.SetSettingValue("ZamowieniaIndeksami_IleDni", ((DateTime)dtpOdDnia.Value - (DateTime)dtpDoDnia.Value).Days);
                     break;
 
                 case zest.DokumentSprz2:

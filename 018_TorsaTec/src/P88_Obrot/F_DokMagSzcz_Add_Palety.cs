@@ -224,7 +224,7 @@ WHERE ID={this._IDPozDok}");
             }
             else
             {
-                if ((Keys)e.KeyCode == Keys.Escape)
+                if (e.KeyCode == Keys.Escape)
                 {
                     this.DialogResult = DialogResult.Cancel;
                     this.Close();

@@ -286,7 +286,7 @@ namespace TorsaTec
         /// </summary>
         private void UstawKontrolki()
         {
-            if((Int32)cbCoPokazac.SelectedIndex == 4)
+            if(cbCoPokazac.SelectedIndex == 4)
             {
                 //Historia cen indeksu
                 if (bs.Current != null)
@@ -420,7 +420,7 @@ namespace TorsaTec
 
             // This runs after UstawKontrolki because that method hides these columns. Only the
             // column for the current list type is shown again.
-            if ((Int32)cbCoPokazac.SelectedIndex != 4)
+            if (cbCoPokazac.SelectedIndex != 4)
             {
                 //Włączamy widoczność odpowiednich kolumn
                 switch ((string)cbTypCennika.SelectedValue)
@@ -440,7 +440,7 @@ namespace TorsaTec
             try
             {
                 string searchQuery;
-                if ((Int32)cbCoPokazac.SelectedIndex == 4)
+                if (cbCoPokazac.SelectedIndex == 4)
                 {
                     //historia cen indeksu
                     searchQuery = $@"SELECT tabCen.UID, KO.WK, KO.Indeks, KO.Nazwa, tabCen.CenaZbytuNetto, tabCen.CenaZbytuBrutto, KO.VAT, KO.JM, tabCen.Waluta, tabCen.WazneOd, tabCen.WazneDo, tabCen.IDODbiorcy, tabCen.Nr_Mag, tabCen.SymbolRynku from tblCennik tabCen
@@ -466,7 +466,7 @@ namespace TorsaTec
                     // RIGHT join to keep only items with a price. Index 2 uses an INNER join to
                     // keep only items with stock. Index 3 applies both. Index 4 is the price
                     // history and takes the other query.
-                    switch ((int)cbCoPokazac.SelectedIndex)
+                    switch (cbCoPokazac.SelectedIndex)
                     {
                         case 1:
                             joinLeftPrice = "RIGHT";

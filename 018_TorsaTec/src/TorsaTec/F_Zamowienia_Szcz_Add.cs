@@ -756,12 +756,12 @@ namespace TorsaTec
             {
                 if (fromOurQuantity)
                 {
-                    quantity = (Decimal) tbIloscZamawiana.TextAsDecimal();
+                    quantity = tbIloscZamawiana.TextAsDecimal();
                     drv["IloscKlienta"] = quantity;
                     tbIloscKlienta.DataBindings[0].ReadValue();
                     return;
                 }
-                quantity = (Decimal) tbIloscKlienta.TextAsDecimal();
+                quantity = tbIloscKlienta.TextAsDecimal();
                 drv["IloscZamawiana"] = quantity;
                 tbIloscZamawiana.DataBindings[0].ReadValue();
                 return;
@@ -778,7 +778,7 @@ namespace TorsaTec
             }
             if (fromOurQuantity)
             {
-                quantity = (decimal) tbIloscZamawiana.TextAsDecimal();
+                quantity = tbIloscZamawiana.TextAsDecimal();
                 // Our quantity is converted to the customer's unit by the inverse of the price
                 // factor. For example, 24 with ObcyPrzelicznikJM 12 and ObcyMianownikJM 1 gives 24
                 // × 1 / 12 = 2.000, so 2 × 120.00 matches 24 × 10.00.
@@ -788,7 +788,7 @@ namespace TorsaTec
             }
             else
             {
-                quantity = (decimal) tbIloscKlienta.TextAsDecimal();
+                quantity = tbIloscKlienta.TextAsDecimal();
                 // The customer quantity is converted back to ours, rounded to 3 places to match
                 // the N3 display. For example, 2 × 12 / 1 gives 24.000.
                 drv["IloscZamawiana"] = Math.Round(quantity*(decimal) drvIndeks["ObcyPrzelicznikJM"]/
