@@ -63,7 +63,7 @@ namespace ElteTec
                     XmlSerializer<P88XMLKasaBank> deserializer = new();
                     inFile = new FileStream(tbPlik.Text, FileMode.Open, FileAccess.Read);
                     XmlReader reader = XmlReader.Create(inFile);
-                    kbr = (P88XMLKasaBank)deserializer.Deserialize(reader);
+                    kbr = deserializer.Deserialize(reader);
                 }
                 catch (Exception exc)
                 {

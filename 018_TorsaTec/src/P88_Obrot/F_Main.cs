@@ -551,10 +551,10 @@ namespace ElteTec
                         nameF = "F_NaleznosciObrot";
                         // The receivables forms require the current warehouse to have a JK unit; a
                         // null result stops the form from opening.
-                        object jk = CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}");
+                        object jk = CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}");
                         if (jk == null)
                         {
-                            MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MsgBox.Show($"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
                         else
@@ -591,9 +591,9 @@ namespace ElteTec
             if (CommonInfo.LoginHasAppsRights("H", false, true))
             {
                 string nameF = "F_AnalizaPlatnosci";
-                if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") is null or DBNull)
+                if (CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") is null or DBNull)
                 {
-                    MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MsgBox.Show($"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 else
@@ -615,9 +615,9 @@ namespace ElteTec
             if (CommonInfo.LoginHasAppsRights("H", false, true))
             {
                 string nameF = "F_AnalizaNaleznosci";
-                if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
+                if (CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
                 {
-                    MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MsgBox.Show($"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 else
@@ -639,9 +639,9 @@ namespace ElteTec
             if (CommonInfo.LoginHasAppsRights("H", false, true))
             {
                 string nameF = "F_Monity";
-                if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
+                if (CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
                 {
-                    MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności/zobowiązań", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MsgBox.Show($"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności/zobowiązań", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 else
@@ -652,7 +652,7 @@ namespace ElteTec
                         // The reminders form is bound to the reporting period active when it first
                         // opens; choosing another period later does not rebind an already open
                         // window.
-                        frm = new SyrorixExe::TorsaTec.F_Monity(CommonInfo.CurrentStringContext, Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}")), -1);
+                        frm = new SyrorixExe::TorsaTec.F_Monity(CommonInfo.CurrentStringContext, Convert.ToInt16(CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}")), -1);
                         frm.MdiParent = this;
                         frm.Show();
                     }
@@ -670,9 +670,9 @@ namespace ElteTec
             if (CommonInfo.LoginHasAppsRights("H", false, true))
             {
                 string nameF = "F_PotwierdzeniaSald";
-                if (CommonInfo.ReturnSingleValueFromSQL((string)$"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
+                if (CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tslMagazyn WHERE Nr_Mag={(short)CommonInfo.CurrentIDContext}") == null)
                 {
-                    MsgBox.Show((string)$"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności/zobowiązań", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MsgBox.Show($"Bieżący magazyn {(short)CommonInfo.CurrentIDContext} nie ma ustawionej jednostki dla analizy należności/zobowiązań", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 else

@@ -1046,7 +1046,7 @@ namespace TorsaTec
                     {
                         var jpkZamowienieWierszElement = new JPK_FA3.JPKZamowienieWiersz();
                         jpkZamowienieWierszElement.P_7Z = wierszFaktury.P_7;
-                        jpkZamowienieWierszElement.P_8AZ = (string)wierszFaktury.P_8A;
+                        jpkZamowienieWierszElement.P_8AZ = wierszFaktury.P_8A;
                         jpkZamowienieWierszElement.P_8BZ = wierszFaktury.P_8B;
                         jpkZamowienieWierszElement.P_9AZ = (decimal)dtSzczegoly.Rows[id]["CenaReal"];
                         // Order rows always carry a net unit price. On gross-priced documents the
@@ -1517,7 +1517,7 @@ namespace TorsaTec
                     {
                         var jpkZamowienieWierszElement = new JPK_FA4.JPKZamowienieWiersz();
                         jpkZamowienieWierszElement.P_7Z = wierszFaktury.P_7;
-                        jpkZamowienieWierszElement.P_8AZ = (string)wierszFaktury.P_8A;
+                        jpkZamowienieWierszElement.P_8AZ = wierszFaktury.P_8A;
                         jpkZamowienieWierszElement.P_8BZ = wierszFaktury.P_8B;
                         jpkZamowienieWierszElement.P_9AZ = (decimal)dtSzczegoly.Rows[id]["CenaReal"];
                         if ((bool)dtNaglowek.Rows[0]["ZawszeOdBrutto"])

@@ -68,7 +68,7 @@ namespace TorsaTec
                             XmlSerializer<P88XMLListaZamowien> xmls = new();
                             using FileStream fileStream = new(dlgOpen.FileNames[0], FileMode.Open, FileAccess.Read);
                             XmlReader xmlReader = XmlReader.Create(fileStream);
-                            items = ((P88XMLListaZamowien)xmls.Deserialize(xmlReader)).Zamowienia;
+                            items = xmls.Deserialize(xmlReader).Zamowienia;
                             // Setting importOK skips the per-file loop, so the orders of the list
                             // go straight to index checking.
                             importOK = true;
@@ -107,7 +107,7 @@ namespace TorsaTec
                                 XmlSerializer<P88XMLZamowienie> xmls = new();
                                 using FileStream fileStream = new(dlgOpen.FileNames[i], FileMode.Open, FileAccess.Read);
                                 XmlReader xmlReader = XmlReader.Create(fileStream);
-                                P88XMLZamowienie zam = (P88XMLZamowienie)xmls.Deserialize(xmlReader);
+                                P88XMLZamowienie zam = xmls.Deserialize(xmlReader);
                                 fLogInfo.PosStateOK();
                                 items.Add(zam);
                             }
@@ -395,7 +395,7 @@ namespace TorsaTec
                             XmlSerializer<P88XMLZamowienie> xmls = new();
                             using FileStream fileStream = new(xmlPath, FileMode.Open, FileAccess.Read);
                             XmlReader xmlReader = XmlReader.Create(fileStream);
-                            P88XMLZamowienie zam = (P88XMLZamowienie)xmls.Deserialize(xmlReader);
+                            P88XMLZamowienie zam = xmls.Deserialize(xmlReader);
                             items.Add(zam);
                         }
                         catch (Exception ex)
@@ -411,7 +411,7 @@ namespace TorsaTec
                             XmlSerializer<P88XMLListaZamowien> xmls = new();
                             using FileStream fileStream = new(xmlPath, FileMode.Open, FileAccess.Read);
                             XmlReader xmlReader = XmlReader.Create(fileStream);
-                            items = ((P88XMLListaZamowien)xmls.Deserialize(xmlReader)).Zamowienia;
+                            items = xmls.Deserialize(xmlReader).Zamowienia;
                         }
                         catch (Exception ex)
                         {
