@@ -1002,9 +1002,7 @@ namespace LabelPrinting
             // EPL GW command: x, y, bytes per row, number of rows, then the raw bitmap bytes.
             const string opis = "GW{0},{1},{2},{3},{4}";
 
-            var result = string.Format(opis, iXPos, iYPos, img_width2.ToString(), img_height2.ToString(), bitmapData);
-
-            return result;
+            return string.Format(opis, iXPos, iYPos, img_width2.ToString(), img_height2.ToString(), bitmapData);
         }
 
         #endregion Metody prywatne

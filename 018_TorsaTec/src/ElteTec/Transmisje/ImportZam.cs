@@ -98,8 +98,7 @@ namespace ElteTec.Transmisje
             {
                 if (xmlZam.Nabywca == null && xmlZam.Odbiorca == null)
                 {
-                    string e = "Brak nabywcy i odbiorcy";
-                    return e;
+                    return "Brak nabywcy i odbiorcy";
                 }
 
                 // With no buyer, the recipient is copied in as the buyer so the lookups below
@@ -162,8 +161,7 @@ namespace ElteTec.Transmisje
                             newID = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(CUST_SELECT_MAX_ID));
                             if (newID <= 0)
                             {
-                                string e = "Wystąpił problem z zakładaniem kontrahenta";
-                                return e;
+                                return "Wystąpił problem z zakładaniem kontrahenta";
                             }
 
                             xmlZam.Nabywca.ID = newID;
@@ -235,8 +233,7 @@ namespace ElteTec.Transmisje
                             newID = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(CUST_SELECT_MAX_ID));
                             if (newID <= 0)
                             {
-                                string e = "Wystąpił problem z zakładaniem odbiorcy kontrahenta";
-                                return e;
+                                return "Wystąpił problem z zakładaniem odbiorcy kontrahenta";
                             }
 
                             xmlZam.Odbiorca.ID = newID;
@@ -291,8 +288,7 @@ namespace ElteTec.Transmisje
                     xmlZam.UID = (Guid?)uid;
                     if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"select COUNT(*) from tblZamowieniaSzcz where MainUID='{(Guid)uid}' and Indeks='{EscapeSql(s)}'")) > 0)
                     {
-                        string e = "Zamówienie istnieje";
-                        return e;
+                        return "Zamówienie istnieje";
                     }
                 }
                 else
@@ -558,8 +554,7 @@ namespace ElteTec.Transmisje
                         {
                             CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM tblZamowieniaSzcz WHERE MainUID='{0}'", xmlZam.UID));
                             CommonInfo.ExecuteNonQuerySQL(string.Format("DELETE FROM tblZamowienia WHERE UID='{0}'", xmlZam.UID));
-                            string e = "Problem z dodawaniem pozycji";
-                            return e;
+                            return "Problem z dodawaniem pozycji";
                         }
                     }
                 }
