@@ -116,11 +116,10 @@ namespace ElteTec
       else if (typW == F_DokMagLista.typWydruku.cennik)
       {
         srodek = new FRPrintingForm.F_PrintFR(FRPrintingForm.F_PrintFR.zest.ZestSprz_1Cennik);
-        FRPrintingForm.F_PrintFR frPrintFr = srodek;
         // The parameter text starts with a comma, so the report can append it after its own
         // leading arguments: warehouse, code, quoted document number, quoted year.
         string format = ", {0}, {1}, '{2}', '{3}'";
-        frPrintFr.CurrTextID = string.Format(format, (object) this.nrMag, (object) this.kodDok, (object) Convert.ToString(((DataRowView) this.bs.Current)["NrDokum"]), (object) this.rokObr);
+        srodek.CurrTextID = string.Format(format, (object) this.nrMag, (object) this.kodDok, (object) Convert.ToString(((DataRowView) this.bs.Current)["NrDokum"]), (object) this.rokObr);
         srodek.ReportFriendlyName = "Cennik";
       }
       srodek.MdiParent = this.MdiParent;
@@ -348,16 +347,13 @@ namespace ElteTec
                   p9A = faWiersz.P_9B;
                   if (p9A.HasValue)
                   {
-                    DataRow dataRow = row;
-                    object net = (object) CommonInfo.CalculateNetValue(Convert.ToDecimal((object) faWiersz.P_9B), faWiersz.P_12);
-                    dataRow["CenaDok"] = net;
+                    row["CenaDok"] = (object) CommonInfo.CalculateNetValue(Convert.ToDecimal((object) faWiersz.P_9B), faWiersz.P_12);
                   }
                   else
                   {
-                    DataRow dataRow = row;
                     Decimal? p11 = faWiersz.P_11;
                     Decimal? dzielnik = faWiersz.P_8B.HasValue ? faWiersz.P_8B : new Decimal?((Decimal) nVAT);
-                    dataRow["CenaDok"] = (object) (p11 / dzielnik);
+                    row["CenaDok"] = (object) (p11 / dzielnik);
                   }
                 }
                 row["CenaDokKlienta"] = row["CenaDok"];

@@ -601,9 +601,8 @@ namespace LabelPrinting
         {
             const string spl = "A{0},{1},0,{2},1,1,{3},\"{4}\"";
 
-            string toPrint = tekstToPrint;
             // Index in the whole stripped text of this line's last real character.
-            int curTextLength = curStringPos + toPrint.Length - addedSpace - 1;
+            int curTextLength = curStringPos + tekstToPrint.Length - addedSpace - 1;
             int i = addedSpace;
             int len = 0;
             string tmpText = "";
@@ -733,8 +732,7 @@ namespace LabelPrinting
             // reversed text sits inside it.
             const string block = "^FO{0},{1}\r\n^GB{2},{3},{4},,0^FS";
 
-            string toPrint = tekstToPrint;
-            int curTextLength = curStringPos + toPrint.Length - addedSpace - 1;
+            int curTextLength = curStringPos + tekstToPrint.Length - addedSpace - 1;
             int i = addedSpace;
             int len = 0;
             string tmpText = "";

@@ -131,10 +131,9 @@ namespace ElteTec
             int count = this.dgMain.SelectedRows.Count;
             foreach (DataGridViewRow selectedRow in (BaseCollection) this.dgMain.SelectedRows)
             {
-              F_LogWindow f2LogWindow1 = f2LogWindow;
               int num3 = posNumber;
               int num4 = num3 + 1;
-              f2LogWindow1.AddLogPos(num3, "Dodaję fakturę " + (string) ((DataRowView) selectedRow.DataBoundItem)["NrDokum"]);
+              f2LogWindow.AddLogPos(num3, "Dodaję fakturę " + (string) ((DataRowView) selectedRow.DataBoundItem)["NrDokum"]);
               errInfo = P88Obrot_HelpersClass.KSeFExportInvoice_v3(Convert.ToInt32(((DataRowView) selectedRow.DataBoundItem)["ID"]), settingValue, false);
               if (errInfo.ErrNo == 0 || errInfo.ErrNo >= 10000)
               {

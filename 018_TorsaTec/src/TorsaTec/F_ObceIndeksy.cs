@@ -174,8 +174,7 @@ namespace TorsaTec
         // An empty box means mappings for all customers are loaded.
         if (this.tbIDOdbiorcy.Text.Length != 0)
         {
-          int int32 = this.tbIDOdbiorcy.Text.ParseOrDefault<int>(0);
-          cmdText += $" AND OB.IDOdbiorcy = {int32}";
+          cmdText += $" AND OB.IDOdbiorcy = {this.tbIDOdbiorcy.Text.ParseOrDefault<int>(0)}";
         }
         SqlCommand selectCommand = new SqlCommand(cmdText, CommonInfo.Conn);
         this.da = new SqlDataAdapter(selectCommand);
