@@ -48,7 +48,7 @@ namespace ElteTec
           bool nipBezKresek = FormSettingStore.GetSysVarsInt(CommonInfo.ModuleName, "EDI", "NIPBezKresek", CommonInfo.ConnectionString, 0) == 1;
           folderBrowserDialog.SelectedPath = settingValue;
           folderBrowserDialog.Description = "Wybierz folder do eksportu faktur EDI";
-          int num2 = 0;
+          int exportedCount = 0;
           if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
           {
             // The folder is saved only when it changed, so confirming the same folder writes
@@ -80,7 +80,7 @@ namespace ElteTec
                 // The EDI flag is set only after a successful export, so a failed invoice stays
                 // unflagged.
                 CommonInfo.ExecuteNonQuerySQL($"UPDATE tblDokSprz SET EDI=1 WHERE ID={Convert.ToInt32(((DataRowView) selectedRow.DataBoundItem)["ID"])}");
-                ++num2;
+                ++exportedCount;
               }
               else
                 f2LogWindow.PosStateError(errInfo.ErrMsg);
@@ -89,7 +89,7 @@ namespace ElteTec
             f2LogWindow.PosEndProcess();
             // The grid reloads only if at least one invoice succeeded. It is positioned on the
             // first selected row's ID, read before the reload replaces the rows.
-            if (num2 > 0)
+            if (exportedCount > 0)
               this.LoadData(Convert.ToInt32(((DataRowView) this.dgMain.SelectedRows[0].DataBoundItem)["ID"]), true);
           }
         }
@@ -113,7 +113,7 @@ namespace ElteTec
           string settingValue = this.frmSettings.GetSettingValue("XMLKSeFExportFldr", Path.GetDirectoryName(Application.ExecutablePath));
           folderBrowserDialog.SelectedPath = settingValue;
           folderBrowserDialog.Description = "Wybierz folder do eksportu faktur KSeF";
-          int num2 = 0;
+          int exportedCount = 0;
           if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
           {
             if (folderBrowserDialog.SelectedPath != settingValue)
@@ -131,29 +131,29 @@ namespace ElteTec
             int count = this.dgMain.SelectedRows.Count;
             foreach (DataGridViewRow selectedRow in (BaseCollection) this.dgMain.SelectedRows)
             {
-              int num3 = posNumber;
-              int num4 = num3 + 1;
-              f2LogWindow.AddLogPos(num3, "Dodaję fakturę " + (string) ((DataRowView) selectedRow.DataBoundItem)["NrDokum"]);
+              int logPos = posNumber;
+              int nextLogPos = logPos + 1;
+              f2LogWindow.AddLogPos(logPos, "Dodaję fakturę " + (string) ((DataRowView) selectedRow.DataBoundItem)["NrDokum"]);
               errInfo = P88Obrot_HelpersClass.KSeFExportInvoice_v3(Convert.ToInt32(((DataRowView) selectedRow.DataBoundItem)["ID"]), settingValue, false);
               if (errInfo.ErrNo == 0 || errInfo.ErrNo >= 10000)
               {
                 f2LogWindow.PosStateOK();
                 if (errInfo.ErrNo >= 10000)
                   f2LogWindow.PosStateMessage(errInfo.ErrMsg);
-                ++num2;
+                ++exportedCount;
               }
               else
                 f2LogWindow.PosStateError(errInfo.ErrMsg);
               f2LogWindow.ProgressBarStep();
               // posNumber advances once per row, giving log positions 1, 2, 3 and so on.
-              posNumber = num4;
+              posNumber = nextLogPos;
             }
             f2LogWindow.PosEndProcess();
-            if (num2 > 0)
+            if (exportedCount > 0)
               this.LoadData(Convert.ToInt32(((DataRowView) this.dgMain.SelectedRows[0].DataBoundItem)["ID"]), true);
             // The log window closes itself only when every invoice succeeded, so any error stays
             // visible. For example, 3 selected with 2 succeeded leaves it open.
-            if (num2 == count)
+            if (exportedCount == count)
               f2LogWindow.Close();
             // Validation is offered only for a single invoice that succeeded without a warning and
             // produced a file name. errInfo holds the last row's result.
