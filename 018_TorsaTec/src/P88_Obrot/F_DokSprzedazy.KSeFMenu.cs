@@ -58,23 +58,23 @@ namespace ElteTec
 					try
 					{
 						int id_DokSprzNag = Convert.ToInt32(dataRowView["ID_Deklaracji"]);
-						string text = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", id_DokSprzNag)) as string;
+						string xml = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", id_DokSprzNag)) as string;
 						// A missing buffer row yields null; it becomes an empty string so the
 						// deserializer fails with a message instead of a null-reference error.
-						if (text == null)
+						if (xml == null)
 						{
-							text = string.Empty;
+							xml = string.Empty;
 						}
-						string text2 = (CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT ZawartoscUPO FROM tblDeklaracje WHERE ID={0}", id_DokSprzNag)) as string) ?? string.Empty;
-						using (StringReader stringReader = new StringReader(text))
+						string upo = (CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT ZawartoscUPO FROM tblDeklaracje WHERE ID={0}", id_DokSprzNag)) as string) ?? string.Empty;
+						using (StringReader stringReader = new StringReader(xml))
 						{
 							Faktura_v3 faktura_v = (Faktura_v3)((System.Xml.Serialization.XmlSerializer)new XmlSerializer<Faktura_v3>()).Deserialize(stringReader);
 							faktura_v.NrKSeF = ((dataRowView["NrKSeF"] as string) ?? string.Empty);
 							// The UPO content is carried as the hash field of the printed invoice;
 							// when it is empty no verification link is built and the printout has
 							// none.
-							faktura_v.KSeFHash = text2;
-							if (text2 != string.Empty)
+							faktura_v.KSeFHash = upo;
+							if (upo != string.Empty)
 							{
 								// The link is built from the seller's NIP, the issue date field
 								// P_1 and that hash, so all three must come from the same stored
@@ -177,26 +177,25 @@ namespace ElteTec
 			{
 				if (dataRowView["ID_Deklaracji"] != DBNull.Value)
 				{
-					string text = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"]))) as string;
-					if (text == null)
+					string xml = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"]))) as string;
+					if (xml == null)
 					{
-						text = string.Empty;
+						xml = string.Empty;
 					}
-					string text2 = text;
-					if (text2 != string.Empty)
+					if (xml != string.Empty)
 					{
 						try
 						{
 							// The same number and date map to the same file, so a later run
 							// overwrites the earlier file.
-							string text3 = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(string.Format("Dokument_{0}_{1:yyyyMMdd}.xml", dataRowView["NrDokum"], dataRowView["DataWystawienia"])));
-							File.WriteAllText(text3, text2, Encoding.UTF8);
+							string path = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(string.Format("Dokument_{0}_{1:yyyyMMdd}.xml", dataRowView["NrDokum"], dataRowView["DataWystawienia"])));
+							File.WriteAllText(path, xml, Encoding.UTF8);
 							F_WalidatorXML f_WalidatorXML = CommonInfo.FindFormOpen<F_WalidatorXML>();
 							if (f_WalidatorXML != null)
 							{
 								f_WalidatorXML.Close();
 							}
-							f_WalidatorXML = new F_WalidatorXML(text3, CommonInfo.GetFilesPath("XSD"));
+							f_WalidatorXML = new F_WalidatorXML(path, CommonInfo.GetFilesPath("XSD"));
 							f_WalidatorXML.MdiParent = base.MdiParent;
 							f_WalidatorXML.Show();
 							return;
@@ -225,17 +224,16 @@ namespace ElteTec
 				if (dataRowView["ID_Deklaracji"] != DBNull.Value)
 				{
 					string path = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(string.Format("Dokument_{0}_{1:yyyyMMdd}.xml", dataRowView["NrDokum"], dataRowView["DataWystawienia"])));
-					string text = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", ((DataRowView)this.bs.Current)["ID_Deklaracji"])) as string;
-					if (text == null)
+					string xml = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Zawartosc FROM tblDeklaracje WHERE ID={0}", ((DataRowView)this.bs.Current)["ID_Deklaracji"])) as string;
+					if (xml == null)
 					{
-						text = string.Empty;
+						xml = string.Empty;
 					}
-					string text2 = text;
-					if (text2 != string.Empty)
+					if (xml != string.Empty)
 					{
 						try
 						{
-							File.WriteAllText(path, text2, Encoding.UTF8);
+							File.WriteAllText(path, xml, Encoding.UTF8);
 							F_XMLView f_XMLView = CommonInfo.FindFormOpen<F_XMLView>();
 							if (f_XMLView != null)
 							{
