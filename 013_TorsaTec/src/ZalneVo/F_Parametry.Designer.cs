@@ -5,7 +5,7 @@ using gnCommonControls;
 namespace ZalneVo
 {
   // Układ okna parametrów: trzy zakładki (globalne, stanowiska, poczta) z panelami w FlowLayoutPanel; panele
-  // z polem "więcej..." zwijają się do minPanelHeight (F_Parametry.3.cs).
+  // z polem "więcej..." zwijają się do minPanelHeight (F_Parametry.Handlers.cs).
   public partial class F_Parametry
   {
     /// <summary>Pole (etykieta i kontrolka) w panelu w wierszu y</summary>
