@@ -310,7 +310,7 @@ TS.PomijacWAnalizie=0 AND Nr_Mag={CommonInfo.CurrentIDContext} AND IDPlatnika={I
 						// quotes are doubled for the SQL literals.
 						CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO toolTraceChanges (NazwaMod, NazwaTabeli, Login, DataOperacji, Przyczyna, Komunikat, Host) VALUES ('{0}', 'tblDokSprz', '{1}', GETDATE(), 'usunięcie faktury po wydruku', '{2}', HOST_NAME())", CommonInfo.ModuleName?.Replace("'", "''"), CommonInfo.LoginName?.Replace("'", "''"), string.Format("Dokument ID={0} nr: {1} z dnia {2:dd-MM-yyyy}", (int)((DataRowView)bs.Current)["ID"], (string)((DataRowView)bs.Current)["NrDokum"], (DateTime)((DataRowView)bs.Current)["DataWystawienia"]).Replace("'", "''")));
 					}
-					if ((int)bsDetail.Count > 0)
+					if (bsDetail.Count > 0)
 					{
 						if (!MsgBox.YesNo("Paragon zawiera pozycje, czy na pewno usunąć", "Uwaga"))
 						{
