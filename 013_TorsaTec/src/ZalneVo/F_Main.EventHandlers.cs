@@ -53,8 +53,7 @@ namespace ZalneVo
 						// Price and discount are formatted with the invariant culture and two
 						// decimals, so a value like 12,5 in a Polish locale becomes 12.50 in the
 						// SQL text.
-						var pars1_ObjectArray = new object[] { (int)((DataRowView)bs.Current)["ID_DokMag"], (short)((DataRowView)bsDetail.Current)["WK"], ((string)((DataRowView)bsDetail.Current)["Indeks"]).Replace("'", "''"), cena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), ((decimal)((DataRowView)bsDetail.Current)["Upust"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) };
-						DataTable tempTbl = CommonInfo.OpenSQLDataTable(string.Format(sql, pars1_ObjectArray));
+						DataTable tempTbl = CommonInfo.OpenSQLDataTable(string.Format(sql, new object[] { (int)((DataRowView)bs.Current)["ID_DokMag"], (short)((DataRowView)bsDetail.Current)["WK"], ((string)((DataRowView)bsDetail.Current)["Indeks"]).Replace("'", "''"), cena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), ((decimal)((DataRowView)bsDetail.Current)["Upust"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) }));
 						// tempIlosc is the quantity still to be taken back. Example: removing 5
 						// against matching lines of 3 and 4 deletes the line of 3 and leaves 2 to
 						// apply to the line of 4.
