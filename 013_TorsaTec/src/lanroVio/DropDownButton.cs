@@ -56,26 +56,26 @@ namespace lanroVio
 			base.OnPaint(pevent);
 			if (this.Menu != null && this.SplitWidth > 0 && this.Menu.Items.Count > 0)
 			{
-				int                  num   = base.ClientRectangle.Width  - 7 - 7;
-				int                  num2  = base.ClientRectangle.Height / 2 - 1;
+				int                  arrowX = base.ClientRectangle.Width  - 7 - 7;
+				int                  arrowY = base.ClientRectangle.Height / 2 - 1;
 				global::System.Drawing.Brush
 					brush                  = base.Enabled ? global::System.Drawing.SystemBrushes.ControlText
 					: global::System.Drawing.SystemBrushes.ButtonShadow;
-				global::System.Drawing.Point[] array = new global::System.Drawing.Point[]
+				global::System.Drawing.Point[] arrow = new global::System.Drawing.Point[]
 				{
-					new global::System.Drawing.Point(num, num2), new global::System.Drawing.Point(num + 7, num2),
-					new global::System.Drawing.Point(num + 3, num2 + 4)
+					new global::System.Drawing.Point(arrowX, arrowY), new global::System.Drawing.Point(arrowX + 7, arrowY),
+					new global::System.Drawing.Point(arrowX + 3, arrowY + 4)
 				};
-				pevent.Graphics.FillPolygon(brush, array);
-				int             num3  = base.ClientRectangle.Width - this.SplitWidth;
-				int             num4  = num2 - 4;
-				int             num5  = num2 + 8;
+				pevent.Graphics.FillPolygon(brush, arrow);
+				int             splitX = base.ClientRectangle.Width - this.SplitWidth;
+				int             lineTop = arrowY - 4;
+				int             lineBottom = arrowY + 8;
 				global::System.Drawing.Pen pen = new global::System.Drawing.Pen(
 					global::System.Drawing.Brushes.DarkGray);
 				pen.DashStyle = global::System.Drawing.Drawing2D.DashStyle.Dot;
 				using (global::System.Drawing.Pen pen2 = pen)
 				{
-					pevent.Graphics.DrawLine(pen2, num3, num4, num3, num5);
+					pevent.Graphics.DrawLine(pen2, splitX, lineTop, splitX, lineBottom);
 				}
 			}
 		}
