@@ -19,8 +19,8 @@ namespace FRPrintingForm
 		/// <summary>
 		/// Builds and runs one report of the given output kind. With rows in listaPozycji it
 		/// repeats once per row, so one PDF or e-mail per selected document; with no rows it runs
-		/// once with the current ID or preloaded data. flag means the report has data to print;
-		/// flag2 means the preview table asked to stop.
+		/// once with the current ID or preloaded data. hasData means the report has data to print;
+		/// stopRequested means the preview table asked to stop.
 		/// </summary>
 		private void LoadReport(F_PrintFR.TypWydruku typWydruku)
 		{
@@ -32,27 +32,27 @@ namespace FRPrintingForm
 				MessageBox.Show("Uzupełnij wymagane pola do zestawień", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			bool flag = false;
-			bool flag2 = false;
-			string text = string.Empty;
+			bool hasData = false;
+			bool stopRequested = false;
+			string templateName = string.Empty;
 			// Without a chosen template, the file name falls back to the name of the current zest
 			// value, so each report kind finds its default template by name.
 			if (this.cbSzablon.Text == "")
 			{
-				text = this._iNrZest.ToString();
+				templateName = this._iNrZest.ToString();
 			}
 			else
 			{
-				text = this.cbSzablon.Text;
+				templateName = this.cbSzablon.Text;
 			}
-			string pathName = Path.Combine(this.reportPath, text + ".frx");
+			string pathName = Path.Combine(this.reportPath, templateName + ".frx");
 			if (!File.Exists(pathName))
 			{
 				// Only the designer may open a template that does not exist yet; it starts an
 				// empty report bound to that path so the first save creates the file.
 				if (typWydruku != F_PrintFR.TypWydruku.Design)
 				{
-					MessageBox.Show("Brak definicji raportu: " + text + " w lokalizacji: " + this.reportPath, "Ostrzeżenie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("Brak definicji raportu: " + templateName + " w lokalizacji: " + this.reportPath, "Ostrzeżenie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				this.frReport = new Report();
@@ -64,10 +64,10 @@ namespace FRPrintingForm
 			}
 			// Fallback mail body for bulk sending when the HTML template cannot be read; the read
 			// error is swallowed so sending still goes ahead with an empty body.
-			string text2 = "<html><body></body></html>";
+			string mailBody = "<html><body></body></html>";
 			try
 			{
-				text2 = File.ReadAllText(CommonInfo.GetFilesPath(new string[]
+				mailBody = File.ReadAllText(CommonInfo.GetFilesPath(new string[]
 				{
 					"Szablony",
 					CommonInfo.ModuleName,
@@ -78,7 +78,7 @@ namespace FRPrintingForm
 			{
 			}
 			F_LogWindow f_LogWindow = new F_LogWindow();
-			int num = 1;
+			int runCount = 1;
 			// The log window appears only for e-mail runs over a list of items, where it records a
 			// pass or fail line for each recipient.
 			if (this.listaPozycji.Rows.Count != 0)
@@ -87,11 +87,11 @@ namespace FRPrintingForm
 				{
 					f_LogWindow.Show();
 				}
-				num = this.listaPozycji.Rows.Count;
+				runCount = this.listaPozycji.Rows.Count;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < runCount; i++)
 			{
-				flag = false;
+				hasData = false;
 				// A new progress form per item, always closed and disposed in the finally block,
 				// even when data loading throws.
 				F_ProgressForm f_ProgressForm = new F_ProgressForm();
@@ -118,12 +118,12 @@ namespace FRPrintingForm
 					case F_PrintFR.zest.ZestDef:
 						if (this.daneSzczegolowe.Rows.Count > 0)
 						{
-							flag = true;
+							hasData = true;
 						}
 						this.dvSzczegoly = new DataView(this.daneSzczegolowe);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
 						break;
@@ -152,7 +152,7 @@ namespace FRPrintingForm
 								{
 									textSQLQuery = string.Format("exec [dbo].[sp_DokMagSzcz_FR] {0}", this.currID);
 									this.qSzczegoly_D1 = CommonInfo.OpenSQLDataTable(textSQLQuery, false, null);
-									flag = true;
+									hasData = true;
 								}
 							}
 							else
@@ -161,13 +161,13 @@ namespace FRPrintingForm
 								this.qSzczegoly = CommonInfo.OpenSQLDataTable(textSQLQuery, false, null);
 								// The specification variant counts as printable once the header
 								// query succeeds, even if it returns no rows.
-								flag = true;
+								hasData = true;
 							}
 						}
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						if (this._iNrZest == F_PrintFR.zest.DokumentMag)
 						{
@@ -189,7 +189,7 @@ namespace FRPrintingForm
 							textSQLQuery = string.Format("select DS.WK, DS.Indeks, KO.Nazwa, NULLIF(KO.Opis,'') AS Opis, NULLIF(DS.Opis, '') AS OpisPoz, KO.JM, JM.Precyzja, SUM(DS.Ilosc) AS Ilosc, KO.WymaganeHDI,\r\n\t                                                           NULLIF(DSS.NrPartii,'') AS NrPartii, NULLIF(DSS.NrZezw, '') AS NrZezw, NULLIF(DSS.IDKRajuPochTowaru,'') AS IDKRajuPochTowaru, DSS.TerminPrzydDoSpoz  from tblDokMagSzcz DS \r\n                                                        LEFT JOIN tblDokMagSzcz DSS ON DSS.ID = DS.ID_Dostawy\r\n                                                        INNER JOIN tblKartOp KO ON KO.WK=DS.WK AND KO.Indeks = DS.Indeks\r\n                                                        INNER JOIN tslJednostkaMiary JM ON JM.JM = KO.JM\r\n                                                        WHERE KO.WymaganeHDI<>0 AND DS.ID_DokMag={0}\r\n                                                        GROUP BY DS.WK, DS.Indeks, KO.Nazwa, NULLIF(KO.Opis,''), NULLIF(DS.Opis, ''), KO.JM, JM.Precyzja, KO.WymaganeHDI,\r\n\t                                                           NULLIF(DSS.NrPartii,''), NULLIF(DSS.NrZezw, ''), NULLIF(DSS.IDKRajuPochTowaru,''), DSS.TerminPrzydDoSpoz  \r\n                                                        ORDER BY KO.Nazwa", this.currID);
 							if (CommonInfo.OpenSQLDataTable(textSQLQuery, out this.qSzczegoly, false, null) && this.qSzczegoly.Rows.Count > 0)
 							{
-								flag = true;
+								hasData = true;
 							}
 						}
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
@@ -207,9 +207,9 @@ namespace FRPrintingForm
 								this.frReport.Pages[j].Visible = (this.currShortID == 2 || this.currShortID == 3);
 							}
 						}
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.SetParameterValue("WymaganeHDI", this.currShortID);
 						this.frReport.RegisterData(this.qNaglowek, "qNaglowek");
@@ -218,12 +218,12 @@ namespace FRPrintingForm
 					case F_PrintFR.zest.Zest1_WykazNarzWyp:
 						if (this.daneSzczegolowe.Rows.Count > 0)
 						{
-							flag = true;
+							hasData = true;
 						}
 						this.dvSzczegoly = new DataView(this.daneSzczegolowe);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
 						this.frReport.SetParameterValue("Pracownik", this.currName);
@@ -235,11 +235,11 @@ namespace FRPrintingForm
 						DataTable cennik = DaneWydruku.Cennik(this.dtpNaDzien.Value.Date, this.currTextID);
 						this.qSzczegoly = cennik.Rows.Cast<DataRow>().Where(r => this.cbPokaz1.Text == string.Empty
 							|| string.Equals(Convert.ToString(r["RodzajCennika"]), this.cbPokaz1.Text, StringComparison.OrdinalIgnoreCase)).DoTabeli(cennik);
-						flag = this.qSzczegoly.Rows.Count > 0;
+						hasData = this.qSzczegoly.Rows.Count > 0;
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
 						this.frReport.SetParameterValue("NaDzien", this.dtpNaDzien.Value.Date);
@@ -279,11 +279,11 @@ namespace FRPrintingForm
 						this.qSzczegoly = CommonInfo.OpenSQLDataTable(textSQLQuery, false, null);
 						// The data is treated as printable whatever the row count, so an empty
 						// result still produces a report.
-						flag = true;
+						hasData = true;
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
 						this.frReport.SetParameterValue("OdDnia", ((DateTime)this.dtpOdDnia.Value).Date);
@@ -315,12 +315,12 @@ namespace FRPrintingForm
 						textSQLQuery = string.Format("select DataSpr, Stan, RefID,\r\n    CASE\tWHEN Stan=0 THEN 'Nieaktywny' \r\n\t        WHEN Stan=1 THEN 'Aktywny' \r\n\t\t\tELSE 'Zwolniony' END AS Stan_Opis \r\nfrom tblKlienciStatusVAT WHERE IDOdbiorcy={0} and Typ={1} ORDER BY DataSpr DESC", this.currID, (this.currName == "HistoriaVAT") ? 0 : 1);
 						if (CommonInfo.OpenSQLDataTable(textSQLQuery, out this.qSzczegoly, false, null) && this.qSzczegoly.Rows.Count > 0)
 						{
-							flag = true;
+							hasData = true;
 						}
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.qNaglowek, "qNaglowek");
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
@@ -335,18 +335,18 @@ namespace FRPrintingForm
 				}
 				// The preview table returned true, so the whole run stops here, including any
 				// remaining list items.
-				if (flag2)
+				if (stopRequested)
 				{
 					return;
 				}
 				// The no-data message appears only for single runs; in a list run, items without
 				// data are skipped silently.
-				if (!flag && this.listaPozycji.Rows.Count == 0)
+				if (!hasData && this.listaPozycji.Rows.Count == 0)
 				{
 					MessageBox.Show("Brak danych do wydruku", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (flag)
+				if (hasData)
 				{
 					try
 					{
@@ -386,12 +386,12 @@ namespace FRPrintingForm
 							// gets its own file in a chosen folder, unless "one for many" is
 							// checked; then the items are added into one prepared report and saved
 							// once after the last item.
-							if (num < 2)
+							if (runCount < 2)
 							{
 								this.frReport.Prepare();
 								this.dlgSave.Title = "Zapisz raport do formatu PDF";
 								this.dlgSave.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-								this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf");
+								this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf");
 								this.dlgSave.DefaultExt = ".pdf";
 								if (this.dlgSave.ShowDialog() == DialogResult.OK)
 								{
@@ -433,13 +433,13 @@ namespace FRPrintingForm
 									}
 									// GetNextFileName is used so items that share a friendly name
 									// do not overwrite each other in the folder.
-									this.frReport.Export(pdfexport, CommonInfo.GetNextFileName(Path.Combine(this.PDFFolder, CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf"))));
+									this.frReport.Export(pdfexport, CommonInfo.GetNextFileName(Path.Combine(this.PDFFolder, CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf"))));
 								}
-								else if (i == num - 1)
+								else if (i == runCount - 1)
 								{
 									this.dlgSave.Title = "Zapisz raport do formatu PDF";
 									this.dlgSave.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-									this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf");
+									this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf");
 									this.dlgSave.DefaultExt = ".pdf";
 									if (this.dlgSave.ShowDialog() == DialogResult.OK)
 									{
@@ -457,14 +457,14 @@ namespace FRPrintingForm
 							{
 								this.frReport.Prepare();
 								PDFExport pdfexport2 = new PDFExport();
-								string text3 = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf"));
-								this.frReport.Export(pdfexport2, text3);
+								string pdfFile = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf"));
+								this.frReport.Export(pdfexport2, pdfFile);
 								// The default MAPI client opens the message for the user to
 								// finish; a placeholder recipient fills in when no address is
 								// known.
 								if (this.mailUseDefClient)
 								{
-									new MapiMailMessage("Raport " + ((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName), "W załączeniu raport")
+									new MapiMailMessage("Raport " + ((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName), "W załączeniu raport")
 									{
 										Recipients = 
 										{
@@ -472,7 +472,7 @@ namespace FRPrintingForm
 										},
 										Files = 
 										{
-											text3
+											pdfFile
 										}
 									}.ShowDialog();
 									// The mail status for a warehouse document is set only after
@@ -493,8 +493,8 @@ namespace FRPrintingForm
 										// written above.
 										this.frReport.Prepare();
 										pdfexport2 = new PDFExport();
-										text3 = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(DateTime.Now.ToString("yyyyMMddHHmm") + "_" + ((this.reportFriendlyName == string.Empty) ? this.rptFileName : this.reportFriendlyName) + ".pdf"));
-										this.frReport.Export(pdfexport2, text3);
+										pdfFile = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(DateTime.Now.ToString("yyyyMMddHHmm") + "_" + ((this.reportFriendlyName == string.Empty) ? this.rptFileName : this.reportFriendlyName) + ".pdf"));
+										this.frReport.Export(pdfexport2, pdfFile);
 										lanroVio.SendSMTPMail sendSMTPMail = new lanroVio.SendSMTPMail();
 										sendSMTPMail.SMTPLogin = CommonInfo.SMTPAccount;
 										sendSMTPMail.EMail = CommonInfo.SMTPEmail;
@@ -504,9 +504,9 @@ namespace FRPrintingForm
 										sendSMTPMail.SMTPEncryption = (CommonInfo.SMTPEnc == "SSL") ? 1 : 0;
 										sendSMTPMail.RequireAuth = CommonInfo.SMTPAuth;
 										f_LogWindow.AddLogPos(i, this.reportFriendlyName);
-										if (sendSMTPMail.SendMail((this.mailTitle == string.Empty) ? this.reportFriendlyName : this.mailTitle, text2, this.mailToAddress, this.mailCopyToSender ? CommonInfo.SMTPEmail : string.Empty, this.mailToName, string.Empty, new string[]
+										if (sendSMTPMail.SendMail((this.mailTitle == string.Empty) ? this.reportFriendlyName : this.mailTitle, mailBody, this.mailToAddress, this.mailCopyToSender ? CommonInfo.SMTPEmail : string.Empty, this.mailToName, string.Empty, new string[]
 										{
-											text3
+											pdfFile
 										}, false))
 										{
 											f_LogWindow.PosStateOK();
@@ -524,7 +524,7 @@ namespace FRPrintingForm
 											// The temporary attachment is deleted once sending is
 											// done; a failed delete is ignored so the other
 											// recipients still get their mail.
-											File.Delete(text3);
+											File.Delete(pdfFile);
 										}
 										catch
 										{
@@ -542,7 +542,7 @@ namespace FRPrintingForm
 										this.mailTemplateName + ".html"
 									}), (this.mailTitle == string.Empty) ? this.reportFriendlyName : this.mailTitle, new string[]
 									{
-										text3
+										pdfFile
 									}, dictionary, false);
 									f_SendMail.WindowState = FormWindowState.Maximized;
 									f_SendMail.EMail = CommonInfo.SMTPEmail;
