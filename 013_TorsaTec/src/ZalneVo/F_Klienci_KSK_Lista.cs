@@ -60,10 +60,10 @@ public partial class F_Klienci_KSK_Lista : Form
 
         // Find returns -1 when the card is no longer in the list, and the position is then left as
         // it is.
-        var num = bs.Find("ID", ID);
-        if (num >= 0)
+        var position = bs.Find("ID", ID);
+        if (position >= 0)
         {
-            bs.Position = num;
+            bs.Position = position;
         }
     }
 
@@ -77,14 +77,14 @@ public partial class F_Klienci_KSK_Lista : Form
             return;
         }
 
-        var num = -1;
+        var id = -1;
         if (bs.Current is DataRowView current)
         {
             // Editing takes the current card's ID; adding passes -1, and editing with no current
             // row does nothing.
             if (!addNew)
             {
-                num = (int)current["ID"];
+                id = (int)current["ID"];
             }
         }
         else if (!addNew)
@@ -92,7 +92,7 @@ public partial class F_Klienci_KSK_Lista : Form
             return;
         }
 
-        using var f_Klienci_KSK_Add = new F_Klienci_KSK_Add(_IDPlatnika, num);
+        using var f_Klienci_KSK_Add = new F_Klienci_KSK_Add(_IDPlatnika, id);
         if (f_Klienci_KSK_Add.ShowDialog() == DialogResult.OK)
         {
             // Reload and move to the card the dialog saved.
