@@ -129,7 +129,7 @@ namespace Suite.Tests
                 main.Show();
                 for (int i = 0; i < 5; i++) Application.DoEvents();
             }
-            // 013's start past its licence check (ZalneVo/F_Main.2.cs, StartUpApplication), which no test passes: its currency kept as it keeps it
+            // 013's start past its licence check (ZalneVo/F_Main.StartAndLoad.cs, StartUpApplication), which no test passes: its currency kept as it keeps it
             if (FormSettingStore.GetSysVarsText("P88-OBROT", "WAL", "PL", CommonInfo.ConnectionString, string.Empty, -1) == string.Empty)
                 FormSettingStore.SetSysVarsText("P88-OBROT", "WAL", "PL", "Waluta", CommonInfo.ConnectionString, "PLN", -1);
 
