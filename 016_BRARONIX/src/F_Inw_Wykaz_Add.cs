@@ -850,7 +850,7 @@ VALUES (@ID_ewInwWykaz, @Lp, @Grupa, @Symbol, @KodKresk, @Ilosc, @Poprawione, @U
                         drvps["Symbol"] = dt.Rows[i]["Symbol"];
                         drvps["KodKresk"] = dt.Rows[i]["KodKresk"];
                         drvps["Ilosc"] = dt.Rows[i]["Ilosc"];
-                        drvps["Poprawione"] = (int)0;
+                        drvps["Poprawione"] = 0;
                         drvps["Uzytkownik"] = CommonInfo.LoginName;
                         drvps["Aktualizacja"] = DateTime.Now;
                         bsDetail.EndEdit();

@@ -78,7 +78,7 @@ namespace FastReport.Olap.Types
       // The event fires only on a real change, so calling this with the current state is a no-op.
       if (GetNodeExpanded(Node) != Value)
       {
-        ((Node)Node).Tag = (((Node)Node).Tag & ~(int)NodeState.Epanded) | ((Value) ? (int)NodeState.Epanded : (int)0);
+        ((Node)Node).Tag = (((Node)Node).Tag & ~(int)NodeState.Epanded) | ((Value) ? (int)NodeState.Epanded : 0);
         DoExpandChanged(Node);
       }
     }

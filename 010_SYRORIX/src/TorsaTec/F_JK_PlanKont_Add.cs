@@ -878,11 +878,11 @@ namespace TorsaTec
                 dtSposobB.Columns.Add(tmpC);
 
                 rowN = dtSposobB.NewRow();
-                rowN[0] = (bool)false;
+                rowN[0] = false;
                 rowN[1] = "brutto";
                 dtSposobB.Rows.Add(rowN);
                 rowN = dtSposobB.NewRow();
-                rowN[0] = (bool)true;
+                rowN[0] = true;
                 rowN[1] = "netto";
                 dtSposobB.Rows.Add(rowN);
 
@@ -900,11 +900,11 @@ namespace TorsaTec
                 dtStronaB.Columns.Add(tmpC);
 
                 rowN = dtStronaB.NewRow();
-                rowN[0] = (bool)true;
+                rowN[0] = true;
                 rowN[1] = "Wn";
                 dtStronaB.Rows.Add(rowN);
                 rowN = dtStronaB.NewRow();
-                rowN[0] = (bool)false;
+                rowN[0] = false;
                 rowN[1] = "Ma";
                 dtStronaB.Rows.Add(rowN);
 

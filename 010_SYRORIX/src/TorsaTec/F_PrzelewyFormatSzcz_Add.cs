@@ -135,7 +135,7 @@ namespace TorsaTec
             dr[0] = (byte)0;
             // TypP 0 shows as a blank entry, so a new row with the default 0 displays an empty
             // choice.
-            dr[1] = (string)" ";
+            dr[1] = " ";
             this.dtTypP.Rows.Add(dr);
 
             dr = this.dtTypP.NewRow();

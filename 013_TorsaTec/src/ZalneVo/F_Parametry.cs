@@ -260,9 +260,9 @@ namespace ZalneVo
       // Neutral values go into the Tags first. When the fiscal printer is off, its controls are
       // never read from settings, and these Tags stand for their unloaded state.
       cbCOMPortMain.Tag = string.Empty;
-      cbProtokol.Tag = (int)0;
+      cbProtokol.Tag = 0;
       nudDelayTime.Tag = 300;
-      cbKodowanie.Tag = (int)0;
+      cbKodowanie.Tag = 0;
       cbKodowanie.Tag = 0;
       chbUseBlockMode.Tag = false;
       chbOpenDrawer.Tag = false;
