@@ -111,7 +111,7 @@ public class F_Awiza_Add : Form
 
     private void OpenData()
     {
-            bool flag = false;
+            bool dataLoaded = false;
 
         try
         {
@@ -126,123 +126,123 @@ public class F_Awiza_Add : Form
 
             // The INSERT and UPDATE commands reuse the select command's connection so all three
             // run on the same connection during da.Update.
-            SqlCommand sqlCommand2 = new SqlCommand("INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, IDMiejscaDost, PlanDataDost, OczDataDost, ID_Spedytor, NrListu, Kierowca, NrRejAuta, NrRejPrz, Aktualizacja, Uzytkownik)\r\nVALUES (@NrAwizo, @Data, @IDOdbiorcy, @IDMiejscaDost, @PlanDataDost, @OczDataDost, @ID_Spedytor, @NrListu, @Kierowca, @NrRejAuta, @NrRejPrz, @Aktualizacja, @Uzytkownik)", this.da.SelectCommand.Connection);
-            SqlCommand sqlCommand3 = new SqlCommand("UPDATE tblAwizo\r\nSET NrAwizo=@NrAwizo, Data=@Data, IDOdbiorcy=@IDOdbiorcy, IDMiejscaDost=@IDMiejscaDost, PlanDataDost=@PlanDataDost, OczDataDost=@OczDataDost, ID_Spedytor=@ID_Spedytor, \r\nKierowca=@Kierowca, NrRejAuta=@NrRejAuta, NrRejPrz=@NrRejPrz, NrListu=@NrListu, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\nWHERE NrAwizo=@NrAwizoOld", this.da.SelectCommand.Connection);
+            SqlCommand insertCommand = new SqlCommand("INSERT INTO tblAwizo (NrAwizo, Data, IDOdbiorcy, IDMiejscaDost, PlanDataDost, OczDataDost, ID_Spedytor, NrListu, Kierowca, NrRejAuta, NrRejPrz, Aktualizacja, Uzytkownik)\r\nVALUES (@NrAwizo, @Data, @IDOdbiorcy, @IDMiejscaDost, @PlanDataDost, @OczDataDost, @ID_Spedytor, @NrListu, @Kierowca, @NrRejAuta, @NrRejPrz, @Aktualizacja, @Uzytkownik)", this.da.SelectCommand.Connection);
+            SqlCommand updateCommand = new SqlCommand("UPDATE tblAwizo\r\nSET NrAwizo=@NrAwizo, Data=@Data, IDOdbiorcy=@IDOdbiorcy, IDMiejscaDost=@IDMiejscaDost, PlanDataDost=@PlanDataDost, OczDataDost=@OczDataDost, ID_Spedytor=@ID_Spedytor, \r\nKierowca=@Kierowca, NrRejAuta=@NrRejAuta, NrRejPrz=@NrRejPrz, NrListu=@NrListu, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\nWHERE NrAwizo=@NrAwizoOld", this.da.SelectCommand.Connection);
 
             // Each parameter takes its value from the column of the same name in the current row
             // version; only NrAwizoOld reads the original version.
             string empty = "NrAwizo";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.BigInt));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.BigInt));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Data";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Date));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Date));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "IDOdbiorcy";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "IDMiejscaDost";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "PlanDataDost";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "OczDataDost";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "ID_Spedytor";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "NrListu";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Kierowca";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "NrRejAuta";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "NrRejPrz";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Uzytkownik";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Aktualizacja";
-            sqlCommand2.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
-            sqlCommand2.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand2.Parameters["@" + empty].SourceColumn = empty;
+            insertCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
+            insertCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            insertCommand.Parameters["@" + empty].SourceColumn = empty;
             // The WHERE clause uses the row's original number, so the UPDATE still finds the
             // record after NrAwizo is regenerated in this dialog.
             empty = "NrAwizoOld";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.BigInt));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Original;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = "NrAwizo";
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.BigInt));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Original;
+            updateCommand.Parameters["@" + empty].SourceColumn = "NrAwizo";
             empty = "NrAwizo";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.BigInt));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.BigInt));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Data";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Date));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Date));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "IDOdbiorcy";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "IDMiejscaDost";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "PlanDataDost";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "OczDataDost";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "ID_Spedytor";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.Int));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "NrListu";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Kierowca";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "NrRejAuta";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "NrRejPrz";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.VarChar));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Uzytkownik";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.NVarChar));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
             empty = "Aktualizacja";
-            sqlCommand3.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
-            sqlCommand3.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
-            sqlCommand3.Parameters["@" + empty].SourceColumn = empty;
-            da.InsertCommand = sqlCommand2;
-            da.UpdateCommand = sqlCommand3;
+            updateCommand.Parameters.Add(new SqlParameter("@" + empty, SqlDbType.DateTime));
+            updateCommand.Parameters["@" + empty].SourceVersion = DataRowVersion.Current;
+            updateCommand.Parameters["@" + empty].SourceColumn = empty;
+            da.InsertCommand = insertCommand;
+            da.UpdateCommand = updateCommand;
 
             // For a new notice (-1) this fills no rows, but it still loads the table schema that
             // the binding and AddNew need.
@@ -250,14 +250,14 @@ public class F_Awiza_Add : Form
 
             // Bindings are only added when the select and schema load succeeded; otherwise the
             // form stays unbound and drv stays null.
-            flag = true;
+            dataLoaded = true;
         }
         catch (Exception ex)
         {
             MessageBox.Show(ex.Message);
         }
 
-        if(flag)
+        if(dataLoaded)
         {
             // Every binding is OnPropertyChanged, so the row changes while the user types and not
             // only when focus leaves the control.
@@ -511,10 +511,10 @@ public class F_Awiza_Add : Form
     /// </summary>
     private static long GenerujNrAwizo(DateTime data)
     {
-        long num = Convert.ToInt64(CommonInfo.ReturnSingleValueFromSQL($"SELECT ISNULL(MAX(NrAwizo),0) AS NrAwizo FROM tblAwizo WHERE Data='{data:yyyyMMdd}'"));
+        long maxNrAwizo = Convert.ToInt64(CommonInfo.ReturnSingleValueFromSQL($"SELECT ISNULL(MAX(NrAwizo),0) AS NrAwizo FROM tblAwizo WHERE Data='{data:yyyyMMdd}'"));
 
         // MAX is wrapped in ISNULL, so a day with no records returns 0 here rather than DBNull.
-        return num == 0L ? Convert.ToInt64(data.ToString("yyMMdd") + "0001") : num + 1;
+        return maxNrAwizo == 0L ? Convert.ToInt64(data.ToString("yyMMdd") + "0001") : maxNrAwizo + 1;
     }
 
     /// <summary>
