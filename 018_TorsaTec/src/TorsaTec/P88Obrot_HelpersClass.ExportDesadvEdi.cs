@@ -19,10 +19,10 @@ namespace TorsaTec
         public static string EDIExportDesadv(int ID, P88Obrot_HelpersClass.EDISupplierItemCodeMap supplierItemCodeMap, P88Obrot_HelpersClass.EDIDescrItemCodeMap descrItemCodeMap, bool DesADVAsDocNo, string destFolder)
         {
             System.Data.DataTable dataTable = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("exec sp_DokMag_Widok {0}", (object)ID), false, (string)null);
-            System.Data.DataTable dataTable3 = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("exec sp_DokMagSzcz_Spec {0},0,0", (object)ID), false, (string)null);
+            System.Data.DataTable detailTable = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("exec sp_DokMagSzcz_Spec {0},0,0", (object)ID), false, (string)null);
             // Both the header and the detail query must return rows. Every later step reads row 0
             // of each without checking again.
-            if (dataTable.Rows.Count == 0 || dataTable3.Rows.Count == 0)
+            if (dataTable.Rows.Count == 0 || detailTable.Rows.Count == 0)
             {
                 return "Nie udało się otworzyć tabel dokumentów lub brak pusty dokument";
             }
@@ -31,14 +31,14 @@ namespace TorsaTec
             {
                 return "Brak numeru awizo dla dokumentu";
             }
-            System.Data.DataTable dataTable2 = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT NazwaFirmy, Ulica, NrDomu, NrLokalu, Miasto, Kod_Pocztowy, IDKraju, NIP, ILN from tslMagazyn WHERE Nr_Mag={0}", (short)dataTable.Rows[0]["Nr_Mag"]), false, (string)null);
-            if (dataTable2.Rows.Count == 0)
+            System.Data.DataTable warehouseTable = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT NazwaFirmy, Ulica, NrDomu, NrLokalu, Miasto, Kod_Pocztowy, IDKraju, NIP, ILN from tslMagazyn WHERE Nr_Mag={0}", (short)dataTable.Rows[0]["Nr_Mag"]), false, (string)null);
+            if (warehouseTable.Rows.Count == 0)
             {
                 return "Nie udało się otworzyć tabeli magazynu";
             }
             // The seller, payer and recipient location codes are required, because each party in
             // the advice is identified by its ILN.
-            if (!((dataTable2.Rows[0]["ILN"] as string ?? string.Empty) != string.Empty))
+            if (!((warehouseTable.Rows[0]["ILN"] as string ?? string.Empty) != string.Empty))
             {
                 return "Brak symbolu ILN w magazynie";
             }
@@ -111,22 +111,22 @@ namespace TorsaTec
             desAdvAddressDetails.PostalCode = dataTable.Rows[0]["Kod_Pocztowy"] as string ?? string.Empty;
             desAdvShipToParty.AddressDetails = desAdvAddressDetails;
             DesAdvSellerParty desAdvSellerParty = new DesAdvSellerParty();
-            desAdvSellerParty.TaxID = dataTable2.Rows[0]["NIP"] as string ?? string.Empty;
+            desAdvSellerParty.TaxID = warehouseTable.Rows[0]["NIP"] as string ?? string.Empty;
             // The seller's ID in the supplier system is the same ID_UKlienta value that prefixes
             // the advice number.
             desAdvSellerParty.IDInSupplierSys = dataTable.Rows[0]["ID_UKlienta"] as string ?? string.Empty;
-            desAdvSellerParty.ILN = dataTable2.Rows[0]["ILN"] as string ?? string.Empty;
-            desAdvSellerParty.Name = dataTable2.Rows[0]["NazwaFirmy"] as string ?? string.Empty;
+            desAdvSellerParty.ILN = warehouseTable.Rows[0]["ILN"] as string ?? string.Empty;
+            desAdvSellerParty.Name = warehouseTable.Rows[0]["NazwaFirmy"] as string ?? string.Empty;
             desAdvAddressDetails = new DesAdvAddressDetails();
-            desAdvAddressDetails.Street = dataTable2.Rows[0]["Ulica"] as string ?? string.Empty;
+            desAdvAddressDetails.Street = warehouseTable.Rows[0]["Ulica"] as string ?? string.Empty;
             // The house number and the flat number are joined with a space, so an empty flat
             // number leaves a trailing space.
-            desAdvAddressDetails.HouseNumber = (dataTable2.Rows[0]["NrDomu"] as string ?? string.Empty) + " " + (dataTable2.Rows[0]["NrLokalu"] as string ?? string.Empty);
-            desAdvAddressDetails.City = dataTable2.Rows[0]["Miasto"] as string ?? string.Empty;
-            desAdvAddressDetails.PostalCode = dataTable2.Rows[0]["Kod_Pocztowy"] as string ?? string.Empty;
+            desAdvAddressDetails.HouseNumber = (warehouseTable.Rows[0]["NrDomu"] as string ?? string.Empty) + " " + (warehouseTable.Rows[0]["NrLokalu"] as string ?? string.Empty);
+            desAdvAddressDetails.City = warehouseTable.Rows[0]["Miasto"] as string ?? string.Empty;
+            desAdvAddressDetails.PostalCode = warehouseTable.Rows[0]["Kod_Pocztowy"] as string ?? string.Empty;
             // Only the warehouse country code is trimmed; the buyer and ship-to codes are written
             // exactly as they are read.
-            desAdvAddressDetails.CountryCode = ((dataTable2.Rows[0]["IDKraju"] as string ?? string.Empty).Trim());
+            desAdvAddressDetails.CountryCode = ((warehouseTable.Rows[0]["IDKraju"] as string ?? string.Empty).Trim());
             desAdvSellerParty.AddressDetails = desAdvAddressDetails;
             DesAdvParty desAdvParty = new DesAdvParty();
             desAdvParty.BuyerParty = desAdvBuyerParty;
@@ -135,80 +135,80 @@ namespace TorsaTec
             decimal d = 0m;
             System.Collections.Generic.List<DesAdvPackaging> list = new System.Collections.Generic.List<DesAdvPackaging>();
             DesAdvPackaging desAdvPackaging = new DesAdvPackaging();
-            System.Collections.Generic.List<DesAdvPackageIdentification> list2 = new System.Collections.Generic.List<DesAdvPackageIdentification>();
+            System.Collections.Generic.List<DesAdvPackageIdentification> packageIdentifications = new System.Collections.Generic.List<DesAdvPackageIdentification>();
             DesAdvLineItems desAdvLineItems = new DesAdvLineItems();
-            System.Collections.Generic.List<DesAdvItem> list3 = new System.Collections.Generic.List<DesAdvItem>();
-            bool flag = false;
+            System.Collections.Generic.List<DesAdvItem> items = new System.Collections.Generic.List<DesAdvItem>();
+            bool palletMode = false;
             // The first detail row decides the layout for the whole document. If it has a pallet
             // number, every row gets its own pallet package under a parent package at level 1.
             // Otherwise all rows go as items into one package with no identification.
-            if (dataTable3.Rows[0]["NrPalety"] != DBNull.Value)
+            if (detailTable.Rows[0]["NrPalety"] != DBNull.Value)
             {
-                flag = true;
+                palletMode = true;
                 desAdvPackaging.StructureLevelId = 1;
                 list.Add(desAdvPackaging);
             }
-            for (int index = 0; index < dataTable3.Rows.Count; ++index)
+            for (int index = 0; index < detailTable.Rows.Count; ++index)
             {
-                if (flag)
+                if (palletMode)
                 {
                     desAdvPackaging = new DesAdvPackaging();
                     // Each row becomes its own packaging level (row index + 2) that points back to
                     // level 1 as its parent.
                     desAdvPackaging.StructureLevelId = index + 2;
                     desAdvPackaging.ParentStructureLevelId = new System.Nullable<int>(1);
-                    list3 = new System.Collections.Generic.List<DesAdvItem>();
+                    items = new System.Collections.Generic.List<DesAdvItem>();
                 }
                 DesAdvItem desAdvItem = new DesAdvItem();
-                desAdvItem.ItemNum = Convert.ToInt32(dataTable3.Rows[index]["Lp"]);
-                desAdvItem.EAN = dataTable3.Rows[index]["KodKreskowyOpZb"] as string ?? string.Empty;
+                desAdvItem.ItemNum = Convert.ToInt32(detailTable.Rows[index]["Lp"]);
+                desAdvItem.EAN = detailTable.Rows[index]["KodKreskowyOpZb"] as string ?? string.Empty;
                 if (supplierItemCodeMap == EDISupplierItemCodeMap.Nazwa)
                 {
-                    desAdvItem.SellerItemID = dataTable3.Rows[index]["Nazwa"] as string ?? string.Empty;
+                    desAdvItem.SellerItemID = detailTable.Rows[index]["Nazwa"] as string ?? string.Empty;
                 }
                 else
                 {
-                    desAdvItem.SellerItemID = dataTable3.Rows[index]["Indeks"] as string ?? string.Empty;
+                    desAdvItem.SellerItemID = detailTable.Rows[index]["Indeks"] as string ?? string.Empty;
                 }
-                desAdvItem.QuantityValue = (decimal)dataTable3.Rows[index]["Ilosc"];
+                desAdvItem.QuantityValue = (decimal)detailTable.Rows[index]["Ilosc"];
                 // When the bulk-pack content is missing, one unit per packet is assumed.
-                if (dataTable3.Rows[index]["IloscWOPakZb"] == DBNull.Value)
+                if (detailTable.Rows[index]["IloscWOPakZb"] == DBNull.Value)
                 {
                     desAdvItem.PacketContentQuantity = decimal.One;
                 }
                 else
                 {
-                    desAdvItem.PacketContentQuantity = (decimal)dataTable3.Rows[index]["IloscWOPakZb"];
+                    desAdvItem.PacketContentQuantity = (decimal)detailTable.Rows[index]["IloscWOPakZb"];
                 }
                 // The summary total is the plain sum of Ilosc over all rows, whatever the unit of
                 // measure. For example, 10 pieces and 2.5 kg give 12.5.
-                d += (decimal)dataTable3.Rows[index]["Ilosc"];
-                desAdvItem.UnitOfMeasure = dataTable3.Rows[index]["JednMN"] as string ?? string.Empty;
+                d += (decimal)detailTable.Rows[index]["Ilosc"];
+                desAdvItem.UnitOfMeasure = detailTable.Rows[index]["JednMN"] as string ?? string.Empty;
                 if (descrItemCodeMap == EDIDescrItemCodeMap.Opis)
                 {
                     // A null description falls back to the item name, and then to an empty string.
-                    desAdvItem.Name = dataTable3.Rows[index]["Opis"] as string ?? dataTable3.Rows[index]["Nazwa"] as string ?? string.Empty;
+                    desAdvItem.Name = detailTable.Rows[index]["Opis"] as string ?? detailTable.Rows[index]["Nazwa"] as string ?? string.Empty;
                 }
                 else
                 {
-                    desAdvItem.Name = dataTable3.Rows[index]["Nazwa"] as string ?? string.Empty;
+                    desAdvItem.Name = detailTable.Rows[index]["Nazwa"] as string ?? string.Empty;
                 }
-                if ((dataTable3.Rows[index]["NrPartii"] as string ?? string.Empty) != string.Empty)
+                if ((detailTable.Rows[index]["NrPartii"] as string ?? string.Empty) != string.Empty)
                 {
-                    desAdvItem.BatchNumber = (string)dataTable3.Rows[index]["NrPartii"];
+                    desAdvItem.BatchNumber = (string)detailTable.Rows[index]["NrPartii"];
                 }
-                if (dataTable3.Rows[index]["TerminPrzydDoSpoz"] != DBNull.Value)
+                if (detailTable.Rows[index]["TerminPrzydDoSpoz"] != DBNull.Value)
                 {
-                    desAdvItem.BestBeforeDate = new System.Nullable<System.DateTime>((System.DateTime)dataTable3.Rows[index]["TerminPrzydDoSpoz"]);
+                    desAdvItem.BestBeforeDate = new System.Nullable<System.DateTime>((System.DateTime)detailTable.Rows[index]["TerminPrzydDoSpoz"]);
                 }
-                if (flag)
+                if (palletMode)
                 {
-                    list2 = new System.Collections.Generic.List<DesAdvPackageIdentification>();
+                    packageIdentifications = new System.Collections.Generic.List<DesAdvPackageIdentification>();
                     DesAdvPackageIdentification desAdvPackageIdentification = new DesAdvPackageIdentification();
                     // The SSCC is built from the warehouse coding unit number and this row's
                     // pallet number. The same code is copied onto the item and onto the package
                     // identification, so both carry the same value.
-                    desAdvItem.SSCC = SSCCcode(false, (dataTable.Rows[0]["MAG_NrJednKoduj"] as string ?? string.Empty), Convert.ToInt32(dataTable3.Rows[index]["NrPalety"]));
+                    desAdvItem.SSCC = SSCCcode(false, (dataTable.Rows[0]["MAG_NrJednKoduj"] as string ?? string.Empty), Convert.ToInt32(detailTable.Rows[index]["NrPalety"]));
                     desAdvPackageIdentification.SSCC = desAdvItem.SSCC;
                     desAdvPackageIdentification.PackageQuantity = decimal.One;
                     // Each pallet is reported as a single package of this type code.
@@ -221,13 +221,13 @@ namespace TorsaTec
                         identificationDetails.BatchNumber = desAdvItem.BatchNumber;
                         desAdvPackageIdentification.PackageIdentificationDetails = identificationDetails;
                     }
-                    list2.Add(desAdvPackageIdentification);
+                    packageIdentifications.Add(desAdvPackageIdentification);
                 }
                 DesAdvOrderAtBuyer4Item orderAtBuyer4Item = new DesAdvOrderAtBuyer4Item();
                 // This direct cast relies on the NrZamKlienta check above, which has already
                 // stopped any document without a customer order number.
                 orderAtBuyer4Item.DocID = (string)dataTable.Rows[0]["NrZamKlienta"];
-                orderAtBuyer4Item.LineNumber = dataTable3.Rows[index]["PozZam"] as string ?? string.Empty;
+                orderAtBuyer4Item.LineNumber = detailTable.Rows[index]["PozZam"] as string ?? string.Empty;
                 // If the order line is missing, the item's Lp number is used as the buyer order
                 // line number.
                 if (orderAtBuyer4Item.LineNumber == string.Empty)
@@ -237,25 +237,25 @@ namespace TorsaTec
                 DesAdvReferenceDocs4Item referenceDocs4Item = new DesAdvReferenceDocs4Item();
                 referenceDocs4Item.OrderAtBuyer = orderAtBuyer4Item;
                 desAdvItem.ReferenceDocs = referenceDocs4Item;
-                list3.Add(desAdvItem);
+                items.Add(desAdvItem);
                 // In pallet mode the package is closed at the end of each row, and fresh item
                 // lists are started so that no item carries over into the next pallet.
-                if (flag)
+                if (palletMode)
                 {
-                    desAdvLineItems.Item = list3;
-                    desAdvPackaging.PackageIdentification = list2;
+                    desAdvLineItems.Item = items;
+                    desAdvPackaging.PackageIdentification = packageIdentifications;
                     desAdvPackaging.LineItems = desAdvLineItems;
                     list.Add(desAdvPackaging);
-                    list3 = new System.Collections.Generic.List<DesAdvItem>();
+                    items = new System.Collections.Generic.List<DesAdvItem>();
                     desAdvLineItems = new DesAdvLineItems();
                 }
             }
             // Without pallets the single package collects every item only after the loop, and its
             // identification list stays empty.
-            if (!flag)
+            if (!palletMode)
             {
-                desAdvLineItems.Item = list3;
-                desAdvPackaging.PackageIdentification = list2;
+                desAdvLineItems.Item = items;
+                desAdvPackaging.PackageIdentification = packageIdentifications;
                 desAdvPackaging.LineItems = desAdvLineItems;
                 list.Add(desAdvPackaging);
             }
