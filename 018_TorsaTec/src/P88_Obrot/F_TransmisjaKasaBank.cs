@@ -61,20 +61,20 @@ namespace ElteTec
       if (this.cbRejestr.SelectedItem == null || this._zapisTrwa)
         return;
       DataRowView selectedItem = (DataRowView) this.cbRejestr.SelectedItem;
-      string sSql1 = string.Format("SELECT * FROM tblOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", (object) (DateTime) dtpOdDnia.Value);
-      this.tblOkresySpraw = CommonInfo.OpenSQLDataTable(sSql1, false, (string) null);
+      string sSqlOkresy = string.Format("SELECT * FROM tblOkresySpraw WHERE '{0:yyyyMMdd}' BETWEEN DataOd AND DataDo", (object) (DateTime) dtpOdDnia.Value);
+      this.tblOkresySpraw = CommonInfo.OpenSQLDataTable(sSqlOkresy, false, (string) null);
       // SaldoPocz is the sum of SumaObrotow over all earlier reports of the same register, and
       // ISNULL makes it 0 for the first one. For example, earlier turnovers of 100 and -30 give an
       // opening balance of 70. Reports are chosen by their DataOd within both picker dates
       // inclusive, with the dates passed as yyyyMMdd literals.
-      string sSql2 = string.Format("select BW.ID AS IDKB, RB.ID, BW.RK, RB.NrRej, RB.DataOd, RB.DataDo, RB.Opis, BW.Nazwa, BW.NazwaKonta, BW.IDWaluty, BW.JK, BW.KontoK, BW.IDWaluty, A.SaldoPocz from fktBankiWlasne_Rej RB\r\nLEFT JOIN fksBankiWlasne BW ON BW.ID=RB.ID_fksBankiWlasne\r\nCROSS APPLY\r\n(\r\nselect ISNULL(SUM(SumaObrotow),0) AS SaldoPocz from fktBankiWlasne_Rej WHERE ID_fksBankiWlasne=RB.ID_fksBankiWlasne AND DataOd<RB.DataOd\r\n) A WHERE RB.ID_fksBankiWlasne = {0} AND RB.DataOd BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}'\r\nORDER BY RB.DataOd", (object) Convert.ToInt32(this.cbRejestr.SelectedValue), (object) (DateTime) dtpOdDnia.Value, (object) (DateTime) dtpDoDnia.Value);
-      DataTable dataTable1 = CommonInfo.OpenSQLDataTable(sSql2, false, (string) null);
+      string sSqlRaporty = string.Format("select BW.ID AS IDKB, RB.ID, BW.RK, RB.NrRej, RB.DataOd, RB.DataDo, RB.Opis, BW.Nazwa, BW.NazwaKonta, BW.IDWaluty, BW.JK, BW.KontoK, BW.IDWaluty, A.SaldoPocz from fktBankiWlasne_Rej RB\r\nLEFT JOIN fksBankiWlasne BW ON BW.ID=RB.ID_fksBankiWlasne\r\nCROSS APPLY\r\n(\r\nselect ISNULL(SUM(SumaObrotow),0) AS SaldoPocz from fktBankiWlasne_Rej WHERE ID_fksBankiWlasne=RB.ID_fksBankiWlasne AND DataOd<RB.DataOd\r\n) A WHERE RB.ID_fksBankiWlasne = {0} AND RB.DataOd BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}'\r\nORDER BY RB.DataOd", (object) Convert.ToInt32(this.cbRejestr.SelectedValue), (object) (DateTime) dtpOdDnia.Value, (object) (DateTime) dtpDoDnia.Value);
+      DataTable dtRaporty = CommonInfo.OpenSQLDataTable(sSqlRaporty, false, (string) null);
       // {0} is filled with one report ID per iteration. TypDok 0/1/2 map to KP/KW/IN, and anything
       // else maps to OB. The party name comes from the employee for Rozrachunki 1 or 5, from the
       // customer for 2, 3 or 8, and from the entry's own Nazwa otherwise.
       string format = "select\tRS.LP, RS.NrDokKas, CASE WHEN RS.TypDok = 0 THEN 'KP' WHEN RS.TypDok=1 THEN 'KW' WHEN RS.TypDok=2 THEN 'IN' ELSE 'OB' END AS SymbDok, RS.DataOp, RS.NrDokum, RS.DataDok, RS.Opis, \r\nRS.Kwota, RS.Konto, \r\nRS.Rozrachunki,RS.Strona,\r\nCASE WHEN RS.Rozrachunki = 1 OR RS.Rozrachunki = 5 THEN PR.Nazwisko + ' ' +PR.Imie\r\n\t\tWHEN RS.Rozrachunki = 2 OR RS.Rozrachunki = 3 OR RS.Rozrachunki = 8 THEN KL.Nazwa_Firmy\r\n\t\tELSE RS.Nazwa END AS Nazwa_Firmy,\r\nCASE WHEN RS.ID_RejestrP IS NOT NULL OR RS.ID_RejestrVATsp IS NOT NULL THEN 1 ELSE 0 END AS RozliczenieKlienta,\r\nKL.IDOdbiorcy, KL.Akronim, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.IDKraju, KL.NIP, KL.ID_UKlienta, KL.UID AS UIDKlienta,\r\nPR.UID AS UIDPracownika, PR.NrEto, PR.Nazwisko, PR.Imie\r\nfrom [dbo].[fktBankiWlasne_RejSzcz] RS \r\nLEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = RS.IDPlatnika \r\nLEFT JOIN tblPracownicy PR ON PR.UID = RS.UID_tblPRacownicy\r\nWHERE RS.ID_fktBankiWlasne_rej={0}\r\nORDER BY RS.LP";
       // With no reports in the range, only a message is shown and the form stays open.
-      if (dataTable1.Rows.Count == 0)
+      if (dtRaporty.Rows.Count == 0)
       {
         int num = (int) MessageBox.Show("Brak danych do wyeksportowania w podanym okresie");
       }
@@ -83,7 +83,7 @@ namespace ElteTec
         this.pbProgress.Minimum = 0;
         this.pbProgress.Value = 0;
         // One step per report, matching the Increment in the outer loop.
-        this.pbProgress.Maximum = dataTable1.Rows.Count;
+        this.pbProgress.Maximum = dtRaporty.Rows.Count;
         this.pbProgress.Visible = true;
         TorsaTec.P88XMLKasaBank p88Xml = new TorsaTec.P88XMLKasaBank();
         p88Xml.OkresOd = (DateTime) dtpOdDnia.Value;
@@ -104,66 +104,66 @@ namespace ElteTec
         rejestr.IDKraju = selectedItem["IDKraju"] as string ?? string.Empty;
         rejestr.KontoKsieg = selectedItem["KontoK"] as string ?? string.Empty;
         System.Collections.Generic.List<TorsaTec.P88XMLKasaBank.Raport> raportList = new System.Collections.Generic.List<TorsaTec.P88XMLKasaBank.Raport>();
-        int index1 = 0;
-        while (index1 < dataTable1.Rows.Count)
+        int raportIndex = 0;
+        while (raportIndex < dtRaporty.Rows.Count)
         {
           TorsaTec.P88XMLKasaBank.Raport raport = new TorsaTec.P88XMLKasaBank.Raport();
-          raport.NrRej = (string) dataTable1.Rows[index1]["NrRej"];
-          raport.DataOd = (DateTime) dataTable1.Rows[index1]["DataOd"];
-          raport.DataDo = (DateTime) dataTable1.Rows[index1]["DataDo"];
-          raport.SaldoPocz = (Decimal) dataTable1.Rows[index1]["SaldoPocz"];
+          raport.NrRej = (string) dtRaporty.Rows[raportIndex]["NrRej"];
+          raport.DataOd = (DateTime) dtRaporty.Rows[raportIndex]["DataOd"];
+          raport.DataDo = (DateTime) dtRaporty.Rows[raportIndex]["DataDo"];
+          raport.SaldoPocz = (Decimal) dtRaporty.Rows[raportIndex]["SaldoPocz"];
           System.Collections.Generic.List<TorsaTec.P88XMLKasaBank.PozycjaRaportu> pozycjaRaportuList = new System.Collections.Generic.List<TorsaTec.P88XMLKasaBank.PozycjaRaportu>();
           // One query per report; entries come ordered by LP.
-          DataTable dataTable3 = CommonInfo.OpenSQLDataTable(string.Format(format, (int) dataTable1.Rows[index1]["ID"]), false, (string) null);
-          int index2 = 0;
-          while (index2 < dataTable3.Rows.Count)
+          DataTable dtPozycje = CommonInfo.OpenSQLDataTable(string.Format(format, (int) dtRaporty.Rows[raportIndex]["ID"]), false, (string) null);
+          int pozycjaIndex = 0;
+          while (pozycjaIndex < dtPozycje.Rows.Count)
           {
             TorsaTec.P88XMLKasaBank.PozycjaRaportu pozycjaRaportu = new TorsaTec.P88XMLKasaBank.PozycjaRaportu();
-            pozycjaRaportu.Lp = (short) dataTable3.Rows[index2]["Lp"];
-            pozycjaRaportu.NrDokKas = (string) dataTable3.Rows[index2]["NrDokKas"];
-            pozycjaRaportu.SymbDok = (string) dataTable3.Rows[index2]["SymbDok"];
-            pozycjaRaportu.DataOperacji = new DateTime?((DateTime) dataTable3.Rows[index2]["DataOp"]);
-            pozycjaRaportu.NrDokumentu = dataTable3.Rows[index2]["NrDokum"] as string ?? string.Empty;
+            pozycjaRaportu.Lp = (short) dtPozycje.Rows[pozycjaIndex]["Lp"];
+            pozycjaRaportu.NrDokKas = (string) dtPozycje.Rows[pozycjaIndex]["NrDokKas"];
+            pozycjaRaportu.SymbDok = (string) dtPozycje.Rows[pozycjaIndex]["SymbDok"];
+            pozycjaRaportu.DataOperacji = new DateTime?((DateTime) dtPozycje.Rows[pozycjaIndex]["DataOp"]);
+            pozycjaRaportu.NrDokumentu = dtPozycje.Rows[pozycjaIndex]["NrDokum"] as string ?? string.Empty;
             // DataDokumentu stays unset when the column is DBNull.
-            if (dataTable3.Rows[index2]["DataDok"] != DBNull.Value)
-              pozycjaRaportu.DataDokumentu = new DateTime?((DateTime) dataTable3.Rows[index2]["DataDok"]);
-            pozycjaRaportu.OpisOperacji = dataTable3.Rows[index2]["Opis"] as string ?? string.Empty;
-            pozycjaRaportu.Kwota = (Decimal) dataTable3.Rows[index2]["Kwota"];
-            pozycjaRaportu.Konto = dataTable3.Rows[index2]["Konto"] as string ?? string.Empty;
-            pozycjaRaportu.Rozrachunki = (short) dataTable3.Rows[index2]["Rozrachunki"];
-            pozycjaRaportu.Strona = Convert.ToByte(dataTable3.Rows[index2]["Strona"]);
+            if (dtPozycje.Rows[pozycjaIndex]["DataDok"] != DBNull.Value)
+              pozycjaRaportu.DataDokumentu = new DateTime?((DateTime) dtPozycje.Rows[pozycjaIndex]["DataDok"]);
+            pozycjaRaportu.OpisOperacji = dtPozycje.Rows[pozycjaIndex]["Opis"] as string ?? string.Empty;
+            pozycjaRaportu.Kwota = (Decimal) dtPozycje.Rows[pozycjaIndex]["Kwota"];
+            pozycjaRaportu.Konto = dtPozycje.Rows[pozycjaIndex]["Konto"] as string ?? string.Empty;
+            pozycjaRaportu.Rozrachunki = (short) dtPozycje.Rows[pozycjaIndex]["Rozrachunki"];
+            pozycjaRaportu.Strona = Convert.ToByte(dtPozycje.Rows[pozycjaIndex]["Strona"]);
             // A customer match wins over an employee match, so an entry carries at most one of the
             // two.
             pozycjaRaportu.Kontrahent = (P88XMLNabywca) null;
             pozycjaRaportu.Pracownik = (P88XMLPracownikPodst) null;
-            if (dataTable3.Rows[index2]["IDOdbiorcy"] != DBNull.Value)
+            if (dtPozycje.Rows[pozycjaIndex]["IDOdbiorcy"] != DBNull.Value)
             {
               P88XMLNabywca p88XmlNabywca = new P88XMLNabywca();
-              p88XmlNabywca.ID = Convert.ToInt32(dataTable3.Rows[index2]["IDOdbiorcy"]);
-              p88XmlNabywca.Akronim = (string) dataTable3.Rows[index2]["Akronim"];
-              p88XmlNabywca.Nazwa = (string) dataTable3.Rows[index2]["Nazwa_Firmy"];
-              p88XmlNabywca.Ulica = dataTable3.Rows[index2]["Ulica"] as string ?? string.Empty;
-              p88XmlNabywca.KodPocztowy = dataTable3.Rows[index2]["Kod_Pocztowy"] as string ?? string.Empty;
-              p88XmlNabywca.Miasto = dataTable3.Rows[index2]["Miasto"] as string ?? string.Empty;
-              p88XmlNabywca.Kraj = dataTable3.Rows[index2]["IDKraju"] as string ?? string.Empty;
-              p88XmlNabywca.NIP = dataTable3.Rows[index2]["NIP"] as string ?? string.Empty;
-              p88XmlNabywca.IDUKlienta = dataTable3.Rows[index2]["ID_UKlienta"] as string ?? string.Empty;
-              object uidKlienta = dataTable3.Rows[index2]["UIDKlienta"];
+              p88XmlNabywca.ID = Convert.ToInt32(dtPozycje.Rows[pozycjaIndex]["IDOdbiorcy"]);
+              p88XmlNabywca.Akronim = (string) dtPozycje.Rows[pozycjaIndex]["Akronim"];
+              p88XmlNabywca.Nazwa = (string) dtPozycje.Rows[pozycjaIndex]["Nazwa_Firmy"];
+              p88XmlNabywca.Ulica = dtPozycje.Rows[pozycjaIndex]["Ulica"] as string ?? string.Empty;
+              p88XmlNabywca.KodPocztowy = dtPozycje.Rows[pozycjaIndex]["Kod_Pocztowy"] as string ?? string.Empty;
+              p88XmlNabywca.Miasto = dtPozycje.Rows[pozycjaIndex]["Miasto"] as string ?? string.Empty;
+              p88XmlNabywca.Kraj = dtPozycje.Rows[pozycjaIndex]["IDKraju"] as string ?? string.Empty;
+              p88XmlNabywca.NIP = dtPozycje.Rows[pozycjaIndex]["NIP"] as string ?? string.Empty;
+              p88XmlNabywca.IDUKlienta = dtPozycje.Rows[pozycjaIndex]["ID_UKlienta"] as string ?? string.Empty;
+              object uidKlienta = dtPozycje.Rows[pozycjaIndex]["UIDKlienta"];
               // The UID column may arrive either as a Guid or as its text form.
               p88XmlNabywca.UID = uidKlienta is Guid ? new Guid?((Guid) uidKlienta) : new Guid?(new Guid(uidKlienta as string ?? string.Empty));
               pozycjaRaportu.Kontrahent = p88XmlNabywca;
             }
-            else if (dataTable3.Rows[index2]["UIDPracownika"] != DBNull.Value)
+            else if (dtPozycje.Rows[pozycjaIndex]["UIDPracownika"] != DBNull.Value)
             {
               P88XMLPracownikPodst p88XmlPracownikPodst = new P88XMLPracownikPodst();
-              p88XmlPracownikPodst.UID = (Guid) dataTable3.Rows[index2]["UIDPracownika"];
-              p88XmlPracownikPodst.NrETO = (int) dataTable3.Rows[index2]["NrETO"];
-              p88XmlPracownikPodst.Nazwisko = (string) dataTable3.Rows[index2]["Nazwisko"];
-              p88XmlPracownikPodst.Imie = (string) dataTable3.Rows[index2]["Imie"];
+              p88XmlPracownikPodst.UID = (Guid) dtPozycje.Rows[pozycjaIndex]["UIDPracownika"];
+              p88XmlPracownikPodst.NrETO = (int) dtPozycje.Rows[pozycjaIndex]["NrETO"];
+              p88XmlPracownikPodst.Nazwisko = (string) dtPozycje.Rows[pozycjaIndex]["Nazwisko"];
+              p88XmlPracownikPodst.Imie = (string) dtPozycje.Rows[pozycjaIndex]["Imie"];
               pozycjaRaportu.Pracownik = p88XmlPracownikPodst;
             }
             pozycjaRaportuList.Add(pozycjaRaportu);
-            checked { ++index2; }
+            checked { ++pozycjaIndex; }
           }
           raport.Pozycje = pozycjaRaportuList;
           this.pbProgress.Increment(1);
@@ -178,7 +178,7 @@ namespace ElteTec
             this._zapisTrwa = false;
           }
           raportList.Add(raport);
-          checked { ++index1; }
+          checked { ++raportIndex; }
         }
         rejestr.Raporty = raportList;
         p88Xml.rejestr = rejestr;
