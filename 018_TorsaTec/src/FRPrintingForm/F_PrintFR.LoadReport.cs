@@ -16,8 +16,8 @@ namespace FRPrintingForm
 		/// <summary>
 		/// Builds and runs one report of the given output kind. With rows in listaPozycji it
 		/// repeats once per row, so one PDF or e-mail per selected document; with no rows it runs
-		/// once with the current ID or preloaded data. flag means the report has data to print;
-		/// flag2 means the preview table asked to stop.
+		/// once with the current ID or preloaded data. hasData means the report has data to print;
+		/// stopRequested means the preview table asked to stop.
 		/// </summary>
 		public void LoadReport(F_PrintFR.TypWydruku typWydruku)
 		{
@@ -29,27 +29,27 @@ namespace FRPrintingForm
 				MessageBox.Show("Uzupełnij wymagane pola do zestawień", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			bool flag = false;
-			bool flag2 = false;
-			string text = string.Empty;
+			bool hasData = false;
+			bool stopRequested = false;
+			string templateName = string.Empty;
 			// Without a chosen template, the file name falls back to the name of the current zest
 			// value, so each report kind finds its default template by name.
 			if (this.cbSzablon.Text == "")
 			{
-				text = this._iNrZest.ToString();
+				templateName = this._iNrZest.ToString();
 			}
 			else
 			{
-				text = this.cbSzablon.Text;
+				templateName = this.cbSzablon.Text;
 			}
-			string pathName = Path.Combine(this.reportPath, text + ".frx");
+			string pathName = Path.Combine(this.reportPath, templateName + ".frx");
 			if (!File.Exists(pathName))
 			{
 				// Only the designer may open a template that does not exist yet; it starts an
 				// empty report bound to that path so the first save creates the file.
 				if (typWydruku != F_PrintFR.TypWydruku.Design)
 				{
-					MessageBox.Show("Brak definicji raportu: " + text + " w lokalizacji: " + this.reportPath, "Ostrzeżenie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("Brak definicji raportu: " + templateName + " w lokalizacji: " + this.reportPath, "Ostrzeżenie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				this.frReport = new Report();
@@ -61,10 +61,10 @@ namespace FRPrintingForm
 			}
 			// Fallback mail body for bulk sending when the HTML template cannot be read; the read
 			// error is swallowed so sending still goes ahead with an empty body.
-			string text2 = "<html><body></body></html>";
+			string mailBody = "<html><body></body></html>";
 			try
 			{
-				text2 = File.ReadAllText(CommonInfo.GetFilesPath(new string[]
+				mailBody = File.ReadAllText(CommonInfo.GetFilesPath(new string[]
 				{
 					"Szablony",
 					CommonInfo.ModuleName,
@@ -75,7 +75,7 @@ namespace FRPrintingForm
 			{
 			}
 			F_LogWindow f_LogWindow = new F_LogWindow();
-			int num = 1;
+			int runCount = 1;
 			// The log window appears only for e-mail runs over a list of items, where it records a
 			// pass or fail line for each recipient.
 			if (this.listaPozycji.Rows.Count != 0)
@@ -84,15 +84,15 @@ namespace FRPrintingForm
 				{
 					f_LogWindow.Show();
 				}
-				num = this.listaPozycji.Rows.Count;
+				runCount = this.listaPozycji.Rows.Count;
 			}
 			else if (this._iNrZest == F_PrintFR.zest.KSeF && this.ObjectToPrint is System.Collections.IList fakturyKSeF && fakturyKSeF.Count > 1)
 			{
-				num = fakturyKSeF.Count;
+				runCount = fakturyKSeF.Count;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < runCount; i++)
 			{
-				flag = false;
+				hasData = false;
 				// A new progress form per item, always closed and disposed in the finally block,
 				// even when data loading throws.
 				F_ProgressForm f_ProgressForm = new F_ProgressForm();
@@ -135,20 +135,20 @@ namespace FRPrintingForm
 								{
 									textSQLQuery = string.Format("exec [dbo].[sp_DokMagSzcz_FR] {0}", this.currID);
 									this.qSzczegoly_D1 = CommonInfo.OpenSQLDataTable(textSQLQuery, false, null);
-									flag = true;
+									hasData = true;
 								}
 							}
 							else
 							{
 								textSQLQuery = string.Format("exec [dbo].[sp_DokMagSzcz_Spec] {0}", this.currID);
 								this.qSzczegoly = CommonInfo.OpenSQLDataTable(textSQLQuery, false, null);
-								flag = true;
+								hasData = true;
 							}
 						}
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						if (this._iNrZest == F_PrintFR.zest.DokumentMag)
 						{
@@ -177,15 +177,15 @@ namespace FRPrintingForm
 							textSQLQuery = string.Format("exec [dbo].[sp_DokSprzSzcz_Widok] {0}", this.currID);
 							if (CommonInfo.OpenSQLDataTable(textSQLQuery, out this.qSzczegoly, false, null) && this.qSzczegoly.Rows.Count > 0)
 							{
-								flag = true;
+								hasData = true;
 							}
 							this.qSzczegoly_D1 = CommonInfo.OpenSQLDataTable(string.Format("exec [dbo].[sp_DokSprzSzcz_VAT] {0}", this.currID), false, null);
 							this.qSzczegoly_D2 = CommonInfo.OpenSQLDataTable(string.Format("exec sp_DokSprzSzcz_ListaZal {0}", this.currID), false, null);
 						}
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.qNaglowek, "qNaglowek");
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
@@ -206,7 +206,7 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 						if (this.qNaglowek.Rows.Count > 0)
 						{
 							this.reportFriendlyName = "Nota_" + Convert.ToString(this.qNaglowek.Rows[0]["NrKolejny"]);
-							flag = true;
+							hasData = true;
 						}
 						this.frReport.RegisterData(this.qNaglowek, "qNaglowek");
 						break;
@@ -216,7 +216,7 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 						{
 							System.Collections.ArrayList jedna = new System.Collections.ArrayList { faktury[Math.Min(i, faktury.Count - 1)] };
 							this.frReport.RegisterData(jedna, "Faktura", 5);
-							flag = true;
+							hasData = true;
 						}
 						break;
 					default:
@@ -225,12 +225,12 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 						this.qSzczegoly = this.daneSzczegolowe.Rows.Count == 0 && typWydruku != F_PrintFR.TypWydruku.Design ? this.PobierzDane(i) : this.daneSzczegolowe;
 						if (this.qSzczegoly.Rows.Count > 0)
 						{
-							flag = true;
+							hasData = true;
 						}
 						this.dvSzczegoly = new DataView(this.qSzczegoly);
-						if (flag && typWydruku != F_PrintFR.TypWydruku.Design)
+						if (hasData && typWydruku != F_PrintFR.TypWydruku.Design)
 						{
-							flag2 = this.ShowPreviewTable(ref this.dvSzczegoly);
+							stopRequested = this.ShowPreviewTable(ref this.dvSzczegoly);
 						}
 						this.frReport.RegisterData(this.dvSzczegoly, "qSzczegoly");
 						break;
@@ -243,18 +243,18 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 				}
 				// The preview table returned true, so the whole run stops here, including any
 				// remaining list items.
-				if (flag2)
+				if (stopRequested)
 				{
 					return;
 				}
 				// The no-data message appears only for single runs; in a list run, items without
 				// data are skipped silently.
-				if (!flag && this.listaPozycji.Rows.Count == 0)
+				if (!hasData && this.listaPozycji.Rows.Count == 0)
 				{
 					MessageBox.Show("Brak danych do wydruku", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (flag)
+				if (hasData)
 				{
 					try
 					{
@@ -294,12 +294,12 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 							// gets its own file in a chosen folder, unless "one for many" is
 							// checked; then the items are added into one prepared report and saved
 							// once after the last item.
-							if (num < 2)
+							if (runCount < 2)
 							{
 								this.frReport.Prepare();
 								this.dlgSave.Title = "Zapisz raport do formatu PDF";
 								this.dlgSave.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-								this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf");
+								this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf");
 								this.dlgSave.DefaultExt = ".pdf";
 								if (this.dlgSave.ShowDialog() == DialogResult.OK)
 								{
@@ -341,13 +341,13 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 									}
 									// GetNextFileName is used so items that share a friendly name
 									// do not overwrite each other in the folder.
-									this.frReport.Export(pdfexport, CommonInfo.GetNextFileName(Path.Combine(this.PDFFolder, CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf"))));
+									this.frReport.Export(pdfexport, CommonInfo.GetNextFileName(Path.Combine(this.PDFFolder, CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf"))));
 								}
-								else if (i == num - 1)
+								else if (i == runCount - 1)
 								{
 									this.dlgSave.Title = "Zapisz raport do formatu PDF";
 									this.dlgSave.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-									this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf");
+									this.dlgSave.FileName = CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf");
 									this.dlgSave.DefaultExt = ".pdf";
 									if (this.dlgSave.ShowDialog() == DialogResult.OK)
 									{
@@ -364,15 +364,15 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 							if (this.massMailing || MessageBox.Show("Czy chcesz wysłać raport PDF na adres e-mail klienta: " + ((this.mailToAddress == "") ? " - brak adresu - " : this.mailToAddress), "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 							{
 								this.frReport.Prepare();
-								PDFExport pdfexport2 = new PDFExport();
-								string text3 = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName) + ".pdf"));
-								this.frReport.Export(pdfexport2, text3);
+								PDFExport mailPdfExport = new PDFExport();
+								string pdfFile = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName) + ".pdf"));
+								this.frReport.Export(mailPdfExport, pdfFile);
 								// The default MAPI client opens the message for the user to
 								// finish; a placeholder recipient fills in when no address is
 								// known.
 								if (this.mailUseDefClient)
 								{
-									new MapiMailMessage("Raport " + ((this.reportFriendlyName == string.Empty) ? text : this.reportFriendlyName), "W załączeniu raport")
+									new MapiMailMessage("Raport " + ((this.reportFriendlyName == string.Empty) ? templateName : this.reportFriendlyName), "W załączeniu raport")
 									{
 										Recipients = 
 										{
@@ -380,7 +380,7 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 										},
 										Files = 
 										{
-											text3
+											pdfFile
 										}
 									}.ShowDialog();
 									// The mail status for a warehouse document is set only after
@@ -400,9 +400,9 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 										// timestamped name, so the file sent differs from the one
 										// written above.
 										this.frReport.Prepare();
-										pdfexport2 = new PDFExport();
-										text3 = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(DateTime.Now.ToString("yyyyMMddHHmm") + "_" + ((this.reportFriendlyName == string.Empty) ? this.rptFileName : this.reportFriendlyName) + ".pdf"));
-										this.frReport.Export(pdfexport2, text3);
+										mailPdfExport = new PDFExport();
+										pdfFile = Path.Combine(Path.GetTempPath(), CommonInfo.GetSafeFileName(DateTime.Now.ToString("yyyyMMddHHmm") + "_" + ((this.reportFriendlyName == string.Empty) ? this.rptFileName : this.reportFriendlyName) + ".pdf"));
+										this.frReport.Export(mailPdfExport, pdfFile);
 										lanroVio.SendSMTPMail sendSMTPMail = new lanroVio.SendSMTPMail();
 										sendSMTPMail.SMTPLogin = CommonInfo.SMTPAccount;
 										sendSMTPMail.EMail = CommonInfo.SMTPEmail;
@@ -412,9 +412,9 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 										sendSMTPMail.SMTPEncryption = (CommonInfo.SMTPEnc == "SSL") ? 1 : 0;
 										sendSMTPMail.RequireAuth = CommonInfo.SMTPAuth;
 										f_LogWindow.AddLogPos(i, this.reportFriendlyName);
-										if (sendSMTPMail.SendMail((this.mailTitle == string.Empty) ? this.reportFriendlyName : this.mailTitle, text2, this.mailToAddress, this.mailCopyToSender ? CommonInfo.SMTPEmail : string.Empty, this.mailToName, string.Empty, new string[]
+										if (sendSMTPMail.SendMail((this.mailTitle == string.Empty) ? this.reportFriendlyName : this.mailTitle, mailBody, this.mailToAddress, this.mailCopyToSender ? CommonInfo.SMTPEmail : string.Empty, this.mailToName, string.Empty, new string[]
 										{
-											text3
+											pdfFile
 										}, false))
 										{
 											f_LogWindow.PosStateOK();
@@ -432,7 +432,7 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 											// The temporary attachment is deleted once sending is
 											// done; a failed delete is ignored so the other
 											// recipients still get their mail.
-											File.Delete(text3);
+											File.Delete(pdfFile);
 										}
 										catch
 										{
@@ -450,7 +450,7 @@ LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDODbiorcy LEFT JOIN tblDokSprz DS
 										this.mailTemplateName + ".html"
 									}), (this.mailTitle == string.Empty) ? this.reportFriendlyName : this.mailTitle, new string[]
 									{
-										text3
+										pdfFile
 									}, dictionary, false);
 									f_SendMail.WindowState = FormWindowState.Maximized;
 									f_SendMail.EMail = CommonInfo.SMTPEmail;
