@@ -101,14 +101,14 @@ namespace ElteTec
             {
                 // Both values stay -1 when no warehouse is selected, so the query returns no rows
                 // instead of failing.
-                short num1 = -1;
-                short num2 = -1;
+                short nrMag = -1;
+                short jkMag = -1;
                 if (this.cbMagazyn.SelectedItem != null)
                 {
-                    num1 = Convert.ToInt16(this.cbMagazyn.SelectedValue);
+                    nrMag = Convert.ToInt16(this.cbMagazyn.SelectedValue);
                     // A warehouse with JK = NULL gets -1 here, which the algorithm join then uses
                     // as its JK value.
-                    num2 = ((DataRowView)this.cbMagazyn.SelectedItem)["JK"] == DBNull.Value ? (short)-1 : Convert.ToInt16(((DataRowView)this.cbMagazyn.SelectedItem)["JK"]);
+                    jkMag = ((DataRowView)this.cbMagazyn.SelectedItem)["JK"] == DBNull.Value ? (short)-1 : Convert.ToInt16(((DataRowView)this.cbMagazyn.SelectedItem)["JK"]);
                 }
                 string selectCommandText;
                 // The item order in cbAktywne matters: the selected index is used directly as the
@@ -126,7 +126,7 @@ namespace ElteTec
                                                 where JK={2} AND Typ=4 AND KodDok IS NOT NULL AND NrMag={0}
                                                 GROUP BY JK, NrMag, KodDok 
                                                 ) TAB ON TAB.JK={2} AND TAB.NrMag =KD.Nr_Mag AND TAB.KodDok=KD.KodDok  
-                                                WHERE KD.Nr_Mag = {0} AND KD.Wycofany = {1} ORDER BY KD.KodDok", (object)num1, (object)this.cbAktywne.SelectedIndex, (object)num2);
+                                                WHERE KD.Nr_Mag = {0} AND KD.Wycofany = {1} ORDER BY KD.KodDok", (object)nrMag, (object)this.cbAktywne.SelectedIndex, (object)jkMag);
 
                     // The MaAlg column is shown only when the query actually returns it.
                     this.dgMaAlg.Visible = true;
@@ -136,7 +136,7 @@ namespace ElteTec
                     selectCommandText = string.Format(
                     @"select KD.Nr_Mag, CASE WHEN KD.Rodzaj=1 THEN '+' ELSE '-' END AS Kier, KD.KodDok, KD.Symbol, KD.Nazwa
                                                 from tslKodyDok KD
-                                                WHERE KD.Nr_Mag = {0} AND KD.Wycofany = {1} ORDER BY KD.KodDok", (object)num1, (object)this.cbAktywne.SelectedIndex);
+                                                WHERE KD.Nr_Mag = {0} AND KD.Wycofany = {1} ORDER BY KD.KodDok", (object)nrMag, (object)this.cbAktywne.SelectedIndex);
                     this.dgMaAlg.Visible = false;
                 }
 
@@ -216,22 +216,22 @@ namespace ElteTec
         /// </summary>
         private void AddEdit(bool addNew, bool withClone)
         {
-            short num1 = -1;
-            short num2 = -1;
+            short kodDok = -1;
+            short kodDok2Clone = -1;
             DataRowView current = this.bs.Current as DataRowView;
             if (!addNew)
             {
                 if (current == null)
                     return;
-                num1 = Convert.ToInt16(current["KodDok"]);
+                kodDok = Convert.ToInt16(current["KodDok"]);
             }
             else if (withClone)
             {
                 current = this.bs.Current as DataRowView;
                 if (current != null)
-                    num2 = Convert.ToInt16(current["KodDok"]);
+                    kodDok2Clone = Convert.ToInt16(current["KodDok"]);
             }
-            using (F_KodyDok_Add fKodyDokAdd = new F_KodyDok_Add(this.iMagazyn, num1, num2))
+            using (F_KodyDok_Add fKodyDokAdd = new F_KodyDok_Add(this.iMagazyn, kodDok, kodDok2Clone))
             {
                 if (fKodyDokAdd.ShowDialog() != DialogResult.OK)
                     return;
@@ -362,8 +362,8 @@ namespace ElteTec
         {
             e.Handled = false;
             AcceleratorKey acceleratorKey = new AcceleratorKey(e.KeyData);
-            bool flag = Parametry.accelHash.ContainsKey((object)acceleratorKey);
-            if (!flag)
+            bool isAccelerator = Parametry.accelHash.ContainsKey((object)acceleratorKey);
+            if (!isAccelerator)
                 return;
             switch ((Accelerators)Parametry.accelHash[(object)e.KeyData])
             {
