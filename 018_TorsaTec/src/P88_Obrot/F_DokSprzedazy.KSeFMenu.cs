@@ -46,7 +46,7 @@ namespace ElteTec
 			{
 				list.Add((DataRowView)this.bs.Current);
 			}
-			List<Faktura_v3> list2 = new List<Faktura_v3>();
+			List<Faktura_v3> faktury = new List<Faktura_v3>();
 			foreach (DataRowView dataRowView in list)
 			{
 				if (dataRowView["ID_Deklaracji"] == DBNull.Value)
@@ -81,7 +81,7 @@ namespace ElteTec
 								// document.
 								faktura_v.KSeFUrl = TorsaTecCommonHelperClass.BuildInvoiceVerificationUrl("https://qr.ksef.mf.gov.pl", faktura_v.Podmiot1.DaneIdentyfikacyjne.NIP, faktura_v.Fa.P_1, faktura_v.KSeFHash);
 							}
-							list2.Add(faktura_v);
+							faktury.Add(faktura_v);
 						}
 					}
 					catch (Exception ex)
@@ -91,7 +91,7 @@ namespace ElteTec
 				}
 			}
 			// Nothing printable means no report window is opened or closed.
-			if (list2.Count == 0)
+			if (faktury.Count == 0)
 			{
 				return;
 			}
@@ -104,13 +104,13 @@ namespace ElteTec
 			}
 			f_PrintFR = new F_PrintFR(F_PrintFR.zest.KSeF);
 			f_PrintFR.ObjectType = typeof(List<Faktura_v3>);
-			f_PrintFR.ObjectToPrint = list2;
+			f_PrintFR.ObjectToPrint = faktury;
 			f_PrintFR.ReportFileName = "Faktura_v3";
 			f_PrintFR.MdiParent = base.MdiParent;
 			f_PrintFR.Show();
 			// A single invoice opens in preview at once; for several, the window is only shown and
 			// loading is left to it.
-			if (list2.Count == 1)
+			if (faktury.Count == 1)
 			{
 				f_PrintFR.LoadReport(F_PrintFR.TypWydruku.Preview);
 			}
@@ -268,9 +268,9 @@ namespace ElteTec
 			{
 				if (dataRowView["ID_Deklaracji"] != DBNull.Value)
 				{
-					object obj = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Status FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"])));
+					object status = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Status FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"])));
 					// A declaration with no status yet (NULL) comes back as null, as a missing one does.
-					if (obj == null || (int)obj == 450)
+					if (status == null || (int)status == 450)
 					{
 						if (global::sellaVex.MsgBox.YesNo("Czy na pewno chcesz usunąć fakturę z bufora", "Uwaga"))
 						{
@@ -281,7 +281,7 @@ namespace ElteTec
 					}
 					else
 					{
-						global::sellaVex.MsgBox.Show("Nie można usunąć tej faktury z bufora, ponieważ ma status " + obj.ToString() + " w KSeF. Można usunąć tylko faktury, które mają błędny status w KSeF (status 450) lub nie mają jeszcze przypisanego żadnego statusu.", "Uwaga");
+						global::sellaVex.MsgBox.Show("Nie można usunąć tej faktury z bufora, ponieważ ma status " + status.ToString() + " w KSeF. Można usunąć tylko faktury, które mają błędny status w KSeF (status 450) lub nie mają jeszcze przypisanego żadnego statusu.", "Uwaga");
 					}
 					return;
 				}
@@ -297,10 +297,10 @@ namespace ElteTec
 			DataRowView dataRowView = this.bs.Current as DataRowView;
 			if (dataRowView != null && dataRowView["ID_Deklaracji"] != DBNull.Value)
 			{
-				object obj = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Status FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"])));
-				if (obj != null)
+				object status = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT Status FROM tblDeklaracje WHERE ID={0}", Convert.ToInt32(dataRowView["ID_Deklaracji"])));
+				if (status != null)
 				{
-					global::sellaVex.MsgBox.Show("Status faktury w KSeF: " + obj.ToString(), "Informacja");
+					global::sellaVex.MsgBox.Show("Status faktury w KSeF: " + status.ToString(), "Informacja");
 					return;
 				}
 				global::sellaVex.MsgBox.Show("Faktura nie ma żadnego statusu wysyłki do KSeF", "Informacja");
