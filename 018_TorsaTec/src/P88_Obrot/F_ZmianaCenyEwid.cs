@@ -139,7 +139,7 @@ public class F_ZmianaCenyEwid : Form
         {
             return;
         }
-        int num = Convert.ToInt32(cbWK.SelectedValue);
+        int wk = Convert.ToInt32(cbWK.SelectedValue);
         F_SearchForm f_SearchForm = new F_SearchForm();
         f_SearchForm.KeyField = "Indeks";
         f_SearchForm.KeyFieldVisble = true;
@@ -150,7 +150,7 @@ public class F_ZmianaCenyEwid : Form
         f_SearchForm.DefaultField = "Nazwa";
         // The register number is built into the text. <DisplayFields> and <SearchFields> are
         // placeholders that the search form fills in.
-        f_SearchForm.SearchQuery = $"SELECT <DisplayFields>, Opis, JM, VAT FROM tblKartOp KO WHERE WK = {num} AND <SearchFields>";
+        f_SearchForm.SearchQuery = $"SELECT <DisplayFields>, Opis, JM, VAT FROM tblKartOp KO WHERE WK = {wk} AND <SearchFields>";
         f_SearchForm.ConnectionString = CommonInfo.ConnectionString;
         if (f_SearchForm.ShowDialog() == DialogResult.OK)
         {
@@ -173,7 +173,7 @@ public class F_ZmianaCenyEwid : Form
             MessageBox.Show("Nie wszystkie pozycje są prawidłowo ustawione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        int num = -1;
+        int idPoz = -1;
         short kodDok = Convert.ToInt16(cbKodDok.SelectedValue);
         if (!addNew)
         {
@@ -183,10 +183,10 @@ public class F_ZmianaCenyEwid : Form
             {
                 return;
             }
-            num = (int)dataRowView["ID"];
+            idPoz = (int)dataRowView["ID"];
             kodDok = (short)dataRowView["KodDok"]!;
         }
-        using (F_ZmianaCenyEwid_Add f_ZmianaCenyEwid_Add = new F_ZmianaCenyEwid_Add(num, kodDok, Convert.ToInt16(cbWK.SelectedValue), tbIndeks.Text))
+        using (F_ZmianaCenyEwid_Add f_ZmianaCenyEwid_Add = new F_ZmianaCenyEwid_Add(idPoz, kodDok, Convert.ToInt16(cbWK.SelectedValue), tbIndeks.Text))
         {
             if (f_ZmianaCenyEwid_Add.ShowDialog() == DialogResult.OK)
             {
@@ -265,10 +265,10 @@ public class F_ZmianaCenyEwid : Form
     private void LoadData(int IDPoz)
     {
         // With no register selected, -1 goes into the query, and the result is an empty list.
-        short num = -1;
+        short wk = -1;
         if (cbWK.SelectedItem != null)
         {
-            num = Convert.ToInt16(cbWK.SelectedValue);
+            wk = Convert.ToInt16(cbWK.SelectedValue);
         }
         // A new table and binding source are made on every load, so the grid and navigator must be
         // rebound below. References held from an earlier load no longer follow the grid.
@@ -279,7 +279,7 @@ public class F_ZmianaCenyEwid : Form
             // Only rows whose document code has function 16 are listed, and ID_Dostawy IS NULL
             // keeps them to lines with no delivery. The register number is put straight into the
             // text as an integer, while the item code is sent as the @Indeks parameter.
-            SqlCommand selectCommand = new SqlCommand($"select DM.KodDok, DM.ID AS ID_DokMag, DS.ID, DM.DataWystawienia, DM.NrDokum, DS.WK, DS.Indeks, DS.CenaEwid  from tblDOkMag DM \r\nINNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID\r\nINNER JOIN tslKodyDok KD ON KD.Nr_Mag=DM.Nr_Mag AND KD.KodDok=DM.KodDok\r\nWHERE KD.FnDok=16 AND DM.Nr_Mag={Convert.ToInt16(CommonInfo.CurrentIDContext)} AND DS.ID_Dostawy IS NULL AND DS.WK={num} AND DS.Indeks=@Indeks", CommonInfo.Conn);
+            SqlCommand selectCommand = new SqlCommand($"select DM.KodDok, DM.ID AS ID_DokMag, DS.ID, DM.DataWystawienia, DM.NrDokum, DS.WK, DS.Indeks, DS.CenaEwid  from tblDOkMag DM \r\nINNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID\r\nINNER JOIN tslKodyDok KD ON KD.Nr_Mag=DM.Nr_Mag AND KD.KodDok=DM.KodDok\r\nWHERE KD.FnDok=16 AND DM.Nr_Mag={Convert.ToInt16(CommonInfo.CurrentIDContext)} AND DS.ID_Dostawy IS NULL AND DS.WK={wk} AND DS.Indeks=@Indeks", CommonInfo.Conn);
             selectCommand.Parameters.Add("@Indeks", SqlDbType.NVarChar).Value = tbIndeks.Text ?? string.Empty;
             da = new SqlDataAdapter(selectCommand);
             da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
@@ -346,25 +346,25 @@ public class F_ZmianaCenyEwid : Form
         }
         // A missing setting comes back as "-1", which parses to -1 and selects the first entry.
         // Text that does not parse gives 0, and 0 is assigned as a value.
-        short num = frmSettings.GetSettingValue("KodDok", "-1").ParseOrDefault((short)0);
-        if (num == -1)
+        short kodDok = frmSettings.GetSettingValue("KodDok", "-1").ParseOrDefault((short)0);
+        if (kodDok == -1)
         {
             cbKodDok.SelectedIndex = 0;
         }
         else
         {
-            cbKodDok.SelectedValue = num;
+            cbKodDok.SelectedValue = kodDok;
         }
-        short num2 = -1;
+        short wk = -1;
         // A register passed to the constructor wins over the one remembered from the last session.
-        num2 = ((_wk != -1) ? _wk : frmSettings.GetSettingValue("WK", "-1").ParseOrDefault((short)0));
-        if (num2 == -1)
+        wk = ((_wk != -1) ? _wk : frmSettings.GetSettingValue("WK", "-1").ParseOrDefault((short)0));
+        if (wk == -1)
         {
             cbWK.SelectedIndex = 0;
         }
         else
         {
-            cbWK.SelectedValue = num2;
+            cbWK.SelectedValue = wk;
         }
         // The item code is set before loading, so a form opened for a given item shows that item's
         // history straight away.
