@@ -374,7 +374,7 @@ namespace ElteTec
     private async void btnExport_BuforBramkaKSEF_Click(object sender, EventArgs e)
     {
       DateTime now = DateTime.Now;
-      int no5 = 0; TimeSpan ts = TimeSpan.Zero;
+      int oldInvoiceCount = 0; TimeSpan ts = TimeSpan.Zero;
       foreach (DataGridViewRow gridRow in (BaseCollection) this.dgMain.SelectedRows)
       {
         // TotalDays compares the full elapsed time, so 2 days and 1 hour already counts as more
@@ -382,13 +382,13 @@ namespace ElteTec
         TimeSpan timeSpan = now - (DateTime) ((DataRowView) gridRow.DataBoundItem)["DataWystawienia"];
         if (timeSpan.TotalDays > 2.0)
         {
-          ++no5;
+          ++oldInvoiceCount;
           // ts keeps the age of the last old row found. It is used only in the single-selection
           // messages.
           ts = timeSpan;
         }
       }
-      if (no5 > 0)
+      if (oldInvoiceCount > 0)
       {
         string message;
         if (this.dgMain.SelectedRows.Count > 1)
