@@ -17,7 +17,7 @@ namespace ElteTec
         {
             bs = new BindingSource();
             dt = new DataTable();
-            bool flag = false;
+            bool dataLoaded = false;
             try
             {
                 // With _IDPoz of -1 the query returns no rows, only the schema that the new row is
@@ -186,16 +186,16 @@ namespace ElteTec
                 updateCommand.Parameters["@" + item].SourceColumn = item;
                 da.InsertCommand = insertCommand;
                 da.UpdateCommand = updateCommand;
-                // Any failure here is only shown. flag stays false, so the binding source never
+                // Any failure here is only shown. dataLoaded stays false, so the binding source never
                 // gets a data source and no row is prepared.
                 da.Fill(dt);
-                flag = true;
+                dataLoaded = true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
-            if (flag)
+            if (dataLoaded)
             {
                 bs.DataSource = dt;
                 // An _IDPoz of -1 means a new line. The row is created with defaults, and browsing
@@ -325,8 +325,8 @@ namespace ElteTec
                 }
                 if (_indObceNaFa && cbIndeksKlienta.SelectedItem != null)
                 {
-                    decimal num = (decimal)((DataRowView)cbIndeksKlienta.SelectedItem)["ObcyPrzelicznikJM"];
-                    decimal num2 = (decimal)((DataRowView)cbIndeksKlienta.SelectedItem)["ObcyMianownikJM"];
+                    decimal obcyPrzelicznikJM = (decimal)((DataRowView)cbIndeksKlienta.SelectedItem)["ObcyPrzelicznikJM"];
+                    decimal obcyMianownikJM = (decimal)((DataRowView)cbIndeksKlienta.SelectedItem)["ObcyMianownikJM"];
                     try
                     {
                         // The price is converted into the client's unit as price × denominator ÷
@@ -334,7 +334,7 @@ namespace ElteTec
                         // 10.00 × 1 ÷ 3 gives 3.33. If the factor is zero, the empty catch
                         // swallows the DivideByZeroException and the unconverted price is compared
                         // instead.
-                        pLeft = Math.Round(pLeft * num2 / num, 2, MidpointRounding.AwayFromZero);
+                        pLeft = Math.Round(pLeft * obcyMianownikJM / obcyPrzelicznikJM, 2, MidpointRounding.AwayFromZero);
                     }
                     catch
                     {
@@ -356,7 +356,7 @@ namespace ElteTec
 
         private void SaveData()
         {
-            bool flag = _IDPoz == -1;
+            bool isNew = _IDPoz == -1;
             if (ValidateChildren(ValidationConstraints.Enabled))
             {
                 if (Validate())
@@ -416,7 +416,7 @@ namespace ElteTec
                         // After adding, the form resets to a fresh empty line for the next entry
                         // instead of closing. Bindings are cleared first because OpenData replaces
                         // the binding source and table.
-                        if (flag)
+                        if (isNew)
                         {
                             _IDPoz = -1;
                             ClearBindings(this);
@@ -453,12 +453,12 @@ namespace ElteTec
                     // Delivery prices are divided by the document exchange rate, which defaults to
                     // 1 when the rate is missing. For example, 40.00 ÷ 4.00 gives 10.00. A zero
                     // rate throws on the division.
-                    decimal num = (dokInfo.Rows[0]["Kurs"] != DBNull.Value) ? Convert.ToDecimal(dokInfo.Rows[0]["Kurs"]) : 1.0m;
+                    decimal kurs = (dokInfo.Rows[0]["Kurs"] != DBNull.Value) ? Convert.ToDecimal(dokInfo.Rows[0]["Kurs"]) : 1.0m;
                     // When exactly one delivery matches and showAlways is false, that delivery is
                     // taken silently without showing the dialog.
                     if (fDokMagSzcz_Add_Dostawy.CurrTable().Rows.Count == 1 && !showAlways)
                     {
-                        drv["Cena"] = Math.Round(fDokMagSzcz_Add_Dostawy.CurrPrice() / num, 2);
+                        drv["Cena"] = Math.Round(fDokMagSzcz_Add_Dostawy.CurrPrice() / kurs, 2);
                         // The quantity is capped at what the delivery holds while keeping its
                         // sign. For example, -15 with 10 available becomes -10. A quantity within
                         // the limit is left as entered.
@@ -473,7 +473,7 @@ namespace ElteTec
                         fDokMagSzcz_Add_Dostawy.Location = new Point(btnDostawy.PointToScreen(System.Drawing.Point.Empty).X, btnDostawy.PointToScreen(System.Drawing.Point.Empty).Y);
                         if (fDokMagSzcz_Add_Dostawy.ShowDialog() == DialogResult.OK)
                         {
-                            drv["Cena"] = Math.Round(fDokMagSzcz_Add_Dostawy.CurrPrice() / num, 2);
+                            drv["Cena"] = Math.Round(fDokMagSzcz_Add_Dostawy.CurrPrice() / kurs, 2);
                             if (Math.Abs(tbIlosc.TextAsDecimal()) > fDokMagSzcz_Add_Dostawy.CurrQuantity())
                             {
                                 drv["Ilosc"] = fDokMagSzcz_Add_Dostawy.CurrQuantity() * ((tbIlosc.TextAsDecimal() >= 0.0m) ? 1 : (-1));
