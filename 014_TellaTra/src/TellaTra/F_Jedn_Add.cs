@@ -65,7 +65,7 @@ public partial class F_Jedn_Add : Form
 
 	private void OpenData()
 	{
-		bool flag = false;
+		bool dataLoaded = false;
 		try
 		{
 			SqlCommand sqlCommand = new SqlCommand($"select JK, Symbol, Nazwa, Aktualizacja, Uzytkownik from kdsJednostki WHERE JK={_JK} AND Symbol=@SymbolWhere", CommonInfo.Conn);
@@ -74,64 +74,64 @@ public partial class F_Jedn_Add : Form
 			// AddWithKey loads the primary key and column lengths; the lengths later limit what
 			// the text boxes accept.
 			da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-			SqlCommand sqlCommand2 = new SqlCommand("INSERT INTO kdsJednostki\r\n                                                        (JK, Symbol, Nazwa, Aktualizacja, Uzytkownik)\r\n                                                        VALUES\r\n                                                        (@JK, @Symbol, @Nazwa, @Aktualizacja, @Uzytkownik)", da.SelectCommand.Connection);
-			SqlCommand sqlCommand3 = new SqlCommand("UPDATE kdsJednostki SET\r\n                                                        Symbol=@Symbol, Nazwa=@Nazwa, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                                                        WHERE JK=@JK AND Symbol=@SymbolOryg", da.SelectCommand.Connection);
+			SqlCommand insertCommand = new SqlCommand("INSERT INTO kdsJednostki\r\n                                                        (JK, Symbol, Nazwa, Aktualizacja, Uzytkownik)\r\n                                                        VALUES\r\n                                                        (@JK, @Symbol, @Nazwa, @Aktualizacja, @Uzytkownik)", da.SelectCommand.Connection);
+			SqlCommand updateCommand = new SqlCommand("UPDATE kdsJednostki SET\r\n                                                        Symbol=@Symbol, Nazwa=@Nazwa, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                                                        WHERE JK=@JK AND Symbol=@SymbolOryg", da.SelectCommand.Connection);
 			string parameterName = "JK";
-			sqlCommand2.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.SmallInt));
-			sqlCommand2.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand2.Parameters["@" + parameterName].SourceColumn = parameterName;
+			insertCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.SmallInt));
+			insertCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			insertCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Symbol";
-			sqlCommand2.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
-			sqlCommand2.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand2.Parameters["@" + parameterName].SourceColumn = parameterName;
+			insertCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
+			insertCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			insertCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Nazwa";
-			sqlCommand2.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
-			sqlCommand2.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand2.Parameters["@" + parameterName].SourceColumn = parameterName;
+			insertCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
+			insertCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			insertCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Aktualizacja";
-			sqlCommand2.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.DateTime));
-			sqlCommand2.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand2.Parameters["@" + parameterName].SourceColumn = parameterName;
+			insertCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.DateTime));
+			insertCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			insertCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Uzytkownik";
-			sqlCommand2.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.NVarChar));
-			sqlCommand2.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand2.Parameters["@" + parameterName].SourceColumn = parameterName;
+			insertCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.NVarChar));
+			insertCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			insertCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "JK";
-			sqlCommand3.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.SmallInt));
-			sqlCommand3.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand3.Parameters["@" + parameterName].SourceColumn = parameterName;
+			updateCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.SmallInt));
+			updateCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			updateCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "SymbolOryg";
-			sqlCommand3.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
+			updateCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
 			// Original version, so the WHERE matches the row's symbol as loaded even when the user
 			// has changed Symbol; the current value goes to @Symbol instead.
-			sqlCommand3.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Original;
-			sqlCommand3.Parameters["@" + parameterName].SourceColumn = "Symbol";
+			updateCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Original;
+			updateCommand.Parameters["@" + parameterName].SourceColumn = "Symbol";
 			parameterName = "Symbol";
-			sqlCommand3.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
-			sqlCommand3.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand3.Parameters["@" + parameterName].SourceColumn = parameterName;
+			updateCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
+			updateCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			updateCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Nazwa";
-			sqlCommand3.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
-			sqlCommand3.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand3.Parameters["@" + parameterName].SourceColumn = parameterName;
+			updateCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.VarChar));
+			updateCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			updateCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Aktualizacja";
-			sqlCommand3.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.DateTime));
-			sqlCommand3.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand3.Parameters["@" + parameterName].SourceColumn = parameterName;
+			updateCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.DateTime));
+			updateCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			updateCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
 			parameterName = "Uzytkownik";
-			sqlCommand3.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.NVarChar));
-			sqlCommand3.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
-			sqlCommand3.Parameters["@" + parameterName].SourceColumn = parameterName;
-			da.InsertCommand = sqlCommand2;
-			da.UpdateCommand = sqlCommand3;
+			updateCommand.Parameters.Add(new SqlParameter("@" + parameterName, SqlDbType.NVarChar));
+			updateCommand.Parameters["@" + parameterName].SourceVersion = DataRowVersion.Current;
+			updateCommand.Parameters["@" + parameterName].SourceColumn = parameterName;
+			da.InsertCommand = insertCommand;
+			da.UpdateCommand = updateCommand;
 			da.Fill(dt);
-			flag = true;
+			dataLoaded = true;
 		}
 		catch (Exception ex)
 		{
 			MessageBox.Show(ex.Message);
 		}
-		if (flag)
+		if (dataLoaded)
 		{
 			bs.DataSource = dt;
 			tbSymbol.DataBindings.Add("Text", bs, "Symbol", formattingEnabled: true, DataSourceUpdateMode.OnPropertyChanged);
@@ -167,35 +167,35 @@ public partial class F_Jedn_Add : Form
 	{
 		// Suggested codes are at least as long as the longest existing symbol in this JK, with a
 		// floor of two characters.
-		int num = CommonInfo.ReturnSingleValueFromSQL<int>($"select MAX(LEN(Symbol)) FROM kdsJednostki WHERE JK={_JK}");
-		if (num < 2)
+		int symbolWidth = CommonInfo.ReturnSingleValueFromSQL<int>($"select MAX(LEN(Symbol)) FROM kdsJednostki WHERE JK={_JK}");
+		if (symbolWidth < 2)
 		{
-			num = 2;
+			symbolWidth = 2;
 		}
-		string text = new string('_', num);
+		string likePattern = new string('_', symbolWidth);
 		// Each underscore matches exactly one character in LIKE, so only symbols of at least that
 		// length are considered, and the last one in descending order is the base for the next
-		// code. With symbols "01" and "07", num is 2 and the base is "07".
-		string text2 = Convert.ToString(CommonInfo.ReturnSingleValueFromSQL($"SELECT TOP 1 Symbol FROM kdsJednostki WHERE JK={_JK} AND Symbol LIKE '{text}%' ORDER BY Symbol DESC"));
+		// code. With symbols "01" and "07", symbolWidth is 2 and the base is "07".
+		string lastSymbol = Convert.ToString(CommonInfo.ReturnSingleValueFromSQL($"SELECT TOP 1 Symbol FROM kdsJednostki WHERE JK={_JK} AND Symbol LIKE '{likePattern}%' ORDER BY Symbol DESC"));
 		// A base longer than 10 takes its own length, and the next check then caps the width at
 		// 10.
-		if (text2.Length > 10)
+		if (lastSymbol.Length > 10)
 		{
-			num = text2.Length;
+			symbolWidth = lastSymbol.Length;
 		}
-		if (num > 10)
+		if (symbolWidth > 10)
 		{
-			num = 10;
+			symbolWidth = 10;
 		}
-		string text3 = CommonInfo.GenerateNewNumberInString(text2, num);
+		string newSymbol = CommonInfo.GenerateNewNumberInString(lastSymbol, symbolWidth);
 		// An unchanged result is treated as no free number at the current width, so one more digit
 		// is tried once, up to 10.
-		if (text3 == text2 && num < 10)
+		if (newSymbol == lastSymbol && symbolWidth < 10)
 		{
-			num++;
-			text3 = CommonInfo.GenerateNewNumberInString(text2 + "0", num);
+			symbolWidth++;
+			newSymbol = CommonInfo.GenerateNewNumberInString(lastSymbol + "0", symbolWidth);
 		}
-		return text3;
+		return newSymbol;
 	}
 
 	private void F_Jedn_Add_Load(object sender, EventArgs e)
