@@ -212,22 +212,22 @@ namespace FastReport.Olap.Styling
         protected CheckBoxState GetCheckBoxState(Types.CheckState checkState, DrawerState state)
         {
             int idx = Convert.ToInt32(checkState);
-            int idx1 = Convert.ToInt32(state);
+            int stateIdx = Convert.ToInt32(state);
             // Maps the pair onto the VisualStyles enum by arithmetic: four entries per check
             // state, offset by one because the enum starts at 1. Example: checkState 1 with state
             // 2 gives 1*4+2+1 = 7. It relies on CheckState and DrawerState having the ordinal
             // order used by CheckBoxState.
-            return (CheckBoxState)(idx * 4 + idx1 + 1);
+            return (CheckBoxState)(idx * 4 + stateIdx + 1);
         }
 
         protected RadioButtonState GetRadioButtonState(Types.CheckState checkState, DrawerState state)
         {
             int idx = Convert.ToInt32(checkState);
-            int idx1 = Convert.ToInt32(state);
+            int stateIdx = Convert.ToInt32(state);
             // Same arithmetic as the check box mapping: four radio states per check state,
             // starting at 1. A third check state value would map past the last defined
             // RadioButtonState.
-            return (RadioButtonState)(idx * 4 + idx1 + 1);
+            return (RadioButtonState)(idx * 4 + stateIdx + 1);
         }
 
         protected PushButtonState GetPushButtonState(DrawerState state)
@@ -323,50 +323,50 @@ namespace FastReport.Olap.Styling
                     break;
 
                 case GradientType.Corner1:
-                    GraphicsPath path1 = new GraphicsPath();
-                    path1.AddRectangle(r);
-                    brush = new PathGradientBrush(path1);
-                    path1.Dispose();
+                    GraphicsPath corner1Path = new GraphicsPath();
+                    corner1Path.AddRectangle(r);
+                    brush = new PathGradientBrush(corner1Path);
+                    corner1Path.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Left, r.Top);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
                     break;
 
                 case GradientType.Corner2:
-                    GraphicsPath path2 = new GraphicsPath();
-                    path2.AddRectangle(r);
-                    brush = new PathGradientBrush(path2);
-                    path2.Dispose();
+                    GraphicsPath corner2Path = new GraphicsPath();
+                    corner2Path.AddRectangle(r);
+                    brush = new PathGradientBrush(corner2Path);
+                    corner2Path.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Right, r.Top);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
                     break;
 
                 case GradientType.Corner3:
-                    GraphicsPath path3 = new GraphicsPath();
-                    path3.AddRectangle(r);
-                    brush = new PathGradientBrush(path3);
-                    path3.Dispose();
+                    GraphicsPath corner3Path = new GraphicsPath();
+                    corner3Path.AddRectangle(r);
+                    brush = new PathGradientBrush(corner3Path);
+                    corner3Path.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Right, r.Bottom);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
                     break;
 
                 case GradientType.Corner4:
-                    GraphicsPath path4 = new GraphicsPath();
-                    path4.AddRectangle(r);
-                    brush = new PathGradientBrush(path4);
-                    path4.Dispose();
+                    GraphicsPath corner4Path = new GraphicsPath();
+                    corner4Path.AddRectangle(r);
+                    brush = new PathGradientBrush(corner4Path);
+                    corner4Path.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c1;
                     ((PathGradientBrush)brush).CenterPoint = new PointF(r.Left, r.Bottom);
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c2 };
                     break;
 
                 case GradientType.Center:
-                    GraphicsPath path5 = new GraphicsPath();
-                    path5.AddRectangle(r);
-                    brush = new PathGradientBrush(path5);
-                    path5.Dispose();
+                    GraphicsPath centerPath = new GraphicsPath();
+                    centerPath.AddRectangle(r);
+                    brush = new PathGradientBrush(centerPath);
+                    centerPath.Dispose();
                     ((PathGradientBrush)brush).CenterColor = c2;
                     ((PathGradientBrush)brush).SurroundColors = new Color[] { c1 };
                     break;
@@ -391,9 +391,9 @@ namespace FastReport.Olap.Styling
         {
             // An empty fill colour or gradient colour falls back to white, so a style with only
             // one colour set still draws.
-            Color c1 = style.FillColor.IsEmpty ? Color.White : style.FillColor;
-            Color c2 = style.GradientColor.IsEmpty ? Color.White : style.GradientColor;
-            DrawGradient(g, r, c1, c2, style.GradientType);
+            Color fillColor = style.FillColor.IsEmpty ? Color.White : style.FillColor;
+            Color gradientColor = style.GradientColor.IsEmpty ? Color.White : style.GradientColor;
+            DrawGradient(g, r, fillColor, gradientColor, style.GradientType);
         }
 
         public static void DrawStyleBorder(Graphics g, Rectangle r, Style style)
@@ -420,12 +420,12 @@ namespace FastReport.Olap.Styling
             // The plain text, the selection and the tail are drawn in sequence. selStart plus
             // selLength must lie within Text, or Substring throws.
             r.Inflate(-spacing, -spacing);
-            string text1 = "";
-            string text2 = "";
+            string selText = "";
+            string tailText = "";
             if (selLength > 0)
             {
-                text1 = Text.Substring(selStart, selLength);
-                text2 = Text.Substring(selStart + selLength);
+                selText = Text.Substring(selStart, selLength);
+                tailText = Text.Substring(selStart + selLength);
                 // Text now keeps only the part before the selection.
                 Text = Text.Remove(selStart);
             }
@@ -433,25 +433,25 @@ namespace FastReport.Olap.Styling
             if (Text != "")
                 TextRenderer.DrawText(g, Text, f, r, SystemColors.WindowText, flags);
 
-            if (text1 != "")
+            if (selText != "")
             {
                 // The head is measured so the highlighted block starts right after it.
-                Size sz1 = TextRenderer.MeasureText(g, Text, f, r.Size, flags);
-                Size sz2 = TextRenderer.MeasureText(g, text1, f, r.Size, flags);
+                Size headSize = TextRenderer.MeasureText(g, Text, f, r.Size, flags);
+                Size selSize = TextRenderer.MeasureText(g, selText, f, r.Size, flags);
                 // The block extends half the spacing above and below the text rectangle so the
                 // highlight covers the padding.
-                Rectangle r1 = new Rectangle(r.X + sz1.Width, r.Y - (spacing >> 1), sz2.Width, r.Height + spacing);
-                g.FillRectangle(SystemBrushes.WindowText, r1);
-                r1.Inflate(0, -(spacing >> 1));
-                TextRenderer.DrawText(g, text1, f, r1, SystemColors.Window, SystemColors.WindowText, flags);
+                Rectangle selRect = new Rectangle(r.X + headSize.Width, r.Y - (spacing >> 1), selSize.Width, r.Height + spacing);
+                g.FillRectangle(SystemBrushes.WindowText, selRect);
+                selRect.Inflate(0, -(spacing >> 1));
+                TextRenderer.DrawText(g, selText, f, selRect, SystemColors.Window, SystemColors.WindowText, flags);
                 // The remaining rectangle moves past the selection so the tail is drawn to its
                 // right. It is also moved past the head.
-                r.X += sz1.Width + r1.Width;
-                r.Width -= sz1.Width + r1.Width;
+                r.X += headSize.Width + selRect.Width;
+                r.Width -= headSize.Width + selRect.Width;
             }
 
-            if (text2 != "")
-                TextRenderer.DrawText(g, text2, f, r, SystemColors.WindowText, flags);
+            if (tailText != "")
+                TextRenderer.DrawText(g, tailText, f, r, SystemColors.WindowText, flags);
         }
 
         public virtual void DrawImageCell(Graphics g, Rectangle r, DrawerState State)
@@ -563,11 +563,11 @@ namespace FastReport.Olap.Styling
                 Color txt = GetHeaderTextColor(IsSelected);
                 if ((options & ItemOptions.Filtered) != 0)
                 {
-                    Font f1 = new Font(f, FontStyle.Italic);
+                    Font italicFont = new Font(f, FontStyle.Italic);
                     // ModifyString allows TextRenderer to write the ellipsis back into the string.
                     // The text is copied so the caller's string is not changed.
-                    TextRenderer.DrawText(g, String.Copy(text), f1, rect, txt, TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
-                    f1.Dispose();
+                    TextRenderer.DrawText(g, String.Copy(text), italicFont, rect, txt, TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
+                    italicFont.Dispose();
                 }
                 else
                     TextRenderer.DrawText(g, String.Copy(text), f, rect, txt, TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
@@ -743,9 +743,9 @@ namespace FastReport.Olap.Styling
                 Color txt = GetButtonTextColor(state);
                 if ((options & ItemOptions.Filtered) != 0)
                 {
-                    Font f1 = new Font(f, FontStyle.Italic);
-                    TextRenderer.DrawText(g, String.Copy(text), f1, rect, txt, TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
-                    f1.Dispose();
+                    Font italicFont = new Font(f, FontStyle.Italic);
+                    TextRenderer.DrawText(g, String.Copy(text), italicFont, rect, txt, TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
+                    italicFont.Dispose();
                 }
                 else
                     TextRenderer.DrawText(g, String.Copy(text), f, rect, txt, TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
@@ -842,9 +842,9 @@ namespace FastReport.Olap.Styling
             {
                 // With a filter, a sort mark on the left is followed by the funnel in the
                 // remaining space. The sort mark is filled when unsorted and outlined when sorted.
-                Rectangle r1 = r;
-                r1.Width = sortPolygonSize.Width;
-                points = GetSortPolygon(r1, sortDirection);
+                Rectangle sortRect = r;
+                sortRect.Width = sortPolygonSize.Width;
+                points = GetSortPolygon(sortRect, sortDirection);
                 if (sortDirection == SortDirection.None)
                 {
                     using (SolidBrush brush = new SolidBrush(c))
@@ -855,8 +855,8 @@ namespace FastReport.Olap.Styling
                     using (Pen pen = new Pen(c))
                         g.DrawPolygon(pen, points);
                 }
-                r.X += r1.Width;
-                r.Width -= r1.Width;
+                r.X += sortRect.Width;
+                r.Width -= sortRect.Width;
 
                 points = GetFuelPolygon(r);
                 using (SolidBrush brush = new SolidBrush(c))
@@ -869,13 +869,13 @@ namespace FastReport.Olap.Styling
                 // and one pixel up.
                 int w = (fuelPolygonSize.Width - sortPolygonSize.Width) / 2;
                 r.Inflate(-w, 0);
-                Rectangle r1 = r;
-                r1.Width = sortPolygonSize.Width;
-                points = GetSortPolygon(r1, SortDirection.None);
+                Rectangle sortRect = r;
+                sortRect.Width = sortPolygonSize.Width;
+                points = GetSortPolygon(sortRect, SortDirection.None);
                 using (SolidBrush brush = new SolidBrush(c))
                     g.FillPolygon(brush, points);
-                r1.Offset(r1.Width - 1, -1);
-                points = GetSortPolygon(r1, sortDirection);
+                sortRect.Offset(sortRect.Width - 1, -1);
+                points = GetSortPolygon(sortRect, sortDirection);
                 using (Pen pen = new Pen(c))
                     g.DrawPolygon(pen, points);
             }
