@@ -299,11 +299,11 @@ namespace SYRORIX
             for (int i = 0; i < count; i++)
             {
                 string fldName = Convert.ToString(dtTemplateDetail.Rows[i]["Typ"]);
-                int num = listaTypowPol.FindIndex((PolImpDekStruct x) => x.nazwa.Equals(fldName, StringComparison.CurrentCultureIgnoreCase));
+                int fieldTypeIndex = listaTypowPol.FindIndex((PolImpDekStruct x) => x.nazwa.Equals(fldName, StringComparison.CurrentCultureIgnoreCase));
                 DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-                if (num >= 0)
+                if (fieldTypeIndex >= 0)
                 {
-                    fldName = listaTypowPol[num].nazwaDB;
+                    fldName = listaTypowPol[fieldTypeIndex].nazwaDB;
                     dataGridViewTextBoxColumn.HeaderText = fldName;
                 }
                 else
@@ -324,11 +324,11 @@ namespace SYRORIX
 
                 dataGridViewTextBoxColumn.Name = fldName;
                 dataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-                if (num >= 0)
+                if (fieldTypeIndex >= 0)
                 {
-                    dataGridViewTextBoxColumn.Tag = listaTypowPol[num];
-                    dataGridViewTextBoxColumn.Width = listaTypowPol[num].dlugoscWyswietlana;
-                    switch (listaTypowPol[num].wyrownanie)
+                    dataGridViewTextBoxColumn.Tag = listaTypowPol[fieldTypeIndex];
+                    dataGridViewTextBoxColumn.Width = listaTypowPol[fieldTypeIndex].dlugoscWyswietlana;
+                    switch (listaTypowPol[fieldTypeIndex].wyrownanie)
                     {
                         case "R":
                             dataGridViewTextBoxColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -356,11 +356,11 @@ namespace SYRORIX
             {
                 // Line feeds are removed and rows are split on carriage returns, so a clipboard
                 // that uses only LF breaks would come in as a single row. Empty rows are dropped.
-                string[] array = text.Replace("\n", "").Split(new char[1]
+                string[] lines = text.Replace("\n", "").Split(new char[1]
                 {
                     '\r'
                 }, StringSplitOptions.RemoveEmptyEntries);
-                if (array.Length < 1)
+                if (lines.Length < 1)
                 {
                     new Thread(SplashInfoThread.DoWork).Start("Brak danych w schowku");
                     return;
@@ -376,25 +376,25 @@ namespace SYRORIX
                 // The grid gets one row per clipboard line up front. Cells are then filled by
                 // position, and extra tab-separated fields beyond the template columns are
                 // ignored.
-                dgMain.Rows.Add(array.Length);
-                int num = 0;
-                int num2 = 0;
-                string[] array2 = array;
-                foreach (string text2 in array2)
+                dgMain.Rows.Add(lines.Length);
+                int rowIndex = 0;
+                int columnIndex = 0;
+                string[] clipboardLines = lines;
+                foreach (string line in clipboardLines)
                 {
-                    string[] array3 = text2.Split('\t');
-                    foreach (string value in array3)
+                    string[] fields = line.Split('\t');
+                    foreach (string value in fields)
                     {
-                        if (num2 < dgMain.ColumnCount)
+                        if (columnIndex < dgMain.ColumnCount)
                         {
-                            dgMain[num2, num].Value = value;
+                            dgMain[columnIndex, rowIndex].Value = value;
                         }
 
-                        num2++;
+                        columnIndex++;
                     }
 
-                    num++;
-                    num2 = 0;
+                    rowIndex++;
+                    columnIndex = 0;
                 }
             }
         }
@@ -408,23 +408,23 @@ namespace SYRORIX
             }
 
             DataRowView dataRowView = (DataRowView)cbSzablonImportu.SelectedItem;
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
+            int headerLines = 0;
+            int footerLines = 0;
+            int columnIndex = 0;
+            int rowIndex = 0;
             // Only the first character of the separator is used for splitting, both here and in
             // the line count above.
             string text = dataRowView["Sep"] as string ?? CommonInfo.CSVSeparator;
             Encoding encoding = null;
-            short num5 = 0;
+            short kodowanie = 0;
             if (dataRowView["Kodowanie"] != DBNull.Value)
             {
-                num5 = Convert.ToInt16(dataRowView["Kodowanie"]);
+                kodowanie = Convert.ToInt16(dataRowView["Kodowanie"]);
             }
 
             // Kodowanie maps to an encoding: 1 is ISO-8859-2, 2 is UTF-8, 3 is IBM852 and 4 is
             // Windows-1250. Any other value, including a null column, uses the system default.
-            switch (num5)
+            switch (kodowanie)
             {
                 case 1:
                     encoding = Encoding.GetEncoding("iso-8859-2");
@@ -445,19 +445,19 @@ namespace SYRORIX
 
             if (dataRowView["LinieP"] != DBNull.Value)
             {
-                num = Convert.ToInt32(dataRowView["LinieP"]);
+                headerLines = Convert.ToInt32(dataRowView["LinieP"]);
             }
 
             if (dataRowView["LinieK"] != DBNull.Value)
             {
-                num2 = Convert.ToInt32(dataRowView["LinieK"]);
+                footerLines = Convert.ToInt32(dataRowView["LinieK"]);
             }
 
             // Only the first character of Ogr is used as the delimiter.
             char c = ((dataRowView["ogr"] as string) ?? " ").ToCharArray()[0];
             // Turns the template's date format into a .NET pattern: the letter R becomes y and D
             // becomes d, while M stays for month. Example: "DD-MM-RRRR" becomes "dd-MM-yyyy".
-            string text2 = ((dataRowView["Format"] as string) ?? "DD-MM-RRRR").Trim().ToUpper().Replace("R", "y")
+            string dateFormat = ((dataRowView["Format"] as string) ?? "DD-MM-RRRR").Trim().ToUpper().Replace("R", "y")
                 .Replace("D", "d");
             dgMain.Rows.Clear();
             using OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -465,63 +465,63 @@ namespace SYRORIX
             openFileDialog.Title = "Wskaż plik do importu wg wybranego szablonu";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string[] array = File.ReadAllLines(openFileDialog.FileName, encoding);
-                int num6 = array.Length;
+                string[] lines = File.ReadAllLines(openFileDialog.FileName, encoding);
+                int nonEmptyLineCount = lines.Length;
                 // Counts lines that are non-empty once separators are dropped. Such lines are
                 // assumed to sit at the end of the file, since the loop below reads lines by index
-                // up to num6 - num2 and does not skip blank lines in the middle.
-                for (int num7 = array.Length - 1; num7 >= 0; num7--)
+                // up to nonEmptyLineCount - footerLines and does not skip blank lines in the middle.
+                for (int lineIndex = lines.Length - 1; lineIndex >= 0; lineIndex--)
                 {
-                    if (array[num7].Split(new char[1]
+                    if (lines[lineIndex].Split(new char[1]
                     {
                         text[0]
                     }, StringSplitOptions.RemoveEmptyEntries).Length == 0)
                     {
-                        num6--;
+                        nonEmptyLineCount--;
                     }
                 }
 
                 // The file needs more non-empty lines than the header and footer lines together,
                 // or there would be no data row left to add.
-                if (array.Length == 0 || num6 <= num + num2)
+                if (lines.Length == 0 || nonEmptyLineCount <= headerLines + footerLines)
                 {
                     MessageBox.Show("Wskazany plik nie zawiera wymaganej liczby wierszy", "Uwaga");
                     return;
                 }
 
-                dgMain.Rows.Add(num6 - num - num2);
+                dgMain.Rows.Add(nonEmptyLineCount - headerLines - footerLines);
                 // Rows from the first LinieP rows and the last LinieK non-empty lines are skipped.
                 // Example: 10 lines with LinieP=1 and LinieK=2 gives grid rows from file lines
                 // 1..7, 7 rows in all, matching the Rows.Add count above.
-                for (int i = num; i < num6 - num2; i++)
+                for (int i = headerLines; i < nonEmptyLineCount - footerLines; i++)
                 {
-                    string[] array2 = array[i].Split(text[0]);
-                    foreach (string text3 in array2)
+                    string[] fields = lines[i].Split(text[0]);
+                    foreach (string field in fields)
                     {
-                        string text4 = text3;
+                        string cellValue = field;
                         // Fields beyond the template's column count are dropped. The counter still
                         // advances so later fields keep their positions.
-                        if (num3 < dgMain.ColumnCount)
+                        if (columnIndex < dgMain.ColumnCount)
                         {
                             // Removes the template's text delimiter, which is the first character
                             // of Ogr or a space when Ogr is empty, from both ends of the field.
-                            text4 = text4.TrimStart(c).TrimEnd(c);
-                            if (dgMain.Columns[num3].Tag != null && ((PolImpDekStruct)dgMain.Columns[num3].Tag).typDanych == "D")
+                            cellValue = cellValue.TrimStart(c).TrimEnd(c);
+                            if (dgMain.Columns[columnIndex].Tag != null && ((PolImpDekStruct)dgMain.Columns[columnIndex].Tag).typDanych == "D")
                             {
-                                string text5 = text3.Trim().Trim(c).Trim();
-                                text4 = string.Empty;
+                                string dateText = field.Trim().Trim(c).Trim();
+                                cellValue = string.Empty;
                                 // A date cell is parsed only when its trimmed length equals the
                                 // pattern length. Any other length, or a failed parse, leaves the
                                 // cell empty instead of raw text.
-                                if (text5.Length == text2.Length)
+                                if (dateText.Length == dateFormat.Length)
                                 {
                                     try
                                     {
-                                        // Parses text5, the field stripped of spaces and the
+                                        // Parses dateText, the field stripped of spaces and the
                                         // delimiter, so a quoted or padded date still matches.
-                                        if (DateTime.TryParseExact(text5, text2, null, System.Globalization.DateTimeStyles.None, out var result))
+                                        if (DateTime.TryParseExact(dateText, dateFormat, null, System.Globalization.DateTimeStyles.None, out var result))
                                         {
-                                            text4 = result.ToShortDateString();
+                                            cellValue = result.ToShortDateString();
                                         }
                                     }
                                     catch
@@ -530,14 +530,14 @@ namespace SYRORIX
                                 }
                             }
 
-                            dgMain[num3, num4].Value = text4;
+                            dgMain[columnIndex, rowIndex].Value = cellValue;
                         }
 
-                        num3++;
+                        columnIndex++;
                     }
 
-                    num3 = 0;
-                    num4++;
+                    columnIndex = 0;
+                    rowIndex++;
                 }
             }
         }
