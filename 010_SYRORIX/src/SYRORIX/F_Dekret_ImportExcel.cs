@@ -104,10 +104,10 @@ namespace SYRORIX
 			string tresc2 = "";
 			Guid empty2 = Guid.Empty;
 			DataTable dataTable = new DataTable();
-			DataTable dataTable2 = new DataTable();
-			int num2 = 0;
+			DataTable lookupTable = new DataTable();
+			int errorCount = 0;
 			int count = dt.Rows.Count;
-			int num3 = 1;
+			int logPos = 1;
 			F_LogWindow F_LogWindow = new F_LogWindow();
 			F_LogWindow.SetTitle("Przetwarzanie wczytanych dekretów");
 			F_LogWindow.Show();
@@ -168,9 +168,9 @@ namespace SYRORIX
 				empty = Guid.Empty;
 				string text = "";
 				decimal result = 0m;
-				string text2 = "";
+				string kontoMa = "";
 				decimal result2 = 0m;
-				bool flag = false;
+				bool hasError = false;
 				if (dt.Rows[i]["KontoWn"] != DBNull.Value || (dt.Rows[i]["Konto"] != DBNull.Value && dt.Rows[i]["KwotaWn"] != DBNull.Value))
 				{
 					if (dt.Rows[i]["KontoWn"] != DBNull.Value)
@@ -191,19 +191,19 @@ namespace SYRORIX
 					}
 					if (text.Length > 0)
 					{
-						F_LogWindow.AddLogPos(num3++, "pozycja: " + (i + 1) + "  konto Wn: " + text);
+						F_LogWindow.AddLogPos(logPos++, "pozycja: " + (i + 1) + "  konto Wn: " + text);
 						dataTable = new DataTable();
 						dataTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID,Rozrachunki,Waluta,ObiektEwid,TypJN=IsNull(TypJN,'') FROM fktPlanKont WHERE (Rtrim(Konto)=Rtrim('{0}')) AND (JK={1}) AND (RokObr='{2}') AND (IsNull(Fifo,0)=0) AND (Wprow=1)", SqlText(text), _JK, _RokObr));
 						if (dataTable.Rows.Count == 0)
 						{
-							flag = true;
+							hasError = true;
 							F_LogWindow.PosStateError(" brak konta w planie kont, konto FIFO lub konto syntetyczne ");
 						}
 						else
 						{
 							if (result == 0m)
 							{
-								flag = true;
+								hasError = true;
 								F_LogWindow.PosStateError(" brak kwoty ");
 							}
 							else
@@ -230,84 +230,84 @@ namespace SYRORIX
 									dataRow["DataOperacji"] = (DateTime)dt.Rows[i]["DataOperacji"];
 								}
 							}
-							if (flag == false && (bool)dataTable.Rows[0]["ObiektEwid"] && dt.Rows[i]["OE"] != DBNull.Value)
+							if (hasError == false && (bool)dataTable.Rows[0]["ObiektEwid"] && dt.Rows[i]["OE"] != DBNull.Value)
 							{
 								dataRow["OE"] = (string)dt.Rows[i]["OE"];
 							}
-							if (flag == false && ((string)dataTable.Rows[0]["TypJN"]).Length > 0 && dt.Rows[i]["Ilosc"] != DBNull.Value && dt.Rows[i]["Obiekt"] != DBNull.Value && dt.Rows[i]["Cecha"] != DBNull.Value)
+							if (hasError == false && ((string)dataTable.Rows[0]["TypJN"]).Length > 0 && dt.Rows[i]["Ilosc"] != DBNull.Value && dt.Rows[i]["Obiekt"] != DBNull.Value && dt.Rows[i]["Cecha"] != DBNull.Value)
 							{
 								tresc = ((string)dt.Rows[i]["Obiekt"]).Trim();
 								tresc2 = ((string)dt.Rows[i]["Cecha"]).Trim();
 								if (tresc.Length > 0 && tresc2.Length > 0 && (decimal)dt.Rows[i]["Ilosc"] != 0m)
 								{
-									dataTable2 = new DataTable();
-									dataTable2 = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(tresc)));
-									if (dataTable2.Rows.Count == 0)
+									lookupTable = new DataTable();
+									lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(tresc)));
+									if (lookupTable.Rows.Count == 0)
 									{
 										if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNWykaz (Symbol,TypJN,Nazwa,NieAktualne,Uzytkownik)\r\n                                                Values ('{0}','{1}','{2}',0,'{3}')", SqlText(tresc), (string)dataTable.Rows[0]["TypJN"], SqlText(tresc), CommonInfo.LoginName)) == -1)
 										{
-											flag = true;
+											hasError = true;
 											F_LogWindow.PosStateError("Błąd zapisu obiektu JN");
 										}
 									}
-									else if (((string)dataTable2.Rows[0]["TypJN"]).Trim() != ((string)dataTable.Rows[0]["TypJN"]).Trim())
+									else if (((string)lookupTable.Rows[0]["TypJN"]).Trim() != ((string)dataTable.Rows[0]["TypJN"]).Trim())
 									{
-										flag = true;
+										hasError = true;
 										F_LogWindow.PosStateError("Konto ma inny typ obiektu JN niż jest założony w wykazie - nie zostanie dpisana JN");
 									}
-									if (!flag)
+									if (!hasError)
 									{
-										dataTable2 = new DataTable();
-										dataTable2 = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(tresc), SqlText(tresc2)));
-										if (dataTable2.Rows.Count == 0)
+										lookupTable = new DataTable();
+										lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(tresc), SqlText(tresc2)));
+										if (lookupTable.Rows.Count == 0)
 										{
 											empty2 = Guid.NewGuid();
 											if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNCecha (UID,Symbol,Cecha,JM,Uzytkownik)\r\n                                                    Values ('{0}','{1}','{2}','{3}','{4}')", empty2, SqlText(tresc), SqlText(tresc2), "-", CommonInfo.LoginName)) == -1)
 											{
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError("Błąd zapisu cechy obiektu JN");
 											}
 										}
 										else
 										{
-											empty2 = (Guid)dataTable2.Rows[0]["UID"];
+											empty2 = (Guid)lookupTable.Rows[0]["UID"];
 										}
-										if (!flag)
+										if (!hasError)
 										{
 											dataRow["UID_fksJNCecha"] = empty2;
 										}
-										flag = false;
+										hasError = false;
 									}
 									dataRow["Ilosc"] = (decimal)dt.Rows[i]["Ilosc"];
 								}
 							}
-							if (flag == false && (bool)dataTable.Rows[0]["Waluta"] && dt.Rows[i]["KwotaWalutyWn"] != DBNull.Value)
+							if (hasError == false && (bool)dataTable.Rows[0]["Waluta"] && dt.Rows[i]["KwotaWalutyWn"] != DBNull.Value)
 							{
-								decimal num4 = (decimal)dt.Rows[i]["KwotaWalutyWn"];
-								if (num4 != 0m)
+								decimal kwotaWalutyWn = (decimal)dt.Rows[i]["KwotaWalutyWn"];
+								if (kwotaWalutyWn != 0m)
 								{
 									num = Waluta(i);
 									if (num == -1)
 									{
-										flag = true;
+										hasError = true;
 										F_LogWindow.PosStateError(" kursy walut ??? ");
 									}
 									else
 									{
-										dataRow["KwotaW"] = num4;
+										dataRow["KwotaW"] = kwotaWalutyWn;
 										dataRow["WskWaluty"] = num;
 									}
 								}
 							}
-							if (!flag)
+							if (!hasError)
 							{
-								if (!flag && rozrachunki > 0)
+								if (!hasError && rozrachunki > 0)
 								{
 									if (rozrachunki == 2 || rozrachunki == 3)
 									{
 										if (dt.Rows[i]["Faktura"] == DBNull.Value)
 										{
-											flag = true;
+											hasError = true;
 											F_LogWindow.PosStateError(" brak faktury ");
 										}
 										else
@@ -315,20 +315,20 @@ namespace SYRORIX
 											dataRow["Faktura"] = (string)dt.Rows[i]["Faktura"];
 										}
 									}
-									if (flag == false)
+									if (hasError == false)
 									{
-										dataTable2 = new DataTable();
-										dataTable2 = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunki} ORDER BY Domyslne DESC,ROR");
-										if (dataTable2.Rows.Count == 0)
+										lookupTable = new DataTable();
+										lookupTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunki} ORDER BY Domyslne DESC,ROR");
+										if (lookupTable.Rows.Count == 0)
 										{
-											flag = true;
+											hasError = true;
 											F_LogWindow.PosStateError(" brak ROR");
 										}
 										else
 										{
-											dataRow["ROR"] = (string)dataTable2.Rows[0]["ROR"];
+											dataRow["ROR"] = (string)lookupTable.Rows[0]["ROR"];
 										}
-										if (flag == false)
+										if (hasError == false)
 										{
 											switch (rozrachunki)
 											{
@@ -337,7 +337,7 @@ namespace SYRORIX
 												empty = Pracownik(i);
 												if (empty == Guid.Empty)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak pracownika ");
 												}
 												else
@@ -348,7 +348,7 @@ namespace SYRORIX
 											case 2:
 												if (dt.Rows[i]["DataWystawienia"] == DBNull.Value)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak daty wystawienia ");
 												}
 												else
@@ -356,11 +356,11 @@ namespace SYRORIX
 													dataRow["DataWystawienia"] = (DateTime)dt.Rows[i]["DataWystawienia"];
 													dataRow["DataSprzedazy"] = (DateTime)dt.Rows[i]["DataWystawienia"];
 												}
-												if (flag == false)
+												if (hasError == false)
 												{
 													if (dt.Rows[i]["TerminZaplaty"] == DBNull.Value)
 													{
-														flag = true;
+														hasError = true;
 														F_LogWindow.PosStateError(" brak terminu zapłaty ");
 													}
 													else
@@ -368,7 +368,7 @@ namespace SYRORIX
 														dataRow["TerminZaplaty"] = (DateTime)dt.Rows[i]["TerminZaplaty"];
 													}
 												}
-												if (flag == false)
+												if (hasError == false)
 												{
 													if (dt.Rows[i]["SposobZaplaty"] == DBNull.Value)
 													{
@@ -379,12 +379,12 @@ namespace SYRORIX
 														dataRow["SposobZaplaty"] = (string)dt.Rows[i]["SposobZaplaty"];
 													}
 												}
-												if (flag == false)
+												if (hasError == false)
 												{
 													num = Kontrahent(i);
 													if (num == -1)
 													{
-														flag = true;
+														hasError = true;
 														F_LogWindow.PosStateError(" brak kontrahenta ");
 													}
 													else
@@ -397,19 +397,19 @@ namespace SYRORIX
 											case 3:
 												if (dt.Rows[i]["DataZaplaty"] == DBNull.Value)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak daty zapłaty ");
 												}
 												else
 												{
 													dataRow["DataZaplaty"] = (DateTime)dt.Rows[i]["DataZaplaty"];
 												}
-												if (flag == false)
+												if (hasError == false)
 												{
 													num = Kontrahent(i);
 													if (num == -1)
 													{
-														flag = true;
+														hasError = true;
 														F_LogWindow.PosStateError(" brak kontrahenta ");
 													}
 													else
@@ -425,7 +425,7 @@ namespace SYRORIX
 												num = Kontrahent(i);
 												if (num == -1)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak kontrahenta ");
 												}
 												else
@@ -435,14 +435,14 @@ namespace SYRORIX
 												}
 												break;
 											case 7:
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError(" brak urzedu ");
 												break;
 											}
 										}
 									}
 								}
-								if (!flag)
+								if (!hasError)
 								{
 									F_LogWindow.PosStateOK();
 									dtD.Rows.Add(dataRow);
@@ -450,22 +450,22 @@ namespace SYRORIX
 							}
 						}
 					}
-					if (flag)
+					if (hasError)
 					{
-						num2++;
+						errorCount++;
 					}
 				}
 				if (dt.Rows[i]["KontoMa"] != DBNull.Value || (dt.Rows[i]["Konto"] != DBNull.Value && dt.Rows[i]["KwotaMa"] != DBNull.Value))
 				{
 					if (dt.Rows[i]["KontoMa"] != DBNull.Value)
 					{
-						text2 = (string)dt.Rows[i]["KontoMa"];
+						kontoMa = (string)dt.Rows[i]["KontoMa"];
 					}
 					else
 					{
-						text2 = (string)dt.Rows[i]["Konto"];
+						kontoMa = (string)dt.Rows[i]["Konto"];
 					}
-					flag = false;
+					hasError = false;
 					if (dt.Rows[i]["KwotaMa"] != DBNull.Value)
 					{
 						result2 = (decimal)dt.Rows[i]["KwotaMa"];
@@ -474,20 +474,20 @@ namespace SYRORIX
 					{
 						result2 = (decimal)dt.Rows[i]["Kwota"];
 					}
-					if (text2.Length > 0)
+					if (kontoMa.Length > 0)
 					{
-						F_LogWindow.AddLogPos(num3++, "pozycja: " + (i + 1) + "  konto Ma: " + text2);
-						dataTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID,Rozrachunki,Waluta,ObiektEwid,TypJN=IsNull(TypJN,'') FROM fktPlanKont WHERE (Rtrim(Konto)=Rtrim('{0}')) AND (JK={1}) AND (RokObr='{2}') AND (IsNull(Fifo,0)=0) AND (Wprow=1)", SqlText(text2), _JK, _RokObr));
+						F_LogWindow.AddLogPos(logPos++, "pozycja: " + (i + 1) + "  konto Ma: " + kontoMa);
+						dataTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID,Rozrachunki,Waluta,ObiektEwid,TypJN=IsNull(TypJN,'') FROM fktPlanKont WHERE (Rtrim(Konto)=Rtrim('{0}')) AND (JK={1}) AND (RokObr='{2}') AND (IsNull(Fifo,0)=0) AND (Wprow=1)", SqlText(kontoMa), _JK, _RokObr));
 						if (dataTable.Rows.Count == 0)
 						{
-							flag = true;
+							hasError = true;
 							F_LogWindow.PosStateError(" brak konta w planie kont, konto FIFO lub konto syntetyczne ");
 						}
 						else
 						{
 							if (result2 == 0m)
 							{
-								flag = true;
+								hasError = true;
 								F_LogWindow.PosStateError(" brak kwoty ");
 							}
 							else
@@ -497,7 +497,7 @@ namespace SYRORIX
 								dataRow = dtD.NewRow();
 								dataRow["Poz"] = i + 1;
 								dataRow["Lp"] = num;
-								dataRow["Konto"] = text2;
+								dataRow["Konto"] = kontoMa;
 								dataRow["UID_fktPlanKont"] = (Guid)dataTable.Rows[0]["UID"];
 								dataRow["Kwota"] = result2;
 								dataRow["Strona"] = 0;
@@ -514,82 +514,82 @@ namespace SYRORIX
 									dataRow["DataOperacji"] = (DateTime)dt.Rows[i]["DataOperacji"];
 								}
 							}
-							if (flag == false && (bool)dataTable.Rows[0]["ObiektEwid"] && dt.Rows[i]["OE"] != DBNull.Value)
+							if (hasError == false && (bool)dataTable.Rows[0]["ObiektEwid"] && dt.Rows[i]["OE"] != DBNull.Value)
 							{
 								dataRow["OE"] = (string)dt.Rows[i]["OE"];
 							}
-							if (flag == false && ((string)dataTable.Rows[0]["TypJN"]).Length > 0 && dt.Rows[i]["Ilosc"] != DBNull.Value && dt.Rows[i]["Obiekt"] != DBNull.Value && dt.Rows[i]["Cecha"] != DBNull.Value)
+							if (hasError == false && ((string)dataTable.Rows[0]["TypJN"]).Length > 0 && dt.Rows[i]["Ilosc"] != DBNull.Value && dt.Rows[i]["Obiekt"] != DBNull.Value && dt.Rows[i]["Cecha"] != DBNull.Value)
 							{
 								tresc = ((string)dt.Rows[i]["Obiekt"]).Trim();
 								tresc2 = ((string)dt.Rows[i]["Cecha"]).Trim();
 								if (tresc.Length > 0 && tresc2.Length > 0 && (decimal)dt.Rows[i]["Ilosc"] != 0m)
 								{
-									dataTable2 = new DataTable();
-									dataTable2 = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(tresc)));
-									if (dataTable2.Rows.Count == 0)
+									lookupTable = new DataTable();
+									lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(tresc)));
+									if (lookupTable.Rows.Count == 0)
 									{
 										if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNWykaz (Symbol,TypJN,Nazwa,NieAktualne,Uzytkownik)\r\n                                                Values ('{0}','{1}','{2}',0,'{3}')", SqlText(tresc), (string)dataTable.Rows[0]["TypJN"], SqlText(tresc), CommonInfo.LoginName)) == -1)
 										{
-											flag = true;
+											hasError = true;
 											F_LogWindow.PosStateError("Błąd zapisu obiektu JN");
 										}
 									}
-									else if (((string)dataTable2.Rows[0]["TypJN"]).Trim() != ((string)dataTable.Rows[0]["TypJN"]).Trim())
+									else if (((string)lookupTable.Rows[0]["TypJN"]).Trim() != ((string)dataTable.Rows[0]["TypJN"]).Trim())
 									{
-										flag = true;
+										hasError = true;
 										F_LogWindow.PosStateError("Konto ma inny typ obiektu JN niż jest założony w wykazie - nie zostanie dpisana JN");
 									}
-									if (!flag)
+									if (!hasError)
 									{
-										dataTable2 = new DataTable();
-										dataTable2 = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(tresc), SqlText(tresc2)));
-										if (dataTable2.Rows.Count == 0)
+										lookupTable = new DataTable();
+										lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(tresc), SqlText(tresc2)));
+										if (lookupTable.Rows.Count == 0)
 										{
 											empty2 = Guid.NewGuid();
 											if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNCecha (UID,Symbol,Cecha,JM,Uzytkownik)\r\n                                                    Values ('{0}','{1}','{2}','{3}','{4}')", empty2, SqlText(tresc), SqlText(tresc2), "-", CommonInfo.LoginName)) == -1)
 											{
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError("Błąd zapisu cechy obiektu JN");
 											}
 										}
 										else
 										{
-											empty2 = (Guid)dataTable2.Rows[0]["UID"];
+											empty2 = (Guid)lookupTable.Rows[0]["UID"];
 										}
-										if (!flag)
+										if (!hasError)
 										{
 											dataRow["UID_fksJNCecha"] = empty2;
 										}
-										flag = false;
+										hasError = false;
 									}
 									dataRow["Ilosc"] = (decimal)dt.Rows[i]["Ilosc"];
 								}
 							}
-							if (flag == false && (bool)dataTable.Rows[0]["Waluta"] && dt.Rows[i]["KwotaWalutyMa"] != DBNull.Value)
+							if (hasError == false && (bool)dataTable.Rows[0]["Waluta"] && dt.Rows[i]["KwotaWalutyMa"] != DBNull.Value)
 							{
-								decimal num5 = (decimal)dt.Rows[i]["KwotaWalutyMa"];
-								if (num5 != 0m)
+								decimal kwotaWalutyMa = (decimal)dt.Rows[i]["KwotaWalutyMa"];
+								if (kwotaWalutyMa != 0m)
 								{
 									num = Waluta(i);
 									if (num == -1)
 									{
-										flag = true;
+										hasError = true;
 										F_LogWindow.PosStateError(" kursy walut ??? ");
 									}
 									else
 									{
-										dataRow["KwotaW"] = num5;
+										dataRow["KwotaW"] = kwotaWalutyMa;
 										dataRow["WskWaluty"] = num;
 									}
 								}
 							}
-							if (flag == false && !flag && rozrachunki2 > 0)
+							if (hasError == false && !hasError && rozrachunki2 > 0)
 							{
 								if (rozrachunki2 == 2 || rozrachunki2 == 3)
 								{
 									if (dt.Rows[i]["Faktura"] == DBNull.Value)
 									{
-										flag = true;
+										hasError = true;
 										F_LogWindow.PosStateError(" brak faktury ");
 									}
 									else
@@ -597,20 +597,20 @@ namespace SYRORIX
 										dataRow["Faktura"] = (string)dt.Rows[i]["Faktura"];
 									}
 								}
-								if (flag == false)
+								if (hasError == false)
 								{
-									dataTable2 = new DataTable();
-									dataTable2 = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunki2} ORDER BY Domyslne DESC,ROR");
-									if (dataTable2.Rows.Count == 0)
+									lookupTable = new DataTable();
+									lookupTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunki2} ORDER BY Domyslne DESC,ROR");
+									if (lookupTable.Rows.Count == 0)
 									{
-										flag = true;
+										hasError = true;
 										F_LogWindow.PosStateError(" brak ROR");
 									}
 									else
 									{
-										dataRow["ROR"] = (string)dataTable2.Rows[0]["ROR"];
+										dataRow["ROR"] = (string)lookupTable.Rows[0]["ROR"];
 									}
-									if (flag == false)
+									if (hasError == false)
 									{
 										switch (rozrachunki2)
 										{
@@ -619,7 +619,7 @@ namespace SYRORIX
 											empty = Pracownik(i);
 											if (empty == Guid.Empty)
 											{
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError(" brak pracownika ");
 											}
 											else
@@ -630,19 +630,19 @@ namespace SYRORIX
 										case 2:
 											if (dt.Rows[i]["DataZaplaty"] == DBNull.Value)
 											{
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError(" brak daty zapłaty ");
 											}
 											else
 											{
 												dataRow["DataZaplaty"] = (DateTime)dt.Rows[i]["DataZaplaty"];
 											}
-											if (flag == false)
+											if (hasError == false)
 											{
 												num = Kontrahent(i);
 												if (num == -1)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak kontrahenta ");
 												}
 												else
@@ -655,7 +655,7 @@ namespace SYRORIX
 										case 3:
 											if (dt.Rows[i]["DataWystawienia"] == DBNull.Value)
 											{
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError(" brak daty wystawinia ");
 											}
 											else
@@ -663,11 +663,11 @@ namespace SYRORIX
 												dataRow["DataWystawienia"] = (DateTime)dt.Rows[i]["DataWystawienia"];
 												dataRow["DataWplywu"] = (DateTime)dt.Rows[i]["DataWystawienia"];
 											}
-											if (flag == false)
+											if (hasError == false)
 											{
 												if (dt.Rows[i]["TerminZaplaty"] == DBNull.Value)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak terminu zapłaty ");
 												}
 												else
@@ -675,7 +675,7 @@ namespace SYRORIX
 													dataRow["TerminZaplaty"] = (DateTime)dt.Rows[i]["TerminZaplaty"];
 												}
 											}
-											if (flag == false)
+											if (hasError == false)
 											{
 												if (dt.Rows[i]["SposobZaplaty"] == DBNull.Value)
 												{
@@ -686,12 +686,12 @@ namespace SYRORIX
 													dataRow["SposobZaplaty"] = (string)dt.Rows[i]["SposobZaplaty"];
 												}
 											}
-											if (flag == false)
+											if (hasError == false)
 											{
 												num = Kontrahent(i);
 												if (num == -1)
 												{
-													flag = true;
+													hasError = true;
 													F_LogWindow.PosStateError(" brak kontrahenta ");
 												}
 												else
@@ -707,7 +707,7 @@ namespace SYRORIX
 											num = Kontrahent(i);
 											if (num == -1)
 											{
-												flag = true;
+												hasError = true;
 												F_LogWindow.PosStateError(" brak kontrahenta ");
 											}
 											else
@@ -717,34 +717,34 @@ namespace SYRORIX
 											}
 											break;
 										case 7:
-											flag = true;
+											hasError = true;
 											F_LogWindow.PosStateError(" brak urzedu ");
 											break;
 										}
 									}
 								}
 							}
-							if (!flag)
+							if (!hasError)
 							{
 								F_LogWindow.PosStateOK();
 								dtD.Rows.Add(dataRow);
 							}
 						}
 					}
-					if (flag)
+					if (hasError)
 					{
-						num2++;
+						errorCount++;
 					}
 				}
-				if (text.Length == 0 && text2.Length == 0)
+				if (text.Length == 0 && kontoMa.Length == 0)
 				{
-					F_LogWindow.AddLogPos(num3++, "pozycja: " + (i + 1));
+					F_LogWindow.AddLogPos(logPos++, "pozycja: " + (i + 1));
 					F_LogWindow.PosStateError("Brak konta lub możliwości określenia strony (Wn lub Ma)");
-					num2++;
+					errorCount++;
 				}
 			}
 			F_LogWindow.PosEndProcess();
-			if (num2 == 0)
+			if (errorCount == 0)
 			{
 				F_LogWindow.Close();
 			}
@@ -772,20 +772,20 @@ namespace SYRORIX
 
 		private void DopiszAktDok()
 		{
-			bool flag = false;
+			bool hasError = false;
 			string text = "INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont,Tresc,Strona,Kwota,KwotaW,WskWaluty,OE,\r\n            ROR,Faktura,DataWystawienia,DataWplywu,DataSprzedazy,SposobZaplaty,TerminZaplaty,DataZaplaty,\r\n            IDKontrahenta,UID_tblPracownicy,Uzytkownik,lpw,WskTriger,UID_fksJNCecha,Ilosc)\r\n            Values ('{0}','{1}','{2}',{3},{4},{5},{6},{7},\r\n                    {8},{9},{10},{11},{12},{13},{14},{15},{16},{17},'{18}',{19},1,{20},{21})";
 			int count = dtD.Rows.Count;
-			int num = 1;
+			int logPos = 1;
 			var F_LogWindow = new F_LogWindow();
 			F_LogWindow.SetTitle("Zapisywanie dekretów");
 			F_LogWindow.Show();
 			for (int i = 0; i < count; i++)
 			{
-				F_LogWindow.AddLogPos(num++, "pozycja: " + (i + 1) + ((Convert.ToByte(dtD.Rows[i]["Strona"]) == 1) ? "  konto Wn: " : "  konto Ma: ") + (string)dtD.Rows[i]["Konto"]);
-				string text2 = string.Format(text, _UIDd, (Guid)dtD.Rows[i]["UID_fktPlanKont"], SqlText((string)dtD.Rows[i]["Tresc"]), Convert.ToString(dtD.Rows[i]["Strona"]), ((decimal)dtD.Rows[i]["Kwota"]).ToString("0.00", CultureInfo.InvariantCulture), (dtD.Rows[i]["KwotaW"] == DBNull.Value) ? "null" : ((decimal)dtD.Rows[i]["KwotaW"]).ToString("0.00", CultureInfo.InvariantCulture), (dtD.Rows[i]["WskWaluty"] == DBNull.Value) ? "null" : Convert.ToString(dtD.Rows[i]["WskWaluty"]), (dtD.Rows[i]["OE"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dtD.Rows[i]["OE"]) + "'"), (dtD.Rows[i]["ROR"] == DBNull.Value) ? "null" : ("'" + (string)dtD.Rows[i]["ROR"] + "'"), (dtD.Rows[i]["Faktura"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dtD.Rows[i]["Faktura"]) + "'"), (dtD.Rows[i]["DataWystawienia"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataWystawienia"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["DataWplywu"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataWplywu"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["DataSprzedazy"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataSprzedazy"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["SposobZaplaty"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dtD.Rows[i]["SposobZaplaty"]) + "'"), (dtD.Rows[i]["TerminZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["TerminZaplaty"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["DataZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataZaplaty"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["IDKontrahenta"] == DBNull.Value) ? "null" : Convert.ToString(dtD.Rows[i]["IDKontrahenta"]), (dtD.Rows[i]["UID_tblPracownicy"] == DBNull.Value) ? "null" : ("'" + ((Guid)dtD.Rows[i]["UID_tblPracownicy"]).ToString() + "'"), CommonInfo.LoginName, (_Plp == -1) ? "null" : _Plp.ToString(), (dtD.Rows[i]["UID_fksJNCecha"] == DBNull.Value) ? "null" : ("'" + ((Guid)dtD.Rows[i]["UID_fksJNCecha"]).ToString() + "'"), (dtD.Rows[i]["Ilosc"] == DBNull.Value) ? "null" : ((decimal)dtD.Rows[i]["Ilosc"]).ToString("0.00", CultureInfo.InvariantCulture));
-				if (CommonInfo.ExecuteNonQuerySQL(text2) == -1)
+				F_LogWindow.AddLogPos(logPos++, "pozycja: " + (i + 1) + ((Convert.ToByte(dtD.Rows[i]["Strona"]) == 1) ? "  konto Wn: " : "  konto Ma: ") + (string)dtD.Rows[i]["Konto"]);
+				string insertSql = string.Format(text, _UIDd, (Guid)dtD.Rows[i]["UID_fktPlanKont"], SqlText((string)dtD.Rows[i]["Tresc"]), Convert.ToString(dtD.Rows[i]["Strona"]), ((decimal)dtD.Rows[i]["Kwota"]).ToString("0.00", CultureInfo.InvariantCulture), (dtD.Rows[i]["KwotaW"] == DBNull.Value) ? "null" : ((decimal)dtD.Rows[i]["KwotaW"]).ToString("0.00", CultureInfo.InvariantCulture), (dtD.Rows[i]["WskWaluty"] == DBNull.Value) ? "null" : Convert.ToString(dtD.Rows[i]["WskWaluty"]), (dtD.Rows[i]["OE"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dtD.Rows[i]["OE"]) + "'"), (dtD.Rows[i]["ROR"] == DBNull.Value) ? "null" : ("'" + (string)dtD.Rows[i]["ROR"] + "'"), (dtD.Rows[i]["Faktura"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dtD.Rows[i]["Faktura"]) + "'"), (dtD.Rows[i]["DataWystawienia"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataWystawienia"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["DataWplywu"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataWplywu"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["DataSprzedazy"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataSprzedazy"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["SposobZaplaty"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dtD.Rows[i]["SposobZaplaty"]) + "'"), (dtD.Rows[i]["TerminZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["TerminZaplaty"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["DataZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dtD.Rows[i]["DataZaplaty"]).ToString("yyyyMMdd") + "'"), (dtD.Rows[i]["IDKontrahenta"] == DBNull.Value) ? "null" : Convert.ToString(dtD.Rows[i]["IDKontrahenta"]), (dtD.Rows[i]["UID_tblPracownicy"] == DBNull.Value) ? "null" : ("'" + ((Guid)dtD.Rows[i]["UID_tblPracownicy"]).ToString() + "'"), CommonInfo.LoginName, (_Plp == -1) ? "null" : _Plp.ToString(), (dtD.Rows[i]["UID_fksJNCecha"] == DBNull.Value) ? "null" : ("'" + ((Guid)dtD.Rows[i]["UID_fksJNCecha"]).ToString() + "'"), (dtD.Rows[i]["Ilosc"] == DBNull.Value) ? "null" : ((decimal)dtD.Rows[i]["Ilosc"]).ToString("0.00", CultureInfo.InvariantCulture));
+				if (CommonInfo.ExecuteNonQuerySQL(insertSql) == -1)
 				{
-					flag = true;
+					hasError = true;
 					F_LogWindow.PosStateError("Błąd zapisu dekretu");
 				}
 				else
@@ -794,7 +794,7 @@ namespace SYRORIX
 				}
 			}
 			F_LogWindow.PosEndProcess();
-			if (flag)
+			if (hasError)
 			{
 				while (F_LogWindow.Visible)
 				{
@@ -811,26 +811,26 @@ namespace SYRORIX
 		{
 			DateTime dateTime = DateTime.MinValue;
 			string text = "";
-			string text2 = (string)cbTypD.SelectedValue;
-			int num;
+			string typDowodu = (string)cbTypD.SelectedValue;
+			int nrDowodu;
 			try
 			{
-				num = Convert.ToInt32(tbNumer.Text);
+				nrDowodu = Convert.ToInt32(tbNumer.Text);
 			}
 			catch
 			{
-				num = 1;
+				nrDowodu = 1;
 			}
-			bool flag = false;
-			bool flag2 = true;
-			string text3 = "INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont,Tresc,Strona,Kwota,KwotaW,WskWaluty,OE,\r\n            ROR,Faktura,DataWystawienia,DataWplywu,DataSprzedazy,SposobZaplaty,TerminZaplaty,DataZaplaty,\r\n            IDKontrahenta,UID_tblPracownicy,Uzytkownik,WskTriger)\r\n            Values ('{0}','{1}','{2}',{3},{4},{5},{6},{7},\r\n                    {8},{9},{10},{11},{12},{13},{14},{15},{16},{17},'{18}',1)";
-			int num2 = 1;
+			bool hasError = false;
+			bool firstDocument = true;
+			string positionInsertFormat = "INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont,Tresc,Strona,Kwota,KwotaW,WskWaluty,OE,\r\n            ROR,Faktura,DataWystawienia,DataWplywu,DataSprzedazy,SposobZaplaty,TerminZaplaty,DataZaplaty,\r\n            IDKontrahenta,UID_tblPracownicy,Uzytkownik,WskTriger)\r\n            Values ('{0}','{1}','{2}',{3},{4},{5},{6},{7},\r\n                    {8},{9},{10},{11},{12},{13},{14},{15},{16},{17},'{18}',1)";
+			int logPos = 1;
 			var F_LogWindow = new F_LogWindow();
 			F_LogWindow.SetTitle("Zapisywanie dekretów");
 			F_LogWindow.Show();
 			var dataView = dtD.DefaultView;
 			dataView.Sort = "DataOperacji ASC, Lp ASC";
-			int num3 = (from g in (from g in dtD.AsEnumerable()
+			int documentCount = (from g in (from g in dtD.AsEnumerable()
 			group g by g["DataOperacji"])
 			select new
 			{
@@ -846,15 +846,15 @@ namespace SYRORIX
 			{
 			case 1:
 			{
-				text = ((DateTime)dtpDataKs.Value).ToString("MM") + "-" + text2.Trim() + "-";
-				dataTable = CommonInfo.OpenSQLDataTable(string.Format("EXEC fk_NumDowTyp2 {0},'{1}','{2}',{3}", _JK, _OkrSpr, text2, num3 + num - 1));
+				text = ((DateTime)dtpDataKs.Value).ToString("MM") + "-" + typDowodu.Trim() + "-";
+				dataTable = CommonInfo.OpenSQLDataTable(string.Format("EXEC fk_NumDowTyp2 {0},'{1}','{2}',{3}", _JK, _OkrSpr, typDowodu, documentCount + nrDowodu - 1));
 				if (Convert.ToInt32(dataTable.Rows[0]["Bl"]) == 1)
 				{
-					if (num < Convert.ToInt32(dataTable.Rows[0]["NrN"]) + 1)
+					if (nrDowodu < Convert.ToInt32(dataTable.Rows[0]["NrN"]) + 1)
 					{
-						if (MessageBox.Show("Błąd w numeracji - ostatni numer dowodu  " + text2 + ":" + Convert.ToString(dataTable.Rows[0]["NrN"]) + "     Czy kontynuować ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+						if (MessageBox.Show("Błąd w numeracji - ostatni numer dowodu  " + typDowodu + ":" + Convert.ToString(dataTable.Rows[0]["NrN"]) + "     Czy kontynuować ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
-							num = Convert.ToInt32(dataTable.Rows[0]["NrN"]) + 1;
+							nrDowodu = Convert.ToInt32(dataTable.Rows[0]["NrN"]) + 1;
 						}
 						else
 						{
@@ -863,38 +863,38 @@ namespace SYRORIX
 						}
 					}
 				}
-				else if (dataTable.Rows[0]["Numer"] != DBNull.Value && num < Convert.ToInt32(dataTable.Rows[0]["Numer"]) + 1)
+				else if (dataTable.Rows[0]["Numer"] != DBNull.Value && nrDowodu < Convert.ToInt32(dataTable.Rows[0]["Numer"]) + 1)
 				{
-					num = Convert.ToInt32(dataTable.Rows[0]["Numer"]) + 1;
+					nrDowodu = Convert.ToInt32(dataTable.Rows[0]["Numer"]) + 1;
 				}
-				CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE fksNumeracjaDow SET Numer={0} WHERE (JK={1}) AND  (OkrSpr='{2}') AND (Typ='{3}')", num + num3 - 1, _JK, _OkrSpr, text2));
+				CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE fksNumeracjaDow SET Numer={0} WHERE (JK={1}) AND  (OkrSpr='{2}') AND (Typ='{3}')", nrDowodu + documentCount - 1, _JK, _OkrSpr, typDowodu));
 				break;
 			}
 			default:
-				text = text2.Trim() + "-" + NrPaczki.ToString().Trim() + "-";
+				text = typDowodu.Trim() + "-" + NrPaczki.ToString().Trim() + "-";
 				dataTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT TOP 1 KNrDow=dbo.fk_KolejnyWNrDow(NrDow) FROM fktDowodyKs WHERE UID_fktPaczki = '{0}' ORDER BY dbo.fk_KolejnyWNrDow(NrDow) DESC", _UIDp));
-				if (dataTable.Rows.Count != 0 && num < Convert.ToInt32(dataTable.Rows[0]["KNrDow"]) + 1)
+				if (dataTable.Rows.Count != 0 && nrDowodu < Convert.ToInt32(dataTable.Rows[0]["KNrDow"]) + 1)
 				{
-					num = Convert.ToInt32(dataTable.Rows[0]["KNrDow"]) + 1;
+					nrDowodu = Convert.ToInt32(dataTable.Rows[0]["KNrDow"]) + 1;
 				}
 				break;
 			}
-			num--;
+			nrDowodu--;
 			for (int i = 0; i < dataView.Count; i++)
 			{
-				if (flag2 || (dateTime == DateTime.MinValue && dataView[i]["DataOperacji"] != DBNull.Value) || (dataView[i]["DataOperacji"] != DBNull.Value && (DateTime)dataView[i]["DataOperacji"] != dateTime))
+				if (firstDocument || (dateTime == DateTime.MinValue && dataView[i]["DataOperacji"] != DBNull.Value) || (dataView[i]["DataOperacji"] != DBNull.Value && (DateTime)dataView[i]["DataOperacji"] != dateTime))
 				{
-					flag2 = false;
+					firstDocument = false;
 					if (dataView[i]["DataOperacji"] != DBNull.Value)
 					{
 						dateTime = (DateTime)dataView[i]["DataOperacji"];
 					}
-					num++;
-					F_LogWindow.AddLogPos(num2++, "nowy dokument: " + text + num);
+					nrDowodu++;
+					F_LogWindow.AddLogPos(logPos++, "nowy dokument: " + text + nrDowodu);
 					_UIDd = Guid.NewGuid();
-					if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji, Typ, DataDow, NrDow, DataKs,Uzytkownik)\r\n                        Values ('{0}','{1}','{2:yyyyMMdd}','{3}','{4:yyyyMMdd}','{5}','{6:yyyyMMdd}','{7}')", _UIDd, _UIDp, (dateTime == DateTime.MinValue) ? ((DateTime)dtpDataDow.Value) : dateTime, text2, (DateTime)dtpDataDow.Value, text + num, (DateTime)dtpDataKs.Value, CommonInfo.LoginName)) == -1)
+					if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji, Typ, DataDow, NrDow, DataKs,Uzytkownik)\r\n                        Values ('{0}','{1}','{2:yyyyMMdd}','{3}','{4:yyyyMMdd}','{5}','{6:yyyyMMdd}','{7}')", _UIDd, _UIDp, (dateTime == DateTime.MinValue) ? ((DateTime)dtpDataDow.Value) : dateTime, typDowodu, (DateTime)dtpDataDow.Value, text + nrDowodu, (DateTime)dtpDataKs.Value, CommonInfo.LoginName)) == -1)
 					{
-						flag = true;
+						hasError = true;
 						F_LogWindow.PosStateError("Błąd zapisu dowodu");
 						F_LogWindow.PosEndProcess();
 						while (F_LogWindow.Visible)
@@ -905,10 +905,10 @@ namespace SYRORIX
 					}
 					F_LogWindow.PosStateOK();
 				}
-				F_LogWindow.AddLogPos(num2++, "pozycja: " + Convert.ToString(dataView[i]["Poz"]) + ((Convert.ToByte(dataView[i]["Strona"]) == 1) ? "  konto Wn: " : "  konto Ma: ") + (string)dataView[i]["Konto"]);
-				if (CommonInfo.ExecuteNonQuerySQL(string.Format(text3, _UIDd, (Guid)dataView[i]["UID_fktPlanKont"], SqlText((string)dataView[i]["Tresc"]), Convert.ToString(dataView[i]["Strona"]), ((decimal)dataView[i]["Kwota"]).ToString("0.00", CultureInfo.InvariantCulture), (dataView[i]["KwotaW"] == DBNull.Value) ? "null" : ((decimal)dataView[i]["KwotaW"]).ToString("0.00", CultureInfo.InvariantCulture), (dataView[i]["WskWaluty"] == DBNull.Value) ? "null" : Convert.ToString(dataView[i]["WskWaluty"]), (dataView[i]["OE"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dataView[i]["OE"]) + "'"), (dataView[i]["ROR"] == DBNull.Value) ? "null" : ("'" + (string)dataView[i]["ROR"] + "'"), (dataView[i]["Faktura"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dataView[i]["Faktura"]) + "'"), (dataView[i]["DataWystawienia"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataWystawienia"]).ToString("yyyyMMdd") + "'"), (dataView[i]["DataWplywu"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataWplywu"]).ToString("yyyyMMdd") + "'"), (dataView[i]["DataSprzedazy"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataSprzedazy"]).ToString("yyyyMMdd") + "'"), (dataView[i]["SposobZaplaty"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dataView[i]["SposobZaplaty"]) + "'"), (dataView[i]["TerminZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["TerminZaplaty"]).ToString("yyyyMMdd") + "'"), (dataView[i]["DataZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataZaplaty"]).ToString("yyyyMMdd") + "'"), (dataView[i]["IDKontrahenta"] == DBNull.Value) ? "null" : Convert.ToString(dataView[i]["IDKontrahenta"]), (dataView[i]["UID_tblPracownicy"] == DBNull.Value) ? "null" : ("'" + ((Guid)dataView[i]["UID_tblPracownicy"]).ToString() + "'"), CommonInfo.LoginName)) == -1)
+				F_LogWindow.AddLogPos(logPos++, "pozycja: " + Convert.ToString(dataView[i]["Poz"]) + ((Convert.ToByte(dataView[i]["Strona"]) == 1) ? "  konto Wn: " : "  konto Ma: ") + (string)dataView[i]["Konto"]);
+				if (CommonInfo.ExecuteNonQuerySQL(string.Format(positionInsertFormat, _UIDd, (Guid)dataView[i]["UID_fktPlanKont"], SqlText((string)dataView[i]["Tresc"]), Convert.ToString(dataView[i]["Strona"]), ((decimal)dataView[i]["Kwota"]).ToString("0.00", CultureInfo.InvariantCulture), (dataView[i]["KwotaW"] == DBNull.Value) ? "null" : ((decimal)dataView[i]["KwotaW"]).ToString("0.00", CultureInfo.InvariantCulture), (dataView[i]["WskWaluty"] == DBNull.Value) ? "null" : Convert.ToString(dataView[i]["WskWaluty"]), (dataView[i]["OE"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dataView[i]["OE"]) + "'"), (dataView[i]["ROR"] == DBNull.Value) ? "null" : ("'" + (string)dataView[i]["ROR"] + "'"), (dataView[i]["Faktura"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dataView[i]["Faktura"]) + "'"), (dataView[i]["DataWystawienia"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataWystawienia"]).ToString("yyyyMMdd") + "'"), (dataView[i]["DataWplywu"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataWplywu"]).ToString("yyyyMMdd") + "'"), (dataView[i]["DataSprzedazy"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataSprzedazy"]).ToString("yyyyMMdd") + "'"), (dataView[i]["SposobZaplaty"] == DBNull.Value) ? "null" : ("'" + SqlText((string)dataView[i]["SposobZaplaty"]) + "'"), (dataView[i]["TerminZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["TerminZaplaty"]).ToString("yyyyMMdd") + "'"), (dataView[i]["DataZaplaty"] == DBNull.Value) ? "null" : ("'" + ((DateTime)dataView[i]["DataZaplaty"]).ToString("yyyyMMdd") + "'"), (dataView[i]["IDKontrahenta"] == DBNull.Value) ? "null" : Convert.ToString(dataView[i]["IDKontrahenta"]), (dataView[i]["UID_tblPracownicy"] == DBNull.Value) ? "null" : ("'" + ((Guid)dataView[i]["UID_tblPracownicy"]).ToString() + "'"), CommonInfo.LoginName)) == -1)
 				{
-					flag = true;
+					hasError = true;
 					F_LogWindow.PosStateError("Błąd zapisu dekretu");
 				}
 				else
@@ -917,7 +917,7 @@ namespace SYRORIX
 				}
 			}
 			F_LogWindow.PosEndProcess();
-			if (flag)
+			if (hasError)
 			{
 				while (F_LogWindow.Visible)
 				{
@@ -934,7 +934,7 @@ namespace SYRORIX
 		{
 			int result = -1;
 			DataTable dataTable = new DataTable();
-			bool flag = false;
+			bool hasError = false;
 			if (dt.Rows[i]["Waluta"] != DBNull.Value && dt.Rows[i]["NrTabeli"] != DBNull.Value && dt.Rows[i]["DataTabeli"] != DBNull.Value && dt.Rows[i]["Kurs"] != DBNull.Value)
 			{
 				dataTable = new DataTable();
@@ -945,10 +945,10 @@ namespace SYRORIX
 					sql = string.Format("INSERT INTO tslWaluta  (IDWaluty,Nazwa,Uzytkownik)\r\n                               Values('{0}','{0}','{1}')", SqlText((string)dt.Rows[i]["Waluta"]), CommonInfo.LoginName);
 					if (CommonInfo.ExecuteNonQuerySQL(sql) == -1)
 					{
-						flag = true;
+						hasError = true;
 					}
 				}
-				if (!flag)
+				if (!hasError)
 				{
 					dataTable = new DataTable();
 					sql = string.Format("SELECT ID FROM tslKursyWalut WHERE (IDWaluty='{0}') AND (NrTabeli='{1}') AND (Dzien='{2:yyyyMMdd}') AND (Kurs={3})", SqlText((string)dt.Rows[i]["Waluta"]), SqlText((string)dt.Rows[i]["NrTabeli"]), (DateTime)dt.Rows[i]["DataTabeli"], ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture));
@@ -962,9 +962,9 @@ namespace SYRORIX
 						sql = string.Format("INSERT INTO  tslKursyWalut (IDWaluty,Dzien,NrTabeli,Kurs,Rok,Uzytkownik)\r\n                                Values('{0}','{1:yyyyMMdd}','{2}','{3}',{4:yyyy},'{5}')", SqlText((string)dt.Rows[i]["Waluta"]), (DateTime)dt.Rows[i]["DataTabeli"], SqlText((string)dt.Rows[i]["NrTabeli"]), ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture), (DateTime)dt.Rows[i]["DataTabeli"], CommonInfo.LoginName);
 						if (CommonInfo.ExecuteNonQuerySQL(sql) == -1)
 						{
-							flag = true;
+							hasError = true;
 						}
-						if (!flag)
+						if (!hasError)
 						{
 							sql = string.Format("SELECT ID FROM tslKursyWalut WHERE (IDWaluty='{0}') AND (NrTabeli='{1}') AND (Dzien='{2:yyyyMMdd}') AND (Kurs={3})", SqlText((string)dt.Rows[i]["Waluta"]), SqlText((string)dt.Rows[i]["NrTabeli"]), (DateTime)dt.Rows[i]["DataTabeli"], ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture));
 							dataTable = CommonInfo.OpenSQLDataTable(sql);
@@ -1010,7 +1010,7 @@ namespace SYRORIX
 				if (result == -1 && (dt.Rows[i]["NIP"] != DBNull.Value || (dt.Rows[i]["NazwaKontrahenta"] != DBNull.Value && dt.Rows[i]["Miasto"] != DBNull.Value)))
 				{
 					string text = "";
-					string text2 = "";
+					string typKlienta = "";
 					DataTable dataTable = new DataTable();
 					string sql = "select Symbol from tslStatusKlienta order by Symbol";
 					dataTable = new DataTable();
@@ -1024,11 +1024,11 @@ namespace SYRORIX
 					dataTable = CommonInfo.OpenSQLDataTable(sql);
 					if (dataTable.Rows.Count > 0)
 					{
-						text2 = (string)dataTable.Rows[0]["Typ_Klienta"];
+						typKlienta = (string)dataTable.Rows[0]["Typ_Klienta"];
 					}
-					string sql2 = string.Format("EXEC fkn_KontrH {0},Null,'{1}',Null,Null,'{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}',NUll,Null,Null,{10},{11},{12},{13},{14},{15}", (dt.Rows[i]["IDKontrahenta"] == DBNull.Value) ? (-1) : Convert.ToInt32(dt.Rows[i]["IDKontrahenta"]), (dt.Rows[i]["NIP"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["NIP"]), '-', (dt.Rows[i]["NazwaKontrahenta"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["NazwaKontrahenta"]), (dt.Rows[i]["Miasto"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["Miasto"]), (dt.Rows[i]["Ulica"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["Ulica"]), "PL", "null", text, text2, "null", "null", "null", "null", "null", 1);
+					string kontrahentSql = string.Format("EXEC fkn_KontrH {0},Null,'{1}',Null,Null,'{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}',NUll,Null,Null,{10},{11},{12},{13},{14},{15}", (dt.Rows[i]["IDKontrahenta"] == DBNull.Value) ? (-1) : Convert.ToInt32(dt.Rows[i]["IDKontrahenta"]), (dt.Rows[i]["NIP"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["NIP"]), '-', (dt.Rows[i]["NazwaKontrahenta"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["NazwaKontrahenta"]), (dt.Rows[i]["Miasto"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["Miasto"]), (dt.Rows[i]["Ulica"] == DBNull.Value) ? "null" : SqlText((string)dt.Rows[i]["Ulica"]), "PL", "null", text, typKlienta, "null", "null", "null", "null", "null", 1);
 					dataTable = new DataTable();
-					dataTable = CommonInfo.OpenSQLDataTable(sql2);
+					dataTable = CommonInfo.OpenSQLDataTable(kontrahentSql);
 					if (dataTable.Rows.Count == 1)
 					{
 						result = Convert.ToInt32(dataTable.Rows[0]["IDOdbiorcy"]);
