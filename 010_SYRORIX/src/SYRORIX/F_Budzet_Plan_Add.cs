@@ -97,7 +97,7 @@ namespace SYRORIX
 			System.Guid guid = System.Guid.NewGuid();
 			if (this._UID != System.Guid.Empty)
 				guid = this._UID;
-			bool flag = false;
+			bool loaded = false;
 			try
 			{
 				SqlCommand selectCommand = new SqlCommand(string.Format("select * from fktBudzet_Plan  WHERE UID='{0}'", (object)guid), CommonInfo.Conn);
@@ -108,7 +108,7 @@ namespace SYRORIX
 				// DataRowVersion.Current, so the values typed in the dialog are what reach the
 				// server.
 				SqlCommand sqlCommand = new SqlCommand("INSERT INTO fktBudzet_Plan\r\n                        (UID,JK,RokObr,Dzial,Rozdzial,Paragraf,Nazwa,Kwota,DW,SP,Zadanie,KontoP,StronaP,Aktualizacja, Uzytkownik)\r\n                        VALUES\r\n                        (@UID,@JK,@RokObr,@Dzial,@Rozdzial,@Paragraf,@Nazwa,@Kwota,@DW,@SP,@Zadanie,@KontoP,@StronaP,@Aktualizacja, @Uzytkownik)", ((SqlDataAdapter) this.da).SelectCommand.Connection);
-				SqlCommand sqlCommand2 = new SqlCommand("UPDATE fktBudzet_Plan\r\n                        SET Dzial=@Dzial,Rozdzial=@Rozdzial,Paragraf=@Paragraf,Nazwa=@Nazwa,Kwota=@Kwota,\r\n                            DW=@DW,SP=@SP,Zadanie=@Zadanie,KontoP=@KontoP,StronaP=@StronaP, \r\n                            Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                        WHERE UID=@UID", ((SqlDataAdapter) this.da).SelectCommand.Connection);
+				SqlCommand updateCommand = new SqlCommand("UPDATE fktBudzet_Plan\r\n                        SET Dzial=@Dzial,Rozdzial=@Rozdzial,Paragraf=@Paragraf,Nazwa=@Nazwa,Kwota=@Kwota,\r\n                            DW=@DW,SP=@SP,Zadanie=@Zadanie,KontoP=@KontoP,StronaP=@StronaP, \r\n                            Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                        WHERE UID=@UID", ((SqlDataAdapter) this.da).SelectCommand.Connection);
 				string str;
 				((System.Data.Common.DbParameterCollection)sqlCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "UID"), SqlDbType.UniqueIdentifier));
 				((System.Data.Common.DbParameter)sqlCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
@@ -155,49 +155,49 @@ namespace SYRORIX
 				((System.Data.Common.DbParameterCollection)sqlCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Uzytkownik"), SqlDbType.NVarChar));
 				((System.Data.Common.DbParameter)sqlCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
 				((System.Data.Common.DbParameter)sqlCommand.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "UID"), SqlDbType.UniqueIdentifier));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Dzial"), SqlDbType.NVarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Rozdzial"), SqlDbType.NVarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Paragraf"), SqlDbType.NVarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Nazwa"), SqlDbType.NVarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Kwota"), SqlDbType.Decimal));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "DW"), SqlDbType.Bit));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "SP"), SqlDbType.Bit));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Zadanie"), SqlDbType.VarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "KontoP"), SqlDbType.NVarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "StronaP"), SqlDbType.SmallInt));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Aktualizacja"), SqlDbType.DateTime));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
-				((System.Data.Common.DbParameterCollection)sqlCommand2.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Uzytkownik"), SqlDbType.NVarChar));
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
-				((System.Data.Common.DbParameter)sqlCommand2.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "UID"), SqlDbType.UniqueIdentifier));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Dzial"), SqlDbType.NVarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Rozdzial"), SqlDbType.NVarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Paragraf"), SqlDbType.NVarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Nazwa"), SqlDbType.NVarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Kwota"), SqlDbType.Decimal));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "DW"), SqlDbType.Bit));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "SP"), SqlDbType.Bit));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Zadanie"), SqlDbType.VarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "KontoP"), SqlDbType.NVarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "StronaP"), SqlDbType.SmallInt));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Aktualizacja"), SqlDbType.DateTime));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
+				((System.Data.Common.DbParameterCollection)updateCommand.Parameters).Add((System.Data.Common.DbParameter)new SqlParameter("@" + (str = "Uzytkownik"), SqlDbType.NVarChar));
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceVersion = DataRowVersion.Current;
+				((System.Data.Common.DbParameter)updateCommand.Parameters["@" + str]).SourceColumn = str;
 				((System.Data.Common.DbDataAdapter)this.da).InsertCommand = sqlCommand;
-				((System.Data.Common.DbDataAdapter)this.da).UpdateCommand = sqlCommand2;
+				((System.Data.Common.DbDataAdapter)this.da).UpdateCommand = updateCommand;
 				((System.Data.Common.DbDataAdapter)this.da).Fill(this.dt);
-				flag = true;
+				loaded = true;
 			}
 			catch (System.Exception ex)
 			{
@@ -205,7 +205,7 @@ namespace SYRORIX
 			}
 			// If the load failed, no bindings are made and drv stays null, so saving from this
 			// dialog would then throw.
-			if (!flag)
+			if (!loaded)
 				return;
 			this.bs.DataSource = (object)this.dt;
 			((System.Windows.Forms.Control)this.tbDzial).DataBindings.Add("Text", (object)this.bs, "Dzial", true, DataSourceUpdateMode.OnPropertyChanged);
