@@ -84,33 +84,33 @@ namespace SYRORIX
     {
       // LEFT JOIN lets the document row come back without a batch; the batch fields are then left
       // unset.
-      DataTable dataTable1 = CommonInfo.OpenSQLDataTable(string.Format("SELECT UIDp=p.UID,p.JK,p.OkrSpr,p.NrPaczki,p.Opis,  d.NrDow\r\n            FROM  fktDowodyKs d \r\n            LEFT OUTER JOIN fktPaczki p ON d.UID_fktPaczki=p.UID   WHERE d.UID='{0}'", (object) this._UIDd));
-      if (dataTable1.Rows.Count > 0)
+      DataTable dowodTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UIDp=p.UID,p.JK,p.OkrSpr,p.NrPaczki,p.Opis,  d.NrDow\r\n            FROM  fktDowodyKs d \r\n            LEFT OUTER JOIN fktPaczki p ON d.UID_fktPaczki=p.UID   WHERE d.UID='{0}'", (object) this._UIDd));
+      if (dowodTable.Rows.Count > 0)
       {
-        if (dataTable1.Rows[0]["UIDp"] != DBNull.Value)
+        if (dowodTable.Rows[0]["UIDp"] != DBNull.Value)
         {
-          this._JK = (short) dataTable1.Rows[0]["JK"];
+          this._JK = (short) dowodTable.Rows[0]["JK"];
           // _OkrSpr is used both for display and as the key of the year lookup below, so it must be
           // loaded first.
-          this._OkrSpr = (string) dataTable1.Rows[0]["OkrSpr"];
-          this._UIDp = (Guid) dataTable1.Rows[0]["UIDp"];
+          this._OkrSpr = (string) dowodTable.Rows[0]["OkrSpr"];
+          this._UIDp = (Guid) dowodTable.Rows[0]["UIDp"];
           this.LOkr.Text = this._OkrSpr;
-          this.LPaczka.Text = ((int) dataTable1.Rows[0]["NrPaczki"]).ToString();
-          if (dataTable1.Rows[0]["Opis"] != DBNull.Value)
-            this.LPaczka.Text = this.LPaczka.Text + " - " + (string) dataTable1.Rows[0]["Opis"];
+          this.LPaczka.Text = ((int) dowodTable.Rows[0]["NrPaczki"]).ToString();
+          if (dowodTable.Rows[0]["Opis"] != DBNull.Value)
+            this.LPaczka.Text = this.LPaczka.Text + " - " + (string) dowodTable.Rows[0]["Opis"];
         }
-        this.lblNrDow.Text = (string) dataTable1.Rows[0]["NrDow"];
+        this.lblNrDow.Text = (string) dowodTable.Rows[0]["NrDow"];
       }
       // Finds the fiscal-year symbol whose date range contains the start of the reporting period;
       // if none matches, _RokObr stays null.
-      DataTable dataTable2 = CommonInfo.OpenSQLDataTable(string.Format("SELECT r.Symbol FROM fksOkresySpraw o INNER JOIN tblOkresySpraw r \r\n                ON o.DataOd BETWEEN r.DataOd AND r.DataDo  WHERE o.Symbol='{0}'", (object) SqlText(this._OkrSpr)));
-      if (dataTable2.Rows.Count > 0)
-        this._RokObr = (string) dataTable2.Rows[0]["Symbol"];
-      DataTable dataTable3 = CommonInfo.OpenSQLDataTable(string.Format("SELECT Nazwa,NumDow=IsNull(NumDow,0),AutRezNum=IsNull(AutRezNum,0) FROM fksJednKalk  WHERE JK={0}", (object) this._JK));
+      DataTable rokObrTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT r.Symbol FROM fksOkresySpraw o INNER JOIN tblOkresySpraw r \r\n                ON o.DataOd BETWEEN r.DataOd AND r.DataDo  WHERE o.Symbol='{0}'", (object) SqlText(this._OkrSpr)));
+      if (rokObrTable.Rows.Count > 0)
+        this._RokObr = (string) rokObrTable.Rows[0]["Symbol"];
+      DataTable jednKalkTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Nazwa,NumDow=IsNull(NumDow,0),AutRezNum=IsNull(AutRezNum,0) FROM fksJednKalk  WHERE JK={0}", (object) this._JK));
       // Without a matching unit row the unit label keeps its designer text.
-      if (dataTable3.Rows.Count <= 0)
+      if (jednKalkTable.Rows.Count <= 0)
         return;
-      this.LJedn.Text = Convert.ToString(this._JK) + " - " + (string) dataTable3.Rows[0]["Nazwa"];
+      this.LJedn.Text = Convert.ToString(this._JK) + " - " + (string) jednKalkTable.Rows[0]["Nazwa"];
     }
 
     private void F_Dekret_KD_KeyDown(object sender, KeyEventArgs e)
@@ -144,15 +144,15 @@ namespace SYRORIX
       // Data is loaded on Shown rather than in the constructor, so the labels are filled after the
       // form is displayed.
       this.OpenData();
-      string str1 = this.frmSettings.GetSettingValue(this, "KontoS", "");
-      if (str1.Length > 0)
-        this.tbKontoS.Text = str1;
-      string str2 = this.frmSettings.GetSettingValue(this, "KontoD", "");
-      if (str2.Length > 0)
-        this.tbKontoD.Text = str2;
-      string str3 = this.frmSettings.GetSettingValue(this, "Tresc", "");
-      if (str3.Length > 0)
-        this.tbTresc.Text = str3;
+      string kontoS = this.frmSettings.GetSettingValue(this, "KontoS", "");
+      if (kontoS.Length > 0)
+        this.tbKontoS.Text = kontoS;
+      string kontoD = this.frmSettings.GetSettingValue(this, "KontoD", "");
+      if (kontoD.Length > 0)
+        this.tbKontoD.Text = kontoD;
+      string tresc = this.frmSettings.GetSettingValue(this, "Tresc", "");
+      if (tresc.Length > 0)
+        this.tbTresc.Text = tresc;
       // Stored settings only ever switch controls on, since the designer defaults are S0 and D0
       // checked and the box unchecked.
       if (this.frmSettings.GetSettingValue(this, "Zatw", "0") == "1")
