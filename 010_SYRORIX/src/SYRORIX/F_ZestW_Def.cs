@@ -468,12 +468,12 @@ public partial class F_ZestW_Def : Form
 			// AddWithKey brings the primary key into the table, which the UID-based delete relies
 			// on.
 			da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-			SqlCommand obj = new SqlCommand("DELETE FROM fkrSprDef_Nazwa WHERE UID=@UID", CommonInfo.Conn);
+			SqlCommand deleteCommand = new SqlCommand("DELETE FROM fkrSprDef_Nazwa WHERE UID=@UID", CommonInfo.Conn);
 			string parameterName;
-			obj.Parameters.Add(new SqlParameter(parameterName = "@UID", SqlDbType.UniqueIdentifier));
-			obj.Parameters[parameterName].SourceVersion = DataRowVersion.Current;
-			obj.Parameters[parameterName].SourceColumn = "UID";
-			da.DeleteCommand = obj;
+			deleteCommand.Parameters.Add(new SqlParameter(parameterName = "@UID", SqlDbType.UniqueIdentifier));
+			deleteCommand.Parameters[parameterName].SourceVersion = DataRowVersion.Current;
+			deleteCommand.Parameters[parameterName].SourceColumn = "UID";
+			da.DeleteCommand = deleteCommand;
 			da.Fill(dt);
 			bs.DataSource = dt;
 		}
@@ -487,10 +487,10 @@ public partial class F_ZestW_Def : Form
 		bs_CurrentChanged(null, EventArgs.Empty);
 		if (UIDp != Guid.Empty)
 		{
-			int num = bs.Find("UID", UIDp);
-			if (num >= 0)
+			int position = bs.Find("UID", UIDp);
+			if (position >= 0)
 			{
-				bs.Position = num;
+				bs.Position = position;
 			}
 		}
 	}
@@ -554,10 +554,10 @@ public partial class F_ZestW_Def : Form
 		bindingNaviW.BindingSource = bsW;
 		if (UIDp != Guid.Empty)
 		{
-			int num = bsW.Find("UID", UIDp);
-			if (num >= 0)
+			int position = bsW.Find("UID", UIDp);
+			if (position >= 0)
 			{
-				bsW.Position = num;
+				bsW.Position = position;
 			}
 		}
 	}
@@ -590,10 +590,10 @@ public partial class F_ZestW_Def : Form
 		bindingNaviK.BindingSource = bsK;
 		if (UIDp != Guid.Empty)
 		{
-			int num = bsK.Find("UID", UIDp);
-			if (num >= 0)
+			int position = bsK.Find("UID", UIDp);
+			if (position >= 0)
 			{
-				bsK.Position = num;
+				bsK.Position = position;
 			}
 		}
 	}
@@ -639,10 +639,10 @@ public partial class F_ZestW_Def : Form
 			CommonInfo.SQLCommandTimeout = 6000;
 			string cmd = $"SELECT il=count(*) FROM fkrSprDef_Kolumna WHERE (UID_SprDef='{_UIDzest}') \r\n                AND (RokObr='{_RokObr}')";
 			DataTable dataTable = CommonInfo.OpenSQLDataTable(cmd);
-			int num = 0;
+			int columnCount = 0;
 			if (dataTable.Rows.Count > 0)
 			{
-				num = (int)dataTable.Rows[0]["il"];
+				columnCount = (int)dataTable.Rows[0]["il"];
 			}
 			// The temporary table is dropped first because its shape depends on the column count.
 			// A rerun after columns are added or removed must not meet a table left from the
@@ -652,7 +652,7 @@ public partial class F_ZestW_Def : Form
 			// Builds one UIDn/ALGn pair per report column, numbered from 1. With 3 columns the
 			// table gets UIDw, LP, NAZWA, UID1, ALG1, UID2, ALG2, UID3 and ALG3.
 			cmd = "CREATE TABLE #L_alg  (UIDw uniqueidentifier,LP int, NAZWA varchar(110)";
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < columnCount; i++)
 			{
 				cmd += $", UID{(i + 1).ToString().Trim()} uniqueidentifier, ALG{(i + 1).ToString().Trim()} varchar(1000)";
 			}
@@ -682,10 +682,10 @@ public partial class F_ZestW_Def : Form
 			NazwyKolumnS();
 			if (UIDw != Guid.Empty)
 			{
-				int num2 = bsS.Find("UIDw", UIDw);
-				if (num2 >= 0)
+				int rowPosition = bsS.Find("UIDw", UIDw);
+				if (rowPosition >= 0)
 				{
-					bsS.Position = num2;
+					bsS.Position = rowPosition;
 				}
 			}
 		}
@@ -754,8 +754,8 @@ public partial class F_ZestW_Def : Form
 	private void Nalicz(bool Zawsze)
 	{
 		short valueMember = (short)cbJedn.SelectedValue;
-		string valueMember2 = (string)cbRok.SelectedValue;
-		if (!Zawsze && _JK == valueMember && _RokObr == valueMember2)
+		string rokObr = (string)cbRok.SelectedValue;
+		if (!Zawsze && _JK == valueMember && _RokObr == rokObr)
 		{
 			return;
 		}
@@ -766,7 +766,7 @@ public partial class F_ZestW_Def : Form
 			CommonInfo.ExecuteNonQuerySQL($"EXEC fk_SprDef_sprawdzenie '{_UIDzest}','{_RokObr}'");
 		}
 		_JK = valueMember;
-		_RokObr = valueMember2;
+		_RokObr = rokObr;
 		Zawsze = false;
 		LoadData(Guid.Empty);
 		// Clearing these forces rows and columns to be reloaded for the new unit and year.
@@ -814,7 +814,7 @@ public partial class F_ZestW_Def : Form
 			list.Add(xMLWierszeSprW);
 		}
 		p88XMLSprW.Wiersze = list;
-		List<XMLKolumnySprW> list2 = new List<XMLKolumnySprW>();
+		List<XMLKolumnySprW> kolumny = new List<XMLKolumnySprW>();
 		for (int j = 0; j < dataTable2.Rows.Count; j++)
 		{
 			XMLKolumnySprW xMLKolumnySprW = new XMLKolumnySprW();
@@ -822,9 +822,9 @@ public partial class F_ZestW_Def : Form
 			xMLKolumnySprW.Nazwa = (string)dataTable2.Rows[j]["Nazwa"];
 			xMLKolumnySprW.BezLiczenia = (bool)dataTable2.Rows[j]["BezLiczenia"];
 			xMLKolumnySprW.Kolor = (bool)dataTable2.Rows[j]["Kolor"];
-			list2.Add(xMLKolumnySprW);
+			kolumny.Add(xMLKolumnySprW);
 		}
-		p88XMLSprW.Kolumny = list2;
+		p88XMLSprW.Kolumny = kolumny;
 		dataTable2 = new DataTable();
 		CommonInfo.SQLCommandTimeout = 6000;
 		// Both joins are filtered on report and year, so only cells whose row and column both
@@ -832,7 +832,7 @@ public partial class F_ZestW_Def : Form
 		dataTable2 = CommonInfo.OpenSQLDataTable($"select w.Wiersz,k.Kolumna,kk.* \r\n                from fkrSprDef_Komorka kk\r\n                left outer join fkrSprDef_Wiersz w on kk.UID_Wiersz=w.UID\r\n                left outer join fkrSprDef_Kolumna k on kk.UID_Kolumna=k.UID\r\n                where (w.UID_SprDef='{uID_SprDef}') AND (k.UID_SprDef='{uID_SprDef}') AND (w.RokObr='{_RokObr}') AND (k.RokObr='{_RokObr}')\r\n                order by w.Wiersz,k.Kolumna");
 		if (dataTable2.Rows.Count > 0)
 		{
-			List<XMLKomorkiSprW> list3 = new List<XMLKomorkiSprW>();
+			List<XMLKomorkiSprW> komorki = new List<XMLKomorkiSprW>();
 			for (int k = 0; k < dataTable2.Rows.Count; k++)
 			{
 				XMLKomorkiSprW xMLKomorkiSprW = new XMLKomorkiSprW();
@@ -846,9 +846,9 @@ public partial class F_ZestW_Def : Form
 				xMLKomorkiSprW.BezLiczenia = (bool)dataTable2.Rows[k]["BezLiczenia"];
 				xMLKomorkiSprW.Warunek = (byte)dataTable2.Rows[k]["Warunek"];
 				xMLKomorkiSprW.Zaokr = (byte)dataTable2.Rows[k]["Zaokr"];
-				list3.Add(xMLKomorkiSprW);
+				komorki.Add(xMLKomorkiSprW);
 			}
-			p88XMLSprW.Komorki = list3;
+			p88XMLSprW.Komorki = komorki;
 		}
 		saveFileDialog.FileName = "SprWielokolumnowe_" + Convert.ToString(dataRowView["NrSpr"]) + ".xml";
 		saveFileDialog.Title = "Zapisz format przelewu jako..";
@@ -1120,12 +1120,12 @@ public partial class F_ZestW_Def : Form
 			return;
 		}
 		Guid gUID = Guid.Empty;
-		Guid gUID2 = Guid.Empty;
+		Guid uidW = Guid.Empty;
 		if (bsS.Current is not DataRowView dataRowView)
 		{
 			return;
 		}
-		gUID2 = (Guid)dataRowView["UIDw"];
+		uidW = (Guid)dataRowView["UIDw"];
 		// xx is a "UIDn" column name, so this reads the key of the cell at the current row and
 		// column n. UIDw is kept so the same row can be selected again after the reload.
 		gUID = (Guid)dataRowView[xx];
@@ -1133,7 +1133,7 @@ public partial class F_ZestW_Def : Form
 		{
 			if (f_ZestW_Def_AddK.ShowDialog() == DialogResult.OK)
 			{
-				LoadSpr(gUID2);
+				LoadSpr(uidW);
 			}
 		}
 		dgMain.Focus();
@@ -1149,12 +1149,12 @@ public partial class F_ZestW_Def : Form
 			return;
 		}
 		Guid gUID = Guid.Empty;
-		Guid gUID2 = Guid.Empty;
+		Guid uidW = Guid.Empty;
 		if (bsS.Current is not DataRowView dataRowView)
 		{
 			return;
 		}
-		gUID2 = (Guid)dataRowView["UIDw"];
+		uidW = (Guid)dataRowView["UIDw"];
 		gUID = (Guid)dataRowView[xx];
 		// Clears the formula text but keeps the cell record, so the row-column pair still exists.
 		using (SqlCommand sqlCommand = new SqlCommand("UPDATE fkrSprDef_Komorka  SET Algorytm='', Aktualizacja=getdate(), Uzytkownik=@Uzytkownik  WHERE UID=@UID", CommonInfo.Conn))
@@ -1164,7 +1164,7 @@ public partial class F_ZestW_Def : Form
 			sqlCommand.Parameters.Add("@UID", SqlDbType.UniqueIdentifier).Value = gUID;
 			ExecuteCommand(sqlCommand);
 		}
-		LoadSpr(gUID2);
+		LoadSpr(uidW);
 		dgMain.Focus();
 		_odswPoziom = true;
 	}
@@ -1176,21 +1176,21 @@ public partial class F_ZestW_Def : Form
 			// Remembers the record above the deleted one. If the deleted report disappears after
 			// the reload, the selection moves there instead of jumping to the top.
 			Guid gUID = (Guid)((DataRowView)bs[bs.Position])["UID"];
-			Guid gUID2 = Guid.Empty;
+			Guid previousUid = Guid.Empty;
 			if (bs.Count > 1 && bs.Position > 0)
 			{
-				gUID2 = (Guid)((DataRowView)bs[bs.Position - 1])["UID"];
+				previousUid = (Guid)((DataRowView)bs[bs.Position - 1])["UID"];
 			}
 			using F_ZestW_Def_Del f_ZestW_Def_Del = new F_ZestW_Def_Del(_RokObr, gUID);
 			if (f_ZestW_Def_Del.ShowDialog() == DialogResult.OK)
 			{
 				LoadData(gUID);
-				if (bs.Count > 1 && gUID != (Guid)((DataRowView)bs[bs.Position])["UID"] && gUID2 != Guid.Empty)
+				if (bs.Count > 1 && gUID != (Guid)((DataRowView)bs[bs.Position])["UID"] && previousUid != Guid.Empty)
 				{
-					int num = bs.Find("UID", gUID2);
-					if (num >= 0)
+					int position = bs.Find("UID", previousUid);
+					if (position >= 0)
 					{
-						bs.Position = num;
+						bs.Position = position;
 					}
 				}
 			}
@@ -1305,7 +1305,7 @@ public partial class F_ZestW_Def : Form
 		{
 			return;
 		}
-		int num = -1;
+		int columnNumber = -1;
 		// The grid uses cell selection, so the first selected cell decides which column is edited.
 		// Only ALGn columns act. For example, ALG12 parses to 12, which maps to the key UID12. A
 		// name that does not parse gives -1 and is ignored.
@@ -1314,15 +1314,15 @@ public partial class F_ZestW_Def : Form
 		{
 			try
 			{
-				num = Convert.ToInt32(dataPropertyName.Substring(3));
+				columnNumber = Convert.ToInt32(dataPropertyName.Substring(3));
 			}
 			catch
 			{
-				num = -1;
+				columnNumber = -1;
 			}
-			if (num > 0)
+			if (columnNumber > 0)
 			{
-				dataPropertyName = "UID" + num.ToString().Trim();
+				dataPropertyName = "UID" + columnNumber.ToString().Trim();
 				EditKomorka(dataPropertyName);
 			}
 		}
@@ -1334,21 +1334,21 @@ public partial class F_ZestW_Def : Form
 		{
 			return;
 		}
-		int num = -1;
+		int columnNumber = -1;
 		string dataPropertyName = dgMainS.Columns[dgMainS.SelectedCells[0].ColumnIndex].DataPropertyName;
 		if (dataPropertyName.Length > 3 && dataPropertyName.Substring(0, 3) == "ALG")
 		{
 			try
 			{
-				num = Convert.ToInt32(dataPropertyName.Substring(3));
+				columnNumber = Convert.ToInt32(dataPropertyName.Substring(3));
 			}
 			catch
 			{
-				num = -1;
+				columnNumber = -1;
 			}
-			if (num > 0)
+			if (columnNumber > 0)
 			{
-				dataPropertyName = "UID" + num.ToString().Trim();
+				dataPropertyName = "UID" + columnNumber.ToString().Trim();
 				DeleteKomorka(dataPropertyName);
 			}
 		}
@@ -1622,29 +1622,29 @@ public partial class F_ZestW_Def : Form
 		{
 			return;
 		}
-		int num = (int)dtS.Rows[e.RowIndex]["LP"];
-		int num2 = -1;
+		int lp = (int)dtS.Rows[e.RowIndex]["LP"];
+		int columnNumber = -1;
 		string dataPropertyName = dgMainS.Columns[e.ColumnIndex].DataPropertyName;
 		if (dataPropertyName.Length > 3 && dataPropertyName.Substring(0, 3) == "ALG")
 		{
 			try
 			{
-				num2 = Convert.ToInt32(dataPropertyName.Substring(3));
+				columnNumber = Convert.ToInt32(dataPropertyName.Substring(3));
 			}
 			catch
 			{
-				num2 = -1;
+				columnNumber = -1;
 			}
 		}
-		bool flag = false;
+		bool highlight = false;
 		for (int i = 0; i < dtWK.Rows.Count; i++)
 		{
-			if ((int)dtWK.Rows[i]["W"] == num || (int)dtWK.Rows[i]["K"] == num2)
+			if ((int)dtWK.Rows[i]["W"] == lp || (int)dtWK.Rows[i]["K"] == columnNumber)
 			{
-				flag = true;
+				highlight = true;
 			}
 		}
-		if (flag)
+		if (highlight)
 		{
 			e.CellStyle.BackColor = ColorTranslator.FromHtml("#E1F7D5");
 		}
@@ -1657,21 +1657,21 @@ public partial class F_ZestW_Def : Form
 		{
 			return;
 		}
-		int num = -1;
+		int columnNumber = -1;
 		string dataPropertyName = dgMainS.Columns[e.ColumnIndex].DataPropertyName;
 		if (dataPropertyName.Length > 3 && dataPropertyName.Substring(0, 3) == "ALG")
 		{
 			try
 			{
-				num = Convert.ToInt32(dataPropertyName.Substring(3));
+				columnNumber = Convert.ToInt32(dataPropertyName.Substring(3));
 			}
 			catch
 			{
-				num = -1;
+				columnNumber = -1;
 			}
-			if (num > 0)
+			if (columnNumber > 0)
 			{
-				dataPropertyName = "UID" + num.ToString().Trim();
+				dataPropertyName = "UID" + columnNumber.ToString().Trim();
 				EditKomorka(dataPropertyName);
 			}
 		}
@@ -1687,7 +1687,7 @@ public partial class F_ZestW_Def : Form
 		{
 			return;
 		}
-		int num = -1;
+		int columnNumber = -1;
 		string dataPropertyName = dgMainS.Columns[k].DataPropertyName;
 		if (dataPropertyName.Length <= 3 || !(dataPropertyName.Substring(0, 3) == "ALG"))
 		{
@@ -1695,18 +1695,18 @@ public partial class F_ZestW_Def : Form
 		}
 		try
 		{
-			num = Convert.ToInt32(dataPropertyName.Substring(3));
+			columnNumber = Convert.ToInt32(dataPropertyName.Substring(3));
 		}
 		catch
 		{
-			num = -1;
+			columnNumber = -1;
 		}
-		// Copies formulas from column num-1 into column num. Column 1 has no predecessor, so num
+		// Copies formulas from column columnNumber-1 into column columnNumber. Column 1 has no predecessor, so columnNumber
 		// must be at least 2. For example, ALG4 copies column 3 into column 4.
-		if (num > 1)
+		if (columnNumber > 1)
 		{
 			Guid gUID = (Guid)((DataRowView)bsS.Current)["UIDw"];
-			string cmd = $"EXEC fk_SprDef_algKom_kopiaK {_JK},{(int)((DataRowView)bs.Current)["NrSpr"]},'{_RokObr}',{num - 1},{num}";
+			string cmd = $"EXEC fk_SprDef_algKom_kopiaK {_JK},{(int)((DataRowView)bs.Current)["NrSpr"]},'{_RokObr}',{columnNumber - 1},{columnNumber}";
 			CommonInfo.ExecuteNonQuerySQL(cmd);
 			LoadSpr(gUID);
 			_odswPoziom = true;
@@ -1719,7 +1719,7 @@ public partial class F_ZestW_Def : Form
 		{
 			return;
 		}
-		int num = -1;
+		int columnNumber = -1;
 		string dataPropertyName = dgMainS.Columns[k].DataPropertyName;
 		if (dataPropertyName.Length <= 3 || !(dataPropertyName.Substring(0, 3) == "ALG"))
 		{
@@ -1727,18 +1727,18 @@ public partial class F_ZestW_Def : Form
 		}
 		try
 		{
-			num = Convert.ToInt32(dataPropertyName.Substring(3));
+			columnNumber = Convert.ToInt32(dataPropertyName.Substring(3));
 		}
 		catch
 		{
-			num = -1;
+			columnNumber = -1;
 		}
-		if (num <= 0)
+		if (columnNumber <= 0)
 		{
 			return;
 		}
 		Guid gUID = (Guid)((DataRowView)bsS.Current)["UIDw"];
-		using (F_ZestW_Def_ZmSW f_ZestW_Def_ZmSW = new F_ZestW_Def_ZmSW("K", num))
+		using (F_ZestW_Def_ZmSW f_ZestW_Def_ZmSW = new F_ZestW_Def_ZmSW("K", columnNumber))
 		{
 			if (f_ZestW_Def_ZmSW.ShowDialog() == DialogResult.OK)
 			{
@@ -1750,7 +1750,7 @@ public partial class F_ZestW_Def : Form
 					sqlCommand.Parameters.Add("@JK", SqlDbType.Int).Value = (int)_JK;
 					sqlCommand.Parameters.Add("@NrSpr", SqlDbType.Int).Value = (int)((DataRowView)bs.Current)["NrSpr"];
 					sqlCommand.Parameters.Add("@RokObr", SqlDbType.VarChar).Value = (object)_RokObr ?? DBNull.Value;
-					sqlCommand.Parameters.Add("@Nr", SqlDbType.Int).Value = num;
+					sqlCommand.Parameters.Add("@Nr", SqlDbType.Int).Value = columnNumber;
 					sqlCommand.Parameters.Add("@Z", SqlDbType.VarChar).Value = xXz.Trim();
 					sqlCommand.Parameters.Add("@Na", SqlDbType.VarChar).Value = xXna.Trim();
 					ExecuteCommand(sqlCommand);
