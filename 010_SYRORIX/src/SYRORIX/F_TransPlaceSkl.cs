@@ -141,7 +141,7 @@ namespace SYRORIX
                 short int16_1 = Convert.ToInt16(this.cbJedn.SelectedValue);
                 this.UIDp = Guid.Empty;
                 Guid guid = Guid.Empty;
-                string str1 = string.Empty;
+                string nrDow = string.Empty;
                 string typ = (string)this.cbTypD.SelectedValue;
                 short m1 = -1;
                 DataTable dataTable;
@@ -178,10 +178,10 @@ namespace SYRORIX
                     if (this.UIDp == Guid.Empty)
                     {
                         this.UIDp = Guid.NewGuid();
-                        string str2 = this.tbNazwaPaczki.Text.Trim();
-                        if (str2.Length == 0)
-                            str2 = this.cbSkladnik.Text.Length != 0 ? this.cbSkladnik.Text.Trim() : "Składniki płac";
-                        CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki  (UID, JK,OkrSpr,DataOtwarcia,Opis,Uzytkownik)\r\n                Values ('{(object)this.UIDp}', {(object)this._JK}, '{this._OkrSpr}', '{DateTime.Now:yyyyMMdd}','{str2.Replace("'", "''")}','{CommonInfo.LoginName}')");
+                        string opisPaczki = this.tbNazwaPaczki.Text.Trim();
+                        if (opisPaczki.Length == 0)
+                            opisPaczki = this.cbSkladnik.Text.Length != 0 ? this.cbSkladnik.Text.Trim() : "Składniki płac";
+                        CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktPaczki  (UID, JK,OkrSpr,DataOtwarcia,Opis,Uzytkownik)\r\n                Values ('{(object)this.UIDp}', {(object)this._JK}, '{this._OkrSpr}', '{DateTime.Now:yyyyMMdd}','{opisPaczki.Replace("'", "''")}','{CommonInfo.LoginName}')");
                         dataTable = new DataTable();
                         dataTable = CommonInfo.OpenSQLDataTable($"SELECT * FROM fktPaczki WHERE (DataZatw Is Null) AND (UID='{(Guid)this.UIDp}')", false);
                         if (dataTable.Rows.Count == 0)
@@ -194,18 +194,18 @@ namespace SYRORIX
                     if (this.cbDowody.Text.Length > 0)
                     {
                         guid = (Guid)this.cbDowody.SelectedValue;
-                        str1 = this.cbDowody.Text;
+                        nrDow = this.cbDowody.Text;
                     }
                     else
                     {
-                        int num6 = 0;
+                        int numDow = 0;
                         dataTable = CommonInfo.OpenSQLDataTable($"SELECT NumDow FROM fksJednKalk WHERE JK={(object)this._JK}", false);
                         if (dataTable.Rows.Count != 0)
-                            num6 = (int)(byte)dataTable.Rows[0]["NumDow"];
-                        int num7;
-                        if (num6 == 1)
+                            numDow = (int)(byte)dataTable.Rows[0]["NumDow"];
+                        int ostatniNr;
+                        if (numDow == 1)
                         {
-                            num7 = 0;
+                            ostatniNr = 0;
                             dataTable = CommonInfo.OpenSQLDataTable($"EXEC fk_NumDowTyp2 {(object)this._JK},'{this._OkrSpr}','{typ}',{1}", false);
                             if ((int)dataTable.Rows[0]["Bl"] == 1)
                             {
@@ -215,28 +215,28 @@ namespace SYRORIX
                                     this.btnSaveZ.Enabled = true;
                                     return;
                                 }
-                                num7 = Convert.ToInt32(dataTable.Rows[0]["NrN"]);
+                                ostatniNr = Convert.ToInt32(dataTable.Rows[0]["NrN"]);
                             }
                             else
-                                num7 = dataTable.Rows[0]["Numer"] != DBNull.Value ? Convert.ToInt32(dataTable.Rows[0]["Numer"]) : 0;
-                            int num8 = num7 + 1;
-                            CommonInfo.ExecuteNonQuerySQL($"UPDATE fksNumeracjaDow SET Numer={(object)num8} WHERE (JK={(object)this._JK}) AND  (OkrSpr='{this._OkrSpr}') AND (Typ='{typ}')");
-                            str1 = this._DataOdO.ToString("MM") + "-" + typ.Trim() + "-" + num8.ToString();
+                                ostatniNr = dataTable.Rows[0]["Numer"] != DBNull.Value ? Convert.ToInt32(dataTable.Rows[0]["Numer"]) : 0;
+                            int kolejnyNr = ostatniNr + 1;
+                            CommonInfo.ExecuteNonQuerySQL($"UPDATE fksNumeracjaDow SET Numer={(object)kolejnyNr} WHERE (JK={(object)this._JK}) AND  (OkrSpr='{this._OkrSpr}') AND (Typ='{typ}')");
+                            nrDow = this._DataOdO.ToString("MM") + "-" + typ.Trim() + "-" + kolejnyNr.ToString();
                         }
                         else
                         {
-                            num7 = 0;
+                            ostatniNr = 0;
                             if (this.cbPaczki.Text.Length > 0)
                             {
                                 dataTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 KNrDow=dbo.fk_KolejnyWNrDow(NrDow) FROM fktDowodyKs WHERE UID_fktPaczki = '{(Guid)this.UIDp}' ORDER BY dbo.fk_KolejnyWNrDow(NrDow) DESC", false);
                                 if (dataTable.Rows.Count != 0)
-                                    num7 = Convert.ToInt32(dataTable.Rows[0]["KNrDow"]);
+                                    ostatniNr = Convert.ToInt32(dataTable.Rows[0]["KNrDow"]);
                             }
-                            int num9 = num7 + 1;
-                            str1 = typ.Trim() + "-" + m1.ToString().Trim() + "-" + num9.ToString();
+                            int kolejnyNr = ostatniNr + 1;
+                            nrDow = typ.Trim() + "-" + m1.ToString().Trim() + "-" + kolejnyNr.ToString();
                         }
                         guid = Guid.NewGuid();
-                        CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji, Typ, DataDow, NrDow, DataKs)\r\n                    Values( '{(object)guid}', '{(object)this.UIDp}', '{(DateTime)this.dtpDataOp.Value:yyyyMMdd}', '{typ}','{(DateTime)this.dtpDataDow.Value:yyyyMMdd}','{str1}', '{(DateTime)this.dtpDataKs.Value:yyyyMMdd}')");
+                        CommonInfo.ExecuteNonQuerySQL($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji, Typ, DataDow, NrDow, DataKs)\r\n                    Values( '{(object)guid}', '{(object)this.UIDp}', '{(DateTime)this.dtpDataOp.Value:yyyyMMdd}', '{typ}','{(DateTime)this.dtpDataDow.Value:yyyyMMdd}','{nrDow}', '{(DateTime)this.dtpDataKs.Value:yyyyMMdd}')");
                     }
                     string empty = string.Empty;
                     if (this.tbEto.Text.Length > 0)
@@ -246,11 +246,11 @@ namespace SYRORIX
                             empty = ((Guid)dataTable.Rows[0]["UID"]).ToString();
                     }
                     CommonInfo.ExecuteNonQuerySQL($"EXEC fk_SkladnikiPlac_zap {(object)this._JK},'{(object)guid}','{(DateTime)this.dtpDataOp.Value:yyyyMMdd}','{this.cbSposobZaplaty.Text.Replace("'", "''")}',{SqlLiczba(this.tbKontr.Text)},{SqlLiczba(this.tbUrzad.Text)},'{(DateTime)this.dtpTerminZaplaty.Value:yyyyMMdd}',{((!this.chSuma.Checked ? 0 : 1))}");
-                    if (!(str1.Length > 0 & this.x54.Checked))
+                    if (!(nrDow.Length > 0 & this.x54.Checked))
                     {
                         this.lblUwagi.Text = "Koniec";
                         Application.DoEvents();
-                        int num10 = (int)MessageBox.Show("Dow.ksiegowy: " + str1 + "  w paczce: " + m1.ToString(), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        int num10 = (int)MessageBox.Show("Dow.ksiegowy: " + nrDow + "  w paczce: " + m1.ToString(), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         Application.DoEvents();
                         if (Zamknij)
                             this.Close();
@@ -265,7 +265,7 @@ namespace SYRORIX
                         CommonInfo.ExecuteNonQuerySQL($"EXEC fk_P45 '{(object)this.UIDp}',{(object)this._JK},'{this._RokObr}',0,'{CommonInfo.LoginName}'");
                         this.lblUwagi.Text = "Koniec";
                         Application.DoEvents();
-                        int num11 = (int)MessageBox.Show("Dow.ksiegowy: " + str1 + "  w paczce: " + m1.ToString(), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        int num11 = (int)MessageBox.Show("Dow.ksiegowy: " + nrDow + "  w paczce: " + m1.ToString(), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         Application.DoEvents();
                         if (Zamknij)
                             this.Close();
@@ -395,12 +395,12 @@ namespace SYRORIX
             this.cbTypD.ValueMember = "Typ";
             this.cbTypD.DataSource = (object)this.dtTypD;
             this.cbTypD.SelectedItem = (object)null;
-            string settingValue1 = this.frmSettings.GetSettingValue("TypD", "-1");
-            if (settingValue1 != "-1")
+            string typD = this.frmSettings.GetSettingValue("TypD", "-1");
+            if (typD != "-1")
             {
                 try
                 {
-                    this.cbTypD.SelectedValue = (object)settingValue1;
+                    this.cbTypD.SelectedValue = (object)typD;
                 }
                 catch
                 {
@@ -411,12 +411,12 @@ namespace SYRORIX
             this.cbSposobZaplaty.ValueMember = "Nazwa";
             this.cbSposobZaplaty.DataSource = (object)this.dtSP;
             this.cbSposobZaplaty.SelectedItem = (object)null;
-            string settingValue2 = this.frmSettings.GetSettingValue("SP", "-1");
-            if (settingValue2 != "-1")
+            string sposobZaplaty = this.frmSettings.GetSettingValue("SP", "-1");
+            if (sposobZaplaty != "-1")
             {
                 try
                 {
-                    this.cbSposobZaplaty.SelectedValue = (object)settingValue2;
+                    this.cbSposobZaplaty.SelectedValue = (object)sposobZaplaty;
                 }
                 catch
                 {
@@ -469,23 +469,23 @@ namespace SYRORIX
 
         private void Dowody()
         {
-            Guid rhs1 = Guid.Empty;
-            Guid rhs2 = Guid.Empty;
+            Guid uidPaczki = Guid.Empty;
+            Guid uidDowodu = Guid.Empty;
             if (this.cbPaczki.Enabled && this.cbPaczki.Text.Length > 0)
-                rhs1 = (Guid)this.cbPaczki.SelectedValue;
+                uidPaczki = (Guid)this.cbPaczki.SelectedValue;
             else if (!this.cbPaczki.Enabled)
-                rhs1 = this._UIDp;
-            if (rhs1 != Guid.Empty && this.cbDowody.Text.Length > 0)
-                rhs2 = (Guid)this.cbDowody.SelectedValue;
+                uidPaczki = this._UIDp;
+            if (uidPaczki != Guid.Empty && this.cbDowody.Text.Length > 0)
+                uidDowodu = (Guid)this.cbDowody.SelectedValue;
             this.dtDowody = new DataTable();
-            this.dtDowody = CommonInfo.OpenSQLDataTable($"SELECT UID, NrDow FROM fktDowodyKs WHERE UID_fktPaczki='{(object)rhs1}' ORDER BY NrDow", false);
+            this.dtDowody = CommonInfo.OpenSQLDataTable($"SELECT UID, NrDow FROM fktDowodyKs WHERE UID_fktPaczki='{(object)uidPaczki}' ORDER BY NrDow", false);
             this.cbDowody.DisplayMember = "NrDow";
             this.cbDowody.ValueMember = "UID";
             this.cbDowody.DataSource = (object)this.dtDowody;
             this.cbDowody.SelectedItem = (object)null;
-            if (!(rhs2 != Guid.Empty))
+            if (!(uidDowodu != Guid.Empty))
                 return;
-            this.cbDowody.SelectedValue = (object)rhs2;
+            this.cbDowody.SelectedValue = (object)uidDowodu;
         }
 
         private void F_TransPlaceSkl_FormClosed(object sender, FormClosedEventArgs e)
