@@ -397,9 +397,9 @@ public class F_StanyKont : Form
         dt = new DataTable();
         try
         {
-            string text2 = "";
-            text2 = ((!(_UID == Guid.Empty)) ? $"exec fk_ObrotyKont_Wysw '{_UID}',{_Co}" : $"exec fk_ObrotyKont_Wysw Null,{_Co}");
-            SqlCommand selectCommand = new SqlCommand(text2, lanroVio.CommonInfo.Conn);
+            string selectSql = "";
+            selectSql = ((!(_UID == Guid.Empty)) ? $"exec fk_ObrotyKont_Wysw '{_UID}',{_Co}" : $"exec fk_ObrotyKont_Wysw Null,{_Co}");
+            SqlCommand selectCommand = new SqlCommand(selectSql, lanroVio.CommonInfo.Conn);
             da = new SqlDataAdapter(selectCommand);
             // AddWithKey brings in the key schema, so bs.Find below can look up a row by Konto.
             da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
@@ -420,10 +420,10 @@ public class F_StanyKont : Form
         // account is no longer listed, the position stays where the new source starts.
         if (_Konto != string.Empty)
         {
-            int num = bs.Find("Konto", _Konto);
-            if (num >= 0)
+            int position = bs.Find("Konto", _Konto);
+            if (position >= 0)
             {
-                bs.Position = num;
+                bs.Position = position;
             }
         }
         // The filter button shows as pressed whenever a kept filter was applied again.
@@ -438,8 +438,8 @@ public class F_StanyKont : Form
         {
             // The totals grid takes only rows with Lp above 1. The Lp value 3 is highlighted in
             // dgRazem_RowPrePaint. The account rows themselves come from the procedure above.
-            SqlCommand selectCommand2 = new SqlCommand("SELECT * FROM #ObrotyKont WHERE Lp>1 ORDER BY Lp", lanroVio.CommonInfo.Conn);
-            da1 = new SqlDataAdapter(selectCommand2);
+            SqlCommand razemCommand = new SqlCommand("SELECT * FROM #ObrotyKont WHERE Lp>1 ORDER BY Lp", lanroVio.CommonInfo.Conn);
+            da1 = new SqlDataAdapter(razemCommand);
             da1.MissingSchemaAction = MissingSchemaAction.AddWithKey;
             da1.Fill(dt1);
             bs1.DataSource = dt1;
@@ -462,29 +462,29 @@ public class F_StanyKont : Form
         byte b = 0;
         byte b2 = 0;
         string text = tbKonto.Text;
-        string text2 = cbWaluta.Text;
-        string text3 = (string)cbOkres.SelectedValue;
+        string waluta = cbWaluta.Text;
+        string okrSpr = (string)cbOkres.SelectedValue;
         short @short = (short)cbJedn.SelectedValue;
         // The bilansowa option maps to 0 and pozabilansowa maps to 1. Approved-only maps to 1.
         b = (!xB.Checked) ? ((byte)1) : ((byte)0);
         b2 = ((!xZatw.Checked) ? ((byte)0) : ((byte)1));
         // A new reporting period may belong to a different fiscal year. The year symbol is looked
         // up from the period whose date range contains the chosen period's end date.
-        if (_OkrSpr != text3)
+        if (_OkrSpr != okrSpr)
         {
-            DataTable dataTable = QueryTable("SELECT r.Symbol FROM fksOkresySpraw o INNER JOIN tblOkresySpraw r ON o.DataDo BETWEEN r.DataOd AND r.DataDo\r\n                        WHERE o.Symbol=@Symbol", new SqlParameter("@Symbol", text3 ?? string.Empty));
+            DataTable dataTable = QueryTable("SELECT r.Symbol FROM fksOkresySpraw o INNER JOIN tblOkresySpraw r ON o.DataDo BETWEEN r.DataOd AND r.DataDo\r\n                        WHERE o.Symbol=@Symbol", new SqlParameter("@Symbol", okrSpr ?? string.Empty));
             if (dataTable.Rows.Count > 0)
             {
                 _RokObr = (string)dataTable.Rows[0]["Symbol"];
             }
             else
             {
-                text3 = _OkrSpr;
+                okrSpr = _OkrSpr;
                 cbOkres.SelectedValue = _OkrSpr;
             }
         }
         // Nothing has changed, so the procedure is not run and the grid is not reloaded.
-        if (_Sprawozd == b && _Zatw == b2 && _Maska == text && _Waluta == text2 && _JK == @short && _OkrSpr == text3)
+        if (_Sprawozd == b && _Zatw == b2 && _Maska == text && _Waluta == waluta && _JK == @short && _OkrSpr == okrSpr)
         {
             return;
         }
@@ -503,8 +503,8 @@ public class F_StanyKont : Form
             _Sprawozd = b;
             _Zatw = b2;
             _Maska = text;
-            _Waluta = text2;
-            _OkrSpr = text3;
+            _Waluta = waluta;
+            _OkrSpr = okrSpr;
             _JK = @short;
             // Recalculates #ObrotyKont for the chosen unit, year, period, account mask, approval
             // flag, report type and currency. An empty currency is sent as an empty string, and
@@ -953,18 +953,18 @@ public class F_StanyKont : Form
             {
                 konto = (string)dataRowView["Konto"];
             }
-            Form val2 = lanroVio.CommonInfo.FindFormOpen("F_Rozrachunki");
-            if (val2 == null)
+            Form rozrachunkiForm = lanroVio.CommonInfo.FindFormOpen("F_Rozrachunki");
+            if (rozrachunkiForm == null)
             {
-                val2 = new F_Rozrachunki(_RokObr, _JK, konto);
-                val2.MdiParent = base.MdiParent;
-                val2.Show();
+                rozrachunkiForm = new F_Rozrachunki(_RokObr, _JK, konto);
+                rozrachunkiForm.MdiParent = base.MdiParent;
+                rozrachunkiForm.Show();
             }
             else
             {
-                ((F_Rozrachunki)val2).Ustaw(_RokObr, _JK, konto);
+                ((F_Rozrachunki)rozrachunkiForm).Ustaw(_RokObr, _JK, konto);
             }
-            val2.BringToFront();
+            rozrachunkiForm.BringToFront();
         }
     }
 
