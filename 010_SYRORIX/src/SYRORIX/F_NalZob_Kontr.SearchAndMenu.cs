@@ -135,13 +135,13 @@ namespace SYRORIX
             }
             else
             {
-                int num = -1;
+                int idKontr = -1;
                 string S = "";
                 try
                 {
                     // A numeric entry is taken as a partner ID. Any other text is taken as the
                     // start of a name and opens the search dialog, which then decides the partner.
-                    num = Convert.ToInt32(tbKontr.Text);
+                    idKontr = Convert.ToInt32(tbKontr.Text);
                 }
                 catch
                 {
@@ -152,7 +152,7 @@ namespace SYRORIX
                     WyszukajKontrahenta(S);
                     return;
                 }
-                NazwaKontr(num, S);
+                NazwaKontr(idKontr, S);
                 Nalicz();
             }
         }
@@ -406,13 +406,13 @@ namespace SYRORIX
         private void cmsOpcje_4_Click(object sender, EventArgs e)
         {
             string text = "Wn";
-            string text2 = "Ma";
+            string kolumnaMa = "Ma";
             // When _Pozycje is 4, the totals use the currency columns WnW/MaW instead of the PLN
             // columns.
             if (_Pozycje == 4)
             {
                 text += "W";
-                text2 += "W";
+                kolumnaMa += "W";
             }
             if (bs.Count > 0)
             {
@@ -429,9 +429,9 @@ namespace SYRORIX
                         {
                             kwWn += (decimal)dt.Rows[(int)i][text];
                         }
-                        if (dt.Rows[(int)i][text2] != DBNull.Value)
+                        if (dt.Rows[(int)i][kolumnaMa] != DBNull.Value)
                         {
-                            kwMa += (decimal)dt.Rows[(int)i][text2];
+                            kwMa += (decimal)dt.Rows[(int)i][kolumnaMa];
                         }
                     }
                 }
@@ -662,13 +662,13 @@ namespace SYRORIX
                 DataRow dataRow = dataTable.NewRow();
                 // The marked entry UIDs are gathered into a one-column table and passed to the
                 // transfer dialog. Nothing opens when no entry is marked.
-                short num = Convert.ToInt16(bs.Count);
-                for (short num2 = 0; num2 < num; num2 = (short)(num2 + 1))
+                short count = Convert.ToInt16(bs.Count);
+                for (short i = 0; i < count; i = (short)(i + 1))
                 {
-                    if ((short)dt.Rows[(int)num2]["Lp"] == (short)1 && (string)dt.Rows[(int)num2]["WSK"] == "V")
+                    if ((short)dt.Rows[(int)i]["Lp"] == (short)1 && (string)dt.Rows[(int)i]["WSK"] == "V")
                     {
                         dataRow = dataTable.NewRow();
-                        dataRow[column] = (Guid)dt.Rows[(int)num2]["UID_fktDowodyKsSzcz"];
+                        dataRow[column] = (Guid)dt.Rows[(int)i]["UID_fktDowodyKsSzcz"];
                         dataTable.Rows.Add(dataRow);
                     }
                 }
@@ -701,13 +701,13 @@ namespace SYRORIX
                 DataColumn column = new DataColumn("UID", typeof(Guid));
                 dataTable.Columns.Add(column);
                 DataRow dataRow = dataTable.NewRow();
-                short num = Convert.ToInt16(bs.Count);
-                for (short num2 = 0; num2 < num; num2 = (short)(num2 + 1))
+                short count = Convert.ToInt16(bs.Count);
+                for (short i = 0; i < count; i = (short)(i + 1))
                 {
-                    if ((short)dt.Rows[(int)num2]["Lp"] == (short)1 && (string)dt.Rows[(int)num2]["WSK"] == "V")
+                    if ((short)dt.Rows[(int)i]["Lp"] == (short)1 && (string)dt.Rows[(int)i]["WSK"] == "V")
                     {
                         dataRow = dataTable.NewRow();
-                        dataRow[column] = (Guid)dt.Rows[(int)num2]["UID_fktDowodyKsSzcz"];
+                        dataRow[column] = (Guid)dt.Rows[(int)i]["UID_fktDowodyKsSzcz"];
                         dataTable.Rows.Add(dataRow);
                     }
                 }
