@@ -93,23 +93,23 @@ namespace SYRORIX
 			{
 				return;
 			}
-			short num = Convert.ToInt16(CommonInfo.CurrentIDContext);
+			short jK = Convert.ToInt16(CommonInfo.CurrentIDContext);
 			string text = CommonInfo.CurrentStringContext2;
-			string text2 = "";
+			string poprzedniOkres = "";
 			DataTable dataTable = CommonInfo.OpenSQLDataTable($"SELECT DataOd FROM tblOkresySpraw WHERE Symbol= '{SqlText(text)}'", wLacznikPodrzedny: false);
 			if (dataTable.Rows.Count > 0)
 			{
 				// Finds the period that starts latest before the current period's DataOd. That
-				// period is the source of the copy; if none exists, text2 stays empty and nothing
+				// period is the source of the copy; if none exists, poprzedniOkres stays empty and nothing
 				// is copied.
 				string sqlTxt = $"SELECT TOP 1 Symbol FROM tblOkresySpraw WHERE DataOd<'{(DateTime)dataTable.Rows[0]["DataOd"]:yyyyMMdd}' ORDER BY DataOd DESC";
 				dataTable = new DataTable();
 				if ((dataTable = CommonInfo.OpenSQLDataTable(sqlTxt, wLacznikPodrzedny: false)).Rows.Count > 0)
 				{
-					text2 = (string)dataTable.Rows[0]["Symbol"];
+					poprzedniOkres = (string)dataTable.Rows[0]["Symbol"];
 				}
 			}
-			if (text2.Length > 0)
+			if (poprzedniOkres.Length > 0)
 			{
 				F_ProgressForm f_ProgressForm = new F_ProgressForm();
 				f_ProgressForm.HideProgressBar = true;
@@ -124,7 +124,7 @@ namespace SYRORIX
 					// previous period but none for the current one. Reports already carried into
 					// the current period are excluded, so running this again copies only what is
 					// still missing.
-					dataTable = CommonInfo.OpenSQLDataTable($"SELECT s.NrSpr FROM\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={num})  AND ((w1.RokObr= '{SqlText(text2)}') OR (k1.RokObr= '{SqlText(text2)}'))\r\n                    GROUP BY a1.NrSpr) s\r\n                    LEFT OUTER JOIN\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={num})  AND ((w1.RokObr= '{SqlText(text)}') OR (k1.RokObr= '{SqlText(text)}'))\r\n                    GROUP BY a1.NrSpr) n\r\n                    ON s.NrSpr=n.NrSpr\r\n                    WHERE n.NrSpr Is Null \r\n                    ORDER BY s.NrSpr", wLacznikPodrzedny: false);
+					dataTable = CommonInfo.OpenSQLDataTable($"SELECT s.NrSpr FROM\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={jK})  AND ((w1.RokObr= '{SqlText(poprzedniOkres)}') OR (k1.RokObr= '{SqlText(poprzedniOkres)}'))\r\n                    GROUP BY a1.NrSpr) s\r\n                    LEFT OUTER JOIN\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={jK})  AND ((w1.RokObr= '{SqlText(text)}') OR (k1.RokObr= '{SqlText(text)}'))\r\n                    GROUP BY a1.NrSpr) n\r\n                    ON s.NrSpr=n.NrSpr\r\n                    WHERE n.NrSpr Is Null \r\n                    ORDER BY s.NrSpr", wLacznikPodrzedny: false);
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -135,7 +135,7 @@ namespace SYRORIX
 							// Copies one report from the previous period to the current one. The
 							// unit and the report number stay the same on both sides; only the
 							// period symbol changes.
-							string sqlText = $"fk_SprDef_kopia {nrSpr},{num},'{SqlText(text2)}',{num},'{SqlText(text)}',{nrSpr}";
+							string sqlText = $"fk_SprDef_kopia {nrSpr},{jK},'{SqlText(poprzedniOkres)}',{jK},'{SqlText(text)}',{nrSpr}";
 							CommonInfo.ExecuteNonQuerySQL(sqlText);
 						}
 					}
@@ -283,21 +283,21 @@ namespace SYRORIX
 			{
 				return;
 			}
-			DataTable dataTable2 = new DataTable();
+			DataTable poprzedniOkresTable = new DataTable();
 			// Offers the copy only when the current period has no chart of accounts for this unit.
 			// The user must confirm it.
 			if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT count(*) FROM fktPlanKont WHERE (JK={jK}) AND (RokObr='{SqlText(_RokObr)}') ")) == 0 && MsgBox.Show("Brak planu kont " + Environment.NewLine + "Czy skopiować z poprzedniego roku ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 			{
 				try
 				{
-					dataTable2 = new DataTable();
+					poprzedniOkresTable = new DataTable();
 					// The source is the period that immediately precedes the current one by
 					// DataOd. If there is no earlier period, nothing is copied and nothing is
 					// reported.
-					if ((dataTable2 = CommonInfo.OpenSQLDataTable($"select TOP 1 Symbol from tblOkresySpraw WHERE (DataOd < (SELECT DataOd FROM tblOkresySpraw WHERE Symbol='{SqlText(_RokObr)}')) ORDER BY DataOd DESC", wLacznikPodrzedny: false)).Rows.Count > 0)
+					if ((poprzedniOkresTable = CommonInfo.OpenSQLDataTable($"select TOP 1 Symbol from tblOkresySpraw WHERE (DataOd < (SELECT DataOd FROM tblOkresySpraw WHERE Symbol='{SqlText(_RokObr)}')) ORDER BY DataOd DESC", wLacznikPodrzedny: false)).Rows.Count > 0)
 					{
-						string sqlText1 = $"EXEC fk_PlanKont_Copy '{SqlText((string)dataTable2.Rows[0]["Symbol"])}','{SqlText(_RokObr)}','{""}','{""}',{jK},{jK},'{""}','{""}'";
-						CommonInfo.ExecuteNonQuerySQL(sqlText1);
+						string sqlText = $"EXEC fk_PlanKont_Copy '{SqlText((string)poprzedniOkresTable.Rows[0]["Symbol"])}','{SqlText(_RokObr)}','{""}','{""}',{jK},{jK},'{""}','{""}'";
+						CommonInfo.ExecuteNonQuerySQL(sqlText);
 					}
 				}
 				catch (SqlException e)
