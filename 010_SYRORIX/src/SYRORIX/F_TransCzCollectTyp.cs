@@ -190,8 +190,8 @@ namespace SYRORIX
 			// and Print, Refresh and Filter are swallowed without action.
 			e.Handled = false;
 			AcceleratorKey app = new AcceleratorKey(e.KeyData);
-			bool flag2 = accelHash.ContainsKey(app);
-			if (flag2)
+			bool isAccelerator = accelHash.ContainsKey(app);
+			if (isAccelerator)
 			{
 				switch ((Accelerators)accelHash[e.KeyData])
 				{
