@@ -58,14 +58,14 @@ namespace SYRORIX
 	for (int i = 0; i < bsS7.Count; i++)
 	{
 		XMLSprFinSk.DodatkoweInformacjeIObjasnieniaJednostkaInna dodatkoweInformacjeIObjasnieniaJednostkaInna = new XMLSprFinSk.DodatkoweInformacjeIObjasnieniaJednostkaInna();
-		List<XMLSprFinSk.DodatkoweInformacjeIObjasnienia> list2 = new List<XMLSprFinSk.DodatkoweInformacjeIObjasnienia>();
+		List<XMLSprFinSk.DodatkoweInformacjeIObjasnienia> dodatkoweInformacje = new List<XMLSprFinSk.DodatkoweInformacjeIObjasnienia>();
 		System.Data.DataRowView dataRowView = (System.Data.DataRowView)bsS7[i];
 		// A null or non-string name becomes an empty string, so the element is still written.
 		dodatkoweInformacjeIObjasnieniaJednostkaInna.NazwaJednostki = dataRowView["NazwaSiedziba"] as string ?? string.Empty;
 		// The entity ID links the attached files (through JK) and the fksSprFinU rows (through
 		// ID_fksSprFinS) to this entity.
-		int num = (int)dataRowView["ID"];
-		int num2 = 0;
+		int idJednostki = (int)dataRowView["ID"];
+		int attachedFileCount = 0;
 		if (listaDodInf.DodInf != null)
 		{
 			for (int j = 0; j < listaDodInf.DodInf.Count; j++)
@@ -78,7 +78,7 @@ namespace SYRORIX
 				// A file is attached only when it belongs to this entity and still exists on disk.
 				// A file that has been moved or deleted since it was listed is skipped without any
 				// message.
-				if (!(listaDodInf.DodInf[j].JK.Value == num) || !System.IO.File.Exists(System.IO.Path.Combine(listaDodInf.DodInf[j].FilePath, listaDodInf.DodInf[j].FileName)))
+				if (!(listaDodInf.DodInf[j].JK.Value == idJednostki) || !System.IO.File.Exists(System.IO.Path.Combine(listaDodInf.DodInf[j].FilePath, listaDodInf.DodInf[j].FileName)))
 				{
 					continue;
 				}
@@ -87,14 +87,14 @@ namespace SYRORIX
 				XMLSprFinSk.DodatkoweInformacjeIObjasnieniaZalacznik dodatkoweInformacjeIObjasnieniaZalacznik = new XMLSprFinSk.DodatkoweInformacjeIObjasnieniaZalacznik();
 				dodatkoweInformacjeIObjasnieniaZalacznik.Nazwa = listaDodInf.DodInf[j].FileName;
 				// A file that exists but cannot be read shows a message, and only that file is
-				// left out. num2 counts only files that were read successfully, so the check below
+				// left out. attachedFileCount counts only files that were read successfully, so the check below
 				// sees the real number of attachments.
 				try
 				{
 					dodatkoweInformacjeIObjasnieniaZalacznik.Zawartosc = Convert.ToBase64String(File.ReadAllBytes(System.IO.Path.Combine(listaDodInf.DodInf[j].FilePath, System.IO.Path.Combine(listaDodInf.DodInf[j].FileName))));
 					dodatkoweInformacjeIObjasnienia.Plik = dodatkoweInformacjeIObjasnieniaZalacznik;
-					num2++;
-					list2.Add(dodatkoweInformacjeIObjasnienia);
+					attachedFileCount++;
+					dodatkoweInformacje.Add(dodatkoweInformacjeIObjasnienia);
 				}
 				catch (Exception ex)
 				{
@@ -104,13 +104,13 @@ namespace SYRORIX
 		}
 		// Outside print preview, an entity with no readable attachment gets no entry at all,
 		// including none of its tax figures.
-		if (num2 <= 0 && !printOnly)
+		if (attachedFileCount <= 0 && !printOnly)
 		{
 			continue;
 		}
 		// In print preview this list may be empty. The entity is still built, so the preview shows
 		// its tax figures.
-		dodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia = list2;
+		dodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia = dodatkoweInformacje;
 		XMLSprFinSk.InformacjaDodatkowaDotyczacaPodatkuDochodowego informacjaDodatkowaDotyczacaPodatkuDochodowego = new XMLSprFinSk.InformacjaDodatkowaDotyczacaPodatkuDochodowego();
 		XMLSprFinSk.KwotaOkres kwotaOkres = new XMLSprFinSk.KwotaOkres();
 		// Each amount starts at zero, so a NULL column in the entity row is written as 0 and not
@@ -166,7 +166,7 @@ namespace SYRORIX
 		DataTable dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=2) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list3 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
@@ -214,10 +214,10 @@ namespace SYRORIX
 				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
 				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
-				list3.Add(pozycjaUzytkownikaInformacjiDodatkowej);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			// When the section has no user items, PozycjaUzytkownika is never assigned.
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list3;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		// This is the "other" amount for the section (P=1). Only the first returned row is used.
 		// This query has no name filter and no ORDER BY, so if several rows match, the query does
@@ -272,7 +272,7 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=3) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list4 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int l = 0; l < dataTable.Rows.Count; l++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej2 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
@@ -313,9 +313,9 @@ namespace SYRORIX
 				kwotaInformacjiDodatkowejZPodstawaPrawna2.PodstawaPrawna = podstawaPrawna2;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna2.RB = kwotaInformacjiDodatkowejZPodstawaPrawna2;
 				pozycjaUzytkownikaInformacjiDodatkowej2.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna2;
-				list4.Add(pozycjaUzytkownikaInformacjiDodatkowej2);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej2);
 			}
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list4;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=3) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
@@ -361,7 +361,7 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=4) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list5 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int m = 0; m < dataTable.Rows.Count; m++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej3 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
@@ -402,9 +402,9 @@ namespace SYRORIX
 				kwotaInformacjiDodatkowejZPodstawaPrawna3.PodstawaPrawna = podstawaPrawna3;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna3.RB = kwotaInformacjiDodatkowejZPodstawaPrawna3;
 				pozycjaUzytkownikaInformacjiDodatkowej3.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna3;
-				list5.Add(pozycjaUzytkownikaInformacjiDodatkowej3);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej3);
 			}
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list5;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=4) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
@@ -450,7 +450,7 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=5) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list6 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int n = 0; n < dataTable.Rows.Count; n++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej4 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
@@ -491,9 +491,9 @@ namespace SYRORIX
 				kwotaInformacjiDodatkowejZPodstawaPrawna4.PodstawaPrawna = podstawaPrawna4;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna4.RB = kwotaInformacjiDodatkowejZPodstawaPrawna4;
 				pozycjaUzytkownikaInformacjiDodatkowej4.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna4;
-				list6.Add(pozycjaUzytkownikaInformacjiDodatkowej4);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej4);
 			}
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list6;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=5) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
@@ -539,50 +539,50 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=6) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list7 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
-			for (int num3 = 0; num3 < dataTable.Rows.Count; num3++)
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej5 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej5.NazwaPozycji = (string)dataTable.Rows[num3]["NazwaPozycji"];
+				pozycjaUzytkownikaInformacjiDodatkowej5.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
 				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna5 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna5 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.PodstawaPrawna podstawaPrawna5 = new XMLSprFinSk.PodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej10 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej10.KwotaA = (decimal)dataTable.Rows[num3]["Kwota"];
+				kwotaInformacjiDodatkowej10.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
 				kwotaInformacjiDodatkowej10.KwotaB = default(decimal);
 				kwotaInformacjiDodatkowej10.KwotaC = default(decimal);
-				if (dataTable.Rows[num3]["Kwota1"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej10.KwotaB = (decimal)dataTable.Rows[num3]["Kwota1"];
+					kwotaInformacjiDodatkowej10.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
-				if (dataTable.Rows[num3]["Kwota2"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej10.KwotaC = (decimal)dataTable.Rows[num3]["Kwota2"];
+					kwotaInformacjiDodatkowej10.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
 				kwotaInformacjiDodatkowejZPodstawaPrawna5.Kwota = kwotaInformacjiDodatkowej10;
 				podstawaPrawna5.Art = "0";
-				if (dataTable.Rows[num3]["Artykul"] != DBNull.Value)
+				if (dataTable.Rows[k]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna5.Art = (string)dataTable.Rows[num3]["Artykul"];
+					podstawaPrawna5.Art = (string)dataTable.Rows[k]["Artykul"];
 				}
-				if (dataTable.Rows[num3]["Ustep"] != DBNull.Value)
+				if (dataTable.Rows[k]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna5.Ust = (string)dataTable.Rows[num3]["Ustep"];
+					podstawaPrawna5.Ust = (string)dataTable.Rows[k]["Ustep"];
 				}
-				if (dataTable.Rows[num3]["Punkt"] != DBNull.Value)
+				if (dataTable.Rows[k]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna5.Pkt = (string)dataTable.Rows[num3]["Punkt"];
+					podstawaPrawna5.Pkt = (string)dataTable.Rows[k]["Punkt"];
 				}
-				if (dataTable.Rows[num3]["Litera"] != DBNull.Value)
+				if (dataTable.Rows[k]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna5.Lit = (string)dataTable.Rows[num3]["Litera"];
+					podstawaPrawna5.Lit = (string)dataTable.Rows[k]["Litera"];
 				}
 				kwotaInformacjiDodatkowejZPodstawaPrawna5.PodstawaPrawna = podstawaPrawna5;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna5.RB = kwotaInformacjiDodatkowejZPodstawaPrawna5;
 				pozycjaUzytkownikaInformacjiDodatkowej5.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna5;
-				list7.Add(pozycjaUzytkownikaInformacjiDodatkowej5);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej5);
 			}
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list7;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=6) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
@@ -628,50 +628,50 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=7) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list8 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
-			for (int num4 = 0; num4 < dataTable.Rows.Count; num4++)
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej6 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej6.NazwaPozycji = (string)dataTable.Rows[num4]["NazwaPozycji"];
+				pozycjaUzytkownikaInformacjiDodatkowej6.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
 				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna6 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna6 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.PodstawaPrawna podstawaPrawna6 = new XMLSprFinSk.PodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej12 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej12.KwotaA = (decimal)dataTable.Rows[num4]["Kwota"];
+				kwotaInformacjiDodatkowej12.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
 				kwotaInformacjiDodatkowej12.KwotaB = default(decimal);
 				kwotaInformacjiDodatkowej12.KwotaC = default(decimal);
-				if (dataTable.Rows[num4]["Kwota1"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej12.KwotaB = (decimal)dataTable.Rows[num4]["Kwota1"];
+					kwotaInformacjiDodatkowej12.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
-				if (dataTable.Rows[num4]["Kwota2"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej12.KwotaC = (decimal)dataTable.Rows[num4]["Kwota2"];
+					kwotaInformacjiDodatkowej12.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
 				kwotaInformacjiDodatkowejZPodstawaPrawna6.Kwota = kwotaInformacjiDodatkowej12;
 				podstawaPrawna6.Art = "0";
-				if (dataTable.Rows[num4]["Artykul"] != DBNull.Value)
+				if (dataTable.Rows[k]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna6.Art = (string)dataTable.Rows[num4]["Artykul"];
+					podstawaPrawna6.Art = (string)dataTable.Rows[k]["Artykul"];
 				}
-				if (dataTable.Rows[num4]["Ustep"] != DBNull.Value)
+				if (dataTable.Rows[k]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna6.Ust = (string)dataTable.Rows[num4]["Ustep"];
+					podstawaPrawna6.Ust = (string)dataTable.Rows[k]["Ustep"];
 				}
-				if (dataTable.Rows[num4]["Punkt"] != DBNull.Value)
+				if (dataTable.Rows[k]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna6.Pkt = (string)dataTable.Rows[num4]["Punkt"];
+					podstawaPrawna6.Pkt = (string)dataTable.Rows[k]["Punkt"];
 				}
-				if (dataTable.Rows[num4]["Litera"] != DBNull.Value)
+				if (dataTable.Rows[k]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna6.Lit = (string)dataTable.Rows[num4]["Litera"];
+					podstawaPrawna6.Lit = (string)dataTable.Rows[k]["Litera"];
 				}
 				kwotaInformacjiDodatkowejZPodstawaPrawna6.PodstawaPrawna = podstawaPrawna6;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna6.RB = kwotaInformacjiDodatkowejZPodstawaPrawna6;
 				pozycjaUzytkownikaInformacjiDodatkowej6.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna6;
-				list8.Add(pozycjaUzytkownikaInformacjiDodatkowej6);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej6);
 			}
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list8;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=7) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
@@ -721,32 +721,32 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=8) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.KwotaOkresUzytkownikaInformacjiDodatkowej> list9 = new List<XMLSprFinSk.KwotaOkresUzytkownikaInformacjiDodatkowej>();
-			for (int num5 = 0; num5 < dataTable.Rows.Count; num5++)
+			List<XMLSprFinSk.KwotaOkresUzytkownikaInformacjiDodatkowej> kwotyOkresUzytkownika = new List<XMLSprFinSk.KwotaOkresUzytkownikaInformacjiDodatkowej>();
+			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
 				XMLSprFinSk.KwotaOkresUzytkownikaInformacjiDodatkowej kwotaOkresUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.KwotaOkresUzytkownikaInformacjiDodatkowej();
-				kwotaOkresUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[num5]["NazwaPozycji"];
+				kwotaOkresUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
 				// A new amount object is needed for every row. Otherwise every item in the list
 				// would point to the last row's amounts.
 				kwotaOkresInformacjiDodatkowej = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
 				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej14 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
 				kwotaInformacjiDodatkowej14 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej14.KwotaA = (decimal)dataTable.Rows[num5]["Kwota"];
+				kwotaInformacjiDodatkowej14.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
 				kwotaInformacjiDodatkowej14.KwotaB = default(decimal);
 				kwotaInformacjiDodatkowej14.KwotaC = default(decimal);
-				if (dataTable.Rows[num5]["Kwota1"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej14.KwotaB = (decimal)dataTable.Rows[num5]["Kwota1"];
+					kwotaInformacjiDodatkowej14.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
-				if (dataTable.Rows[num5]["Kwota2"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej14.KwotaC = (decimal)dataTable.Rows[num5]["Kwota2"];
+					kwotaInformacjiDodatkowej14.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
 				kwotaOkresInformacjiDodatkowej.RB = kwotaInformacjiDodatkowej14;
 				kwotaOkresUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowej;
-				list9.Add(kwotaOkresUzytkownikaInformacjiDodatkowej);
+				kwotyOkresUzytkownika.Add(kwotaOkresUzytkownikaInformacjiDodatkowej);
 			}
-			pozycjaInformacjiDodatkowej2.PozycjaUzytkownika = list9;
+			pozycjaInformacjiDodatkowej2.PozycjaUzytkownika = kwotyOkresUzytkownika;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_8 = pozycjaInformacjiDodatkowej2;
 
@@ -774,50 +774,50 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=9) AND (P=0) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0)) AND (len(IsNull(NazwaPozycji,''))>0) ORDER BY Lp");
 		if (dataTable.Rows.Count > 0)
 		{
-			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> list10 = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
-			for (int num6 = 0; num6 < dataTable.Rows.Count; num6++)
+			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
+			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
 				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej7 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej7.NazwaPozycji = (string)dataTable.Rows[num6]["NazwaPozycji"];
+				pozycjaUzytkownikaInformacjiDodatkowej7.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
 				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna7 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna7 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.PodstawaPrawna podstawaPrawna7 = new XMLSprFinSk.PodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej15 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej15.KwotaA = (decimal)dataTable.Rows[num6]["Kwota"];
+				kwotaInformacjiDodatkowej15.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
 				kwotaInformacjiDodatkowej15.KwotaB = default(decimal);
 				kwotaInformacjiDodatkowej15.KwotaC = default(decimal);
-				if (dataTable.Rows[num6]["Kwota1"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej15.KwotaB = (decimal)dataTable.Rows[num6]["Kwota1"];
+					kwotaInformacjiDodatkowej15.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
-				if (dataTable.Rows[num6]["Kwota2"] != DBNull.Value)
+				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej15.KwotaC = (decimal)dataTable.Rows[num6]["Kwota2"];
+					kwotaInformacjiDodatkowej15.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
 				kwotaInformacjiDodatkowejZPodstawaPrawna7.Kwota = kwotaInformacjiDodatkowej15;
 				podstawaPrawna7.Art = "0";
-				if (dataTable.Rows[num6]["Artykul"] != DBNull.Value)
+				if (dataTable.Rows[k]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna7.Art = (string)dataTable.Rows[num6]["Artykul"];
+					podstawaPrawna7.Art = (string)dataTable.Rows[k]["Artykul"];
 				}
-				if (dataTable.Rows[num6]["Ustep"] != DBNull.Value)
+				if (dataTable.Rows[k]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna7.Ust = (string)dataTable.Rows[num6]["Ustep"];
+					podstawaPrawna7.Ust = (string)dataTable.Rows[k]["Ustep"];
 				}
-				if (dataTable.Rows[num6]["Punkt"] != DBNull.Value)
+				if (dataTable.Rows[k]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna7.Pkt = (string)dataTable.Rows[num6]["Punkt"];
+					podstawaPrawna7.Pkt = (string)dataTable.Rows[k]["Punkt"];
 				}
-				if (dataTable.Rows[num6]["Litera"] != DBNull.Value)
+				if (dataTable.Rows[k]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna7.Lit = (string)dataTable.Rows[num6]["Litera"];
+					podstawaPrawna7.Lit = (string)dataTable.Rows[k]["Litera"];
 				}
 				kwotaInformacjiDodatkowejZPodstawaPrawna7.PodstawaPrawna = podstawaPrawna7;
 				kwotaOkresInformacjiDodatkowejZPodstawaPrawna7.RB = kwotaInformacjiDodatkowejZPodstawaPrawna7;
 				pozycjaUzytkownikaInformacjiDodatkowej7.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna7;
-				list10.Add(pozycjaUzytkownikaInformacjiDodatkowej7);
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej7);
 			}
-			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = list10;
+			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=9) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
