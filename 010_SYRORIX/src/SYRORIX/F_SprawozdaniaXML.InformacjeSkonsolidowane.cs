@@ -176,22 +176,22 @@ namespace SYRORIX
 				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
 				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej2 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
 				// "Kwota" resolves to the computed column "kwota" through DataTable's
 				// case-insensitive column lookup. No stored column has that name, since the stored
 				// ones are Kwota1 and Kwota2.
-				kwotaInformacjiDodatkowej2.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
-				kwotaInformacjiDodatkowej2.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej2.KwotaC = default(decimal);
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej2.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
 				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej2.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaInformacjiDodatkowej2;
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
 				// The article defaults to "0" when none is stored. Paragraph, point and letter are
 				// set only when present and otherwise stay unset.
 				podstawaPrawna.Art = "0";
@@ -225,23 +225,23 @@ namespace SYRORIX
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=2) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej2 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej3 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
 			// KwotaA is again the sum of Kwota1 and Kwota2. KwotaB and KwotaC repeat the two
 			// amounts individually.
-			kwotaInformacjiDodatkowej3.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej3.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej3.KwotaC = default(decimal);
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej3.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej3.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej2.RB = kwotaInformacjiDodatkowej3;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej2;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_2 = pozycjaInformacjiDodatkowej;
 		// A fresh object tree is created for each section. Reusing the previous objects would make
@@ -275,66 +275,66 @@ namespace SYRORIX
 			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int l = 0; l < dataTable.Rows.Count; l++)
 			{
-				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej2 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej2.NazwaPozycji = (string)dataTable.Rows[l]["NazwaPozycji"];
-				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna2 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna2 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.PodstawaPrawna podstawaPrawna2 = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej4 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej4.KwotaA = (decimal)dataTable.Rows[l]["Kwota"];
-				kwotaInformacjiDodatkowej4.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej4.KwotaC = default(decimal);
+				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
+				pozycjaUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[l]["NazwaPozycji"];
+				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[l]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[l]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej4.KwotaB = (decimal)dataTable.Rows[l]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[l]["Kwota1"];
 				}
 				if (dataTable.Rows[l]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej4.KwotaC = (decimal)dataTable.Rows[l]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[l]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna2.Kwota = kwotaInformacjiDodatkowej4;
-				podstawaPrawna2.Art = "0";
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
+				podstawaPrawna.Art = "0";
 				if (dataTable.Rows[l]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna2.Art = (string)dataTable.Rows[l]["Artykul"];
+					podstawaPrawna.Art = (string)dataTable.Rows[l]["Artykul"];
 				}
 				if (dataTable.Rows[l]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna2.Ust = (string)dataTable.Rows[l]["Ustep"];
+					podstawaPrawna.Ust = (string)dataTable.Rows[l]["Ustep"];
 				}
 				if (dataTable.Rows[l]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna2.Pkt = (string)dataTable.Rows[l]["Punkt"];
+					podstawaPrawna.Pkt = (string)dataTable.Rows[l]["Punkt"];
 				}
 				if (dataTable.Rows[l]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna2.Lit = (string)dataTable.Rows[l]["Litera"];
+					podstawaPrawna.Lit = (string)dataTable.Rows[l]["Litera"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna2.PodstawaPrawna = podstawaPrawna2;
-				kwotaOkresInformacjiDodatkowejZPodstawaPrawna2.RB = kwotaInformacjiDodatkowejZPodstawaPrawna2;
-				pozycjaUzytkownikaInformacjiDodatkowej2.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna2;
-				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej2);
+				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
+				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
+				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=3) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej3 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej5 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-			kwotaInformacjiDodatkowej5.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej5.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej5.KwotaC = default(decimal);
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej5.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej5.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej3.RB = kwotaInformacjiDodatkowej5;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej3;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_3 = pozycjaInformacjiDodatkowej;
 		pozycjaInformacjiDodatkowej = new XMLSprFinSk.PozycjaInformacjiDodatkowej();
@@ -364,66 +364,66 @@ namespace SYRORIX
 			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int m = 0; m < dataTable.Rows.Count; m++)
 			{
-				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej3 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej3.NazwaPozycji = (string)dataTable.Rows[m]["NazwaPozycji"];
-				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna3 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna3 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.PodstawaPrawna podstawaPrawna3 = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej6 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej6.KwotaA = (decimal)dataTable.Rows[m]["Kwota"];
-				kwotaInformacjiDodatkowej6.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej6.KwotaC = default(decimal);
+				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
+				pozycjaUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[m]["NazwaPozycji"];
+				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[m]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[m]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej6.KwotaB = (decimal)dataTable.Rows[m]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[m]["Kwota1"];
 				}
 				if (dataTable.Rows[m]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej6.KwotaC = (decimal)dataTable.Rows[m]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[m]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna3.Kwota = kwotaInformacjiDodatkowej6;
-				podstawaPrawna3.Art = "0";
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
+				podstawaPrawna.Art = "0";
 				if (dataTable.Rows[m]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna3.Art = (string)dataTable.Rows[m]["Artykul"];
+					podstawaPrawna.Art = (string)dataTable.Rows[m]["Artykul"];
 				}
 				if (dataTable.Rows[m]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna3.Ust = (string)dataTable.Rows[m]["Ustep"];
+					podstawaPrawna.Ust = (string)dataTable.Rows[m]["Ustep"];
 				}
 				if (dataTable.Rows[m]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna3.Pkt = (string)dataTable.Rows[m]["Punkt"];
+					podstawaPrawna.Pkt = (string)dataTable.Rows[m]["Punkt"];
 				}
 				if (dataTable.Rows[m]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna3.Lit = (string)dataTable.Rows[m]["Litera"];
+					podstawaPrawna.Lit = (string)dataTable.Rows[m]["Litera"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna3.PodstawaPrawna = podstawaPrawna3;
-				kwotaOkresInformacjiDodatkowejZPodstawaPrawna3.RB = kwotaInformacjiDodatkowejZPodstawaPrawna3;
-				pozycjaUzytkownikaInformacjiDodatkowej3.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna3;
-				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej3);
+				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
+				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
+				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=4) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej4 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej7 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-			kwotaInformacjiDodatkowej7.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej7.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej7.KwotaC = default(decimal);
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej7.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej7.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej4.RB = kwotaInformacjiDodatkowej7;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej4;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_4 = pozycjaInformacjiDodatkowej;
 		pozycjaInformacjiDodatkowej = new XMLSprFinSk.PozycjaInformacjiDodatkowej();
@@ -453,66 +453,66 @@ namespace SYRORIX
 			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int n = 0; n < dataTable.Rows.Count; n++)
 			{
-				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej4 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej4.NazwaPozycji = (string)dataTable.Rows[n]["NazwaPozycji"];
-				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna4 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna4 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.PodstawaPrawna podstawaPrawna4 = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej8 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej8.KwotaA = (decimal)dataTable.Rows[n]["Kwota"];
-				kwotaInformacjiDodatkowej8.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej8.KwotaC = default(decimal);
+				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
+				pozycjaUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[n]["NazwaPozycji"];
+				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[n]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[n]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej8.KwotaB = (decimal)dataTable.Rows[n]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[n]["Kwota1"];
 				}
 				if (dataTable.Rows[n]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej8.KwotaC = (decimal)dataTable.Rows[n]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[n]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna4.Kwota = kwotaInformacjiDodatkowej8;
-				podstawaPrawna4.Art = "0";
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
+				podstawaPrawna.Art = "0";
 				if (dataTable.Rows[n]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna4.Art = (string)dataTable.Rows[n]["Artykul"];
+					podstawaPrawna.Art = (string)dataTable.Rows[n]["Artykul"];
 				}
 				if (dataTable.Rows[n]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna4.Ust = (string)dataTable.Rows[n]["Ustep"];
+					podstawaPrawna.Ust = (string)dataTable.Rows[n]["Ustep"];
 				}
 				if (dataTable.Rows[n]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna4.Pkt = (string)dataTable.Rows[n]["Punkt"];
+					podstawaPrawna.Pkt = (string)dataTable.Rows[n]["Punkt"];
 				}
 				if (dataTable.Rows[n]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna4.Lit = (string)dataTable.Rows[n]["Litera"];
+					podstawaPrawna.Lit = (string)dataTable.Rows[n]["Litera"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna4.PodstawaPrawna = podstawaPrawna4;
-				kwotaOkresInformacjiDodatkowejZPodstawaPrawna4.RB = kwotaInformacjiDodatkowejZPodstawaPrawna4;
-				pozycjaUzytkownikaInformacjiDodatkowej4.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna4;
-				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej4);
+				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
+				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
+				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=5) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej5 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej9 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-			kwotaInformacjiDodatkowej9.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej9.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej9.KwotaC = default(decimal);
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej9.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej9.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej5.RB = kwotaInformacjiDodatkowej9;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej5;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_5 = pozycjaInformacjiDodatkowej;
 		pozycjaInformacjiDodatkowej = new XMLSprFinSk.PozycjaInformacjiDodatkowej();
@@ -542,66 +542,66 @@ namespace SYRORIX
 			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
-				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej5 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej5.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
-				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna5 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna5 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.PodstawaPrawna podstawaPrawna5 = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej10 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej10.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
-				kwotaInformacjiDodatkowej10.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej10.KwotaC = default(decimal);
+				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
+				pozycjaUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
+				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej10.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
 				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej10.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna5.Kwota = kwotaInformacjiDodatkowej10;
-				podstawaPrawna5.Art = "0";
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
+				podstawaPrawna.Art = "0";
 				if (dataTable.Rows[k]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna5.Art = (string)dataTable.Rows[k]["Artykul"];
+					podstawaPrawna.Art = (string)dataTable.Rows[k]["Artykul"];
 				}
 				if (dataTable.Rows[k]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna5.Ust = (string)dataTable.Rows[k]["Ustep"];
+					podstawaPrawna.Ust = (string)dataTable.Rows[k]["Ustep"];
 				}
 				if (dataTable.Rows[k]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna5.Pkt = (string)dataTable.Rows[k]["Punkt"];
+					podstawaPrawna.Pkt = (string)dataTable.Rows[k]["Punkt"];
 				}
 				if (dataTable.Rows[k]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna5.Lit = (string)dataTable.Rows[k]["Litera"];
+					podstawaPrawna.Lit = (string)dataTable.Rows[k]["Litera"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna5.PodstawaPrawna = podstawaPrawna5;
-				kwotaOkresInformacjiDodatkowejZPodstawaPrawna5.RB = kwotaInformacjiDodatkowejZPodstawaPrawna5;
-				pozycjaUzytkownikaInformacjiDodatkowej5.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna5;
-				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej5);
+				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
+				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
+				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=6) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej6 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej11 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-			kwotaInformacjiDodatkowej11.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej11.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej11.KwotaC = default(decimal);
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej11.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej11.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej6.RB = kwotaInformacjiDodatkowej11;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej6;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_6 = pozycjaInformacjiDodatkowej;
 		pozycjaInformacjiDodatkowej = new XMLSprFinSk.PozycjaInformacjiDodatkowej();
@@ -631,66 +631,66 @@ namespace SYRORIX
 			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
-				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej6 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej6.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
-				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna6 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna6 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.PodstawaPrawna podstawaPrawna6 = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej12 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej12.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
-				kwotaInformacjiDodatkowej12.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej12.KwotaC = default(decimal);
+				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
+				pozycjaUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
+				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej12.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
 				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej12.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna6.Kwota = kwotaInformacjiDodatkowej12;
-				podstawaPrawna6.Art = "0";
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
+				podstawaPrawna.Art = "0";
 				if (dataTable.Rows[k]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna6.Art = (string)dataTable.Rows[k]["Artykul"];
+					podstawaPrawna.Art = (string)dataTable.Rows[k]["Artykul"];
 				}
 				if (dataTable.Rows[k]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna6.Ust = (string)dataTable.Rows[k]["Ustep"];
+					podstawaPrawna.Ust = (string)dataTable.Rows[k]["Ustep"];
 				}
 				if (dataTable.Rows[k]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna6.Pkt = (string)dataTable.Rows[k]["Punkt"];
+					podstawaPrawna.Pkt = (string)dataTable.Rows[k]["Punkt"];
 				}
 				if (dataTable.Rows[k]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna6.Lit = (string)dataTable.Rows[k]["Litera"];
+					podstawaPrawna.Lit = (string)dataTable.Rows[k]["Litera"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna6.PodstawaPrawna = podstawaPrawna6;
-				kwotaOkresInformacjiDodatkowejZPodstawaPrawna6.RB = kwotaInformacjiDodatkowejZPodstawaPrawna6;
-				pozycjaUzytkownikaInformacjiDodatkowej6.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna6;
-				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej6);
+				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
+				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
+				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=7) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej7 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej13 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-			kwotaInformacjiDodatkowej13.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej13.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej13.KwotaC = default(decimal);
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej13.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej13.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej7.RB = kwotaInformacjiDodatkowej13;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej7;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_7 = pozycjaInformacjiDodatkowej;
 		// P_ID_8 has its own shape. Its user items carry no legal basis, the item name sits on the
@@ -729,20 +729,20 @@ namespace SYRORIX
 				// A new amount object is needed for every row. Otherwise every item in the list
 				// would point to the last row's amounts.
 				kwotaOkresInformacjiDodatkowej = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej14 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej14 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej14.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
-				kwotaInformacjiDodatkowej14.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej14.KwotaC = default(decimal);
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej14.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
 				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej14.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
-				kwotaOkresInformacjiDodatkowej.RB = kwotaInformacjiDodatkowej14;
+				kwotaOkresInformacjiDodatkowej.RB = kwotaPozycji;
 				kwotaOkresUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowej;
 				kwotyOkresUzytkownika.Add(kwotaOkresUzytkownikaInformacjiDodatkowej);
 			}
@@ -777,66 +777,66 @@ namespace SYRORIX
 			List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej> pozycjeUzytkownika = new List<XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej>();
 			for (int k = 0; k < dataTable.Rows.Count; k++)
 			{
-				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej7 = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
-				pozycjaUzytkownikaInformacjiDodatkowej7.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
-				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna7 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna7 = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
-				XMLSprFinSk.PodstawaPrawna podstawaPrawna7 = new XMLSprFinSk.PodstawaPrawna();
-				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej15 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-				kwotaInformacjiDodatkowej15.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
-				kwotaInformacjiDodatkowej15.KwotaB = default(decimal);
-				kwotaInformacjiDodatkowej15.KwotaC = default(decimal);
+				XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej pozycjaUzytkownikaInformacjiDodatkowej = new XMLSprFinSk.PozycjaUzytkownikaInformacjiDodatkowej();
+				pozycjaUzytkownikaInformacjiDodatkowej.NazwaPozycji = (string)dataTable.Rows[k]["NazwaPozycji"];
+				XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotaOkresInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaOkresInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna kwotaInformacjiDodatkowejZPodstawaPrawna = new XMLSprFinSk.KwotaInformacjiDodatkowejZPodstawaPrawna();
+				XMLSprFinSk.PodstawaPrawna podstawaPrawna = new XMLSprFinSk.PodstawaPrawna();
+				XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozycji = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+				kwotaPozycji.KwotaA = (decimal)dataTable.Rows[k]["Kwota"];
+				kwotaPozycji.KwotaB = default(decimal);
+				kwotaPozycji.KwotaC = default(decimal);
 				if (dataTable.Rows[k]["Kwota1"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej15.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
+					kwotaPozycji.KwotaB = (decimal)dataTable.Rows[k]["Kwota1"];
 				}
 				if (dataTable.Rows[k]["Kwota2"] != DBNull.Value)
 				{
-					kwotaInformacjiDodatkowej15.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
+					kwotaPozycji.KwotaC = (decimal)dataTable.Rows[k]["Kwota2"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna7.Kwota = kwotaInformacjiDodatkowej15;
-				podstawaPrawna7.Art = "0";
+				kwotaInformacjiDodatkowejZPodstawaPrawna.Kwota = kwotaPozycji;
+				podstawaPrawna.Art = "0";
 				if (dataTable.Rows[k]["Artykul"] != DBNull.Value)
 				{
-					podstawaPrawna7.Art = (string)dataTable.Rows[k]["Artykul"];
+					podstawaPrawna.Art = (string)dataTable.Rows[k]["Artykul"];
 				}
 				if (dataTable.Rows[k]["Ustep"] != DBNull.Value)
 				{
-					podstawaPrawna7.Ust = (string)dataTable.Rows[k]["Ustep"];
+					podstawaPrawna.Ust = (string)dataTable.Rows[k]["Ustep"];
 				}
 				if (dataTable.Rows[k]["Punkt"] != DBNull.Value)
 				{
-					podstawaPrawna7.Pkt = (string)dataTable.Rows[k]["Punkt"];
+					podstawaPrawna.Pkt = (string)dataTable.Rows[k]["Punkt"];
 				}
 				if (dataTable.Rows[k]["Litera"] != DBNull.Value)
 				{
-					podstawaPrawna7.Lit = (string)dataTable.Rows[k]["Litera"];
+					podstawaPrawna.Lit = (string)dataTable.Rows[k]["Litera"];
 				}
-				kwotaInformacjiDodatkowejZPodstawaPrawna7.PodstawaPrawna = podstawaPrawna7;
-				kwotaOkresInformacjiDodatkowejZPodstawaPrawna7.RB = kwotaInformacjiDodatkowejZPodstawaPrawna7;
-				pozycjaUzytkownikaInformacjiDodatkowej7.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna7;
-				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej7);
+				kwotaInformacjiDodatkowejZPodstawaPrawna.PodstawaPrawna = podstawaPrawna;
+				kwotaOkresInformacjiDodatkowejZPodstawaPrawna.RB = kwotaInformacjiDodatkowejZPodstawaPrawna;
+				pozycjaUzytkownikaInformacjiDodatkowej.Kwoty = kwotaOkresInformacjiDodatkowejZPodstawaPrawna;
+				pozycjeUzytkownika.Add(pozycjaUzytkownikaInformacjiDodatkowej);
 			}
 			pozycjaInformacjiDodatkowej.PozycjaUzytkownika = pozycjeUzytkownika;
 		}
 		dataTable = lanroVio.CommonInfo.OpenSQLDataTable($"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),* FROM fksSprFinU \r\n            WHERE (Typ=9) AND (P=1) AND (ID_fksSprFinS={(int)dataRowView["ID"]}) \r\n            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))");
 		if (dataTable.Rows.Count > 0)
 		{
-			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresInformacjiDodatkowej8 = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
-			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaInformacjiDodatkowej16 = new XMLSprFinSk.KwotaInformacjiDodatkowej();
-			kwotaInformacjiDodatkowej16.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
-			kwotaInformacjiDodatkowej16.KwotaB = default(decimal);
-			kwotaInformacjiDodatkowej16.KwotaC = default(decimal);
+			XMLSprFinSk.KwotaOkresInformacjiDodatkowej kwotaOkresPozostale = new XMLSprFinSk.KwotaOkresInformacjiDodatkowej();
+			XMLSprFinSk.KwotaInformacjiDodatkowej kwotaPozostale = new XMLSprFinSk.KwotaInformacjiDodatkowej();
+			kwotaPozostale.KwotaA = (decimal)dataTable.Rows[0]["Kwota"];
+			kwotaPozostale.KwotaB = default(decimal);
+			kwotaPozostale.KwotaC = default(decimal);
 			if (dataTable.Rows[0]["Kwota1"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej16.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
+				kwotaPozostale.KwotaB = (decimal)dataTable.Rows[0]["Kwota1"];
 			}
 			if (dataTable.Rows[0]["Kwota2"] != DBNull.Value)
 			{
-				kwotaInformacjiDodatkowej16.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
+				kwotaPozostale.KwotaC = (decimal)dataTable.Rows[0]["Kwota2"];
 			}
-			kwotaOkresInformacjiDodatkowej8.RB = kwotaInformacjiDodatkowej16;
-			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresInformacjiDodatkowej8;
+			kwotaOkresPozostale.RB = kwotaPozostale;
+			pozycjaInformacjiDodatkowej.Pozostale = kwotaOkresPozostale;
 		}
 		informacjaDodatkowaDotyczacaPodatkuDochodowego.P_ID_9 = pozycjaInformacjiDodatkowej;
 		dodatkoweInformacjeIObjasnieniaJednostkaInna.InformacjaDodatkowaDotyczacaPodatkuDochodowego = informacjaDodatkowaDotyczacaPodatkuDochodowego;
