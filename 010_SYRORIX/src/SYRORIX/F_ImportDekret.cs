@@ -589,8 +589,8 @@ namespace SYRORIX
                                 // Value.ToString() throws on a cell that was never filled, for
                                 // example a short pasted row. The catch here reports that as a
                                 // cell error instead of letting it escape.
-                                string s2 = dgMain[k, j].Value.ToString();
-                                if (!string.IsNullOrEmpty(s2))
+                                string cellText = dgMain[k, j].Value.ToString();
+                                if (!string.IsNullOrEmpty(cellText))
                                 {
                                     // DateTime.Parse and decimal.Parse use the current culture.
                                     // This matches the ToShortDateString output written by the CSV
