@@ -460,14 +460,14 @@ public class F_StanyKont : Form
     {
         string _Konto = string.Empty;
         byte b = 0;
-        byte b2 = 0;
+        byte zatw = 0;
         string text = tbKonto.Text;
         string waluta = cbWaluta.Text;
         string okrSpr = (string)cbOkres.SelectedValue;
         short @short = (short)cbJedn.SelectedValue;
         // The bilansowa option maps to 0 and pozabilansowa maps to 1. Approved-only maps to 1.
         b = (!xB.Checked) ? ((byte)1) : ((byte)0);
-        b2 = ((!xZatw.Checked) ? ((byte)0) : ((byte)1));
+        zatw = ((!xZatw.Checked) ? ((byte)0) : ((byte)1));
         // A new reporting period may belong to a different fiscal year. The year symbol is looked
         // up from the period whose date range contains the chosen period's end date.
         if (_OkrSpr != okrSpr)
@@ -484,7 +484,7 @@ public class F_StanyKont : Form
             }
         }
         // Nothing has changed, so the procedure is not run and the grid is not reloaded.
-        if (_Sprawozd == b && _Zatw == b2 && _Maska == text && _Waluta == waluta && _JK == @short && _OkrSpr == okrSpr)
+        if (_Sprawozd == b && _Zatw == zatw && _Maska == text && _Waluta == waluta && _JK == @short && _OkrSpr == okrSpr)
         {
             return;
         }
@@ -501,7 +501,7 @@ public class F_StanyKont : Form
             // The stored state is updated before the call, so a failed recalculation will not be
             // retried for the same inputs.
             _Sprawozd = b;
-            _Zatw = b2;
+            _Zatw = zatw;
             _Maska = text;
             _Waluta = waluta;
             _OkrSpr = okrSpr;
