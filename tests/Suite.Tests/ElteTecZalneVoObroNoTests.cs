@@ -135,7 +135,7 @@ namespace Suite.Tests
         [Fact]
         public void ControlLists_TheWZListsTakeTheWZAndNotTheRW()
         {
-            Baza("elte", "ELTETEC");
+            Baza("eltewz", "ELTETEC");
             ElteTecFirstUseTests.Kartoteki();
             Sql("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'przelew', 14 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='przelew')");
             Sql("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok) SELECT 1, 213, 'RW', 'Dokument RW', 2, 13 WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE KodDok=213)");
