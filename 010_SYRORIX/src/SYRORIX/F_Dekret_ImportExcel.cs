@@ -97,12 +97,12 @@ namespace SYRORIX
 		private void Zapisz()
 		{
 			int num = 0;
-			Guid empty = Guid.Empty;
-			byte rozrachunki = 0;
-			byte rozrachunki2 = 0;
-			string tresc = "";
-			string tresc2 = "";
-			Guid empty2 = Guid.Empty;
+			Guid uidPracownika = Guid.Empty;
+			byte rozrachunkiWn = 0;
+			byte rozrachunkiMa = 0;
+			string obiekt = "";
+			string cecha = "";
+			Guid uidCechy = Guid.Empty;
 			DataTable dataTable = new DataTable();
 			DataTable lookupTable = new DataTable();
 			int errorCount = 0;
@@ -165,11 +165,11 @@ namespace SYRORIX
 			DataRow dataRow = dtD.NewRow();
 			for (int i = 0; i < count; i++)
 			{
-				empty = Guid.Empty;
+				uidPracownika = Guid.Empty;
 				string text = "";
-				decimal result = 0m;
+				decimal kwotaWn = 0m;
 				string kontoMa = "";
-				decimal result2 = 0m;
+				decimal kwotaMa = 0m;
 				bool hasError = false;
 				if (dt.Rows[i]["KontoWn"] != DBNull.Value || (dt.Rows[i]["Konto"] != DBNull.Value && dt.Rows[i]["KwotaWn"] != DBNull.Value))
 				{
@@ -183,11 +183,11 @@ namespace SYRORIX
 					}
 					if (dt.Rows[i]["KwotaWn"] != DBNull.Value)
 					{
-						result = (decimal)dt.Rows[i]["KwotaWn"];
+						kwotaWn = (decimal)dt.Rows[i]["KwotaWn"];
 					}
 					else if (dt.Rows[i]["Kwota"] != DBNull.Value)
 					{
-						result = (decimal)dt.Rows[i]["Kwota"];
+						kwotaWn = (decimal)dt.Rows[i]["Kwota"];
 					}
 					if (text.Length > 0)
 					{
@@ -201,7 +201,7 @@ namespace SYRORIX
 						}
 						else
 						{
-							if (result == 0m)
+							if (kwotaWn == 0m)
 							{
 								hasError = true;
 								F_LogWindow.PosStateError(" brak kwoty ");
@@ -209,13 +209,13 @@ namespace SYRORIX
 							else
 							{
 								num++;
-								rozrachunki = Convert.ToByte(dataTable.Rows[0]["Rozrachunki"]);
+								rozrachunkiWn = Convert.ToByte(dataTable.Rows[0]["Rozrachunki"]);
 								dataRow = dtD.NewRow();
 								dataRow["Poz"] = i + 1;
 								dataRow["Lp"] = num;
 								dataRow["Konto"] = text;
 								dataRow["UID_fktPlanKont"] = (Guid)dataTable.Rows[0]["UID"];
-								dataRow["Kwota"] = result;
+								dataRow["Kwota"] = kwotaWn;
 								dataRow["Strona"] = 1;
 								if (dt.Rows[i]["Tresc"] == DBNull.Value)
 								{
@@ -236,15 +236,15 @@ namespace SYRORIX
 							}
 							if (hasError == false && ((string)dataTable.Rows[0]["TypJN"]).Length > 0 && dt.Rows[i]["Ilosc"] != DBNull.Value && dt.Rows[i]["Obiekt"] != DBNull.Value && dt.Rows[i]["Cecha"] != DBNull.Value)
 							{
-								tresc = ((string)dt.Rows[i]["Obiekt"]).Trim();
-								tresc2 = ((string)dt.Rows[i]["Cecha"]).Trim();
-								if (tresc.Length > 0 && tresc2.Length > 0 && (decimal)dt.Rows[i]["Ilosc"] != 0m)
+								obiekt = ((string)dt.Rows[i]["Obiekt"]).Trim();
+								cecha = ((string)dt.Rows[i]["Cecha"]).Trim();
+								if (obiekt.Length > 0 && cecha.Length > 0 && (decimal)dt.Rows[i]["Ilosc"] != 0m)
 								{
 									lookupTable = new DataTable();
-									lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(tresc)));
+									lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(obiekt)));
 									if (lookupTable.Rows.Count == 0)
 									{
-										if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNWykaz (Symbol,TypJN,Nazwa,NieAktualne,Uzytkownik)\r\n                                                Values ('{0}','{1}','{2}',0,'{3}')", SqlText(tresc), (string)dataTable.Rows[0]["TypJN"], SqlText(tresc), CommonInfo.LoginName)) == -1)
+										if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNWykaz (Symbol,TypJN,Nazwa,NieAktualne,Uzytkownik)\r\n                                                Values ('{0}','{1}','{2}',0,'{3}')", SqlText(obiekt), (string)dataTable.Rows[0]["TypJN"], SqlText(obiekt), CommonInfo.LoginName)) == -1)
 										{
 											hasError = true;
 											F_LogWindow.PosStateError("Błąd zapisu obiektu JN");
@@ -258,11 +258,11 @@ namespace SYRORIX
 									if (!hasError)
 									{
 										lookupTable = new DataTable();
-										lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(tresc), SqlText(tresc2)));
+										lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(obiekt), SqlText(cecha)));
 										if (lookupTable.Rows.Count == 0)
 										{
-											empty2 = Guid.NewGuid();
-											if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNCecha (UID,Symbol,Cecha,JM,Uzytkownik)\r\n                                                    Values ('{0}','{1}','{2}','{3}','{4}')", empty2, SqlText(tresc), SqlText(tresc2), "-", CommonInfo.LoginName)) == -1)
+											uidCechy = Guid.NewGuid();
+											if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNCecha (UID,Symbol,Cecha,JM,Uzytkownik)\r\n                                                    Values ('{0}','{1}','{2}','{3}','{4}')", uidCechy, SqlText(obiekt), SqlText(cecha), "-", CommonInfo.LoginName)) == -1)
 											{
 												hasError = true;
 												F_LogWindow.PosStateError("Błąd zapisu cechy obiektu JN");
@@ -270,11 +270,11 @@ namespace SYRORIX
 										}
 										else
 										{
-											empty2 = (Guid)lookupTable.Rows[0]["UID"];
+											uidCechy = (Guid)lookupTable.Rows[0]["UID"];
 										}
 										if (!hasError)
 										{
-											dataRow["UID_fksJNCecha"] = empty2;
+											dataRow["UID_fksJNCecha"] = uidCechy;
 										}
 										hasError = false;
 									}
@@ -301,9 +301,9 @@ namespace SYRORIX
 							}
 							if (!hasError)
 							{
-								if (!hasError && rozrachunki > 0)
+								if (!hasError && rozrachunkiWn > 0)
 								{
-									if (rozrachunki == 2 || rozrachunki == 3)
+									if (rozrachunkiWn == 2 || rozrachunkiWn == 3)
 									{
 										if (dt.Rows[i]["Faktura"] == DBNull.Value)
 										{
@@ -318,7 +318,7 @@ namespace SYRORIX
 									if (hasError == false)
 									{
 										lookupTable = new DataTable();
-										lookupTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunki} ORDER BY Domyslne DESC,ROR");
+										lookupTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunkiWn} ORDER BY Domyslne DESC,ROR");
 										if (lookupTable.Rows.Count == 0)
 										{
 											hasError = true;
@@ -330,19 +330,19 @@ namespace SYRORIX
 										}
 										if (hasError == false)
 										{
-											switch (rozrachunki)
+											switch (rozrachunkiWn)
 											{
 											case 1:
 											case 5:
-												empty = Pracownik(i);
-												if (empty == Guid.Empty)
+												uidPracownika = Pracownik(i);
+												if (uidPracownika == Guid.Empty)
 												{
 													hasError = true;
 													F_LogWindow.PosStateError(" brak pracownika ");
 												}
 												else
 												{
-													dataRow["UID_tblPracownicy"] = empty;
+													dataRow["UID_tblPracownicy"] = uidPracownika;
 												}
 												break;
 											case 2:
@@ -468,11 +468,11 @@ namespace SYRORIX
 					hasError = false;
 					if (dt.Rows[i]["KwotaMa"] != DBNull.Value)
 					{
-						result2 = (decimal)dt.Rows[i]["KwotaMa"];
+						kwotaMa = (decimal)dt.Rows[i]["KwotaMa"];
 					}
 					else if (dt.Rows[i]["Kwota"] != DBNull.Value)
 					{
-						result2 = (decimal)dt.Rows[i]["Kwota"];
+						kwotaMa = (decimal)dt.Rows[i]["Kwota"];
 					}
 					if (kontoMa.Length > 0)
 					{
@@ -485,7 +485,7 @@ namespace SYRORIX
 						}
 						else
 						{
-							if (result2 == 0m)
+							if (kwotaMa == 0m)
 							{
 								hasError = true;
 								F_LogWindow.PosStateError(" brak kwoty ");
@@ -493,13 +493,13 @@ namespace SYRORIX
 							else
 							{
 								num++;
-								rozrachunki2 = Convert.ToByte(dataTable.Rows[0]["Rozrachunki"]);
+								rozrachunkiMa = Convert.ToByte(dataTable.Rows[0]["Rozrachunki"]);
 								dataRow = dtD.NewRow();
 								dataRow["Poz"] = i + 1;
 								dataRow["Lp"] = num;
 								dataRow["Konto"] = kontoMa;
 								dataRow["UID_fktPlanKont"] = (Guid)dataTable.Rows[0]["UID"];
-								dataRow["Kwota"] = result2;
+								dataRow["Kwota"] = kwotaMa;
 								dataRow["Strona"] = 0;
 								if (dt.Rows[i]["Tresc"] == DBNull.Value)
 								{
@@ -520,15 +520,15 @@ namespace SYRORIX
 							}
 							if (hasError == false && ((string)dataTable.Rows[0]["TypJN"]).Length > 0 && dt.Rows[i]["Ilosc"] != DBNull.Value && dt.Rows[i]["Obiekt"] != DBNull.Value && dt.Rows[i]["Cecha"] != DBNull.Value)
 							{
-								tresc = ((string)dt.Rows[i]["Obiekt"]).Trim();
-								tresc2 = ((string)dt.Rows[i]["Cecha"]).Trim();
-								if (tresc.Length > 0 && tresc2.Length > 0 && (decimal)dt.Rows[i]["Ilosc"] != 0m)
+								obiekt = ((string)dt.Rows[i]["Obiekt"]).Trim();
+								cecha = ((string)dt.Rows[i]["Cecha"]).Trim();
+								if (obiekt.Length > 0 && cecha.Length > 0 && (decimal)dt.Rows[i]["Ilosc"] != 0m)
 								{
 									lookupTable = new DataTable();
-									lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(tresc)));
+									lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT Symbol,TypJN FROM fksJNWykaz WHERE (Symbol='{0}')", SqlText(obiekt)));
 									if (lookupTable.Rows.Count == 0)
 									{
-										if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNWykaz (Symbol,TypJN,Nazwa,NieAktualne,Uzytkownik)\r\n                                                Values ('{0}','{1}','{2}',0,'{3}')", SqlText(tresc), (string)dataTable.Rows[0]["TypJN"], SqlText(tresc), CommonInfo.LoginName)) == -1)
+										if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNWykaz (Symbol,TypJN,Nazwa,NieAktualne,Uzytkownik)\r\n                                                Values ('{0}','{1}','{2}',0,'{3}')", SqlText(obiekt), (string)dataTable.Rows[0]["TypJN"], SqlText(obiekt), CommonInfo.LoginName)) == -1)
 										{
 											hasError = true;
 											F_LogWindow.PosStateError("Błąd zapisu obiektu JN");
@@ -542,11 +542,11 @@ namespace SYRORIX
 									if (!hasError)
 									{
 										lookupTable = new DataTable();
-										lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(tresc), SqlText(tresc2)));
+										lookupTable = CommonInfo.OpenSQLDataTable(string.Format("SELECT UID FROM fksJNCecha WHERE (Symbol='{0}') AND (Cecha='{1}')", SqlText(obiekt), SqlText(cecha)));
 										if (lookupTable.Rows.Count == 0)
 										{
-											empty2 = Guid.NewGuid();
-											if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNCecha (UID,Symbol,Cecha,JM,Uzytkownik)\r\n                                                    Values ('{0}','{1}','{2}','{3}','{4}')", empty2, SqlText(tresc), SqlText(tresc2), "-", CommonInfo.LoginName)) == -1)
+											uidCechy = Guid.NewGuid();
+											if (CommonInfo.ExecuteNonQuerySQL(string.Format("INSERT INTO fksJNCecha (UID,Symbol,Cecha,JM,Uzytkownik)\r\n                                                    Values ('{0}','{1}','{2}','{3}','{4}')", uidCechy, SqlText(obiekt), SqlText(cecha), "-", CommonInfo.LoginName)) == -1)
 											{
 												hasError = true;
 												F_LogWindow.PosStateError("Błąd zapisu cechy obiektu JN");
@@ -554,11 +554,11 @@ namespace SYRORIX
 										}
 										else
 										{
-											empty2 = (Guid)lookupTable.Rows[0]["UID"];
+											uidCechy = (Guid)lookupTable.Rows[0]["UID"];
 										}
 										if (!hasError)
 										{
-											dataRow["UID_fksJNCecha"] = empty2;
+											dataRow["UID_fksJNCecha"] = uidCechy;
 										}
 										hasError = false;
 									}
@@ -583,9 +583,9 @@ namespace SYRORIX
 									}
 								}
 							}
-							if (hasError == false && !hasError && rozrachunki2 > 0)
+							if (hasError == false && !hasError && rozrachunkiMa > 0)
 							{
-								if (rozrachunki2 == 2 || rozrachunki2 == 3)
+								if (rozrachunkiMa == 2 || rozrachunkiMa == 3)
 								{
 									if (dt.Rows[i]["Faktura"] == DBNull.Value)
 									{
@@ -600,7 +600,7 @@ namespace SYRORIX
 								if (hasError == false)
 								{
 									lookupTable = new DataTable();
-									lookupTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunki2} ORDER BY Domyslne DESC,ROR");
+									lookupTable = CommonInfo.OpenSQLDataTable($"SELECT TOP 1 ROR FROM fksWykazROR WHERE Rozrachunki={(int)rozrachunkiMa} ORDER BY Domyslne DESC,ROR");
 									if (lookupTable.Rows.Count == 0)
 									{
 										hasError = true;
@@ -612,19 +612,19 @@ namespace SYRORIX
 									}
 									if (hasError == false)
 									{
-										switch (rozrachunki2)
+										switch (rozrachunkiMa)
 										{
 										case 1:
 										case 5:
-											empty = Pracownik(i);
-											if (empty == Guid.Empty)
+											uidPracownika = Pracownik(i);
+											if (uidPracownika == Guid.Empty)
 											{
 												hasError = true;
 												F_LogWindow.PosStateError(" brak pracownika ");
 											}
 											else
 											{
-												dataRow["UID_tblPracownicy"] = empty;
+												dataRow["UID_tblPracownicy"] = uidPracownika;
 											}
 											break;
 										case 2:
