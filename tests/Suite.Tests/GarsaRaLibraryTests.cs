@@ -205,6 +205,30 @@ public class GarsaRaLibraryTests
     }
 
     [Fact]
+    public void Schema_bound_view_dropped_for_a_table_rebuild_gets_its_definition_back()
+    {
+        DatabaseSchema WithView(bool identity)
+        {
+            var schema = Schema(Table("Klienci", Column("Id", 1, "int", nullable: false) with { IsIdentity = identity }));
+            schema.Views = [new ViewSchema
+            {
+                Name = "V",
+                Definition = "CREATE VIEW dbo.V WITH SCHEMABINDING AS SELECT Id FROM dbo.Klienci",
+                DefinitionHash = "SAME",
+                Columns = [new ViewColumnSchema { Name = "Id", Ordinal = 1, Type = new SqlTypeSchema { Name = "int", MaxLength = null, Precision = null, Scale = null }, IsNullable = false }],
+                Dependencies = [new SqlObjectReference { Name = "Klienci", Kind = SqlObjectKind.Table }],
+                Options = new ModuleOptionsSchema { IsSchemaBound = true },
+            }];
+            return schema;
+        }
+
+        MigrationPlan plan = new MigrationPlanner(WithView(true), WithView(false)).Build();
+
+        Assert.Contains("DROP VIEW [dbo].[V];", Sql(plan, "rebuild-table-identity:Klienci"));
+        Assert.Contains("ALTER VIEW dbo.V WITH SCHEMABINDING AS SELECT Id FROM dbo.Klienci", Sql(plan, "alter-view:V"));
+    }
+
+    [Fact]
     public void Preflight_queries_become_sample_selects_for_the_sql_editor()
     {
         string text = MigrationPreflightSqlBuilder.BuildEditorText(

@@ -372,10 +372,11 @@ public sealed partial class MigrationPlanner
         var targetViews = targetSchema.Views
             .ToDictionary(x => x.Name, StringComparer.OrdinalIgnoreCase);
 
-        // A view is changed when it is missing from the target or its options or definition hash
-        // differ; unchanged views produce no step.
+        // A view is changed when it is dropped earlier in the plan, missing from the target or its
+        // options or definition hash differ; unchanged views produce no step.
         var sourceViews = sourceSchema.Views
             .Where(x =>
+                _droppedViewNames.Contains(x.Name) ||
                 !targetViews.TryGetValue(x.Name, out var targetView) ||
                 !SameOptions(x.Options, targetView.Options) ||
                 !SameHash(x.DefinitionHash, targetView.DefinitionHash))
