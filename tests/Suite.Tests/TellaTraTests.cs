@@ -628,6 +628,15 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Pit11Of2023_ANewBatchNamesTheBatchFormInItsSystemCode()
+        {
+            var sw = new StringWriter();
+            new XmlSerializer<TellaTra::PIT1129.DeklaracjaZ>().Serialize(sw, new TellaTra::PIT1129.DeklaracjaZ());
+            var kod = System.Xml.Linq.XDocument.Parse(sw.ToString()).Descendants().Single(x => x.Name.LocalName == "KodFormularza");
+            Assert.Equal(("PIT-11Z (29)", "PIT-11Z"), ((string)kod.Attribute("kodSystemowy"), kod.Value));
+        }
+
+        [Fact]
         public void ChangePassword_RefusesADifferentRepeatThenOpensTheNextLoginWithTheNewOne()
         {
             // A login of its own (a PostgreSQL role, made as setup.sh makes the suite's), so the shared ones keep their passwords.

@@ -11,8 +11,8 @@ namespace PIT1129
         {
             Naglowek = new();
             // Overrides the single-return header defaults so the batch root declares its own form
-            // code and schema version.
-            this.Naglowek.KodFormularza = new() { wersjaSchemy = "2-0E", rodzajZobowiazania = "Z", Value = "PIT-11Z" };
+            // code, system code and schema version.
+            this.Naglowek.KodFormularza = new() { kodSystemowy = "PIT-11Z (29)", wersjaSchemy = "2-0E", rodzajZobowiazania = "Z", Value = "PIT-11Z" };
             // Default office code for the batch root; each entry carries its own office in
             // KodUrzeduP.
             this.Naglowek.KodUrzedu = "0000";
