@@ -80,6 +80,29 @@ namespace Suite.Tests
             Assert.Equal(2, Count("SELECT COUNT(*) FROM fksObiektyEwidencyjne WHERE OE IN ('OE4', 'OE5')"));
         }
 
+        /// <summary>Account closing rules (F_ZamKontAlg) of a login with the right read only: the edit key opens no rule to change.</summary>
+        [Fact]
+        public void ClosingRules_AReadOnlyLoginOpensNoRuleForEditing()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktRozlOdchylen; INSERT INTO fktRozlOdchylen (UID, JK, Typ, Lp, KontoZ, KontoP) VALUES (NEWID(), 1, 4, 1, '201', '202')");
+            var lista = new F_ZamKontAlg();
+            bool otwarte = false;
+            try
+            {
+                CommonInfo.LoginType = TypesOfLogin.User;
+                CommonInfo.AppsRights = "d";
+                Run(lista, "F_ZamKontAlg_Add", () => { lista.Show(); Application.DoEvents(); typeof(F_ZamKontAlg).GetMethod("F_ZamKontAlg_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lista, new object[] { lista, new KeyEventArgs(Keys.F4) }); },
+                    x => { otwarte = true; Invoke(x, "btnExit_Click"); return true; });
+            }
+            finally
+            {
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.AppsRights = string.Empty;
+                lista.Close();
+            }
+            Assert.False(otwarte);
+        }
+
         /// <summary>Transmisje > bank statements' posting rules (F_AlgBanki_Add): two rules in one dialog are both saved.</summary>
         [Fact]
         public void BankPostingRules_TwoRulesInOneDialogAreBothSaved()

@@ -38,9 +38,8 @@ namespace SYRORIX
         #region AddEdit
         private void AddEdit(bool addNew)
         {
-            // A read-only login may still open an existing rule; only adding is blocked here. The
-            // dialog itself decides whether editing is allowed.
-            if (lanroVio.CommonInfo.LoginHasAppsRights("D", true, false) && addNew) return;
+            // A read-only login may neither add nor edit a rule.
+            if (lanroVio.CommonInfo.LoginHasAppsRights("D", true, false)) return;
             Guid vid = Guid.Empty;
             DataRowView row = (DataRowView)bs.Current;
             if (!addNew)

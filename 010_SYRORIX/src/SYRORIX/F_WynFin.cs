@@ -138,7 +138,7 @@ namespace SYRORIX
 
         private void AddEdit(bool addNew)
         {
-            if (CommonInfo.LoginHasAppsRights("F", true, false) && addNew)
+            if (CommonInfo.LoginHasAppsRights("F", true, false))
                 return;
             if (!addNew && CurrentID < 0)
                 return;

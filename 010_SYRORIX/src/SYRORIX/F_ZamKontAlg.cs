@@ -39,11 +39,9 @@ namespace SYRORIX
 
         private void AddEdit(bool addNew)
         {
-            // When LoginHasAppsRights("D", true) is true, adding is blocked, but editing still
-            // opens the dialog for the current row.
+            // When LoginHasAppsRights("D", true) is true, both adding and editing are blocked.
             if (CommonInfo.LoginHasAppsRights("D", true))
-                if (addNew)
-                    return;
+                return;
 
             System.Guid currUIDp = System.Guid.Empty;
 
