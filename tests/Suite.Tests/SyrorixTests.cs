@@ -128,6 +128,18 @@ namespace Suite.Tests
             Assert.Equal("D", pola.Single(p => p.nazwaDB == "DataOperacji").typDanych);
         }
 
+        /// <summary>A posting import template (F_SzablonyCSV) is saved with the encoding picked in its list.</summary>
+        [Fact]
+        public void PostingImportTemplate_IsSavedWithTheEncodingPicked()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksTransTxt WHERE TT='D'");
+            using var f = new F_SzablonyCSV(-1, "D");
+            var boxes = Run(f, "F_SzablonyCSV", () => f.ShowDialog(),
+                x => { Field<Control>(x, "tbNazwa").Text = "Bank"; Field<ComboBox>(x, "cbKodowanie").SelectedValue = 2; Invoke(x, "btnSave_Click"); return true; });
+            Assert.Empty(boxes);
+            Assert.Equal(2, Count("SELECT Kodowanie FROM fksTransTxt WHERE TT='D' AND Lp=0 AND Typ='Bank'"));
+        }
+
         [Fact]
         public void Holidays_AreFilledForAYearOnceWithEasterAndCorpusChristi()
         {

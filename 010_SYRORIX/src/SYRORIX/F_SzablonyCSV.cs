@@ -476,6 +476,8 @@ namespace SYRORIX
             cbFormatDaty.DataBindings.Add("Text", bs, "Format", true, DataSourceUpdateMode.OnPropertyChanged, String.Empty);
             cbFormatDaty.MaxLength = dt.Columns["Format"]!.MaxLength;
 
+            cbKodowanie.DataBindings.Add("SelectedValue", bs, "Kodowanie", true, DataSourceUpdateMode.OnPropertyChanged);
+
             tbSep.DataBindings.Add("Text", bs, "Sep", true, DataSourceUpdateMode.OnPropertyChanged, String.Empty);
             tbSep.MaxLength = dt.Columns["Sep"]!.MaxLength;
 
