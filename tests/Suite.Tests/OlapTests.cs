@@ -255,6 +255,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void XlsExportGivesTheCellsTheFontOfTheirStyle()
+        {
+            FastReport.Olap.Export.BIFF8.Biff8Export export = new FastReport.Olap.Export.BIFF8.Biff8Export();
+            export.Styles[FastReport.Olap.Styling.GridStyles.gsDataCell].Font = new Font("Courier New", 14, FontStyle.Bold);
+            byte[] xls = Export(export, SalesSlice());
+            // An XF record (0x00E0, 20 bytes) starts with its font index; fonts 0-3 are the defaults and 4 is never used.
+            Assert.Contains(Enumerable.Range(0, xls.Length - 6).Where(i => xls[i] == 0xE0 && xls[i + 1] == 0 && xls[i + 2] == 20 && xls[i + 3] == 0), i => BitConverter.ToUInt16(xls, i + 4) == 5);
+        }
+
+        [Fact]
         public void CsvExportWritesTheSliceRows()
         {
             FastReport.Olap.Export.Csv.CSVExport export = new FastReport.Olap.Export.Csv.CSVExport { Slice = SalesSlice(), ShowProgress = false };

@@ -74,18 +74,22 @@ namespace FastReport.Olap.Export.BIFF8
         private ushort CreateStyle(int styleIndex, Alignment alignment, FormatBase format, bool isPercent)
         {
             ushort id = (ushort)workbook.xf_list.Count;
+            ushort fontIdx = 0;
 
-            // A font is added only when the theme style has one; the format record itself does not
-            // reference it here.
+            // A font is added only when the theme style has one. Font index 4 does not exist in
+            // BIFF8, so the font at list position n (past the four defaults) has index n + 1, which
+            // is the list count after the add.
             if (gridStyles[styleIndex].Font != null)
             {
                 BIFF8_Font font = new BIFF8_Font(gridStyles[styleIndex].Font);
                 font.ColourIdx = workbook.AddColor(gridStyles[styleIndex].TextColor, false);
                 workbook.font_list.Add(font);
+                fontIdx = (ushort)workbook.font_list.Count;
             }
 
             BIFF8_ExtenedFormat xfrec = new BIFF8_ExtenedFormat();
             xfrec.data.parent = 0;
+            xfrec.data.font = fontIdx;
 
             switch (alignment)
             {
