@@ -255,6 +255,15 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void AnAxisFilterGivenAnotherFieldListsThatFieldsValues()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            FastReport.Olap.Slice.AxisFieldDataProvider provider = new FastReport.Olap.Slice.AxisFieldDataProvider(slice.YAxisContainer.AxisFields.GetAxisFieldByIndex(0));
+            provider.AxisField = slice.XAxisContainer.AxisFields.GetAxisFieldByIndex(0);
+            Assert.Equal("2,024", provider.GetNodeText(provider.GetFirstNode()));
+        }
+
+        [Fact]
         public void XlsExportGivesTheCellsTheFontOfTheirStyle()
         {
             FastReport.Olap.Export.BIFF8.Biff8Export export = new FastReport.Olap.Export.BIFF8.Biff8Export();

@@ -20,8 +20,8 @@ namespace FastReport.Olap.Slice
           if (axisField != value)
           {
             axisField = value;
-            // The tree is rebuilt, but the base Field still holds the slice field taken in the
-            // constructor.
+            // The base Field follows the new axis field's slice field before the tree is rebuilt.
+            Field = value.SliceField;
             UpdateTree();
           }
         }
