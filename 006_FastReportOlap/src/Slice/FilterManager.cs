@@ -251,13 +251,19 @@ namespace FastReport.Olap.Slice
 
         /// <summary>
         /// Maps a source record to its position among the allowed records, or returns -1 when the
-        /// record is denied or out of range. With no mapping, the index is returned unchanged and
-        /// is not range-checked.
+        /// record is denied or out of range. With no mapping, this returns -1 if nothing is allowed
+        /// and otherwise returns the index unchanged, not range-checked.
         /// </summary>
         public int GetAllowedIndex(int recordIndex)
         {
             if (allowedRecordIndexes == null)
+            {
+                if (allowedRecordsCount == 0)
+                {
+                    return -1;
+                }
                 return recordIndex;
+            }
             if (recordIndex >= sourceRecordsCount || recordIndex < 0)
                 return -1;
             return allowedRecordIndexes[recordIndex];
