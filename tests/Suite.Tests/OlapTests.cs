@@ -255,6 +255,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ATotalForAnUpperDimensionIsTakenFromTheCellsOwnParent()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            slice.BeginUpdate();
+            // Region, then Year below it, on the rows.
+            slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Year"));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, "Measures[0].GetTotalValueForDims(\"Region\")", "RegionTotal", "Double"));
+            slice.EndUpdate();
+            int north2025 = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == "North" && slice.YAxisContainer.GetCaption(1, i) == "2,025");
+            Assert.Equal(6.0, slice.GetMeasureValue(0, north2025).ToDouble());
+            Assert.Equal(8.0, slice.GetMeasureValue(1, north2025).ToDouble());
+        }
+
+        [Fact]
         public void AnAxisFilterGivenAnotherFieldListsThatFieldsValues()
         {
             FastReport.Olap.Slice.Slice slice = SalesSlice();

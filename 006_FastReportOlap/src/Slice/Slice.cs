@@ -1345,10 +1345,10 @@ namespace FastReport.Olap.Slice
       int indexInSecondLevel = measureCellBSPosition.IndexInSecondLevel;
       if (minBaseLevelIndex != measureCellBSPosition.BaseLevelIndex || minSecondLevelIndex != measureCellBSPosition.SecondLevelIndex)
       {
-        for (int level = measureCellBSPosition.BaseLevelIndex; level > minBaseLevelIndex + 1; level--)
+        for (int level = measureCellBSPosition.BaseLevelIndex; level > minBaseLevelIndex; level--)
           indexInBaseLevel = measuresContainer.DataMatrix.baseContainer.axisTree.AxisTreeLevels[level + 1].Nodes[indexInBaseLevel].IndParent;
 
-        for (int level = measureCellBSPosition.SecondLevelIndex; level > minSecondLevelIndex + 1; level--)
+        for (int level = measureCellBSPosition.SecondLevelIndex; level > minSecondLevelIndex; level--)
           indexInSecondLevel = measuresContainer.DataMatrix.secondContainer.axisTree.AxisTreeLevels[level + 1].Nodes[indexInSecondLevel].IndParent;
       }
       measureCellBSPosition.BaseLevelIndex = minBaseLevelIndex;
@@ -1408,12 +1408,12 @@ namespace FastReport.Olap.Slice
       int indexInSecondLevel = measureCellBSPosition.IndexInSecondLevel;
       if (minBaseLevelIndex != measureCellBSPosition.BaseLevelIndex)
       {
-        for (int level = measureCellBSPosition.BaseLevelIndex; level > minBaseLevelIndex + 1; level--)
+        for (int level = measureCellBSPosition.BaseLevelIndex; level > minBaseLevelIndex; level--)
           indexInBaseLevel = measuresContainer.DataMatrix.baseContainer.axisTree.AxisTreeLevels[level + 1].Nodes[indexInBaseLevel].IndParent;
       }
       if (minSecondLevelIndex != measureCellBSPosition.SecondLevelIndex)
       {
-        for (int level = measureCellBSPosition.SecondLevelIndex; level > minSecondLevelIndex + 1; level--)
+        for (int level = measureCellBSPosition.SecondLevelIndex; level > minSecondLevelIndex; level--)
           indexInSecondLevel = measuresContainer.DataMatrix.secondContainer.axisTree.AxisTreeLevels[level + 1].Nodes[indexInSecondLevel].IndParent;
       }
 
