@@ -610,7 +610,9 @@ namespace FastReport.Olap.Cube
                                     newFieldIndex = AddStreamAttributeField(parentField, xmlItem.GetProp("AttributeType").XmlToAttributeType(), calcCubeFieldProperties.FieldProperties);
                             }
                             else
-                                newFieldIndex = -1;
+                                // A child saved with no type is an attribute of type None, which
+                                // CubeField.SaveToXMLItem writes without an AttributeType.
+                                newFieldIndex = AddStreamAttributeField(parentField, AttributeType.None, calcCubeFieldProperties.FieldProperties);
                 }
                 else
                     newFieldIndex = AddStreamField(calcCubeFieldProperties.FieldProperties);
@@ -665,7 +667,7 @@ namespace FastReport.Olap.Cube
                                 return field.Check(xmlItem.GetProp("AttributeType").XmlToAttributeType(), calcCubeFieldProperties.FieldProperties);
                         }
                         else
-                            return false;
+                            return field.Check(AttributeType.None, calcCubeFieldProperties.FieldProperties);
             }
             else
                 return field.Check(calcCubeFieldProperties.FieldProperties);
