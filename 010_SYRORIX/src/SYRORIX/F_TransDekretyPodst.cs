@@ -1257,7 +1257,8 @@ namespace SYRORIX
 
             // A document header is written only when every entry passed validation and at least
             // one line was collected. A single bad entry means no document, although rates, cost
-            // objects and a new batch may already have been stored.
+            // objects and a new batch may already have been stored; the number is then cleared, so
+            // the caller reports that no document was made.
             if (j_bledow == 0 && dtD.Rows.Count > 0)
             {
                 /////// Dodanie dow.ksiegowego
@@ -1282,6 +1283,8 @@ namespace SYRORIX
                 // insert above.
                 DopiszAktDok();
             }
+            else
+                Nr_Dow = string.Empty;
 
             DialogResult = DialogResult.OK;
             Close();
