@@ -383,6 +383,7 @@ namespace SYRORIX{
 			#region Numer - odbieram ostatni numer w paczce
 
 			NumDow(FakDekrety.Faktury.Count);
+			if (Nr_Dow.Length==0) return;
 			#endregion
 
 			#region faktury
@@ -1019,6 +1020,7 @@ namespace SYRORIX{
 						Lp_Dow=Convert.ToInt32(dt.Rows[0]["NrN"]);
 					}else{
 						this.btnSave.Enabled=true;
+						Nr_Dow=string.Empty;
 						return;
 					}
 				}else{

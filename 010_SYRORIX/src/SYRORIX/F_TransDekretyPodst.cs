@@ -700,6 +700,8 @@ namespace SYRORIX
             // Numbering runs before validation, so the count passed in is the number of entries in
             // the file.
             NumDow(count);
+            if (Nr_Dow.Length == 0)
+                return;
             Nr_Dow += (Lp_Dow + 1).ToString();
 
             int lp_poz = 1;
@@ -1385,9 +1387,10 @@ namespace SYRORIX
                         "     Czy kontynuować ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) Lp_Dow = Convert.ToInt32(DT.Rows[0]["NrN"]);
                     else
                     {
-                        // A No answer re-enables the button and leaves Lp_Dow at 0, but the caller
-                        // still goes on to process the entries.
+                        // A No answer re-enables the button and clears the number, so the caller
+                        // stops before processing the entries.
                         btnSave.Enabled = true;
+                        Nr_Dow = string.Empty;
                         return;
                     }
                 }
