@@ -1479,6 +1479,33 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PaymentOfAPurchaseInvoice_IsNotOpenedForEditByAReadOnlyUser()
+        {
+            int idP = Convert.ToInt32(Scalar("INSERT INTO tblRejestrP (JK, RokObr, PozDz, Dokument) VALUES (1, '202601', 78, 'FZ/78/2026'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblRejestrVat (ID_RejestrP, Kwota) VALUES ({idP}, 300.00)");
+            int idW = Convert.ToInt32(Scalar($"INSERT INTO tblRejestrVatWplaty (ID_RejestrVAT, Kwota, DataWplaty) VALUES ({idP}, 100.00, '20260120'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.LoginType = TypesOfLogin.User;
+            CommonInfo.AppsRights = "r"; // the registers to read only
+            try
+            {
+                using var lista = new ObroNo::TorsaTec.F_RejestrVATkpWplaty();
+                ZKomunikatami(lista.Show);
+                Pole<ToolStripComboBox>(lista, "tscbOkresSpraw").ComboBox.SelectedValue = "202601";
+                lista.LoadData(idW);
+                bool otwarte = false;
+                WOknie<ObroNo::TorsaTec.F_RejestrVATkpWplaty_Add>(() => Klik(lista, "btnEdit_Click"), w => otwarte = true, out var wyjatek);
+                Assert.Null(wyjatek);
+                Assert.False(otwarte);
+                lista.Close();
+            }
+            finally
+            {
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+                CommonInfo.AppsRights = string.Empty;
+            }
+        }
+
+        [Fact]
         public void PaymentOfASalesDocument_IsListedCorrectedWithinTheVatDueAndDeleted()
         {
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) VALUES ('gotówka sp', 1)");

@@ -198,9 +198,9 @@ public class F_RejestrVATkpWplaty : Form
 
 	private void AddEdit(bool addNew)
 	{
-		// Adding and editing are allowed only for logins with the "R" right and only when the
+		// Adding and editing are allowed only for logins with the full "R" right and only when the
 		// context does not keep payments in the cash/bank register.
-		if (!CommonInfo.LoginHasAppsRights("R", readOnlyCheck: false, showMessage: false) || _kasaBank)
+		if (CommonInfo.LoginHasAppsRights("R", readOnlyCheck: true, showMessage: false) || _kasaBank)
 		{
 			return;
 		}
@@ -263,8 +263,8 @@ public class F_RejestrVATkpWplaty : Form
 
 	private void DeleteIt()
 	{
-		// Delete runs when the "R" check with RS included fails, the opposite sense of the check
-		// in AddEdit. It also needs a current row and a Yes answer.
+		// Delete runs when the "R" check with RS included fails, the same check as in AddEdit.
+		// It also needs a current row and a Yes answer.
 		if (!CommonInfo.LoginHasAppsRights("R", readOnlyCheck: true, showMessage: false) && !_kasaBank && bs.Current is DataRowView && MsgBox.YesNo("Czy na pewno chcesz usunąć tą pozycję wpłaty?", "Uwaga"))
 		{
 			// The row is only marked deleted in dt. SaveData sends it to the database.

@@ -199,9 +199,9 @@ namespace TorsaTec
 
         private void AddEdit(bool addNew) //dodawanie i poprawianie
         {
-            // Adding and editing are refused when the rights check with false returns false, and
+            // Adding and editing are refused when the rights check with true returns true, and
             // always in cash-bank mode.
-            if (!CommonInfo.LoginHasAppsRights("R", false) || _kasaBank)
+            if (CommonInfo.LoginHasAppsRights("R", true) || _kasaBank)
                 return;
 
             // Payments belong to a reporting period. Without a selected period the dialog is not
