@@ -65,12 +65,12 @@ namespace KSEF20
         public string Ulica { get; set; }
 
         /// <summary>
-        /// Byte limits house and flat numbers to 0–255 and always writes them, so 0 appears when
-        /// unset.
+        /// House and flat numbers are text, as in the address data (12A, 300); a flat number left
+        /// null is not written.
         /// </summary>
-        public byte NrDomu { get; set; }
+        public string NrDomu { get; set; }
 
-        public byte NrLokalu { get; set; }
+        public string NrLokalu { get; set; }
 
         public string Miejscowosc { get; set; }
 
