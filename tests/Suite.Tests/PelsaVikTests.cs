@@ -111,6 +111,30 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PalletList_RowRepaintedAloneKeepsTheColourOfItsIndex()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslJednostkaMiary (JM, Nazwa, Precyzja) SELECT 'szt', 'sztuka', 0 WHERE NOT EXISTS (SELECT 1 FROM tslJednostkaMiary WHERE JM='szt')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM) VALUES (1, 'PAL-A', 'Towar A', 'szt'), (1, 'PAL-B', 'Towar B', 'szt')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, NrDokum, DataWystawienia, Uzytkownik) VALUES (1, 'PW 2/2026', '20260107', 'admin')");
+            int idDok = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, WK, Indeks, Ilosc) VALUES ({idDok}, 1, 'PAL-A', 96), ({idDok}, 1, 'PAL-B', 48)");
+            int idA = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokMagSzcz WHERE ID_DokMag={idDok} AND Indeks='PAL-A'"));
+            int idB = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT ID FROM tblDokMagSzcz WHERE ID_DokMag={idDok} AND Indeks='PAL-B'"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzczPal (IDPozDok, NrPalety, Ilosc, Data) VALUES ({idA}, 1, 48, '20260107'), ({idA}, 2, 48, '20260107'), ({idB}, 1, 48, '20260107')");
+
+            using var f = new F_ListaPalet(new DateTime(2026, 1, 7));
+            f.Show();
+            Application.DoEvents();
+            var dg = Grid(f);
+            dg.Refresh(); // A, A, B: white, white, blue, the last row painted last
+            // then the second row alone, as Windows repaints the rows a selection change invalidates
+            using var g = dg.CreateGraphics();
+            var r = dg.GetRowDisplayRectangle(1, true);
+            typeof(DataGridView).GetMethod("OnRowPrePaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewRowPrePaintEventArgs(dg, g, r, r, 1, dg.Rows[1].State, string.Empty, dg.Rows[1].InheritedStyle, false, false) });
+            Assert.Equal(new[] { SystemColors.Window, SystemColors.Window, Color.LightSkyBlue }, dg.Rows.Cast<DataGridViewRow>().Select(x => x.DefaultCellStyle.BackColor));
+        }
+
+        [Fact]
         public void QuantityPrompt_PlusStopsAtTheStockAndMinusAtZero()
         {
             // As the label screens ask for a quantity: default 2 of a stock of 5, whole pieces, no negatives, no scale.

@@ -209,7 +209,9 @@ ORDER BY DS.WK, DS.Indeks, DM.NrDokum, GP.NrPalety ", CommonInfo.Conn);
                 currentColor = SystemColors.Window;
                 alternativeColor = Color.LightSkyBlue;
             }
-            else if (e.IsFirstDisplayedRow)
+            // A row painted on its own, after a row other than the one above it, is counted again
+            // from the top, as the first row on screen is.
+            else if (e.IsFirstDisplayedRow || dgMain.Rows[e.RowIndex - 1].DefaultCellStyle.BackColor != currentColor)
             {
                 currentColor = SystemColors.Window;
                 alternativeColor = Color.LightSkyBlue;
