@@ -269,6 +269,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void CollapsingAFieldTellsTheSliceToRebuildItsAxis()
+        {
+            FastReport.Olap.Slice.Slice slice = SalesSlice();
+            SliceAlerts alerts = SliceAlerts.None;
+            slice.AlertEventHandler += (s, e) => alerts |= e.SliceAlerts;
+            slice.SliceFields.GetFieldByName("Region").Collapsed = true;
+            Assert.Equal(SliceAlerts.ExpandYGroup, alerts & SliceAlerts.ExpandYGroup);
+        }
+
+        [Fact]
         public void AnAxisFilterGivenAnotherFieldListsThatFieldsValues()
         {
             FastReport.Olap.Slice.Slice slice = SalesSlice();

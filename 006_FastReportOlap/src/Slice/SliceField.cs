@@ -792,11 +792,13 @@ namespace FastReport.Olap.Slice
 			{
 				if( collapsed != value )
 				{
+					this.Slice.StartChange();
 					collapsed = value;
-					// The container lookup runs for its effect inside the slice. The type it
-					// returns is not used here.
+					// The axis that holds the field is told to rebuild its groups.
 					SliceContainerType sliceContainerType = SliceContainerType.None;
 					this.Slice.FindSliceFieldInContainers( this, out sliceContainerType );
+					this.Slice.StopChange( sliceContainerType == SliceContainerType.XAxis ? SliceAlerts.ExpandXGroup :
+						sliceContainerType == SliceContainerType.YAxis ? SliceAlerts.ExpandYGroup : SliceAlerts.None );
 				}
 			}
 		}
@@ -812,9 +814,12 @@ namespace FastReport.Olap.Slice
 			{
 				if( collapsedSubGroup != value )
 				{
+					this.Slice.StartChange();
 					collapsedSubGroup = value;
 					SliceContainerType sliceContainerType = SliceContainerType.None;
 					this.Slice.FindSliceFieldInContainers( this, out sliceContainerType );
+					this.Slice.StopChange( sliceContainerType == SliceContainerType.XAxis ? SliceAlerts.ExpandXGroup :
+						sliceContainerType == SliceContainerType.YAxis ? SliceAlerts.ExpandYGroup : SliceAlerts.None );
 				}
 			}
 		}
