@@ -323,7 +323,7 @@ namespace FastReport.Olap.Slice
             selectedLevelIndex = axisTree.levelOf[sel.Col];
             selectedIndexInLevel = axisTree.indexInLevel[sel.Col];
           }
-          selectedAdditionalTotalIndex = sel.RowAdditionalTotal;
+          selectedAdditionalTotalIndex = this == slice.YAxisContainer ? sel.RowAdditionalTotal : sel.ColAdditionalTotal;
         }
         else
         {
