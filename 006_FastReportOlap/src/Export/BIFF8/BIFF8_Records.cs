@@ -20,7 +20,7 @@ namespace FastReport.Olap.Export.BIFF8
   /// <summary>Ids of the BIFF8 records written here.</summary>
   internal enum BIFF8_Record_ID : ushort
   {
-    FONT = 0x0031, WINDOW1 = 0x003D, XF = 0x00E0, STYLE = 0x0293, BOUNDSHEET = 0x0085, SST = 0x00FC, CONTINUE = 0x003C,
+    FONT = 0x0031, FORMAT = 0x041E, WINDOW1 = 0x003D, XF = 0x00E0, STYLE = 0x0293, BOUNDSHEET = 0x0085, SST = 0x00FC, CONTINUE = 0x003C,
     DIMENSIONS = 0x0200, ROW = 0x0208, COLINFO = 0x007D, LABELSST = 0x00FD, NUMBER = 0x0203, RK = 0x027E, BLANK = 0x0201,
     MULBLANK = 0x00BE, WINDOW2 = 0x023E, MERGEDCELLS = 0x00E5, PAGESETUP = 0x00A1, MSODRAWINGGROUP = 0x00EB, EOF = 0x000A
   }
@@ -87,6 +87,14 @@ namespace FastReport.Olap.Export.BIFF8
     {
       this.index = index;
       this.format = format;
+    }
+
+    internal void Write(StreamHelper s)
+    {
+      s.WriteUshort((ushort)BIFF8_Record_ID.FORMAT);
+      s.WriteUshort((ushort)(5 + format.Length * 2));
+      s.WriteUshort(index);
+      s.WriteUnicodeString(format, false);
     }
   }
 

@@ -637,6 +637,8 @@ namespace FastReport.Olap.Export.BIFF8
             /* Fonts, formats, styles, palette follow */
             foreach (BIFF8_Font f in this.font_list)
                 f.Write(this);
+            foreach (BIFF8_Format f in this.format_list)
+                f.Write(this);
             /* XF records */
             foreach (BIFF8_ExtenedFormat x in this.xf_list)
                 x.Write(this);
