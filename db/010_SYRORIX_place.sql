@@ -62,8 +62,9 @@ BEGIN
 END $$;
 GO
 -- The entries of #TransSkl into voucher p_uidd of unit p_jk, in the order of their rules, on the accounts of the chart of
--- the year of p_dataop; an entry on a settlement account takes the customer p_kontr, the way and the date of payment.
-CREATE OR REPLACE FUNCTION fk_SkladnikiPlac_zap(p_jk integer, p_uidd uuid, p_dataop timestamp, p_sposob varchar, p_kontr integer,
+-- the year of p_dataop; an entry on a settlement account takes the customer p_kontr, the office p_urzad, the way and the
+-- date of payment, and the employee p_uidprac where it has no person of its own.
+CREATE OR REPLACE FUNCTION fk_SkladnikiPlac_zap(p_jk integer, p_uidd uuid, p_uidprac uuid, p_dataop timestamp, p_sposob varchar, p_kontr integer,
     p_urzad integer, p_termin timestamp, p_suma integer) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
     v_rokobr varchar;
@@ -71,11 +72,12 @@ BEGIN
     SELECT r.symbol INTO v_rokobr FROM tblokresyspraw r WHERE r.dataod <= p_dataop AND r.datado >= p_dataop
         ORDER BY r.datado - r.dataod DESC LIMIT 1;
     EXECUTE 'INSERT INTO fktdowodyksszcz (uid_fktdowodyks, uid_fktplankont, lp, konto, strona, kwota, tresc, oe, uid_tblpracownicy,
-            idkontrahenta, sposobzaplaty, terminzaplaty, aktualizacja, uzytkownik)
+            idkontrahenta, idurzedu, sposobzaplaty, terminzaplaty, aktualizacja, uzytkownik)
         SELECT $1, k.uid, row_number() OVER (ORDER BY t.lp, t.nreto IS NULL, t.osoba), t.konto, t.strona, t.kwota, t.opis, t.oe,
-            t.uid_tblpracownicy, CASE WHEN k.rozrachunki > 0 THEN $4 END, CASE WHEN k.rozrachunki > 0 THEN NULLIF($5, '''') END,
+            COALESCE(t.uid_tblpracownicy, CASE WHEN k.rozrachunki > 0 THEN $7 END), CASE WHEN k.rozrachunki > 0 THEN $4 END,
+            CASE WHEN k.rozrachunki > 0 THEN $8 END, CASE WHEN k.rozrachunki > 0 THEN NULLIF($5, '''') END,
             CASE WHEN k.rozrachunki > 0 THEN $6 END, now(), current_user
         FROM "#transskl" t LEFT JOIN fktplankont k ON k.jk = $2 AND k.rokobr = $3 AND k.konto = t.konto
-        ORDER BY t.lp, t.nreto IS NULL, t.osoba' USING p_uidd, p_jk, v_rokobr, p_kontr, p_sposob, p_termin;
+        ORDER BY t.lp, t.nreto IS NULL, t.osoba' USING p_uidd, p_jk, v_rokobr, p_kontr, p_sposob, p_termin, p_uidprac, p_urzad;
 END $$;
 GO

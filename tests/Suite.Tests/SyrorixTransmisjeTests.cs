@@ -405,6 +405,51 @@ namespace SYRORIX_Plugins
             Assert.Equal("404 1 3000,404 1 2500,231 0 5500", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)}")));
         }
 
+        /// <summary>The same with the sum on a settlement account and an employee (ETO number) and a tax office entered: the sum's entry takes both.</summary>
+        [Fact]
+        public void PayComponents_TheSumOnASettlementAccountTakesTheEmployeeAndOfficeEntered()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM kdsAlgorytmyTransSkl; DELETE FROM kdtListy_kwoty; DELETE FROM kdtListy_pozycje; DELETE FROM kdtListy_wykaz; DELETE FROM tblPracownicy WHERE NrEto IN (501, 502)");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki) VALUES (NEWID(), 1, '2026', '404', 'Wynagrodzenia', 0, 0), (NEWID(), 1, '2026', '231', 'Rozrachunki z pracownikami', 0, 1)");
+            Guid l = Guid.NewGuid(), p1 = Guid.NewGuid(), p2 = Guid.NewGuid();
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsAlgorytmyTransSkl (JK, Typ, Lp, Skladnik, Konto, Strona, Opis, KontoS, StronaS, OpisS) VALUES (1, 1, 1, 'ZAS', '404', 1, 'Płaca', '231', 0, 'Płace do wypłaty')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblPracownicy (UID, JK, NrEto, Nazwisko, Imie) VALUES ('{p1}', 1, 501, 'Nowak', 'Anna'), ('{p2}', 1, 502, 'Wrona', 'Jan')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_wykaz (UID, JK, Numer, Nazwa, Rok, Miesiac, DataWyplaty) VALUES ('{l}', 1, 1, 'Styczeń', 2026, 1, '20260128')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_pozycje (UID, UID_kdtListy_wykaz, UID_tblPracownicy) VALUES ('{p1}', '{l}', '{p1}')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO kdtListy_kwoty (UID_kdtListy_pozycje, SkladnikPlac, Kwota) VALUES ('{p1}', 'ZAS', 3000)");
+
+            using var timer = WatchBoxes(new List<string>());
+            var f = new F_TransPlaceSkl(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbJedn").SelectedValue = (short)1;
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                Field<TextBox>(f, "tbRod").Text = "2026";
+                Field<TextBox>(f, "tbMod").Text = "1";
+                Field<CheckBox>(f, "chSuma").Checked = true;
+                Field<CheckBox>(f, "chTylkoZatw").Checked = false;
+                Field<CheckBox>(f, "x54").Checked = false;
+                Field<TextBox>(f, "tbEto").Text = "502";
+                Field<TextBox>(f, "tbUrzad").Text = "3";
+                Invoke(f, "btnSave_Click");
+                Field<TextBox>(f, "tbEto").Text = Field<TextBox>(f, "tbUrzad").Text = string.Empty;
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+            }
+            var dt = CommonInfo.OpenSQLDataTable("SELECT Konto, UID_tblPracownicy, IDUrzedu FROM fktDowodyKsSzcz ORDER BY lp");
+            Assert.Equal($"404 {p1} ,231 {p2} 3", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r[0]} {r[1]} {r[2]}")));
+        }
+
         /// <summary>The payroll distribution (F_TransPlaceRozdz, opened as mnuTrans_RozPlac_Click does; db/010_SYRORIX_place2.sql): an
         /// unapproved list is refused where only approved ones are wanted, then each rule's formula books per cost cell, summed.</summary>
         [Fact]

@@ -245,7 +245,7 @@ namespace SYRORIX
                         if (dataTable.Rows.Count != 0)
                             empty = ((Guid)dataTable.Rows[0]["UID"]).ToString();
                     }
-                    CommonInfo.ExecuteNonQuerySQL($"EXEC fk_SkladnikiPlac_zap {(object)this._JK},'{(object)guid}','{(DateTime)this.dtpDataOp.Value:yyyyMMdd}','{this.cbSposobZaplaty.Text.Replace("'", "''")}',{SqlLiczba(this.tbKontr.Text)},{SqlLiczba(this.tbUrzad.Text)},'{(DateTime)this.dtpTerminZaplaty.Value:yyyyMMdd}',{((!this.chSuma.Checked ? 0 : 1))}");
+                    CommonInfo.ExecuteNonQuerySQL($"EXEC fk_SkladnikiPlac_zap {(object)this._JK},'{(object)guid}',{(empty.Length == 0 ? "Null" : "'" + empty + "'")},'{(DateTime)this.dtpDataOp.Value:yyyyMMdd}','{this.cbSposobZaplaty.Text.Replace("'", "''")}',{SqlLiczba(this.tbKontr.Text)},{SqlLiczba(this.tbUrzad.Text)},'{(DateTime)this.dtpTerminZaplaty.Value:yyyyMMdd}',{((!this.chSuma.Checked ? 0 : 1))}");
                     if (!(nrDow.Length > 0 & this.x54.Checked))
                     {
                         this.lblUwagi.Text = "Koniec";
