@@ -86,6 +86,35 @@ namespace Suite.Tests
             Assert.Contains("1", (string)r["Op2"]);
         }
 
+        /// <summary>The window's own period locked: clearing another period's row asks, and clearing its own after it is refused.</summary>
+        [Fact]
+        public void Journal_ClearingTheLockedOwnPeriodAfterAnotherPeriodsRowIsRefused()
+        {
+            Books();
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202602'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202602', '20260201', '20260228')");
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fksOkresySpraw SET DataBlokady='20260205' WHERE Symbol='202601'");
+            var boxes = new List<string>();
+            try
+            {
+                using var timer = WatchBoxes(boxes);
+                using var f = new F_Dziennik();
+                f.Show();
+                Application.DoEvents();
+                var bs = Field<BindingSource>(f, "bs");
+                foreach (var okres in new[] { "202602", "202601" })
+                {
+                    bs.Position = bs.Find("OkrSpr", okres);
+                    Invoke(f, "cmsOpcje_Kas_Click");
+                }
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("UPDATE fksOkresySpraw SET DataBlokady=NULL WHERE Symbol='202601'");
+            }
+            Assert.Equal(new[] { "Czy skasować w okresie: 202602?" }, boxes);
+        }
+
         static List<string> Copy(Guid dow, string skad, string dokad, string co, bool przeciwne)
         {
             using var f = new F_Dekret_KD(dow);

@@ -79,12 +79,9 @@ namespace SYRORIX
             {
                 OkrSpr = (string)((DataRowView)bs.Current)["OkrSpr"];
             }
-            // Blokada holds the state for _OkrSpr. When the selected row is another period, it is
-            // re-evaluated first, so the lock check below applies to the row being cleared.
-            if (OkrSpr != _OkrSpr)
-            {
-                Blokady(OkrSpr);
-            }
+            // Blokada is re-evaluated for the selected row's period first, so the lock check below
+            // applies to the row being cleared, not to a period acted on before.
+            Blokady(OkrSpr);
 
             // btnGeneruj.Enabled doubles as the rights flag, because it is turned off in
             // F_Dziennik_Shown when the login lacks rights. Clearing is gated by the same flag as
@@ -358,10 +355,7 @@ AND DataDo >= (select DataDo from fksOkresySpraw WHERE Symbol = @Symbol)", Commo
             {
                 OkrSpr = (string)((DataRowView)bs.Current)["OkrSpr"];
             }
-            if (OkrSpr != _OkrSpr)
-            {
-                Blokady(OkrSpr);
-            }
+            Blokady(OkrSpr);
             if (btnGeneruj.Enabled == false) return; // uprawnienia
             if (Blokada == true) return;            
             using (F_DziennikG FZ = new F_DziennikG(_JK, OkrSpr, _RokObr))
