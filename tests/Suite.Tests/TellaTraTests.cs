@@ -796,6 +796,31 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void InsuranceParameters_APeriodMovedByEditTakesItsAccidentRateAlong()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsParUbezpieczen; DELETE FROM kdsParUbezpieczenJK");
+            CommonInfo.ExecuteNonQuerySQL(@"INSERT INTO kdsParUbezpieczen (Rok, Miesiac, SklEm, SklEm1, SklRe, SklRe1, SklCh, SklZdr, SklZdr_p, FP, FG, FEP, MaxPodst, MaxMiesPodstCH)
+                VALUES (2025, 12, 9.76, 9.76, 1.5, 6.5, 2.45, 9, 0, 2.45, 0.1, 1.5, 260190, 21682.5)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsParUbezpieczenJK (JK, Rok, Miesiac, SklWy) VALUES (1, 2025, 12, 1.67)");
+            using var main = new Form { IsMdiContainer = true };
+            main.Show();
+            var f = new TellaTra::TellaTra.F_ParUbezp { MdiParent = main };
+            f.Show();
+            Application.DoEvents();
+            try
+            {
+                // Popraw on the stored period, its month changed to 11.
+                ThroughList<TellaTra::TellaTra.F_ParUbezp_Add>(f, "btnEdit", new List<string>(), d => Field<Control>(d, "tbMiesiac").Text = "11");
+                Assert.Equal(1.67m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT SklWy FROM kdsParUbezpieczenJK WHERE JK=1 AND Rok=2025 AND Miesiac=11")));
+            }
+            finally
+            {
+                f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void TaxTable_AThresholdAddedInTheGridIsSavedAndARateOver100Refused()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsTabelaPodatkowa");

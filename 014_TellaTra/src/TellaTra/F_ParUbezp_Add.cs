@@ -83,15 +83,12 @@ namespace TellaTra
                         // row is committed.
                         bs.ResetCurrentItem();
 
-                        // In add mode the period is known only from what the user typed. It must
-                        // be read before the JK query below is built, or that query would look for
-                        // year -1.
-                        if (_Rok == -1)
-                        {
-                            _Rok = (Int16)drv["Rok"];
-                            _Mies = (byte)drv["Miesiac"];
-
-                        }
+                        // The period is taken from what the user typed: in add mode it is known only
+                        // from there, and an edit may move the row to another period. It must be read
+                        // before the JK query below is built, or that query would look for year -1
+                        // or the old period.
+                        _Rok = (Int16)drv["Rok"];
+                        _Mies = (byte)drv["Miesiac"];
 
 
 
