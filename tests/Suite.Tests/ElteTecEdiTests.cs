@@ -100,6 +100,16 @@ namespace Suite.Tests
             Assert.Equal(Guid.Empty, none);
             Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblZamowienia WHERE NrZamKlienta LIKE 'ZAM/%'")));
         }
+
+        [Fact]
+        public void Orders_AnEDIOrderWhoseLineFailsLeavesNoOrderBehindAndIsReadOnceMended()
+        {
+            // the second line has no line number: the import stops at it, and the mended file is not refused as a duplicate
+            string order = Order("EDI/79", "5900000000980");
+            Assert.NotEqual(string.Empty, Import(order.Replace("<LineNumber>2</LineNumber>", ""), out _));
+            Assert.Equal(0, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM tblZamowienia WHERE NrZamKlienta='EDI/79'")));
+            Assert.Equal(string.Empty, Import(order, out _));
+        }
     
         /// <summary>
         /// A plug-in of the customer orders' import (PlugIn_ImpZamObc), built here as PlugIns/WtyczkaZam.dll beside the tests: the class

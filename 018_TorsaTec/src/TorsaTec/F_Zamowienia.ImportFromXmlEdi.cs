@@ -36,6 +36,7 @@ namespace TorsaTec
             mainUID = Guid.Empty;
 
             string resultMessage = string.Empty;
+            SqlTransaction? tran = null;
             try
             {
                 XmlDocument doc= new XmlDocument();
@@ -427,8 +428,10 @@ namespace TorsaTec
                         rowOrder["Uzytkownik"] = CommonInfo.LoginName;
                         rowOrder["Aktualizacja"] = DateTime.Now;
 
-                        // The header is saved on its own, before any line. If a line insert fails
-                        // later, the header stays in the database.
+                        // The header and the lines are saved in one transaction. If a line insert
+                        // fails later, the header and the earlier lines are rolled back with it.
+                        tran = CommonInfo.Conn.BeginTransaction();
+                        iCmd.Transaction = tran;
                         try
                         {
                             bnOrder.EndEdit();
@@ -439,11 +442,8 @@ namespace TorsaTec
                             resultMessage = "Błąd zakładania zamówienia: " + e.Message;
                             return resultMessage;
                         }
-                        // Set only now, so the caller sees a non-empty UID only for a header that
-                        // exists.
-                        mainUID = orderUID;
                         /// pozycje zamówienia
-                        SqlDataAdapter adaptP = new SqlDataAdapter(new SqlCommand("select * from tblZamowieniaSzcz WHERE 0=1", CommonInfo.Conn));
+                        SqlDataAdapter adaptP = new SqlDataAdapter(new SqlCommand("select * from tblZamowieniaSzcz WHERE 0=1", CommonInfo.Conn, tran));
                         // As with the header, this returns only the schema of tblZamowieniaSzcz,
                         // with its key, for building new rows.
                         adaptP.MissingSchemaAction = MissingSchemaAction.AddWithKey; 
@@ -453,7 +453,7 @@ namespace TorsaTec
                                                         DataReal, PozZam, Opis)
                                                         values (@UID, @MainUID, @NrMag, @WK, @Indeks, @IloscZamawiana, @IloscZrealizowana, @CenaZbytuNetto, @CenaZbytuBrutto,
                                                         @VAT, @UpustProcent, @IndeksKlienta, @IloscKlienta, @Zrealizowane, @Aktualizacja, @Uzytkownik, @UID_Zlecenie, 
-                                                        @DataReal, @PozZam, @Opis)", adaptP.SelectCommand.Connection);
+                                                        @DataReal, @PozZam, @Opis)", adaptP.SelectCommand.Connection, tran);
                         sCol = "UID";
                         iPCmd.Parameters.Add("@" + sCol, SqlDbType.UniqueIdentifier); iPCmd.Parameters["@" + sCol].SourceVersion = DataRowVersion.Current; iPCmd.Parameters["@" + sCol].SourceColumn = sCol;
                         sCol = "MainUID";
@@ -506,9 +506,9 @@ namespace TorsaTec
                         BindingSource bnPos= new BindingSource();
                         bnPos.DataSource = positionsTable;
 
-                        // Each line is committed and inserted on its own. Lines saved before a
-                        // failing one stay saved, and the returned message names only the failing
-                        // insert.
+                        // Each line is committed and inserted on its own, inside the transaction. A
+                        // failing one rolls back the order, and the returned message names only the
+                        // failing insert.
                         for (int j = 0; j < pozTable.Rows.Count; j++)
                         {
                             bnPos.AddNew();
@@ -557,6 +557,10 @@ namespace TorsaTec
                                 return resultMessage;
                             }
                         }
+                        tran.Commit();
+                        // Set only now, so the caller sees a non-empty UID only for an order that
+                        // exists.
+                        mainUID = orderUID;
                     }
                 }
             }
@@ -565,6 +569,11 @@ namespace TorsaTec
                 // Any other error, including an unreadable XML file, is returned as its message
                 // and is not rethrown.
                 resultMessage=ex.Message;
+            }
+            finally
+            {
+                // An order not committed above is rolled back here.
+                tran?.Dispose();
             }
             return resultMessage;
         }
