@@ -7,6 +7,7 @@ using lanroVio;
 using Xunit;
 using F_PlanProd_Add = EltePrg::TorsaTec.F_PlanProd_Add;
 using F_StanyMag = EltePrg::TorsaTec.F_StanyMag;
+using F_StanyMag_Wybor = EltePrg::TorsaTec.F_StanyMag_Wybor;
 using F_ZamowieniaWlasne = EltePrg::TorsaTec.F_ZamowieniaWlasne;
 using F_ZamowieniaWlasne_Szcz = EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz;
 using F_ZamowieniaWlasne_Szcz_Add = EltePrg::TorsaTec.F_ZamowieniaWlasne_Szcz_Add;
@@ -359,6 +360,21 @@ namespace Suite.Tests
             Assert.Equal("MAKA", row["Indeks"]);
             Assert.Equal(35m, Convert.ToDecimal(row["Stan"]));
             Assert.Equal(5m, Convert.ToDecimal(row["IloscZamDos"]));
+        }
+
+        [Fact]
+        public void Stock_ThePickersAllItemsOfACategoryListsItsItemsWithoutMovements()
+        {
+            // the own order's item picker: "wszystkie (również bez obrotów)" with the category Towary chosen
+            using var f = new F_StanyMag_Wybor { SetTypDanych = F_StanyMag_Wybor.TypDanych.magazyn };
+            var boxes = WithForm(f, () =>
+            {
+                Field<ComboBox>(f, "cbCoPokazac").SelectedIndex = 4;
+                Field<ComboBox>(f, "cbWK").SelectedValue = (short)1;
+                f.LoadData();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Contains(Field<BindingSource>(f, "bs").List.Cast<DataRowView>(), r => (string)r["Indeks"] == "CHLEB");
         }
 
         static (bool saved, F_PlanProd_Add f, List<string> boxes) PlanRow(DateTime od, DateTime @do)

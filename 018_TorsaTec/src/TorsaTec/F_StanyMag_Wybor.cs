@@ -214,7 +214,7 @@ namespace TorsaTec
           else if (this._typDanych == F_StanyMag_Wybor.TypDanych.magazyn)
           {
             if (this.cbWK.SelectedValue != DBNull.Value)
-              str1 = "AND DS.WK=" + Convert.ToInt16(this.cbWK.SelectedValue).ToString();
+              str1 = "AND KO.WK=" + Convert.ToInt16(this.cbWK.SelectedValue).ToString();
             // Index 4 exists only in magazyn mode, because it is added in the Load handler. It
             // lists every stock card, including those with no movements, through OUTER APPLY, so
             // Stan and CenaEwid can be null.
