@@ -489,6 +489,25 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ForeignItem_AnInvoiceLineMatchedByItsMappingHasItsQuantityConvertedWithItsPrice()
+        {
+            // a purchase invoice's line for the supplier's box of 12: 3 boxes at 24.00 are 36 of ours at 2.00
+            MasterData(new DateTime(2025, 3, 10));
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslObceIndeksy");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslObceIndeksy (IDOdbiorcy, WK, NaszIndeks, ObcyIndeks, ObcyPrzelicznikJM, ObcyMianownikJM, Aktualny) VALUES (960, 1, 'SRUBA', 'HS-12', 12, 1, 1)");
+            var dt = new DataTable();
+            foreach (var c in "IndeksKlienta Indeks Nazwa JM".Split(' ')) dt.Columns.Add(c);
+            dt.Columns.Add("WK", typeof(short));
+            foreach (var c in "Licznik Mianownik Ilosc CenaDok".Split(' ')) dt.Columns.Add(c, typeof(decimal));
+            dt.Rows.Add("HS-12", null, "Śruby", null, null, null, null, 3m, 24m);
+            using var f = new EltePrg::ElteTec.F_Translacja(960, ref dt);
+            var boxes = WithForm(f, () => { });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(2m, dt.Rows[0]["CenaDok"]);
+            Assert.Equal(36m, dt.Rows[0]["Ilosc"]);
+        }
+
+        [Fact]
         public void ComponentItems_AnItemIsSavedWithItsComponentAndAZeroQuantityIsRefused()
         {
             MasterData(new DateTime(2025, 3, 10));

@@ -173,9 +173,10 @@ namespace ElteTec
                         dt.Rows[i]["JM"] = dt2.Rows[0]["JM"];
                         dt.Rows[i]["Licznik"] = dt2.Rows[0]["ObcyPrzelicznikJM"];
                         dt.Rows[i]["Mianownik"] = dt2.Rows[0]["ObcyMianownikJM"];
-                        // Only the price is converted here; the quantity shown for an auto-matched
-                        // row stays as it came in.
+                        // The price and the quantity move to our unit as in AddEdit, so the line
+                        // value stays the same.
                         dt.Rows[i]["CenaDok"] = Math.Round((decimal)dt.Rows[i]["CenaDok"] * (decimal)dt2.Rows[0]["ObcyMianownikJM"] / (dt2.Rows[0]["ObcyPrzelicznikJM"] == null ? 1 : Convert.ToDecimal(dt2.Rows[0]["ObcyPrzelicznikJM"])), 2);
+                        dt.Rows[i]["Ilosc"] = Math.Round((decimal)dt.Rows[i]["Ilosc"] * RatioOrOne(dt2.Rows[0]["ObcyPrzelicznikJM"]) / RatioOrOne(dt2.Rows[0]["ObcyMianownikJM"]), 2);
                         dt.Rows[i].EndEdit();
                     }
                 }
