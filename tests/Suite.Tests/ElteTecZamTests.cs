@@ -377,6 +377,25 @@ namespace Suite.Tests
             Assert.Contains(Field<BindingSource>(f, "bs").List.Cast<DataRowView>(), r => (string)r["Indeks"] == "CHLEB");
         }
 
+        [Fact]
+        public void Stock_ThePickersSuppliersOffersOfACategoryAreListedAlone()
+        {
+            // the mill offers flour (Towary) and salt (Surowce); "wszystkie" with the category Towary chosen lists the flour only
+            Clear("tblOfertyCenowe");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKartMag (WK, Nazwa, TypKartoteki) SELECT 2, 'Surowce', 1 WHERE NOT EXISTS (SELECT 1 FROM tslKartMag WHERE WK=2)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 2, 'SOL', 'Sól', 'kg', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE WK=2)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOfertyCenowe (IDOdbiorcy, WK, Indeks, Cena) VALUES (970, 1, 'MAKA', 2), (970, 2, 'SOL', 1)");
+            using var f = new F_StanyMag_Wybor { SetTypDanych = F_StanyMag_Wybor.TypDanych.oferty, IDDostawcy = 970 };
+            var boxes = WithForm(f, () =>
+            {
+                Field<ComboBox>(f, "cbCoPokazac").SelectedIndex = 3;
+                Field<ComboBox>(f, "cbWK").SelectedValue = (short)1;
+                f.LoadData();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(new[] { "MAKA" }, Field<BindingSource>(f, "bs").List.Cast<DataRowView>().Select(r => (string)r["Indeks"]));
+        }
+
         static (bool saved, F_PlanProd_Add f, List<string> boxes) PlanRow(DateTime od, DateTime @do)
         {
             Clear("tblPP_PlanProd");
