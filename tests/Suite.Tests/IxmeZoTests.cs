@@ -748,6 +748,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void DocumentCodesAreMadeForTheWarehouseGiven()
+        {
+            // made for the current warehouse (17) before, whatever the number given
+            const short inny = 18;
+            Exec($"INSERT INTO tslMagazyn (Nr_Mag, Nazwa, TypMag) VALUES ({inny}, 'Narzędziownia 18', 1)");
+            Assert.Contains("ZN;701", P88ObrNarzSettings.InicjalizujDokumenty(inny));
+            Assert.Equal(6m, Liczba($"SELECT COUNT(*) FROM tslKodyDok WHERE Nr_Mag={inny}"));
+        }
+
+        [Fact]
         public void ToolsHeldByAnEmployeeFindTheEmployeeByTheRfidCode()
         {
             var przed = new HashSet<Form>(Otwarte());

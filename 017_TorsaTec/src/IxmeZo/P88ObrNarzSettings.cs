@@ -37,7 +37,7 @@ namespace IxmeZo
         public static string MaskaDokMag;
         /// <summary>
         /// Registers the tool document kinds, plus purchase, for the warehouse given by
-        /// CommonInfo.CurrentIDContext. Returns the kinds registered as "Symbol;Code" joined by
+        /// nrMag. Returns the kinds registered as "Symbol;Code" joined by
         /// "|", for example "PN;700|ZN;701", or an empty string if none succeeded.
         /// </summary>
         public static string InicjalizujDokumenty(short nrMag)
@@ -51,7 +51,7 @@ namespace IxmeZo
             using SqlCommand cmd = new(query, CommonInfo.Conn);
             // The warehouse, user, date and bit values are set once and shared by every kind
             // below. Each kind only overwrites code, symbol and name.
-            SqlParameter paramNr_mag = new("@Nr_Mag", SqlDbType.SmallInt) { Value = Convert.ToInt16(CommonInfo.CurrentIDContext) };
+            SqlParameter paramNr_mag = new("@Nr_Mag", SqlDbType.SmallInt) { Value = nrMag };
             cmd.Parameters.Add(paramNr_mag);
             SqlParameter paramKodDok = new("@KodDok", SqlDbType.SmallInt) { Value = (short)700 };
             cmd.Parameters.Add(paramKodDok);
