@@ -680,6 +680,29 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void NewLineOfABatchItemAfterABatchlessOneGetsABatchNumber()
+        {
+            // none before: the number was made while the batch button, turned off by the batchless item, was still off
+            const short mag = 19;
+            Exec($"INSERT INTO tslMagazyn (Nr_Mag, Nazwa, TypMag, MaskaPartii) VALUES ({mag}, 'Partie', 1, 'P<N4>')");
+            Exec($"INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, Nazwa, Rodzaj, FnDok, DefDokFoot) VALUES ({mag}, 310, 'PZ', 'Zakup', 1, 1, 'NRPARTII')");
+            Exec("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Wycofany, BezPartii) VALUES (1, 'SMAR-19', 'Smar', 'kg', '23', 0, 1)");
+            Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia) VALUES ({mag}, 310, '202601', 'PZ/19', '20260110')");
+            int id = (int)Liczba($"SELECT MAX(ID) FROM tblDokMag WHERE Nr_Mag={mag}");
+            using var f = new ElteTec.F_DokMagSzcz(mag, 310, "202601", id, ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie);
+            using var add = new ElteTec.F_DokMagSzcz_Add(f, id, -1);
+            add.Show();
+            Application.DoEvents();
+            ((ComboBox)add.Controls.Find("cbWK", true).Single()).SelectedValue = (short)1;
+            foreach (var indeks in new[] { "SMAR-19", Narzedzie })
+            {
+                add.Controls.Find("tbIndeks", true).Single().Text = indeks;
+                Call(add, "tbIndeks_Leave", add, EventArgs.Empty);
+            }
+            Assert.Equal("P0001", ((System.Data.DataRowView)Field(add, "drv"))["NrPartii"]);
+        }
+
+        [Fact]
         public void PrintMenuOfIssuesListsTheIssuedToolsOfThePeriod()
         {
             Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 700, '202601', 'PN/DRUK', '20260120', {Pracownik})");

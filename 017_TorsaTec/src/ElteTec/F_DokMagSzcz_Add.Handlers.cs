@@ -412,10 +412,10 @@ namespace ElteTec
 						{
 							// A lot number is generated on its own only for a new line, so an
 							// edited line keeps its lot.
-							if (_IDPoz == -1)
-								GenerujNrPartii();
 							btnNrPartii.Enabled = true;
 							tbNrPartii.Enabled = true;
+							if (_IDPoz == -1)
+								GenerujNrPartii();
 						}
 						else
 						{

@@ -269,13 +269,12 @@ namespace ElteTec
                             }
                             else
                             {
-                                // A new batch number is generated only for a new line.
-                                // GenerujNrPartii runs before the controls are enabled below, so
-                                // it does nothing while the button is still disabled.
-                                if (_IDPoz == -1)
-                                    GenerujNrPartii();
+                                // A new batch number is generated only for a new line, once
+                                // the button it checks is enabled.
                                 btnNrPartii.Enabled = true;
                                 tbNrPartii.Enabled = true;
+                                if (_IDPoz == -1)
+                                    GenerujNrPartii();
                             }
                         }
                     }
