@@ -703,6 +703,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void CustomerPickerWithItsDetailPanelKeepsTheListAboveIt()
+        {
+            // the list ran on under the panel before, its last rows and scroll bar hidden
+            using var f = new TorsaTec.F_WyborKlienta(string.Empty, true) { ShowDetailInfo = true };
+            f.Show();
+            Application.DoEvents();
+            Assert.True(((Control)Field(f, "panTop")).Bottom <= ((Control)Field(f, "panBottom")).Top);
+        }
+
+        [Fact]
         public void PrintMenuOfIssuesListsTheIssuedToolsOfThePeriod()
         {
             Exec($"INSERT INTO tblDokMag (Nr_Mag, KodDok, RokObr, NrDokum, DataWystawienia, IDOdbiorcy) VALUES ({Mag}, 700, '202601', 'PN/DRUK', '20260120', {Pracownik})");

@@ -363,7 +363,7 @@ namespace TorsaTec
             panTop.Dock = System.Windows.Forms.DockStyle.Fill;
             panTop.Location = new System.Drawing.Point(0, 58);
             panTop.Name = "panTop";
-            panTop.Size = new System.Drawing.Size(1090, 503);
+            panTop.Size = new System.Drawing.Size(1090, 363);
             panTop.TabIndex = 7;
             // 
             // dgMain
@@ -380,7 +380,7 @@ namespace TorsaTec
             dgMain.ReadOnly = true;
             dgMain.RowHeadersWidth = 25;
             dgMain.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            dgMain.Size = new System.Drawing.Size(1090, 503);
+            dgMain.Size = new System.Drawing.Size(1090, 363);
             dgMain.StandardTab = true;
             dgMain.TabIndex = 6;
             dgMain.CellDoubleClick += dgMain_CellDoubleClick;
@@ -563,8 +563,8 @@ namespace TorsaTec
             AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(1090, 561);
-            Controls.Add(panBottom);
             Controls.Add(panTop);
+            Controls.Add(panBottom);
             Controls.Add(bindingNavi);
             Controls.Add(panTopParam);
             Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 238);
