@@ -313,6 +313,43 @@ namespace Suite.Tests
             Assert.Null(CommonInfo.OpenSQLDataTable($"SELECT DataFisk FROM tblDokSprz WHERE ID={id}").Rows[0]["DataFisk"] as DateTime?);
         }
 
+        [Fact]
+        public void Receipt_LineRemovedTakesItsWarehouseLineOffAtANetPriceCode()
+        {
+            // 4 before: the net price, rounded to 2 places, matched no warehouse line, so none was taken off
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, FnDok, Detal) SELECT 1, k, s, f, 0 FROM (VALUES (101, 'PZ', 1), (201, 'WZ', 2)) v(k, s, f) WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=k)");
+            using var f = OknoSprzedazy();
+            int pz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblDokMag (Nr_Mag, RokObr, KodDok, NrDokum, DataWystawienia) VALUES (1, '{CommonInfo.CurrentStringContext}', 101, 'PZ/PIWO', '{DateTime.Today:yyyyMMdd}'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, Stan, VAT) VALUES ({pz}, 1, 1, 'PIWO', 10, 10, '23')");
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            settings.SetGlobalAppSettingValue("UseDocMag", "T");
+            settings.SetGlobalAppSettingValue("SaleCode", "201");
+            settings.SetGlobalAppSettingValue("SaleCorCode", "201");
+            int id = -1;
+            try
+            {
+                var boxes = ZOknem(f, () =>
+                {
+                    Wywolaj(f, "UstawKodyDok");
+                    Wywolaj(f, "LoadData", -1, false);
+                    Wywolaj(f, "AddNewDoc", false);
+                    id = BiezacyDokument(f);
+                    Sprzedaj(f, "PIWO", "3");
+                    Sprzedaj(f, "PIWO", "1");
+                    var pozycje = Pole<BindingSource>(f, "bsDetail");
+                    pozycje.Position = pozycje.Find("Ilosc", 1m);
+                    Wywolaj(f, "RemovePos");
+                });
+                Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
+            }
+            finally
+            {
+                settings.SetGlobalAppSettingValue("UseDocMag", "N");
+                Wywolaj(f, "UstawKodyDok");
+            }
+            Assert.Equal(3m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT SUM(Ilosc) FROM tblDokMagSzcz WHERE ID_DokMag=(SELECT ID FROM tblDokMag WHERE ID_DokSprz={id})")));
+        }
+
         /// <summary>
         /// The fiscal printer stand-in (stubs/FiscalPrinter) on a pseudo-terminal linked as FISKAL in the working folder,
         /// the port the station's setting names; its receipts go to a folder of their own.

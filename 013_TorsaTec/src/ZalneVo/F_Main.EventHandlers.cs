@@ -39,21 +39,21 @@ namespace ZalneVo
 					if (!_tylkoSprzedaz && ((DataRowView)bs.Current)["ID_DokMag"] != DBNull.Value)
 					{
 						// The receipt stores its price as gross when _kodSprz_OdBrutto is set.
-						// Otherwise it is converted to net so it matches CenaDok on the warehouse
-						// lines.
+						// Otherwise it is converted to net, unrounded as AddNewPos writes it, so it
+						// matches CenaDok on the warehouse lines.
 						decimal cena = (decimal)((DataRowView)bsDetail.Current)["Cena"];
 						if (!_kodSprz_OdBrutto)
 						{
-							cena = CommonInfo.CalculateNetValue(cena, (string)((DataRowView)bsDetail.Current)["VAT"]);
+							cena = CommonInfo.CalculateNetValue(cena, (string)((DataRowView)bsDetail.Current)["VAT"], false);
 						}
 						// Lines are matched on document, WK, index, price and discount, newest
 						// first. This lets the most recent stock movements be reversed before
 						// older ones.
 						string sql = "select * from tblDokMagSzcz where ID_DokMag={0} AND WK={1} and Indeks='{2}' AND CenaDok={3} and upust={4} ORDER BY Aktualizacja DESC";
-						// Price and discount are formatted with the invariant culture and two
-						// decimals, so a value like 12,5 in a Polish locale becomes 12.50 in the
-						// SQL text.
-						DataTable tempTbl = CommonInfo.OpenSQLDataTable(string.Format(sql, new object[] { (int)((DataRowView)bs.Current)["ID_DokMag"], (short)((DataRowView)bsDetail.Current)["WK"], ((string)((DataRowView)bsDetail.Current)["Indeks"]).Replace("'", "''"), cena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), ((decimal)((DataRowView)bsDetail.Current)["Upust"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) }));
+						// Price and discount are formatted with the invariant culture, the price
+						// with the four decimals of its money column and the discount with two, so
+						// a discount like 12,5 in a Polish locale becomes 12.50 in the SQL text.
+						DataTable tempTbl = CommonInfo.OpenSQLDataTable(string.Format(sql, new object[] { (int)((DataRowView)bs.Current)["ID_DokMag"], (short)((DataRowView)bsDetail.Current)["WK"], ((string)((DataRowView)bsDetail.Current)["Indeks"]).Replace("'", "''"), cena.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture), ((decimal)((DataRowView)bsDetail.Current)["Upust"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) }));
 						// tempIlosc is the quantity still to be taken back. Example: removing 5
 						// against matching lines of 3 and 4 deletes the line of 3 and leaves 2 to
 						// apply to the line of 4.
