@@ -69,10 +69,10 @@ namespace ZalneVo
 							}
 							else
 							{
-								// The first line larger than the remainder is updated with the
-								// remainder passed as its quantity, and the loop stops. If no rows
+								// The first line larger than the remainder is updated to its
+								// quantity less the remainder, and the loop stops. If no rows
 								// match, no stock is changed.
-								P88Obrot_HelpersClass.AktualizujPozycjeSzczegolowDokumentu((int)tempTbl.Rows[rw]["ID"], (int)tempTbl.Rows[rw]["ID_DokMag"], (short)tempTbl.Rows[rw]["LP"], (short)tempTbl.Rows[rw]["WK"], (string)tempTbl.Rows[rw]["indeks"], tempTbl.Rows[rw]["ID_Dostawy"] != DBNull.Value ? (int?)(int)tempTbl.Rows[rw]["ID_Dostawy"] : default, tempIlosc, string.Empty, tempIlosc, (decimal)tempTbl.Rows[rw]["CenaDok"], (decimal)tempTbl.Rows[rw]["CenaEwid"], (decimal)tempTbl.Rows[rw]["Upust"], (string)tempTbl.Rows[rw]["VAT"], tempTbl.Rows[rw]["Opis"] as string ?? string.Empty, null, string.Empty, string.Empty, string.Empty);
+								P88Obrot_HelpersClass.AktualizujPozycjeSzczegolowDokumentu((int)tempTbl.Rows[rw]["ID"], (int)tempTbl.Rows[rw]["ID_DokMag"], (short)tempTbl.Rows[rw]["LP"], (short)tempTbl.Rows[rw]["WK"], (string)tempTbl.Rows[rw]["indeks"], tempTbl.Rows[rw]["ID_Dostawy"] != DBNull.Value ? (int?)(int)tempTbl.Rows[rw]["ID_Dostawy"] : default, (decimal)tempTbl.Rows[rw]["Ilosc"] - tempIlosc, string.Empty, (decimal)tempTbl.Rows[rw]["Ilosc"] - tempIlosc, (decimal)tempTbl.Rows[rw]["CenaDok"], (decimal)tempTbl.Rows[rw]["CenaEwid"], (decimal)tempTbl.Rows[rw]["Upust"], (string)tempTbl.Rows[rw]["VAT"], tempTbl.Rows[rw]["Opis"] as string ?? string.Empty, null, string.Empty, string.Empty, string.Empty);
 								break;
 							}
 						}
