@@ -335,7 +335,7 @@ GO
 
 -- Goods-exchange (intra-EU) register of the vouchers (F_RejestryWW, F_RejestrWW, F_RejestrWW_Add/_AddD): the invoices keyed by
 -- uniqueidentifier as the vouchers link them (fktDowodyKs.UID_fktWW), WP 1 for acquisitions, Typ 1 for a service, TT 1 for
--- triangular trade; the goods lines keyed by Lp.
+-- triangular trade, with the month, year and codes the invoices' vouchers file (F_TransDekrety) writes; the goods lines keyed by Lp.
 IF OBJECT_ID('fktWW') IS NULL
 CREATE TABLE fktWW (
     UID uniqueidentifier NOT NULL PRIMARY KEY DEFAULT NEWID(),
@@ -348,6 +348,12 @@ CREATE TABLE fktWW (
     WP tinyint NULL,
     Typ tinyint NULL,
     TT tinyint NULL,
+    MM nvarchar(2) NULL,
+    RR nvarchar(2) NULL,
+    KodWarunkowDostaw nvarchar(10) NULL,
+    KodTransakcjiWew nvarchar(10) NULL,
+    KodRodzajuTransportu nvarchar(10) NULL,
+    IDKraju nvarchar(2) NULL,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL
 )
@@ -357,6 +363,7 @@ CREATE TABLE fktWWszcz (
     Lp bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     UID_fktWW uniqueidentifier NOT NULL,
     KodPCN nvarchar(10) NULL,
+    Opis nvarchar(255) NULL,
     KodTransakcjiWew nvarchar(10) NULL,
     KodRodzajuTransportu nvarchar(10) NULL,
     KodWarunkowDostaw nvarchar(10) NULL,
@@ -365,7 +372,8 @@ CREATE TABLE fktWWszcz (
     IloscJm decimal(18,3) NULL,
     Jm nvarchar(10) NULL,
     WartoscF money NULL,
-    WartoscS money NULL
+    WartoscS money NULL,
+    Uzytkownik nvarchar(50) NULL
 )
 GO
 -- A voucher's links to its VAT entry and its intra-EU invoice; an entry's journal position (F_Dziennik, F_DziennikG).

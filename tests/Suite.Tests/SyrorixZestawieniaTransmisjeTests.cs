@@ -138,6 +138,36 @@ namespace Suite.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktRejestr WHERE NRej=3 AND Faktura='FV 10/2026' AND Typ='FaVat' AND VatOkrSpr='202601' AND Uzytkownik='admin' AND TypJPK=3"));
         }
 
+        /// <summary>An invoice of the file with intra-EU trade data (delivery terms, month and year, a goods line) is booked and its entry goes into the WW register.</summary>
+        [Fact]
+        public void InvoiceVouchersFile_AnInvoiceWithIntraEuTradeDataIsEnteredInTheWwRegister()
+        {
+            var plik = Path.Combine(Path.GetTempPath(), "h47a_fakww.xml");
+            var xml = new TorsaTec.P88XMLFakDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
+            xml.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura { Typ = "FaVat", NrDokumentu = "WDT 1/2026", DataWystawienia = new DateTime(2026, 1, 14),
+                TransakcjaWW = new TorsaTec.P88XMLFakDekrety.TransakcjaWW { KodWarunkowDostawy = "EXW", MM = "01", RR = "26", TransakcjeWWszcz = new() { new() { KodPCN = "84713000", IDKrajuPochTowaru = "PL", WartoscF = 150m } } } });
+            using (var s = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLFakDekrety>().Serialize(s, xml);
+            var boxes = new List<string>();
+            using var f = new F_TransDekrety(Guid.Empty, -1, string.Empty, string.Empty);
+            using (var t = WatchBoxes(boxes))
+                try
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Field<ComboBox>(f, "cbSposob").SelectedIndex = 0;
+                    Field<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                    Field<TextBox>(f, "tbPlik").Text = plik;
+                    Invoke(f, "btnSave_Click");
+                }
+                finally
+                {
+                    f.Close();
+                    File.Delete(plik);
+                }
+            Assert.StartsWith("Dow.ksiegowy: PK-", Assert.Single(boxes));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKs d JOIN fktWW w ON w.UID = d.UID_fktWW JOIN fktWWszcz s ON s.UID_fktWW = w.UID WHERE w.Faktura = 'WDT 1/2026' AND w.KodWarunkowDostaw = 'EXW' AND s.WartoscF = 150"));
+        }
+
         /// <summary>An own bank account entered in its window as 26 digits (F_BankiW_Add) is the MT940 statement's :25:/PL… account:
         /// each operation gets its bank-side line on the account's ledger account.</summary>
         [Fact]

@@ -707,15 +707,16 @@ namespace SYRORIX{
 					}
 
 					UID = Guid.NewGuid();
-					m = "INSERT INTO fktWW (UID,JK,WP,Typ,TT,OkrSpr,MM,RR,Faktura,DataWystawienia,KodWarunkowDostaw,KodTransakcjiWew,KodRodzajuTransportu,IDKontrahenta,IDKraju,Uzytkownik)\r\n                                Values('{0}',{1},{2},'{3}',{4},{5},'{6}',{7},'{8)',{9},{10},{11},'{12}','{13}')";
+					m = "INSERT INTO fktWW (UID,JK,WP,Typ,TT,OkrSpr,MM,RR,Faktura,DataWystawienia,KodWarunkowDostaw,KodTransakcjiWew,KodRodzajuTransportu,IDKontrahenta,IDKraju,Uzytkownik)\r\n                                Values('{0}',{1},{2},{3},{4},'{5}',{6},{7},'{8}',{9},'{10}',{11},{12},{13},'{14}','{15}')";
 					cm = String.Format(m, new object[]{UID, _JK,
+						ww.WP ?? (byte)0,
 						ww.Typ ?? (byte)0,
 						ww.TT ?? (byte)0,
 						SqlTxt(OkrSprWW),
 						ww.MM == null ? "null" : "'" + SqlTxt(Convert.ToString(ww.MM)) + "'",
 						ww.RR == null ? "null" : "'" + SqlTxt(Convert.ToString(ww.RR)) + "'",
 						SqlTxt(NrFakt),
-						DataWyst == DateTime.MinValue ? "null" : DataWyst.ToString("yyyyMMdd"),
+						DataWyst == DateTime.MinValue ? "null" : "'" + DataWyst.ToString("yyyyMMdd") + "'",
 						SqlTxt(Convert.ToString(ww.KodWarunkowDostawy)),
 						ww.KodTransakcjiWewn == null ? "null" : "'" + SqlTxt(Convert.ToString(ww.KodTransakcjiWewn)) + "'",
 						ww.KodRodzajuTransportu == null ? "null" : "'" + SqlTxt(Convert.ToString(ww.KodRodzajuTransportu)) + "'",
@@ -729,10 +730,11 @@ namespace SYRORIX{
 						if (ilosc > 0){
 							for (int j = 0; j < ilosc; j++){
 								var poz = ww.TransakcjeWWszcz[j];
-								m = "INSERT INTO fktWWSzcz (INSERT INTO fktWWszcz (UID_fktWW,KodPCN,Opis,IDKrajuPochTowaru,JM,IloscKg,IloscJm,WartoscF,WartoscS,Uzytkownik) \r\n                                        Values('{0}',{1},{2},{3},{4},{5},{6},{7],{8},'{9}')";
+								m = "INSERT INTO fktWWszcz (UID_fktWW,KodPCN,Opis,IDKrajuPochTowaru,JM,IloscKg,IloscJm,WartoscF,WartoscS,Uzytkownik) \r\n                                        Values('{0}',{1},{2},{3},{4},{5},{6},{7},{8},'{9}')";
 								cm = String.Format(m, new object[]{UID,
 									poz.KodPCN == null ? "null" : "'" + SqlTxt(Convert.ToString(poz.KodPCN)) + "'",
 									poz.Opis == null ? "null" : "'" + SqlTxt(Convert.ToString(poz.Opis)) + "'",
+									poz.IDKrajuPochTowaru == null ? "null" : "'" + SqlTxt(Convert.ToString(poz.IDKrajuPochTowaru)) + "'",
 									poz.JM == null ? "null" : "'" + SqlTxt(Convert.ToString(poz.JM)) + "'",
 									poz.IloscKg == 0 ? "null" : poz.IloscKg.ToString("0.0000", CultureInfo.InvariantCulture),
 									poz.IloscJm == 0 ? "null" : poz.IloscJm.ToString("0.0000", CultureInfo.InvariantCulture),
