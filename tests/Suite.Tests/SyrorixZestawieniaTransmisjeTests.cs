@@ -165,7 +165,7 @@ namespace Suite.Tests
                     File.Delete(plik);
                 }
             Assert.StartsWith("Dow.ksiegowy: PK-", Assert.Single(boxes));
-            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKs d JOIN fktWW w ON w.UID = d.UID_fktWW JOIN fktWWszcz s ON s.UID_fktWW = w.UID WHERE w.Faktura = 'WDT 1/2026' AND w.KodWarunkowDostaw = 'EXW' AND s.WartoscF = 150"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKs d JOIN fktWW w ON w.UID = d.UID_fktWW JOIN fktWWszcz s ON s.UID_fktWW = w.UID WHERE w.Faktura = 'WDT 1/2026' AND w.OkrSpr = '202601' AND w.KodWarunkowDostaw = 'EXW' AND s.WartoscF = 150"));
         }
 
         /// <summary>An own bank account entered in its window as 26 digits (F_BankiW_Add) is the MT940 statement's :25:/PL… account:

@@ -700,7 +700,7 @@ namespace SYRORIX{
 				if (FakDekrety.Faktury[k].TransakcjaWW != null && FakDekrety.Faktury[k].TransakcjaWW.KodWarunkowDostawy != null){
 					var ww = FakDekrety.Faktury[k].TransakcjaWW;
 					string OkrSprWW = "";
-					if (ww.MM == null && ww.RR == null){
+					if (ww.MM != null && ww.RR != null){
 						cm = String.Format("SELECT Symbol From fksOkresySpraw WHERE '20{0}{1}01' BETWEEN DataOd And DataDo", SqlTxt(Convert.ToString(ww.RR)), SqlTxt(Convert.ToString(ww.MM)));
 						dt1 = CommonInfo.OpenSQLDataTable(cm);
 						if (dt1.Rows.Count>0) OkrSprWW = (string)dt1.Rows[0]["Symbol"];
