@@ -1319,6 +1319,19 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void JpkKrPd_OpenedWithoutAUnitTheFileIsMadeForTheUnitTheListShows()
+        {
+            BooksKR(numbered: true);
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktDowodyKs SET Uzytkownik='admin'");
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202512'")) == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202512', '20251201', '20251231')");
+            using var f = new F_JPK_KR_PD_Add(-1);
+            AddJpk(f);
+
+            Assert.Equal(1, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT JK FROM tblDeklaracje WHERE ID={f.ID}")));
+        }
+
+        [Fact]
         public void MultiColumnDefinition_ANewRowShowsAndTakesTheNextNumber()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fkrSprDef_Komorka; DELETE FROM fkrSprDef_Wiersz; DELETE FROM fkrSprDef_Kolumna; DELETE FROM fkrSprDef_Nazwa");

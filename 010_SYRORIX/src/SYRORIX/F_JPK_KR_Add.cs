@@ -94,11 +94,15 @@ namespace SYRORIX
                 "JK"
             };
             this.cbJedn.DataSource = this.dtJedn;
-            // Preselects the unit passed to the constructor. This runs while _Start is still true,
-            // so the change handler ignores it.
+            // Preselects the unit passed to the constructor; without one, the unit the list shows first
+            // is the one computed. This runs while _Start is still true, so the change handler ignores it.
             if (this._JK != -1)
             {
                 this.cbJedn.SelectedValue = this._JK;
+            }
+            else if (this.cbJedn.SelectedValue != null)
+            {
+                this._JK = Convert.ToInt16(this.cbJedn.SelectedValue);
             }
         }
         //--KONTROLA ZMIANY SLOWNIKA-------------------------------------------
@@ -106,7 +110,7 @@ namespace SYRORIX
         {
             // Only a change the user makes in the focused combo, after the form has been shown,
             // updates _JK. Changes made by data binding or by setting SelectedValue in code are
-            // ignored, so _JK keeps the constructor value until the user picks another unit.
+            // ignored, so _JK keeps the unit set on loading until the user picks another unit.
             if (this.cbJedn.Focused && !this._Start)
             {
                 if (this.cbJedn.SelectedItem == null)

@@ -107,10 +107,14 @@ namespace SYRORIX
             cbJedn.ValueMember = "JK";
             cbJedn.DisplayMemberColList = new string[] { "Nazwa", "JK" };
             cbJedn.DataSource = dtJedn;
-            // Preselects the unit passed to the constructor.
+            // Preselects the unit passed to the constructor; without one, the unit the list shows first is the one computed.
             if (_JK != -1)
             {
                 cbJedn.SelectedValue = _JK;
+            }
+            else if (cbJedn.SelectedValue != null)
+            {
+                _JK = Convert.ToInt16(cbJedn.SelectedValue);
             }
 
         }

@@ -160,9 +160,12 @@ namespace SYRORIX
             cbJedn.DisplayMemberColList = new string[2] { "Nazwa", "JK" };
             cbJedn.DataSource = dtJedn;
             // The unit passed to the constructor is preselected here. If it is not among the units
-            // the user may see, SelectedValue finds no item to select.
+            // the user may see, SelectedValue finds no item to select. Without one, the unit the list
+            // shows first is the one computed.
             if (_JK != -1)
                 cbJedn.SelectedValue = _JK;
+            else if (cbJedn.SelectedValue != null)
+                _JK = Convert.ToInt16(cbJedn.SelectedValue);
 
             dtOkrOd = new DataTable();
             // Periods are sorted newest first, so the most recent reporting period is at the top

@@ -73,6 +73,8 @@ namespace SYRORIX
             cbJedn.DataSource = dtJedn;
             if (_JK != -1)
                 cbJedn.SelectedValue = _JK;
+            else if (cbJedn.SelectedValue != null)
+                _JK = Convert.ToInt16(cbJedn.SelectedValue);
         }
 
         private void Banki()
