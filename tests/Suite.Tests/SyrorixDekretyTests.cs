@@ -379,6 +379,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ExcelPaste_ALineInACurrencyAtARateNotYetKeptStoresTheRateAndIsBooked()
+        {
+            Vouchers();
+            Sql("UPDATE fktPlanKont SET Waluta = 1 WHERE Konto = '401'", "DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), " +
+                "('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Kwota Waluty Wn'), ('D', 1, 5, 'Waluta'), ('D', 1, 6, 'Nr tabeli'), ('D', 1, 7, 'Data tabeli'), ('D', 1, 8, 'Kurs')");
+            Assert.Empty(PasteVouchers((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), "401\t100\t400\t100\tEUR\t3/A/NBP/2026\t2026-01-07\t4\r\n"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKsSzcz ds JOIN tslKursyWalut k ON k.ID = ds.WskWaluty WHERE k.NrTabeli = '3/A/NBP/2026' AND ds.KwotaW = 100"));
+        }
+
+        [Fact]
         public void Secretariat_TheMenuListsTheSecretariatsDocumentsAndOneAddedThereIsListedOnceItsTypeIsChosen()
         {
             const BindingFlags Ukryte = BindingFlags.NonPublic | BindingFlags.Instance;

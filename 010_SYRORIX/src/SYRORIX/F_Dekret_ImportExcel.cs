@@ -957,7 +957,7 @@ namespace SYRORIX
 					{
 						result = (int)dataTable.Rows[0]["ID"];
 					}
-					else if (CommonInfo.ExecuteNonQuerySQL(sql) > -1)
+					else
 					{
 						sql = string.Format("INSERT INTO  tslKursyWalut (IDWaluty,Dzien,NrTabeli,Kurs,Rok,Uzytkownik)\r\n                                Values('{0}','{1:yyyyMMdd}','{2}','{3}',{4:yyyy},'{5}')", SqlText((string)dt.Rows[i]["Waluta"]), (DateTime)dt.Rows[i]["DataTabeli"], SqlText((string)dt.Rows[i]["NrTabeli"]), ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture), (DateTime)dt.Rows[i]["DataTabeli"], CommonInfo.LoginName);
 						if (CommonInfo.ExecuteNonQuerySQL(sql) == -1)
