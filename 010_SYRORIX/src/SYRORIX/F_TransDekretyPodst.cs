@@ -379,8 +379,7 @@ namespace SYRORIX
                             }
                             else
                             {
-                                // A result other than -1 lets the insert go ahead.
-                                if (CommonInfo.ExecuteNonQuerySQL(SqlStr) > -1)
+                                // The rate is not kept yet: it is inserted, then read back.
                                 {
                                     SqlStr = string.Format(
                                         @"INSERT INTO  tslKursyWalut (IDWaluty,Dzien,NrTabeli,Kurs,Rok,Uzytkownik)
