@@ -614,6 +614,54 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Return_OfAReceiptLineBooksItsWarehouseCorrectionAtTheLinesPrice()
+        {
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'gotówka', 1 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='gotówka')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, FnDok, Rodzaj, Detal) SELECT 1, k, s, f, f, 0 FROM (VALUES (101, 'PZ', 1), (202, 'WZ', 2), (203, 'KWZ', 2)) v(k, s, f) WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=k)");
+            using var f = OknoSprzedazy();
+            int pz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblDokMag (Nr_Mag, RokObr, KodDok, NrDokum, DataWystawienia) VALUES (1, '{CommonInfo.CurrentStringContext}', 101, 'PZ/PIWO', '{DateTime.Today:yyyyMMdd}'); SELECT SCOPE_IDENTITY()"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, Stan, CenaEwid, VAT) VALUES ({pz}, 1, 1, 'PIWO', 10, 10, 2.5, '23')");
+            var settings = Pole<FormSettingStore>(f, "formSettings");
+            settings.SetGlobalAppSettingValue("UseDocMag", "T");
+            settings.SetGlobalAppSettingValue("SaleCode", "202");
+            settings.SetGlobalAppSettingValue("SaleCorCode", "203");
+            // A stock card's lines are the ones a correction takes back.
+            CommonInfo.ExecuteNonQuerySQL("UPDATE tslKartMag SET TypKartoteki=1 WHERE WK=1");
+            int id = -1;
+            try
+            {
+                ZOknem(f, () =>
+                {
+                    Wywolaj(f, "UstawKodyDok");
+                    Wywolaj(f, "LoadData", -1, false);
+                    Wywolaj(f, "AddNewDoc", false);
+                    id = BiezacyDokument(f);
+                    Sprzedaj(f, "PIWO", "3");
+                    Wywolaj(f, "btnReturn_Click", null, EventArgs.Empty);
+                }, box =>
+                {
+                    if (box is ZalneVo::ZalneVo.F_Korekta k)
+                    {
+                        Pole<DataTable>(k, "dt").Rows[0]["NowaIlosc"] = 1m;
+                        Pole<ComboBox>(k, "cbPrzyczynaKorekty").Text = "zwrot towaru";
+                        Wywolaj(k, "SaveIt");
+                    }
+                });
+                foreach (var log in Application.OpenForms.OfType<F_LogWindow>().ToList()) log.Close();
+            }
+            finally
+            {
+                CommonInfo.ExecuteNonQuerySQL("UPDATE tslKartMag SET TypKartoteki=0 WHERE WK=1");
+                settings.SetGlobalAppSettingValue("UseDocMag", "N");
+                Wywolaj(f, "UstawKodyDok");
+            }
+            // Before: the correction's warehouse line took the quantity (-2) as its price.
+            var ceny = CommonInfo.OpenSQLDataTable($"SELECT Ilosc, CenaDok FROM tblDokMagSzcz WHERE ID_DokMag IN (SELECT ID FROM tblDokMag WHERE ID_DokSprz={id} OR ID_DokSprz IN (SELECT ID FROM tblDokSprz WHERE ID_DokSprzKor={id})) ORDER BY Ilosc DESC");
+            Assert.Equal("3 -2", string.Join(" ", ceny.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Ilosc"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture))));
+            Assert.Equal(Convert.ToDecimal(ceny.Rows[0]["CenaDok"]), Convert.ToDecimal(ceny.Rows[1]["CenaDok"]));
+        }
+
+        [Fact]
         public void Cashier_IsLoggedInOnTheFiscalPrinterAtTheStartAndOutAtTheClose()
         {
             string folder = Path.Combine(Path.GetTempPath(), "zalnevo-kasjer-" + Guid.NewGuid().ToString("N"));

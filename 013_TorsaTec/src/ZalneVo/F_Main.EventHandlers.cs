@@ -503,9 +503,9 @@ namespace ZalneVo
 								for (int rw = 0; rw < tmpTbl.Rows.Count; rw++)
 								{
 									frm1.AddLogPos(rw, "Dodaję indeks " + (string)tmpTbl.Rows[rw]["Indeks"]);
-									// In the quantity column, a gross quantity is used as is, or
+									// The line's price: the gross price is used as is, or
 									// converted with CalculateNetValue when prices are net.
-									retStr = P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(newDokID, Convert.ToInt32(tmpTbl.Rows[rw]["ID_Dostawy"]), (short)tmpTbl.Rows[rw]["WK"], (string)tmpTbl.Rows[rw]["Indeks"], (decimal)tmpTbl.Rows[rw]["Ilosc"], string.Empty, (decimal)tmpTbl.Rows[rw]["Ilosc"], _kodSprz_OdBrutto ? (decimal)tmpTbl.Rows[rw]["Ilosc"] : CommonInfo.CalculateNetValue((decimal)tmpTbl.Rows[rw]["Ilosc"], (string)tmpTbl.Rows[rw]["VAT"], false), (decimal)tmpTbl.Rows[rw]["CenaEwid"], (decimal)tmpTbl.Rows[rw]["Upust"], (string)tmpTbl.Rows[rw]["VAT"], string.Empty, default, string.Empty, string.Empty, string.Empty, out newDokPosID);
+									retStr = P88Obrot_HelpersClass.DodajPozycjeSzczegolowDokumentu(newDokID, Convert.ToInt32(tmpTbl.Rows[rw]["ID_Dostawy"]), (short)tmpTbl.Rows[rw]["WK"], (string)tmpTbl.Rows[rw]["Indeks"], (decimal)tmpTbl.Rows[rw]["Ilosc"], string.Empty, (decimal)tmpTbl.Rows[rw]["Ilosc"], _kodSprz_OdBrutto ? (decimal)tmpTbl.Rows[rw]["CenaDok"] : CommonInfo.CalculateNetValue((decimal)tmpTbl.Rows[rw]["CenaDok"], (string)tmpTbl.Rows[rw]["VAT"], false), (decimal)tmpTbl.Rows[rw]["CenaEwid"], (decimal)tmpTbl.Rows[rw]["Upust"], (string)tmpTbl.Rows[rw]["VAT"], string.Empty, default, string.Empty, string.Empty, string.Empty, out newDokPosID);
 									if (retStr != string.Empty)
 									{
 										frm1.PosStateError(retStr);
