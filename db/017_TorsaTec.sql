@@ -237,6 +237,35 @@ BEGIN
 END $$;
 GO
 
+-- Rewrites one line of a warehouse document with the values given. A line taken from a delivery gives its old quantity
+-- back to that delivery's stock and takes its new one from the delivery it names now (so the same delivery moves by the
+-- difference); its own stock stays 0, as sp_DokMagSzcz_Add books it. A delivery line's stock moves by the difference of
+-- its new and old quantity, so what other lines took from it stays taken (the Stan the callers pass, the new quantity,
+-- is that when nothing was taken). The callers name no delivery with NULL or -1.
+CREATE OR REPLACE FUNCTION sp_DokMagSzcz_Update(id integer, id_dokmag integer, lp integer, wk integer, indeks varchar, id_dostawy integer,
+    ilosc numeric, indeksklienta varchar, iloscklienta numeric, cenadok numeric, cenaewid numeric, upust numeric, vat varchar,
+    stan numeric, nrzlecenia varchar, konto varchar, terminprzyddospoz timestamp, nrzezw varchar, idkrajupochtowaru varchar,
+    nrpartii varchar, opis varchar, aktualizacja timestamp, uzytkownik varchar) RETURNS void LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE v_dost integer; v_ilosc numeric;
+BEGIN
+    IF id_dostawy <= 0 THEN id_dostawy := NULL; END IF;
+    SELECT d.id_dostawy, d.ilosc INTO v_dost, v_ilosc FROM tbldokmagszcz d WHERE d.id = id;
+    IF v_dost IS NOT NULL THEN
+        UPDATE tbldokmagszcz d SET stan = d.stan + v_ilosc WHERE d.id = v_dost;
+    END IF;
+    IF id_dostawy IS NOT NULL THEN
+        UPDATE tbldokmagszcz d SET stan = d.stan - ilosc WHERE d.id = id_dostawy;
+    END IF;
+    UPDATE tbldokmagszcz d SET id_dokmag = id_dokmag, lp = lp, wk = wk, indeks = indeks, id_dostawy = id_dostawy, ilosc = ilosc,
+        indeksklienta = indeksklienta, iloscklienta = iloscklienta, cenadok = cenadok, cenaewid = cenaewid, upust = upust, vat = vat,
+        stan = CASE WHEN id_dostawy IS NULL THEN d.stan + ilosc - d.ilosc ELSE 0 END, nrzlecenia = nrzlecenia, konto = konto,
+        terminprzyddospoz = terminprzyddospoz, nrzezw = nrzezw, idkrajupochtowaru = idkrajupochtowaru, nrpartii = nrpartii,
+        opis = opis, aktualizacja = aktualizacja, uzytkownik = uzytkownik
+    WHERE d.id = id;
+END $$;
+GO
+
 
 -- What the warehouse-document editor (F_DokMagSzcz) reads of a document code (header/footer fields, retail prices, VAT
 -- register, ...) and of a warehouse (components, lots, pallets).

@@ -313,14 +313,16 @@ namespace Suite.Tests
             Assert.Null(CommonInfo.OpenSQLDataTable($"SELECT DataFisk FROM tblDokSprz WHERE ID={id}").Rows[0]["DataFisk"] as DateTime?);
         }
 
-        [Fact]
-        public void Receipt_LineRemovedTakesItsWarehouseLineOffAtANetPriceCode()
+        /// <summary>
+        /// A receipt sold with its warehouse issue (warehouse 1's codes 101 PZ and 201 WZ, an issue as the settings list it, a
+        /// delivery of 10 PIWO at 2 booked first): sprzedaz runs on a new receipt, given its ID, with no message box; gives its ID.
+        /// </summary>
+        internal static int ZMagazynem(Action<ZalneVo::ZalneVo.F_Main, int> sprzedaz)
         {
-            // 4 before: the net price, rounded to 2 places, matched no warehouse line, so none was taken off
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, FnDok, Detal) SELECT 1, k, s, f, 0 FROM (VALUES (101, 'PZ', 1), (201, 'WZ', 2)) v(k, s, f) WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=k)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslKodyDok (Nr_Mag, KodDok, Symbol, FnDok, Rodzaj, Detal) SELECT 1, k, s, f, f, 0 FROM (VALUES (101, 'PZ', 1), (201, 'WZ', 2)) v(k, s, f) WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag=1 AND KodDok=k)");
             using var f = OknoSprzedazy();
             int pz = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"INSERT INTO tblDokMag (Nr_Mag, RokObr, KodDok, NrDokum, DataWystawienia) VALUES (1, '{CommonInfo.CurrentStringContext}', 101, 'PZ/PIWO', '{DateTime.Today:yyyyMMdd}'); SELECT SCOPE_IDENTITY()"));
-            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, Stan, VAT) VALUES ({pz}, 1, 1, 'PIWO', 10, 10, '23')");
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, LP, WK, Indeks, Ilosc, Stan, CenaEwid, VAT) VALUES ({pz}, 1, 1, 'PIWO', 10, 10, 2, '23')");
             var settings = Pole<FormSettingStore>(f, "formSettings");
             settings.SetGlobalAppSettingValue("UseDocMag", "T");
             settings.SetGlobalAppSettingValue("SaleCode", "201");
@@ -334,11 +336,7 @@ namespace Suite.Tests
                     Wywolaj(f, "LoadData", -1, false);
                     Wywolaj(f, "AddNewDoc", false);
                     id = BiezacyDokument(f);
-                    Sprzedaj(f, "PIWO", "3");
-                    Sprzedaj(f, "PIWO", "1");
-                    var pozycje = Pole<BindingSource>(f, "bsDetail");
-                    pozycje.Position = pozycje.Find("Ilosc", 1m);
-                    Wywolaj(f, "RemovePos");
+                    sprzedaz(f, id);
                 });
                 Assert.True(boxes.Count == 0, string.Join(" | ", boxes));
             }
@@ -347,7 +345,41 @@ namespace Suite.Tests
                 settings.SetGlobalAppSettingValue("UseDocMag", "N");
                 Wywolaj(f, "UstawKodyDok");
             }
+            return id;
+        }
+
+        [Fact]
+        public void Receipt_LineRemovedTakesItsWarehouseLineOffAtANetPriceCode()
+        {
+            // 4 before: the net price, rounded to 2 places, matched no warehouse line, so none was taken off
+            int id = ZMagazynem((f, _) =>
+            {
+                Sprzedaj(f, "PIWO", "3");
+                Sprzedaj(f, "PIWO", "1");
+                var pozycje = Pole<BindingSource>(f, "bsDetail");
+                pozycje.Position = pozycje.Find("Ilosc", 1m);
+                Wywolaj(f, "RemovePos");
+            });
             Assert.Equal(3m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL($"SELECT SUM(Ilosc) FROM tblDokMagSzcz WHERE ID_DokMag=(SELECT ID FROM tblDokMag WHERE ID_DokSprz={id})")));
+        }
+
+        [Fact]
+        public void Receipt_LineOf1RemovedLeavesItsWarehouseLineOf4At3()
+        {
+            // 1 before (find 46): the warehouse line was set to the 1 removed and its delivery got 3 back
+            string wz = "", dostawa = "";
+            decimal stan = 0;
+            ZMagazynem((f, id) =>
+            {
+                Sprzedaj(f, "PIWO", "1");
+                wz = $" WHERE ID_DokMag=(SELECT ID FROM tblDokMag WHERE ID_DokSprz={id})";
+                CommonInfo.ExecuteNonQuerySQL("UPDATE tblDokMagSzcz SET Ilosc=4" + wz); // the line holds 4, as lines booked onto it
+                dostawa = "SELECT Stan FROM tblDokMagSzcz WHERE ID=(SELECT ID_Dostawy FROM tblDokMagSzcz" + wz + ")";
+                stan = Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL(dostawa));
+                Wywolaj(f, "RemovePos");
+            });
+            Assert.Equal(3m, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL("SELECT Ilosc FROM tblDokMagSzcz" + wz)));
+            Assert.Equal(stan + 1, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL(dostawa)));
         }
 
         /// <summary>
