@@ -703,6 +703,38 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void LineQuantityEditedInTheEditorIsSaved()
+        {
+            // 4 before: the editor's update procedure (sp_DokMagSzcz_Update) was missing, so the edit was not saved
+            Exec($"INSERT INTO tslAsortyment (Nazwa) VALUES ('Wiertła'); UPDATE tblKartOp SET Asortyment=(SELECT MAX(Asortyment) FROM tslAsortyment) WHERE Indeks='{Narzedzie}'");
+            int id = Zakup(4);
+            int poz = (int)Liczba($"SELECT ID FROM tblDokMagSzcz WHERE ID_DokMag={id}");
+            Exec($"UPDATE tblDokMagSzcz SET CenaDok=40, Upust=0, VAT='23', IloscKlienta=4 WHERE ID={poz}");
+            var przed = new HashSet<Form>(Otwarte());
+            var boxes = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Nowe(przed).Where(b => b.Visible && !(b is ElteTec.F_DokMagSzcz_Add)).ToList())
+                {
+                    przed.Add(box);
+                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            using var f = new ElteTec.F_DokMagSzcz(Mag, 310, "202601", id, ElteTec.F_DokMagSzcz.TypTworzeniaDok.recznie);
+            using var add = new ElteTec.F_DokMagSzcz_Add(f, id, poz);
+            timer.Start();
+            add.Show();
+            Application.DoEvents();
+            add.Controls.Find("tbIlosc", true).Single().Text = "6";
+            Call(add, "SaveData");
+            Application.DoEvents();
+            Assert.Empty(boxes);
+            Assert.Equal("6 6", $"{Liczba($"SELECT Ilosc FROM tblDokMagSzcz WHERE ID={poz}"):0} {Liczba($"SELECT Stan FROM tblDokMagSzcz WHERE ID={poz}"):0}");
+        }
+
+        [Fact]
         public void CustomerPickerWithItsDetailPanelKeepsTheListAboveIt()
         {
             // the list ran on under the panel before, its last rows and scroll bar hidden
