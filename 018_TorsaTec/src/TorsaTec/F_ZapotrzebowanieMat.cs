@@ -228,7 +228,7 @@ namespace TorsaTec
                         {
                             // Merge by WK and Indeks, so one index ordered in several orders
                             // becomes one row with summed Ilosc.
-                            var _foundRow = dtWyroby.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(row1["WK"]), Convert.ToString(row1["Indeks"])));
+                            var _foundRow = dtWyroby.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(row1["WK"]), Convert.ToString(row1["Indeks"]).Replace("'", "''")));
 
                             if (_foundRow.Length > 0)
                             {
@@ -244,9 +244,9 @@ namespace TorsaTec
                                 newrow["Ilosc"] = row1["Ilosc"];
                                 newrow["Nazwa"] = row1["Nazwa"];
                                 newrow["JM"] = row1["JM"];
-                                // Stock here always uses the current context's store, whatever the
-                                // all-stores box says.
-                                newrow["Stan"] = P88Obrot_HelpersClass.BiezacyStanIndeksu(Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(row1["WK"]), Convert.ToString(row1["Indeks"]));
+                                // Stock of every store when the all-stores box is checked, as the
+                                // per-order rows below take it.
+                                newrow["Stan"] = P88Obrot_HelpersClass.BiezacyStanIndeksu(chbWszystkieMag.Checked?(short)-1:Convert.ToInt16(CommonInfo.CurrentIDContext), Convert.ToInt16(row1["WK"]), Convert.ToString(row1["Indeks"]));
                                 dtWyroby.Rows.Add(newrow);
                             }
                             continue;
@@ -281,7 +281,7 @@ namespace TorsaTec
                                         newrow["Stan"] = 0;
                                         dtWyroby.Rows.Add(newrow);
                                     } else {
-                                        var _foundChildRow = dtWyroby.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(childRow["WKMat"]), Convert.ToString(childRow["IndeksMat"])));
+                                        var _foundChildRow = dtWyroby.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(childRow["WKMat"]), Convert.ToString(childRow["IndeksMat"]).Replace("'", "''")));
 
                                         if (_foundChildRow.Length > 0)
                                         {
@@ -355,7 +355,7 @@ namespace TorsaTec
                         decimal _stan;
                         fprogress.StepMsg = "Wyliczam stan dla zamówionego indeksu " + Convert.ToString(((DataRow)row1)["Indeks"]);
 
-                        var _foundRow = _itemsWoutStock.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(((DataRow)row1)["WK"]), Convert.ToString(((DataRow)row1)["Indeks"])));
+                        var _foundRow = _itemsWoutStock.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(((DataRow)row1)["WK"]), Convert.ToString(((DataRow)row1)["Indeks"]).Replace("'", "''")));
                         if (_foundRow.Length > 0)
                         {
                             // Per-order mode hands out each index's stock to orders in the query's
@@ -467,7 +467,7 @@ namespace TorsaTec
                         foreach (DataRow row1 in tsl1.Rows)
                         {
                             fprogress.StepMsg = "Analizuję zamówienia dla indeksu " + Convert.ToString(row1["Indeks"]);
-                            var _foundRow = dtWyroby.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(row1["WK"]), Convert.ToString(row1["Indeks"])));
+                            var _foundRow = dtWyroby.Select(String.Format("WK={0} AND Indeks='{1}'", Convert.ToInt16(row1["WK"]), Convert.ToString(row1["Indeks"]).Replace("'", "''")));
                             if (_foundRow.Length > 0)
                             {
                                 decimal _ilZam1 = (decimal)row1["Ilosc"];
