@@ -146,8 +146,8 @@ namespace GalvaRa
 				ReadTimeout = 1000,
 				WriteTimeout = 1000
 			};
-			// A failed open is only reported to telemetry. The object is still built, and later
-			// commands do nothing because every write and read checks ComPortOpened.
+			// A failed open is only reported to telemetry. The object is still built; later
+			// commands send nothing and their ErrorCode is -1, as after a failed write.
 			try
 			{
 				sPort.Open();
@@ -1084,7 +1084,7 @@ namespace GalvaRa
 		private int GetErrorCode(string procName = "")
 		{
 			lastErrorMsg = string.Empty;
-			if (_writeFailed)
+			if (_writeFailed || !ComPortOpened)
 				return -1;
 			int outputVal = -1;
 			int countProbes = 5;
