@@ -246,25 +246,25 @@ namespace FastReport.Olap.Code
 		}
 
 		/// <summary>
-		/// Locates the column by a dimension value instead of a numeric offset; the other axis gets
-		/// 0.
+		/// Locates the column by a dimension value instead of a numeric offset; the other axis keeps
+		/// its cell (an unassigned value).
 		/// </summary>
 		public Variant GetColOffsetValue(Variant dimValue)
 		{
 			MeasureCellBSPosition mc = this.MeasureCellPosition;
 		    if (this.owner.slice.MeasuresContainer.DataMatrix.baseAxisIsX)
-			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, dimValue, 0);
+			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, dimValue, new Variant(new Types.UnAssigned()));
 		    else
-			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, 0, dimValue);
+			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, new Variant(new Types.UnAssigned()), dimValue);
 		}
 
 		public Variant GetRowOffsetValue(Variant dimValue)
 		{
 			MeasureCellBSPosition mc = this.MeasureCellPosition;
 		    if (!this.owner.slice.MeasuresContainer.DataMatrix.baseAxisIsX)
-			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, dimValue, 0);
+			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, dimValue, new Variant(new Types.UnAssigned()));
 		    else
-			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, 0, dimValue);
+			return owner.slice.GetMeasureValueBSWithOffsetAndValue(mc, mc.BaseLevelIndex, mc.SecondLevelIndex, new Variant(new Types.UnAssigned()), dimValue);
 
 		}
 

@@ -1281,7 +1281,7 @@ namespace FastReport.Olap.Slice
       newMeasureCellBSPosition.IndexInBaseLevel = UnAssigned.IsUnAssigned(offsetBaseValue) ? measureCellBSPosition.IndexInBaseLevel :
         measuresContainer.DataMatrix.baseContainer.GetCellIndexWithOffsetAndValue(newMeasureCellBSPosition.BaseLevelIndex, offsetBaseLevel, newMeasureCellBSPosition.IndexInBaseLevel, offsetBaseValue);
       newMeasureCellBSPosition.IndexInSecondLevel = UnAssigned.IsUnAssigned(offsetSecondValue) ? measureCellBSPosition.IndexInSecondLevel :
-        measuresContainer.DataMatrix.secondContainer.GetCellIndexWithOffset(newMeasureCellBSPosition.SecondLevelIndex, offsetSecondLevel, newMeasureCellBSPosition.IndexInSecondLevel, (int)offsetSecondValue);
+        measuresContainer.DataMatrix.secondContainer.GetCellIndexWithOffsetAndValue(newMeasureCellBSPosition.SecondLevelIndex, offsetSecondLevel, newMeasureCellBSPosition.IndexInSecondLevel, offsetSecondValue);
 
       if (newMeasureCellBSPosition.IndexInBaseLevel == -1 || newMeasureCellBSPosition.IndexInSecondLevel == -1)
         return null;
