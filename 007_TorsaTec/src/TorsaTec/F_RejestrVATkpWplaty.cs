@@ -220,9 +220,7 @@ public class F_RejestrVATkpWplaty : Form
 				return;
 			}
 			ID = Convert.ToInt32(dataRowView["ID"], null);
-			// ID_RejestrVAT passes through a 16-bit conversion, so values above 32767 throw an
-			// OverflowException here.
-			ID_RejestrVAT = Convert.ToInt16(dataRowView["ID_RejestrVAT"], null);
+			ID_RejestrVAT = Convert.ToInt32(dataRowView["ID_RejestrVAT"], null);
 		}
 		for (int i = 0; i < dtOkresySpraw.Rows.Count; i++)
 		{
