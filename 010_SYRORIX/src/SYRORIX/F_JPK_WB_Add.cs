@@ -235,10 +235,13 @@ namespace SYRORIX
             {
                 MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // Restores the form even after a database error, although nothing in this method
-            // disables it.
-            Enabled = true;
-            frmP.Close();
+            finally
+            {
+                // Restores the form after any error, although nothing in this method disables
+                // it, and closes the progress window.
+                Enabled = true;
+                frmP.Close();
+            }
         }
 
         private void Nalicz()
