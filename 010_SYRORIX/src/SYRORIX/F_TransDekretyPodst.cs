@@ -556,6 +556,13 @@ namespace SYRORIX
             // same form instance would try to add the same column again.
             DataColumn DC = new DataColumn("IDKontrFK", typeof(int));
             dt.Columns.Add(DC);
+            // dt holds each entry's counterparty as Kontrahent(i) reads it; the file gives its ID
+            // alone.
+            dt.Columns.Add("IDKontrahenta", typeof(int));
+            foreach (string col in new[] { "NIP", "NazwaKontrahenta", "Ulica", "Miasto" })
+                dt.Columns.Add(col, typeof(string));
+            foreach (var dekret in xmlDekrety.Dekrety)
+                dt.Rows.Add(null, dekret.Kontrahent);
 
             // dtD is rebuilt here with the columns that DopiszAktDok reads by name. Any column
             // added here needs a matching placeholder in that insert.
