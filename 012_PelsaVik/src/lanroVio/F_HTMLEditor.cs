@@ -250,14 +250,14 @@ namespace lanroVio
         private void mnuMailing_Nazwisko_Click(object sender, EventArgs e)
         {
             // The placeholder comes from the item's Tag, so each mailing item needs a non-null Tag
-            // such as "@@nazwisko@@".
-            _doc?.execCommand("Paste", false, ((ToolStripMenuItem)sender).Tag.ToString());
+            // such as "@@nazwisko@@". It replaces the selection ("Paste" would put in the clipboard).
+            (_doc?.selection.createRange() as IHTMLTxtRange)?.pasteHTML(((ToolStripMenuItem)sender).Tag.ToString());
             HTMLEditor.Focus();
         }
 
         private void mnuMailing_Imie_Click(object sender, EventArgs e)
         {
-            _doc?.execCommand("Paste", false, ((ToolStripMenuItem)sender).Tag.ToString());
+            (_doc?.selection.createRange() as IHTMLTxtRange)?.pasteHTML(((ToolStripMenuItem)sender).Tag.ToString());
             HTMLEditor.Focus();
         }
         #endregion
