@@ -159,7 +159,7 @@ namespace TellaTra
         {
             F_FilterBuilderForm f_fil = new F_FilterBuilderForm(
                 FilterDefinition.Builder()
-                    .AddDate("Numer", "Numer")
+                    .AddNumber("Numer", "Numer")
                     .AddString("Nazwa", "Nazwa"));
             f_fil.DefaultField = "Nazwa";
             f_fil.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
