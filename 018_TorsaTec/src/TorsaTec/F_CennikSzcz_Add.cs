@@ -223,12 +223,12 @@ namespace TorsaTec
                         _marzaHurt = tblKartOp.Rows[0]["MarzaHurt"] == DBNull.Value
                                          ? decimal.Zero
                                          : Convert.ToDecimal(tblKartOp.Rows[0]["MarzaHurt"]);
-                        // Type codes CE and SR take the retail and wholesale markup of the
-                        // assortment group respectively; other types keep the markup field as it
-                        // is.
-                        if ((cbTypCennika.SelectedValue as String ?? String.Empty) == "CE")
+                        // Type codes CE and SR (the kind's VAR_Name; the list's value is its name)
+                        // take the retail and wholesale markup of the assortment group
+                        // respectively; other types keep the markup field as it is.
+                        if ((cbTypCennika.SelectedItem as DataRowView)?["VAR_Name"] as String == "CE")
                             tbMarza.Text = _marzaDetal.ToString("N2");
-                        else if ((cbTypCennika.SelectedValue as String ?? String.Empty) == "SR")
+                        else if ((cbTypCennika.SelectedItem as DataRowView)?["VAR_Name"] as String == "SR")
                             tbMarza.Text = _marzaHurt.ToString("N2");
                         toReturn = true;
                     }
