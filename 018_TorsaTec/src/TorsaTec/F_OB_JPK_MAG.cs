@@ -408,9 +408,9 @@ namespace TorsaTec
                 //magazyn zrodlowy nie moze bo wtedy dwa dokumenty tworzyloby dwie iteracje
                 tablica = new DataTable();
                 // Transfers are documents of function 13 or 14 that name a second warehouse in
-                // Nr_MagMM. Nazwa_Firmy here is a warehouse name, not a customer.
+                // Nr_MagMM. Nazwa_Firmy here is that other warehouse's name, not a customer.
                 tablica = lanroVio.CommonInfo.OpenSQLDataTable($@"select DM.ID, KD.Rodzaj, DM.DataWystawienia, DM.NrDokum,
-		                    CASE WHEN KD.Rodzaj = 2 THEN MAG.Nazwa ELSE MAG2.Nazwa END AS Nazwa_Firmy, 
+		                    MAG2.Nazwa AS Nazwa_Firmy, 
 		                    SumaMM = (select SUM(ROUND(DS.Ilosc*DSS.CenaEwid,2)) FROM tblDOkMagSzcz DS
 			                LEFT JOIN tblDokMagSzcz DSS ON DSS.ID = ISNULL(DS.ID_Dostawy, DS.ID)
                             WHERE DS.ID_DokMag =DM.ID)
