@@ -71,6 +71,12 @@ namespace SYRORIX
 
 		private void SaveData()
 		{
+			// A new voucher is numbered by the type chosen in the list.
+			if (_UIDd == Guid.Empty && cbTypD.SelectedValue == null)
+			{
+				MessageBox.Show("Wybierz typ dowodu", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 			using (var F_ImportDekret = new F_ImportDekret())
 			{
 				if (F_ImportDekret.ShowDialog() == DialogResult.OK)
@@ -837,7 +843,7 @@ namespace SYRORIX
 				DataOp = g.Key
 			}).Count();
 			byte b = 0;
-			DataTable dataTable = CommonInfo.OpenSQLDataTable($"SELECT NumDow FROM fksJednKalk WHERE JK={_JK}");
+			DataTable dataTable = CommonInfo.OpenSQLDataTable($"SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={_JK}");
 			if (dataTable.Rows.Count != 0)
 			{
 				b = (byte)dataTable.Rows[0]["NumDow"];

@@ -245,7 +245,7 @@ namespace SYRORIX
             // NumDow 1 means numbering per document type in the period (fksNumeracjaDow). Any
             // other value, or a missing unit row, numbers vouchers within the batch.
             byte p = 0;
-            e = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT NumDow FROM fksJednKalk WHERE JK={0}", _JK), false, null);
+            e = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={0}", _JK), false, null);
             if (e.Rows.Count != 0)
             {
                 p = (byte)e.Rows[0]["NumDow"];
