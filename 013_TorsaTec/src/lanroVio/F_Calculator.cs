@@ -302,8 +302,10 @@ public class F_Calculator : Form
     {
         if (err) return;
 
-        // At most one decimal point is allowed per entry, and a result on display cannot get one.
-        if (inputStatus && !hasDecimal)
+        // At most one decimal point is allowed per entry. On a result on display the point starts
+        // a new entry, as a digit does.
+        if (!inputStatus) { txtInput.Text = string.Empty; inputStatus = true; }
+        if (!hasDecimal)
         {
             if (txtInput.Text.Length != 0) { txtInput.Text += cmdDecimal.Text; hasDecimal = true; }
             else { txtInput.Text = "0."; hasDecimal = true; }
