@@ -248,15 +248,18 @@ namespace TorsaTec
             if (this.cbWK.SelectedValue != DBNull.Value)
               str1 = "AND ZS.WK=" + Convert.ToInt16(this.cbWK.SelectedValue).ToString();
             str2 = " AND (SELECT SUM(DS.Stan) FROM tblDokMag DM \r\n\t\t                            INNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID\r\n\t\t                            WHERE DM.Nr_Mag={0} AND DS.ID_Dostawy IS NULL AND DS.WK=tab.WK AND DS.Indeks=tab.Indeks \r\n\t\t                            GROUP BY DS.WK, DS.Indeks \r\n\t\t                            )";
-            // In this mode index 0 keeps items with nonzero stock and index 1 keeps items with
-            // zero stock. Every other index applies no stock filter. The subquery has no ISNULL,
-            // so an item with no stock rows gives NULL and fails both tests.
+            // As in the other modes, index 0 keeps items with nonzero stock, index 1 those below
+            // their minimum and index 2 those with zero stock; "all" applies no stock filter. The
+            // subquery has no ISNULL, so an item with no stock rows gives NULL and fails the tests.
             switch (this.cbCoPokazac.SelectedIndex)
             {
               case 0:
                 str2 += "<>0";
                 break;
               case 1:
+                str2 += "<ISNULL(tab.Zapas_Min,0)";
+                break;
+              case 2:
                 str2 += "=0";
                 break;
               default:
