@@ -187,6 +187,18 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Calculator_APointPressedAfterAChainedOperatorStartsAFraction()
+        {
+            using var f = new F_Calculator();
+            f.Show();
+            var keyPress = typeof(F_Calculator).GetMethod("F_Calculator_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            // 2 + 3 shows 5 when * is pressed; the point then was dropped, so ".5" was taken as 5 (25)
+            foreach (char c in "2+3*.5=")
+                keyPress.Invoke(f, new object[] { f, new KeyPressEventArgs(c) });
+            Assert.Equal(2.5, f.CalcResult());
+        }
+
+        [Fact]
         public void SearchForm_PutsTheValueInAParameter()
         {
             using (var f = new F_SearchForm

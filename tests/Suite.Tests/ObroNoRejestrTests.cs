@@ -473,6 +473,43 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PaymentOfALetterNumberedAbove32767_OpensForEditing()
+        {
+            // OverflowException before: the letter's ID went through a 16-bit conversion
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslSposobyZaplat (Nazwa, Zapl) SELECT 'gotówka rej', 1 WHERE NOT EXISTS (SELECT 1 FROM tslSposobyZaplat WHERE Nazwa='gotówka rej')");
+            int id = Pismo("FZ/WPL/40000");
+            CommonInfo.ExecuteNonQuerySQL($"UPDATE tblRejestrP SET ID=40000, Kontrahent=0 WHERE ID={id}");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVat (ID_RejestrP, SposobZaplaty, TerminZaplaty, Kwota, Wymagalny) VALUES (40000, 'gotówka rej', '20260201', 300.00, 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVatSzcz (ID_RejestrVAT, VAT, Kwota, KwotaVAT, GrupaVAT) VALUES (40000, '23', 243.90, 56.10, 'A')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblRejestrVatWplaty (ID_RejestrVAT, Kwota, KwotaVAT, DataWplaty, SposobZaplaty) VALUES (40000, 120.00, 22.44, '20260120', 'gotówka rej')");
+            var lista = Rejestr(40000);
+            try
+            {
+                Bez(Klik(() => Menu(lista, "mnuPopUp_PokazWplaty_Click")));
+                var wplaty = Application.OpenForms.OfType<ObroNo::TorsaTec.F_RejestrVATkpWplaty>().Single();
+                try
+                {
+                    string kwota = null;
+                    Bez(Klik(() => typeof(ObroNo::TorsaTec.F_RejestrVATkpWplaty).GetMethod("AddEdit", Ukryte).Invoke(wplaty, new object[] { false }),
+                        okno: (f, b) => f is ObroNo::TorsaTec.F_RejestrVATkpWplaty_Add w && Po(w, b, () =>
+                        {
+                            kwota = Ctl<Control>(w, "tbKwota").Text;
+                            w.DialogResult = DialogResult.Cancel;
+                        })));
+                    Assert.Equal(120.00M, decimal.Parse(kwota));
+                }
+                finally
+                {
+                    Zamknij(wplaty);
+                }
+            }
+            finally
+            {
+                Zamknij(lista);
+            }
+        }
+
+        [Fact]
         public void ReplyMadeToALetter_IsSavedAsAnOutgoingLetterWithItsAddress_AndOpensFromTheRegister_ButNotForALetterWithoutOne()
         {
             int kto = Uzytkownik("Sekretariat (odp)");

@@ -269,6 +269,34 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ACalculatedMeasureFindsTheRowItNamesByValue()
+        {
+            DataTable t = new DataTable("Sales");
+            t.Columns.Add("Region", typeof(string));
+            t.Columns.Add("Year", typeof(int));
+            t.Columns.Add("Qty", typeof(int));
+            t.Rows.Add("North", 2024, 2);
+            t.Rows.Add("South", 2025, 7);
+            t.Rows.Add("North", 2025, 5);
+            Cube cube = new Cube();
+            FastReport.Olap.Slice.Slice slice = new FastReport.Olap.Slice.Slice { Cube = cube };
+            cube.SourceType = SourceType.DTDataSet;
+            cube.DataSource = new DataSource { DataSet = new DTDataSet { DataTable = t } };
+            cube.Open();
+            slice.BeginUpdate();
+            slice.YAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Region"));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, AggregateFunction.Sum, slice.SliceFields.GetFieldByName("Qty")));
+            slice.MeasuresContainer.AddMeasure(new FastReport.Olap.Slice.MeasureField(slice, "Measures[0].GetRowOffsetValue(\"South\")", "South", "Double"));
+            slice.XAxisContainer.AddMeasuresField();
+            slice.XAxisContainer.AddSliceField(slice.SliceFields.GetFieldByName("Year"));
+            slice.EndUpdate();
+            int north = Enumerable.Range(0, slice.RowCount).First(i => slice.YAxisContainer.GetCaption(0, i) == "North");
+            int south2025 = Enumerable.Range(0, slice.ColCount).First(i => slice.XAxisContainer.GetCaption(0, i) == "South" && slice.XAxisContainer.GetCaption(1, i) == "2,025");
+            // North's cell of the measure is South's 2025 sum, found by the row's value (the other axis passed 0, now unassigned)
+            Assert.Equal(7.0, slice.GetMeasureValue(south2025, north).ToDouble());
+        }
+
+        [Fact]
         public void CollapsingAFieldTellsTheSliceToRebuildItsAxis()
         {
             FastReport.Olap.Slice.Slice slice = SalesSlice();

@@ -73,6 +73,30 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PayrollListNumbers_FilteredByTheNumberKeepThatList()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM kdsNumeryListPlac WHERE JK=1");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO kdsNumeryListPlac (JK, Numer, Nazwa) VALUES (1, 1, 'Etaty'), (1, 2, 'Zlecenia')");
+            using var f = new TellaTra::TellaTra.F_NumeryList(1);
+            f.Show();
+            Application.DoEvents();
+            // The filter dialog, on the list number (a date before: its filter threw on the number column)
+            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var filtr = Application.OpenForms.OfType<F_FilterBuilderForm>().FirstOrDefault(d => d.Visible);
+                if (filtr == null) return;
+                timer.Stop();
+                filtr.DefaultField = "Numer";
+                Field<TextBox>(filtr, "tbValue").Text = "2";
+                Call(filtr, "Accept");
+            };
+            timer.Start();
+            Call(f, "FilterIt");
+            Assert.Equal(new[] { 2 }, Field<BindingSource>(f, "bs").Cast<DataRowView>().Select(r => Convert.ToInt32(r["Numer"])));
+        }
+
+        [Fact]
         public void UserReport_IsSavedWithAHashedPasswordAndRunsWithItsParameter()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktKwerendy");

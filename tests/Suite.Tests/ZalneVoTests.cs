@@ -382,6 +382,16 @@ namespace Suite.Tests
             Assert.Equal(stan + 1, Convert.ToDecimal(CommonInfo.ReturnSingleValueFromSQL(dostawa)));
         }
 
+        [Fact]
+        public void FiscalPrinter_ACommandOnAPortThatDidNotOpenReportsAnError()
+        {
+            // ErrorCode 0 before: nothing was sent, and the empty reply read as no error
+            using var printer = new GalvaRa.FiscalLib("BRAKDRUKARKI", GalvaRa.FiscalLib.FiscalProtocol.PosnetThermal, GalvaRa.FiscalLib.CodePage.Win1250);
+            Assert.False(printer.ComPortOpened);
+            printer.LoginCashier("kasjer", "0");
+            Assert.NotEqual(0, printer.ErrorCode);
+        }
+
         /// <summary>
         /// The fiscal printer stand-in (stubs/FiscalPrinter) on a pseudo-terminal linked as FISKAL in the working folder,
         /// the port the station's setting names; its receipts go to a folder of their own.
