@@ -281,6 +281,49 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Requirements_WithAllStoresCheckedAnItemWithoutARecipeHasEveryStoresStock()
+        {
+            // the current store's 4 kg only before (find 51): rows without a recipe ignored the all-stores box
+            Clear("tblZamowieniaSzcz tblZamowienia tblZamowieniaWlasneSzcz tblZamowieniaWlasne tblDokMagSzcz tblDokMag");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tslMagazyn (Nr_Mag, Nazwa) SELECT 2, 'Filia' WHERE NOT EXISTS (SELECT 1 FROM tslMagazyn WHERE Nr_Mag=2)");
+            // flour, which has no recipe: 4 kg in the store 1, 6 kg in the store 2
+            foreach (var (mag, stan) in new[] { (1, 4), (2, 6) })
+            {
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tslKodyDok (Nr_Mag, KodDok, Rodzaj, Nazwa) SELECT {mag}, 10, 1, 'Przyjęcie' WHERE NOT EXISTS (SELECT 1 FROM tslKodyDok WHERE Nr_Mag={mag} AND KodDok=10)");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMag (Nr_Mag, KodDok, NrDokum, DataWystawienia) VALUES ({mag}, 10, 'PZ/{mag}/2026', '20260110')");
+                CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, WK, Indeks, Ilosc, Stan, CenaEwid) SELECT MAX(ID), 1, 'MAKA', {stan}, {stan}, 2 FROM tblDokMag");
+            }
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('a0000000-0000-0000-0000-000000000001', 1, '20260105', 3, 970, 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('a0000000-0000-0000-0000-000000000001', 1, 'MAKA', 7, 0)");
+            using var f = new F_ZapotrzebowanieMat();
+            var boxes = WithForm(f, () =>
+            {
+                Field<CheckBox>(f, "chbWszystkieMag").Checked = true;
+                Call(f, "Nalicz");
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var maka = Assert.Single(((DataTable)Field<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>());
+            Assert.Equal(7m, Convert.ToDecimal(maka["Ilosc"]));
+            Assert.Equal(10m, Convert.ToDecimal(maka["Stan"]));
+        }
+
+        [Fact]
+        public void Requirements_AnIndexWithAnApostropheOrderedTwiceIsOneRow()
+        {
+            // a SyntaxErrorException of DataTable.Select before (find 69): the index went into its filter with its quote as it was
+            Clear("tblZamowieniaSzcz tblZamowienia tblZamowieniaWlasneSzcz tblZamowieniaWlasne tblDokMagSzcz tblDokMag");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT) SELECT 1, 'O''KEY', 'Okej', 'szt', '23' WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks='O''KEY')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowienia (UID, Nr, Data, TerminRealizacji, IDOdbiorcy, Status) VALUES ('a0000000-0000-0000-0000-000000000001', 1, '20260105', 3, 970, 1), ('a0000000-0000-0000-0000-000000000002', 2, '20260106', 3, 970, 1)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaSzcz (MainUID, WK, Indeks, IloscZamawiana, IloscZrealizowana) VALUES ('a0000000-0000-0000-0000-000000000001', 1, 'O''KEY', 3, 0), ('a0000000-0000-0000-0000-000000000002', 1, 'O''KEY', 5, 0)");
+            using var f = new F_ZapotrzebowanieMat();
+            var boxes = WithForm(f, () => Call(f, "Nalicz"));
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            var row = Assert.Single(((DataTable)Field<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>());
+            Assert.Equal("O'KEY", row["Indeks"]);
+            Assert.Equal(8m, Convert.ToDecimal(row["Ilosc"]));
+        }
+
+        [Fact]
         public void Capacity_AnOrderLinesItemWhoseRecipeEndsLaterOpensTheWindowForTheQuantityLeft()
         {
             // "Nie znaleziono aktywnej receptury" before: a recipe with an end date still to come counted as struck off
@@ -394,6 +437,35 @@ namespace Suite.Tests
             });
             Assert.True(boxes.Count == 0, string.Join("\n", boxes));
             Assert.Equal(new[] { "MAKA" }, Field<BindingSource>(f, "bs").List.Cast<DataRowView>().Select(r => (string)r["Indeks"]));
+        }
+
+        [Fact]
+        public void Stock_ThePickersOrderedItemsBelowTheirMinimumOrAtZeroAreListedAlone()
+        {
+            // the mill's own orders hold A (5 in stock, minimum 10), B (20, minimum 10) and C (0, no minimum); "tylko poniżej stanu
+            // min." listed C and "tylko zerowe" all three before (find 74)
+            Clear("tblDokMagSzcz tblDokMag tblZamowieniaWlasneSzcz tblZamowieniaWlasne");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Zapas_Min) SELECT 1, v.i, v.i, 'szt', '23', v.m FROM (VALUES ('ZAM_A', 10), ('ZAM_B', 10), ('ZAM_C', NULL)) v(i, m) WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks=v.i)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, NrDokum, DataWystawienia) VALUES (1, 'PZ/1/2026', '20260110')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, WK, Indeks, Ilosc, Stan, CenaEwid) VALUES ({id}, 1, 'ZAM_A', 5, 5, 2), ({id}, 1, 'ZAM_B', 20, 20, 2), ({id}, 1, 'ZAM_C', 10, 0, 2)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasne (UID, Nr, IDDostawcy, DataZam, Archiwum) VALUES ('c0000000-0000-0000-0000-000000000001', 1, 970, '20260101', 0)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblZamowieniaWlasneSzcz (UID, UIDMain, WK, Indeks, IlZam, IlZreal) VALUES ('c0000000-0000-0000-0000-000000000002', 'c0000000-0000-0000-0000-000000000001', 1, 'ZAM_A', 1, 0), ('c0000000-0000-0000-0000-000000000003', 'c0000000-0000-0000-0000-000000000001', 1, 'ZAM_B', 1, 0), ('c0000000-0000-0000-0000-000000000004', 'c0000000-0000-0000-0000-000000000001', 1, 'ZAM_C', 1, 0)");
+            using var f = new F_StanyMag_Wybor { SetTypDanych = F_StanyMag_Wybor.TypDanych.zamowienie, IDDostawcy = 970 };
+            string[] ponizejMin = null, zerowe = null;
+            var boxes = WithForm(f, () =>
+            {
+                Field<ComboBox>(f, "cbWK").SelectedValue = (short)1;
+                Field<ComboBox>(f, "cbCoPokazac").SelectedIndex = 1;
+                f.LoadData();
+                ponizejMin = Field<BindingSource>(f, "bs").List.Cast<DataRowView>().Select(r => (string)r["Indeks"]).ToArray();
+                Field<ComboBox>(f, "cbCoPokazac").SelectedIndex = 2;
+                f.LoadData();
+                zerowe = Field<BindingSource>(f, "bs").List.Cast<DataRowView>().Select(r => (string)r["Indeks"]).ToArray();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(new[] { "ZAM_A" }, ponizejMin);
+            Assert.Equal(new[] { "ZAM_C" }, zerowe);
         }
 
         static (bool saved, F_PlanProd_Add f, List<string> boxes) PlanRow(DateTime od, DateTime @do)
