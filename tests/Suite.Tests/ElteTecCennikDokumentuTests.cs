@@ -79,6 +79,24 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ACentralPriceEntrysItemTakesItsAssortmentsRetailMarkup()
+        {
+            // nothing before (find 66): the type's name (Centralny), not its code (CE), was compared with CE
+            Sql("UPDATE tslAsortyment SET MarzaDetal=25");
+            // as the price list's "Dodaj" with the type Centralny: no item, the type's code; the item chosen and its field left
+            using var f = new EltePrg::TorsaTec.F_CennikSzcz_Add(Guid.Empty, -1, string.Empty) { SetTypCennika = "CE" };
+            var boxes = WithForm(f, () =>
+            {
+                Field<ComboBox>(f, "cbWK").SelectedValue = (short)1;
+                Field<Control>(f, "tbIndeks").Text = "SRUBA";
+                f.ValidateChildren();
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal("Centralny", Field<ComboBox>(f, "cbTypCennika").SelectedValue);
+            Assert.Equal(25m.ToString("N2"), Field<Control>(f, "tbMarza").Text);
+        }
+
+        [Fact]
         public void TheDocumentsListsPriceListOfTheDocumentsItemsListsOnlyItsItem()
         {
             // the whole price list before: CurrTextID was read nowhere
