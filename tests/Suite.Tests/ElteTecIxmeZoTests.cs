@@ -40,6 +40,10 @@ namespace Suite.Tests
             var xml = XDocument.Parse((string)CommonInfo.ReturnSingleValueFromSQL("SELECT Zawartosc FROM tblDeklaracje"));
             XNamespace ns = "http://jpk.mf.gov.pl/wzor/2016/03/09/03093/";
             Assert.Equal(CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokMag WHERE ID={mm}"), (string)xml.Root.Element(ns + "MM")?.Element(ns + "MMWartosc")?.Element(ns + "NumerMM"));
+            // the outgoing MM goes from the warehouse 1 to the warehouse 2 (before, find 67: to the warehouse 1's own name)
+            var mmWartosc = xml.Root.Element(ns + "MM").Element(ns + "MMWartosc");
+            Assert.Equal($"(0001) {CommonInfo.ReturnSingleValueFromSQL("SELECT Nazwa FROM tslMagazyn WHERE Nr_Mag=1")}", (string)mmWartosc.Element(ns + "SkadMM"));
+            Assert.Equal("Filia", (string)mmWartosc.Element(ns + "DokadMM"));
             // the MM was in the RW part too: its query left MMs out by two columns that nothing writes
             Assert.Equal(new[] { CommonInfo.ReturnSingleValueFromSQL($"SELECT NrDokum FROM tblDokMag WHERE ID={rw}") },
                 xml.Root.Element(ns + "RW").Elements(ns + "RWWartosc").Select(w => (object)(string)w.Element(ns + "NumerRW")));
