@@ -846,7 +846,7 @@ namespace SYRORIX
 			DataTable dataTable = CommonInfo.OpenSQLDataTable($"SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={_JK}");
 			if (dataTable.Rows.Count != 0)
 			{
-				b = (byte)dataTable.Rows[0]["NumDow"];
+				b = Convert.ToByte(dataTable.Rows[0]["NumDow"]);
 			}
 			switch (b)
 			{

@@ -248,7 +248,7 @@ namespace SYRORIX
             e = lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={0}", _JK), false, null);
             if (e.Rows.Count != 0)
             {
-                p = (byte)e.Rows[0]["NumDow"];
+                p = Convert.ToByte(e.Rows[0]["NumDow"]);
             }
             if (p == 1)
             {
