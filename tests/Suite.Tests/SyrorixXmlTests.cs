@@ -1152,6 +1152,23 @@ namespace Suite.Tests
             Assert.Equal(("2", 50m, 200m), (pole(ctrl, "LiczbaWierszy"), Kwota(pole(ctrl, "SumaObciazen")), Kwota(pole(ctrl, "SumaUznan"))));
         }
 
+        /// <summary>Find 56: a purpose of 200 (the field takes three digits) overflows the header's sbyte; the error still reaches the
+        /// handler's caller, but the progress window is closed.</summary>
+        [Fact]
+        public void JpkWb_AnErrorInTheCalculationClosesTheProgressWindow()
+        {
+            BooksWB();
+            using var f = new F_JPK_WB_Add(1);
+            Find(f, "tbCel").Text = "200";
+            var boxes = AddJpk(f);
+            var left = Application.OpenForms.OfType<lanroVio.F_ProgressForm>().ToList();
+            left.ForEach(p => p.Close());
+
+            Assert.Contains(boxes, b => b.StartsWith("System.OverflowException"));
+            Assert.Empty(left);
+            Assert.Equal(0, Declarations());
+        }
+
         [Fact]
         public void JpkFiles_AStatementMadeInTheFilingsWindowPassesItsSchemaCheckAndOneWithoutItsTotalsFailsIt()
         {
