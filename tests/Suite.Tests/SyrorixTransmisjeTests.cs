@@ -626,6 +626,46 @@ namespace SYRORIX_Plugins
             Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKsSzcz ds JOIN tslKursyWalut k ON k.ID = ds.WskWaluty WHERE k.NrTabeli = '7/A/NBP/2026' AND ds.KwotaW = 100"));
         }
+        /// <summary>Find 59: the same file with the Ma entry on a settlement account needing a counterparty (kind 4), given by its ID:
+        /// the entry is booked with that counterparty.</summary>
+        [Fact]
+        public void VoucherEntriesFile_AnEntryOnASettlementAccountIsBookedWithTheCounterpartyOfTheFile()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fksWykazROR WHERE Rozrachunki = 4");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow, Rozrachunki) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1, 0), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0, 1, 4)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksWykazROR (ROR, Rozrachunki, Nazwa, Domyslne) VALUES ('RP', 4, 'Rozrachunki pozostałe', 1); INSERT INTO tblKlienci (Nazwa_Firmy) VALUES ('Dostawca usług')");
+            int kontrahent = Count("SELECT MAX(IDOdbiorcy) FROM tblKlienci");
+
+            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
+            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
+            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m });
+            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 75m, Faktura = "FZ/7/2026", Kontrahent = kontrahent });
+            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
+
+            // The entries' log stays open over an error until it is closed.
+            using var log = new System.Windows.Forms.Timer { Interval = 200 };
+            log.Tick += (s, e) => Application.OpenForms.OfType<F_LogWindow>().Where(l => l.Visible && l.LogLines().LastOrDefault()?.Contains("Koniec przetwarzania") == true).ToList().ForEach(l => l.Close());
+            log.Start();
+            List<string> boxes;
+            using (var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty))
+                boxes = Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
+                {
+                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
+                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                    Field<TextBox>(x, "tbPlik").Text = plik;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x => { x.Close(); return true; });
+            File.Delete(plik);
+            Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
+            Assert.Equal(kontrahent, Count("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Faktura = 'FZ/7/2026' AND ROR = 'RP'"));
+        }
         /// <summary>A month's depreciation of the fixed-asset cards (part 015) into the books by their posting scheme (F_TransSTW;
         /// st_TransFK mode 1 and fk_TransSTW_zapDok in db/015_TELDARO.sql).</summary>
         [Fact]
