@@ -345,16 +345,7 @@ namespace Suite.Tests
                 frm.Show();
                 Application.DoEvents();
                 Field<ComboBox>(frm, "cbTypD").SelectedValue = "PK";
-                Assert.Empty(Run(null, "F_ImportDekret", () => Invoke(frm, "btnSave_Click"), f =>
-                {
-                    var cb = Field<ComboBox>(f, "cbSzablonImportu");
-                    cb.SelectedIndex = 0; // the user's choice of the template in the list
-                    f.GetType().GetMethod("OpenTemplateDetail", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                    Clipboard.SetText(lines);
-                    Invoke(f, "btnPasteFromExcel_Click");
-                    Invoke(f, "btnSave_Click");
-                    return true;
-                }));
+                Assert.Empty(Run(null, "F_ImportDekret", () => Invoke(frm, "btnSave_Click"), Paste(lines)));
             }
             finally
             {
@@ -362,6 +353,18 @@ namespace Suite.Tests
             }
             return log;
         }
+
+        /// <summary>In the paste dialog (F_ImportDekret): chooses the template "Excel", pastes the lines and saves.</summary>
+        static Func<Form, bool> Paste(string lines) => f =>
+        {
+            var cb = Field<ComboBox>(f, "cbSzablonImportu");
+            cb.SelectedIndex = 0; // the user's choice of the template in the list
+            f.GetType().GetMethod("OpenTemplateDetail", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Clipboard.SetText(lines);
+            Invoke(f, "btnPasteFromExcel_Click");
+            Invoke(f, "btnSave_Click");
+            return true;
+        };
 
         [Fact]
         public void ExcelPaste_APastedLineBecomesAVoucherOfTheBatchAndAnUnknownAccountIsRefusedInTheLog()
@@ -386,6 +389,48 @@ namespace Suite.Tests
                 "('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Kwota Waluty Wn'), ('D', 1, 5, 'Waluta'), ('D', 1, 6, 'Nr tabeli'), ('D', 1, 7, 'Data tabeli'), ('D', 1, 8, 'Kurs')");
             Assert.Empty(PasteVouchers((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), "401\t100\t400\t100\tEUR\t3/A/NBP/2026\t2026-01-07\t4\r\n"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKsSzcz ds JOIN tslKursyWalut k ON k.ID = ds.WskWaluty WHERE k.NrTabeli = '3/A/NBP/2026' AND ds.KwotaW = 100"));
+        }
+
+        /// <summary>Find 71: a new voucher's paste with no voucher type chosen asks for the type before the paste dialog and books nothing.</summary>
+        [Fact]
+        public void ExcelPaste_IntoANewVoucherWithNoTypeChosenAsksForTheTypeFirst()
+        {
+            Vouchers();
+            Sql("DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Tresc')");
+            var frm = new F_Dekret_ImportExcel((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), Guid.Empty, 0);
+            List<string> boxes;
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<ComboBox>(frm, "cbTypD").SelectedIndex = -1;
+                boxes = Run(null, "F_ImportDekret", () => Invoke(frm, "btnSave_Click"), Paste("401\t100\t250\tZakup materiałów\r\n"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+            Assert.Equal(new[] { "Wybierz typ dowodu" }, boxes);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs"));
+        }
+
+        /// <summary>Find 75: a unit with no numbering mode (NumDow NULL) numbers the pasted voucher within the batch, as mode 0.</summary>
+        [Fact]
+        public void ExcelPaste_AUnitWithNoNumberingModeNumbersTheVoucherInTheBatch()
+        {
+            Vouchers();
+            Sql("DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Tresc')");
+            var numDow = CommonInfo.ReturnSingleValueFromSQL("SELECT NumDow FROM fksJednKalk WHERE JK = 1");
+            Sql("UPDATE fksJednKalk SET NumDow = NULL WHERE JK = 1");
+            try
+            {
+                Assert.Empty(PasteVouchers((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), "401\t100\t250\tZakup materiałów\r\n"));
+            }
+            finally
+            {
+                Sql($"UPDATE fksJednKalk SET NumDow = {(numDow is DBNull ? "NULL" : Convert.ToString(numDow))} WHERE JK = 1");
+            }
+            Assert.Equal("PK-1-1", (string)CommonInfo.ReturnSingleValueFromSQL("SELECT NrDow FROM fktDowodyKs"));
         }
 
         [Fact]
