@@ -416,11 +416,11 @@ namespace SYRORIX
             if (cbDowod.Text.Length == 0)
             {
                 Byte TypNum=0;
-                mySel = String.Format("SELECT NumDow FROM fksJednKalk WHERE JK={0}", _JK);
+                mySel = String.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={0}", _JK);
                 dtt = CommonInfo.OpenSQLDataTable(mySel, false, null);
                 if (dtt.Rows.Count != 0)
                 {
-                    TypNum = (Byte)dtt.Rows[0]["NumDow"];
+                    TypNum = Convert.ToByte(dtt.Rows[0]["NumDow"]);
                 }
                 Int32 NrD = 0;
                 // When NumDow equals 1, numbering runs per document type and period through

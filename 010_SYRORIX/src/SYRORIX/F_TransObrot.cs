@@ -233,10 +233,10 @@ namespace SYRORIX
 
             #region numeracja
 
-            select = string.Format("SELECT NumDow FROM fksJednKalk WHERE JK={0}", _JK);
+            select = string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={0}", _JK);
             dtDan = CommonInfo.OpenSQLDataTable(select);
             if (dtDan.Rows.Count != 0)
-                 BN = (Byte)dtDan.Rows[0]["NumDow"];
+                 BN = Convert.ToByte(dtDan.Rows[0]["NumDow"]);
 
             // Both temp tables are created once per run and emptied for each invoice in the loop.
             // The DROP guard lets the form run the transfer again on the same connection without a

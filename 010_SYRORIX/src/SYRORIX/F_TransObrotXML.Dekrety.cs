@@ -109,12 +109,12 @@ public partial class F_TransObrotXML : global::System.Windows.Forms.Form
             Application.DoEvents();
             
             byte NumDow = 0;
-            SQLStr = string.Format("SELECT NumDow FROM fksJednKalk WHERE JK={0}", _JK);
+            SQLStr = string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={0}", _JK);
             dtP = CommonInfo.OpenSQLDataTable(SQLStr);
 
             if (dtP.Rows.Count != 0)
             {
-               NumDow = (byte)(dtP.Rows[0]["NumDow"]);
+               NumDow = Convert.ToByte(dtP.Rows[0]["NumDow"]);
             }
  
             //wyznaczamy kolejny numer dowodu

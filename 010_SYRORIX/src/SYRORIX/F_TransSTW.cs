@@ -240,9 +240,9 @@ namespace SYRORIX
       }
       
       byte NumDow = 0;
-      tblView = CommonInfo.OpenSQLDataTable(string.Format("SELECT NumDow FROM fksJednKalk WHERE JK={0}",_JK));
+      tblView = CommonInfo.OpenSQLDataTable(string.Format("SELECT NumDow=IsNull(NumDow,0) FROM fksJednKalk WHERE JK={0}",_JK));
       if (tblView.Rows.Count != 0)
-        NumDow = (byte)tblView.Rows[0]["NumDow"];;
+        NumDow = Convert.ToByte(tblView.Rows[0]["NumDow"]);;
       
       
       // NumDow = 1 selects per-type numbering kept in fksNumeracjaDow. Any other value, or no row,
