@@ -510,9 +510,9 @@ namespace SYRORIX_Plugins
             Assert.Equal("404 1 5700 Płace 1/2026,405 1 300 Narzut,231 0 5700 Do wypłaty", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)} {r["Tresc"]}")));
         }
 
-        /// <summary>A file of vouchers' entries (P88XML_DEKRETY) into one voucher (F_TransDekretyPodst).</summary>
-        [Fact]
-        public void VoucherEntriesFile_WantsTheFileThenBooksItsEntriesInOneVoucher()
+        /// <summary>The books of a vouchers' entries file: no vouchers, batches or plan; the year 2026, its January and the voucher type
+        /// PK; then the plan's accounts given (an SQL text).</summary>
+        static void VoucherEntriesBooks(string planKont)
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont");
             if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
@@ -521,7 +521,41 @@ namespace SYRORIX_Plugins
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
             if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
                 CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0); UPDATE fktPlanKont SET Wprow=1");
+            CommonInfo.ExecuteNonQuerySQL(planKont);
+        }
+
+        /// <summary>A file of the entries given, for January 2026, imported through F_TransDekretyPodst as type PK into a new batch; the
+        /// entries' log, which stays open over an error, is closed once it ends. Returns the boxes shown.</summary>
+        static List<string> ImportVoucherEntries(params TorsaTec.P88XMLDekrety.P88XMLDekret[] dekrety)
+        {
+            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
+            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
+            xml.Dekrety.AddRange(dekrety);
+            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
+
+            // The entries' log stays open over an error until it is closed.
+            using var log = new System.Windows.Forms.Timer { Interval = 200 };
+            log.Tick += (s, e) => Application.OpenForms.OfType<F_LogWindow>().Where(l => l.Visible && l.LogLines().LastOrDefault()?.Contains("Koniec przetwarzania") == true).ToList().ForEach(l => l.Close());
+            log.Start();
+            List<string> boxes;
+            using (var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty))
+                boxes = Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
+                {
+                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
+                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                    Field<TextBox>(x, "tbPlik").Text = plik;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x => { x.Close(); return true; });
+            File.Delete(plik);
+            return boxes;
+        }
+
+        /// <summary>A file of vouchers' entries (P88XML_DEKRETY) into one voucher (F_TransDekretyPodst).</summary>
+        [Fact]
+        public void VoucherEntriesFile_WantsTheFileThenBooksItsEntriesInOneVoucher()
+        {
+            VoucherEntriesBooks("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0); UPDATE fktPlanKont SET Wprow=1");
 
             var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
             var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
@@ -555,36 +589,11 @@ namespace SYRORIX_Plugins
         [Fact]
         public void VoucherEntriesFile_AnEntryOnAnAccountNotInThePlanBooksNoVoucherAndSaysSo()
         {
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont");
-            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
-            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
-            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1)");
+            VoucherEntriesBooks("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1)");
 
-            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
-            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
-            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m });
-            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "249", Strona = 0, Tresc = "Usługa", Kwota = 75m });
-            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
-
-            // The entries' log stays open over an error until it is closed.
-            using var log = new System.Windows.Forms.Timer { Interval = 200 };
-            log.Tick += (s, e) => Application.OpenForms.OfType<F_LogWindow>().Where(l => l.Visible && l.LogLines().LastOrDefault()?.Contains("Koniec przetwarzania") == true).ToList().ForEach(l => l.Close());
-            log.Start();
-            List<string> boxes;
-            using (var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty))
-                boxes = Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
-                {
-                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
-                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
-                    Field<TextBox>(x, "tbPlik").Text = plik;
-                    Invoke(x, "btnSave_Click");
-                    return true;
-                }, x => { x.Close(); return true; });
-            File.Delete(plik);
+            var boxes = ImportVoucherEntries(
+                new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m },
+                new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "249", Strona = 0, Tresc = "Usługa", Kwota = 75m });
             Assert.Equal("Nie powstał  dow.ksiegowy ???", boxes.Last());
             Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs") + Count("SELECT COUNT(*) FROM fktPaczki"));
         }
@@ -592,37 +601,13 @@ namespace SYRORIX_Plugins
         [Fact]
         public void VoucherEntriesFile_AnEntryAtARateNotYetKeptStoresTheRateAndIsBooked()
         {
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM tslKursyWalut WHERE NrTabeli = '7/A/NBP/2026'");
-            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
-            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
-            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0, 1); UPDATE fktPlanKont SET Waluta = 1 WHERE Konto = '240'");
+            VoucherEntriesBooks("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0, 1); UPDATE fktPlanKont SET Waluta = 1 WHERE Konto = '240'");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKursyWalut WHERE NrTabeli = '7/A/NBP/2026'");
 
-            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
-            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
-            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 430m });
-            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 430m, KwotaW = 100m,
-                Waluta = "EUR", NrTabeli = "7/A/NBP/2026", DataTabeli = new DateTime(2026, 1, 12), Kurs = 4.3m });
-            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
-
-            // The entries' log stays open over an error until it is closed.
-            using var log = new System.Windows.Forms.Timer { Interval = 200 };
-            log.Tick += (s, e) => Application.OpenForms.OfType<F_LogWindow>().Where(l => l.Visible && l.LogLines().LastOrDefault()?.Contains("Koniec przetwarzania") == true).ToList().ForEach(l => l.Close());
-            log.Start();
-            List<string> boxes;
-            using (var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty))
-                boxes = Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
-                {
-                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
-                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
-                    Field<TextBox>(x, "tbPlik").Text = plik;
-                    Invoke(x, "btnSave_Click");
-                    return true;
-                }, x => { x.Close(); return true; });
-            File.Delete(plik);
+            var boxes = ImportVoucherEntries(
+                new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 430m },
+                new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 430m, KwotaW = 100m,
+                    Waluta = "EUR", NrTabeli = "7/A/NBP/2026", DataTabeli = new DateTime(2026, 1, 12), Kurs = 4.3m });
             Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKsSzcz ds JOIN tslKursyWalut k ON k.ID = ds.WskWaluty WHERE k.NrTabeli = '7/A/NBP/2026' AND ds.KwotaW = 100"));
         }
@@ -631,38 +616,14 @@ namespace SYRORIX_Plugins
         [Fact]
         public void VoucherEntriesFile_AnEntryOnASettlementAccountIsBookedWithTheCounterpartyOfTheFile()
         {
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fksWykazROR WHERE Rozrachunki = 4");
-            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
-            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
-            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='PK'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
-            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow, Rozrachunki) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1, 0), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0, 1, 4)");
+            VoucherEntriesBooks("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow, Rozrachunki) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1, 0), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0, 1, 4)");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksWykazROR WHERE Rozrachunki = 4");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksWykazROR (ROR, Rozrachunki, Nazwa, Domyslne) VALUES ('RP', 4, 'Rozrachunki pozostałe', 1); INSERT INTO tblKlienci (Nazwa_Firmy) VALUES ('Dostawca usług')");
             int kontrahent = Count("SELECT MAX(IDOdbiorcy) FROM tblKlienci");
 
-            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
-            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
-            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m });
-            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 75m, Faktura = "FZ/7/2026", Kontrahent = kontrahent });
-            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
-
-            // The entries' log stays open over an error until it is closed.
-            using var log = new System.Windows.Forms.Timer { Interval = 200 };
-            log.Tick += (s, e) => Application.OpenForms.OfType<F_LogWindow>().Where(l => l.Visible && l.LogLines().LastOrDefault()?.Contains("Koniec przetwarzania") == true).ToList().ForEach(l => l.Close());
-            log.Start();
-            List<string> boxes;
-            using (var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty))
-                boxes = Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
-                {
-                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
-                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
-                    Field<TextBox>(x, "tbPlik").Text = plik;
-                    Invoke(x, "btnSave_Click");
-                    return true;
-                }, x => { x.Close(); return true; });
-            File.Delete(plik);
+            var boxes = ImportVoucherEntries(
+                new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m },
+                new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 75m, Faktura = "FZ/7/2026", Kontrahent = kontrahent });
             Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
             Assert.Equal(kontrahent, Count("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Faktura = 'FZ/7/2026' AND ROR = 'RP'"));
         }
