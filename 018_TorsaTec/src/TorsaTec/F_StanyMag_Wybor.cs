@@ -223,13 +223,13 @@ namespace TorsaTec
               switch (this.cbCoPokazac.SelectedIndex)
               {
                 case 0:
-                  str2 = "AND DS.Stan<>0";
+                  str2 = "HAVING SUM(DS.Stan)<>0";
                   break;
                 case 1:
-                  str2 += "AND DS.Stan<ISNULL(KO.Zapas_Min,0)";
+                  str2 += "HAVING SUM(DS.Stan)<ISNULL(KO.Zapas_Min,0)";
                   break;
                 case 2:
-                  str2 = "AND DS.Stan=0";
+                  str2 = "HAVING SUM(DS.Stan)=0";
                   break;
                 default:
                   str2 = string.Empty;
@@ -238,7 +238,7 @@ namespace TorsaTec
               // CROSS APPLY takes CenaEwid from the newest document (by DataWystawienia) for the
               // same warehouse and item. CenaEwid is part of GROUP BY, so it does not split the
               // SUM of Stan.
-              SQLQueryText = "SELECT DS.Wk, DS.Indeks, KO.KodKreskowy, KO.Nazwa, KO.Opis, SUM(DS.Stan) AS Stan, KO.Zapas_Min, KO.Zapas_Max, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, tabCen.CenaEwid AS CenaEwid, KO.VAT FROM tblDokMagSzcz DS\r\n                                    INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag\r\n                                    INNER JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks=DS.Indeks\r\n                                    CROSS APPLY\r\n                                            (\r\n                                            SELECT TOP 1 DSS.CenaEwid\r\n                                            FROM    tblDokMag DSM\r\n\t\t                                    INNER JOIN tblDokMagSzcz DSS ON DSS.ID_DokMag = DSM.ID\r\n                                            WHERE DSM.Nr_Mag = DM.Nr_Mag AND DSS.WK = DS.WK AND DSS.Indeks=DS.Indeks AND DSS.ID_Dostawy IS NULL\r\n\t\t                                    ORDER BY DataWystawienia DESC\r\n                                            ) tabCen\r\n                                    WHERE DM.Nr_Mag={0} AND DS.ID_Dostawy IS NULL {1} {2}\r\n                                    GROUP BY DS.WK, DS.Indeks, KO.KodKreskowy, KO.Nazwa, KO.Opis, KO.Zapas_Min, KO.Zapas_Max, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, tabCen.CenaEwid, KO.VAT";
+              SQLQueryText = "SELECT DS.Wk, DS.Indeks, KO.KodKreskowy, KO.Nazwa, KO.Opis, SUM(DS.Stan) AS Stan, KO.Zapas_Min, KO.Zapas_Max, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, tabCen.CenaEwid AS CenaEwid, KO.VAT FROM tblDokMagSzcz DS\r\n                                    INNER JOIN tblDokMag DM ON DM.ID = DS.ID_DokMag\r\n                                    INNER JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks=DS.Indeks\r\n                                    CROSS APPLY\r\n                                            (\r\n                                            SELECT TOP 1 DSS.CenaEwid\r\n                                            FROM    tblDokMag DSM\r\n\t\t                                    INNER JOIN tblDokMagSzcz DSS ON DSS.ID_DokMag = DSM.ID\r\n                                            WHERE DSM.Nr_Mag = DM.Nr_Mag AND DSS.WK = DS.WK AND DSS.Indeks=DS.Indeks AND DSS.ID_Dostawy IS NULL\r\n\t\t                                    ORDER BY DataWystawienia DESC\r\n                                            ) tabCen\r\n                                    WHERE DM.Nr_Mag={0} AND DS.ID_Dostawy IS NULL {1}\r\n                                    GROUP BY DS.WK, DS.Indeks, KO.KodKreskowy, KO.Nazwa, KO.Opis, KO.Zapas_Min, KO.Zapas_Max, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, tabCen.CenaEwid, KO.VAT {2}";
             }
             else
               SQLQueryText = "SELECT KO.Wk, KO.Indeks, KO.KodKreskowy, KO.Nazwa, KO.Opis, tabStan.Stan, KO.Zapas_Min, KO.Zapas_Max, KO.JM, KO.Nr_Katalog, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, tabCen.CenaEwid, KO.VAT FROM tblKartOp KO\r\n                                    OUTER APPLY\r\n                                            (\r\n                                            SELECT TOP 1 DSS.CenaEwid\r\n                                            FROM    tblDokMag DSM\r\n\t\t                                    INNER JOIN tblDokMagSzcz DSS ON DSS.ID_DokMag = DSM.ID\r\n                                            WHERE DSM.Nr_Mag = {0} AND DSS.WK = KO.WK AND DSS.Indeks=KO.Indeks AND DSS.ID_Dostawy IS NULL\r\n\t\t                                    ORDER BY DataWystawienia DESC\r\n                                            ) tabCen\r\n\t\t\t\t\t\t\t\t\tOUTER APPLY \r\n\t\t\t\t\t\t\t\t\t(\r\n\t\t\t\t\t\t\t\t\t\tSELECT SUM(Stan) AS Stan FROM tblDokMag DM\r\n\t\t\t\t\t\t\t\t\t\tINNER JOIN tblDokMagSzcz DS ON DS.ID_DokMag = DM.ID \r\n\t\t\t\t\t\t\t\t\t\tWHERE DM.Nr_Mag={0} AND DS.WK = KO.WK AND DS.Indeks=KO.Indeks AND DS.ID_Dostawy IS NULL\r\n\t\t\t\t\t\t\t\t\t) tabStan\r\nWHERE 1=1 {1} {2}\r\nGROUP BY KO.WK, KO.Indeks, KO.KodKreskowy, KO.Akronim, KO.Nazwa, KO.Opis, tabStan.Stan, KO.Grupa, KO.Typ, KO.RodzajTowaru, KO.JM, KO.Nr_Katalog, KO.Zapas_Min,KO.Zapas_Max, KO.Szerokosc, KO.Dlugosc, KO.Wysokosc, tabCen.CenaEwid, KO.VAT";
