@@ -468,6 +468,31 @@ namespace Suite.Tests
             Assert.Equal(new[] { "ZAM_C" }, zerowe);
         }
 
+        [Fact]
+        public void Stock_ThePickersWarehouseOptionsTestTheItemsTotalStockNotItsLines()
+        {
+            // in the warehouse A has lines 5 and 0 (minimum 1), B 5 and -5 (no minimum), C 1 and 1 (minimum 10); before (find 81)
+            // each line was tested: "tylko ze stanem" listed B with 0, "tylko poniżej stanu min." A and B, "tylko zerowe" A with 0
+            Clear("tblDokMagSzcz tblDokMag");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblKartOp (WK, Indeks, Nazwa, JM, VAT, Zapas_Min) SELECT 1, v.i, v.i, 'szt', '23', v.m FROM (VALUES ('MAG_A', 1), ('MAG_B', NULL), ('MAG_C', 10)) v(i, m) WHERE NOT EXISTS (SELECT 1 FROM tblKartOp WHERE Indeks=v.i)");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblDokMag (Nr_Mag, NrDokum, DataWystawienia) VALUES (1, 'PZ/1/2026', '20260110')");
+            int id = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(ID) FROM tblDokMag"));
+            CommonInfo.ExecuteNonQuerySQL($"INSERT INTO tblDokMagSzcz (ID_DokMag, WK, Indeks, Ilosc, Stan, CenaEwid) VALUES ({id}, 1, 'MAG_A', 5, 5, 2), ({id}, 1, 'MAG_A', 3, 0, 2), ({id}, 1, 'MAG_B', 5, 5, 2), ({id}, 1, 'MAG_B', 5, -5, 2), ({id}, 1, 'MAG_C', 1, 1, 2), ({id}, 1, 'MAG_C', 1, 1, 2)");
+            using var f = new F_StanyMag_Wybor { SetTypDanych = F_StanyMag_Wybor.TypDanych.magazyn };
+            var lists = new List<string>();
+            var boxes = WithForm(f, () =>
+            {
+                foreach (int i in new[] { 0, 1, 2 })
+                {
+                    Field<ComboBox>(f, "cbCoPokazac").SelectedIndex = i;
+                    f.LoadData();
+                    lists.Add(string.Join(" ", Field<BindingSource>(f, "bs").List.Cast<DataRowView>().Select(r => r["Indeks"] + "=" + Convert.ToDecimal(r["Stan"]).ToString("0")).OrderBy(s => s)));
+                }
+            });
+            Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+            Assert.Equal(new[] { "MAG_A=5 MAG_C=2", "MAG_C=2", "MAG_B=0" }, lists);
+        }
+
         static (bool saved, F_PlanProd_Add f, List<string> boxes) PlanRow(DateTime od, DateTime @do)
         {
             Clear("tblPP_PlanProd");
