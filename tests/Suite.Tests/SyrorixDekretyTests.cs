@@ -433,6 +433,27 @@ namespace Suite.Tests
             Assert.Equal("PK-1-1", (string)CommonInfo.ReturnSingleValueFromSQL("SELECT NrDow FROM fktDowodyKs"));
         }
 
+        /// <summary>Find 78: a line on an account with a cost carrier type (TypJN), pasted into a new voucher with its carrier, feature and
+        /// quantity, is booked with that quantity and feature, as into an existing voucher.</summary>
+        [Fact]
+        public void ExcelPaste_ALineWithAQuantityAndACostCarrierIntoANewVoucherKeepsThem()
+        {
+            Vouchers();
+            Sql("DELETE FROM fksJNCecha; DELETE FROM fksJNWykaz", "DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), " +
+                "('D', 1, 4, 'Tresc'), ('D', 1, 5, 'Obiekt JN'), ('D', 1, 6, 'Cecha JN'), ('D', 1, 7, 'Ilość')", "UPDATE fktPlanKont SET TypJN = 'ZL' WHERE Konto = '401'");
+            try
+            {
+                Assert.Empty(PasteVouchers((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), "401\t100\t250\tZakup materiałów\tZL-7\tstal\t12\r\n"));
+            }
+            finally
+            {
+                Sql("UPDATE fktPlanKont SET TypJN = NULL WHERE Konto = '401'");
+            }
+            Assert.Equal("401:12.00:ZL-7/stal", string.Join(",", CommonInfo.OpenSQLDataTable(
+                "SELECT k.Konto, ds.Ilosc, c.Symbol, c.Cecha FROM fktDowodyKsSzcz ds JOIN fktPlanKont k ON k.UID = ds.UID_fktPlanKont LEFT JOIN fksJNCecha c ON c.UID = ds.UID_fksJNCecha WHERE ds.Strona = 1")
+                .Rows.Cast<DataRow>().Select(r => $"{r[0]}:{(r[1] is DBNull ? "NULL" : Convert.ToDecimal(r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))}:{r[2]}/{r[3]}")));
+        }
+
         [Fact]
         public void Secretariat_TheMenuListsTheSecretariatsDocumentsAndOneAddedThereIsListedOnceItsTypeIsChosen()
         {
