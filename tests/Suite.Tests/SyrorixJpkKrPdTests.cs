@@ -98,7 +98,17 @@ namespace Suite.Tests
                     if (!x.Visible || Field<ComboBox>(x, "cbOkres").DataSource == null)
                         return false;
                     Field<ComboBox>(x, "cbOkres").SelectedValue = "202601";
+                    // Save clicked once more while the calculation runs (it lets messages through) starts no second run.
+                    var again = new System.Windows.Forms.Timer { Interval = 1 };
+                    again.Tick += (s, e) =>
+                    {
+                        if (!Application.OpenForms.OfType<lanroVio.F_ProgressForm>().Any()) return;
+                        again.Stop();
+                        Field<Button>(x, "btnSave").PerformClick();
+                    };
+                    again.Start();
                     Field<Button>(x, "btnSave").PerformClick();
+                    again.Dispose();
                     return true;
                 }));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM tblDeklaracje WHERE Typ='JPK_KR_PD'"));

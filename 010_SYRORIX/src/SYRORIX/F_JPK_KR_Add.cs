@@ -194,14 +194,15 @@ namespace SYRORIX
             {
                 if (Validate())
                 {
+                    Enabled = false;
                     F_ProgressForm Pf = new F_ProgressForm();
                     Pf.HideProgressBar = true;
                     Pf.InfoMsg = "Naliczanie deklaracji";
                     Pf.StepMsg = ".. czekaj ..";
                     Pf.Show();
                     Pf.Refresh();
-                    // Only SQL errors are caught here. They are shown, and the progress window
-                    // still gets closed.
+                    // Only SQL errors are caught here. They are shown; the form is enabled again and
+                    // the progress window closed after any error.
                     try
                     {
                         Nalicz();
@@ -210,8 +211,11 @@ namespace SYRORIX
                     {
                         System.Windows.Forms.MessageBox.Show(ex.Message, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     }
-                    Enabled = true;
-                    Pf.Close();
+                    finally
+                    {
+                        Enabled = true;
+                        Pf.Close();
+                    }
                 }
             }
             else

@@ -194,6 +194,7 @@ namespace SYRORIX
             {
                 if (this.Validate())
                 {
+                    this.Enabled = false;
                     lanroVio.F_ProgressForm frmProgres = new lanroVio.F_ProgressForm();
                     frmProgres.HideProgressBar = true;
                     frmProgres.InfoMsg = "Naliczanie deklaracji";
@@ -208,9 +209,11 @@ namespace SYRORIX
                     {
                         MessageBox.Show(sE.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-
-                    this.Enabled = true;
-                    frmProgres.Close();
+                    finally
+                    {
+                        this.Enabled = true;
+                        frmProgres.Close();
+                    }
                 }
             }
             else
