@@ -462,6 +462,26 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ChartOfAccounts_APickerInTheGridViewReturnsTheChosenRow()
+        {
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktPlanKont WHERE JK=1 AND RokObr='2026'");
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki) VALUES (NEWID(), 1, '2026', '201', 'a', 0, 0)");
+            // Opened as a voucher's account button opens it: a picker with no MDI parent; the user turns to the grid view.
+            using var f = new TorsaTec.F_JK_PlanKont(1, "2026", string.Empty);
+            f.Show();
+            if (!Field<ToolStripMenuItem>(f, "btnSettings_Grid").Checked)
+                Invoke(f, "btnSettings_Grid_Click");
+            try
+            {
+                var bs = Field<BindingSource>(f, "bs");
+                bs.Position = bs.Find("Konto", "201");
+                Invoke(f, "btnChoose_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            finally { Invoke(f, "btnSettings_Tree_Click"); f.Close(); }
+        }
+
+        [Fact]
         public void VatRates_ACountrysStandardRateIsStoredUnderItAndARateLeftEmptyIsRefused()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslVAT WHERE IDKraju='DE'; DELETE FROM tslKraje WHERE IDKraju='DE'; INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('DE', 'Niemcy', 1)");

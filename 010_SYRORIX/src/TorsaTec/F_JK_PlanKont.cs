@@ -461,11 +461,11 @@ ORDER BY p.Konto";
 
         /// <summary>
         /// Used when the form is opened as an account picker (no MDI parent). OK is returned only
-        /// when a tree row is selected; the caller reads the choice from the form.
+        /// when a row of the shown view (tree or grid) is selected; the caller reads the choice from the form.
         /// </summary>
         private void ChooseIt()
         {
-            if (fdlv.SelectedObject == null)
+            if ((btnSettings_Tree.Checked ? fdlv.SelectedObject : bs.Current) == null)
                 this.DialogResult = DialogResult.Cancel;
             else
                 this.DialogResult = DialogResult.OK;
