@@ -153,7 +153,7 @@ namespace SYRORIX
 
                 if (cbSposob.SelectedIndex == 0)
                 {
-                    ZapiszXML();
+                    if (!ZapiszXML()) return;
                 }
                 else
                 {
@@ -203,7 +203,7 @@ namespace SYRORIX
 
                                 if (tbPlik.TextLength > 0)
                                 {
-                                    ZapiszXML();
+                                    if (!ZapiszXML()) return;
                                 }
                                 else
                                 {
@@ -291,10 +291,10 @@ namespace SYRORIX
 
         /// <summary>
         /// This loads tbPlik into xmlDekrety. The form code must be P88XML_DEKRETY and the version
-        /// must be 1-0. Every error is only shown to the user, and the caller carries on with
-        /// whatever was read.
+        /// must be 1-0. Every error is shown to the user and returns false, so the caller stops;
+        /// true means the file was read.
         /// </summary>
-        private void ZapiszXML()
+        private bool ZapiszXML()
         {
             try
             {
@@ -310,20 +310,22 @@ namespace SYRORIX
                 if (xmlDekrety._kodFormularza.KodSystemowy != "P88XML_DEKRETY")
                 {
                     MessageBox.Show("Błedny typ formularza wczytania dekretów");
-                    return;
+                    return false;
                 }
 
                 if (xmlDekrety._kodFormularza.Wersja != "1-0")
                 {
                     MessageBox.Show("Błedna wersja formularza wczytania dekretów, wymagana: 1-0");
                     btnSave.Enabled = true;
-                    return;
+                    return false;
                 }
             }
             catch (Exception ex)
             {
                 MsgBox.Show("Bład w pliku XML: " + ex.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
