@@ -654,6 +654,7 @@ namespace SYRORIX
             {
                 MessageBox.Show("Brak danych do wczytania");
                 Close();
+                return;
             }
 
             // With no batch chosen, a new fktPaczki row is created under a fresh Guid. It is read
