@@ -627,6 +627,40 @@ namespace SYRORIX_Plugins
             Assert.Equal("Dow.ksiegowy: PK-1-1  w paczce: 1", boxes.Last());
             Assert.Equal(kontrahent, Count("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Faktura = 'FZ/7/2026' AND ROR = 'RP'"));
         }
+        /// <summary>Find 91: a file that is no XML, a path with no file and a file of another form (its entries good): the import says
+        /// so once and stops there: no voucher, no batch (the vouchers are numbered in their batch).</summary>
+        [Fact]
+        public void VoucherEntriesFile_AFileNotReadOrOfAnotherFormIsSaidOnceAndBooksNothing()
+        {
+            VoucherEntriesBooks("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Wprow) VALUES (NEWID(), 1, '2026', '402', 'Usługi', 0, 1), (NEWID(), 1, '2026', '240', 'Rozrachunki', 0, 1)");
+            var zly = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
+            File.WriteAllText(zly, "<P88XMLDekrety><Dekrety>");
+            var inny = Path.ChangeExtension(zly, "inny.xml");
+            var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
+            xml._kodFormularza.KodSystemowy = "P88XML_DOKUMENTY";
+            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m });
+            xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 75m });
+            using (var w = File.Create(inny)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
+            List<string> Import(string plik)
+            {
+                using var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty);
+                return Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
+                {
+                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
+                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
+                    Field<TextBox>(x, "tbPlik").Text = plik;
+                    Invoke(x, "btnSave_Click");
+                    return true;
+                }, x => { x.Close(); return true; });
+            }
+
+            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(Import(zly)));
+            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(Import(Path.ChangeExtension(zly, "brak.xml"))));
+            Assert.Equal(new[] { "Błedny typ formularza wczytania dekretów" }, Import(inny));
+            File.Delete(zly);
+            File.Delete(inny);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs") + Count("SELECT COUNT(*) FROM fktPaczki"));
+        }
         /// <summary>A month's depreciation of the fixed-asset cards (part 015) into the books by their posting scheme (F_TransSTW;
         /// st_TransFK mode 1 and fk_TransSTW_zapDok in db/015_TELDARO.sql).</summary>
         [Fact]
