@@ -144,7 +144,7 @@ namespace SYRORIX{
 				Application.DoEvents();
 
 				if (cbSposob.SelectedIndex==0){
-					ZapiszXML();
+					if (!ZapiszXML()) return;
 				}else{
 
 					#region Plugin
@@ -179,7 +179,7 @@ namespace SYRORIX{
 
 									this.tbPlik.Text = theMethod.Invoke(frm, null) as string;
 									if (tbPlik.TextLength > 0){
-										ZapiszXML();
+										if (!ZapiszXML()) return;
 									}else{
 										MessageBox.Show("Wystąpił problem z generacją pliku XML Dekretów", "Uwaga");
 										return;
@@ -243,7 +243,7 @@ namespace SYRORIX{
 				}
 			}
 		}
-		private void ZapiszXML()
+		private bool ZapiszXML()
 		{
 			try{
 				FakDekrety= new P88XMLFakDekrety();
@@ -254,14 +254,17 @@ namespace SYRORIX{
 				}
 				if(FakDekrety._kodFormularza.KodSystemowy!="P88XML_DEK"){
 					MessageBox.Show("Błedny typ formularza wczytania dekretów");
-					return;
+					return false;
 				}
 				if(FakDekrety._kodFormularza.Wersja!="1-2"){
 					MessageBox.Show("Błedna wersja formularza wczytania dekretów, wymagana: 1-2");
 					this.btnSave.Enabled = true;
 				}
-			}catch{
+			}catch(Exception ex){
+				MessageBox.Show("Bład w pliku XML: " + ex.Message);
+				return false;
 			}
+			return true;
 		}
 		private void Transmisja()
 		{
