@@ -345,6 +345,7 @@ namespace SYRORIX{
 			{
 				MessageBox.Show("Brak danych do wczytania");
 				this.Close();
+				return;
 			}
 
 			#region UID pacznki
