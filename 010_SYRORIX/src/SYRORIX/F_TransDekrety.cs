@@ -558,7 +558,7 @@ namespace SYRORIX{
 							dt1 = new DataTable();
 							cm = String.Format(
 								"SELECT ID,Kurs FROM tslKursyWalut WHERE (IDWaluty='{0}') AND (Dzien='{1:yyyyMMdd}') AND \r\n                            (NrTabeli='{2}') AND (Kurs={3}) AND (Przelicznik={4})"
-								,SqlTxt(Waluta), DataTabeli, SqlTxt(NrTabeli), KursW.ToString("0.0000", CultureInfo.InvariantCulture),PkwiuWWM.ToString("0.0000", CultureInfo.InvariantCulture));
+								,SqlTxt(Waluta), DataTabeli, SqlTxt("_"+NrTabeli), KursW.ToString("0.0000", CultureInfo.InvariantCulture),PkwiuWWM.ToString("0.0000", CultureInfo.InvariantCulture));
 							dt1 = CommonInfo.OpenSQLDataTable(cm);
 							if (dt1.Rows.Count==0){
 								m="INSERT INTO tslKursyWalut (IDWaluty,Dzien,Kurs,NrTabeli,Rok,Uzytkownik)\r\n                                 Values ('{0}','{1:yyyyMMdd}',{2},'{3}',{4},'{5}')";
