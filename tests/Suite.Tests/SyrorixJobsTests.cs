@@ -243,6 +243,64 @@ namespace Suite.Tests
             Assert.Equal($"201 1 123 {karta["IDOdbiorcy"]} FS/7 NH,700 0 123   ", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.##} {r["IDKontrahenta"]} {r["Faktura"]} {r["ROR"]}")));
         }
 
+        /// <summary>
+        /// F_TransDekrety as the test above drives it (file way, type FS, no pairing, no 5 -> 4) on a file of <paramref name="fd"/>
+        /// (null: a file that isn't there); the batches and vouchers emptied first. Returns the message boxes' texts.
+        /// </summary>
+        static List<string> ImportInvoiceVouchers(TorsaTec.P88XMLFakDekrety fd)
+        {
+            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fksNumeracjaDow");
+            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
+            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
+            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='FS'") == 0)
+                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FS', 'Faktura sprzedaży')");
+            if (fd != null)
+                using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLFakDekrety>().Serialize(w, fd);
+
+            var boxes = new List<string>();
+            using var timer = WatchBoxes(boxes);
+            var f = new F_TransDekrety(Guid.Empty, -1, string.Empty, string.Empty);
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ComboBox>(f, "cbSposob").SelectedIndex = 0;
+                Field<ComboBox>(f, "cbTypD").SelectedValue = "FS";
+                Field<CheckBox>(f, "xPP").Checked = false;
+                Field<CheckBox>(f, "x54").Checked = false;
+                Field<TextBox>(f, "tbPlik").Text = plik;
+                Invoke(f, "btnSave_Click");
+            }
+            finally
+            {
+                if (!f.IsDisposed) f.Close();
+                File.Delete(plik);
+            }
+            return boxes;
+        }
+
+        [Fact]
+        public void InvoiceVoucherFile_OfAnotherFormWithNoInvoicesOrMissingIsRefusedAndBooksNothing()
+        {
+            // Another form's file (find 83): refused, and its invoice isn't booked.
+            var fd = new TorsaTec.P88XMLFakDekrety();
+            fd._kodFormularza.KodSystemowy = "P88XML_FAK";
+            fd.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura { NrDokumentu = "FS/8", DataWystawienia = new DateTime(2026, 1, 12), WartoscFaktury = 50m });
+            Assert.Equal(new[] { "Błedny typ formularza wczytania dekretów" }, ImportInvoiceVouchers(fd));
+            Assert.Equal((0, 0), (Count("SELECT COUNT(*) FROM fktDowodyKs"), Count("SELECT COUNT(*) FROM fktPaczki")));
+
+            // A file with no invoices (find 79): the form closes and no batch is left.
+            Assert.Equal(new[] { "Brak danych do wczytania", "Nie powstał  dow.ksiegowy ???" }, ImportInvoiceVouchers(new TorsaTec.P88XMLFakDekrety()));
+            Assert.Equal((0, 0), (Count("SELECT COUNT(*) FROM fktDowodyKs"), Count("SELECT COUNT(*) FROM fktPaczki")));
+
+            // A file that isn't there (find 86): the error is shown and nothing goes on.
+            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(ImportInvoiceVouchers(null)));
+            Assert.Equal((0, 0), (Count("SELECT COUNT(*) FROM fktDowodyKs"), Count("SELECT COUNT(*) FROM fktPaczki")));
+        }
+
         [Fact]
         public void VatGroups_AreListedUnderTheChosenRegisterKindAndThePurchaseListHoldsThePurchaseKindsOnly()
         {
