@@ -302,6 +302,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void InvoiceVoucherFile_TwoInvoicesAtARateOtherThanTheirTablesStoredOneShareOneNewRate()
+        {
+            // Table 007/A/NBP/2026 is stored at 4.21; both invoices come at 4.30: the first stores the rate as _007/A/NBP/2026,
+            // the second finds it there (find 90).
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKursyWalut WHERE NrTabeli IN ('007/A/NBP/2026', '_007/A/NBP/2026'); INSERT INTO tslKursyWalut (IDWaluty, Dzien, Rok, NrTabeli, Kurs, Przelicznik) VALUES ('EUR', '20260112', 2026, '007/A/NBP/2026', 4.21, 1)");
+            var fd = new TorsaTec.P88XMLFakDekrety();
+            foreach (var nr in new[] { "FS/9", "FS/10" })
+                fd.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura { NrDokumentu = nr, DataWystawienia = new DateTime(2026, 1, 12), WartoscFaktury = 430m,
+                    WartoscFakturyWal = 100m, Waluta = "EUR", NrTabeli = "007/A/NBP/2026", DataTabeli = new DateTime(2026, 1, 12), Kurs = 4.3m });
+            Assert.Equal(new[] { "Dow.ksiegowe od: FS-1-1  do: FS-1-2  w paczce: 1" }, ImportInvoiceVouchers(fd));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tslKursyWalut WHERE NrTabeli='_007/A/NBP/2026'"));
+        }
+
+        [Fact]
         public void VatGroups_AreListedUnderTheChosenRegisterKindAndThePurchaseListHoldsThePurchaseKindsOnly()
         {
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksGrupyVAT; INSERT INTO fksGrupyVAT (GVat, Nazwa, Typ) VALUES ('23', 'Zakup 23%', 0), ('S', 'Sprzedaż 23%', 2)");
