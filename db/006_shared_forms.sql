@@ -142,7 +142,7 @@ CREATE TABLE tslKursyWalut (
     Rok smallint NULL,
     NrTabeli nvarchar(20) NULL,
     Kurs decimal(18,6) NULL,
-    Przelicznik int NULL DEFAULT 1,
+    Przelicznik decimal(18,4) NULL DEFAULT 1,
     Wsk bit NULL,
     Aktualizacja datetime NULL,
     Uzytkownik nvarchar(50) NULL

@@ -305,14 +305,16 @@ namespace Suite.Tests
         public void InvoiceVoucherFile_TwoInvoicesAtARateOtherThanTheirTablesStoredOneShareOneNewRate()
         {
             // Table 007/A/NBP/2026 is stored at 4.21; both invoices come at 4.30: the first stores the rate as _007/A/NBP/2026,
-            // the second finds it there (find 90).
+            // the second finds it there (find 90); a third at 4.21 takes the stored row (its conversion factor read as the
+            // program's other readers of the rate read it: a decimal).
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM tslKursyWalut WHERE NrTabeli IN ('007/A/NBP/2026', '_007/A/NBP/2026'); INSERT INTO tslKursyWalut (IDWaluty, Dzien, Rok, NrTabeli, Kurs, Przelicznik) VALUES ('EUR', '20260112', 2026, '007/A/NBP/2026', 4.21, 1)");
             var fd = new TorsaTec.P88XMLFakDekrety();
-            foreach (var nr in new[] { "FS/9", "FS/10" })
+            foreach (var (nr, kurs) in new[] { ("FS/9", 4.3m), ("FS/10", 4.3m), ("FS/11", 4.21m) })
                 fd.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura { NrDokumentu = nr, DataWystawienia = new DateTime(2026, 1, 12), WartoscFaktury = 430m,
-                    WartoscFakturyWal = 100m, Waluta = "EUR", NrTabeli = "007/A/NBP/2026", DataTabeli = new DateTime(2026, 1, 12), Kurs = 4.3m });
-            Assert.Equal(new[] { "Dow.ksiegowe od: FS-1-1  do: FS-1-2  w paczce: 1" }, ImportInvoiceVouchers(fd));
+                    WartoscFakturyWal = 100m, Waluta = "EUR", NrTabeli = "007/A/NBP/2026", DataTabeli = new DateTime(2026, 1, 12), Kurs = kurs });
+            Assert.Equal(new[] { "Dow.ksiegowe od: FS-1-1  do: FS-1-3  w paczce: 1" }, ImportInvoiceVouchers(fd));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM tslKursyWalut WHERE NrTabeli='_007/A/NBP/2026'"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM tslKursyWalut WHERE NrTabeli LIKE '%007/A/NBP/2026'"));
         }
 
         [Fact]
