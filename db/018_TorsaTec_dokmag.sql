@@ -13,7 +13,7 @@ CREATE OR REPLACE FUNCTION sp_DokMag_Widok(p_id integer) RETURNS TABLE (ID integ
     Platnik_Kod_Pocztowy varchar, Platnik_Miasto varchar, Platnik_IDKraju varchar, Platnik_NIP varchar, Platnik_ILN varchar,
     IDMiejscaDost integer, ID_Zamowienia integer, NrZamKlienta varchar, DataZamowienia timestamp, NrAwizo bigint,
     Awizo_Data timestamp, Awizo_PlanDataDost timestamp, Awizo_OczDataDost timestamp, MAG_NrJednKoduj varchar,
-    IDWaluty varchar, Kurs numeric, Przelicznik integer, NrTabeli varchar, DataTabeli timestamp, NrFaktury varchar,
+    IDWaluty varchar, Kurs numeric, Przelicznik numeric, NrTabeli varchar, DataTabeli timestamp, NrFaktury varchar,
     DataFaktury timestamp, NrKSeF varchar, OznKSeF smallint, NrWz varchar, SposobZaplaty varchar, TerminZaplaty timestamp,
     KodRodzajuTransportu varchar, KodTransakcjiWewn varchar, KodWarunkowDostaw varchar, OE varchar, OE_Nazwa varchar,
     Opis text, Przyg_Przez varchar, Przyg_Data timestamp, Zatw boolean)

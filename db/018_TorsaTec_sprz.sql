@@ -205,7 +205,7 @@ CREATE OR REPLACE FUNCTION sp_DokSprz_Widok(id integer) RETURNS TABLE (ID intege
     Bank_Nazwa varchar, Bank_Konto varchar, Bank_SWIFT varchar, Bank_Wal varchar,
     Bank_Nazwa2 varchar, Bank_Konto2 varchar, Bank_SWIFT2 varchar, Bank_Wal2 varchar,
     NrZamowienia integer, NrZamKlienta varchar, DataZamowienia timestamp, ListaWZ varchar,
-    Przelicznik integer, NrTabeli varchar, DataTabeli timestamp, KodRodzajuTransportu varchar, KodTransakcjiWewn varchar,
+    Przelicznik numeric, NrTabeli varchar, DataTabeli timestamp, KodRodzajuTransportu varchar, KodTransakcjiWewn varchar,
     KodWarunkowDostaw varchar, EE boolean, SW boolean)
 LANGUAGE sql STABLE AS $$
     SELECT d.id, d.rokobr::varchar, d.nr_mag, d.typ::varchar, t.nazwa, t.korekta, d.nrdokum::varchar, d.datawystawienia, d.datadostawy,
