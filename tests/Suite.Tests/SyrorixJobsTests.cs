@@ -195,17 +195,10 @@ namespace Suite.Tests
         {
             // A P88XML_DEK file of one sales invoice to a payer the customers don't hold: 201 (settled per customer) Wn 123, 700 Ma 123.
             // The payer is looked up (fkn_KontrH, called with literals for the issue date and Kontr) and a card is made from the file.
-            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktDowodyKsSzcz; DELETE FROM fktDowodyKs; DELETE FROM fktPaczki; DELETE FROM fktPlanKont; DELETE FROM fksNumeracjaDow; DELETE FROM tblKlienci WHERE NIP='526-025-09-95'");
-            if (Count("SELECT COUNT(*) FROM tblOkresySpraw WHERE Symbol='2026'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO tblOkresySpraw (Symbol, Domyslny, DataOd, DataDo) VALUES ('2026', 0, '20260101', '20261231')");
-            if (Count("SELECT COUNT(*) FROM fksOkresySpraw WHERE Symbol='202601'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('202601', '20260101', '20260131')");
-            if (Count("SELECT COUNT(*) FROM fksTypyDow WHERE Typ='FS'") == 0)
-                CommonInfo.ExecuteNonQuerySQL("INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('FS', 'Faktura sprzedaży')");
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktPlanKont; DELETE FROM tblKlienci WHERE NIP='526-025-09-95'");
             CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Sprawozd, Rozrachunki, Wprow) VALUES (NEWID(), 1, '2026', '201', 'Odbiorcy', 0, 2, 1), (NEWID(), 1, '2026', '700', 'Sprzedaż', 0, 0, 1)");
             CommonInfo.ExecuteNonQuerySQL("DELETE FROM fksWykazROR; INSERT INTO fksWykazROR (ROR, Rozrachunki, Nazwa, Domyslne) VALUES ('NI', 2, 'Należności inne', 0), ('NH', 2, 'Należności handlowe', 1)");
 
-            var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
             var fd = new TorsaTec.P88XMLFakDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
             fd.Faktury.Add(new TorsaTec.P88XMLFakDekrety.Faktura
             {
@@ -214,28 +207,7 @@ namespace Suite.Tests
                 PozycjeDekretu = { new TorsaTec.P88XMLFakDekrety.PozycjaDekretu { Lp = 1, Konto = "201", Strona = "Wn", Kwota = 123m },
                     new TorsaTec.P88XMLFakDekrety.PozycjaDekretu { Lp = 2, Konto = "700", Strona = "Ma", Kwota = 123m } }
             });
-            using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLFakDekrety>().Serialize(w, fd);
-
-            var boxes = new List<string>();
-            using var timer = WatchBoxes(boxes);
-            var f = new F_TransDekrety(Guid.Empty, -1, string.Empty, string.Empty);
-            try
-            {
-                f.Show();
-                Application.DoEvents();
-                Field<ComboBox>(f, "cbSposob").SelectedIndex = 0;
-                Field<ComboBox>(f, "cbTypD").SelectedValue = "FS";
-                Field<CheckBox>(f, "xPP").Checked = false;
-                Field<CheckBox>(f, "x54").Checked = false;
-                Field<TextBox>(f, "tbPlik").Text = plik;
-                Invoke(f, "btnSave_Click");
-                Assert.Equal(new[] { "Dow.ksiegowy: FS-1-1  w paczce: 1" }, boxes);
-            }
-            finally
-            {
-                if (!f.IsDisposed) f.Close();
-                File.Delete(plik);
-            }
+            Assert.Equal(new[] { "Dow.ksiegowy: FS-1-1  w paczce: 1" }, ImportInvoiceVouchers(fd));
             var karta = CommonInfo.OpenSQLDataTable("SELECT IDOdbiorcy, Nazwa_Firmy, Miasto FROM tblKlienci WHERE NIP='526-025-09-95'").Rows.Cast<DataRow>().Single();
             Assert.Equal(("Nowy Klient", "Kraków"), ((string)karta["Nazwa_Firmy"], (string)karta["Miasto"]));
             // The settlement entry goes into the default register of its kind, with the invoice and its payer.
@@ -244,7 +216,7 @@ namespace Suite.Tests
         }
 
         /// <summary>
-        /// F_TransDekrety as the test above drives it (file way, type FS, no pairing, no 5 -> 4) on a file of <paramref name="fd"/>
+        /// F_TransDekrety as a user runs it (file way, type FS, no pairing, no 5 -> 4) on a file of <paramref name="fd"/>
         /// (null: a file that isn't there); the batches and vouchers emptied first. Returns the message boxes' texts.
         /// </summary>
         static List<string> ImportInvoiceVouchers(TorsaTec.P88XMLFakDekrety fd)
