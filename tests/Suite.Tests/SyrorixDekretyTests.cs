@@ -354,6 +354,19 @@ namespace Suite.Tests
             return log;
         }
 
+        /// <summary>The paste's template "Excel" (fksTransTxt D 1) with these columns, in their order.</summary>
+        static void ExcelTemplate(params string[] columns)
+        {
+            Sql("DELETE FROM fksTransTxt");
+            foreach (var (typ, lp) in new[] { "Excel" }.Concat(columns).Select((typ, lp) => (typ, lp)))
+            {
+                using var cmd = new Microsoft.Data.SqlClient.SqlCommand("INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, @Lp, @Typ)", CommonInfo.Conn);
+                cmd.Parameters.AddWithValue("@Lp", lp);
+                cmd.Parameters.AddWithValue("@Typ", typ);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>In the paste dialog (F_ImportDekret): chooses the template "Excel", pastes the lines and saves.</summary>
         static Func<Form, bool> Paste(string lines) => f =>
         {
@@ -370,7 +383,7 @@ namespace Suite.Tests
         public void ExcelPaste_APastedLineBecomesAVoucherOfTheBatchAndAnUnknownAccountIsRefusedInTheLog()
         {
             Vouchers();
-            Sql("DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Tresc')");
+            ExcelTemplate("Konto Wn", "Konto Ma", "Kwota", "Tresc");
             var p = (Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki");
             var refused = PasteVouchers(p, "999\t\t250\tZakup\r\n");
             Assert.Contains(refused, l => l.Contains("konto Wn: 999") && l.Contains("brak konta w planie kont"));
@@ -385,8 +398,8 @@ namespace Suite.Tests
         public void ExcelPaste_ALineInACurrencyAtARateNotYetKeptStoresTheRateAndIsBooked()
         {
             Vouchers();
-            Sql("UPDATE fktPlanKont SET Waluta = 1 WHERE Konto = '401'", "DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), " +
-                "('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Kwota Waluty Wn'), ('D', 1, 5, 'Waluta'), ('D', 1, 6, 'Nr tabeli'), ('D', 1, 7, 'Data tabeli'), ('D', 1, 8, 'Kurs')");
+            Sql("UPDATE fktPlanKont SET Waluta = 1 WHERE Konto = '401'");
+            ExcelTemplate("Konto Wn", "Konto Ma", "Kwota", "Kwota Waluty Wn", "Waluta", "Nr tabeli", "Data tabeli", "Kurs");
             Assert.Empty(PasteVouchers((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), "401\t100\t400\t100\tEUR\t3/A/NBP/2026\t2026-01-07\t4\r\n"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM fktDowodyKsSzcz ds JOIN tslKursyWalut k ON k.ID = ds.WskWaluty WHERE k.NrTabeli = '3/A/NBP/2026' AND ds.KwotaW = 100"));
         }
@@ -396,7 +409,7 @@ namespace Suite.Tests
         public void ExcelPaste_IntoANewVoucherWithNoTypeChosenAsksForTheTypeFirst()
         {
             Vouchers();
-            Sql("DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Tresc')");
+            ExcelTemplate("Konto Wn", "Konto Ma", "Kwota", "Tresc");
             var frm = new F_Dekret_ImportExcel((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), Guid.Empty, 0);
             List<string> boxes;
             try
@@ -419,7 +432,7 @@ namespace Suite.Tests
         public void ExcelPaste_AUnitWithNoNumberingModeNumbersTheVoucherInTheBatch()
         {
             Vouchers();
-            Sql("DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), ('D', 1, 4, 'Tresc')");
+            ExcelTemplate("Konto Wn", "Konto Ma", "Kwota", "Tresc");
             var numDow = CommonInfo.ReturnSingleValueFromSQL("SELECT NumDow FROM fksJednKalk WHERE JK = 1");
             Sql("UPDATE fksJednKalk SET NumDow = NULL WHERE JK = 1");
             try
@@ -439,8 +452,8 @@ namespace Suite.Tests
         public void ExcelPaste_ALineWithAQuantityAndACostCarrierIntoANewVoucherKeepsThem()
         {
             Vouchers();
-            Sql("DELETE FROM fksJNCecha; DELETE FROM fksJNWykaz", "DELETE FROM fksTransTxt", "INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 1, 0, 'Excel'), ('D', 1, 1, 'Konto Wn'), ('D', 1, 2, 'Konto Ma'), ('D', 1, 3, 'Kwota'), " +
-                "('D', 1, 4, 'Tresc'), ('D', 1, 5, 'Obiekt JN'), ('D', 1, 6, 'Cecha JN'), ('D', 1, 7, 'Ilość')", "UPDATE fktPlanKont SET TypJN = 'ZL' WHERE Konto = '401'");
+            Sql("DELETE FROM fksJNCecha; DELETE FROM fksJNWykaz", "UPDATE fktPlanKont SET TypJN = 'ZL' WHERE Konto = '401'");
+            ExcelTemplate("Konto Wn", "Konto Ma", "Kwota", "Tresc", "Obiekt JN", "Cecha JN", "Ilość");
             try
             {
                 Assert.Empty(PasteVouchers((Guid)CommonInfo.ReturnSingleValueFromSQL("SELECT UID FROM fktPaczki"), "401\t100\t250\tZakup materiałów\tZL-7\tstal\t12\r\n"));
