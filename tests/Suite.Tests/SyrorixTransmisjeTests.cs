@@ -524,15 +524,22 @@ namespace SYRORIX_Plugins
             CommonInfo.ExecuteNonQuerySQL(planKont);
         }
 
-        /// <summary>A file of the entries given, for January 2026, imported through F_TransDekretyPodst as type PK into a new batch; the
-        /// entries' log, which stays open over an error, is closed once it ends. Returns the boxes shown.</summary>
+        /// <summary>A file of the entries given, for January 2026, imported by ImportVoucherEntriesFile. Returns the boxes shown.</summary>
         static List<string> ImportVoucherEntries(params TorsaTec.P88XMLDekrety.P88XMLDekret[] dekrety)
         {
             var plik = Path.Combine(Path.GetTempPath(), $"dekrety-{Guid.NewGuid()}.xml");
             var xml = new TorsaTec.P88XMLDekrety { OkresOd = new DateTime(2026, 1, 1), OkresDo = new DateTime(2026, 1, 31) };
             xml.Dekrety.AddRange(dekrety);
             using (var w = File.Create(plik)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
+            var boxes = ImportVoucherEntriesFile(plik);
+            File.Delete(plik);
+            return boxes;
+        }
 
+        /// <summary>The file imported through F_TransDekretyPodst as type PK into a new batch; the entries' log, which stays open over an
+        /// error, is closed once it ends. Returns the boxes shown.</summary>
+        static List<string> ImportVoucherEntriesFile(string plik)
+        {
             // The entries' log stays open over an error until it is closed.
             using var log = new System.Windows.Forms.Timer { Interval = 200 };
             log.Tick += (s, e) => Application.OpenForms.OfType<F_LogWindow>().Where(l => l.Visible && l.LogLines().LastOrDefault()?.Contains("Koniec przetwarzania") == true).ToList().ForEach(l => l.Close());
@@ -547,7 +554,6 @@ namespace SYRORIX_Plugins
                     Invoke(x, "btnSave_Click");
                     return true;
                 }, x => { x.Close(); return true; });
-            File.Delete(plik);
             return boxes;
         }
 
@@ -641,22 +647,10 @@ namespace SYRORIX_Plugins
             xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Tresc = "Usługa", Kwota = 75m });
             xml.Dekrety.Add(new TorsaTec.P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "240", Strona = 0, Tresc = "Usługa", Kwota = 75m });
             using (var w = File.Create(inny)) new XmlSerializer<TorsaTec.P88XMLDekrety>().Serialize(w, xml);
-            List<string> Import(string plik)
-            {
-                using var f = new F_TransDekretyPodst(Guid.Empty, -1, string.Empty, string.Empty);
-                return Run(f, "F_TransDekretyPodst", () => f.ShowDialog(), x =>
-                {
-                    Field<ComboBox>(x, "cbSposob").SelectedIndex = 0;
-                    Field<ComboBox>(x, "cbTypD").SelectedValue = "PK";
-                    Field<TextBox>(x, "tbPlik").Text = plik;
-                    Invoke(x, "btnSave_Click");
-                    return true;
-                }, x => { x.Close(); return true; });
-            }
 
-            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(Import(zly)));
-            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(Import(Path.ChangeExtension(zly, "brak.xml"))));
-            Assert.Equal(new[] { "Błedny typ formularza wczytania dekretów" }, Import(inny));
+            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(ImportVoucherEntriesFile(zly)));
+            Assert.StartsWith("Bład w pliku XML: ", Assert.Single(ImportVoucherEntriesFile(Path.ChangeExtension(zly, "brak.xml"))));
+            Assert.Equal(new[] { "Błedny typ formularza wczytania dekretów" }, ImportVoucherEntriesFile(inny));
             File.Delete(zly);
             File.Delete(inny);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM fktDowodyKs") + Count("SELECT COUNT(*) FROM fktPaczki"));
